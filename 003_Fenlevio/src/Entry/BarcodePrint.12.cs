@@ -1,0 +1,365 @@
+using DevComponents.DotNetBar;
+using Ionic.Zip;
+using MySql.Data.MySqlClient;
+using RtnPrice;
+using System;
+using System.CodeDom.Compiler;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using System.Web.UI;
+using System.Windows.Forms;
+
+namespace Fenlevio.Entry
+{
+	public partial class BarcodePrint : Form
+	{
+		private static string EscapeSqlLiteral(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
+		/// <summary>
+		/// Loads one purchase invoice into the header fields, DGV_Purchase and DGV_InvTax. The item
+		/// and tax grids are cleared first. Header fields are left untouched when no invmaster row
+		/// matches.
+		/// </summary>
+		public void disp_Purchase(int brnid, int Sysno)
+		{
+			string str = "select sys,convert(nvarchar(10),rcvdt,103) as rcvdt,invno,convert(nvarchar(10),invdt,103) as invdt,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,case when invamt is null then 0 else invamt end as invamt,crid,crnote,cramt,drid,drnote,dramt,acyear,discper from invmaster where brnid='" + brnid + "' and sysno='" + Sysno + "'";
+			// The field names must follow the select list in order. The last two are read back by
+			// name ("discper" later), so a renamed entry here breaks the lookup of that column.
+			string[] strArrays = new string[] { "sys", "rcvdt", "invno", "invdt", "invform", "cacr", "vctype", "fn_sysid", "name", "addr1", "addr2", "town", "mobile", "tin", "licno", "invamt", "crid", "crnote", "cramt", "drid", "drnote", "dramt", "acr", "discper" };
+			string[] strArrays1 = strArrays;
+			DataTable dataTable = new DataTable();
+			dataTable = GlobalClass.FindDataServerF(str, strArrays1, dataTable, 0);
+			if (dataTable.Rows.Count > 0)
+			{
+				this.txtBillNo.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invno")].ToString();
+				// Dates come back as dd/MM/yyyy text (style 103) and are parsed with
+				// GlobalClass.Formats, so that list must accept this layout.
+				this.txtBillDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+				this.txtReceDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rcvdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+				// invform and cacr are stored 1-based and the combo boxes are 0-based, so 1
+				// selects the first item.
+				this.cmbSaletype.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invform")].ToString()) - 1;
+				this.cmbcrd.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString()) - 1;
+				BarcodePrint.Globaltot = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invamt")].ToString());
+				this.txtPartyName.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("name")].ToString();
+				this.lblSysno.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("sys")].ToString();
+				this.txtAddress.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr1")].ToString(), "/", dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr2")].ToString());
+				this.txtTownCity.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("town")].ToString(), "/");
+				this.txtTinPanLi.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("tin")].ToString(), "//", dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("licno")].ToString());
+			}
+			strArrays = new string[] { "sysrec", "sysno", "batchid", "batchno", "qty", "free", "retrate", "prate", "stkrate", "trnrate", "mrp", "disper", "disamnt", "amt", "taxid", "prdname", "unqbarcd", "sysprd", "TaxType", "fn_sysid", "othtax", "slno", "stype", "prdpack", "expmnth", "remarks", "sqper" };
+			string[] strArrays2 = strArrays;
+			string str1 = string.Concat("select invtran.sysrec,invtran.sysno,invtran.batchid,invtran.batchno,invtran.qty,invtran.free,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate,invtran.mrp,invtran.disper,invtran.disamnt,invtran.amt,invtran.taxid,stockinfo.prdname,stockinfo.unqbarcd,stockinfo.sysprd,taxmast.taxdesc,invtran.fn_sysid,invtran.othtax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper from invtran, batchinfo,stockinfo,taxmast where invtran.taxid=taxmast.taxid and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='", Sysno, "' order by invtran.slno");
+			DataTable dataTable1 = new DataTable();
+			dataTable1 = GlobalClass.FindDataServerF(str1, strArrays2, dataTable1, 0);
+			this.DGV_Purchase.Rows.Clear();
+			for (int i = 0; i < dataTable1.Rows.Count; i++)
+			{
+				this.DGV_Purchase.Rows.Add(1);
+				BarcodePrint.index = i;
+				this.DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysprd")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("slno")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prdname")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnPrdCode"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("unqbarcd")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnType"].Value = GlobalClass.RetriveText(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("batchno")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("mrp")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("retrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stkrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("trnrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxid"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("taxid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("qty")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnFree"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("free")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("disper")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("disamnt")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("amt")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnBatchId"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("batchid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxType"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("TaxType")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysrec")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysrec")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColPSys"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("fn_sysid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxAmt"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("othtax")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColSType"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stype")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColPrdPack"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prdpack")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSize"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("expmnth")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnMark"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("remarks")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnNB"].Value = Convert.ToInt32(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sqper")].ToString());
+				if (dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stype")].ToString() != 4.ToString())
+				{
+					this.DGV_Purchase.Rows[i].DefaultCellStyle.BackColor = Color.White;
+				}
+				else
+				{
+					this.DGV_Purchase.Rows[i].DefaultCellStyle.BackColor = Color.Yellow;
+				}
+			}
+			this.DGV_Purchase.AllowUserToAddRows = false;
+			if (dataTable.Rows.Count > 0)
+			{
+				BarcodePrint.GlobalDiscp = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("discper")].ToString());
+			}
+			DataTable dataTable2 = new DataTable();
+			// The tax lines are keyed on sysnoGlobal and the global branch, not on the Sysno and
+			// brnid parameters, so the caller must set sysnoGlobal to the same invoice beforehand.
+			object[] globalClass = new object[] { "select  invtaxinfo.taxid,invtaxinfo.prdvalue,invtaxinfo.taxamt,invtaxinfo.mrpamt,invtaxinfo.drnote,invtaxinfo.crnote,taxmast.taxdesc as TaxType from invtaxinfo,taxmast where invtaxinfo.taxid=taxmast.taxid and  invtaxinfo.sysno='", BarcodePrint.sysnoGlobal, "' and invtaxinfo.brnid='", GlobalClass.GlobalBrID, "'" };
+			str = string.Concat(globalClass);
+			strArrays = new string[] { "taxid", "prdvalue", "taxamt", "mrpamt", "drnote", "crnote", "TaxType" };
+			strArrays2 = strArrays;
+			dataTable2 = GlobalClass.FindDataServerF(str, strArrays2, dataTable2, 0);
+			this.DGV_InvTax.Rows.Clear();
+			for (int i = 0; i < dataTable2.Rows.Count; i++)
+			{
+				this.DGV_InvTax.Rows.Add(1);
+				this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("taxid")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColTaxType"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("TaxType")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("prdvalue")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("taxamt")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("mrpamt")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("drnote")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("crnote")].ToString();
+			}
+			// Resets the shared flags once the invoice has been loaded.
+			BarcodePrint.flg = 0;
+			BarcodePrint.GetInvTx = false;
+		}
+
+		/// <summary>
+		/// Lists this branch's and year's vctype 5 invoices, newest first, filtered by a prefix on
+		/// bill number, name or town. Returns false and leaves the grid unbound when the query
+		/// returns no rows.
+		/// </summary>
+		public bool Display(string find)
+		{
+			bool flag = false;
+			string[] strArrays = new string[] { "Sysno", "Sys", "BillNo", "Bill Dt", "Rcv Dt", "Name", "Town", "Bill Amount" };
+			string[] strArrays1 = strArrays;
+			this.dtInv = new DataTable();
+			string str = string.Concat(new object[] { "select Sysno,sys ,invno as 'BillNo',CONVERT(nvarchar(10), invdt,103) as 'Bill Dt',CONVERT(nvarchar(10), rcvdt,103) as 'Rcv Dt',name ,town as 'Town',invamt as 'Bill Amount' from invmaster where brnid='", GlobalClass.GlobalBrID, "' and vctype=5 and acyear='", GlobalClass.GlobalAcYear, "' order by sysno desc " });
+			this.dtInv = GlobalClass.FindDataServerF(str, strArrays1, this.dtInv, 0);
+			this.DGV_Invoice.DataSource = null;
+			DataView dataView = new DataView(this.dtInv);
+			if (dataView.Count > 0)
+			{
+				DataView dataView1 = dataView;
+				// Quotes are doubled because the text goes into a DataView RowFilter string
+				// literal.
+				string findText = BarcodePrint.EscapeSqlLiteral(find);
+				strArrays = new string[] { "BillNo like '", findText, "%' or Name like '", findText, "%' or Town like '", findText, "%'" };
+				dataView1.RowFilter = string.Concat(strArrays);
+				this.DGV_Invoice.DataSource = dataView;
+				// Sysno stays in the bound view for selection but is hidden from the user.
+				this.DGV_Invoice.Columns["Sysno"].Visible = false;
+				flag = true;
+			}
+			return flag;
+		}
+
+		private void cmb_PurSys_Enter(object sender, EventArgs e)
+		{
+			// Each time the combo gets focus it is rebound to the shared dtSys, showing only rows
+			// of the current branch.
+			DataView dataView = new DataView(BarcodePrint.dtSys)
+			{
+				RowFilter = string.Concat("brnid='", GlobalClass.GlobalBrID, "'")
+			};
+			this.cmb_PurSys.DataSource = dataView;
+			this.cmb_PurSys.ValueMember = "sysno";
+			this.cmb_PurSys.DisplayMember = "sys";
+		}
+
+		/// <summary>
+		/// Fills DGV_InvDetails either from one batch, when batchID is not empty, or from every
+		/// line of one invoice, when sysno is neither empty nor "0". batchID takes precedence. Rows
+		/// are appended to the grid and to the shared QblDs "BarcodePrint" table, never cleared
+		/// here, so repeated calls accumulate labels. Returns true only when at least one row was
+		/// added.
+		/// </summary>
+		public bool Display11(string sysno, string batchID)
+		{
+			this.DGV_InvDetails.AllowUserToAddRows = false;
+			bool flag = false;
+			string str = "";
+			DataTable dataTable = new DataTable();
+			if (batchID != "")
+			{
+				// "GarmentOnline" installs read the batch from the local SQLite store. All others
+				// use SQL Server. Both run the same query text.
+				if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
+				{
+					// mrpdis is the whole-number percentage of retrate below mrp, forced to 0 when
+					// either is 0 so the division cannot fail. For example, mrp 200 and retrate
+					// 150 give round((100/200)*50,2) = 25.
+					object[] sqlcon = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
+					str = string.Concat(sqlcon);
+					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+					// The same adapter fills two tables: the shared print table and a local copy
+					// that drives the grid loop below.
+					sqlDataAdapter.Fill(BarcodePrint.QblDs.Tables["BarcodePrint"]);
+					sqlDataAdapter.Fill(dataTable);
+				}
+				else if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline")
+				{
+					Finisar.SQLite.SQLiteConnection sQLiteConnection = GlobalClassSqliteCon.SqliteConStr();
+					object[] globalClass = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
+					str = string.Concat(globalClass);
+					Finisar.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new Finisar.SQLite.SQLiteDataAdapter(str, sQLiteConnection);
+					sQLiteDataAdapter.Fill(BarcodePrint.QblDs.Tables["BarcodePrint"]);
+					sQLiteDataAdapter.Fill(dataTable);
+				}
+			}
+			else if (sysno != "" && sysno != "0")
+			{
+				// Invoice mode: the label quantity is qty plus free, and expmnth and remarks are
+				// renamed to mark and NB to match the batch-mode columns.
+				object[] objArray = new object[] { "select invtran.slno,batchinfo.barcode,batchinfo.saldis,mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,invtran.qty + invtran.free as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.expmnth as mark,invtran.remarks as NB,invtran.stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '", BarcodePrint.EscapeSqlLiteral(sysno), "' and batchinfo.brnid = '", GlobalClass.GlobalBrID, "' and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid  order by invtran.slno" };
+				str = string.Concat(objArray);
+				dataTable = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, BarcodePrint.QblDs.Tables["BarcodePrint"], 1);
+			}
+			for (int i = 0; i < dataTable.Rows.Count; i++)
+			{
+				this.DGV_InvDetails.Rows.Add(1);
+				BarcodePrint.index = this.DGV_InvDetails.Rows.Count - 1;
+				// The serial number is the grid position plus one, so it keeps counting across
+				// rows appended by earlier calls.
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColSlno"].Value = Convert.ToInt32(this.DGV_InvDetails.Rows[BarcodePrint.index].Index + 1).ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSysprd1"].Value = dataTable.Rows[i]["sysprd"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnPrdName1"].Value = dataTable.Rows[i]["prdname"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnPrdCode1"].Value = dataTable.Rows[i]["unqbarcd"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnType1"].Value = GlobalClass.RetriveText(dataTable.Rows[i]["batchno"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnMRP1"].Value = Convert.ToDouble(dataTable.Rows[i]["mrp"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnReRate1"].Value = Convert.ToDouble(dataTable.Rows[i]["retrate"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSalDis"].Value = Convert.ToDouble(dataTable.Rows[i]["saldis"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnReQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnDiscp1"].Value = Convert.ToDouble(dataTable.Rows[i]["discount"].ToString());
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnBatchId1"].Value = dataTable.Rows[i]["batchid"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSysno1"].Value = dataTable.Rows[i]["sysno"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnId1"].Value = dataTable.Rows[i]["sysrec"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColPrdPack1"].Value = dataTable.Rows[i]["prdpack"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSize1"].Value = dataTable.Rows[i]["size"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnMark1"].Value = dataTable.Rows[i]["mark"].ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColRemarks"].Value = dataTable.Rows[i]["Remarks"].ToString();
+				this.DGV_InvDetails.Columns["ColSlno"].Width = 30;
+				// The label count per row always starts at 1 here, whatever NB the query returned.
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnNB1"].Value = 1.ToString();
+				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnBarcode1"].Value = dataTable.Rows[i]["barcode"].ToString();
+				// Lines with stype 4 are marked yellow. The comparison is on text, so the value
+				// must read exactly "4".
+				if (dataTable.Rows[i]["stype"].ToString() != 4.ToString())
+				{
+					this.DGV_InvDetails.Rows[BarcodePrint.index].DefaultCellStyle.BackColor = Color.White;
+				}
+				else
+				{
+					this.DGV_InvDetails.Rows[BarcodePrint.index].DefaultCellStyle.BackColor = Color.Yellow;
+				}
+				flag = true;
+			}
+			this.DGV_InvDetails.AllowUserToAddRows = false;
+			return flag;
+		}
+
+		private void tabControl1_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
+		{
+			if (this.tabControl1.SelectedTab.Name == "tabTransfer" || this.tabControl1.SelectedTab.Name == "tabIDetails")
+			{
+				// The typed-prefix state is cleared together with the barcode boxes, so type-ahead
+				// in txtBarCD starts from nothing on these tabs.
+				BarcodePrint.gbstr = "";
+				this.txtBarCD.Text = "";
+				this.txtBarCodeFind.Text = "";
+				// The search buffers are replaced with fresh 9999-slot arrays each time one of
+				// these tabs is opened, so entries from an earlier visit do not carry over.
+				BarcodePrint.str = new string[9999];
+				BarcodePrint.str1 = new string[9999];
+				return;
+			}
+			if (this.tabControl1.SelectedTab.Name == "tabAdjustment")
+			{
+				this.txtPrdNameAdj.Focus();
+			}
+		}
+
+		private void txtBarCD_TextChanged(object sender, EventArgs e)
+		{
+			if (this.txtBarCD.Text == "")
+			{
+				// An empty box resets GlobStr so a later lookup starts fresh. gbstr is reset only
+				// on the tab change.
+				BarcodePrint.GlobStr = "";
+			}
+		}
+
+		/// <summary>
+		/// Type-ahead for barcodes. gbstr holds only what the user typed, GlobStr is cleared
+		/// elsewhere when the box empties, and the grid lists ProductSale rows for the current
+		/// branch whose barcode starts with gbstr.
+		/// </summary>
+		private void txtBarCD_KeyPress(object sender, KeyPressEventArgs e)
+		{
+			if (e.KeyChar != '\r')
+			{
+				BarcodePrint.gbstr = string.Concat(BarcodePrint.gbstr, e.KeyChar.ToString());
+				if (e.KeyChar == '\b' && BarcodePrint.gbstr.Length > 1)
+				{
+					// Backspace was already appended to gbstr, so two characters are cut: the '\b'
+					// itself and the character before it. With only the '\b' present (length 1)
+					// nothing is cut, and the filter runs on that single character.
+					BarcodePrint.gbstr = BarcodePrint.gbstr.Substring(0, checked(BarcodePrint.gbstr.Length - 2));
+				}
+				DataView dataView = new DataView(GlobalDataTable.ProductSale)
+				{
+					RowFilter = string.Concat(new object[] { "Barcode like '", BarcodePrint.gbstr, "%'  and brnid='", GlobalClass.GlobalBrID, "'" })
+				};
+				if (dataView.Count == 0)
+				{
+					// When no barcode matches the extended prefix, the last typed character is
+					// dropped, so the typed text only grows while at least one product still
+					// matches. Typing "AB" followed by "X" with no "ABX..." barcode leaves gbstr
+					// as "AB".
+					BarcodePrint.gbstr = BarcodePrint.gbstr.Substring(0, checked(BarcodePrint.gbstr.Length - 1));
+				}
+				else
+				{
+					BarcodePrint.SelRowIndex = 0;
+					this.DgvBarCD.DataSource = dataView;
+					// The box shows the first match in full. The selection set below covers the
+					// completed tail, so the next keystroke replaces it.
+					this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+				}
+				// The key is swallowed because the box text is driven entirely from gbstr and the
+				// first matching barcode, not from the TextBox's own editing.
+				e.Handled = true;
+				// The caret sits right after the typed prefix. For gbstr "AB" and a first match
+				// "AB1234", the selection starts at 2 and covers "1234".
+				this.txtBarCD.SelectionStart = BarcodePrint.gbstr.Length;
+				if (this.txtBarCD.Text.Length > BarcodePrint.gbstr.Length)
+				{
+					this.txtBarCD.SelectionLength = checked(this.txtBarCD.Text.Length - BarcodePrint.gbstr.Length);
+				}
+				else
+				{
+					// When the shown text is no longer than the prefix, the selection length is
+					// set to the prefix length, counted from the caret.
+					this.txtBarCD.SelectionLength = BarcodePrint.gbstr.Length;
+				}
+			}
+			// Enter does not extend the prefix and is passed to the grid's key handler to pick the
+			// current match.
+			if (e.KeyChar == '\r')
+			{
+				this.DgvBarCD_KeyPress(sender, e);
+			}
+		}
+	}
+}

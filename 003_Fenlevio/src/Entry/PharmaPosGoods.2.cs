@@ -1,0 +1,821 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.Metro;
+using CrystalDecisions.Windows.Forms;
+
+namespace Fenlevio.Entry
+{
+    public partial class PharmaPosGoods : Form
+    {
+        /// <summary>
+        /// Left-docked bar controls are added right-to-left, so reordering these Adds rearranges
+        /// the bar.
+        /// </summary>
+        private void InitializeComponentPart3()
+        {
+            btnClmClose.Click += new EventHandler(btnClmClose_Click);
+            panelClmSetDown.CanvasColor = SystemColors.Control;
+            panelClmSetDown.ColorSchemeStyle = eDotNetBarStyle.StyleManagerControlled;
+            panelClmSetDown.Controls.Add(nmRFont);
+            panelClmSetDown.Controls.Add(label4);
+            panelClmSetDown.Controls.Add(nmRWidth);
+            panelClmSetDown.Controls.Add(label3);
+            panelClmSetDown.Controls.Add(nmWidth);
+            panelClmSetDown.Controls.Add(label2);
+            panelClmSetDown.Controls.Add(btnClmSetSave);
+            panelClmSetDown.Dock = DockStyle.Bottom;
+            panelClmSetDown.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            panelClmSetDown.Location = new Point(0, 74);
+            panelClmSetDown.Name = "panelClmSetDown";
+            panelClmSetDown.Size = new Size(323, 22);
+            panelClmSetDown.Style.Alignment = StringAlignment.Center;
+            panelClmSetDown.Style.BackColor1.ColorSchemePart = eColorSchemePart.PanelBackground;
+            panelClmSetDown.Style.BackColor2.ColorSchemePart = eColorSchemePart.PanelBackground2;
+            panelClmSetDown.Style.BorderColor.ColorSchemePart = eColorSchemePart.PanelBorder;
+            panelClmSetDown.Style.ForeColor.ColorSchemePart = eColorSchemePart.PanelText;
+            panelClmSetDown.Style.GradientAngle = 90;
+            panelClmSetDown.TabIndex = 84;
+            nmRFont.Dock = DockStyle.Left;
+            nmRFont.Location = new Point(239, 0);
+            nmRFont.Maximum = 40M;
+            nmRFont.Minimum = 11M;
+            nmRFont.Name = "nmRFont";
+            nmRFont.Size = new Size(38, 23);
+            nmRFont.TabIndex = 6;
+            nmRFont.Value = 11M;
+            nmRFont.ValueChanged += new EventHandler(nmRFont_ValueChanged);
+            label4.AutoSize = true;
+            label4.Dock = DockStyle.Left;
+            label4.Location = new Point(203, 0);
+            label4.Name = "label4";
+            label4.Size = new Size(36, 17);
+            label4.TabIndex = 5;
+            label4.Text = "Font";
+            nmRWidth.Dock = DockStyle.Left;
+            nmRWidth.Location = new Point(165, 0);
+            nmRWidth.Minimum = 22M;
+            nmRWidth.Name = "nmRWidth";
+            nmRWidth.Size = new Size(38, 23);
+            nmRWidth.TabIndex = 4;
+            nmRWidth.Value = 22M;
+            label3.AutoSize = true;
+            label3.Dock = DockStyle.Left;
+            label3.Location = new Point(89, 0);
+            label3.Name = "label3";
+            label3.Size = new Size(76, 17);
+            label3.TabIndex = 3;
+            label3.Text = "RowHeight";
+            nmWidth.Dock = DockStyle.Left;
+            nmWidth.Location = new Point(44, 0);
+            nmWidth.Maximum = 1000M;
+            nmWidth.Minimum = 300M;
+            nmWidth.Name = "nmWidth";
+            nmWidth.Size = new Size(45, 23);
+            nmWidth.TabIndex = 2;
+            nmWidth.Value = 300M;
+            label2.AutoSize = true;
+            label2.Dock = DockStyle.Left;
+            label2.Location = new Point(0, 0);
+            label2.Name = "label2";
+            label2.Size = new Size(44, 17);
+            label2.TabIndex = 1;
+            label2.Text = "Width";
+            btnClmSetSave.AccessibleRole = AccessibleRole.PushButton;
+            btnClmSetSave.CallBasePaintBackground = true;
+            btnClmSetSave.ColorTable = eButtonColor.BlueWithBackground;
+            btnClmSetSave.Dock = DockStyle.Right;
+            btnClmSetSave.Location = new Point(283, 0);
+            btnClmSetSave.Name = "btnClmSetSave";
+            btnClmSetSave.Size = new Size(40, 22);
+            btnClmSetSave.Style = eDotNetBarStyle.Office2003;
+            btnClmSetSave.TabIndex = 0;
+            btnClmSetSave.Text = "Save";
+            btnClmSetSave.Click += new EventHandler(btnClmSetSave_Click);
+            DGVSaleInv.AllowUserToAddRows = false;
+            DGVSaleInv.AllowUserToResizeRows = false;
+            DGVSaleInv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            DGVSaleInv.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;
+            DGVSaleInv.BackgroundColor = SystemColors.GradientInactiveCaption;
+            DGVSaleInv.ClipboardCopyMode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
+            DataGridViewCellStyle dataGridViewCellStyle1 = new DataGridViewCellStyle();
+            dataGridViewCellStyle1.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = Color.Olive;
+            dataGridViewCellStyle1.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle1.ForeColor = SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = DataGridViewTriState.False;
+            DGVSaleInv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            DGVSaleInv.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            DGVSaleInv.Columns.AddRange(new DataGridViewColumn[]
+            {
+                ColChkRow,
+                ColAlDis,
+                ColTxOnQty,
+                ColTxOnRt,
+                ColTxAftDis,
+                ColTxBfDis,
+                Coltaxid,
+                ColBatchid,
+                ColPrdid,
+                ColStype,
+                ColSlno,
+                ColPrdName,
+                ColPacking,
+                ColUnit,
+                ColSRack,
+                ColPrdCode,
+                ColBox,
+                ColType,
+                ColHsn,
+                ColExDt,
+                ColSize,
+                ColMRP,
+                ColRate,
+                ColCase,
+                ColLoose,
+                ColQnty,
+                ColFree,
+                ColDisc,
+                ColDiscAmt,
+                ColSDisc,
+                ColSdamt,
+                ColSplDisAmt,
+                ColTax,
+                ColNetAmt,
+                ColTaxamt,
+                ColAmount,
+                ColTdAmt,
+                ColSysno,
+                ColSysrec,
+                colSsysid,
+                ColRateVar,
+                ColActualRt,
+                ColClStk,
+                ColPrdClstk,
+                ColOrdQty,
+                ColTxRt,
+                ColRQ,
+                ColPrate,
+                ColStkRate,
+                ColTrnRate,
+                ColRate1,
+                ColRate2,
+                ColQntyClone,
+                ColBatchid1,
+                ColRemarks,
+                ColSlNo1,
+                ColLocRec,
+                ColLocSysprd,
+                ColLocBatchid,
+                ColStkgrpid,
+                ColMargin
+            });
+            DGVSaleInv.ContextMenuStrip = cmStype;
+            DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
+            dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = SystemColors.Window;
+            dataGridViewCellStyle2.Font = new Font("Microsoft Sans Serif", 9.25f, FontStyle.Bold);
+            dataGridViewCellStyle2.ForeColor = SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = SystemColors.ControlText;
+            dataGridViewCellStyle2.WrapMode = DataGridViewTriState.False;
+            DGVSaleInv.DefaultCellStyle = dataGridViewCellStyle2;
+            DGVSaleInv.Dock = DockStyle.Fill;
+            DGVSaleInv.GridColor = Color.FromArgb(208, 215, 229);
+            DGVSaleInv.Location = new Point(0, 0);
+            DGVSaleInv.MultiSelect = false;
+            DGVSaleInv.Name = "DGVSaleInv";
+            DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
+            dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = SystemColors.Control;
+            dataGridViewCellStyle3.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle3.ForeColor = SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = DataGridViewTriState.True;
+            DGVSaleInv.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            DGVSaleInv.RowHeadersVisible = false;
+            DGVSaleInv.RowHeadersWidth = 100;
+            DGVSaleInv.ScrollBars = ScrollBars.Vertical;
+            DGVSaleInv.Size = new Size(1125, 331);
+            DGVSaleInv.TabIndex = 204;
+            DGVSaleInv.TabStop = false;
+            DGVSaleInv.CellBeginEdit += new DataGridViewCellCancelEventHandler(DGVSaleInv_CellBeginEdit);
+            DGVSaleInv.CellClick += new DataGridViewCellEventHandler(DGVSaleInv_CellClick);
+            DGVSaleInv.CellContentClick += new DataGridViewCellEventHandler(DGVSaleInv_CellContentClick);
+            DGVSaleInv.CellDoubleClick += new DataGridViewCellEventHandler(DGVSaleInv_CellDoubleClick);
+            DGVSaleInv.CellEndEdit += new DataGridViewCellEventHandler(DGVSaleInv_CellEndEdit);
+            DGVSaleInv.CellEnter += new DataGridViewCellEventHandler(DGVSaleInv_CellEnter);
+            DGVSaleInv.CellLeave += new DataGridViewCellEventHandler(DGVSaleInv_CellLeave);
+            DGVSaleInv.CellValidating += new DataGridViewCellValidatingEventHandler(DGVSaleInv_CellValidating);
+            DGVSaleInv.CellValueChanged += new DataGridViewCellEventHandler(DGVSaleInv_CellValueChanged);
+            DGVSaleInv.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(DGVSaleInv_ColumnHeaderMouseClick);
+            DGVSaleInv.RowEnter += new DataGridViewCellEventHandler(DGVSaleInv_RowEnter);
+            DGVSaleInv.RowPostPaint += new DataGridViewRowPostPaintEventHandler(DGVSaleInv_RowPostPaint);
+            DGVSaleInv.SelectionChanged += new EventHandler(DGVSaleInv_SelectionChanged);
+            DGVSaleInv.KeyDown += new KeyEventHandler(DGVSaleInv_KeyDown);
+            DGVSaleInv.KeyPress += new KeyPressEventHandler(DGVSaleInv_KeyPress);
+            DGVSaleInv.KeyUp += new KeyEventHandler(DGVSaleInv_KeyUp);
+            DGVSaleInv.MouseDown += new MouseEventHandler(DGVSaleInv_MouseDown);
+            ColChkRow.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColChkRow.FalseValue = "0";
+            ColChkRow.HeaderText = "Chk";
+            ColChkRow.MinimumWidth = 40;
+            ColChkRow.Name = "ColChkRow";
+            ColChkRow.Resizable = DataGridViewTriState.True;
+            ColChkRow.SortMode = DataGridViewColumnSortMode.Automatic;
+            ColChkRow.TrueValue = "1";
+            ColChkRow.Visible = false;
+            ColChkRow.Width = 40;
+            DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
+            dataGridViewCellStyle4.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColAlDis.DefaultCellStyle = dataGridViewCellStyle4;
+            ColAlDis.HeaderText = "aldis";
+            ColAlDis.Name = "ColAlDis";
+            ColAlDis.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
+            dataGridViewCellStyle5.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColTxOnQty.DefaultCellStyle = dataGridViewCellStyle5;
+            ColTxOnQty.HeaderText = "TaxonQty";
+            ColTxOnQty.Name = "ColTxOnQty";
+            ColTxOnQty.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
+            dataGridViewCellStyle6.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColTxOnRt.DefaultCellStyle = dataGridViewCellStyle6;
+            ColTxOnRt.HeaderText = "taxonRate";
+            ColTxOnRt.Name = "ColTxOnRt";
+            ColTxOnRt.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle7 = new DataGridViewCellStyle();
+            dataGridViewCellStyle7.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColTxAftDis.DefaultCellStyle = dataGridViewCellStyle7;
+            ColTxAftDis.HeaderText = "TXAFTDIS";
+            ColTxAftDis.Name = "ColTxAftDis";
+            ColTxAftDis.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle8 = new DataGridViewCellStyle();
+            dataGridViewCellStyle8.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColTxBfDis.DefaultCellStyle = dataGridViewCellStyle8;
+            ColTxBfDis.HeaderText = "txbfid";
+            ColTxBfDis.Name = "ColTxBfDis";
+            ColTxBfDis.Visible = false;
+            Coltaxid.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle9 = new DataGridViewCellStyle();
+            dataGridViewCellStyle9.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            Coltaxid.DefaultCellStyle = dataGridViewCellStyle9;
+            Coltaxid.HeaderText = "Taxid";
+            Coltaxid.Name = "Coltaxid";
+            Coltaxid.Resizable = DataGridViewTriState.False;
+            Coltaxid.Visible = false;
+            ColBatchid.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle10 = new DataGridViewCellStyle();
+            dataGridViewCellStyle10.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColBatchid.DefaultCellStyle = dataGridViewCellStyle10;
+            ColBatchid.HeaderText = "Batchid";
+            ColBatchid.Name = "ColBatchid";
+            ColBatchid.Visible = false;
+            ColPrdid.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle11 = new DataGridViewCellStyle();
+            dataGridViewCellStyle11.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColPrdid.DefaultCellStyle = dataGridViewCellStyle11;
+            ColPrdid.HeaderText = "Prdid";
+            ColPrdid.Name = "ColPrdid";
+            ColPrdid.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle12 = new DataGridViewCellStyle();
+            dataGridViewCellStyle12.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColStype.DefaultCellStyle = dataGridViewCellStyle12;
+            ColStype.HeaderText = "stype";
+            ColStype.Name = "ColStype";
+            ColStype.Visible = false;
+            ColSlno.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle13 = new DataGridViewCellStyle();
+            dataGridViewCellStyle13.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle13.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColSlno.DefaultCellStyle = dataGridViewCellStyle13;
+            ColSlno.FillWeight = 40f;
+            ColSlno.HeaderText = "SL.";
+            ColSlno.Name = "ColSlno";
+            ColSlno.ReadOnly = true;
+            ColSlno.Width = 40;
+            ColPrdName.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle14 = new DataGridViewCellStyle();
+            dataGridViewCellStyle14.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle14.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColPrdName.DefaultCellStyle = dataGridViewCellStyle14;
+            ColPrdName.HeaderText = "Product Name";
+            ColPrdName.MinimumWidth = 100;
+            ColPrdName.Name = "ColPrdName";
+            ColPrdName.ReadOnly = true;
+            ColPacking.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle15 = new DataGridViewCellStyle();
+            dataGridViewCellStyle15.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle15.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColPacking.DefaultCellStyle = dataGridViewCellStyle15;
+            ColPacking.FillWeight = 60f;
+            ColPacking.HeaderText = "Pack";
+            ColPacking.Name = "ColPacking";
+            ColPacking.ReadOnly = true;
+            ColPacking.Width = 60;
+            ColUnit.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColUnit.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColUnit.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle16 = new DataGridViewCellStyle();
+            dataGridViewCellStyle16.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle16.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColUnit.DefaultCellStyle = dataGridViewCellStyle16;
+            ColUnit.DisplayFormat = "########.00000";
+            ColUnit.Enabled = false;
+            ColUnit.FillWeight = 40f;
+            ColUnit.HeaderText = "Unit";
+            ColUnit.Increment = 0.0;
+            ColUnit.MaxValue = 99999.0;
+            ColUnit.MinimumWidth = 45;
+            ColUnit.MinValue = 0.0;
+            ColUnit.Name = "ColUnit";
+            ColUnit.ReadOnly = true;
+            ColUnit.Visible = false;
+            ColUnit.Width = 45;
+            ColSRack.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle17 = new DataGridViewCellStyle();
+            dataGridViewCellStyle17.BackColor = Color.FromArgb(192, 255, 255);
+            ColSRack.DefaultCellStyle = dataGridViewCellStyle17;
+            ColSRack.FillWeight = 60f;
+            ColSRack.HeaderText = "Rack";
+            ColSRack.Name = "ColSRack";
+            ColSRack.Visible = false;
+            ColSRack.Width = 60;
+            DataGridViewCellStyle dataGridViewCellStyle18 = new DataGridViewCellStyle();
+            dataGridViewCellStyle18.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle18.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColPrdCode.DefaultCellStyle = dataGridViewCellStyle18;
+            ColPrdCode.FillWeight = 72.41022f;
+            ColPrdCode.HeaderText = "Product Code";
+            ColPrdCode.MaxInputLength = 50;
+            ColPrdCode.Name = "ColPrdCode";
+            ColPrdCode.Visible = false;
+            ColBox.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColBox.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle19 = new DataGridViewCellStyle();
+            dataGridViewCellStyle19.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColBox.DefaultCellStyle = dataGridViewCellStyle19;
+            ColBox.DisplayFormat = "#####";
+            ColBox.HeaderText = "Box";
+            ColBox.Increment = 0.0;
+            ColBox.MaxValue = 99999.0;
+            ColBox.MinValue = 0.0;
+            ColBox.Name = "ColBox";
+            ColBox.Visible = false;
+            ColType.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle20 = new DataGridViewCellStyle();
+            dataGridViewCellStyle20.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle20.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColType.DefaultCellStyle = dataGridViewCellStyle20;
+            ColType.HeaderText = "Type";
+            ColType.MaxInputLength = 50;
+            ColType.Name = "ColType";
+            ColHsn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColHsn.FillWeight = 80f;
+            ColHsn.HeaderText = "HSN";
+            ColHsn.MinimumWidth = 80;
+            ColHsn.Name = "ColHsn";
+            ColHsn.ReadOnly = true;
+            ColHsn.Width = 80;
+            ColExDt.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColExDt.BackColor = SystemColors.Window;
+            ColExDt.BackgroundStyle.Class = "DataGridViewBorder";
+            ColExDt.BackgroundStyle.CornerType = eCornerType.Square;
+            ColExDt.Culture = new System.Globalization.CultureInfo("en-US");
+            DataGridViewCellStyle dataGridViewCellStyle21 = new DataGridViewCellStyle();
+            dataGridViewCellStyle21.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle21.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColExDt.DefaultCellStyle = dataGridViewCellStyle21;
+            ColExDt.FillWeight = 70f;
+            ColExDt.ForeColor = SystemColors.ControlText;
+            ColExDt.HeaderText = "ExDt";
+            ColExDt.ImeMode = ImeMode.NoControl;
+            ColExDt.Mask = "00/00";
+            ColExDt.Name = "ColExDt";
+            ColExDt.PasswordChar = '\0';
+            ColExDt.RightToLeft = RightToLeft.No;
+            ColExDt.Text = "  /";
+            ColExDt.Visible = false;
+            ColExDt.Width = 70;
+            DataGridViewCellStyle dataGridViewCellStyle22 = new DataGridViewCellStyle();
+            dataGridViewCellStyle22.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColSize.DefaultCellStyle = dataGridViewCellStyle22;
+            ColSize.FillWeight = 30f;
+            ColSize.HeaderText = "Size";
+            ColSize.Name = "ColSize";
+            ColSize.Visible = false;
+            ColMRP.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColMRP.BackgroundStyle.BackColor = SystemColors.Window;
+            ColMRP.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColMRP.BackgroundStyle.CornerType = eCornerType.Square;
+            ColMRP.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle23 = new DataGridViewCellStyle();
+            dataGridViewCellStyle23.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle23.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle23.Format = "N2";
+            dataGridViewCellStyle23.NullValue = null;
+            ColMRP.DefaultCellStyle = dataGridViewCellStyle23;
+            ColMRP.DisplayFormat = "#####,###.00";
+            ColMRP.FillWeight = 80f;
+            ColMRP.HeaderText = "M.R.P";
+            ColMRP.Increment = 0.0;
+            ColMRP.MaxValue = 99999999.0;
+            ColMRP.MinimumWidth = 80;
+            ColMRP.MinValue = 0.0;
+            ColMRP.Name = "ColMRP";
+            ColMRP.Width = 80;
+            ColRate.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColRate.BackgroundStyle.BackColor = SystemColors.Window;
+            ColRate.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColRate.BackgroundStyle.CornerType = eCornerType.Square;
+            ColRate.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle24 = new DataGridViewCellStyle();
+            dataGridViewCellStyle24.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle24.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle24.Format = "N2";
+            dataGridViewCellStyle24.NullValue = null;
+            ColRate.DefaultCellStyle = dataGridViewCellStyle24;
+            ColRate.DisplayFormat = "#####,###.00";
+            ColRate.FillWeight = 80f;
+            ColRate.HeaderText = "Rate";
+            ColRate.Increment = 0.0;
+            ColRate.MaxValue = 99999999.0;
+            ColRate.MinimumWidth = 80;
+            ColRate.MinValue = 0.0;
+            ColRate.Name = "ColRate";
+            ColRate.Resizable = DataGridViewTriState.True;
+            ColRate.Width = 80;
+            ColCase.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColCase.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColCase.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle25 = new DataGridViewCellStyle();
+            dataGridViewCellStyle25.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle25.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColCase.DefaultCellStyle = dataGridViewCellStyle25;
+            ColCase.DisplayFormat = "#####";
+            ColCase.HeaderText = "Case";
+            ColCase.Increment = 0.0;
+            ColCase.MaxValue = 99999.0;
+            ColCase.MinimumWidth = 40;
+            ColCase.MinValue = 0.0;
+            ColCase.Name = "ColCase";
+            ColCase.Visible = false;
+            ColCase.Width = 40;
+            ColLoose.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColLoose.BackgroundStyle.BackColor = SystemColors.Window;
+            ColLoose.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColLoose.BackgroundStyle.CornerType = eCornerType.Square;
+            ColLoose.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle26 = new DataGridViewCellStyle();
+            dataGridViewCellStyle26.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle26.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColLoose.DefaultCellStyle = dataGridViewCellStyle26;
+            ColLoose.DisplayFormat = "######.000";
+            ColLoose.HeaderText = "Strip";
+            ColLoose.Increment = 0.0;
+            ColLoose.MaxValue = 99999.0;
+            ColLoose.MinimumWidth = 50;
+            ColLoose.MinValue = 0.0;
+            ColLoose.Name = "ColLoose";
+            ColLoose.ReadOnly = true;
+            ColLoose.Width = 50;
+            ColQnty.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColQnty.BackgroundStyle.BackColor = SystemColors.Window;
+            ColQnty.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColQnty.BackgroundStyle.CornerType = eCornerType.Square;
+            ColQnty.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle27 = new DataGridViewCellStyle();
+            dataGridViewCellStyle27.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle27.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle27.Format = "N5";
+            dataGridViewCellStyle27.NullValue = null;
+            ColQnty.DefaultCellStyle = dataGridViewCellStyle27;
+            ColQnty.DisplayFormat = "########.00000";
+            ColQnty.FillWeight = 60f;
+            ColQnty.HeaderText = "Qnty";
+            ColQnty.Increment = 0.0;
+            ColQnty.MaxValue = 9999999.0;
+            ColQnty.MinimumWidth = 60;
+            ColQnty.MinValue = 0.0;
+            ColQnty.Name = "ColQnty";
+            ColQnty.Resizable = DataGridViewTriState.True;
+            ColQnty.Width = 60;
+            ColFree.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColFree.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColFree.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle28 = new DataGridViewCellStyle();
+            dataGridViewCellStyle28.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle28.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle28.NullValue = null;
+            ColFree.DefaultCellStyle = dataGridViewCellStyle28;
+            ColFree.DisplayFormat = "########.00000";
+            ColFree.FillWeight = 80f;
+            ColFree.HeaderText = "Free";
+            ColFree.Increment = 0.0;
+            ColFree.MaxValue = 9999999.0;
+            ColFree.MinimumWidth = 50;
+            ColFree.MinValue = 0.0;
+            ColFree.Name = "ColFree";
+            ColFree.Resizable = DataGridViewTriState.True;
+            ColFree.Visible = false;
+            ColFree.Width = 50;
+            ColDisc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColDisc.BackgroundStyle.BackColor = SystemColors.Window;
+            ColDisc.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColDisc.BackgroundStyle.CornerType = eCornerType.Square;
+            ColDisc.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle29 = new DataGridViewCellStyle();
+            dataGridViewCellStyle29.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle29.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle29.Format = "N2";
+            dataGridViewCellStyle29.NullValue = null;
+            ColDisc.DefaultCellStyle = dataGridViewCellStyle29;
+            ColDisc.DisplayFormat = "##.00";
+            ColDisc.HeaderText = "Disc";
+            ColDisc.Increment = 0.0;
+            ColDisc.MaxValue = 99.99;
+            ColDisc.MinimumWidth = 60;
+            ColDisc.MinValue = -99.99;
+            ColDisc.Name = "ColDisc";
+            ColDisc.Resizable = DataGridViewTriState.True;
+            ColDisc.Width = 60;
+            ColDiscAmt.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColDiscAmt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColDiscAmt.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle30 = new DataGridViewCellStyle();
+            dataGridViewCellStyle30.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle30.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            dataGridViewCellStyle30.Format = "N2";
+            ColDiscAmt.DefaultCellStyle = dataGridViewCellStyle30;
+            ColDiscAmt.DisplayFormat = "#####,###.00";
+            ColDiscAmt.FillWeight = 60f;
+            ColDiscAmt.HeaderText = "Disc.Amt";
+            ColDiscAmt.Increment = 0.0;
+            ColDiscAmt.MaxValue = 99999999.0;
+            ColDiscAmt.MinimumWidth = 60;
+            ColDiscAmt.MinValue = -99999999.0;
+            ColDiscAmt.Name = "ColDiscAmt";
+            ColDiscAmt.Resizable = DataGridViewTriState.True;
+            ((DataGridViewTextBoxColumn)ColDiscAmt).SortMode = DataGridViewColumnSortMode.NotSortable;
+            ColDiscAmt.Visible = false;
+            ColDiscAmt.Width = 60;
+            ColSDisc.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColSDisc.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColSDisc.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle31 = new DataGridViewCellStyle();
+            dataGridViewCellStyle31.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle31.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColSDisc.DefaultCellStyle = dataGridViewCellStyle31;
+            ColSDisc.DisplayFormat = "##.00";
+            ColSDisc.FillWeight = 60f;
+            ColSDisc.HeaderText = "S.Dis";
+            ColSDisc.Increment = 0.0;
+            ColSDisc.MaxValue = 99.99;
+            ColSDisc.MinimumWidth = 60;
+            ColSDisc.MinValue = -99.99;
+            ColSDisc.Name = "ColSDisc";
+            ColSDisc.Resizable = DataGridViewTriState.True;
+            ColSDisc.Width = 60;
+            ColSdamt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColSdamt.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle32 = new DataGridViewCellStyle();
+            dataGridViewCellStyle32.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle32.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColSdamt.DefaultCellStyle = dataGridViewCellStyle32;
+            ColSdamt.DisplayFormat = "#####,###.00";
+            ColSdamt.FillWeight = 5f;
+            ColSdamt.HeaderText = "sdamt";
+            ColSdamt.Increment = 0.0;
+            ColSdamt.MaxValue = 99999999.0;
+            ColSdamt.MinValue = -99999999.0;
+            ColSdamt.Name = "ColSdamt";
+            ColSdamt.ReadOnly = true;
+            ColSdamt.Resizable = DataGridViewTriState.True;
+            ColSdamt.Visible = false;
+            ColSplDisAmt.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColSplDisAmt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColSplDisAmt.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle33 = new DataGridViewCellStyle();
+            dataGridViewCellStyle33.Alignment = DataGridViewContentAlignment.MiddleRight;
+            ColSplDisAmt.DefaultCellStyle = dataGridViewCellStyle33;
+            ColSplDisAmt.HeaderText = "SplDisAmt";
+            ColSplDisAmt.Increment = 1.0;
+            ColSplDisAmt.MinimumWidth = 50;
+            ColSplDisAmt.Name = "ColSplDisAmt";
+            ColSplDisAmt.Visible = false;
+            ColSplDisAmt.Width = 50;
+            ColTax.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            DataGridViewCellStyle dataGridViewCellStyle34 = new DataGridViewCellStyle();
+            dataGridViewCellStyle34.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColTax.DefaultCellStyle = dataGridViewCellStyle34;
+            ColTax.FillWeight = 70f;
+            ColTax.HeaderText = "Tax Desc.";
+            ColTax.MinimumWidth = 70;
+            ColTax.Name = "ColTax";
+            ColTax.ReadOnly = true;
+            ColTax.Visible = false;
+            ColTax.Width = 70;
+            ColNetAmt.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+            ColNetAmt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColNetAmt.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle35 = new DataGridViewCellStyle();
+            dataGridViewCellStyle35.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColNetAmt.DefaultCellStyle = dataGridViewCellStyle35;
+            ColNetAmt.DisplayFormat = "#####,###.00";
+            ColNetAmt.FillWeight = 80f;
+            ColNetAmt.HeaderText = "Net.Amt";
+            ColNetAmt.Increment = 0.0;
+            ColNetAmt.MaxValue = 99999999.0;
+            ColNetAmt.MinimumWidth = 80;
+            ColNetAmt.MinValue = -99999999.0;
+            ColNetAmt.Name = "ColNetAmt";
+            ColNetAmt.ReadOnly = true;
+            ((DataGridViewTextBoxColumn)ColNetAmt).SortMode = DataGridViewColumnSortMode.NotSortable;
+            ColNetAmt.Visible = false;
+            ColNetAmt.Width = 80;
+            ColTaxamt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColTaxamt.BackgroundStyle.CornerType = eCornerType.Square;
+            ColTaxamt.BackgroundStyle.TextAlignment = eStyleTextAlignment.Far;
+            DataGridViewCellStyle dataGridViewCellStyle36 = new DataGridViewCellStyle();
+            dataGridViewCellStyle36.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle36.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColTaxamt.DefaultCellStyle = dataGridViewCellStyle36;
+            ColTaxamt.DisplayFormat = "#####,###.00";
+            ColTaxamt.Enabled = false;
+            ColTaxamt.FillWeight = 40f;
+            ColTaxamt.HeaderText = "Taxamt";
+            ColTaxamt.Increment = 0.0;
+            ColTaxamt.MaxValue = 999999.0;
+            ColTaxamt.MinValue = -999999.0;
+            ColTaxamt.Name = "ColTaxamt";
+            ColTaxamt.ReadOnly = true;
+            ColTaxamt.Resizable = DataGridViewTriState.True;
+            ((DataGridViewTextBoxColumn)ColTaxamt).SortMode = DataGridViewColumnSortMode.NotSortable;
+            ColAmount.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            ColAmount.BackgroundStyle.BackColor = SystemColors.Window;
+            ColAmount.BackgroundStyle.BackColorBlend.AddRange(new BackgroundColorBlend[]
+                {
+                    new BackgroundColorBlend(Color.FromArgb(255, 192, 255), 0f)
+                });
+            ColAmount.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColAmount.BackgroundStyle.CornerType = eCornerType.Square;
+            ColAmount.BackgroundStyle.TextColor = SystemColors.ControlText;
+            DataGridViewCellStyle dataGridViewCellStyle37 = new DataGridViewCellStyle();
+            dataGridViewCellStyle37.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle37.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            dataGridViewCellStyle37.Format = "N2";
+            dataGridViewCellStyle37.NullValue = null;
+            ColAmount.DefaultCellStyle = dataGridViewCellStyle37;
+            ColAmount.DisplayFormat = "#####,###.00";
+            ColAmount.HeaderText = "Amount";
+            ColAmount.Increment = 0.0;
+            ColAmount.MaxValue = 99999999.0;
+            ColAmount.MinimumWidth = 100;
+            ColAmount.MinValue = -99999999.0;
+            ColAmount.Name = "ColAmount";
+            ColAmount.ReadOnly = true;
+            ColAmount.Resizable = DataGridViewTriState.True;
+            ((DataGridViewTextBoxColumn)ColAmount).SortMode = DataGridViewColumnSortMode.NotSortable;
+            ColTdAmt.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColTdAmt.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle38 = new DataGridViewCellStyle();
+            dataGridViewCellStyle38.Alignment = DataGridViewContentAlignment.MiddleRight;
+            dataGridViewCellStyle38.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColTdAmt.DefaultCellStyle = dataGridViewCellStyle38;
+            ColTdAmt.DisplayFormat = "#####,###.00";
+            ColTdAmt.FillWeight = 5f;
+            ColTdAmt.HeaderText = "TdAmt";
+            ColTdAmt.Increment = 0.0;
+            ColTdAmt.MaxValue = 99999999.0;
+            ColTdAmt.MinValue = -99999999.0;
+            ColTdAmt.Name = "ColTdAmt";
+            ColTdAmt.ReadOnly = true;
+            ColTdAmt.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle39 = new DataGridViewCellStyle();
+            dataGridViewCellStyle39.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColSysno.DefaultCellStyle = dataGridViewCellStyle39;
+            ColSysno.FillWeight = 5f;
+            ColSysno.HeaderText = "sysno";
+            ColSysno.Name = "ColSysno";
+            ColSysno.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle40 = new DataGridViewCellStyle();
+            dataGridViewCellStyle40.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColSysrec.DefaultCellStyle = dataGridViewCellStyle40;
+            ColSysrec.FillWeight = 5f;
+            ColSysrec.HeaderText = "Sysrec";
+            ColSysrec.Name = "ColSysrec";
+            ColSysrec.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle41 = new DataGridViewCellStyle();
+            dataGridViewCellStyle41.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            colSsysid.DefaultCellStyle = dataGridViewCellStyle41;
+            colSsysid.FillWeight = 5f;
+            colSsysid.HeaderText = "ssysid";
+            colSsysid.Name = "colSsysid";
+            colSsysid.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle42 = new DataGridViewCellStyle();
+            dataGridViewCellStyle42.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
+            ColRateVar.DefaultCellStyle = dataGridViewCellStyle42;
+            ColRateVar.FillWeight = 5f;
+            ColRateVar.HeaderText = "RateVar";
+            ColRateVar.Name = "ColRateVar";
+            ColRateVar.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle43 = new DataGridViewCellStyle();
+            dataGridViewCellStyle43.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColActualRt.DefaultCellStyle = dataGridViewCellStyle43;
+            ColActualRt.FillWeight = 5f;
+            ColActualRt.HeaderText = "ActualRt";
+            ColActualRt.Name = "ColActualRt";
+            ColActualRt.Visible = false;
+            ColClStk.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColClStk.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle44 = new DataGridViewCellStyle();
+            dataGridViewCellStyle44.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColClStk.DefaultCellStyle = dataGridViewCellStyle44;
+            ColClStk.DisplayFormat = "########.00000";
+            ColClStk.FillWeight = 5f;
+            ColClStk.HeaderText = "ClStk";
+            ColClStk.Increment = 1.0;
+            ColClStk.Name = "ColClStk";
+            ColClStk.Resizable = DataGridViewTriState.True;
+            ColClStk.Visible = false;
+            ColPrdClstk.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColPrdClstk.BackgroundStyle.CornerType = eCornerType.Square;
+            ColPrdClstk.HeaderText = "ColPrdClstk";
+            ColPrdClstk.Increment = 1.0;
+            ColPrdClstk.Name = "ColPrdClstk";
+            ColPrdClstk.Visible = false;
+            ColOrdQty.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColOrdQty.BackgroundStyle.CornerType = eCornerType.Square;
+            ColOrdQty.HeaderText = "OrdQty";
+            ColOrdQty.Increment = 1.0;
+            ColOrdQty.Name = "ColOrdQty";
+            ColOrdQty.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle45 = new DataGridViewCellStyle();
+            dataGridViewCellStyle45.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColTxRt.DefaultCellStyle = dataGridViewCellStyle45;
+            ColTxRt.FillWeight = 5f;
+            ColTxRt.HeaderText = "TaxRt";
+            ColTxRt.Name = "ColTxRt";
+            ColTxRt.Visible = false;
+            ColRQ.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColRQ.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle46 = new DataGridViewCellStyle();
+            dataGridViewCellStyle46.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColRQ.DefaultCellStyle = dataGridViewCellStyle46;
+            ColRQ.FillWeight = 5f;
+            ColRQ.HeaderText = "RQ";
+            ColRQ.Increment = 1.0;
+            ColRQ.Name = "ColRQ";
+            ColRQ.Resizable = DataGridViewTriState.True;
+            ColRQ.Visible = false;
+            ColPrate.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColPrate.BackgroundStyle.CornerType = eCornerType.Square;
+            DataGridViewCellStyle dataGridViewCellStyle47 = new DataGridViewCellStyle();
+            dataGridViewCellStyle47.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColPrate.DefaultCellStyle = dataGridViewCellStyle47;
+            ColPrate.FillWeight = 5f;
+            ColPrate.HeaderText = "Prate";
+            ColPrate.Increment = 1.0;
+            ColPrate.Name = "ColPrate";
+            ColPrate.Resizable = DataGridViewTriState.False;
+            ColPrate.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle48 = new DataGridViewCellStyle();
+            dataGridViewCellStyle48.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColStkRate.DefaultCellStyle = dataGridViewCellStyle48;
+            ColStkRate.FillWeight = 5f;
+            ColStkRate.HeaderText = "StkRate";
+            ColStkRate.Name = "ColStkRate";
+            ColStkRate.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle49 = new DataGridViewCellStyle();
+            dataGridViewCellStyle49.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColTrnRate.DefaultCellStyle = dataGridViewCellStyle49;
+            ColTrnRate.FillWeight = 5f;
+            ColTrnRate.HeaderText = "TrnRate";
+            ColTrnRate.Name = "ColTrnRate";
+            ColTrnRate.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle50 = new DataGridViewCellStyle();
+            dataGridViewCellStyle50.Font = new Font("Microsoft Sans Serif", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            ColRate1.DefaultCellStyle = dataGridViewCellStyle50;
+            ColRate1.FillWeight = 5f;
+            ColRate1.HeaderText = "Rate1";
+            ColRate1.Name = "ColRate1";
+            ColRate1.Visible = false;
+            DataGridViewCellStyle dataGridViewCellStyle51 = new DataGridViewCellStyle();
+            dataGridViewCellStyle51.Font = new Font("Arial", 11.25f, FontStyle.Bold);
+            ColRate2.DefaultCellStyle = dataGridViewCellStyle51;
+            ColRate2.FillWeight = 5f;
+            ColRate2.HeaderText = "Rate2";
+            ColRate2.Name = "ColRate2";
+            ColRate2.Visible = false;
+            ColQntyClone.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            ColQntyClone.BackgroundStyle.CornerType = eCornerType.Square;
+        }
+    }
+}

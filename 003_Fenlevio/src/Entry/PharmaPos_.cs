@@ -1,0 +1,875 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Data;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors.DateTimeAdv;
+using DevComponents.DotNetBar;
+using Qbills.BLL;
+using System.Drawing.Imaging;
+using Qbills.Classes;
+using Fenlevio.Entry.Master;
+using QbillsBizz.Common;
+using System.Media;
+using DataTable = System.Data.DataTable;
+using System.Security;
+using MySql.Data.MySqlClient;
+namespace Fenlevio.Entry
+{
+    public partial class PharmaPos : Form
+    {
+        /// <summary>
+        /// Creates every control and suspends layout first; the Part2 to Part8 calls then finish
+        /// the setup in sequence.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle8 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.panelTop = new DevComponents.DotNetBar.PanelEx();
+            this.DGV_InvTax = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.CTaxid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTaxType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColPrdVal = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColTaxVal = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColMRP1 = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColDrNote = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColCrNote = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PanelRemarks = new DevComponents.DotNetBar.PanelEx();
+            this.contextMenuBar1 = new DevComponents.DotNetBar.ContextMenuBar();
+            this.cmSaleInv = new DevComponents.DotNetBar.ButtonItem();
+            this.chkStype = new DevComponents.DotNetBar.CheckBoxItem();
+            this.chkTaxType = new DevComponents.DotNetBar.CheckBoxItem();
+            this.txtRemks = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panelRemEnd = new DevComponents.DotNetBar.PanelEx();
+            this.btnCancelRemark = new DevComponents.DotNetBar.ButtonX();
+            this.btnOK = new DevComponents.DotNetBar.ButtonX();
+            this.PanelPrd = new DevComponents.DotNetBar.PanelEx();
+            this.DgvPrd = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.PanelStockDetl = new DevComponents.DotNetBar.PanelEx();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.lblMfg = new DevComponents.DotNetBar.LabelX();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.lblStock = new DevComponents.DotNetBar.LabelX();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.lblRack = new DevComponents.DotNetBar.LabelX();
+            this.PanelStkDtl2 = new DevComponents.DotNetBar.PanelEx();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.lblTaxP = new DevComponents.DotNetBar.LabelX();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.labelX13 = new DevComponents.DotNetBar.LabelX();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.txtPrdRemrk = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.DgvBatch = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.txtProduct = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.PanelChkLDgv = new DevComponents.DotNetBar.PanelEx();
+            this.chklPrdLis = new System.Windows.Forms.CheckedListBox();
+            this.cmsGrdClm = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tSMI_Save = new System.Windows.Forms.ToolStripMenuItem();
+            this.cancelToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panelClmnSet = new DevComponents.DotNetBar.PanelEx();
+            this.btnClmClose = new DevComponents.DotNetBar.ButtonX();
+            this.panelClmSetDown = new DevComponents.DotNetBar.PanelEx();
+            this.nmRFont = new System.Windows.Forms.NumericUpDown();
+            this.label4 = new System.Windows.Forms.Label();
+            this.nmRWidth = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.nmWidth = new System.Windows.Forms.NumericUpDown();
+            this.label2 = new System.Windows.Forms.Label();
+            this.btnClmSetSave = new DevComponents.DotNetBar.ButtonX();
+            this.DGVSaleInv = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.ColChkRow = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.ColAlDis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTxOnQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTxOnRt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTxAftDis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTxBfDis = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Coltaxid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColBatchid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColPrdid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColStype = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColSlno = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColPrdName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColPacking = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColUnit = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColSRack = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColPrdCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColBox = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColHsn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColExDt = new DevComponents.DotNetBar.Controls.DataGridViewMaskedTextBoxAdvColumn();
+            this.ColSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColMRP = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColRate = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColCase = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColLoose = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColQnty = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColFree = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColDisc = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColDiscAmt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColSDisc = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColSdamt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColSplDisAmt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColNetAmt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColTaxamt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColAmount = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColTdAmt = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColSysno = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColSysrec = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSsysid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColRateVar = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColActualRt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColClStk = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColPrdClstk = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColOrdQty = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColTxRt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColRQ = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColPrate = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColStkRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColTrnRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColRate1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColRate2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColQntyClone = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.ColBatchid1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColRemarks = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColSlNo1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColLocRec = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColLocSysprd = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColLocBatchid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColStkgrpid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColMargin = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
+            this.cmStype = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
+            this.SaleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SaleReturnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.defectiveReturnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tolstripSalesOnRetRate = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            this.CustClmSetting = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
+            this.showAddButtomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteRowsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.customerReminderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.convertToInterStateInvoiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CmenuPrintType = new System.Windows.Forms.ToolStripMenuItem();
+            this.PanelStkDetail = new DevComponents.DotNetBar.PanelEx();
+            this.lblMsg = new DevComponents.DotNetBar.LabelX();
+            this.PaneOldInv = new DevComponents.DotNetBar.PanelEx();
+            this.txtCurDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.lbl_Sysno = new DevComponents.DotNetBar.LabelX();
+            this.lblInvDiry = new DevComponents.DotNetBar.LabelX();
+            this.lblSelectItemAmnts = new DevComponents.DotNetBar.LabelX();
+            this.DgvBarCD = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.PanelStkDtlB = new DevComponents.DotNetBar.PanelEx();
+            this.panelTaxPB = new DevComponents.DotNetBar.PanelEx();
+            this.PanelStockB = new DevComponents.DotNetBar.PanelEx();
+            this.panelDetails = new DevComponents.DotNetBar.PanelEx();
+            this.panelEx12 = new DevComponents.DotNetBar.PanelEx();
+            this.DGV_Detail = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dateTimeInput1 = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.panelBtn = new DevComponents.DotNetBar.PanelEx();
+            this.txtRemark = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtBillFormatName = new System.Windows.Forms.TextBox();
+            this.btnNext = new DevComponents.DotNetBar.ButtonX();
+            this.btnPrevious = new DevComponents.DotNetBar.ButtonX();
+            this.lblmsgBtn = new DevComponents.DotNetBar.LabelX();
+            this.btnFind = new DevComponents.DotNetBar.ButtonX();
+            this.btnsave = new DevComponents.DotNetBar.ButtonX();
+            this.btn_Print = new DevComponents.DotNetBar.ButtonX();
+            this.btnClear = new DevComponents.DotNetBar.ButtonX();
+            this.btnAdd = new DevComponents.DotNetBar.ButtonX();
+            this.btnWhatsAppMsr = new DevComponents.DotNetBar.ButtonX();
+            this.BtnSwitchInv = new DevComponents.DotNetBar.Controls.SwitchButton();
+            this.comboItem10 = new DevComponents.Editors.ComboItem();
+            this.comboItem9 = new DevComponents.Editors.ComboItem();
+            this.cmbcrd = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.contxMnuStrpDefault1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.saveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.comboItem3 = new DevComponents.Editors.ComboItem();
+            this.comboItem4 = new DevComponents.Editors.ComboItem();
+            this.panelInvMast = new DevComponents.DotNetBar.PanelEx();
+            this.panelBillNo = new DevComponents.DotNetBar.PanelEx();
+            this.txtRegdNo = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.cmSaveDoctor = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+            this.txtRefNo = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtMobno = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtPatient = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtSalesMan = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panelBillnoDt = new DevComponents.DotNetBar.PanelEx();
+            this.lblBillNo = new DevComponents.DotNetBar.LabelX();
+            this.txtBillNo = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.labelX6 = new DevComponents.DotNetBar.LabelX();
+            this.txtInvDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.cmbstype = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem5 = new DevComponents.Editors.ComboItem();
+            this.comboItem6 = new DevComponents.Editors.ComboItem();
+            this.cmbsale = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem1 = new DevComponents.Editors.ComboItem();
+            this.comboItem2 = new DevComponents.Editors.ComboItem();
+            this.panelSubTot = new System.Windows.Forms.Panel();
+            this.panelTot = new DevComponents.DotNetBar.PanelEx();
+            this.txtsubtotal = new DevComponents.Editors.DoubleInput();
+            this.txtRelationName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panelD = new System.Windows.Forms.Panel();
+            this.txtPartyName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDoctorName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtrt = new DevComponents.Editors.DoubleInput();
+            this.labelX3 = new DevComponents.DotNetBar.LabelX();
+            this.panelDisc = new System.Windows.Forms.Panel();
+            this.txtdsc = new DevComponents.Editors.DoubleInput();
+            this.panelDiscAmt = new System.Windows.Forms.Panel();
+            this.txtDscAmt = new DevComponents.Editors.DoubleInput();
+            this.txtDisAmt = new DevComponents.Editors.DoubleInput();
+            this.panelTotAmt = new System.Windows.Forms.Panel();
+            this.txttot = new DevComponents.Editors.DoubleInput();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.txt_TIN1 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtPatientTown = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.PanelParty = new DevComponents.DotNetBar.PanelEx();
+            this.PanelPart = new DevComponents.DotNetBar.PanelEx();
+            this.txtStax = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtOtherLic = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtSrin = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtTin = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.dblDisc = new DevComponents.Editors.DoubleInput();
+            this.txtPhNo = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtTwnCty = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtAddrr2 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtAddrr1 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtSuplName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.DgvParty = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.PanelPButton = new DevComponents.DotNetBar.PanelEx();
+            this.btnEditParty = new DevComponents.DotNetBar.ButtonX();
+            this.btnNewParty = new DevComponents.DotNetBar.ButtonX();
+            this.btnPCancel = new DevComponents.DotNetBar.ButtonX();
+            this.panelPartyTop = new DevComponents.DotNetBar.PanelEx();
+            this.btnPartyClose = new DevComponents.DotNetBar.ButtonX();
+            this.PanelFind = new System.Windows.Forms.Panel();
+            this.dgvsale = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.ColSelect = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.cntxMenuSort1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.dateWiseSortInvoiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
+            this.refreshDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripSeparator();
+            this.cmSendEmail = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripSeparator();
+            this.uploadSalesDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panelFindTop = new DevComponents.DotNetBar.PanelEx();
+            this.MskTDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.labelX11 = new DevComponents.DotNetBar.LabelX();
+            this.MskFDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.labelX7 = new DevComponents.DotNetBar.LabelX();
+            this.panelSerch = new DevComponents.DotNetBar.PanelEx();
+            this.txtfind = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.Panel_StockInfo = new DevComponents.DotNetBar.PanelEx();
+            this.PanelCompany = new DevComponents.DotNetBar.PanelEx();
+            this.txtCompany = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.btnSaveCompany = new DevComponents.DotNetBar.ButtonX();
+            this.btn_CancelComp = new DevComponents.DotNetBar.ButtonX();
+            this.PanelStkTop = new DevComponents.DotNetBar.PanelEx();
+            this.labelX1 = new DevComponents.DotNetBar.LabelX();
+            this.txtHSNCode = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.CmbMFName = new System.Windows.Forms.ComboBox();
+            this.exPanFormula = new DevComponents.DotNetBar.ExpandablePanel();
+            this.panelStkFormula = new DevComponents.DotNetBar.PanelEx();
+            this.grpBox_Rate2 = new System.Windows.Forms.GroupBox();
+            this.txtR2Rt = new DevComponents.Editors.DoubleInput();
+            this.cmbR2Rt = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem14 = new DevComponents.Editors.ComboItem();
+            this.comboItem15 = new DevComponents.Editors.ComboItem();
+            this.comboItem16 = new DevComponents.Editors.ComboItem();
+            this.grpBox_Rate1 = new System.Windows.Forms.GroupBox();
+            this.txtR1Rt = new DevComponents.Editors.DoubleInput();
+            this.cmbR1Rt = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem11 = new DevComponents.Editors.ComboItem();
+            this.comboItem12 = new DevComponents.Editors.ComboItem();
+            this.comboItem13 = new DevComponents.Editors.ComboItem();
+            this.grpBox_TrRate = new System.Windows.Forms.GroupBox();
+            this.txtTrnRt = new DevComponents.Editors.DoubleInput();
+            this.cmbTrRt = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem17 = new DevComponents.Editors.ComboItem();
+            this.comboItem18 = new DevComponents.Editors.ComboItem();
+            this.comboItem19 = new DevComponents.Editors.ComboItem();
+            this.grpBox_StkRate = new System.Windows.Forms.GroupBox();
+            this.txtStkrt = new DevComponents.Editors.DoubleInput();
+            this.cmbStkRt = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.comboItem20 = new DevComponents.Editors.ComboItem();
+            this.comboItem21 = new DevComponents.Editors.ComboItem();
+            this.comboItem22 = new DevComponents.Editors.ComboItem();
+            this.grpBox_SaleRate = new System.Windows.Forms.GroupBox();
+            this.txtSlrt = new DevComponents.Editors.DoubleInput();
+            this.cmbSRt = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.citemPur = new DevComponents.Editors.ComboItem();
+            this.citemMRP = new DevComponents.Editors.ComboItem();
+            this.labelX18 = new DevComponents.DotNetBar.LabelX();
+            this.labelX19 = new DevComponents.DotNetBar.LabelX();
+            this.labelX20 = new DevComponents.DotNetBar.LabelX();
+            this.numRate1 = new DevComponents.Editors.DoubleInput();
+            this.numRate2 = new DevComponents.Editors.DoubleInput();
+            this.numOpStk = new DevComponents.Editors.DoubleInput();
+            this.labelX21 = new DevComponents.DotNetBar.LabelX();
+            this.numTrRate = new DevComponents.Editors.DoubleInput();
+            this.numMrp = new DevComponents.Editors.DoubleInput();
+            this.numStkRate = new DevComponents.Editors.DoubleInput();
+            this.numSaleRate = new DevComponents.Editors.DoubleInput();
+            this.numPRate = new DevComponents.Editors.DoubleInput();
+            this.labelX12 = new DevComponents.DotNetBar.LabelX();
+            this.labelX17 = new DevComponents.DotNetBar.LabelX();
+            this.labelX16 = new DevComponents.DotNetBar.LabelX();
+            this.labelX15 = new DevComponents.DotNetBar.LabelX();
+            this.labelX14 = new DevComponents.DotNetBar.LabelX();
+            this.txtUnit = new DevComponents.Editors.IntegerInput();
+            this.txtBox = new DevComponents.Editors.IntegerInput();
+            this.txtSRack = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.textBoxX1 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.CmbGrpName = new DevComponents.DotNetBar.Controls.ComboBoxEx();
+            this.txtUBarcode = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtPrd = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtPack = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panel_Check = new DevComponents.DotNetBar.PanelEx();
+            this.chkHidePrd = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.chkKeepStk = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.chkTaxBDisc = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.chkAlwDisc = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.panelPrdTop1 = new DevComponents.DotNetBar.PanelEx();
+            this.btnPrdClose = new DevComponents.DotNetBar.ButtonX();
+            this.PanelStkButton = new DevComponents.DotNetBar.PanelEx();
+            this.btnSavePrd = new DevComponents.DotNetBar.ButtonX();
+            this.btnExit = new DevComponents.DotNetBar.ButtonX();
+            this.PanelDoctor = new DevComponents.DotNetBar.PanelEx();
+            this.PanelDoc = new DevComponents.DotNetBar.PanelEx();
+            this.txtDocPhNo = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDocTwnCty = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDocAddrr2 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDocAddrr1 = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.txtDocName = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.dgvDoctor = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.panelEx2 = new DevComponents.DotNetBar.PanelEx();
+            this.buttonX1 = new DevComponents.DotNetBar.ButtonX();
+            this.dataGridViewX1 = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
+            this.btnNewDoc = new DevComponents.DotNetBar.ButtonX();
+            this.btnEditDoc = new DevComponents.DotNetBar.ButtonX();
+            this.btnDCancel = new DevComponents.DotNetBar.ButtonX();
+            this.PanelSerchInvoice = new DevComponents.DotNetBar.PanelEx();
+            this.dgvYearInv = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dataGridViewCheckBoxColumn1 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.DgvSrchInvDtls = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.dataGridViewCheckBoxColumn2 = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.panelTextSrchInv = new DevComponents.DotNetBar.PanelEx();
+            this.txtYrInvSrch = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panelEx8 = new DevComponents.DotNetBar.PanelEx();
+            this.btnSrchInvClose = new DevComponents.DotNetBar.ButtonX();
+            this.panelYearInvDown = new DevComponents.DotNetBar.PanelEx();
+            this.timerAddBatch = new System.Windows.Forms.Timer(this.components);
+            this.panelSchme = new DevComponents.DotNetBar.PanelEx();
+            this.btns10 = new DevComponents.DotNetBar.ButtonX();
+            this.btns9 = new DevComponents.DotNetBar.ButtonX();
+            this.btns8 = new DevComponents.DotNetBar.ButtonX();
+            this.btns7 = new DevComponents.DotNetBar.ButtonX();
+            this.btns6 = new DevComponents.DotNetBar.ButtonX();
+            this.btns5 = new DevComponents.DotNetBar.ButtonX();
+            this.btns4 = new DevComponents.DotNetBar.ButtonX();
+            this.btns3 = new DevComponents.DotNetBar.ButtonX();
+            this.btns2 = new DevComponents.DotNetBar.ButtonX();
+            this.btns1 = new DevComponents.DotNetBar.ButtonX();
+            this.btns0 = new DevComponents.DotNetBar.ButtonX();
+            this.panelSalesMan = new DevComponents.DotNetBar.PanelEx();
+            this.dgvSalesMan = new DevComponents.DotNetBar.Controls.DataGridViewX();
+            this.panelSalesManTop = new DevComponents.DotNetBar.PanelEx();
+            this.buttonX2 = new DevComponents.DotNetBar.ButtonX();
+            this.panelReminder = new DevComponents.DotNetBar.PanelEx();
+            this.panleRemind = new DevComponents.DotNetBar.PanelEx();
+            this.dateRemind = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
+            this.nmUpDown = new System.Windows.Forms.NumericUpDown();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtBarcdDwn = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.panelEx4 = new DevComponents.DotNetBar.PanelEx();
+            this.btnDwn = new DevComponents.DotNetBar.ButtonX();
+            this.btnRemindClose = new DevComponents.DotNetBar.ButtonX();
+            this.panelRemindTop = new DevComponents.DotNetBar.PanelEx();
+            this.btnBarClose = new DevComponents.DotNetBar.ButtonX();
+            this.panelTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_InvTax)).BeginInit();
+            this.PanelRemarks.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.contextMenuBar1)).BeginInit();
+            this.panelRemEnd.SuspendLayout();
+            this.PanelPrd.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvPrd)).BeginInit();
+            this.PanelStockDetl.SuspendLayout();
+            this.panel4.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.PanelStkDtl2.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.panel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvBatch)).BeginInit();
+            this.PanelChkLDgv.SuspendLayout();
+            this.cmsGrdClm.SuspendLayout();
+            this.panelClmnSet.SuspendLayout();
+            this.panelClmSetDown.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.nmRFont)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nmRWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nmWidth)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGVSaleInv)).BeginInit();
+            this.cmStype.SuspendLayout();
+            this.PanelStkDetail.SuspendLayout();
+            this.PaneOldInv.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCurDt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvBarCD)).BeginInit();
+            this.PanelStkDtlB.SuspendLayout();
+            this.panelDetails.SuspendLayout();
+            this.panelEx12.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Detail)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeInput1)).BeginInit();
+            this.panelBtn.SuspendLayout();
+            this.contxMnuStrpDefault1.SuspendLayout();
+            this.panelInvMast.SuspendLayout();
+            this.panelBillNo.SuspendLayout();
+            this.cmSaveDoctor.SuspendLayout();
+            this.panelBillnoDt.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtInvDt)).BeginInit();
+            this.panelTot.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsubtotal)).BeginInit();
+            this.panelD.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtrt)).BeginInit();
+            this.panelDisc.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtdsc)).BeginInit();
+            this.panelDiscAmt.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDscAmt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDisAmt)).BeginInit();
+            this.panelTotAmt.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txttot)).BeginInit();
+            this.PanelParty.SuspendLayout();
+            this.PanelPart.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dblDisc)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvParty)).BeginInit();
+            this.PanelPButton.SuspendLayout();
+            this.panelPartyTop.SuspendLayout();
+            this.PanelFind.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvsale)).BeginInit();
+            this.cntxMenuSort1.SuspendLayout();
+            this.panelFindTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MskTDt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MskFDt)).BeginInit();
+            this.panelSerch.SuspendLayout();
+            this.Panel_StockInfo.SuspendLayout();
+            this.PanelCompany.SuspendLayout();
+            this.PanelStkTop.SuspendLayout();
+            this.exPanFormula.SuspendLayout();
+            this.panelStkFormula.SuspendLayout();
+            this.grpBox_Rate2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtR2Rt)).BeginInit();
+            this.grpBox_Rate1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtR1Rt)).BeginInit();
+            this.grpBox_TrRate.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTrnRt)).BeginInit();
+            this.grpBox_StkRate.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtStkrt)).BeginInit();
+            this.grpBox_SaleRate.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtSlrt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRate1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRate2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numOpStk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTrRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMrp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numStkRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numSaleRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPRate)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtUnit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBox)).BeginInit();
+            this.panel_Check.SuspendLayout();
+            this.panelPrdTop1.SuspendLayout();
+            this.PanelStkButton.SuspendLayout();
+            this.PanelDoctor.SuspendLayout();
+            this.PanelDoc.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvDoctor)).BeginInit();
+            this.panelEx2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridViewX1)).BeginInit();
+            this.panelEx1.SuspendLayout();
+            this.PanelSerchInvoice.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvYearInv)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvSrchInvDtls)).BeginInit();
+            this.panelTextSrchInv.SuspendLayout();
+            this.panelEx8.SuspendLayout();
+            this.panelSchme.SuspendLayout();
+            this.panelSalesMan.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSalesMan)).BeginInit();
+            this.panelSalesManTop.SuspendLayout();
+            this.panelReminder.SuspendLayout();
+            this.panleRemind.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dateRemind)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nmUpDown)).BeginInit();
+            this.panelEx4.SuspendLayout();
+            this.panelRemindTop.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelTop
+            // 
+            this.panelTop.CanvasColor = System.Drawing.Color.Transparent;
+            this.panelTop.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelTop.Controls.Add(this.DGV_InvTax);
+            this.panelTop.Controls.Add(this.PanelRemarks);
+            this.panelTop.Controls.Add(this.PanelPrd);
+            this.panelTop.Controls.Add(this.PanelChkLDgv);
+            this.panelTop.Controls.Add(this.DGVSaleInv);
+            this.panelTop.Controls.Add(this.PanelStkDetail);
+            this.panelTop.Controls.Add(this.panelDetails);
+            this.panelTop.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelTop.Location = new System.Drawing.Point(0, 46);
+            this.panelTop.Name = "panelTop";
+            this.panelTop.Size = new System.Drawing.Size(1020, 357);
+            this.panelTop.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelTop.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(139)))), ((int)(((byte)(181)))), ((int)(((byte)(214)))));
+            this.panelTop.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.panelTop.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelTop.Style.BorderWidth = 0;
+            this.panelTop.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelTop.Style.GradientAngle = 90;
+            this.panelTop.StyleMouseDown.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelTop.TabIndex = 14;
+            // 
+            // DGV_InvTax
+            // 
+            this.DGV_InvTax.AllowUserToAddRows = false;
+            this.DGV_InvTax.AllowUserToDeleteRows = false;
+            this.DGV_InvTax.AllowUserToResizeColumns = false;
+            this.DGV_InvTax.AllowUserToResizeRows = false;
+            this.DGV_InvTax.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.DGV_InvTax.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.DGV_InvTax.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.DGV_InvTax.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.CTaxid,
+            this.ColTaxType,
+            this.ColPrdVal,
+            this.ColTaxVal,
+            this.ColMRP1,
+            this.ColDrNote,
+            this.ColCrNote});
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.DGV_InvTax.DefaultCellStyle = dataGridViewCellStyle4;
+            this.DGV_InvTax.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.DGV_InvTax.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.DGV_InvTax.Location = new System.Drawing.Point(0, 238);
+            this.DGV_InvTax.Name = "DGV_InvTax";
+            this.DGV_InvTax.ReadOnly = true;
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle7.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle7.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle7.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle7.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.DGV_InvTax.RowHeadersDefaultCellStyle = dataGridViewCellStyle7;
+            this.DGV_InvTax.RowHeadersVisible = false;
+            this.DGV_InvTax.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.DGV_InvTax.Size = new System.Drawing.Size(657, 93);
+            this.DGV_InvTax.TabIndex = 228;
+            this.DGV_InvTax.Visible = false;
+            // 
+            // CTaxid
+            // 
+            this.CTaxid.FillWeight = 5F;
+            this.CTaxid.HeaderText = "Taxid";
+            this.CTaxid.Name = "CTaxid";
+            this.CTaxid.ReadOnly = true;
+            // 
+            // ColTaxType
+            // 
+            this.ColTaxType.FillWeight = 5.358969F;
+            this.ColTaxType.HeaderText = "Tax Type";
+            this.ColTaxType.Name = "ColTaxType";
+            this.ColTaxType.ReadOnly = true;
+            // 
+            // ColPrdVal
+            // 
+            this.ColPrdVal.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
+            this.ColPrdVal.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            this.ColPrdVal.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.ColPrdVal.BackgroundStyle.TextColor = System.Drawing.SystemColors.ControlText;
+            this.ColPrdVal.FillWeight = 5.763117F;
+            this.ColPrdVal.HeaderText = "Prodcut Value";
+            this.ColPrdVal.Increment = 1;
+            this.ColPrdVal.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
+            this.ColPrdVal.Name = "ColPrdVal";
+            this.ColPrdVal.ReadOnly = true;
+            this.ColPrdVal.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColPrdVal.ShowUpDown = true;
+            // 
+            // ColTaxVal
+            // 
+            this.ColTaxVal.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
+            this.ColTaxVal.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            this.ColTaxVal.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.ColTaxVal.BackgroundStyle.TextColor = System.Drawing.SystemColors.ControlText;
+            this.ColTaxVal.FillWeight = 6.545174F;
+            this.ColTaxVal.HeaderText = "Tax Value";
+            this.ColTaxVal.Increment = 1;
+            this.ColTaxVal.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
+            this.ColTaxVal.Name = "ColTaxVal";
+            this.ColTaxVal.ReadOnly = true;
+            this.ColTaxVal.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColTaxVal.ShowUpDown = true;
+            // 
+            // ColMRP1
+            // 
+            this.ColMRP1.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
+            this.ColMRP1.BackgroundStyle.Class = "DataGridViewNumericBorder";
+            this.ColMRP1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.ColMRP1.BackgroundStyle.TextColor = System.Drawing.SystemColors.ControlText;
+            this.ColMRP1.FillWeight = 4.3676f;
+            this.ColMRP1.HeaderText = "MRP ";
+            this.ColMRP1.Increment = 1;
+            this.ColMRP1.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
+            this.ColMRP1.Name = "ColMRP1";
+            this.ColMRP1.ReadOnly = true;
+            this.ColMRP1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColMRP1.ShowUpDown = true;
+            // 
+            // ColDrNote
+            // 
+            this.ColDrNote.FillWeight = 5.035917F;
+            this.ColDrNote.HeaderText = "Dr Note";
+            this.ColDrNote.Name = "ColDrNote";
+            this.ColDrNote.ReadOnly = true;
+            this.ColDrNote.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // ColCrNote
+            // 
+            this.ColCrNote.FillWeight = 5.848625F;
+            this.ColCrNote.HeaderText = "Cr Note";
+            this.ColCrNote.Name = "ColCrNote";
+            this.ColCrNote.ReadOnly = true;
+            this.ColCrNote.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            // 
+            // PanelRemarks
+            // 
+            this.PanelRemarks.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelRemarks.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelRemarks.Controls.Add(this.contextMenuBar1);
+            this.PanelRemarks.Controls.Add(this.txtRemks);
+            this.PanelRemarks.Controls.Add(this.panelRemEnd);
+            this.PanelRemarks.Location = new System.Drawing.Point(20, 240);
+            this.PanelRemarks.Name = "PanelRemarks";
+            this.PanelRemarks.Size = new System.Drawing.Size(168, 28);
+            this.PanelRemarks.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelRemarks.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelRemarks.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.PanelRemarks.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PanelRemarks.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelRemarks.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelRemarks.Style.GradientAngle = 90;
+            this.PanelRemarks.TabIndex = 219;
+            this.PanelRemarks.Visible = false;
+            // 
+            // contextMenuBar1
+            // 
+            this.contextMenuBar1.AntiAlias = true;
+            this.contextMenuBar1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.cmSaleInv});
+            this.contextMenuBar1.Location = new System.Drawing.Point(75, 84);
+            this.contextMenuBar1.Name = "contextMenuBar1";
+            this.contextMenuBar1.Size = new System.Drawing.Size(75, 25);
+            this.contextMenuBar1.Stretch = true;
+            this.contextMenuBar1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.contextMenuBar1.TabIndex = 210;
+            this.contextMenuBar1.TabStop = false;
+            this.contextMenuBar1.Text = "contextMenuBar1";
+            // 
+            // cmSaleInv
+            // 
+            this.cmSaleInv.AutoExpandOnClick = true;
+            this.cmSaleInv.Name = "cmSaleInv";
+            this.cmSaleInv.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.chkStype,
+            this.chkTaxType});
+            this.cmSaleInv.Text = "buttonItem1";
+            // 
+            // chkStype
+            // 
+            this.chkStype.Name = "chkStype";
+            this.chkStype.Text = "<b>Sale Type Enable</b>";
+            // 
+            // chkTaxType
+            // 
+            this.chkTaxType.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
+            this.chkTaxType.Name = "chkTaxType";
+            this.chkTaxType.Text = "<b>Tax Type Enable</b>";
+            // 
+            // txtRemks
+            // 
+            this.txtRemks.Border.Class = "TextBoxBorder";
+            this.txtRemks.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtRemks.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtRemks.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRemks.Location = new System.Drawing.Point(0, 0);
+            this.txtRemks.Multiline = true;
+            this.txtRemks.Name = "txtRemks";
+            this.txtRemks.Size = new System.Drawing.Size(168, 8);
+            this.txtRemks.TabIndex = 204;
+            // 
+            // panelRemEnd
+            // 
+            this.panelRemEnd.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelRemEnd.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelRemEnd.Controls.Add(this.btnCancelRemark);
+            this.panelRemEnd.Controls.Add(this.btnOK);
+            this.panelRemEnd.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelRemEnd.Location = new System.Drawing.Point(0, 8);
+            this.panelRemEnd.Name = "panelRemEnd";
+            this.panelRemEnd.Size = new System.Drawing.Size(168, 20);
+            this.panelRemEnd.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelRemEnd.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelRemEnd.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.panelRemEnd.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelRemEnd.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelRemEnd.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelRemEnd.Style.GradientAngle = 90;
+            this.panelRemEnd.TabIndex = 1;
+            // 
+            // btnCancelRemark
+            // 
+            this.btnCancelRemark.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnCancelRemark.CallBasePaintBackground = true;
+            this.btnCancelRemark.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnCancelRemark.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnCancelRemark.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnCancelRemark.Location = new System.Drawing.Point(75, 0);
+            this.btnCancelRemark.Name = "btnCancelRemark";
+            this.btnCancelRemark.Size = new System.Drawing.Size(56, 20);
+            this.btnCancelRemark.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnCancelRemark.TabIndex = 2;
+            this.btnCancelRemark.Text = "Cancel";
+            // 
+            // btnOK
+            // 
+            this.btnOK.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnOK.CallBasePaintBackground = true;
+            this.btnOK.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
+            this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnOK.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnOK.Location = new System.Drawing.Point(131, 0);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(37, 20);
+            this.btnOK.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "O&K";
+            // 
+            // PanelPrd
+            // 
+            this.PanelPrd.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelPrd.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelPrd.Controls.Add(this.DgvPrd);
+            this.PanelPrd.Controls.Add(this.PanelStockDetl);
+            this.PanelPrd.Controls.Add(this.DgvBatch);
+            this.PanelPrd.Controls.Add(this.txtProduct);
+            this.PanelPrd.Dock = System.Windows.Forms.DockStyle.Right;
+            this.PanelPrd.Location = new System.Drawing.Point(657, 0);
+            this.PanelPrd.Name = "PanelPrd";
+            this.PanelPrd.Size = new System.Drawing.Size(363, 331);
+            this.PanelPrd.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelPrd.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelPrd.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.PanelPrd.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PanelPrd.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelPrd.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelPrd.Style.GradientAngle = 90;
+            this.PanelPrd.TabIndex = 205;
+            this.PanelPrd.Text = "panelEx1";
+            this.PanelPrd.Visible = false;
+            // 
+            // DgvPrd
+            // 
+            this.DgvPrd.AllowUserToAddRows = false;
+            this.DgvPrd.AllowUserToResizeRows = false;
+            this.DgvPrd.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
+            this.DgvPrd.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            this.DgvPrd.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle5.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle5.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.DgvPrd.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle5;
+            this.DgvPrd.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle6.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle6.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle6.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.DgvPrd.DefaultCellStyle = dataGridViewCellStyle6;
+            this.DgvPrd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DgvPrd.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.DgvPrd.Location = new System.Drawing.Point(0, 20);
+            this.DgvPrd.Name = "DgvPrd";
+            this.DgvPrd.ReadOnly = true;
+            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle8.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle8.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle8.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle8.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle8.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.DgvPrd.RowHeadersDefaultCellStyle = dataGridViewCellStyle8;
+            this.DgvPrd.RowHeadersVisible = false;
+            this.DgvPrd.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.DgvPrd.Size = new System.Drawing.Size(363, 244);
+            this.DgvPrd.TabIndex = 205;
+            this.DgvPrd.Visible = false;
+            this.DgvPrd.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvPrd_CellClick);
+            this.DgvPrd.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvPrd_CellDoubleClick);
+            // 
+            // PanelStockDetl
+            // 
+            this.PanelStockDetl.AllowDrop = true;
+            this.PanelStockDetl.CanvasColor = System.Drawing.Color.Transparent;
+            this.PanelStockDetl.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelStockDetl.Controls.Add(this.panel4);
+            this.PanelStockDetl.Controls.Add(this.panel5);
+            this.PanelStockDetl.Controls.Add(this.panel3);
+            this.PanelStockDetl.Controls.Add(this.PanelStkDtl2);
+            this.PanelStockDetl.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.PanelStockDetl.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.PanelStockDetl.Location = new System.Drawing.Point(0, 264);
+            this.PanelStockDetl.Name = "PanelStockDetl";
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+        }
+    }
+}

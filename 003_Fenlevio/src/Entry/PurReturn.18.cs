@@ -1,0 +1,574 @@
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.Schedule;
+using MySql.Data.MySqlClient;
+using Fenlevio.Entry;
+using Qbills.Properties;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace Fenlevio.Entry
+{
+    public partial class PurReturn : Form
+    {
+        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
+        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysprd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSlNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdPack;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSize;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMark;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate1;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate2;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSDisc;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxType;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
+        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnBatchId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysno;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColPSys;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxOnRt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxBfDis;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxOnQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxRt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxAftDis;
+        private string mobile;
+        private DataTable dtPurReturn;
+        private static int flag = 0;
+
+        /// <summary>
+        /// Copies every grid line into dtPurReturn, one table row per grid line, keyed by line
+        /// position. Rows that already exist are overwritten in place and missing ones are
+        /// appended. Values are stored as trimmed strings in general-purpose columns, so the column
+        /// names in the table do not describe what each one holds.
+        /// </summary>
+        private void CheckInvTran()
+        {
+            // Any exception thrown outside the inner blocks, such as a failed number conversion,
+            // ends the whole pass silently. Lines handled before the failing one stay written, and
+            // the failing line and all later lines are left untouched.
+            try
+            {
+                // flag is static, so setting it to 1 turns this method off for every open
+                // PurReturn form, not just this one.
+                if (flag != 1)
+                {
+                    // lineNo is the 1-based position of the grid line and becomes the "dramt" key
+                    // used to match table rows. Blank grid lines still advance it, so keys stay
+                    // aligned with grid positions.
+                    int lineNo = 0;
+                    if (DGV_Purchase.Rows.Count > 0)
+                    {
+                        // rowCounter is only incremented here and has no effect on what gets
+                        // written.
+                        int rowCounter = 0;
+                        for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
+                        {
+                            // Text cells go through GlobalClass.ReplaceText before storing. Only
+                            // type, batchId and sysNo are taken raw.
+                            string size = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnSize"].Value != null)
+                            {
+                                size = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColumnSize"].Value.ToString());
+                            }
+                            string prdName = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value != null)
+                            {
+                                prdName = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value.ToString());
+                            }
+                            string prdPack = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColPrdPack"].Value != null)
+                            {
+                                prdPack = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColPrdPack"].Value.ToString());
+                            }
+                            string prdCode = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnPrdCode"].Value != null)
+                            {
+                                prdCode = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColumnPrdCode"].Value.ToString());
+                            }
+                            string taxType = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnTaxType"].Value != null)
+                            {
+                                taxType = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColumnTaxType"].Value.ToString());
+                            }
+                            int nb = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColumnNB"].Value != null)
+                            {
+                                // Parsed from the cell's text, so a non-integer value throws and
+                                // ends the whole pass through the outer catch.
+                                nb = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColumnNB"].Value.ToString());
+                            }
+                            string mark = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnMark"].Value != null)
+                            {
+                                mark = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColumnMark"].Value.ToString());
+                            }
+                            // The bill number is read once for each line but is not written to the
+                            // table.
+                            string billNo = "";
+                            if (this.txtBillNo.Text != "")
+                            {
+                                billNo = this.txtBillNo.Text;
+                            }
+                            string type = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnType"].Value != null)
+                            {
+                                type = DGV_Purchase.Rows[i].Cells["ColumnType"].Value.ToString();
+                            }
+                            decimal pRate = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnPRate"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) != 0)
+                                {
+                                    pRate = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value);
+                                }
+                            }
+                            else
+                            {
+                                pRate = new decimal(0);
+                            }
+                            decimal mrp = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnMRP"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value) != 0)
+                                {
+                                    mrp = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value);
+                                }
+                            }
+                            else
+                            {
+                                mrp = new decimal(0);
+                            }
+                            decimal reRate = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnReRate"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value) != 0)
+                                {
+                                    reRate = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value);
+                                }
+                            }
+                            else
+                            {
+                                reRate = new decimal(0);
+                            }
+                            // stkRate falls back to the purchase rate when the cell is zero or
+                            // hidden. stkRateValue keeps the raw value, 0 in those cases, but it
+                            // is not written anywhere below.
+                            decimal stkRateValue = new decimal(0);
+                            decimal stkRate = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value) != 0)
+                                {
+                                    stkRate = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value);
+                                    stkRateValue = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value);
+                                }
+                                else
+                                {
+                                    // The fallback to pRate works only because pRate is computed
+                                    // above. Moving this block before the purchase-rate read would
+                                    // make it fall back to 0.
+                                    stkRate = pRate;
+                                    stkRateValue = new decimal(0);
+                                }
+                            }
+                            else
+                            {
+                                stkRate = pRate;
+                                stkRateValue = new decimal(0);
+                            }
+                            // Transfer rate, rate1 and rate2 use the same rule as the stock rate:
+                            // a zero or hidden value takes the purchase rate. For example, with
+                            // pRate 45.00 and an empty Rate1 cell, rate1 becomes 45.00.
+                            decimal trRate = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value) != 0)
+                                {
+                                    trRate = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value);
+                                }
+                                else
+                                {
+                                    trRate = pRate;
+                                }
+                            }
+                            else
+                            {
+                                trRate = pRate;
+                            }
+                            decimal rate1 = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnRate1"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnRate1"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnRate1"].Value) != 0)
+                                {
+                                    rate1 = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnRate1"].Value);
+                                }
+                                else
+                                {
+                                    rate1 = pRate;
+                                }
+                            }
+                            else
+                            {
+                                rate1 = pRate;
+                            }
+                            decimal rate2 = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnRate2"].Visible || Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnRate2"].Value) != 0)
+                            {
+                                if (Convert.ToDouble(DGV_Purchase.Rows[i].Cells["ColumnRate2"].Value) != 0)
+                                {
+                                    rate2 = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnRate2"].Value);
+                                }
+                                else
+                                {
+                                    rate2 = pRate;
+                                }
+                            }
+                            else
+                            {
+                                rate2 = pRate;
+                            }
+                            // The numeric cells below are read whenever they are non-null, whether
+                            // or not their column is visible. An empty string in such a cell fails
+                            // conversion and ends the pass.
+                            int sType = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColSType"].Value != null)
+                            {
+                                sType = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColSType"].Value);
+                            }
+                            decimal discp = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value != null)
+                            {
+                                discp = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value);
+                            }
+                            decimal discAmt = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value != null)
+                            {
+                                discAmt = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value);
+                            }
+                            decimal qnty = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value != null)
+                            {
+                                qnty = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value);
+                            }
+                            decimal free = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnFree"].Value != null)
+                            {
+                                free = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnFree"].Value);
+                            }
+                            // The line total is taken as the grid shows it, so it may disagree
+                            // with grossAmt, discAmt and taxAmt if the grid was not recalculated.
+                            decimal total = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value != null)
+                            {
+                                total = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value);
+                            }
+                            // The gross amount is always recomputed from the purchase rate and
+                            // quantity, never read from the grid. It ignores free quantity,
+                            // discount and tax. For example, 12.50 × 4 gives 50.00, and decimal
+                            // keeps the two decimal places in the stored string.
+                            decimal grossAmt = new decimal(0);
+                            grossAmt = pRate * qnty;
+                            int taxId = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColumnTaxid"].Value != null)
+                            {
+                                taxId = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColumnTaxid"].Value);
+                            }
+                            decimal taxAmt = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnTaxAmt"].Value != null)
+                            {
+                                taxAmt = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnTaxAmt"].Value);
+                            }
+                            string batchId = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnBatchId"].Value != null)
+                            {
+                                batchId = DGV_Purchase.Rows[i].Cells["ColumnBatchId"].Value.ToString();
+                            }
+                            int sysPrd = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value != null)
+                            {
+                                sysPrd = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value);
+                            }
+                            int id = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColumnId"].Value != null)
+                            {
+                                id = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColumnId"].Value);
+                            }
+                            int pSys = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColPSys"].Value != null)
+                            {
+                                pSys = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColPSys"].Value);
+                            }
+                            // A non-empty Sysno marks a line loaded from an existing return,
+                            // stored under marker "MBIU". An empty one marks a newly entered line,
+                            // stored under "MBI". The two groups are matched separately even when
+                            // their line numbers are equal.
+                            string sysNo = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value != null)
+                            {
+                                sysNo = DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value.ToString();
+                            }
+                            int slNo = 0;
+                            if (DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value != null)
+                            {
+                                slNo = Convert.ToInt32(DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value);
+                            }
+                            decimal sDisc = new decimal(0);
+                            if (DGV_Purchase.Rows[i].Cells["ColumnSDisc"].Value != null)
+                            {
+                                sDisc = Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnSDisc"].Value);
+                            }
+                            string txOnQty = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColTxOnQty"].Value != null)
+                            {
+                                txOnQty = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColTxOnQty"].Value.ToString());
+                            }
+                            string txOnRt = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColTxOnRt"].Value != null)
+                            {
+                                txOnRt = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColTxOnRt"].Value.ToString());
+                            }
+                            string txAftDis = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColTxAftDis"].Value != null)
+                            {
+                                txAftDis = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColTxAftDis"].Value.ToString());
+                            }
+                            string txBfDis = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColTxBfDis"].Value != null)
+                            {
+                                txBfDis = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColTxBfDis"].Value.ToString());
+                            }
+                            string txRt = "";
+                            if (DGV_Purchase.Rows[i].Cells["ColTxRt"].Value != null)
+                            {
+                                txRt = GlobalClass.ReplaceText(DGV_Purchase.Rows[i].Cells["ColTxRt"].Value.ToString());
+                            }
+                            // Incremented before the lookup, so the first grid line matches dramt
+                            // '1'.
+                            lineNo = lineNo + 1;
+                            DataRow dataRow;
+                            // The lookup must match both sys and the line number. If lines are
+                            // reordered or deleted in the grid, a line is written over whatever
+                            // row held that position before.
+                            if (sysNo != "" && lineNo > 0)
+                            {
+                                try
+                                {
+                                    // Single quotes in sysNo are doubled so the DataTable filter
+                                    // expression stays well formed. dramt is compared as text,
+                                    // which requires that column to hold the same plain integer
+                                    // string written below.
+                                    DataRow[] rows = this.dtPurReturn.Select(string.Concat(new object[] { "M = 'MBIU' and sys='", sysNo.Replace("'", "''"), "' and dramt='", lineNo, "' " }));
+                                    // If no row matches, rows is empty and rows[0] throws. The
+                                    // catch below turns that into an insert, so this try block
+                                    // acts as update-or-add.
+                                    rows[0]["vctype"] = batchId.Trim();
+                                    rows[0]["invno"] = type.Trim();
+                                    rows[0]["invform"] = qnty.ToString().Trim();
+                                    rows[0]["cacr"] = free.ToString().Trim();
+                                    rows[0]["fn_sysid"] = reRate.ToString().Trim();
+                                    rows[0]["name"] = pRate.ToString().Trim();
+                                    rows[0]["addr1"] = stkRate.ToString().Trim();
+                                    rows[0]["addr2"] = trRate.ToString().Trim();
+                                    rows[0]["town"] = mrp.ToString().Trim();
+                                    rows[0]["mobile"] = discp.ToString().Trim();
+                                    rows[0]["tin"] = grossAmt.ToString().Trim();
+                                    rows[0]["licno"] = discAmt.ToString().Trim();
+                                    rows[0]["invamt"] = total.ToString().Trim();
+                                    rows[0]["crid"] = sType.ToString().Trim();
+                                    rows[0]["crnote"] = taxId.ToString().Trim();
+                                    rows[0]["cramt"] = pSys.ToString().Trim();
+                                    rows[0]["drid"] = taxAmt.ToString().Trim();
+                                    rows[0]["Usrid"] = sysPrd.ToString().Trim();
+                                    rows[0]["brnid"] = prdName.Trim();
+                                    // dramt is rewritten with the same value it was matched on, so
+                                    // this row keeps its key for the next pass.
+                                    rows[0]["dramt"] = lineNo.ToString().Trim();
+                                    rows[0]["acyear"] = size.Trim();
+                                    rows[0]["discper"] = mark.Trim();
+                                    rows[0]["rcvdt"] = nb.ToString().Trim();
+                                    rows[0]["invdt"] = rate1.ToString().Trim();
+                                    rows[0]["pydis"] = rate2.ToString().Trim();
+                                    rows[0]["unqbarcd"] = prdCode.Trim();
+                                    rows[0]["taxdesc"] = taxType.Trim();
+                                    rows[0]["prdpack"] = prdPack.Trim();
+                                    rows[0]["sysrec"] = id.ToString().Trim();
+                                    rows[0]["taxrt"] = txRt.Trim();
+                                    rows[0]["TxBfDis"] = txBfDis.Trim();
+                                    rows[0]["TxAftDis"] = txAftDis.Trim();
+                                    rows[0]["TxOnRt"] = txOnRt.Trim();
+                                    rows[0]["TxOnQty"] = txOnQty.Trim();
+                                }
+                                catch
+                                {
+                                    // Reached when no row matched, and also when any assignment
+                                    // above threw partway through. In the second case the partly
+                                    // updated row stays in the table and a new row is still added.
+                                    dataRow = this.dtPurReturn.NewRow();
+                                    // The marker and sys are set only on insert. Updates never
+                                    // change them, so a row keeps its group once created.
+                                    dataRow["M"] = "MBIU";
+                                    // sysNo is stored untrimmed here, while the lookup above
+                                    // searches on the same untrimmed value, so the two stay
+                                    // consistent.
+                                    dataRow["sys"] = sysNo;
+                                    dataRow["vctype"] = batchId.Trim();
+                                    dataRow["invno"] = type.Trim();
+                                    dataRow["invform"] = qnty.ToString().Trim();
+                                    dataRow["cacr"] = free.ToString().Trim();
+                                    dataRow["fn_sysid"] = reRate.ToString().Trim();
+                                    dataRow["name"] = pRate.ToString().Trim();
+                                    dataRow["addr1"] = stkRate.ToString().Trim();
+                                    dataRow["addr2"] = trRate.ToString().Trim();
+                                    dataRow["town"] = mrp.ToString().Trim();
+                                    dataRow["mobile"] = discp.ToString().Trim();
+                                    dataRow["tin"] = grossAmt.ToString().Trim();
+                                    dataRow["licno"] = discAmt.ToString().Trim();
+                                    dataRow["invamt"] = total.ToString().Trim();
+                                    dataRow["crid"] = sType.ToString().Trim();
+                                    dataRow["crnote"] = taxId.ToString().Trim();
+                                    dataRow["cramt"] = pSys.ToString().Trim();
+                                    dataRow["drid"] = taxAmt.ToString().Trim();
+                                    dataRow["Usrid"] = sysPrd.ToString().Trim();
+                                    dataRow["brnid"] = prdName.Trim();
+                                    dataRow["dramt"] = lineNo.ToString().Trim();
+                                    dataRow["acyear"] = size.Trim();
+                                    dataRow["discper"] = mark.Trim();
+                                    dataRow["rcvdt"] = nb.ToString().Trim();
+                                    dataRow["invdt"] = rate1.ToString().Trim();
+                                    dataRow["pydis"] = rate2.ToString().Trim();
+                                    dataRow["unqbarcd"] = prdCode.Trim();
+                                    dataRow["taxdesc"] = taxType.Trim();
+                                    dataRow["prdpack"] = prdPack.Trim();
+                                    dataRow["sysrec"] = id.ToString().Trim();
+                                    dataRow["taxrt"] = txRt.Trim();
+                                    dataRow["TxBfDis"] = txBfDis.Trim();
+                                    dataRow["TxAftDis"] = txAftDis.Trim();
+                                    dataRow["TxOnRt"] = txOnRt.Trim();
+                                    dataRow["TxOnQty"] = txOnQty.Trim();
+                                    // Adding the row to the table here is what lets the next pass
+                                    // find it by lookup and update it instead of adding it again.
+                                    this.dtPurReturn.Rows.Add(dataRow);
+                                }
+                            }
+                            else if (sysNo == "" && lineNo > 0)
+                            {
+                                try
+                                {
+                                    // New lines are matched only by marker and line number, since
+                                    // they have no sys value yet. Every unsaved line in the table
+                                    // shares this key space.
+                                    DataRow[] rows = this.dtPurReturn.Select(string.Concat(new object[] { "M = 'MBI' and dramt='", lineNo, "'" }));
+                                    // The columns are assigned in the same order as in the MBIU
+                                    // branch. Any column added to one branch must also be added to
+                                    // the other three blocks, or the two kinds of line will store
+                                    // different fields.
+                                    rows[0]["vctype"] = batchId.Trim();
+                                    rows[0]["invno"] = type.Trim();
+                                    rows[0]["invform"] = qnty.ToString().Trim();
+                                    rows[0]["cacr"] = free.ToString().Trim();
+                                    rows[0]["fn_sysid"] = reRate.ToString().Trim();
+                                    rows[0]["name"] = pRate.ToString().Trim();
+                                    rows[0]["addr1"] = stkRate.ToString().Trim();
+                                    rows[0]["addr2"] = trRate.ToString().Trim();
+                                    rows[0]["town"] = mrp.ToString().Trim();
+                                    rows[0]["mobile"] = discp.ToString().Trim();
+                                    rows[0]["tin"] = grossAmt.ToString().Trim();
+                                    rows[0]["licno"] = discAmt.ToString().Trim();
+                                    rows[0]["invamt"] = total.ToString().Trim();
+                                    rows[0]["crid"] = sType.ToString().Trim();
+                                    rows[0]["crnote"] = taxId.ToString().Trim();
+                                    rows[0]["cramt"] = pSys.ToString().Trim();
+                                    rows[0]["drid"] = taxAmt.ToString().Trim();
+                                    rows[0]["Usrid"] = sysPrd.ToString().Trim();
+                                    rows[0]["brnid"] = prdName.Trim();
+                                    rows[0]["dramt"] = lineNo.ToString().Trim();
+                                    rows[0]["acyear"] = size.Trim();
+                                    rows[0]["discper"] = mark.Trim();
+                                    rows[0]["rcvdt"] = nb.ToString().Trim();
+                                    rows[0]["invdt"] = rate1.ToString().Trim();
+                                    rows[0]["pydis"] = rate2.ToString().Trim();
+                                    rows[0]["unqbarcd"] = prdCode.Trim();
+                                    rows[0]["taxdesc"] = taxType.Trim();
+                                    rows[0]["prdpack"] = prdPack.Trim();
+                                    rows[0]["sysrec"] = id.ToString().Trim();
+                                    rows[0]["taxrt"] = txRt.Trim();
+                                    rows[0]["TxBfDis"] = txBfDis.Trim();
+                                    rows[0]["TxAftDis"] = txAftDis.Trim();
+                                    rows[0]["TxOnRt"] = txOnRt.Trim();
+                                    rows[0]["TxOnQty"] = txOnQty.Trim();
+                                }
+                                catch
+                                {
+                                    // A new MBI row stores an empty sys. If it later gets a Sysno,
+                                    // it will be looked up under MBIU and added a second time,
+                                    // while the MBI row remains.
+                                    dataRow = this.dtPurReturn.NewRow();
+                                    dataRow["M"] = "MBI";
+                                    dataRow["sys"] = sysNo;
+                                    dataRow["vctype"] = batchId.Trim();
+                                    dataRow["invno"] = type.Trim();
+                                    dataRow["invform"] = qnty.ToString().Trim();
+                                    dataRow["cacr"] = free.ToString().Trim();
+                                    dataRow["fn_sysid"] = reRate.ToString().Trim();
+                                    dataRow["name"] = pRate.ToString().Trim();
+                                    dataRow["addr1"] = stkRate.ToString().Trim();
+                                    dataRow["addr2"] = trRate.ToString().Trim();
+                                    dataRow["town"] = mrp.ToString().Trim();
+                                    dataRow["mobile"] = discp.ToString().Trim();
+                                    dataRow["tin"] = grossAmt.ToString().Trim();
+                                    dataRow["licno"] = discAmt.ToString().Trim();
+                                    dataRow["invamt"] = total.ToString().Trim();
+                                    dataRow["crid"] = sType.ToString().Trim();
+                                    dataRow["crnote"] = taxId.ToString().Trim();
+                                    dataRow["cramt"] = pSys.ToString().Trim();
+                                    dataRow["drid"] = taxAmt.ToString().Trim();
+                                    dataRow["Usrid"] = sysPrd.ToString().Trim();
+                                    dataRow["brnid"] = prdName.Trim();
+                                    dataRow["dramt"] = lineNo.ToString().Trim();
+                                    dataRow["acyear"] = size.Trim();
+                                    dataRow["discper"] = mark.Trim();
+                                    dataRow["rcvdt"] = nb.ToString().Trim();
+                                    dataRow["invdt"] = rate1.ToString().Trim();
+                                    dataRow["pydis"] = rate2.ToString().Trim();
+                                    dataRow["unqbarcd"] = prdCode.Trim();
+                                    dataRow["taxdesc"] = taxType.Trim();
+                                    dataRow["prdpack"] = prdPack.Trim();
+                                    dataRow["sysrec"] = id.ToString().Trim();
+                                    dataRow["taxrt"] = txRt.Trim();
+                                    dataRow["TxBfDis"] = txBfDis.Trim();
+                                    dataRow["TxAftDis"] = txAftDis.Trim();
+                                    dataRow["TxOnRt"] = txOnRt.Trim();
+                                    dataRow["TxOnQty"] = txOnQty.Trim();
+                                    // No rows are removed during a pass. Table rows whose line
+                                    // number is past the current end of the grid stay in
+                                    // dtPurReturn unchanged.
+                                    this.dtPurReturn.Rows.Add(dataRow);
+                                }
+                            }
+                            rowCounter++;
+                        }
+                    }
+                }
+            }
+            catch { }
+        }
+    }
+}

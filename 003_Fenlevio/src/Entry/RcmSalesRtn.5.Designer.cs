@@ -1,0 +1,217 @@
+namespace Fenlevio.Entry {
+    public partial class RcmSalesRtn : System.Windows.Forms.Form {
+        private void InitializeComponentPart9()
+        {
+            // 
+            // panelEx14
+            // 
+            this.panelEx14.Location = new System.Drawing.Point(0, 0);
+            this.panelEx14.Name = "panelEx14";
+            this.panelEx14.Size = new System.Drawing.Size(303, 17);
+            this.panelEx14.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx14.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelEx14.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarDockedBorder;
+            this.panelEx14.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx14.Style.GradientAngle = 90;
+            this.panelEx14.TabIndex = 215;
+            this.panelEx14.Text = "Batch Selection";
+            this.panelEx14.MouseDown += new System.Windows.Forms.MouseEventHandler(panelEx14_MouseDown);
+            this.panelEx14.MouseMove += new System.Windows.Forms.MouseEventHandler(panelEx14_MouseMove);
+            this.panelEx14.MouseUp += new System.Windows.Forms.MouseEventHandler(panelEx14_MouseUp);
+            // 
+            // txtSrchBatch
+            // 
+            this.txtSrchBatch.Border.Class = "TextBoxBorder";
+            this.txtSrchBatch.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtSrchBatch.ButtonCustom2.Shortcut = DevComponents.DotNetBar.eShortcut.AltF4;
+            this.txtSrchBatch.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSrchBatch.Dock = System.Windows.Forms.DockStyle.Left;
+            this.txtSrchBatch.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSrchBatch.Location = new System.Drawing.Point(0, 0);
+            this.txtSrchBatch.Name = "txtSrchBatch";
+            this.txtSrchBatch.Size = new System.Drawing.Size(144, 20);
+            this.txtSrchBatch.TabIndex = 216;
+            this.txtSrchBatch.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
+            this.txtSrchBatch.WatermarkText = "Search Batch";
+            this.txtSrchBatch.TextChanged += new System.EventHandler(this.txtSrchBatch_TextChanged);
+            this.txtSrchBatch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSrchBatch_KeyDown);
+            this.txtSrchBatch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSrchBatch_KeyPress);
+            // 
+            // btnFiltInv
+            // 
+            this.btnFiltInv.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnFiltInv.CallBasePaintBackground = true;
+            this.btnFiltInv.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnFiltInv.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnFiltInv.Location = new System.Drawing.Point(275, 0);
+            this.btnFiltInv.Name = "btnFiltInv";
+            this.btnFiltInv.Size = new System.Drawing.Size(28, 17);
+            this.btnFiltInv.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.btnFiltInv.TabIndex = 0;
+            this.btnFiltInv.Text = "X";
+            this.btnFiltInv.Click += new System.EventHandler(this.btnFiltInv_Click);
+            // 
+            // RcmSalesRtn
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(795, 585);
+            this.Controls.Add(this.panelFilterInv);
+            this.Controls.Add(this.panelStype);
+            this.Controls.Add(this.panelClStBatch);
+            this.Controls.Add(this.Panel_StockInfo);
+            this.Controls.Add(this.PanelChkLDgv);
+            this.Controls.Add(this.panelTax);
+            this.Controls.Add(this.panelPur2Sale);
+            this.Controls.Add(this.PanelParty);
+            this.Controls.Add(this.PanelFind);
+            this.Controls.Add(this.panelGrd);
+            this.Controls.Add(this.panelTop);
+            this.Controls.Add(this.panelNote);
+            this.Controls.Add(this.panelBtn);
+            this.KeyPreview = true;
+            this.Name = "RcmSalesRtn";
+            this.Text = "RCM Purchase (Sales Returns)";
+            this.Load += new System.EventHandler(this.PurchaseReturn_Load);
+            this.Shown += new System.EventHandler(this.PurchaseReturn_Shown);
+            this.VisibleChanged += new System.EventHandler(this.PurchaseReturn_VisibleChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PurchaseReturn_KeyDown);
+            this.Resize += new System.EventHandler(this.PurchaseReturn_Resize);
+            this.panelTop.ResumeLayout(false);
+            this.PanelGodwn.ResumeLayout(false);
+            this.panelTR.ResumeLayout(false);
+            this.panelTC.ResumeLayout(false);
+            this.panelTC.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.txtReceDt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBillDt)).EndInit();
+            this.panelTL.ResumeLayout(false);
+            this.cmsGrdClm.ResumeLayout(false);
+            this.cmUpdatePrd.ResumeLayout(false);
+            this.panelGrd.ResumeLayout(false);
+            this.PanelPrd.ResumeLayout(false);
+            this.PanelStockDetl.ResumeLayout(false);
+            this.panel4.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.PanelStkDtl2.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            this.panel7.ResumeLayout(false);
+            this.panel8.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Prd)).EndInit();
+            this.PanelSize.ResumeLayout(false);
+            this.panelSizeRowAddbtn.ResumeLayout(false);
+            this.panelEx9.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_SizeD)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Purchase)).EndInit();
+            this.cmStype.ResumeLayout(false);
+            this.cmGodwn.ResumeLayout(false);
+            this.panelBtn.ResumeLayout(false);
+            this.panelNote.ResumeLayout(false);
+            this.panel_InTaxGrid.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_InvTax)).EndInit();
+            this.cm_InvTx.ResumeLayout(false);
+            this.PanelDrNote.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvDrNote)).EndInit();
+            this.expandTransport.ResumeLayout(false);
+            this.expandTransport.PerformLayout();
+            this.panelEx2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtTransAmt)).EndInit();
+            this.panelEx3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtNoCase)).EndInit();
+            this.panelEx5.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtLrDt)).EndInit();
+            this.panelEx6.ResumeLayout(false);
+            this.panelDetails.ResumeLayout(false);
+            this.panelEx12.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Detail)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateTimeInput1)).EndInit();
+            this.panelEx1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtAdjustment)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDisc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtsubtotal)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txttot)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCrAmt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDrAmt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtDiscp)).EndInit();
+            this.PanelFind.ResumeLayout(false);
+            this.panelEx4.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Invoice)).EndInit();
+            this.cmPur2Sale.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.Dt_InputC)).EndInit();
+            this.groupPanel1.ResumeLayout(false);
+            this.PanelParty.ResumeLayout(false);
+            this.PanelPart.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dblDisc)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.DgvParty)).EndInit();
+            this.PanelPButton.ResumeLayout(false);
+            this.cmFixMfg.ResumeLayout(false);
+            this.cmAddProduct.ResumeLayout(false);
+            this.cMenuSave.ResumeLayout(false);
+            this.panelPur2Sale.ResumeLayout(false);
+            this.PanelSParty.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvSaleParty)).EndInit();
+            this.PanelP2SButton.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtCurDt)).EndInit();
+            this.panelTopP2s.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dblP2SDisc)).EndInit();
+            this.panelTax.ResumeLayout(false);
+            this.panelEx8.ResumeLayout(false);
+            this.panelEx11.ResumeLayout(false);
+            this.panelSetFormula.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtGridSlrt)).EndInit();
+            this.panelSetTax.ResumeLayout(false);
+            this.panelTaxGripTop.ResumeLayout(false);
+            this.PanelChkLDgv.ResumeLayout(false);
+            this.panelClmSet.ResumeLayout(false);
+            this.Panel_StockInfo.ResumeLayout(false);
+            this.PanelStkTop.ResumeLayout(false);
+            this.exPanFormula.ResumeLayout(false);
+            this.CmFormulsSalePer.ResumeLayout(false);
+            this.panel_RateOn.ResumeLayout(false);
+            this.grpBox_Rate2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtR2Rt)).EndInit();
+            this.grpBox_Rate1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtR1Rt)).EndInit();
+            this.grpBox_TrRate.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtTrnRt)).EndInit();
+            this.grpBox_StkRate.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtStkrt)).EndInit();
+            this.grpBox_SaleRate.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtSlrt)).EndInit();
+            this.panel2.ResumeLayout(false);
+            this.grpBox_Purch.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtPurch)).EndInit();
+            this.grpBox_Mrp.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtMrp)).EndInit();
+            this.grpBox_Rate3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtR3Rt)).EndInit();
+            this.PanelManufacture.ResumeLayout(false);
+            this.PanelMfg.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvMfg)).EndInit();
+            this.PanelMButton.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.numRate2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRate1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numOpStk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numTrRate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numMrp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numStkRate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numSaleRate)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numPRate)).EndInit();
+            this.panel_Check.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.txtUnit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtBox)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRate3)).EndInit();
+            this.PanelStkButton.ResumeLayout(false);
+            this.panelPrdTop1.ResumeLayout(false);
+            this.panelClStBatch.ResumeLayout(false);
+            this.panelEx13.ResumeLayout(false);
+            this.panelStype.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvStype)).EndInit();
+            this.panelFilterInv.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DgvBatch)).EndInit();
+            this.panelEx14.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+    }
+}

@@ -1,0 +1,553 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace Fenlevio.Entry
+{
+    public partial class UtilityBills : Form
+    {
+      #region   Update Product Grid
+        public static void UpdateProduct(string data, string prdname, int sysprd, string prdpack, DevComponents.DotNetBar.Controls.TextBoxX txtPrd, string batchno, string batchid, double prate, double retrate, double mrp, double stkrate, string size)
+        {
+            SqlCommand com = new SqlCommand();
+            com.Connection = GlobalClassSqlSev.Sqlcon;
+            com.CommandText = "update stockinfo set " + data + ",usrdt=getdate() where sysprd=@sysprd and brnid=@brnid";
+            com.Parameters.AddWithValue("@sysprd", sysprd);
+            com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            com.ExecuteNonQuery();
+
+            DataTable dt = new DataTable();
+            SqlDataAdapter da;
+            da = new SqlDataAdapter("exec ChkDuplPrdU @brnid,@prdname,@sysprd,@prdpack", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            da.SelectCommand.Parameters.AddWithValue("@prdname", prdname ?? "");
+            da.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
+            da.SelectCommand.Parameters.AddWithValue("@prdpack", prdpack ?? "");
+            da.Fill(dt);
+            if (dt.Rows.Count > 0)
+            {
+                com.CommandText = "update stockinfo set usrdt=getdate() where sysprd=@dupsysprd";
+                com.Parameters.AddWithValue("@dupsysprd", dt.Rows[0].ItemArray[0].ToString());
+                com.ExecuteNonQuery();
+                MessageBox.Show("Product Already Exists.");
+            }
+            else
+            {
+                com.CommandText = "update stockinfo set prdname=@prdname where sysprd=@sysprd and brnid=@brnid";
+                com.Parameters.AddWithValue("@prdname", prdname ?? "");
+                com.ExecuteNonQuery();
+            }
+
+            com.CommandText = "update batchinfo set " + data + ",usrdt=getdate() where batchid=@batchid and brnid=@brnid";
+            com.Parameters.AddWithValue("@batchid", batchid ?? "");
+            com.ExecuteNonQuery();
+
+            DataTable dt1 = new DataTable();
+            if (!GlobalClass.AlowFarma)
+            {
+                da = new SqlDataAdapter("exec ChkDuplBatchNoU @brnid,@batchno,@batchid,@prate,@retrate,@mrp,@stkrate,@sysprd,@size,@acyear", GlobalClassSqlSev.Sqlcon);
+                da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                da.SelectCommand.Parameters.AddWithValue("@batchno", batchno ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@batchid", Convert.ToInt32(batchid));
+                da.SelectCommand.Parameters.AddWithValue("@prate", Convert.ToDecimal(prate));
+                da.SelectCommand.Parameters.AddWithValue("@retrate", Convert.ToDecimal(retrate));
+                da.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrp));
+                da.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(stkrate));
+                da.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
+                da.SelectCommand.Parameters.AddWithValue("@size", size ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+            }
+            else
+            {
+                da = new SqlDataAdapter("exec ChkDuplBatchNoUMrp @brnid,@batchno,'',@batchid,@mrp,@sysprd,@acyear", GlobalClassSqlSev.Sqlcon);
+                da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                da.SelectCommand.Parameters.AddWithValue("@batchno", batchno ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@batchid", Convert.ToInt32(batchid));
+                da.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrp));
+                da.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
+                da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+            }
+            da.Fill(dt1);
+            if (dt1.Rows.Count > 0)
+            {
+            }
+            else
+            {
+                com.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate,@size)";
+                com.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                com.Parameters.AddWithValue("@prate", prate);
+                com.Parameters.AddWithValue("@stkrate", stkrate);
+                com.Parameters.AddWithValue("@mrp", mrp);
+                com.Parameters.AddWithValue("@retrate", retrate);
+                com.Parameters.AddWithValue("@size", size ?? "");
+                com.ExecuteNonQuery();
+            }
+          }
+
+      #endregion
+
+      #region   Show Product Grid And Batch Grid
+        private void showPrdTableSales(DevComponents.DotNetBar.Controls.DataGridViewX DgvPrd, DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch)
+        {
+            if (DgvPrd.Rows.Count > 0 && DgvPrd.Columns.Contains("Hsncode"))
+            {
+                DgvPrd.Visible = true;
+                DgvBatch.Visible = false;
+                DgvPrd.BringToFront();
+                DgvPrd.Columns["prdname"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                DgvPrd.Columns["prdpack"].Width = 60;
+                DgvPrd.Columns["unitid"].Width = 40;
+                DgvPrd.Columns["clstk"].Width = 70;
+                DgvPrd.Columns["Hsncode"].DisplayIndex = 6;
+                DgvPrd.Columns["Hsncode"].Width = 70;
+                DgvPrd.Columns["Hsncode"].HeaderText = "HsnCode";
+                DgvPrd.Columns["prdname"].HeaderText = "Product";
+                DgvPrd.Columns["prdpack"].HeaderText = "Pack";
+                DgvPrd.Columns["unitid"].HeaderText = "Unit";
+                DgvPrd.Columns["clstk"].HeaderText = "Stock";
+                DgvPrd.Columns["clstk"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
+                DgvPrd.Columns["clstk"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DgvPrd.Columns["unitid"].Visible = true;
+                DgvPrd.Columns["unitid"].DisplayIndex = 6;
+                DgvPrd.Columns["prdname"].ReadOnly = true;
+                DgvPrd.Columns["prdpack"].ReadOnly = true;
+                DgvPrd.Columns["unqbarcd"].Visible = false;
+                DgvPrd.Columns["staxid"].Visible = false;
+                DgvPrd.Columns["mfgname"].Visible = false;
+                DgvPrd.Columns["sysprd"].Visible = false;
+                DgvPrd.Columns["txbfdis"].Visible = false;
+                DgvPrd.Columns["saldis"].Visible = false;
+                DgvPrd.Columns["Brnid"].Visible = false;
+                DgvPrd.Columns["ssysid"].Visible = false;
+                DgvPrd.Columns["mrp"].Visible = false;
+                DgvPrd.Columns["retrate"].Visible = false;
+                DgvPrd.Columns["stkrate"].Visible = false;
+                DgvPrd.Columns["trnrate"].Visible = false;
+                DgvPrd.Columns["rate1"].Visible = false;
+                DgvPrd.Columns["rate2"].Visible = false;
+                DgvPrd.Columns["prate"].Visible = false;
+                DgvPrd.Columns["stkgrpName"].Visible = false;
+                DgvPrd.Columns["Altprd"].Visible = false;
+                DgvPrd.Columns["SRack"].Visible = false;
+                DgvPrd.Columns["prdRemark"].Visible = false;
+                DgvPrd.Columns["clstk"].Visible = true;
+                DgvPrd.Columns["mfgid"].Visible = false;
+                DgvPrd.Columns["stkgrpid"].Visible = false;
+                DgvPrd.Columns["box"].Visible = false;
+                DgvPrd.Columns["PrdSumry"].Visible = false;
+                System.Drawing.Font boldFont = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold);
+                DgvPrd.ColumnHeadersDefaultCellStyle.Font = boldFont;
+                if (AlowFarma)
+                {
+                    if (GlobalClass.CurenPageName == "ChallanFarma" && GlobalClass.Globalxyz == 0)
+                    {
+                        DgvPrd.Columns["ColumnQnty"].Visible = true;
+                        DgvPrd.Columns["ColumnQnty"].DisplayIndex = DgvPrd.Columns.Count - 1;
+                        GlobalClass.Globalxyz = 1;
+                    }
+                }
+            }
+            else
+            {
+                DgvPrd.Visible = false;
+            }
+        }
+      #endregion
+
+      #region   Clear Stock info
+        public void ClearStockInfo()
+        {
+            txtUBarcode.Text = "";
+            txtPack.Text = ""; txtPrd.Text = ""; txtRemark.Text = ""; txtSRack.Text = ""; txtUnit.Value = 0; txtBox.Value = 0;
+            chkAlwDisc.Checked = true; chkKeepStk.Checked = false; chkTaxBDisc.Checked = true;
+            cmbSRt.SelectedIndex = 0; cmbStkRt.SelectedIndex = 2; cmbTrRt.SelectedIndex = 2; cmbR1Rt.SelectedIndex = 2; cmbR2Rt.SelectedIndex = 2; 
+            txtSlrt.Value = 0; txtStkrt.Value = 0; txtTrnRt.Value = 0; txtR1Rt.Value = 0; txtR2Rt.Value = 0;
+            
+            numMrp.Value = numOpStk.Value = numPRate.Value = numSaleRate.Value = numStkRate.Value = numTrRate.Value = numRate1.Value = numRate2.Value = numTrRate.Value = 0;
+            exPanFormula.Expanded = false;
+            txtSRack.Text = ""; txtBox.Value = 0; txtUnit.Value = 0;
+
+            txtPrd.Focus();
+            UtilityBills.flgPrd = 1;
+        }
+      #endregion
+
+      #region   Save and Update Product
+        private void btnSavePrd_Click(object sender, EventArgs e)
+        {
+            if (txtPrd.Text.Trim() == "")
+            {
+                MessageBox.Show("Product Name Should Not Be Blank", "Message");
+                txtPrd.Focus();
+            }
+            else
+            {
+                if (UtilityBills.flgPrd == 1)
+                {
+                    SaveDataStock();
+                }
+                if (UtilityBills.flgPrd == 0)
+                {
+                    this.SaveUpdateStock(UtilityBills.sysprdGlobal);
+                }
+            }
+        }
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            PanelPrdClose();
+        }
+        private void PanelPrdClose()
+        {
+            PanelStkButton.Enabled = true;
+            paneltop.Enabled = true;
+            panelgrid.Enabled = true;
+            panelend.Enabled = true;
+            panelbutn.Enabled = true;
+            Panel_StockInfo.Visible = false;
+            PanelPrd.Visible = true;
+            txtProduct.Focus();
+        }
+      #endregion
+
+      #region   Save and Update Company
+        private void btnSaveCompany_Click(object sender, EventArgs e)
+        {
+            if (txtCompany.Text == "")
+            {
+                MessageBox.Show("Manufacture Name Should Not Be Blank.");
+                txtCompany.Focus();
+            }
+            else
+            {
+                string hr = GlobalClass.SaveDataMCompany(txtCompany.Text.Trim(), UtilityBills.flgCom, mfgidG);
+                PanelCompany.Visible = false;
+                PanelStkTop.Enabled = true;
+                PanelStkButton.Enabled = true;
+                CmbMFName.Focus();
+                if (hr != "")
+                {
+                    CmbMFName.SelectedValue = hr;
+                }
+                txtCompany.Text = "";
+                mfgidG = "";
+            }
+        }
+        private void btn_CancelComp_Click(object sender, EventArgs e)
+        {
+            PanelCompany.Visible = false;
+            PanelStkTop.Enabled = true;
+            PanelStkButton.Enabled = true;
+            CmbMFName.Focus();
+        }
+
+      #endregion
+
+      #region   Add Product from Sales Page
+        private void DGVSaleInv_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                if (DGVSaleInv.Rows.Count > 0)
+                {
+                    if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Selected)
+                    {
+                        cmAddProduct.Show(DGVSaleInv, new System.Drawing.Point(e.X, e.Y));
+                    }
+                }
+            }
+        }
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            paneltop.Enabled = false;
+            panelend.Enabled = false;
+            panelbutn.Enabled = false;
+            Panel_StockInfo.Visible = true;
+            Panel_StockInfo.BringToFront();
+            this.ClearStockInfo();
+            txtProduct.Focus();
+        }
+      #endregion
+
+      #region   Group Company
+        private void CmbGrpName_Enter(object sender, EventArgs e)
+        {
+        }
+        private void AddGroupsMfgName()
+        {
+            DataView dv = new DataView(GlobalDataTable.Manufacture);
+            dv.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
+            dv.Sort = ("MfgName");
+            CmbMFName.DataSource = dv;
+            CmbMFName.ValueMember = "Mfgid";
+            CmbMFName.DisplayMember = "MfgName";
+            StockGroupDt = new DataTable();
+            SqlDataAdapter da;
+            da = new SqlDataAdapter("select StkGrpId,StkGrpName,ptaxid,staxid,psysid,ssysid,brnid from stkgroup where Brnid=@brnid ", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            da.Fill(StockGroupDt);
+            DataView dv1 = new DataView();
+            dv1 = new DataView(StockGroupDt);
+            dv1.Sort = ("StkGrpName");
+            CmbGrpName.DataSource = dv1;
+            CmbGrpName.ValueMember = "StkGrpId";
+            CmbGrpName.DisplayMember = "StkGrpName";
+            cmbTax.DataSource = dv1;
+            cmbTax.ValueMember = "staxid";
+            cmbTax.DisplayMember = "StkGrpName";
+        }
+      #endregion
+
+      #region   Update Product Region
+        private void btnUpdatePrd_Click(object sender, EventArgs e)
+        {
+            AddGroupsMfgName();
+            ClearStockInfo();
+            UtilityBills.flgPrd = 0;
+            UtilityBills.sysprdGlobal = Convert.ToInt32(DgvPrd.CurrentRow.Cells["sysprd"].Value.ToString().Trim());
+            string cmdtxt = "select "
+                        + "stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,"
+                        + "stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,"
+                        + "stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,"
+                        + "stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,"
+                        + "stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,"
+                        + "stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,"
+                        + "stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,"
+                        + "stockinfo.Rt1Rt,stockinfo.Rt2Rt "
+
+                        + "from stockinfo,mfgmast,stkgroup where "
+                        + "MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and "
+                        + "stockinfo.brnid in (@brnid,@compid) and "
+                        + "stockinfo.sysprd=@sysprd";
+
+            SqlDataAdapter da = new SqlDataAdapter(cmdtxt, GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            da.SelectCommand.Parameters.AddWithValue("@compid", GlobalClass.GlobalCompID);
+            da.SelectCommand.Parameters.AddWithValue("@sysprd", UtilityBills.sysprdGlobal);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            if (dt.Rows.Count > 0)
+            {
+                txtUBarcode.Text = dt.Rows[0]["unqbarcd"].ToString().Trim();
+                if (dt.Rows[0]["unitid"].ToString() != "0")
+                {
+                    txtUnit.Value = Convert.ToInt32(dt.Rows[0]["unitid"].ToString().Trim());
+                }
+                else { txtUnit.Value = 0; }
+                if (dt.Rows[0]["box"].ToString() != "0")
+                {
+                    txtBox.Value = Convert.ToInt32(dt.Rows[0]["box"].ToString().Trim());
+                }
+                else { txtBox.Value = 0; }
+
+                txtPack.Text = GlobalClass.RetriveText(dt.Rows[0]["prdpack"].ToString().Trim());
+                txtPrd.Text = GlobalClass.RetriveText(dt.Rows[0]["prdname"].ToString().Trim());
+                txtRemark.Text = GlobalClass.RetriveText(dt.Rows[0]["prdremark"].ToString().Trim());
+                txtSRack.Text = dt.Rows[0]["SRack"].ToString().Trim();
+                if (dt.Rows[0]["mrp"] != null && (dt.Rows[0]["mrp"]).ToString() != "")
+                {
+                    numMrp.Value = Convert.ToDouble(dt.Rows[0]["mrp"].ToString().Trim());
+                }
+                else
+                {
+                    numMrp.Value = 0;
+                }
+
+                if (dt.Rows[0]["opstk"] != null && (dt.Rows[0]["opstk"]).ToString() != "")
+                {
+                    numOpStk.Value = Convert.ToDouble(dt.Rows[0]["opstk"].ToString().Trim());
+                }
+                else
+                {
+                    numOpStk.Value = 0;
+                }
+
+                if (dt.Rows[0]["prate"] != null && (dt.Rows[0]["prate"]).ToString() != "")
+                {
+                    numPRate.Value = Convert.ToDouble(dt.Rows[0]["prate"].ToString().Trim());
+                }
+                else
+                {
+                    numPRate.Value = 0;
+                }
+
+                if (dt.Rows[0]["retrate"] != null && (dt.Rows[0]["retrate"]).ToString() != "")
+                {
+                    numSaleRate.Value = Convert.ToDouble(dt.Rows[0]["retrate"].ToString().Trim());
+                }
+                else
+                {
+                    numSaleRate.Value = 0;
+                }
+
+                if (dt.Rows[0]["stkrate"] != null && (dt.Rows[0]["stkrate"]).ToString() != "")
+                {
+                    numStkRate.Value = Convert.ToDouble(dt.Rows[0]["stkrate"].ToString().Trim());
+                }
+                else
+                {
+                    numStkRate.Value = 0;
+                }
+
+                if (dt.Rows[0]["trnrate"] != null && (dt.Rows[0]["trnrate"]).ToString() != "")
+                {
+                    numTrRate.Value = Convert.ToDouble(dt.Rows[0]["trnrate"].ToString().Trim());
+                }
+                else
+                {
+                    numTrRate.Value = 0;
+                }
+                
+                CmbGrpName.SelectedValue = dt.Rows[0]["stkgrpid"].ToString().Trim();
+                CmbMFName.SelectedValue = dt.Rows[0]["mfgid"].ToString().Trim();
+
+
+                if (dt.Rows[0]["aldis"].ToString() == "1")
+                {
+                    chkAlwDisc.Checked = true;
+                }
+                else
+                {
+                    chkAlwDisc.Checked = false;
+                }
+                if (dt.Rows[0]["keepstk"].ToString() == "1")
+                {
+                    chkKeepStk.Checked = true;
+                }
+                else
+                {
+                    chkKeepStk.Checked = false;
+                }
+
+                if (dt.Rows[0]["txbfdis"].ToString() == "1")
+                {
+                    chkTaxBDisc.Checked = true;
+                }
+                else
+                {
+                    chkTaxBDisc.Checked = false;
+                }
+
+                cmbSRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["SlRtOn"].ToString())-1;
+                cmbStkRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["StkRtOn"].ToString()) - 1;
+                cmbTrRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["TrnRtOn"].ToString()) - 1;
+                 if (dt.Rows[0]["SlRt"] != null && (dt.Rows[0]["SlRt"]).ToString() != "")
+                {
+                    txtSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString().Trim());
+                }
+                else {txtSlrt.Value = 0;}
+
+                if (dt.Rows[0]["StkRt"] != null && (dt.Rows[0]["StkRt"]).ToString() != "")
+                {
+                    txtStkrt.Value = Convert.ToDouble(dt.Rows[0]["StkRt"].ToString().Trim());
+                }
+                else { txtStkrt.Value = 0; }
+
+                 if (dt.Rows[0]["TrnRt"] != null && (dt.Rows[0]["TrnRt"]).ToString() != "")
+                {
+                    txtTrnRt.Value = Convert.ToDouble(dt.Rows[0]["TrnRt"].ToString().Trim());
+                }
+                else { txtTrnRt.Value = 0; }
+                 
+                 if (dt.Rows[0]["Rt1Rt"] != null && (dt.Rows[0]["Rt1Rt"]).ToString() != "")
+                {
+                    txtR1Rt.Value = Convert.ToDouble(dt.Rows[0]["Rt1Rt"].ToString().Trim());
+                }
+                else { txtR1Rt.Value = 0; }
+
+                 if (dt.Rows[0]["Rt2Rt"] != null && (dt.Rows[0]["Rt2Rt"]).ToString() != "")
+                {
+                    txtR2Rt.Value = Convert.ToDouble(dt.Rows[0]["Rt2Rt"].ToString().Trim());
+                }
+                else { txtR2Rt.Value = 0; }
+
+            }
+
+            paneltop.Enabled = false;
+            panelend.Enabled = false;
+            panelbutn.Enabled = false;
+            Panel_StockInfo.Visible = true;
+            Panel_StockInfo.BringToFront();
+
+            txtPrd.Focus();
+        }
+      #endregion
+
+      #region   Product Grid and Batch Event
+        private void DgvBatch_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (DGVSaleInv.Rows.Count > 0)
+            {
+                if ((DgvBatch.Visible) && (PanelPrd.Visible))
+                {
+                    UtilityBills.batchidGlobal = DgvBatch.CurrentRow.Cells["batchid"].Value.ToString().Trim();
+                    UtilityBills.flgBat = 1;
+                }
+                this.dataclick();
+
+                if (DgvPrd.Visible == false && DgvBatch.Visible == false)
+                {
+                    if ((Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0) && DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() == "")
+                    {
+                        if (DGVSaleInv.Columns["ColType"].Visible)
+                        {
+                            DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColType"];
+                            colindx = DGVSaleInv.Columns["ColType"].Index;
+                        }
+                        else if (DGVSaleInv.Columns["ColRate"].Visible)
+                        {
+                            DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
+                            colindx = DGVSaleInv.Columns["ColRate"].Index;
+                        }
+                    }
+                    else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+                    {
+                        DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
+                        colindx = DGVSaleInv.Columns["ColRate"].Index;
+                    }
+                    else if (!GlobalClass.AllowMultiRate)
+                    {
+                        DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColQnty"];
+                        colindx = DGVSaleInv.Columns["ColQnty"].Index;
+                    }
+                    else
+                    {
+                        DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
+                        colindx = DGVSaleInv.Columns["ColRate"].Index;
+                    }
+                    DGVSaleInv.Focus();
+                }
+                if (GlobalClass.AllowSaleAddNote)
+                {
+                    if (DgvPrd.Visible == false && DgvBatch.Visible == false)
+                    {
+                        PanelRemarks.Visible = true;
+                        PanelRemarks.BringToFront();
+                        PanelRemarks.Dock = DockStyle.Right;
+                        PanelRemarks.Size = new System.Drawing.Size(400, 291);
+                        txtRemks.Focus();
+                        try
+                        {
+                            if (UtilityBills.flg == 0)
+                            {
+                                txtRemks.Text = DGVSaleInv.CurrentRow.Cells["ColRemarks"].Value.ToString().Trim();
+                            }
+                            else
+                            {
+                                txtRemks.Text = "";
+                            }
+                        }
+                        catch
+                        {
+                            txtRemks.Text = "";
+                        }
+                    }
+                }
+            }
+        }
+
+        #endregion
+     }
+}

@@ -1,0 +1,676 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Drawing;
+using System.Windows.Forms;
+using ExcelApp = Microsoft.Office.Interop.Excel;
+namespace Fenlevio.Entry
+{
+    public partial class UtilityInv : Form
+    {
+        /// <summary>
+        /// Configures existing controls only, so they must be constructed before this runs.
+        /// </summary>
+        private void InitializeComponentPart6()
+        {
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.numStkRate.Size = new System.Drawing.Size(68, 20);
+            this.numStkRate.TabIndex = 112;
+            this.numStkRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numStkRate_KeyPress);
+            // numSaleRate
+            this.numSaleRate.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.numSaleRate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.numSaleRate.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.numSaleRate.Increment = 1D;
+            this.numSaleRate.Location = new System.Drawing.Point(233, 150);
+            this.numSaleRate.Name = "numSaleRate";
+            this.numSaleRate.ShowUpDown = true;
+            this.numSaleRate.Size = new System.Drawing.Size(68, 20);
+            this.numSaleRate.TabIndex = 111;
+            this.numSaleRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numSaleRate_KeyPress);
+            // numPRate
+            this.numPRate.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.numPRate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.numPRate.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.numPRate.Increment = 1D;
+            this.numPRate.Location = new System.Drawing.Point(83, 151);
+            this.numPRate.Name = "numPRate";
+            this.numPRate.ShowUpDown = true;
+            this.numPRate.Size = new System.Drawing.Size(68, 20);
+            this.numPRate.TabIndex = 110;
+            this.numPRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numPRate_KeyPress);
+            // labelX12
+            this.labelX12.BackgroundStyle.Class = "";
+            this.labelX12.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX12.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX12.Location = new System.Drawing.Point(150, 150);
+            this.labelX12.Name = "labelX12";
+            this.labelX12.Size = new System.Drawing.Size(78, 20);
+            this.labelX12.TabIndex = 109;
+            this.labelX12.Text = "Sales Rate :";
+            this.labelX12.TextAlignment = System.Drawing.StringAlignment.Far;
+            // labelX17
+            this.labelX17.BackgroundStyle.Class = "";
+            this.labelX17.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX17.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX17.Location = new System.Drawing.Point(35, 181);
+            this.labelX17.Name = "labelX17";
+            this.labelX17.Size = new System.Drawing.Size(44, 20);
+            this.labelX17.TabIndex = 108;
+            this.labelX17.Text = "MRP :";
+            this.labelX17.TextAlignment = System.Drawing.StringAlignment.Far;
+            // labelX16
+            this.labelX16.BackgroundStyle.Class = "";
+            this.labelX16.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX16.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX16.Location = new System.Drawing.Point(150, 178);
+            this.labelX16.Name = "labelX16";
+            this.labelX16.Size = new System.Drawing.Size(78, 20);
+            this.labelX16.TabIndex = 107;
+            this.labelX16.Text = "Tran. Rate :";
+            this.labelX16.TextAlignment = System.Drawing.StringAlignment.Far;
+            // labelX15
+            this.labelX15.BackgroundStyle.Class = "";
+            this.labelX15.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX15.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX15.Location = new System.Drawing.Point(2, 209);
+            this.labelX15.Name = "labelX15";
+            this.labelX15.Size = new System.Drawing.Size(77, 20);
+            this.labelX15.TabIndex = 106;
+            this.labelX15.Text = "Stock Rate :";
+            this.labelX15.TextAlignment = System.Drawing.StringAlignment.Far;
+            // labelX14
+            this.labelX14.BackgroundStyle.Class = "";
+            this.labelX14.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.labelX14.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelX14.Location = new System.Drawing.Point(11, 150);
+            this.labelX14.Name = "labelX14";
+            this.labelX14.Size = new System.Drawing.Size(69, 20);
+            this.labelX14.TabIndex = 105;
+            this.labelX14.Text = "Pur Rate :";
+            this.labelX14.TextAlignment = System.Drawing.StringAlignment.Far;
+            // txtUnit
+            this.txtUnit.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.txtUnit.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtUnit.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.txtUnit.Location = new System.Drawing.Point(43, 119);
+            this.txtUnit.MaxValue = 99999999;
+            this.txtUnit.MinValue = 1;
+            this.txtUnit.Name = "txtUnit";
+            this.txtUnit.ShowUpDown = true;
+            this.txtUnit.Size = new System.Drawing.Size(57, 20);
+            this.txtUnit.TabIndex = 7;
+            this.txtUnit.Value = 1;
+            this.txtUnit.WatermarkText = "Unit";
+            this.txtUnit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUnit_KeyPress);
+            // txtBox
+            this.txtBox.BackgroundStyle.Class = "DateTimeInputBackground";
+            this.txtBox.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtBox.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
+            this.txtBox.Location = new System.Drawing.Point(145, 120);
+            this.txtBox.MaxValue = 99999;
+            this.txtBox.Name = "txtBox";
+            this.txtBox.ShowUpDown = true;
+            this.txtBox.Size = new System.Drawing.Size(57, 20);
+            this.txtBox.TabIndex = 8;
+            this.txtBox.WatermarkText = "B ox";
+            this.txtBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtBox_KeyPress);
+            // txtSRack
+            this.txtSRack.Border.Class = "TextBoxBorder";
+            this.txtSRack.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtSRack.Location = new System.Drawing.Point(247, 120);
+            this.txtSRack.MaxLength = 20;
+            this.txtSRack.Name = "txtSRack";
+            this.txtSRack.Size = new System.Drawing.Size(54, 20);
+            this.txtSRack.TabIndex = 9;
+            this.txtSRack.WatermarkText = "Rack";
+            this.txtSRack.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSRack_KeyPress);
+            // textBoxX1
+            this.textBoxX1.Border.Class = "TextBoxBorder";
+            this.textBoxX1.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.textBoxX1.Location = new System.Drawing.Point(4, 78);
+            this.textBoxX1.Multiline = true;
+            this.textBoxX1.Name = "textBoxX1";
+            this.textBoxX1.Size = new System.Drawing.Size(297, 35);
+            this.textBoxX1.TabIndex = 6;
+            this.textBoxX1.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.textBoxX1.WatermarkText = "Remarks";
+            this.textBoxX1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxX1_KeyPress);
+            // CmbGrpName
+            this.CmbGrpName.DisplayMember = "Text";
+            this.CmbGrpName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.CmbGrpName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CmbGrpName.FormattingEnabled = true;
+            this.CmbGrpName.ItemHeight = 14;
+            this.CmbGrpName.Location = new System.Drawing.Point(309, 31);
+            this.CmbGrpName.Name = "CmbGrpName";
+            this.CmbGrpName.Size = new System.Drawing.Size(89, 20);
+            this.CmbGrpName.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.CmbGrpName.TabIndex = 4;
+            this.CmbGrpName.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.CmbGrpName.WatermarkText = "Select Group";
+            this.CmbGrpName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CmbGrpName_KeyPress);
+            // CmbMFName
+            this.CmbMFName.DisplayMember = "Text";
+            this.CmbMFName.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawVariable;
+            this.CmbMFName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CmbMFName.FormattingEnabled = true;
+            this.CmbMFName.ItemHeight = 14;
+            this.CmbMFName.Location = new System.Drawing.Point(4, 30);
+            this.CmbMFName.Name = "CmbMFName";
+            this.CmbMFName.Size = new System.Drawing.Size(297, 20);
+            this.CmbMFName.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.CmbMFName.TabIndex = 3;
+            this.CmbMFName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CmbMFName_KeyPress);
+            // txtUBarcode
+            this.txtUBarcode.Border.Class = "TextBoxBorder";
+            this.txtUBarcode.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtUBarcode.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtUBarcode.Location = new System.Drawing.Point(4, 54);
+            this.txtUBarcode.MaxLength = 15;
+            this.txtUBarcode.Name = "txtUBarcode";
+            this.txtUBarcode.Size = new System.Drawing.Size(297, 20);
+            this.txtUBarcode.TabIndex = 5;
+            this.txtUBarcode.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtUBarcode.WatermarkText = "UAN Bar Code/Product Code";
+            this.txtUBarcode.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtUBarcode_KeyPress);
+            // txtPrd
+            this.txtPrd.Border.Class = "TextBoxBorder";
+            this.txtPrd.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtPrd.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPrd.Location = new System.Drawing.Point(4, 6);
+            this.txtPrd.MaxLength = 50;
+            this.txtPrd.Name = "txtPrd";
+            this.txtPrd.Size = new System.Drawing.Size(297, 20);
+            this.txtPrd.TabIndex = 1;
+            this.txtPrd.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtPrd.WatermarkText = "Product Name";
+            this.txtPrd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPrd_KeyPress);
+            // txtPack
+            this.txtPack.Border.Class = "TextBoxBorder";
+            this.txtPack.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtPack.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtPack.Location = new System.Drawing.Point(309, 7);
+            this.txtPack.MaxLength = 20;
+            this.txtPack.Name = "txtPack";
+            this.txtPack.Size = new System.Drawing.Size(89, 20);
+            this.txtPack.TabIndex = 2;
+            this.txtPack.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtPack.WatermarkText = "Packing";
+            this.txtPack.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtPack_KeyPress);
+            // panel_Check
+            this.panel_Check.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panel_Check.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panel_Check.Controls.Add(this.chkKeepStk);
+            this.panel_Check.Controls.Add(this.chkTaxBDisc);
+            this.panel_Check.Controls.Add(this.chkAlwDisc);
+            this.panel_Check.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panel_Check.Location = new System.Drawing.Point(0, 33);
+            this.panel_Check.Name = "panel_Check";
+            this.panel_Check.Size = new System.Drawing.Size(442, 23);
+            this.panel_Check.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Check.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Check.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.panel_Check.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panel_Check.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Check.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Check.Style.GradientAngle = 90;
+            this.panel_Check.TabIndex = 103;
+            // chkKeepStk
+            this.chkKeepStk.BackgroundStyle.Class = "";
+            this.chkKeepStk.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.chkKeepStk.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chkKeepStk.Location = new System.Drawing.Point(224, 0);
+            this.chkKeepStk.Name = "chkKeepStk";
+            this.chkKeepStk.Size = new System.Drawing.Size(218, 23);
+            this.chkKeepStk.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.chkKeepStk.TabIndex = 60;
+            this.chkKeepStk.Text = "Keep Stock";
+            // chkTaxBDisc
+            this.chkTaxBDisc.BackgroundStyle.Class = "";
+            this.chkTaxBDisc.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.chkTaxBDisc.Dock = System.Windows.Forms.DockStyle.Left;
+            this.chkTaxBDisc.Location = new System.Drawing.Point(100, 0);
+            this.chkTaxBDisc.Name = "chkTaxBDisc";
+            this.chkTaxBDisc.Size = new System.Drawing.Size(124, 23);
+            this.chkTaxBDisc.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.chkTaxBDisc.TabIndex = 59;
+            this.chkTaxBDisc.Text = "Tax Before Discount";
+            // chkAlwDisc
+            this.chkAlwDisc.BackgroundStyle.Class = "";
+            this.chkAlwDisc.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.chkAlwDisc.Dock = System.Windows.Forms.DockStyle.Left;
+            this.chkAlwDisc.Location = new System.Drawing.Point(0, 0);
+            this.chkAlwDisc.Name = "chkAlwDisc";
+            this.chkAlwDisc.Size = new System.Drawing.Size(100, 23);
+            this.chkAlwDisc.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.chkAlwDisc.TabIndex = 58;
+            this.chkAlwDisc.Text = "Allow Discount";
+            // PanelStkButton
+            this.PanelStkButton.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelStkButton.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelStkButton.Controls.Add(this.btnSavePrd);
+            this.PanelStkButton.Controls.Add(this.btnExit);
+            this.PanelStkButton.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.PanelStkButton.Location = new System.Drawing.Point(0, 76);
+            this.PanelStkButton.Name = "PanelStkButton";
+            this.PanelStkButton.Size = new System.Drawing.Size(442, 21);
+            this.PanelStkButton.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelStkButton.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelStkButton.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.PanelStkButton.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PanelStkButton.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelStkButton.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelStkButton.Style.GradientAngle = 90;
+            this.PanelStkButton.TabIndex = 207;
+            // btnSavePrd
+            this.btnSavePrd.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnSavePrd.CallBasePaintBackground = true;
+            this.btnSavePrd.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnSavePrd.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnSavePrd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnSavePrd.Location = new System.Drawing.Point(292, 0);
+            this.btnSavePrd.Name = "btnSavePrd";
+            this.btnSavePrd.Size = new System.Drawing.Size(75, 21);
+            this.btnSavePrd.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnSavePrd.TabIndex = 10;
+            this.btnSavePrd.Text = "&Save";
+            this.btnSavePrd.Click += new System.EventHandler(this.btnSavePrd_Click);
+            // btnExit
+            this.btnExit.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnExit.CallBasePaintBackground = true;
+            this.btnExit.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnExit.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnExit.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnExit.Location = new System.Drawing.Point(367, 0);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(75, 21);
+            this.btnExit.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnExit.TabIndex = 1;
+            this.btnExit.Text = "&Cancel";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            // panelPrdTop1
+            this.panelPrdTop1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelPrdTop1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelPrdTop1.Controls.Add(this.btnPrdClose);
+            this.panelPrdTop1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelPrdTop1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.panelPrdTop1.Location = new System.Drawing.Point(0, 0);
+            this.panelPrdTop1.Name = "panelPrdTop1";
+            this.panelPrdTop1.Size = new System.Drawing.Size(442, 20);
+            this.panelPrdTop1.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelPrdTop1.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelPrdTop1.Style.BackColor2.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.panelPrdTop1.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelPrdTop1.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelPrdTop1.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelPrdTop1.Style.GradientAngle = 90;
+            this.panelPrdTop1.TabIndex = 215;
+            this.panelPrdTop1.Text = "Product Information";
+            this.panelPrdTop1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseDown);
+            this.panelPrdTop1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseMove);
+            this.panelPrdTop1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseUp);
+            // btnPrdClose
+            this.btnPrdClose.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnPrdClose.CallBasePaintBackground = true;
+            this.btnPrdClose.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnPrdClose.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnPrdClose.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.btnPrdClose.Location = new System.Drawing.Point(424, 0);
+            this.btnPrdClose.Name = "btnPrdClose";
+            this.btnPrdClose.Size = new System.Drawing.Size(18, 20);
+            this.btnPrdClose.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnPrdClose.TabIndex = 2;
+            this.btnPrdClose.Text = "X";
+            this.btnPrdClose.Click += new System.EventHandler(this.btnPrdClose_Click);
+            // PanelDoctor
+            this.PanelDoctor.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelDoctor.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelDoctor.Controls.Add(this.PanelDoc);
+            this.PanelDoctor.Controls.Add(this.dgvDoctor);
+            this.PanelDoctor.Controls.Add(this.panelEx2);
+            this.PanelDoctor.Controls.Add(this.dataGridViewX1);
+            this.PanelDoctor.Controls.Add(this.panelEx1);
+            this.PanelDoctor.Location = new System.Drawing.Point(20, 230);
+            this.PanelDoctor.Name = "PanelDoctor";
+            this.PanelDoctor.Size = new System.Drawing.Size(253, 43);
+            this.PanelDoctor.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelDoctor.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelDoctor.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.PanelDoctor.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PanelDoctor.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelDoctor.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelDoctor.Style.GradientAngle = 90;
+            this.PanelDoctor.TabIndex = 231;
+            this.PanelDoctor.Text = "panelEx1";
+            this.PanelDoctor.Visible = false;
+            this.PanelDoctor.VisibleChanged += new System.EventHandler(this.PanelDoctor_VisibleChanged);
+            // PanelDoc
+            this.PanelDoc.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelDoc.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelDoc.Controls.Add(this.txtDocPhNo);
+            this.PanelDoc.Controls.Add(this.txtDocTwnCty);
+            this.PanelDoc.Controls.Add(this.txtDocAddrr2);
+            this.PanelDoc.Controls.Add(this.txtDocAddrr1);
+            this.PanelDoc.Controls.Add(this.txtDocName);
+            this.PanelDoc.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PanelDoc.Location = new System.Drawing.Point(0, 23);
+            this.PanelDoc.Name = "PanelDoc";
+            this.PanelDoc.Size = new System.Drawing.Size(253, 0);
+            this.PanelDoc.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelDoc.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelDoc.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.PanelDoc.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.PanelDoc.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelDoc.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelDoc.Style.GradientAngle = 90;
+            this.PanelDoc.TabIndex = 208;
+            this.PanelDoc.Visible = false;
+            // txtDocPhNo
+            this.txtDocPhNo.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.Suggest;
+            this.txtDocPhNo.Border.Class = "TextBoxBorder";
+            this.txtDocPhNo.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtDocPhNo.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocPhNo.Location = new System.Drawing.Point(3, 86);
+            this.txtDocPhNo.MaxLength = 12;
+            this.txtDocPhNo.Name = "txtDocPhNo";
+            this.txtDocPhNo.Size = new System.Drawing.Size(93, 20);
+            this.txtDocPhNo.TabIndex = 5;
+            this.txtDocPhNo.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtDocPhNo.WatermarkText = "Phone No.";
+            // txtDocTwnCty
+            this.txtDocTwnCty.Border.Class = "TextBoxBorder";
+            this.txtDocTwnCty.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtDocTwnCty.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocTwnCty.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.txtDocTwnCty.FocusHighlightEnabled = true;
+            this.txtDocTwnCty.Location = new System.Drawing.Point(3, 65);
+            this.txtDocTwnCty.MaxLength = 50;
+            this.txtDocTwnCty.Name = "txtDocTwnCty";
+            this.txtDocTwnCty.Size = new System.Drawing.Size(169, 20);
+            this.txtDocTwnCty.TabIndex = 4;
+            this.txtDocTwnCty.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtDocTwnCty.WatermarkText = "Town/City";
+            // txtDocAddrr2
+            this.txtDocAddrr2.Border.Class = "TextBoxBorder";
+            this.txtDocAddrr2.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtDocAddrr2.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocAddrr2.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.txtDocAddrr2.FocusHighlightEnabled = true;
+            this.txtDocAddrr2.Location = new System.Drawing.Point(3, 44);
+            this.txtDocAddrr2.MaxLength = 50;
+            this.txtDocAddrr2.Name = "txtDocAddrr2";
+            this.txtDocAddrr2.Size = new System.Drawing.Size(169, 20);
+            this.txtDocAddrr2.TabIndex = 3;
+            this.txtDocAddrr2.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtDocAddrr2.WatermarkText = "Address";
+            // txtDocAddrr1
+            this.txtDocAddrr1.Border.Class = "TextBoxBorder";
+            this.txtDocAddrr1.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtDocAddrr1.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocAddrr1.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.txtDocAddrr1.FocusHighlightEnabled = true;
+            this.txtDocAddrr1.Location = new System.Drawing.Point(3, 23);
+            this.txtDocAddrr1.MaxLength = 50;
+            this.txtDocAddrr1.Name = "txtDocAddrr1";
+            this.txtDocAddrr1.Size = new System.Drawing.Size(169, 20);
+            this.txtDocAddrr1.TabIndex = 2;
+            this.txtDocAddrr1.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtDocAddrr1.WatermarkText = "Address ";
+            // txtDocName
+            this.txtDocName.Border.Class = "TextBoxBorder";
+            this.txtDocName.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtDocName.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtDocName.Location = new System.Drawing.Point(3, 2);
+            this.txtDocName.MaxLength = 50;
+            this.txtDocName.Name = "txtDocName";
+            this.txtDocName.Size = new System.Drawing.Size(169, 20);
+            this.txtDocName.TabIndex = 1;
+            this.txtDocName.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonFocus;
+            this.txtDocName.WatermarkText = "Doctor\'s Name";
+            // dgvDoctor
+            this.dgvDoctor.AllowUserToAddRows = false;
+            this.dgvDoctor.AllowUserToOrderColumns = true;
+            this.dgvDoctor.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvDoctor.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvDoctor.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvDoctor.ColumnHeadersVisible = false;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgvDoctor.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvDoctor.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvDoctor.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.dgvDoctor.Location = new System.Drawing.Point(0, 23);
+            this.dgvDoctor.Name = "dgvDoctor";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgvDoctor.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgvDoctor.RowHeadersVisible = false;
+            this.dgvDoctor.Size = new System.Drawing.Size(253, 0);
+            this.dgvDoctor.TabIndex = 230;
+            this.dgvDoctor.Visible = false;
+            this.dgvDoctor.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DgvDoctor_CellDoubleClick);
+            this.dgvDoctor.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDoctor_RowLeave);
+            this.dgvDoctor.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgvDoctor_KeyPress);
+            // panelEx2
+            this.panelEx2.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx2.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx2.Controls.Add(this.buttonX1);
+            this.panelEx2.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelEx2.Location = new System.Drawing.Point(0, 0);
+            this.panelEx2.Name = "panelEx2";
+            this.panelEx2.Size = new System.Drawing.Size(253, 23);
+            this.panelEx2.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx2.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.panelEx2.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.panelEx2.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelEx2.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx2.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx2.Style.GradientAngle = 90;
+            this.panelEx2.TabIndex = 231;
+            this.panelEx2.Text = "Doctor List";
+            // buttonX1
+            this.buttonX1.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.buttonX1.CallBasePaintBackground = true;
+            this.buttonX1.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.buttonX1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.buttonX1.Location = new System.Drawing.Point(230, 0);
+            this.buttonX1.Name = "buttonX1";
+            this.buttonX1.Size = new System.Drawing.Size(23, 23);
+            this.buttonX1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.buttonX1.TabIndex = 0;
+            this.buttonX1.Text = "X";
+            this.buttonX1.Click += new System.EventHandler(this.buttonX1_Click);
+            // dataGridViewX1
+            this.dataGridViewX1.AllowUserToAddRows = false;
+            this.dataGridViewX1.AllowUserToOrderColumns = true;
+            this.dataGridViewX1.AllowUserToResizeRows = false;
+            this.dataGridViewX1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dataGridViewX1.BackgroundColor = System.Drawing.SystemColors.GradientInactiveCaption;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewX1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle4;
+            this.dataGridViewX1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridViewX1.ColumnHeadersVisible = false;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle5.BackColor = System.Drawing.SystemColors.Window;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle5.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dataGridViewX1.DefaultCellStyle = dataGridViewCellStyle5;
+            this.dataGridViewX1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridViewX1.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(208)))), ((int)(((byte)(215)))), ((int)(((byte)(229)))));
+            this.dataGridViewX1.Location = new System.Drawing.Point(0, 0);
+            this.dataGridViewX1.Name = "dataGridViewX1";
+            this.dataGridViewX1.ReadOnly = true;
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle6.BackColor = System.Drawing.SystemColors.Control;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle6.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle6.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+            dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dataGridViewX1.RowHeadersDefaultCellStyle = dataGridViewCellStyle6;
+            this.dataGridViewX1.RowHeadersVisible = false;
+            this.dataGridViewX1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dataGridViewX1.Size = new System.Drawing.Size(253, 22);
+            this.dataGridViewX1.TabIndex = 206;
+            // panelEx1
+            this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelEx1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelEx1.Controls.Add(this.btnNewDoc);
+            this.panelEx1.Controls.Add(this.btnEditDoc);
+            this.panelEx1.Controls.Add(this.btnDCancel);
+            this.panelEx1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelEx1.Location = new System.Drawing.Point(0, 22);
+            this.panelEx1.Name = "panelEx1";
+            this.panelEx1.Size = new System.Drawing.Size(253, 21);
+            this.panelEx1.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelEx1.Style.BackColor1.Color = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.panelEx1.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.panelEx1.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelEx1.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelEx1.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelEx1.Style.GradientAngle = 90;
+            this.panelEx1.TabIndex = 207;
+            // btnNewDoc
+            this.btnNewDoc.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnNewDoc.CallBasePaintBackground = true;
+            this.btnNewDoc.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnNewDoc.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnNewDoc.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
+            this.btnNewDoc.Location = new System.Drawing.Point(99, 0);
+            this.btnNewDoc.Name = "btnNewDoc";
+            this.btnNewDoc.Size = new System.Drawing.Size(66, 21);
+            this.btnNewDoc.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnNewDoc.TabIndex = 10;
+            this.btnNewDoc.Text = "&New";
+            this.btnNewDoc.Click += new System.EventHandler(this.btnNewDoc_Click);
+            // btnEditDoc
+            this.btnEditDoc.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnEditDoc.CallBasePaintBackground = true;
+            this.btnEditDoc.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnEditDoc.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnEditDoc.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
+            this.btnEditDoc.Location = new System.Drawing.Point(165, 0);
+            this.btnEditDoc.Name = "btnEditDoc";
+            this.btnEditDoc.Size = new System.Drawing.Size(42, 21);
+            this.btnEditDoc.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnEditDoc.TabIndex = 1;
+            this.btnEditDoc.Text = "&Edit";
+            this.btnEditDoc.Click += new System.EventHandler(this.btnEditDoc_Click);
+            // btnDCancel
+            this.btnDCancel.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnDCancel.CallBasePaintBackground = true;
+            this.btnDCancel.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnDCancel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnDCancel.Font = new System.Drawing.Font("Arial", 8F, System.Drawing.FontStyle.Bold);
+            this.btnDCancel.Location = new System.Drawing.Point(207, 0);
+            this.btnDCancel.Name = "btnDCancel";
+            this.btnDCancel.Size = new System.Drawing.Size(46, 21);
+            this.btnDCancel.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+            this.btnDCancel.TabIndex = 11;
+            this.btnDCancel.Text = "&Cancel";
+            this.btnDCancel.Click += new System.EventHandler(this.btnDCancel_Click);
+            // PanelChkLDgv
+            this.PanelChkLDgv.CanvasColor = System.Drawing.SystemColors.Control;
+            this.PanelChkLDgv.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.PanelChkLDgv.Controls.Add(this.chklPrdLis);
+            this.PanelChkLDgv.Controls.Add(this.panelClmnSet);
+            this.PanelChkLDgv.Controls.Add(this.panelClmSetDown);
+            this.PanelChkLDgv.Location = new System.Drawing.Point(24, 79);
+            this.PanelChkLDgv.Name = "PanelChkLDgv";
+            this.PanelChkLDgv.Size = new System.Drawing.Size(323, 96);
+            this.PanelChkLDgv.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.PanelChkLDgv.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.PanelChkLDgv.Style.BackColor2.Color = System.Drawing.Color.White;
+            this.PanelChkLDgv.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.PanelChkLDgv.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.PanelChkLDgv.Style.GradientAngle = 90;
+            this.PanelChkLDgv.TabIndex = 232;
+            this.PanelChkLDgv.Visible = false;
+            this.PanelChkLDgv.DoubleClick += new System.EventHandler(this.PanelChkLDgv_DoubleClick);
+            // chklPrdLis
+            this.chklPrdLis.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.chklPrdLis.ContextMenuStrip = this.cmsGrdClm;
+            this.chklPrdLis.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chklPrdLis.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chklPrdLis.FormattingEnabled = true;
+            this.chklPrdLis.Items.AddRange(new object[] {
+            "Product Code",
+            "Type",
+            "Size",
+            "MRP",
+            "Rate",
+            "Free",
+            "Disc%",
+            "S.Disc",
+            "Disc.Amt",
+            "Rack"});
+            this.chklPrdLis.Location = new System.Drawing.Point(0, 22);
+            this.chklPrdLis.Name = "chklPrdLis";
+            this.chklPrdLis.Size = new System.Drawing.Size(323, 52);
+            this.chklPrdLis.TabIndex = 82;
+            // panelClmnSet
+            this.panelClmnSet.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelClmnSet.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelClmnSet.Controls.Add(this.btnClmClose);
+            this.panelClmnSet.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelClmnSet.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.panelClmnSet.Location = new System.Drawing.Point(0, 0);
+            this.panelClmnSet.Name = "panelClmnSet";
+            this.panelClmnSet.Size = new System.Drawing.Size(323, 22);
+            this.panelClmnSet.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panelClmnSet.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelClmnSet.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelClmnSet.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelClmnSet.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelClmnSet.Style.GradientAngle = 90;
+            this.panelClmnSet.TabIndex = 83;
+            this.panelClmnSet.Text = "Columns Setting - 13";
+            this.panelClmnSet.Click += new System.EventHandler(this.panelClmnSet_Click);
+            this.panelClmnSet.DoubleClick += new System.EventHandler(this.panelClmnSet_DoubleClick);
+            this.panelClmnSet.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.panelClmnSet_MouseDoubleClick);
+            this.panelClmnSet.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelClmnSet_MouseDown);
+            this.panelClmnSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelClmnSet_MouseMove);
+            this.panelClmnSet.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelClmnSet_MouseUp);
+            // btnClmClose
+            this.btnClmClose.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
+            this.btnClmClose.CallBasePaintBackground = true;
+            this.btnClmClose.ColorTable = DevComponents.DotNetBar.eButtonColor.Magenta;
+            this.btnClmClose.Dock = System.Windows.Forms.DockStyle.Right;
+            this.btnClmClose.Location = new System.Drawing.Point(304, 0);
+            this.btnClmClose.Name = "btnClmClose";
+            this.btnClmClose.Size = new System.Drawing.Size(19, 22);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using DevComponents.DotNetBar;
+using Fenlevio.BLL;
+using Fenlevio.DAL;
+using System.Windows.Forms;
+using Fenlevio.Utilities;
+using FENLEVIO.Tax_GST;
+using Microsoft.Office.Interop.Excel;
+using System.Data.SQLite;
+using static System.Windows.Forms.VisualStyles.VisualStyleElement;
+
+namespace Fenlevio.Reports
+{
+    public partial class SaleRegisterSqlite : Form
+    {
+        /// <summary>
+        /// Takes no arguments and returns nothing; being private, only this form can use it.
+        /// </summary>
+        private delegate void MyDelegate();
+    }
+}
