@@ -260,61 +260,6 @@ namespace Fenlevio.Entry
             }
         }
         #endregion
-        #region Veriables
-
-        private DoubleInput txtdsc;
-        private DoubleInput txttot;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-
-        private DoubleInput txtsubtotal;
-        private DataGridViewTextBoxColumn ColTxOnQty;
-        private DataGridViewTextBoxColumn ColTxOnRt;
-        private DataGridViewTextBoxColumn ColTxBfDis;
-        private DataGridViewTextBoxColumn ColStype;
-        private DoubleInput txtrt;
-        private ComboBoxEx cmbsale;
-        private DataGridViewDoubleInputColumn ColUnit;
-        private DataGridViewDoubleInputColumn ColMRP;
-        private DataGridViewDoubleInputColumn ColRate;
-        private DataGridViewDoubleInputColumn ColQnty;
-        private DataGridViewDoubleInputColumn ColFree;
-        private DataGridViewDoubleInputColumn ColDisc;
-        private DataGridViewDoubleInputColumn ColSDisc;
-        private DataGridViewDoubleInputColumn ColDiscAmt;
-        private DataGridViewTextBoxColumn ColTax;
-        private DataGridViewDoubleInputColumn ColAmount;
-        private DataGridViewDoubleInputColumn ColClStk;
-        private DataGridViewTextBoxColumn ColTxRt;
-        private DataGridViewTextBoxColumn ColPrate;
-        private DataGridViewTextBoxColumn ColStkRate;
-        private DataGridViewTextBoxColumn ColTrnRate;
-        private DataGridViewTextBoxColumn ColRate1;
-        private DataGridViewTextBoxColumn ColRate2;
-        /// <summary>
-        /// Snapshot of the last row inputs, used by TaxCalculation to skip redundant recalculation.
-        /// Each field matches one local there: qntyG is quantity, freeG is free quantity, totQntyG
-        /// is Tqnty, PdiscG is disc, SdiscG is sdisc, BdiscG is the bill discount, and so on.
-        /// </summary>
-        int TxOQtyG;
-        int TxORtG;
-        int TxBfDisG;
-        int ltInclG;
-        int stypeG;
-        int flgTax;
-        decimal qntyG;
-        decimal freeG;
-        decimal totQntyG;
-        decimal rateG;
-        decimal MRPG;
-        decimal DiscAmtG;
-        decimal PdiscG;
-        decimal SdiscG;
-        decimal BdiscG;
-        decimal TxRtG;
-        decimal UnitG;
-
-
-        #endregion
 
     }
 }

@@ -7,7 +7,6 @@ namespace Fenlevio.Entry
 {
     public partial class GarmentPos : Form
     {
-        int StypeG;
         /// <summary>
         /// Fills one bill line from the cached batch row: copies the batch's rates, size, stock and
         /// expiry, then picks the selling rate by GlobalClass.SALEON and colours the row by StypeG.

@@ -107,11 +107,6 @@ namespace Fenlevio.Entry
 
         int index2 = 0, GpRowsIndex = 0;
         
-        string GlobStr;
-        string sysnoGlobal;
-        string sysnoGlobal1;
-        string locIdeGlobal;
-        string locIdeGlobal1;
         string party;
 
         private void btnPartyClose_Click(object sender, EventArgs e)

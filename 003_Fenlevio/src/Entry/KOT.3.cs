@@ -88,7 +88,6 @@ namespace Fenlevio.Entry
         private bool Dragging = false;
 
         bool upGrid = false;
-        private IContainer components = null;
         decimal CadAmtBefUpd = 0;
         decimal CadDiscAmtBefUpd = 0;
         int FlagDinTbl = 1;

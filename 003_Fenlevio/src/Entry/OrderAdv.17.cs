@@ -18,7 +18,6 @@ namespace Fenlevio.Entry
 {
     public partial class OrderAdv : Form
     {
-        DevComponents.DotNetBar.Controls.TextBoxX txtSalesMan;
 
         private void MultiBillPrint()
         {

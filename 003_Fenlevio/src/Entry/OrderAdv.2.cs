@@ -13,7 +13,6 @@ namespace Fenlevio.Entry
 public partial class OrderAdv : Form
 {
 #region"MemberVariables"
-private System.ComponentModel.IContainer components = null;
 Datasets.QblDatasets QblDs = new Datasets.QblDatasets();
 string[] str = new string[9999];
 string[] str1 = new string[9999];

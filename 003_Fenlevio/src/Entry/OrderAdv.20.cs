@@ -462,7 +462,6 @@ namespace Fenlevio.Entry
 
         #region SALESMAN
 
-        string gbstr;
         private void txtSalesMan_Enter(object sender, EventArgs e)
         {
 
@@ -510,7 +509,6 @@ namespace Fenlevio.Entry
             }
         }
 
-        public string GlobStr = "";
         private void txtSalesMan_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Up)

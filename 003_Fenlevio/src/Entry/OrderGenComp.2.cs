@@ -444,17 +444,6 @@ namespace Fenlevio.Entry
         {
             panelPrdAnalysis.Visible = false;
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            // components holds only designer-created parts. It is disposed only on an explicit
-            // Dispose, not during finalization.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         
     }
 }

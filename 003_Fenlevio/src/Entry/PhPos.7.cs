@@ -350,7 +350,7 @@ namespace Fenlevio.Entry
                                     BrnidG + ",'" + sqper + "','" + sqamt + "','" + SplDisamt + "',getdate(),'" + saletax + "','" + remarks + "','" + RateVariation + "','" + ActualRate + "',@slmid,'" + Conv + "',@chlno,'" + stkgrpid + "',getdate(),'" + GlobalClass.MacAddrLocal + "');select scope_identity();";
 
                                     cmdt = new SqlCommand(InvCmd, GlobalClassSqlSev.Sqlcon);
-                                    AddInvTranTextParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
+                                    AddInvTranCodeParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
                                     lastid = cmdt.ExecuteScalar();
                                     DGV_Sale.CurrentRow.Cells["ColLocRec"].Value = lastid.ToString();
                                 }
@@ -363,7 +363,7 @@ namespace Fenlevio.Entry
                                         + "' where sysno='" + sysnoGlobal + "' and sysrec='" + SysRec + "';";
 
                                     cmdt = new SqlCommand(InvCmd, GlobalClassSqlSev.Sqlcon);
-                                    AddInvTranTextParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
+                                    AddInvTranCodeParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
                                     cmdt.ExecuteNonQuery();
                                 }
                                 GlobalClass.GlobalQry = cmdt.CommandText;
@@ -381,7 +381,7 @@ namespace Fenlevio.Entry
                                     BrnidG + ",'" + sqper + "','" + sqamt + "','" + SplDisamt + "','" + saveddt + "','" + saletax + "','" + remarks + "','" + RateVariation + "','" + ActualRate + "',@slmid,'" + Conv + "',@chlno,'" + stkgrpid + "',getdate(),'" + GlobalClass.MacAddrLocal + "');select scope_identity();";
 
                                     cmdt = new SqlCommand(InvCmd, GlobalClassSqlSev.Sqlcon);
-                                    AddInvTranTextParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
+                                    AddInvTranCodeParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
                                     lastid = cmdt.ExecuteScalar();
                                     DGV_Sale.CurrentRow.Cells["ColLocRec"].Value = lastid.ToString();
                                 }
@@ -392,7 +392,7 @@ namespace Fenlevio.Entry
                                         + "',ActualRt='" + ActualRate + "',slmid=@slmid,unitid='" + Conv + "',chlno=@chlno,stkgrpid='" + stkgrpid + "',moddt=getdate(),macaddr='" + GlobalClass.MacAddrLocal + "' where sysno='" + sysnoGlobal + "' and sysrec='" + SysRec + "';";
 
                                     cmdt = new SqlCommand(InvCmd, GlobalClassSqlSev.Sqlcon);
-                                    AddInvTranTextParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
+                                    AddInvTranCodeParams(cmdt, hsncode, prdbarcd, batchno, size, expmnth, slmid, chlno);
                                     cmdt.ExecuteNonQuery();
                                 }
                                 GlobalClass.GlobalQry = cmdt.CommandText;
@@ -508,7 +508,7 @@ namespace Fenlevio.Entry
             }
         }
 
-        private static void AddInvTranTextParams(SqlCommand cmd, string hsncode, string prdbarcd, string batchno, string size, string expmnth, string slmid, string chlno)
+        private static void AddInvTranCodeParams(SqlCommand cmd, string hsncode, string prdbarcd, string batchno, string size, string expmnth, string slmid, string chlno)
         {
             cmd.Parameters.AddWithValue("@hsncode", hsncode);
             cmd.Parameters.AddWithValue("@prdbarcd", prdbarcd);

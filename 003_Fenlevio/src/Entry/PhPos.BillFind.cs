@@ -18,8 +18,6 @@ namespace Fenlevio.Entry
 {
     public partial class PhPos : Form
     {
-        private DevComponents.Editors.DoubleInput txtReceiveAmt;
-
         /// <summary>
         /// Loads the bill on the entered grid row into the header fields, then its lines, payment
         /// type and lock state.

@@ -19,7 +19,6 @@ namespace Fenlevio.Entry
         /// Grid-wide state. DvDtAll holds every line of the loaded invoice and is filtered per
         /// selected invoice. Mrg* fields carry Marg header values across steps of one conversion.
         /// </summary>
-        private IContainer components = null;
         private DataTable dt = new DataTable();
         private DataTable dtUniqRecordsv = new DataTable();
         private DataTable dtUniqRecordsvs = new DataTable();
