@@ -1,16 +1,12 @@
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.Models;
 using System;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
 using System.Net;
 using Microsoft.Win32;
-using Qbills.EntryGRN;
 using System.Resources;
-using Qbills.Report;
 using MySql.Data.MySqlClient;
-using Qbills.Rpt;
 
 namespace Fenlevio.Entry
 {

@@ -4,68 +4,13 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using QBillsMaster;
 
 namespace Fenlevio.Entry
 {
     public partial class BarcodePrint : Form
     {
-        private PanelEx panelGrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private PanelEx panelTop;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSaletype;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_prdName;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Invoice;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtFind;
-        private PanelEx panelBtn;
-        private PanelEx Panel_StockInfo;
-        private DevComponents.Editors.DoubleInput numOpStk;
-        private DevComponents.Editors.DoubleInput numTrRate;
-        private DevComponents.Editors.DoubleInput numMrp;
-        private DevComponents.Editors.DoubleInput numStkRate;
-        private DevComponents.Editors.DoubleInput numSaleRate;
-        private DevComponents.Editors.DoubleInput numPRate;
-        private DevComponents.Editors.DoubleInput txtR1Rt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbR1Rt;
-        private DevComponents.Editors.DoubleInput txtR2Rt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbR2Rt;
-        private DevComponents.Editors.DoubleInput txtTrnRt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTrRt;
-        private DevComponents.Editors.DoubleInput txtStkrt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbStkRt;
-        private DevComponents.Editors.DoubleInput txtSlrt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSRt;
-        private DevComponents.DotNetBar.ButtonX btnSavePrd;
-        private ExpandablePanel exPanFormula;
-        private DevComponents.Editors.DoubleInput numRate2;
-        private DevComponents.Editors.DoubleInput numRate1;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_SizeD;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal3;
-        private DataGridViewTextBoxColumn ColumnTaxid3;
-        private DataGridViewTextBoxColumn ColumnTaxAmt3;
-        private DataGridViewTextBoxColumn ColSType3;
-        private DataGridViewTextBoxColumn ColSlRtOn3;
-        private DataGridViewTextBoxColumn ColStkRtOn3;
-        private DataGridViewTextBoxColumn ColTrnRtOn3;
-        private DataGridViewTextBoxColumn ColRt1RtOn3;
-        private DataGridViewTextBoxColumn ColRt2RtOn3;
-        private DataGridViewTextBoxColumn ColSlRt3;
-        private DataGridViewTextBoxColumn ColStkRt3;
-        private DataGridViewTextBoxColumn ColTrnRt3;
-        private DataGridViewTextBoxColumn ColRt1Rt3;
-        private DataGridViewTextBoxColumn ColRt2Rt3;
 
         int colindx = 0, rowindx = 0;
-        decimal GlobalDiscp = 0;
 
         private void DGV_SizeD_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -517,7 +462,6 @@ namespace Fenlevio.Entry
 
 
 
-        private int RowIndex;
 
 
     }

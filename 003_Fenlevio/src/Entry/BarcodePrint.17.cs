@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
-using Fenlevio.Quantity;
 
 namespace Fenlevio.Entry
 {

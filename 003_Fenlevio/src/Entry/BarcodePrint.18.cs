@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using GlobalClass;
 using DevComponents.DotNetBar.Controls;
 using System.Data;
 

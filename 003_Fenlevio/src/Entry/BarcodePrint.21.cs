@@ -654,30 +654,11 @@ namespace Fenlevio.Entry
             }
         }
 
-        private ButtonX btnPrint;
-        private TextBoxX txtPrdNameAdj;
-        private DataGridViewX DGV_InvDetailsAdj;
-        private PanelEx panelBat;
-        private DataGridViewX DGV_Batch;
-        private PanelEx panelPrdDisp;
-        private DataGridViewX itemgrd;
-        private ButtonX btnAdjbathAddSave;
 
-        private TextBoxX txtPrdRack;
-        private ComboBoxEx cmbAdjStkGrp;
-        private DataGridViewTextBoxColumn ColSlNoAdj;
-        private DataGridViewDoubleInputColumn ColQntyAdj;
-        private DataGridViewDoubleInputColumn ColumnReQntyAdj;
-        private DataGridViewMaskedTextBoxAdvColumn Expmnth;
 
-        private string SysprdL;
-        private DataGridViewDoubleInputColumn clstk;
-        private DataGridViewDoubleInputColumn SalDis;
         private bool RePritQnt = false;
 
-        private int RowIndex, x;
 
         bool UpdateBatchStock = false;
-        string invmstid;
     }
 }

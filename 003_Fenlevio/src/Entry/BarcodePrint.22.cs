@@ -5,40 +5,18 @@ using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Runtime.CompilerServices;
 using Fenlevio;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
 
 namespace Fenlevio.Entry
 {
-    public class BarcodePrint : Form
+    public partial class BarcodePrint : Form
     {
-        private DataGridViewX DGV_InvDetails;
 
-        private DataGridViewDoubleInputColumn RetRate;
 
-        private DataGridViewX DGV_InvTrn;
-        private DataGridViewDoubleInputColumn ColumnMRP2;
-        private DataGridViewDoubleInputColumn ColumnReRate2;
-        private DataGridViewDoubleInputColumn ColumnDiscp2;
-        private DataGridViewTextBoxColumn ColumnBatchId2;
-        private DataGridViewIntegerInputColumn ColumnPRate2;
-        private ButtonX btnAdjPrint;
-        private DataGridViewDoubleInputColumn clstk;
-        private TextBoxX txtEnterBarcode;
-        private DataGridViewDoubleInputColumn ColumnSalDis;
-        private DataGridViewTextBoxColumn ColumnBatchId1;
-        private DataGridViewTextBoxColumn ColumnSysprd1;
 
-        /// <summary>
-        /// Doubles each single quote so the value can sit inside a single-quoted SQL literal; a
-        /// null value throws here.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
 
         /// <summary>
         /// Pushes every row of DGV_InvTrn to the database as one batch of statements, then mirrors

@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 
 
@@ -32,7 +32,6 @@ namespace Fenlevio.Entry
         int flg = 0, index = 0;
         int FlgParty = 0;
         int FlgDis = 0;
-        int colindx = 0, rowindx = 0;
         int flgPrd = 0;
         string[] str = new string[9999];
         string[] str1 = new string[9999];
@@ -75,7 +74,6 @@ namespace Fenlevio.Entry
         string GlobalInvDt = "";
         int countTran = 0;
 
-        DataTable dtInv = new DataTable();
         DataView dvAllPrd = new DataView();
 
         DataView DvFilterAllBatch = new DataView();
@@ -83,7 +81,6 @@ namespace Fenlevio.Entry
 
         DataTable dtPrint = new DataTable();
 
-        bool RePritQnt = true;
         int BarSearch = 0;
         bool KeyUpDownPrdSrch = false;
         int RowIndex = 0;
@@ -102,7 +99,6 @@ namespace Fenlevio.Entry
        
         bool Dragging = false;
        
-        bool UpdateBatchStock = false;
         string invmstid = "0";
         #endregion
 

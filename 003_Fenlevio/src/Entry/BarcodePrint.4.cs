@@ -14,7 +14,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Net.Mail;
 using System.Xml.XPath;
 using MySql.Data.MySqlClient;
-using SQLite.NET;
 using Ionic.Zip;
 
 namespace Fenlevio.Entry

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Sample;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Xml.XPath;
-using SALGlobalFunctions;
 
 namespace Fenlevio.Entry
 {

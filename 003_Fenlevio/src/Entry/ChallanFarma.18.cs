@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Data.OleDb;
-using ADMIN.Masters;
 
 namespace Fenlevio.Entry
 {

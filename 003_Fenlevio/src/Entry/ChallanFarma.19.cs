@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using System.Linq;
 using DevComponents.DotNetBar;
-using Fenlevio.DAL;
 using System.Net.NetworkInformation;
 using System.Web.UI.WebControls;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -10,9 +10,7 @@ using DevComponents.Editors;
 using System.Media;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Security.Cryptography;
-using System.Windows.Forms.Calendar;
 using DevComponents.AdvTree;
-using Fenlevio.Classes;
 
 namespace Fenlevio.Entry
 {

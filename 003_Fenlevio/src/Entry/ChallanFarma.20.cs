@@ -11,8 +11,6 @@ using RtnPrice;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using Fenlevio.Report;
-using Fenlevio.Report.ReportForm;
 using System.Resources;
 using Fenlevio.Entry;
 

@@ -1,8 +1,6 @@
 namespace Fenlevio.Entry {
     using Microsoft.Win32;
     using Fenlevio.Datasets;
-    using Fenlevio.WindowsLib;
-    using Fenlevio.Wizard;
     using System;
     using System.Data;
     using System.Data.SqlClient;
@@ -12,17 +10,7 @@ namespace Fenlevio.Entry {
     /// Summary description for ChallanFarma.
     /// </summary>
     public partial class ChallanFarma : Form {
-        /// <summary>
-        /// To print the challans.
-        /// </summary>
-        private DevComponents.DotNetBar.ButtonX btn_Print;
-        /// <summary>
-        /// This holds the SaleBill table, which each print empties before refilling it with one
-        /// bill's rows.
-        /// </summary>
-        private QblDatasets QblDs;
         private int FlgDis = 0;
-        private int cacr;
         /// <summary>
         /// A value of 2 makes the queries link lines to the bill through invtran.chladjsysid. Any
         /// other value uses invtran.sysno.

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Qbills.Datasets;
-using Qbills.GlobalResourceFile;
+using Fenlevio.Datasets;
 using System.IO;
 using RtnPrice;
 using DevComponents.DotNetBar;
-using Qbills.Utilities;
 using System.Data.SQLite;
 using System.Data;
 using CrystalDecisions.CrystalReports.Engine;

@@ -10,7 +10,6 @@ using CrystalDecisions.Shared;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using MySql.Data.MySqlClient;
-using Fenlevio.ResourceUtils;
 
 namespace Fenlevio.Entry
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SQLite;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.IO;
@@ -15,9 +14,6 @@ using MySql.Data.MySqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using QBPrint;
-using Black;
-using Fenlevio.GeneralFunction;
 using Fenlevio.Entry;
 using System.Data.SQLite;
 using CrystalDecisions.Windows.Forms;

@@ -48,7 +48,6 @@ namespace Fenlevio.Entry
         int CurRowIndex = 0;
         int sysCnt = 0;
         int flgConfig = 0;
-        int FlgDis = 0;
         int flgBat = 0;
         int sysprdGlobal = 0;
         int flgPrd = 0;
@@ -65,7 +64,6 @@ namespace Fenlevio.Entry
         int fn_sysid1 = 0;
         int slmidGlobal = 0;
         int StypeG = 1;
-        int SaleTypeV = 0;
         int flgCom = 0;
         int flag = 0;
         int VcType = 1;

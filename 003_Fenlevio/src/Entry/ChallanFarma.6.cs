@@ -18,7 +18,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using Fenlevio.Reports;
 using System.Net.NetworkInformation;
 using MySql.Data.MySqlClient;
-using Fenlevio.Reports.WeightReports;
 using RtnPrice;
 using System.ServiceProcess;
 using Ionic.Zip;

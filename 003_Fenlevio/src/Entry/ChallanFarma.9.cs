@@ -9,8 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Fenlevio;
-using Qbills.Class;
-using Qbills.QUTILITY;
 namespace Fenlevio.Entry
 {
     public partial class ChallanFarma : Form

@@ -3,10 +3,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
-using JioMoneyWinSDK.DTO;
-using JioMoneyWinSDK.Service;
 using RtnPrice;
-using Fenlevio.Payment;
 
 namespace Fenlevio.Entry
 {

@@ -77,12 +77,6 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColPOSysrec;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColUnitId;
-        private int Fn_sysid;
-        private int index;
-        private string OrdIdGlobal;
-        private int sysprdGlobal;
-        private int flgPrd;
-        private System.Data.DataTable dtPurOrd;
         /// <summary>
         /// Loads one saved order (vctype 6) for the current branch: header fields from OrderMast,
         /// then its item lines from ordertran into DGV_PurOrd. The header is looked up by Sysno,

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SQLite;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using System.Drawing.Printing;

@@ -4,13 +4,8 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using JioQblSDK;
 using Fenlevio.Entry;
-using Fenlevio.Initialize;
-using Fenlevio.Master;
 using Fenlevio.Properties;
-using Fenlevio.User_Control;
-using ScreenScrap;
 
 namespace Fenlevio.Entry
 {

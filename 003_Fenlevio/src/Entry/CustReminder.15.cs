@@ -7,7 +7,6 @@ namespace Fenlevio.Entry
 {
     public partial class CustReminder : Form
     {
-        private static int flag=0;
         /// <summary>
         /// Copies every line of DGV_PurOrd into dtPurOrd, one table row per grid line. A table row
         /// is found by its tag in column M, its order id in sys and its 1-based line position in

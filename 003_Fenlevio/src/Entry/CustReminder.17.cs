@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Global;
-using Qbills.Data.Dataset;
 namespace Fenlevio.Entry
 {
     public partial class CustReminder : Form

@@ -2,12 +2,8 @@ namespace Fenlevio.Entry
 {
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Controls;
-	using JsonParsers;
 	using Fenlevio;
-	using Fenlevio.Controls;
-	using Fenlevio.Manufacturing;
 	using Fenlevio.Properties;
-	using Fenlevio.Tables;
 	using System;
 	using System.ComponentModel;
 	using System.Drawing;

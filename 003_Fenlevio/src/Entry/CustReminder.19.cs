@@ -3,7 +3,6 @@
 using System.Data.SQLite;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using BaseClass_EDP;
 
 #endregion Using
 

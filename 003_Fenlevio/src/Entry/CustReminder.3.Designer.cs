@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
-using No_Tax_CIMS;
 using System.Data.SQLite;
 
 namespace Fenlevio.Entry

@@ -11,7 +11,6 @@ namespace Fenlevio.Entry
 
     public partial class CustReminder : Form
     {
-        private static int flag;
 
         /// <summary>
         /// Enter in the product grid copies the selected product's fields into the current order

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Data.SqlClient;
 
 namespace Fenlevio.Entry

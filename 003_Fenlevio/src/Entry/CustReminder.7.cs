@@ -5,9 +5,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 using Excel_ = Microsoft.Office.Interop.Excel;
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.Model;
-using JioMoneyWinSDK.Service;
-using Qbills.Barcode_generation;
 
 namespace Fenlevio.Entry
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Fenlevio.ClassFunctions;
 using Fenlevio.Reports;
 using RtnPrice;
 using MySql.Data.MySqlClient;
@@ -23,8 +22,6 @@ using System.Xml.Serialization;
 using System.Data;
 using MySql.Data.MySqlClient;
 using System.Windows.Forms;
-using Fenlevio.ClassFunctions;
-using SQLite.NET;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Fenlevio.Entry

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using DevComponents.DotNetBar;
-using Qbills.ADOHelper;
 using DevComponents.Editors.DateTimeAdv;
 
 namespace Fenlevio.Entry

@@ -11,8 +11,6 @@ using System.Data.Odbc;
 using System.Drawing.Printing;
 using DevComponents.DotNetBar.Controls;
 using System.ServiceProcess;
-using POS.DataBase;
-using Fenlevio.Functions;
 
 namespace Fenlevio.Entry
 {

@@ -27,16 +27,7 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSpldisamt;
-        private int mfgid;
-        private int CIndex;
-        private int RIndex;
-        private int flag;
-        private string gbstr;
         //Fetch Stock Infomation of product
-        bool AllowModify;
-        private System.Data.DataTable dtFilterPrd;
-        private System.Data.DataView dvPrdInfo;
-        private bool BatchFilter;
         /// <summary>
         /// Loads up to GlobalClass.RowFilterRange products whose name starts with gbstr for the
         /// current branch and year, sorted by product name, into dvPrdInfo for the lookup panel.

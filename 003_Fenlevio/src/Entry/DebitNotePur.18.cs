@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Data.SqlClient;
 using System.Timers;
 using System.Data.SQLite;
-using Fenlevio.classes;
 using RtnPrice;
 
 namespace Fenlevio.Entry

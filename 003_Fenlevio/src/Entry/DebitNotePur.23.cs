@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SQLite.NET;
 
 namespace Fenlevio.Entry
 {

@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using PharmaDbase;
-using PharmaDbase.DAL;
-using PharmaDbase.Fun;
-using PharmaDbase.Fun.Sync;
 using Microsoft.SqlServer.Server;
 
 namespace Fenlevio.Entry

@@ -3,11 +3,10 @@ using System.Data;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Fenlevio.Toll;
 using Fenlevio.Reports;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
-using static Fenlevio.Toll.GlobalClass;
+using static Fenlevio.GlobalClass;
 
 namespace Fenlevio.Entry
 {

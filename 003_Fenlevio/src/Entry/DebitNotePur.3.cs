@@ -2,9 +2,6 @@ namespace Fenlevio.Entry
 {
     using DevComponents.DotNetBar;
     using DevComponents.Editors;
-    using Qbills.Barcode;
-    using Qbills.CodeClss;
-    using Qbills.Entities;
     using System;
     using System.Data.SqlClient;
     using System.Drawing;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using HelperClass;
 using System.Drawing.Drawing2D;
 using System.Data.SQLite;
 using System.Security.Cryptography;

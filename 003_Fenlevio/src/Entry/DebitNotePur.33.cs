@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using DBProc;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
@@ -10,44 +9,19 @@ namespace Fenlevio.Entry
 {
     public partial class DebitNotePur : Form
     {
-        /// <summary>
-        /// The ColName values written by ReSetPurRtnClmSetting use these field names, so renaming a
-        /// column field also means changing the matching string in that SQL.
-        /// </summary>
-        private DataGridViewTextBoxColumn ColumnSlNo;
-        private DataGridViewTextBoxColumn ColumnPrdName;
-        private DataGridViewTextBoxColumn ColPrdPack;
-        private DataGridViewTextBoxColumn ColUnit;
-        private DataGridViewTextBoxColumn ColumnPrdCode;
-        private DataGridViewTextBoxColumn ColumnBarcode;
-        private DataGridViewTextBoxColumn ColumnType;
-        private DataGridViewTextBoxColumn ColumnSize;
-        private DataGridViewTextBoxColumn ColumnMark;
         private DevComponents.DotNetBar.Controls.DataGridViewMaskedTextBoxAdvColumn ColumnExDt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate1;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate2;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSqPer;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSqAmt;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSDisc;
-        private DataGridViewTextBoxColumn ColumnTaxType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnNetAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCgst;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSgst;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnIgst;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCess;
         private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
         private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn Free;
 
         /// <summary>

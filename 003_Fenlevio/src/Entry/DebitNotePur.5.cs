@@ -13,7 +13,7 @@ using System.Globalization;
 
 using System.ServiceProcess;
 using CrystalDecisions.Windows.Forms;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

@@ -17,7 +17,6 @@ using System.Web;
 using CrystalDecisions.Shared;
 using System.Data.Common;
 using System.Net.NetworkInformation;
-using SqlCon;
 namespace Fenlevio.Entry
 {
 	public partial class DebitNotePur: Form

@@ -5,12 +5,10 @@ using System.Data;
 using Fenlevio.Entry;
 using System.Data.SQLite;
 using RtnPrice;
-using Qbills.QueryForms;
 using DevComponents.DotNetBar.Controls;
 using System.Net.Sockets;
 using DevComponents.DotNetBar;
-using Qbills.Properties;
-using Qbills.HelpClasses;
+using Fenlevio.Properties;
 using System.ServiceProcess;
 using Ionic.Zip;
 

@@ -48,7 +48,6 @@ namespace Fenlevio.Entry
         private DevComponents.DotNetBar.LabelX labelX10;
         private DevComponents.DotNetBar.LabelX labelX9;
         private DevComponents.DotNetBar.LabelX labelX8;
-        private DevComponents.Editors.DoubleInput txtDiscp;
         private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
         private DevComponents.Editors.DoubleInput txtCrAmt;
         private DevComponents.Editors.DoubleInput txtDrAmt;
@@ -101,15 +100,6 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.ToolStripMenuItem CustClmSetting;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
-        /// <summary>
-        /// Public, unlike most controls here, so code outside this form can read and change this
-        /// grid directly. Renaming it or making it private would break any such outside use.
-        /// </summary>
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Prd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_prdName;
         private System.Windows.Forms.ContextMenuStrip cmPur2Sale;
         private System.Windows.Forms.ToolStripMenuItem tsmCP2S;
         private DevComponents.DotNetBar.PanelEx panelPur2Sale;
@@ -262,7 +252,6 @@ namespace Fenlevio.Entry
         private DevComponents.Editors.ComboItem comboItem7;
         private DevComponents.Editors.ComboItem comboItem6;
         private DevComponents.Editors.ComboItem comboItem5;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSaletype;
         private DevComponents.Editors.ComboItem comboItem20;
         private DevComponents.Editors.ComboItem comboItem21;
         private System.Windows.Forms.ContextMenuStrip CmFormulsSalePer;
@@ -349,9 +338,7 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.CheckBox chkWithOutTax;
         private System.Windows.Forms.DataGridViewCheckBoxColumn colInvChk;
         private System.Windows.Forms.DataGridViewButtonColumn ColDel;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysprd;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSlNo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdName;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdPack;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColUnit;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColBillNo;
@@ -365,47 +352,13 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnType;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSize;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMark;
-        /// <summary>
-        /// Masked text column, like the bill date column, so cell values are typed text rather than
-        /// date values.
-        /// </summary>
-        private DevComponents.DotNetBar.Controls.DataGridViewMaskedTextBoxAdvColumn ColumnExDt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate1;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate2;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate3;
-        /// <summary>
-        /// Quantity and free quantity here are double input columns, so they accept fractional
-        /// values.
-        /// </summary>
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colShq;
         private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn colShF;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSqPer;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSqAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSDisc;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnNetAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnIgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCess;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnBatchId;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysno;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColPSys;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColSlRtOn;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColStkRtOn;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColTrnRtOn;
@@ -425,7 +378,6 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.DataGridViewTextBoxColumn ColTxAftDis;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColGodwnId;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColIsSaleTax;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSpldisamt;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColMatch;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColMfg;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColVat;
@@ -454,7 +406,6 @@ namespace Fenlevio.Entry
         /// columns of the main grid. Values read from them are whole numbers only.
         /// </summary>
         private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn qty;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn Free;
         private DevComponents.DotNetBar.PanelEx panelEx7;
         private System.Windows.Forms.NumericUpDown nmWidth;
         private System.Windows.Forms.Label label2;

@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Timers;
 using Fenlevio;
 using DevComponents.DotNetBar;
-using WinSETUP;
 using System.Media;
 
 namespace Fenlevio.Entry

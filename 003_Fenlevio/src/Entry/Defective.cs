@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using System.Data.SqlClient;
-using Fenlevio.Classes;
 using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry

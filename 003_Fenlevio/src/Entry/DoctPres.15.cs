@@ -8,18 +8,13 @@ using System.Linq;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using EasyPOSPrinter;
 using ExcelApp = Microsoft.Office.Interop.Excel.ApplicationClass;
 using Excel = Microsoft.Office.Interop.Excel;
 using Fenlevio.Properties;
 using Fenlevio.Reports;
-using Fenlevio.Reports.BarCode;
-using Fenlevio.Reports.PosReports;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using ExcelApp1 = Microsoft.Office.Interop.Excel.ApplicationClass;
-using qbicfl;
-using Fenlevio.TinNo;
 
 #endregion
 

@@ -4,7 +4,7 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors.DateTimeAdv;
     using Fenlevio;
-    using Qbills.Datasets;
+    using Fenlevio.Datasets;
     using System;
     using System.Data;
     using System.Data.SqlClient;

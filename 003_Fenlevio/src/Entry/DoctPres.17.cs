@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using CrystalDecisions.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using SQLite;
 using DevComponents.DotNetBar;
 
 namespace Fenlevio.Entry

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using GlobalClass = Qbills.GlobalClass;
+using GlobalClass = Fenlevio.GlobalClass;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using System.Net.Security;
@@ -14,10 +14,9 @@ using CrystalDecisions.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar.Metro;
 using RtnPrice;
-using Qbills.Datasets;
-using GlobalDataTable = Qbills.GlobalDataTable;
-using GlobalClassSqlSev = Qbills.GlobalClassSqlSev;
-using Qbills.CrystalReports;
+using Fenlevio.Datasets;
+using GlobalDataTable = Fenlevio.GlobalDataTable;
+using GlobalClassSqlSev = Fenlevio.GlobalClassSqlSev;
 using DevComponents.Editors;
 namespace Fenlevio.Entry
 {

@@ -75,6 +75,5 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.DataGridViewTextBoxColumn ColLocRec;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColLocSysprd;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColLocBatchid;
-        private Datasets.QblDatasets QblDs;
     }
 }

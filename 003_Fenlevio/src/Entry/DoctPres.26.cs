@@ -5,23 +5,15 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Qbills.Datasets;
-using Qbills.Properties;
+using Fenlevio.Datasets;
+using Fenlevio.Properties;
 
 namespace Fenlevio.Entry
 {
     public partial class DoctPres : System.Windows.Forms.Form
     {
-        private int CurRowIndex;
-        int cacr;
-        int flag;
-        int InvType;
-        private Decimal TotAmtSum = 0;
-        DataTable dtSales = new System.Data.DataTable(), dtSrvInv = new System.Data.DataTable();
-        private int SaleTypeV;
         DataView dvFind = new DataView();
         DataTable dtfind = new DataTable();
-        private bool FindInv;
 
         private void DGVSaleInv_EditingControlShowing(object sender, System.Windows.Forms.DataGridViewEditingControlShowingEventArgs e)
         {

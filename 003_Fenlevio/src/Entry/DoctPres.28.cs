@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using Fenlevio.Classes;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -8,11 +7,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using FenlevioLite.Classes;
-using LanraroDAL;
 using System.Data.Common;
-using OfflineBillingNew.Forms.Billing;
-using Fenlevio.DAL;
 
 namespace Fenlevio.Entry
 {

@@ -4,11 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.EquivalentProd;
-using Fenlevio.ui;
 using System.Data.SqlClient;
 using Ionic.Zip;
-using Solitare;
 using CrystalDecisions.CrystalReports;
 using CrystalDecisions.Shared;
 

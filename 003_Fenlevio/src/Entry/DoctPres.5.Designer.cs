@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Runtime.Remoting.Messaging;
 using DevComponents.DotNetBar;
-using QBModel;
 using System.Drawing.Drawing2D;
 
 namespace Fenlevio.Entry

@@ -15,15 +15,12 @@ namespace Fenlevio.Entry
     
     public partial class DoctPres : Form
     {
-        private PanelEx panelTop;
         private PanelEx panelBtn;
         private ButtonX btnFind;
-        private ButtonX btnsave;
         private ButtonX btn_Print;
         private ComboItem comboItem10;
         private ComboItem comboItem9;
         private ComboBoxEx cmbcrd;
-        private PanelEx panelInvMast;
         private PanelEx panelTot;
         private Panel panel2;
         private LabelX labelX3;
@@ -37,7 +34,6 @@ namespace Fenlevio.Entry
         private ComboItem comboItem2;
         private Panel panelSubTot;
         private DoubleInput txtsubtotal;
-        private PanelEx PanelParty;
         private PanelEx PanelPart;
         private TextBoxX txtOtherLic;
         private TextBoxX txtSrin;
@@ -68,8 +64,6 @@ namespace Fenlevio.Entry
         private ToolStripSeparator toolStripMenuItem3;
         private PanelEx PanelChkLDgv;
         private CheckedListBox chklPrdLis;
-        private DataGridViewX DGVSaleInv;
-        private PanelEx PanelPrd;
         private DataGridViewX DgvPrd;
         private PanelEx PanelStockDetl;
         private Panel panel4;
@@ -90,8 +84,6 @@ namespace Fenlevio.Entry
         private PanelEx PanelStkDetail;
         private PanelEx PaneOldInv;
         private DataGridViewX DgvBarCD;
-        private LabelX lblInvDiry;
-        private PanelEx PanelStkDtlB;
         private PanelEx PanelRemarks;
         private ContextMenuBar contextMenuBar1;
         private ButtonItem cmSaleInv;
@@ -105,8 +97,6 @@ namespace Fenlevio.Entry
         private ContextMenuStrip contxMnuStrpDefault1;
         private ToolStripMenuItem saveToolStripMenuItem;
         private DoubleInput txtDscAmt;
-        private Panel PanelFind;
-        private DataGridViewX dgvsale;
         private DataGridViewCheckBoxColumn ColSelect;
         private ContextMenuStrip cntxMenuSort1;
         private ToolStripMenuItem dateWiseSortInvoiceToolStripMenuItem;
@@ -221,11 +211,8 @@ namespace Fenlevio.Entry
         private TextBoxX txtPatientTown;
         private PanelEx panelFindTop;
         private PanelEx panelSerch;
-        private TextBoxX txtfind;
         private LabelX labelX11;
-        private DateTimeInput MskFDt;
         private LabelX labelX7;
-        private DateTimeInput MskTDt;
         private ToolStripMenuItem toolStripMenuItem5;
         private ToolStripSeparator toolStripMenuItem10;
         private DataGridViewX DGV_InvTax;
@@ -255,69 +242,12 @@ namespace Fenlevio.Entry
         private SwitchButton BtnSwitchInv;
         private DoubleInput dblAge;
         private Label lblGender;
-        private ComboBoxEx cmbGender;
         private ComboItem comboItem4;
         private ComboItem comboItem5;
         private ComboItem comboItem6;
         private DataGridViewTextBoxColumn ColSysprd;
-        private DataGridViewTextBoxColumn ColSysrec;
-        private DataGridViewTextBoxColumn ColSysno;
         private DataGridViewTextBoxColumn ColStkgrpid;
-        private DataGridViewTextBoxColumn ColAlDis;
-        private DataGridViewTextBoxColumn ColTxOnQty;
-        private DataGridViewTextBoxColumn ColTxOnRt;
-        private DataGridViewTextBoxColumn ColTxAftDis;
-        private DataGridViewTextBoxColumn ColTxBfDis;
-        private DataGridViewTextBoxColumn Coltaxid;
-        private DataGridViewTextBoxColumn ColBatchid;
-        private DataGridViewTextBoxColumn ColPrdid;
-        private DataGridViewTextBoxColumn ColStype;
-        private DataGridViewTextBoxColumn ColSlno;
-        private DataGridViewTextBoxColumn ColPrdName;
-        private DataGridViewTextBoxColumn ColPacking;
-        private DataGridViewDoubleInputColumn ColUnit;
         private DataGridViewTextBoxColumn ColSRack;
-        private DataGridViewTextBoxColumn ColPrdCode;
-        private DataGridViewDoubleInputColumn ColBox;
-        private DataGridViewTextBoxColumn ColType;
-        private DataGridViewTextBoxColumn ColHsn;
-        private DataGridViewMaskedTextBoxAdvColumn ColExDt;
-        private DataGridViewTextBoxColumn ColSize;
-        private DataGridViewDoubleInputColumn ColMRP;
-        private DataGridViewDoubleInputColumn ColRate;
-        private DataGridViewDoubleInputColumn ColCase;
-        private DataGridViewDoubleInputColumn ColLoose;
-        private DataGridViewDoubleInputColumn ColQnty;
-        private DataGridViewDoubleInputColumn ColFree;
-        private DataGridViewDoubleInputColumn ColDisc;
-        private DataGridViewDoubleInputColumn ColSDisc;
-        private DataGridViewDoubleInputColumn ColDiscAmt;
-        private DataGridViewTextBoxColumn ColTax;
-        private DataGridViewDoubleInputColumn ColNetAmt;
-        private DataGridViewDoubleInputColumn ColTaxamt;
-        private DataGridViewDoubleInputColumn ColCgst;
-        private DataGridViewDoubleInputColumn ColSgst;
-        private DataGridViewDoubleInputColumn ColAmount;
-        private DataGridViewDoubleInputColumn ColSdamt;
-        private DataGridViewDoubleInputColumn ColTdAmt;
-        private DataGridViewTextBoxColumn colSsysid;
-        private DataGridViewTextBoxColumn ColRateVar;
-        private DataGridViewTextBoxColumn ColActualRt;
-        private DataGridViewDoubleInputColumn ColClStk;
-        private DataGridViewTextBoxColumn ColTxRt;
-        private DataGridViewDoubleInputColumn ColRQ;
-        private DataGridViewTextBoxColumn ColPrate;
-        private DataGridViewTextBoxColumn ColStkRate;
-        private DataGridViewTextBoxColumn ColTrnRate;
-        private DataGridViewTextBoxColumn ColRate1;
-        private DataGridViewTextBoxColumn ColRate2;
-        private DataGridViewDoubleInputColumn ColQntyClone;
-        private DataGridViewTextBoxColumn ColBatchid1;
-        private DataGridViewTextBoxColumn ColRemarks;
-        private DataGridViewTextBoxColumn ColSlNo1;
-        private DataGridViewTextBoxColumn ColLocRec;
-        private DataGridViewTextBoxColumn ColLocSysprd;
-        private DataGridViewTextBoxColumn ColLocBatchid;
         private PanelEx panelClmSetDown;
         private NumericUpDown nmRFont;
         private Label label4;
@@ -470,11 +400,6 @@ namespace Fenlevio.Entry
         DataTable csDt = new DataTable();
         string sysnoGlobal = "0";
         /// <summary>
-        /// Same rule as DvDoctor: dvFind has no source table until one is assigned.
-        /// </summary>
-        DataView dvFind = new DataView();
-        DataTable dtfind = new DataTable();
-        /// <summary>
         /// These flags all start false and are module-wide. Any path that sets one must clear it
         /// again, or the next save, copy or find still sees the old value.
         /// </summary>
@@ -486,11 +411,6 @@ namespace Fenlevio.Entry
         DataTable dtTaxMst = new DataTable();
         bool FindInv = false;
 
-        /// <summary>
-        /// Null until InitializeComponent assigns it. Components the designer adds to this
-        /// container are released along with it.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         public DoctPres()
         {
