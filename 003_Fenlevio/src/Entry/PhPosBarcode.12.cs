@@ -1,8 +1,4 @@
 using DevComponents.DotNetBar;
-using Qbills.CommonEntry;
-using Qbills.HelperClasses;
-using Qbills.Login;
-using SpeedyMenu;
 using System;
 using System.Data;
 using System.Data.SqlClient;

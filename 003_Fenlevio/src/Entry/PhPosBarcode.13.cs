@@ -10,10 +10,8 @@ using System.Net.NetworkInformation;
 using Microsoft.Win32;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Qbills.QBR;
 using Excel = Microsoft.Office.Interop.Excel;
 using EXCEL = Microsoft.Office.Interop.Excel;
-using Qbills.BL;
 
 
 

@@ -10,16 +10,11 @@ using System.IO.Ports;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using Ionic.Zip;
-using appsys;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Qbills.VoucherForms;
 using Fenlevio.Reports;
-using Fenlevio.Entry.RestaurantAuto;
-using Fenlevio.Reports.Stock;
 using System.Xml.Xsl;
-using Fenlevio.Entry.Garment;
 using System.ServiceProcess;
 
 namespace Fenlevio.Entry

@@ -8,20 +8,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Fenlevio.Entry;
-using Fenlevio.Entry.Stock;
-using Fenlevio.Billing;
 using System.Transactions;
 using Fenlevio.Reports;
 using System.Xml.Serialization;
-using SQLite;
 using CrystalDecisions.CrystalReports.Engine;
-using WinSMSAPI;
 using App = Microsoft.Office.Interop.Excel.Application;
 using CrystalDecisions.Shared;
 using JioMoneyWinSDK;
-using JioMoney.SDKJson.Model;
-using Washapp;
-using Fenlevio.JioMoneyClasses;
 using JioMoney.Net.Json;
 namespace Fenlevio.Entry
 {
@@ -134,7 +127,6 @@ namespace Fenlevio.Entry
                 dbCl1.Value = 0;
             }
         }
-        string vchcounter1 = "";
         /// <summary>
         /// Builds the next COLLECTION receipt number for this branch and year from sysinfo. The
         /// counter is only read here, not advanced. With no sysinfo row it returns an empty string.

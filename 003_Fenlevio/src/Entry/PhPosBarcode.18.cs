@@ -7,9 +7,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using System.Data.SqlClient;
 using System.Threading;
-using Qbills.BusinessLayer;
-using Qbills.Common;
-using Qbills.Common.Buttons;
 
 namespace Fenlevio.Entry
 {

@@ -12,7 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
 using System.Drawing;
-using SQLite;
 using DevComponents.Editors;
 
 namespace Fenlevio.Entry

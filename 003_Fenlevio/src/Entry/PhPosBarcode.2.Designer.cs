@@ -3,10 +3,6 @@ namespace Fenlevio.Entry
 {
     partial class PhPosBarcode
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Windows Form Designer generated code
 

@@ -10,12 +10,7 @@ namespace Fenlevio.Entry
     using JioMoneyWinSDK.Model;
     using JioMoneyWinSDK.Model.PayTransactions;
     using Fenlevio;
-    using Qbills.Autocontrol.UserControl;
-    using Qbills.Common;
-    using Qbills.SetUp;
-    using Qbills.Studio;
     using RtnPrice;
-    using SQLite.NET;
     using System;
     using System.CodeDom.Compiler;
     using System.Data;

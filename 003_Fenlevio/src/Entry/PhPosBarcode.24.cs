@@ -7,7 +7,6 @@ using System.Data;
 using Fenlevio;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
-using SQLite;
 using DevComponents.Editors.DateTimeAdv;
 
 

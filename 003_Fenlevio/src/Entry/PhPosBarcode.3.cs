@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Fenlevio.Admin;
 using Fenlevio.Datasets;
-using Fenlevio.Filter;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -15,7 +14,6 @@ namespace Fenlevio.Entry
 {
 	public partial class PhPosBarcode : Form
 	{
-		private IContainer components = null;
 
 		private QblDatasets QblDs = new QblDatasets();
 
@@ -248,102 +246,6 @@ namespace Fenlevio.Entry
 		private bool LstFocusMob = false;
 
 		private bool LstFocusDisAmt = false;
-
-		private PanelEx panelLB;
-
-		private PanelEx panelLT;
-
-		private TextBoxX txtBarcdPrd;
-
-		private DataGridViewX DGV_Sale;
-
-		private PanelEx panelBarcodeDwn;
-
-		private DataGridViewX DGV_scheme;
-
-		private PanelEx panelEx4;
-
-		private PanelEx panelBat;
-
-		private DataGridViewX DGV_Batch;
-
-		private PanelEx PanelChkLDgv;
-
-		private PanelEx panelPrate;
-
-		private DataGridViewX dgvfindinv;
-
-		private DevComponents.Editors.DateTimeAdv.DateTimeInput MskTDtInvMob;
-
-		private DevComponents.Editors.DateTimeAdv.DateTimeInput MskFDtInvMob;
-
-		private DataGridViewX dgvDocts;
-
-		private ToolStripMenuItem cmJioMoney;
-
-		private DevComponents.Editors.DateTimeAdv.DateTimeInput txtCurDt;
-
-		private DataGridViewX DGV_InvTax;
-
-		private ToolStripMenuItem tolstripSalesOnRetRate;
-
-		private TextBox txtBillFormatName;
-
-		private DataGridViewX dgvYearInv;
-
-		private DataGridViewX DgvSrchInvDtls;
-
-		private PanelEx PanelParty;
-
-		private PanelEx PanelPButton;
-
-		private PanelEx panelPartyInfoTop;
-
-		private PanelEx panelPartyDtls;
-
-		private PanelEx panelPartyBalance;
-
-		private PanelEx panelCashCol;
-
-		private PanelEx panelPartyClBal;
-
-		private PanelEx panelPartyName;
-
-		private DataGridViewX dgvDetailsLedger;
-
-		private PanelEx PanelHideShortExp;
-
-		private DataGridViewX DgvHideShortExp;
-
-		private PanelEx panleRemind;
-
-		private DataGridViewX itemgrd;
-
-		private PanelEx panelCntrl;
-
-		private PanelEx panelRBR;
-
-		private PanelEx panelMT;
-
-		private DataGridViewX GrdTot;
-
-		private PanelEx panelEx1;
-
-		private PanelEx panelRM;
-
-		private Label lblMarginAmt;
-
-		private PanelEx panelMBT;
-
-		private DataGridViewTextBoxColumn ColSize;
-
-		private DataGridViewDoubleInputColumn ColMRP;
-
-		private DataGridViewDoubleInputColumn ColQnty;
-
-		private DataGridViewDoubleInputColumn ColFree;
-
-		private SqlDataAdapter da;
 
 		public PhPosBarcode()
 		{

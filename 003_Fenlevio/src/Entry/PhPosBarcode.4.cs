@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using Fenlevio.ModFenlevio;
 
 namespace Fenlevio.Entry
 {

@@ -1,5 +1,3 @@
-using Fenlevio.Login_Invoice;
-using Fenlevio.Master;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.Entry.PrintReports.Pharma;
-using Fenlevio.RPT;
 using System.Drawing.Printing;
 
 namespace Fenlevio.Entry

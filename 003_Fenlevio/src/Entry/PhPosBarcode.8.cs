@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
-using Qbills.HelperClasses;
 using DevComponents.DotNetBar;
 
 namespace Fenlevio.Entry

@@ -60,8 +60,6 @@ namespace Fenlevio.Entry
             }
             return chk;
         }
-        int flgTax;
-        DataTable dtSTaxId;
 
         void DispStaxId(string stkgrpid)
         {

@@ -6,17 +6,10 @@ using System.Windows.Forms;
 
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Qbills.RptServer;
 
-using Qbills.Loginc;
-using Qbills.SyncTables;
 using CrystalDecisions.CrystalReports.Engine;
 
-using Qbills.Settings;
-using Qbills.Receipts;
 using Fenlevio.Reports;
-using Qbills.phcaretaker;
-using Qbills.Tools;
 using System.Diagnostics.Eventing.Reader;
 using System.Linq;
 namespace Fenlevio.Entry

@@ -9,8 +9,6 @@ using System.Drawing.Printing;
 using DevComponents.DotNetBar.Rendering;
 using CrystalDecisions.Shared;
 using DevComponents.DotNetBar;
-using Qbills.Stock;
-using Qbills.BillFormat_Report;
 using Fenlevio.Entry;
 using Ionic.Zip;
 namespace Fenlevio.Entry

@@ -14,11 +14,8 @@ using System.Data;
 using Fenlevio.Datasets;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.Masters;
 using Fenlevio.Reports;
-using Fenlevio.Configuration;
 using DevComponents.Editors.DateTimeAdv;
-using Fenlevio.MyReflector;
 using Ionic.Zip;
 
 namespace Fenlevio.Entry

@@ -3,19 +3,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ExportExcel;
-using DL;
-using BL;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using DateTimeConverter;
 using System.Net.Mail;
 using System.Net.Sockets;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using GmaPrints;
 using Ionic.Zip;
 using JioMoney.Net.Json;
 using System.Security.Cryptography;
@@ -24,7 +19,6 @@ using JioMoneyWinSDK;
 
 
 using System.Linq;
-using SQLite.NET;
 using System.Xml.Serialization;
 using Excel = Microsoft.Office.Interop.Excel;
 

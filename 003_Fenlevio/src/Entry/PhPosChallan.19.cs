@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Media;
-using Fenlevio.Utilities;
 using System.Data.SqlClient;
 using Fenlevio.Reports;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.Reports.Cryster_Reports;
 
 namespace Fenlevio.Entry
 {

@@ -11,7 +11,6 @@ using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
-using RtnPrice95;
 using JioMoneyWinSDK;
 
 
@@ -19,7 +18,6 @@ namespace Fenlevio.Entry
 {
     public partial class PhPosChallan : Form
     {
-        Progress prg1;
 
         #region CadMembers
 

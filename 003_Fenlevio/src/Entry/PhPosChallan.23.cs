@@ -13,70 +13,14 @@ namespace Fenlevio.Entry
   using DevComponents.DotNetBar.Rendering;
   using DevComponents.Editors.DateTimeAdv;
   using DevComponents.Editors;
-  using Entry;
-  using jiocode;
   using Fenlevio;
-  using Qbills.Datasets;
+  using Fenlevio.Datasets;
   using Fenlevio.Jio;
-  using Qbills.Service;
-  using Qbills.Stocks;
   using System.Data.SqlClient;
 
   public partial class PhPosChallan : System.Windows.Forms.Form
   {
     #region Variable Declaration
-
-    int focpos = 0;
-    int SaleTypeV = 1;
-    private DevComponents.DotNetBar.PanelEx panelL;
-    private DevComponents.DotNetBar.PanelEx panelM;
-    private DevComponents.DotNetBar.Controls.TextBoxX txtBarcdPrd;
-    private ExpandablePanel expandablePanel1;
-    private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Sale;
-    private DevComponents.DotNetBar.Controls.TextBoxX txt_ContactNo;
-    private DevComponents.DotNetBar.LabelX lblTotQty;
-    private ToolStripMenuItem billPreviewToolStripMenuItem;
-    private int Fn_sysid = 0;
-    private TextBoxX txtDoctorName;
-    private TextBoxX txtParty;
-    private DoubleInput txtReceiveAmt;
-    private DataGridViewX dgvfindinv;
-    private ToolStripMenuItem tolstripSalesOnRetRate;
-    private TextBox txtBillFormatName;
-    private int RowIndex = 0;
-    private int stypeG;
-    private string Pname, addr1G, addr2G, townG, mobileG, tinG, licnoG;
-    private TextBoxX txtBillingName;
-    private PanelEx panelClstk;
-    private string gbstr;
-    private PanelEx PanelSerchInvoice;
-    private DataGridViewX dgvYearInv;
-    private TextBoxX txtYrInvSrch;
-    private PanelEx panelYearInvDown;
-    private DataGridViewTextBoxColumn ColBatchNo;
-    private DataGridViewTextBoxColumn ColMark;
-    private DataGridViewTextBoxColumn ColLocRec;
-    private DataGridViewX itemgrd;
-    private DevComponents.DotNetBar.PanelEx panelR;
-    private DataGridViewX Customergrd;
-    private LabelX txtTotAmt;
-    private decimal QntyBeginEdit;
-    private DataGridViewX DGV_Find;
-    private DateTimeInput MskTDt;
-    private DateTimeInput MskFDt;
-    private TextBoxX txtSaleFind;
-    private CheckBox chkBarcodeScan;
-    private PanelEx panelBat;
-    private DataGridViewX DGV_Batch;
-    private TextBoxX txtBatch;
-    private QblDatasets QblDs;
-    private bool SrchRows = false;
-    private System.Data.DataView dvYearInv;
-    DataTable dtInvMob;
-    private bool ActiveRefresh = false;
-    DataTable dtInvMobGroup;
-
-    DataTable dtInvTran;
     #endregion
 
     #region Methods

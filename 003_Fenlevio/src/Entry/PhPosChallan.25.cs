@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Web;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.License;
-using Qbills.EditAttach;
 
 
 namespace Fenlevio.Entry

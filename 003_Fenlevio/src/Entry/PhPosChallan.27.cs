@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using PosPlus;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using DevComponents.DotNetBar.SuperGrid;
@@ -11,8 +10,6 @@ using System.Drawing.Printing;
 using Fenlevio;
 using MySql.Data.MySqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
-using RtnPrice.ApplicationClass;
-using RtnPrice.ComClass;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;

@@ -20,7 +20,6 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DevComponents.SuperGrid;
-using Fenlevio.TalneLia;
 using DevComponents.DotNetBar.Charts.Analytics.Trendline;
 using RtnPrice;
 

@@ -7,17 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Fenlevio.Entry;
-using Fenlevio.Models;
-using Fenlevio.StockSalesReports;
 using DevComponents;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions;
 using Microsoft.Win32;
 using System.Security.Cryptography;
-using Fenlevio.Utilities;
 using System.Web.Script.Serialization;
-using Fenlevio.Stock;
 
 
 

@@ -12,7 +12,6 @@ using System.Web;
 using System.Web.Script.Serialization;
 using Fenlevio;
 using Fenlevio.Datasets;
-using Fenlevio.com;
 
 namespace Fenlevio.Entry
 {

@@ -475,17 +475,5 @@ namespace Fenlevio.Entry
             DGVOrder.CurrentCell.Style.BackColor = Color.Pink;
             DGVOrder.Focus();
         }
-
-        /// <summary>
-        /// Designer components are released only on an explicit dispose, not from a finalizer.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,13 +1,6 @@
 using DevComponents.DotNetBar;
-using Fenlevio.Common;
-using Fenlevio.Classes;
-using Fenlevio.HelpForms;
-using Fenlevio.Logins;
-using Fenlevio.Masters;
-using Fenlevio.Models;
 using Fenlevio.Properties;
 using Fenlevio.Reports;
-using Fenlevio.Stocks;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -20,7 +13,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO.Compression;
-using Fenlevio.DataAccess;
 using System.Data.SqlTypes;
 namespace Fenlevio.Entry
 {

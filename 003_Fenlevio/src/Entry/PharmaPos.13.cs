@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Net.Mail;
-using Fenlevio.Drug_License;
 using System.Data.OleDb;
 using System.Globalization;
 

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Qbills.Class;
-using Qbills.Properties;
+using Fenlevio.Properties;
 
 namespace Fenlevio.Entry
 {

@@ -2,11 +2,7 @@ using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using JioMoneyWinSDK;
 using MySql.Data.MySqlClient;
-using Qbills.ReportingProj;
-using Qbills.Utilities.Classes;
 using RtnPrice;
-using SAC.PosPrint;
-using SAC_LiveST;
 using System;
 using System.Data;
 using System.Data.SQLite;
@@ -18,7 +14,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using MessageBox = System.Windows.Forms.MessageBox;
-using Product = SAC_InvoicePost.Product;
 
 namespace Fenlevio.Entry
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Fenlevio.BLL;
-using Fenlevio.BLL.BLC;
-using Fenlevio.BLL.BLC.Entry;
-using Fenlevio.BLL.BLM;
-using Fenlevio.BLL.BLM.Entry;
-using Fenlevio.Report;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using System.Drawing;

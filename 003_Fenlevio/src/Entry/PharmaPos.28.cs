@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
 using RtnPrice;
-using RtnPrice.Rtn;
 using System.Web.Script.Serialization;
 
 namespace Fenlevio.Entry

@@ -1,6 +1,4 @@
 using DevComponents.DotNetBar;
-using Fenlevio.Models;
-using SQLite.NET;
 using System;
 using System.ComponentModel;
 using System.Data;

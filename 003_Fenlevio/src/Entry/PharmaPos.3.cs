@@ -10,7 +10,6 @@ using System.Net.Mail;
 using System.Net.NetworkInformation;
 using MySql.Data.MySqlClient;
 using Fenlevio.Properties;
-using Fenlevio.Print;
 using System.ServiceProcess;
 using Excel = Microsoft.Office.Interop.Excel;
 using Ionic.Zip;

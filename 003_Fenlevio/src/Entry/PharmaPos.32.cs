@@ -9,10 +9,6 @@ using System.Security.Cryptography;
 using Ionic.Zip;
 using JioMoney.Net.Json;
 using Excel = Microsoft.Office.Interop.Excel;
-using Fenlevio.Sales;
-using Fenlevio.Print;
-using Fenlevio.Stocks.Report;
-using Fenlevio.Stocks.Dialog;
 
 namespace Fenlevio.Entry
 {

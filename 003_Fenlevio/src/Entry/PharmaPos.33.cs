@@ -14,75 +14,7 @@ namespace Fenlevio.Entry
     public partial class PharmaPos : Form
     {
         #region Designer code
-
-        private ButtonX btnsave;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtTwnCty;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvPrd;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtProduct;
-        private DevComponents.DotNetBar.LabelX lblInvDiry;
-        private System.Windows.Forms.Panel PanelFind;
-        private DevComponents.DotNetBar.PanelEx Panel_StockInfo;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtDoctorName;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPatientTown;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPatient;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtMobno;
-        private DevComponents.DotNetBar.Controls.SwitchButton BtnSwitchInv;
-        private DevComponents.Editors.DoubleInput txtDisAmt;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
-        private DevComponents.DotNetBar.PanelEx PanelSerchInvoice;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvYearInv;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvSrchInvDtls;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtYrInvSrch;
-        private DevComponents.DotNetBar.PanelEx panelDetails;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSlno;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPacking;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColUnit;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSRack;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdCode;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColBox;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColHsn;
-        private DevComponents.DotNetBar.Controls.DataGridViewMaskedTextBoxAdvColumn ColExDt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSize;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColCase;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColLoose;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSdamt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSplDisAmt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTax;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColNetAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColTaxamt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColAmount;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSysrec;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColMargin;
         #endregion
-
-
-        private string sysnoGlobal;
-        private string mobile;
-        private int RowFont;
-        private int CurRowIndex;
-        private int cacr = 0;
-        private int Fn_sysid;
-        private int rowindx;
-        /// <summary>
-        /// 1 is Sales And 2 is Cash Memo
-        /// </summary>
-        private int SaleTypeV;
-        DataTable dtSales;
-        DataTable FMastersale;
-        DataView dvYearInv;
-        private int SessnId;
 
         private void btnAdd_Click(object sender, EventArgs e)
         {

@@ -1,15 +1,5 @@
 using DevComponents.DotNetBar;
-using JioMoney.Messages.Request;
-using JioMoney.Messages.Response;
-using JioMoneySDK;
 using Newtonsoft.Json;
-using Polar.Controller;
-using Polar.Model;
-using POSLayout.Classes;
-using Fenlevio.CrystalReports;
-using Fenlevio.Entry.EInvoicing;
-using Fenlevio.Entry.RmsINdia;
-using Fenlevio.FenlevioDataSetTableAdapters;
 using Fenlevio.Reports;
 using RtnPrice;
 using System;
@@ -21,7 +11,6 @@ using System.Drawing.Text;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using ZomatoWebServicePOS.ResModel;
 
 namespace Fenlevio.Entry
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Fenlevio.Global;
 using System.Drawing;
 using DevComponents.DotNetBar;
 using System.Data;
@@ -10,9 +9,6 @@ using System.IO.Ports;
 using MySql.Data.MySqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using Excel = Microsoft.Office.Interop.Excel;
-using Fenlevio.BarcodeNew;
-using Fenlevio.Data;
-using Fenlevio.Transaction;
 namespace Fenlevio.Entry
 {
     partial class PharmaPos

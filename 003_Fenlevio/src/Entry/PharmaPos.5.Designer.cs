@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Qbills.Global;
 namespace Fenlevio.Entry
 {
 	public partial class PharmaPos : System.Windows.Forms.Form

@@ -12,7 +12,6 @@ namespace Fenlevio.Entry
 {
     public partial class PharmaPos : Form
     {
-        private System.ComponentModel.IContainer components = null;
         QblDatasets QblDs = new QblDatasets();
         int flg = 0;
         int DocId = 0;

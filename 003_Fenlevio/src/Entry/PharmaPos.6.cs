@@ -5,11 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
-using Qbills.ClassFile;
-using Fenlevio.Entry.CommonReports.InvReports;
-using Fenlevio.Entry.Reports.FrmReportView;
-using Qbills.Utilities.Wtsapp;
-using SQLite;
 namespace Fenlevio.Entry
 {
     public partial class PharmaPos : Form

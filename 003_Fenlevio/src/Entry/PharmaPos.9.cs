@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Drawing;
 using Fenlevio;
-using Fenlevio.Accounts;
-using Fenlevio.Masters;
-using Fenlevio.SqliteOpr;
 using Fenlevio.Reports;
 
 #endregion NameSpaces

@@ -3,9 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenlevio;
-using Qbills.Class;
 using System.Data.SqlClient;
-using Qbills.Stock;
 
 namespace Fenlevio.Entry
 {

@@ -8,7 +8,6 @@ using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
-using SQLite.NET;
 using RtnPrice;
 using System.Security.Cryptography;
 using CrystalDecisions.CrystalReports.Engine;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Data.SqlClient;
-using Qbills.Repository;
-using Qbills.Login;
 using DevComponents.DotNetBar;
 using System.Net.NetworkInformation;
 using System.IO;

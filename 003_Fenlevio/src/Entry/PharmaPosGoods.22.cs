@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using QBConnectionDB;
-using static QBConnectionDB.FenlevioModel;
 
 
 namespace Fenlevio.Entry

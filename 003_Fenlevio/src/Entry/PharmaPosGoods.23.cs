@@ -11,8 +11,6 @@ using DevComponents.DotNetBar;
 using Ionic.Zip;
 using JioMoney.Net.Json;
 using MySql.Data.MySqlClient;
-using Fenlevio.BarCode;
-using Fenlevio.Report;
 using RtnPrice;
 using DataTable = System.Data.DataTable;
 using System.Security.Cryptography;

@@ -9,83 +9,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Web.Script.Serialization;
-using ReportProject;
-using Qbills.Datasets;
-using QbillsDataSetTableAdapters;
-using Qbills.Classes;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {
     public partial class PharmaPosGoods : Form
     {
-        DevComponents.DotNetBar.PanelEx panelTop;
-        DevComponents.DotNetBar.ButtonX btn_Print;
-        DevComponents.DotNetBar.Controls.ComboBoxEx cmbcrd;
-        DevComponents.DotNetBar.PanelEx panelInvMast;
-        DevComponents.Editors.DoubleInput txtdsc;
-        DevComponents.DotNetBar.Controls.ComboBoxEx cmbsale;
-        DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.Editors.DoubleInput txtsubtotal;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvPrd;
-        private DevComponents.DotNetBar.LabelX lblStock;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtProduct;
-        private DevComponents.DotNetBar.LabelX lblInvDiry;
-        private DevComponents.DotNetBar.PanelEx PanelStkDtlB;
-        private DevComponents.DotNetBar.LabelX lbl_Sysno;
-        private System.Windows.Forms.Panel PanelFind;
-        private DevComponents.DotNetBar.Controls.DataGridViewX dgvsale;
-        private DevComponents.Editors.DoubleInput txtrt;
-        private DevComponents.DotNetBar.PanelEx PanelStockB;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtInvDt;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtDoctorName;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtfind;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput MskTDt;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtRefNo;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPatient;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtMobno;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtRemark;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbstype;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColUnit;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColBox;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColCase;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColLoose;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDisc;
-        private DevComponents.DotNetBar.PanelEx PanelParty;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn ColSelect;
-        private System.Windows.Forms.DataGridViewImageColumn ColImgPrec;
-        private DevComponents.Editors.DoubleInput txttot;
-        QblDatasets QblDs = new QblDatasets();
-        int flg = 0;
-        string PartyTown;
-        string sysnoGlobal1 = "";
-        string sysnoGlobal = "";
-        string mobile = "";
-        string SysprdL = "";
-        string batchidGlobal = "";
-        string locIdeGlobal;
-        string mfridGlobal = "";
-        int cacr = 1;
-        int ltinclGobal = 1;
-        int Fn_sysid = 0;
-        int slmidGlobal = 0;
-        int SaleTypeV;
-        int flag = 0;
-        int VcType;
-        int InvType;
-        int DwAD;
-        decimal TotAmtSum;
-        private bool SetEnter;
-
-        System.Data.DataTable dtSales = new System.Data.DataTable();
-        System.Data.DataTable dtSrvInv = new System.Data.DataTable();
-        System.Data.DataTable FMastersale = new System.Data.DataTable();
 
         /// <summary>
         /// Writes the bill header into dtSaleU as one row. The row is tagged "MU" while flg is 0

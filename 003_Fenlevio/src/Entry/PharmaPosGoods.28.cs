@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using Fenlevio.Reports;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.LoginFrm;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Keyboard;

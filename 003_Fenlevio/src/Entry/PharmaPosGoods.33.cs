@@ -12,7 +12,6 @@ using Font = System.Drawing.Font;
 using System.Drawing.Text;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Controls;
-using ClsLibBilling;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using System.Data.SQLite;
 

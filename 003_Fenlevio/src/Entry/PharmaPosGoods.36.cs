@@ -10,10 +10,8 @@ using System.Globalization;
 using JioMoneyWinSDK;
 using System.Drawing.Imaging;
 using JioMoney.Net.Json;
-using Qbills.Transaction;
 using DevComponents.DotNetBar.Controls;
 using System.Web.Script.Serialization;
-using Qbills.OneGlobal;
 using Fenlevio.Admin;
 
 namespace Fenlevio.Entry

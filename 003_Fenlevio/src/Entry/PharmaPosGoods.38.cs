@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DgvText;
 using DevComponents.Editors;
 using System.IO.Compression;
 using CrystalDecisions.CrystalReports.Engine;

@@ -9,11 +9,7 @@ using System.Globalization;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Fenlevio.DatasetReports;
-using Fenlevio.EntryRpt;
 using Fenlevio.Entry;
-using Fenlevio.Master;
-using Fenlevio.Utility;
 using System.Web;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -21,7 +17,6 @@ namespace Fenlevio.Entry
 {
     public partial class PharmaPosGoods : Form
     {
-        private System.ComponentModel.IContainer components = null;
 
         public PharmaPosGoods()
         {

@@ -4,22 +4,9 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Data.SqlClient;
 using System.IO.Ports;
-using Fenlevio.Waiter;
 using System.Data.Sql;
 using Fenlevio.Entry;
 using DevComponents.DotNetBar;
-using BasicDAL;
-using BasicManager;
-using BasicModels;
-using BasicBL;
-using BasicDPL;
-using EDAL.EInvoice;
-using EDAL;
-using BasicModels.DAL.EInvoiceEWAYBillRoot;
-using BasicModels.DAL.EDIEWB;
-using PostSale;
-using EntryForm;
-using SqlParameterExtension;
 
 
 namespace Fenlevio.Entry

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Fenlevio;
-using Qbills.Global;
-using Qbills.SQLite;
 
 namespace Fenlevio.Entry
 {

@@ -8,9 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using ScrapBook;
-using DataGridViewComboboxExample;
-using Fenlevio.Masters;
 
 #endregion
 

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using System.Drawing;
 
 namespace Fenlevio.Entry

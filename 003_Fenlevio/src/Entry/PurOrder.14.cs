@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Fenlevio;
-using Qbills.Operations;
 
 namespace Fenlevio.Entry
 {

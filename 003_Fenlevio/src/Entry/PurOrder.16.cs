@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using Fenlevio;
-using Qbills.Classes;
 using System.Data.SQLite;
 using MySql.Data.MySqlClient;
 

@@ -12,7 +12,6 @@ using Microsoft.Office.Interop.Excel;
 using Excel=Microsoft.Office.Interop.Excel;
 using System.Xml.Serialization;
 using System.Linq;
-using ToolStripProfessionalRenderer;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Import;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenlevio.Properties;
-using Fenlevio.Billing;
 using System.Data.SqlClient;
 using System.Linq;
 

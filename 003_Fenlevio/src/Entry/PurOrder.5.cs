@@ -6,17 +6,12 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Globalization;
-using Qbills.Datasets;
-using Qbills.Datasets.QblDatasetsTableAdapters;
-using QbillsTax;
-using DBase.Connection;
-using Qbills.ReportWin;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {
     public partial class PurOrder : Form
     {
-        private System.ComponentModel.IContainer components = null;
         Datasets.QblDatasets QblDs = new Datasets.QblDatasets();
         int sysprd1 = 0;
         int SelRowIndex = 0;

@@ -10,7 +10,6 @@ using System.Data.SqlClient;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.Sql;
-using DMDatabase;
 using System.Diagnostics.Eventing.Reader;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.AdvTree.Display;

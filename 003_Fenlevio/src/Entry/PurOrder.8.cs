@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Repots;
 using System.Data.SqlClient;
 using System.IO;
 using System.Net;

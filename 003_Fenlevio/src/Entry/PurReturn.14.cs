@@ -4,13 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using SYVOTORData;
-using SYVOTORInventory;
-using QInventory;
-using QServices;
-using QPermission;
-using Fenlevio.Login;
-using Fenlevio.Master;
 
 namespace Fenlevio.Entry
 {

@@ -1,4 +1,3 @@
-using PosBilling.Master;
 using DevComponents.DotNetBar;
 using System;
 using System.Data;

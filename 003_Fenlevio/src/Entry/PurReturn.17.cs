@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Fenlevio.Datasets;
 using DevComponents.DotNetBar;
-using Fenlevio.Entry.Purchase;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar.Metro;
 

@@ -3,7 +3,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
 using Fenlevio.Entry;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -12,46 +12,8 @@ namespace Fenlevio.Entry
 {
     public partial class PurReturn : Form
     {
-        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysprd;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSlNo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdPack;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSize;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMark;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate1;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRate2;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnBatchId;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysno;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPSys;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxOnRt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxBfDis;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxOnQty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxRt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTxAftDis;
         private string mobile;
         private DataTable dtPurReturn;
-        private static int flag = 0;
 
         /// <summary>
         /// Copies every grid line into dtPurReturn, one table row per grid line, keyed by line

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
-using Qbills.Class;
-using Qbills.Items;
 
 namespace Fenlevio.Entry
 {

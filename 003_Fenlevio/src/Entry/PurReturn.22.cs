@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Fenlevio.Billing;
 using System.Data.SqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
 

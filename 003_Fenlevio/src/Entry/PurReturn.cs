@@ -1,6 +1,4 @@
 using DevComponents.DotNetBar;
-using QB;
-using QBBLL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

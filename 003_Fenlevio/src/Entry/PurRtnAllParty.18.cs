@@ -466,8 +466,6 @@ namespace Fenlevio.Entry
 
         #endregion
 
-        public delegate void MyDelegate();
-
         #region  Progress Form Close
         private void ProgFrmClose()
         {

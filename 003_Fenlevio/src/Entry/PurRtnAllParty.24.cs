@@ -18,67 +18,6 @@ namespace Fenlevio.Entry
 {
     public partial class PurRtnAllParty : Form
     {
-        QblDatasets QblDs = new QblDatasets();
-        private int mfgid;
-        private int SelRowIndex;
-        private int CIndex, RIndex;
-        private int sysnoGlobal;
-        private int flag = 0;
-        private string sysnoGlobal1;
-        private bool AllowModify = true;
-        private bool PurRtnRowsFlg = false;
-        private int CurRowIndex, SetRowIndex;
-
-
-        private PanelEx panelTop;
-        private PanelEx panelGrd;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtBillDt;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtReceDt;
-        private ButtonX BtnSaveNew;
-        private PanelEx panelEx1;
-        private DevComponents.Editors.DoubleInput txttot;
-        private DevComponents.DotNetBar.PanelEx PanelFind;
-        private DataGridViewX DGV_Invoice;
-        private DevComponents.Editors.DoubleInput txtsubtotal;
-        private TextBoxX txtFind;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput Dt_InputC;
-        private ButtonX btn_Print;
-        public DataGridViewX DGV_Purchase;
-        private PanelEx PanelPrd;
-        private PanelEx panelTax;
-        private PanelEx Panel_StockInfo;
-        private DevComponents.Editors.DoubleInput numRate2;
-        private DevComponents.Editors.DoubleInput numRate1;
-        private DevComponents.Editors.DoubleInput txtR2Rt;
-        private ComboBoxEx cmbR2Rt;
-        private DevComponents.Editors.DoubleInput txtR1Rt;
-        private ComboBoxEx cmbR1Rt;
-        private DevComponents.Editors.DoubleInput txtTrnRt;
-        private ComboBoxEx cmbTrRt;
-        private DevComponents.Editors.DoubleInput txtStkrt;
-        private ComboBoxEx cmbStkRt;
-        private DevComponents.Editors.DoubleInput txtSlrt;
-        private ComboBoxEx cmbSRt;
-        private DevComponents.Editors.DoubleInput numTrRate;
-        private DevComponents.Editors.DoubleInput numMrp;
-        private DevComponents.Editors.DoubleInput numStkRate;
-        private DevComponents.Editors.DoubleInput numSaleRate;
-        private DevComponents.Editors.DoubleInput numPRate;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTax;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbMRt;
-        private DevComponents.Editors.DoubleInput txtAdjustment;
-        private PanelEx panelSupplier;
-        private PanelEx PanelChkLDgv;
-        private PanelEx panelStype;
-        private DataGridViewTextBoxColumn ColumnSysprd;
-        private DataGridViewTextBoxColumn ColumnType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private DataGridViewTextBoxColumn ColParty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private DataGridViewTextBoxColumn ColTxRt;
         private void cmbR1Rt_KeyPress(object sender, KeyPressEventArgs e)
         {
             GlobalClass.navi(e, txtR1Rt);

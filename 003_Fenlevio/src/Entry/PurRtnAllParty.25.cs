@@ -1,8 +1,6 @@
-using Fenlevio.HelperClass;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Microsoft.ApplicationBlocks.Data;
 using MySql.Data.MySqlClient;
 using System.Data.SQLite;
 using Microsoft.Office.Interop.Excel;

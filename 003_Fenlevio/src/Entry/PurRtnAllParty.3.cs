@@ -7,22 +7,15 @@ using System.Data.SQLite;
 using System.Data.Common;
 using System.Globalization;
 
-using Qbills.Tax;
-using Qbills.Properties;
-using Qbills.BarcodeGenerator;
+using Fenlevio.Properties;
 using Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using System.Configuration.Install;
-using Qbills.Serial;
 
 
 using System.Security.Cryptography;
 using System.Web;
 using System.ServiceProcess;
 using Ionic.Zip;
-using QBILLS.VALIDATION;
-using JioMoney.Net.RequestResponse;
-using JioMoney.Core;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Fenlevio.Entry

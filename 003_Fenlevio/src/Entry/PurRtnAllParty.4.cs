@@ -15,7 +15,6 @@ using Ionic.Zip;
 using MySql.Data.MySqlClient;
 using Fenlevio;
 using Fenlevio.Datasets;
-using Fenlevio.Datasets.QblDatasetsTableAdapters;
 using Fenlevio.Entry;
 
 namespace Fenlevio.Entry

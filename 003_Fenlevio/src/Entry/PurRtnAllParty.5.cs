@@ -1,7 +1,6 @@
 using System;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Entry.Report;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;

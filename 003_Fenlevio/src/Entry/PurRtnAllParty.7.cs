@@ -14,54 +14,6 @@ namespace Fenlevio.Entry
 {
     public partial class PurRtnAllParty : Form
     {
-        private PanelEx panelTop;
-        private PanelEx panelGrd;
-        private PanelEx panelBtn;
-        private PanelEx panelNote;
-        public DataGridViewX DGV_Purchase;
-        private PanelEx PanelPrd;
-        private DataGridViewX DGV_Prd;
-        private DataGridViewX DgvBatch;
-        private TextBoxX txt_prdName;
-        private PanelEx Panel_StockInfo;
-        private DoubleInput numRate2;
-        private DoubleInput numRate1;
-        private DoubleInput txtR2Rt;
-        private ComboBoxEx cmbR2Rt;
-        private DoubleInput txtR1Rt;
-        private ComboBoxEx cmbR1Rt;
-        private DoubleInput txtTrnRt;
-        private ComboBoxEx cmbTrRt;
-        private DoubleInput txtStkrt;
-        private ComboBoxEx cmbStkRt;
-        private DoubleInput txtSlrt;
-        private ComboBoxEx cmbSRt;
-        private DoubleInput numOpStk;
-        private DoubleInput numTrRate;
-        private DoubleInput numMrp;
-        private DoubleInput numStkRate;
-        private DoubleInput numSaleRate;
-        private DoubleInput numPRate;
-        private CheckBoxX chkKeepStk;
-        private CheckBoxX chkTaxBDisc;
-        private CheckBoxX chkAlwDisc;
-        private IntegerInput txtUnit;
-        private IntegerInput txtBox;
-        private TextBoxX txtSRack;
-        private TextBoxX txtRemark;
-        private ComboBoxEx CmbGrpName;
-        private TextBoxX txtUBarcode;
-        private TextBoxX txtPrd;
-        private TextBoxX txtPack;
-        private TextBoxX txtMfgName;
-
-        private int mfgid;
-        private int CIndex;
-        private int RIndex;
-        private int sysprdGlobal;
-        private string gbstr;
-        private int SetRowIndex;
-        private DataGridViewTextBoxColumn ColumnPrdName;
 
         /// <summary>
         /// Validates the entry panel, rejects a duplicate name and packing, inserts the product and

@@ -8,13 +8,8 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Data.SqlClient;
-using Qbills.Datasets;
-using Qbills.Report;
-using Qbills.QblShared.ParamEntry;
+using Fenlevio.Datasets;
 using RtnPrice;
-using Qbills.Masters;
-using Qbills.QblShared;
 
 namespace Fenlevio.Entry
 {
