@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
 				// selects the first item.
 				this.cmbSaletype.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invform")].ToString()) - 1;
 				this.cmbcrd.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString()) - 1;
-				BarcodePrint.Globaltot = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invamt")].ToString());
+				this.Globaltot = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invamt")].ToString());
 				this.txtPartyName.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("name")].ToString();
 				this.lblSysno.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("sys")].ToString();
 				this.txtAddress.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr1")].ToString(), "/", dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr2")].ToString());
@@ -66,7 +66,7 @@ namespace Fenlevio.Entry
 			for (int i = 0; i < dataTable1.Rows.Count; i++)
 			{
 				this.DGV_Purchase.Rows.Add(1);
-				BarcodePrint.index = i;
+				this.index = i;
 				this.DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysprd")].ToString();
 				this.DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("slno")].ToString();
 				this.DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prdname")].ToString();
@@ -106,12 +106,12 @@ namespace Fenlevio.Entry
 			this.DGV_Purchase.AllowUserToAddRows = false;
 			if (dataTable.Rows.Count > 0)
 			{
-				BarcodePrint.GlobalDiscp = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("discper")].ToString());
+				this.GlobalDiscp = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("discper")].ToString());
 			}
 			DataTable dataTable2 = new DataTable();
 			// The tax lines are keyed on sysnoGlobal and the global branch, not on the Sysno and
 			// brnid parameters, so the caller must set sysnoGlobal to the same invoice beforehand.
-			object[] globalClass = new object[] { "select  invtaxinfo.taxid,invtaxinfo.prdvalue,invtaxinfo.taxamt,invtaxinfo.mrpamt,invtaxinfo.drnote,invtaxinfo.crnote,taxmast.taxdesc as TaxType from invtaxinfo,taxmast where invtaxinfo.taxid=taxmast.taxid and  invtaxinfo.sysno='", BarcodePrint.sysnoGlobal, "' and invtaxinfo.brnid='", GlobalClass.GlobalBrID, "'" };
+			object[] globalClass = new object[] { "select  invtaxinfo.taxid,invtaxinfo.prdvalue,invtaxinfo.taxamt,invtaxinfo.mrpamt,invtaxinfo.drnote,invtaxinfo.crnote,taxmast.taxdesc as TaxType from invtaxinfo,taxmast where invtaxinfo.taxid=taxmast.taxid and  invtaxinfo.sysno='", this.sysnoGlobal, "' and invtaxinfo.brnid='", GlobalClass.GlobalBrID, "'" };
 			str = string.Concat(globalClass);
 			strArrays = new string[] { "taxid", "prdvalue", "taxamt", "mrpamt", "drnote", "crnote", "TaxType" };
 			strArrays2 = strArrays;
@@ -129,8 +129,8 @@ namespace Fenlevio.Entry
 				this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("crnote")].ToString();
 			}
 			// Resets the shared flags once the invoice has been loaded.
-			BarcodePrint.flg = 0;
-			BarcodePrint.GetInvTx = false;
+			this.flg = 0;
+			this.GetInvTx = false;
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ namespace Fenlevio.Entry
 		{
 			// Each time the combo gets focus it is rebound to the shared dtSys, showing only rows
 			// of the current branch.
-			DataView dataView = new DataView(BarcodePrint.dtSys)
+			DataView dataView = new DataView(this.dtSys)
 			{
 				RowFilter = string.Concat("brnid='", GlobalClass.GlobalBrID, "'")
 			};
@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
 					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
 					// The same adapter fills two tables: the shared print table and a local copy
 					// that drives the grid loop below.
-					sqlDataAdapter.Fill(BarcodePrint.QblDs.Tables["BarcodePrint"]);
+					sqlDataAdapter.Fill(this.QblDs.Tables["BarcodePrint"]);
 					sqlDataAdapter.Fill(dataTable);
 				}
 				else if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline")
@@ -213,7 +213,7 @@ namespace Fenlevio.Entry
 					object[] globalClass = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
 					str = string.Concat(globalClass);
 					Finisar.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new Finisar.SQLite.SQLiteDataAdapter(str, sQLiteConnection);
-					sQLiteDataAdapter.Fill(BarcodePrint.QblDs.Tables["BarcodePrint"]);
+					sQLiteDataAdapter.Fill(this.QblDs.Tables["BarcodePrint"]);
 					sQLiteDataAdapter.Fill(dataTable);
 				}
 			}
@@ -223,45 +223,45 @@ namespace Fenlevio.Entry
 				// renamed to mark and NB to match the batch-mode columns.
 				object[] objArray = new object[] { "select invtran.slno,batchinfo.barcode,batchinfo.saldis,mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,invtran.qty + invtran.free as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.expmnth as mark,invtran.remarks as NB,invtran.stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '", BarcodePrint.EscapeSqlLiteral(sysno), "' and batchinfo.brnid = '", GlobalClass.GlobalBrID, "' and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid  order by invtran.slno" };
 				str = string.Concat(objArray);
-				dataTable = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, BarcodePrint.QblDs.Tables["BarcodePrint"], 1);
+				dataTable = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, this.QblDs.Tables["BarcodePrint"], 1);
 			}
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
 				this.DGV_InvDetails.Rows.Add(1);
-				BarcodePrint.index = this.DGV_InvDetails.Rows.Count - 1;
+				this.index = this.DGV_InvDetails.Rows.Count - 1;
 				// The serial number is the grid position plus one, so it keeps counting across
 				// rows appended by earlier calls.
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColSlno"].Value = Convert.ToInt32(this.DGV_InvDetails.Rows[BarcodePrint.index].Index + 1).ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSysprd1"].Value = dataTable.Rows[i]["sysprd"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnPrdName1"].Value = dataTable.Rows[i]["prdname"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnPrdCode1"].Value = dataTable.Rows[i]["unqbarcd"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnType1"].Value = GlobalClass.RetriveText(dataTable.Rows[i]["batchno"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnMRP1"].Value = Convert.ToDouble(dataTable.Rows[i]["mrp"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnReRate1"].Value = Convert.ToDouble(dataTable.Rows[i]["retrate"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSalDis"].Value = Convert.ToDouble(dataTable.Rows[i]["saldis"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnReQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnDiscp1"].Value = Convert.ToDouble(dataTable.Rows[i]["discount"].ToString());
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnBatchId1"].Value = dataTable.Rows[i]["batchid"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSysno1"].Value = dataTable.Rows[i]["sysno"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnId1"].Value = dataTable.Rows[i]["sysrec"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColPrdPack1"].Value = dataTable.Rows[i]["prdpack"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnSize1"].Value = dataTable.Rows[i]["size"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnMark1"].Value = dataTable.Rows[i]["mark"].ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColRemarks"].Value = dataTable.Rows[i]["Remarks"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColSlno"].Value = Convert.ToInt32(this.DGV_InvDetails.Rows[this.index].Index + 1).ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysprd1"].Value = dataTable.Rows[i]["sysprd"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdName1"].Value = dataTable.Rows[i]["prdname"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdCode1"].Value = dataTable.Rows[i]["unqbarcd"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnType1"].Value = GlobalClass.RetriveText(dataTable.Rows[i]["batchno"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMRP1"].Value = Convert.ToDouble(dataTable.Rows[i]["mrp"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReRate1"].Value = Convert.ToDouble(dataTable.Rows[i]["retrate"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSalDis"].Value = Convert.ToDouble(dataTable.Rows[i]["saldis"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnDiscp1"].Value = Convert.ToDouble(dataTable.Rows[i]["discount"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBatchId1"].Value = dataTable.Rows[i]["batchid"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysno1"].Value = dataTable.Rows[i]["sysno"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnId1"].Value = dataTable.Rows[i]["sysrec"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColPrdPack1"].Value = dataTable.Rows[i]["prdpack"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSize1"].Value = dataTable.Rows[i]["size"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMark1"].Value = dataTable.Rows[i]["mark"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColRemarks"].Value = dataTable.Rows[i]["Remarks"].ToString();
 				this.DGV_InvDetails.Columns["ColSlno"].Width = 30;
 				// The label count per row always starts at 1 here, whatever NB the query returned.
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnNB1"].Value = 1.ToString();
-				this.DGV_InvDetails.Rows[BarcodePrint.index].Cells["ColumnBarcode1"].Value = dataTable.Rows[i]["barcode"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnNB1"].Value = 1.ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBarcode1"].Value = dataTable.Rows[i]["barcode"].ToString();
 				// Lines with stype 4 are marked yellow. The comparison is on text, so the value
 				// must read exactly "4".
 				if (dataTable.Rows[i]["stype"].ToString() != 4.ToString())
 				{
-					this.DGV_InvDetails.Rows[BarcodePrint.index].DefaultCellStyle.BackColor = Color.White;
+					this.DGV_InvDetails.Rows[this.index].DefaultCellStyle.BackColor = Color.White;
 				}
 				else
 				{
-					this.DGV_InvDetails.Rows[BarcodePrint.index].DefaultCellStyle.BackColor = Color.Yellow;
+					this.DGV_InvDetails.Rows[this.index].DefaultCellStyle.BackColor = Color.Yellow;
 				}
 				flag = true;
 			}
@@ -275,13 +275,13 @@ namespace Fenlevio.Entry
 			{
 				// The typed-prefix state is cleared together with the barcode boxes, so type-ahead
 				// in txtBarCD starts from nothing on these tabs.
-				BarcodePrint.gbstr = "";
+				this.gbstr = "";
 				this.txtBarCD.Text = "";
 				this.txtBarCodeFind.Text = "";
 				// The search buffers are replaced with fresh 9999-slot arrays each time one of
 				// these tabs is opened, so entries from an earlier visit do not carry over.
-				BarcodePrint.str = new string[9999];
-				BarcodePrint.str1 = new string[9999];
+				this.str = new string[9999];
+				this.str1 = new string[9999];
 				return;
 			}
 			if (this.tabControl1.SelectedTab.Name == "tabAdjustment")
@@ -296,7 +296,7 @@ namespace Fenlevio.Entry
 			{
 				// An empty box resets GlobStr so a later lookup starts fresh. gbstr is reset only
 				// on the tab change.
-				BarcodePrint.GlobStr = "";
+				this.GlobStr = "";
 			}
 		}
 
@@ -309,17 +309,17 @@ namespace Fenlevio.Entry
 		{
 			if (e.KeyChar != '\r')
 			{
-				BarcodePrint.gbstr = string.Concat(BarcodePrint.gbstr, e.KeyChar.ToString());
-				if (e.KeyChar == '\b' && BarcodePrint.gbstr.Length > 1)
+				this.gbstr = string.Concat(this.gbstr, e.KeyChar.ToString());
+				if (e.KeyChar == '\b' && this.gbstr.Length > 1)
 				{
 					// Backspace was already appended to gbstr, so two characters are cut: the '\b'
 					// itself and the character before it. With only the '\b' present (length 1)
 					// nothing is cut, and the filter runs on that single character.
-					BarcodePrint.gbstr = BarcodePrint.gbstr.Substring(0, checked(BarcodePrint.gbstr.Length - 2));
+					this.gbstr = this.gbstr.Substring(0, checked(this.gbstr.Length - 2));
 				}
 				DataView dataView = new DataView(GlobalDataTable.ProductSale)
 				{
-					RowFilter = string.Concat(new object[] { "Barcode like '", BarcodePrint.gbstr, "%'  and brnid='", GlobalClass.GlobalBrID, "'" })
+					RowFilter = string.Concat(new object[] { "Barcode like '", this.gbstr, "%'  and brnid='", GlobalClass.GlobalBrID, "'" })
 				};
 				if (dataView.Count == 0)
 				{
@@ -327,11 +327,11 @@ namespace Fenlevio.Entry
 					// dropped, so the typed text only grows while at least one product still
 					// matches. Typing "AB" followed by "X" with no "ABX..." barcode leaves gbstr
 					// as "AB".
-					BarcodePrint.gbstr = BarcodePrint.gbstr.Substring(0, checked(BarcodePrint.gbstr.Length - 1));
+					this.gbstr = this.gbstr.Substring(0, checked(this.gbstr.Length - 1));
 				}
 				else
 				{
-					BarcodePrint.SelRowIndex = 0;
+					this.SelRowIndex = 0;
 					this.DgvBarCD.DataSource = dataView;
 					// The box shows the first match in full. The selection set below covers the
 					// completed tail, so the next keystroke replaces it.
@@ -342,16 +342,16 @@ namespace Fenlevio.Entry
 				e.Handled = true;
 				// The caret sits right after the typed prefix. For gbstr "AB" and a first match
 				// "AB1234", the selection starts at 2 and covers "1234".
-				this.txtBarCD.SelectionStart = BarcodePrint.gbstr.Length;
-				if (this.txtBarCD.Text.Length > BarcodePrint.gbstr.Length)
+				this.txtBarCD.SelectionStart = this.gbstr.Length;
+				if (this.txtBarCD.Text.Length > this.gbstr.Length)
 				{
-					this.txtBarCD.SelectionLength = checked(this.txtBarCD.Text.Length - BarcodePrint.gbstr.Length);
+					this.txtBarCD.SelectionLength = checked(this.txtBarCD.Text.Length - this.gbstr.Length);
 				}
 				else
 				{
 					// When the shown text is no longer than the prefix, the selection length is
 					// set to the prefix length, counted from the caret.
-					this.txtBarCD.SelectionLength = BarcodePrint.gbstr.Length;
+					this.txtBarCD.SelectionLength = this.gbstr.Length;
 				}
 			}
 			// Enter does not extend the prefix and is passed to the grid's key handler to pick the

@@ -318,7 +318,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtPrdNameAdj_KeyPress(object sender, KeyPressEventArgs e)
         {
-            GlobalClass.GlobalClass.LockCharacter(e);
+            GlobalClass.LockCharacter(e);
             // After arrow navigation, the next keystroke starts a fresh search from the first row
             // instead of extending the old prefix.
             if (KeyUpDownPrdSrch == true)
@@ -396,7 +396,7 @@ namespace Fenlevio.Entry
                 {
                     // The two queries differ only in column order and one duplicated "bt.mrp". The
                     // result columns are otherwise the same.
-                    if (GlobalClass.GlobalClass.PosQntyDecial == false)
+                    if (GlobalClass.PosQntyDecial == false)
                     {
                         da = new SqlDataAdapter("select size,bt.brack ,bt.retrate, Batchno, expmnth,bt.mrp,bt.clstk as OldStk, bt.mrp,bt.clstk clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis,bt.cldfstk as OldDfStk,bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid, stockInfo.stkgrpid,box,stockinfo.unitid from Batchinfo as bt,stockInfo,StkGroup where acyear = @acyear and ( bt.barcode like @barcd + '%' or bt.prdbarcd like @barcd + '%') and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid ", GlobalClassSqlSev.Sqlcon);
                     }
@@ -405,7 +405,7 @@ namespace Fenlevio.Entry
                         da = new SqlDataAdapter("select size,bt.brack ,bt.retrate, Batchno, expmnth, bt.mrp,bt.clstk as OldStk,bt.clstk as clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis ,bt.cldfstk as OldDfStk, bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid, stockInfo.stkgrpid,box,stockinfo.unitid from Batchinfo as bt,stockInfo,StkGroup where acyear = @acyear and ( bt.barcode like @barcd + '%' or bt.prdbarcd like @barcd + '%') and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid ", GlobalClassSqlSev.Sqlcon);
                     }
                     // The year is prepended with "" so it is sent as a string parameter.
-                    da.SelectCommand.Parameters.AddWithValue("@acyear", "" + GlobalClass.GlobalClass.GlobalAcYear);
+                    da.SelectCommand.Parameters.AddWithValue("@acyear", "" + GlobalClass.GlobalAcYear);
                     da.SelectCommand.Parameters.AddWithValue("@barcd", gbstr);
                     DtFilterBatchs = new DataTable();
                     da.Fill(DtFilterBatchs);
@@ -432,7 +432,7 @@ namespace Fenlevio.Entry
                         // Expiry is checked only in pharmacy mode, only when the batch panel is
                         // closed, and only when the details grid has a current row. The returned
                         // status is not used here.
-                        if (GlobalClass.GlobalClass.AlowFarma)
+                        if (GlobalClass.AlowFarma)
                         {
                             if (DGV_InvDetailsAdj.Rows.Count > 0)
                             {

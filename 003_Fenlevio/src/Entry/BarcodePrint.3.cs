@@ -57,7 +57,7 @@ namespace Fenlevio.Entry
 
         DataTable dtLog = new DataTable();
 
-        Fenlevio.Entry.Progress prg1 = new Progress();
+        Fenlevio.Progress prg1 = new Progress();
         DataTable dtSys = new DataTable();
 
         int rowindexPartyGrd = 0;

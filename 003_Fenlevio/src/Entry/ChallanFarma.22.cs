@@ -44,7 +44,7 @@ namespace Fenlevio.Entry {
                     // invtran.sysno. The GlobalBOSlno test does not change the select text, which
                     // differs from the next branch only by a trailing space. Line order is applied
                     // later on the view, not in SQL.
-                    if ((GlobalClassFenlevio.GlobalBOSlno == "Y") && (this.SaleTypeV == 2)) {
+                    if ((GlobalClassQbills.GlobalBOSlno == "Y") && (this.SaleTypeV == 2)) {
                         // Dates use style 103, so they come back as day/month/year strings up to
                         // 10 characters long. A null invamt is returned as 0 here, unlike in the
                         // local query.
@@ -53,7 +53,7 @@ namespace Fenlevio.Entry {
                         // This text is the same as the branch above. It is kept so that every
                         // combination of sale type and serial-number ordering has its own query.
                         Qrystng = "select invmaster.invno, convert(varchar(10), invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transadv, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, company ,compadd ,compadd1 ,compadd2 ,comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company, stktype where invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.sysno = '" + sysnoLiteral + "' and invtran.chladjsysid = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid\tand mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid\tand stktype = stype and taxmast.taxid = invtran.taxid ";
-                    } else if (GlobalClassFenlevio.GlobalBOSlno == "Y") {
+                    } else if (GlobalClassQbills.GlobalBOSlno == "Y") {
                         // Lines are joined on invtran.sysno, which is the bill's own key, rather
                         // than on the challan-adjust link.
                         Qrystng = "select invmaster.invno, convert(varchar(10), invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transadv, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, company ,compadd ,compadd1 ,compadd2 ,comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company, stktype where invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.sysno = '" + sysnoLiteral + "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid\tand mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid\tand stktype = stype and taxmast.taxid = invtran.taxid";
@@ -75,7 +75,7 @@ namespace Fenlevio.Entry {
                 } else {
                     // This adapter is replaced on the next use once the query text is known.
                     SqlDataAdapter sda2 = new SqlDataAdapter();
-                    if ((GlobalClassFenlevio.GlobalBOSlno == "Y") && (this.SaleTypeV == 2)) {
+                    if ((GlobalClassQbills.GlobalBOSlno == "Y") && (this.SaleTypeV == 2)) {
                         // In the local branch invmaster.locIde stands in for sysno, both in the
                         // filter and in the join to invtran.chladjsysid. As in the server branch,
                         // sale type 2 uses the challan-adjust link.
@@ -84,7 +84,7 @@ namespace Fenlevio.Entry {
                         // The text is the same as the branch above. The local queries have no
                         // null-to-zero handling for invamt.
                         Qrystng = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town, tin, licno, invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight, transadv, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, company ,compadd ,compadd1 ,compadd2 ,comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where invmaster.brnid = @brnid  and invmaster.locIde=@sysno and invmaster.locIde=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid\tand mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and stktype = stype and taxmast.taxid = invtran.taxid";
-                    } else if (GlobalClassFenlevio.GlobalBOSlno == "Y") {
+                    } else if (GlobalClassQbills.GlobalBOSlno == "Y") {
                         // Non-challan sale types join invtran.sysno to invmaster.locIde.
                         Qrystng = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town, tin, licno, invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight, transadv, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, company ,compadd ,compadd1 ,compadd2 ,comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where invmaster.brnid = @brnid  and invmaster.locIde=@sysno and invmaster.locIde=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and stktype = stype and taxmast.taxid = invtran.taxid";
                     } else {
@@ -111,15 +111,15 @@ namespace Fenlevio.Entry {
                 // The order flags are checked by precedence, and the first flag set to "Y" wins.
                 // Serial number comes before product name, then manufacturer, then rack. If no
                 // flag is "Y", the rows keep the order in which they were returned.
-                if (GlobalClassFenlevio.GlobalBOSlno == "Y") {
+                if (GlobalClassQbills.GlobalBOSlno == "Y") {
                     // GlobalBOSlno also selects the query branch above. Setting it therefore
                     // affects both the data choice and the ordering.
                     dv4.Sort = "slno";
-                } else if (GlobalClassFenlevio.GlobalBOProduct == "Y") {
+                } else if (GlobalClassQbills.GlobalBOProduct == "Y") {
                     dv4.Sort = "prdname";
-                } else if (GlobalClassFenlevio.GlobalBOCompany == "Y") {
+                } else if (GlobalClassQbills.GlobalBOCompany == "Y") {
                     dv4.Sort = "mfgname";
-                } else if (GlobalClassFenlevio.GlobalBORack == "Y") {
+                } else if (GlobalClassQbills.GlobalBORack == "Y") {
                     dv4.Sort = "srack";
                 }
 

@@ -183,19 +183,19 @@ namespace Fenlevio.Entry
             // Only the first setting marked "Y" is used, checked in this order: serial number,
             // product, company, then rack. If none is set, the view keeps the query's order by
             // slno.
-            if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+            if (GlobalClassQbills.GlobalBOSlno == "Y")
             {
                 dv.Sort = "slno";
             }
-            else if (GlobalClassFenlevio.GlobalBOProduct == "Y")
+            else if (GlobalClassQbills.GlobalBOProduct == "Y")
             {
                 dv.Sort = "prdname";
             }
-            else if (GlobalClassFenlevio.GlobalBOCompany == "Y")
+            else if (GlobalClassQbills.GlobalBOCompany == "Y")
             {
                 dv.Sort = "mfgname";
             }
-            else if (GlobalClassFenlevio.GlobalBORack == "Y")
+            else if (GlobalClassQbills.GlobalBORack == "Y")
             {
                 dv.Sort = "srack";
             }

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
-using System.Windows;
 using System.Windows.Forms;
 namespace Fenlevio.Entry
 {

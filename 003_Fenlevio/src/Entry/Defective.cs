@@ -46,7 +46,7 @@ namespace Fenlevio.Entry
         private ButtonX btnSaveChange;
         private ButtonX btnTransTostock;
 
-        Inventory InvtryDs = new Inventory();
+        Datasets.Inventory InvtryDs = new Datasets.Inventory();
         Progress prg1 = new Progress();
         DataView dvExp = new DataView();
         decimal Totmrp = 0;
