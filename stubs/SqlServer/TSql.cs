@@ -1,0 +1,736 @@
+// Stand-in for Microsoft SQL Server: T-SQL to SQLite. The program's statements are mostly plain SQL;
+// what SQLite lacks is rewritten here (TOP, [names], dbo., N'..', string +, CONVERT/CAST to dates,
+// DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases, index options,
+// #temp tables, IDENTITY columns) or added as functions on each connection (GETDATE, LEN, YEAR,
+// MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT, RIGHT, SPACE, REPLICATE).
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace SqlServerStandIn
+{
+    public enum TK { Word, Quoted, String, Number, Symbol, Space }
+
+    public class Tok
+    {
+        public TK Kind;
+        public string Text;
+        public Tok(TK kind, string text) { Kind = kind; Text = text; }
+        public bool Is(string word) { return (Kind == TK.Word || Kind == TK.Symbol) && string.Equals(Text, word, StringComparison.OrdinalIgnoreCase); }
+        public override string ToString() { return Text; }
+    }
+
+    public static class TSql
+    {
+        private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+
+        public static List<Tok> Lex(string sql)
+        {
+            var list = new List<Tok>();
+            int i = 0, n = sql.Length;
+            while (i < n)
+            {
+                char c = sql[i];
+                int start = i;
+                if (char.IsWhiteSpace(c))
+                {
+                    while (i < n && char.IsWhiteSpace(sql[i])) i++;
+                    list.Add(new Tok(TK.Space, sql.Substring(start, i - start)));
+                }
+                else if (c == '-' && i + 1 < n && sql[i + 1] == '-')
+                {
+                    while (i < n && sql[i] != '\n') i++;
+                    list.Add(new Tok(TK.Space, "\n"));
+                }
+                else if (c == '/' && i + 1 < n && sql[i + 1] == '*')
+                {
+                    int e = sql.IndexOf("*/", i + 2, StringComparison.Ordinal);
+                    i = e < 0 ? n : e + 2;
+                    list.Add(new Tok(TK.Space, " "));
+                }
+                else if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && sql[i + 1] == '\''))
+                {
+                    if (c != '\'') i++;
+                    var sb = new StringBuilder("'");
+                    i++;
+                    while (i < n)
+                    {
+                        if (sql[i] == '\'')
+                        {
+                            if (i + 1 < n && sql[i + 1] == '\'') { sb.Append("''"); i += 2; continue; }
+                            i++; break;
+                        }
+                        sb.Append(sql[i++]);
+                    }
+                    list.Add(new Tok(TK.String, sb.Append('\'').ToString()));
+                }
+                else if (c == '[' || c == '"')
+                {
+                    char close = c == '[' ? ']' : '"';
+                    var sb = new StringBuilder();
+                    i++;
+                    while (i < n)
+                    {
+                        if (sql[i] == close)
+                        {
+                            if (i + 1 < n && sql[i + 1] == close) { sb.Append(close); i += 2; continue; }
+                            i++; break;
+                        }
+                        sb.Append(sql[i++]);
+                    }
+                    list.Add(new Tok(TK.Quoted, sb.ToString()));
+                }
+                else if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(sql[i + 1])))
+                {
+                    while (i < n && (char.IsDigit(sql[i]) || sql[i] == '.')) i++;
+                    if (i < n && (sql[i] == 'e' || sql[i] == 'E') && i + 1 < n && (char.IsDigit(sql[i + 1]) || sql[i + 1] == '-' || sql[i + 1] == '+'))
+                    {
+                        i += 2;
+                        while (i < n && char.IsDigit(sql[i])) i++;
+                    }
+                    list.Add(new Tok(TK.Number, sql.Substring(start, i - start)));
+                }
+                else if (char.IsLetter(c) || c == '_' || c == '@' || c == '#')
+                {
+                    i++;
+                    while (i < n && (char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '@' || sql[i] == '#' || sql[i] == '$')) i++;
+                    list.Add(new Tok(TK.Word, sql.Substring(start, i - start)));
+                }
+                else
+                {
+                    string two = i + 1 < n ? sql.Substring(i, 2) : "";
+                    if (two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == "||" || two == "!<" || two == "!>") { i += 2; list.Add(new Tok(TK.Symbol, two)); }
+                    else { i++; list.Add(new Tok(TK.Symbol, c.ToString())); }
+                }
+            }
+            return list;
+        }
+
+        public static string Join(IEnumerable<Tok> toks)
+        {
+            var sb = new StringBuilder();
+            foreach (Tok t in toks) sb.Append(Render(t));
+            return sb.ToString();
+        }
+
+        private static string Render(Tok t)
+        {
+            if (t.Kind == TK.Quoted) return "\"" + t.Text.Replace("\"", "\"\"") + "\"";
+            if (t.Kind == TK.Word && t.Text.StartsWith("#")) return "\"" + t.Text + "\"";
+            return t.Text;
+        }
+
+        /// <summary>Index of the next token that is not space, or -1.</summary>
+        public static int Next(List<Tok> t, int i)
+        {
+            for (i++; i < t.Count; i++) if (t[i].Kind != TK.Space) return i;
+            return -1;
+        }
+
+        public static int Prev(List<Tok> t, int i)
+        {
+            for (i--; i >= 0; i--) if (t[i].Kind != TK.Space) return i;
+            return -1;
+        }
+
+        /// <summary>Index of the parenthesis that closes the one at open.</summary>
+        public static int Close(List<Tok> t, int open)
+        {
+            int depth = 0;
+            for (int i = open; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")") && --depth == 0) return i;
+            }
+            return t.Count - 1;
+        }
+
+        private static bool NextIs(List<Tok> t, int i, string word)
+        {
+            int j = Next(t, i);
+            return j >= 0 && t[j].Is(word);
+        }
+
+        /// <summary>Rewrites one statement's tokens into SQLite text.</summary>
+        public static string Rewrite(List<Tok> input, Session session)
+        {
+            var t = new List<Tok>(input);
+            bool createTable = false;
+            int first = Next(t, -1);
+            if (first >= 0 && t[first].Is("CREATE") && NextIs(t, first, "TABLE")) createTable = true;
+
+            for (int i = 0; i < t.Count; i++)
+            {
+                Tok k = t[i];
+                if (k.Kind == TK.String && k.Text.StartsWith("N'")) k.Text = k.Text.Substring(1);
+                if (k.Kind != TK.Word && k.Kind != TK.Quoted) continue;
+                int nx = Next(t, i);
+                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word;
+                string up = k.Text.ToUpperInvariant();
+
+                // dbo.name and [dbo].name lose the schema.
+                if (up == "DBO" && nx >= 0 && t[nx].Is("."))
+                {
+                    t.RemoveRange(i, nx - i + 1);
+                    i--;
+                    continue;
+                }
+                if (k.Kind == TK.Quoted) continue;
+                if (call)
+                {
+                    switch (up)
+                    {
+                        case "ISNULL": k.Text = "ifnull"; break;
+                        case "LEFT": k.Text = "tsql_left"; break;
+                        case "RIGHT": k.Text = "tsql_right"; break;
+                        case "SCOPE_IDENTITY":
+                            k.Text = "last_insert_rowid";
+                            break;
+                        case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME":
+                            {
+                                int p = Next(t, nx);
+                                if (p >= 0 && t[p].Kind == TK.Word) t[p] = new Tok(TK.String, "'" + t[p].Text + "'");
+                                break;
+                            }
+                        case "CONVERT":
+                            {
+                                // CONVERT(type, expr[, style]) -> tsql_convert('type', expr[, style])
+                                int close = Close(t, nx);
+                                int depth = 0, comma = -1;
+                                for (int j = nx + 1; j < close; j++)
+                                {
+                                    if (t[j].Is("(")) depth++;
+                                    else if (t[j].Is(")")) depth--;
+                                    else if (depth == 0 && t[j].Is(",")) { comma = j; break; }
+                                }
+                                if (comma < 0) break;
+                                string type = Join(t.GetRange(nx + 1, comma - nx - 1)).Trim();
+                                t.RemoveRange(nx + 1, comma - nx - 1);
+                                t.Insert(nx + 1, new Tok(TK.String, "'" + type.Replace("'", "''") + "'"));
+                                k.Text = "tsql_convert";
+                                break;
+                            }
+                        case "CAST":
+                            {
+                                // CAST(expr AS date type) -> tsql_convert('type', expr); other casts stay.
+                                int close = Close(t, nx);
+                                int depth = 0, asAt = -1;
+                                for (int j = nx + 1; j < close; j++)
+                                {
+                                    if (t[j].Is("(")) depth++;
+                                    else if (t[j].Is(")")) depth--;
+                                    else if (depth == 0 && t[j].Is("AS")) asAt = j;
+                                }
+                                if (asAt < 0) break;
+                                string type = Join(t.GetRange(asAt + 1, close - asAt - 1)).Trim();
+                                string baseType = type.ToLowerInvariant();
+                                if (!(baseType.Contains("date") || baseType.Contains("time") || baseType.Contains("char") || baseType.Contains("text"))) break;
+                                t.RemoveRange(asAt, close - asAt);
+                                t.Insert(nx + 1, new Tok(TK.Symbol, ","));
+                                t.Insert(nx + 1, new Tok(TK.String, "'" + type.Replace("'", "''") + "'"));
+                                k.Text = "tsql_convert";
+                                break;
+                            }
+                    }
+                    continue;
+                }
+                switch (up)
+                {
+                    case "@@IDENTITY": k.Text = "last_insert_rowid()"; break;
+                    case "@@ROWCOUNT": k.Text = "changes()"; break;
+                    case "@@TRANCOUNT": k.Text = session.TranCount.ToString(Inv); break;
+                    case "@@VERSION": k.Text = "'Microsoft SQL Server stand-in over SQLite " + SQLiteConnection.SQLiteVersion + "'"; break;
+                    case "NONCLUSTERED": case "CLUSTERED":
+                        t.RemoveAt(i); i--; break;
+                    case "SYSOBJECTS":
+                        if (nx >= 0 && t[nx].Is(".")) break;
+                        k.Text = "(select name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master) as sysobjects";
+                        break;
+                    case "SYSINDEXES":
+                        if (nx >= 0 && t[nx].Is(".")) break;
+                        k.Text = "(select name, tbl_name from sqlite_master where type = 'index') as sysindexes";
+                        break;
+                    case "SYS":
+                        {
+                            int n2 = nx >= 0 ? Next(t, nx) : -1;
+                            if (nx >= 0 && t[nx].Is(".") && n2 >= 0 && t[n2].Is("databases"))
+                            {
+                                t.RemoveRange(i + 1, n2 - i);
+                                int after = Next(t, i);
+                                k.Text = after >= 0 && t[after].Is(".") ? "sys_databases" : "(" + DatabaseList(session) + ") as sys_databases";
+                            }
+                            break;
+                        }
+                    case "TOP":
+                        {
+                            int sel = Prev(t, i);
+                            if (sel >= 0 && (t[sel].Is("DISTINCT") || t[sel].Is("ALL"))) sel = Prev(t, sel);
+                            if (sel < 0 || !t[sel].Is("SELECT")) break;
+                            int end = nx;
+                            string count;
+                            if (t[nx].Is("(")) { end = Close(t, nx); count = Join(t.GetRange(nx + 1, end - nx - 1)); }
+                            else count = t[nx].Text;
+                            int pct = Next(t, end);
+                            bool percent = pct >= 0 && t[pct].Is("PERCENT");
+                            if (percent) end = pct;
+                            t.RemoveRange(i, end - i + 1);
+                            if (percent) break;
+                            // LIMIT goes where this SELECT ends: the closing parenthesis of its level, or the end.
+                            int depth = 0, at = t.Count;
+                            for (int j = i; j < t.Count; j++)
+                            {
+                                if (t[j].Is("(")) depth++;
+                                else if (t[j].Is(")") && --depth < 0) { at = j; break; }
+                                else if (depth == 0 && (t[j].Is("UNION") || t[j].Is(";"))) { at = j; break; }
+                            }
+                            t.Insert(at, new Tok(TK.Space, " LIMIT " + count + " "));
+                            i--;
+                            break;
+                        }
+                    case "TRUNCATE":
+                        if (NextIs(t, i, "TABLE")) { k.Text = "DELETE"; t[Next(t, i)].Text = "FROM"; }
+                        break;
+                    case "WITH":
+                        {
+                            // Table hints WITH (NOLOCK) and index options WITH (PAD_INDEX = OFF, ...) go.
+                            if (nx < 0 || !t[nx].Is("(")) break;
+                            int inner = Next(t, nx);
+                            if (inner < 0 || t[inner].Kind != TK.Word) break;
+                            string w = t[inner].Text.ToUpperInvariant();
+                            if (w == "NOLOCK" || w == "ROWLOCK" || w == "UPDLOCK" || w == "HOLDLOCK" || w == "READPAST" || w == "PAD_INDEX" || w == "FILLFACTOR" || w == "STATISTICS_NORECOMPUTE" || w == "IGNORE_DUP_KEY" || w == "SORT_IN_TEMPDB" || w == "DROP_EXISTING" || w == "ONLINE" || w == "ALLOW_ROW_LOCKS" || w == "ALLOW_PAGE_LOCKS" || w == "DATA_COMPRESSION")
+                            {
+                                t.RemoveRange(i, Close(t, nx) - i + 1);
+                                i--;
+                            }
+                            break;
+                        }
+                    case "ON":
+                        {
+                            // ON [PRIMARY] after a table or index definition.
+                            if (nx >= 0 && t[nx].Text.Equals("PRIMARY", StringComparison.OrdinalIgnoreCase) && Next(t, nx) < 0)
+                            {
+                                t.RemoveRange(i, nx - i + 1);
+                                i--;
+                            }
+                            break;
+                        }
+                    case "INDEX":
+                        {
+                            // DROP INDEX table.index -> DROP INDEX index; DROP INDEX index ON table -> DROP INDEX index.
+                            int pv = Prev(t, i);
+                            if (pv < 0 || !t[pv].Is("DROP") || nx < 0) break;
+                            int dot = Next(t, nx);
+                            if (dot >= 0 && t[dot].Is(".")) t.RemoveRange(nx, dot - nx + 1);
+                            else if (dot >= 0 && t[dot].Is("ON")) t.RemoveRange(dot, t.Count - dot);
+                            break;
+                        }
+                    case "IDENTITY":
+                        if (createTable)
+                        {
+                            int end = i;
+                            if (nx >= 0 && t[nx].Is("(")) end = Close(t, nx);
+                            t.RemoveRange(i, end - i + 1);
+                            // the column's type before it becomes the rowid alias
+                            int ty = Prev(t, i);
+                            if (ty >= 0) t[ty] = new Tok(TK.Word, "integer primary key autoincrement");
+                            int pk = Next(t, i - 1);
+                            if (pk >= 0 && t[pk].Is("PRIMARY")) t.RemoveRange(pk, Next(t, pk) - pk + 1);
+                            i--;
+                        }
+                        break;
+                }
+            }
+
+            if (createTable)
+            {
+                // #name -> TEMP table; text columns compare without regard to case, as SQL Server's default collation does.
+                int tb = Next(t, first);
+                int nameAt = Next(t, tb);
+                if (nameAt >= 0 && t[nameAt].Text.StartsWith("#")) t.Insert(tb, new Tok(TK.Space, " TEMP "));
+                for (int i = 0; i < t.Count; i++)
+                {
+                    if (t[i].Kind != TK.Word) continue;
+                    string w = t[i].Text.ToLowerInvariant();
+                    if (w != "varchar" && w != "nvarchar" && w != "char" && w != "nchar" && w != "text" && w != "ntext" && w != "varvarchar") continue;
+                    int pv = Prev(t, i);
+                    if (pv >= 0 && (t[pv].Is("(") || t[pv].Is("AS"))) continue;
+                    int end = i;
+                    int nx = Next(t, i);
+                    if (nx >= 0 && t[nx].Is("("))
+                    {
+                        int close = Close(t, nx);
+                        if (t[Next(t, nx)].Is("max")) t.RemoveRange(nx, close - nx + 1);
+                        else end = close;
+                    }
+                    t.Insert(end + 1, new Tok(TK.Space, " COLLATE NOCASE "));
+                    i = end + 1;
+                }
+            }
+
+            StringPlus(t);
+            return Join(t);
+        }
+
+        private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ",", ";", "=", "<", ">", "<=", ">=", "<>", "!=", "!<", "!>",
+            "AS", "FROM", "WHERE", "AND", "OR", "NOT", "THEN", "ELSE", "WHEN", "END", "CASE", "ON", "SELECT", "SET",
+            "IN", "LIKE", "IS", "BETWEEN", "BY", "ORDER", "GROUP", "HAVING", "UNION", "VALUES", "JOIN", "INTO",
+            "DISTINCT", "ALL", "ASC", "DESC", "LIMIT", "EXISTS", "ESCAPE", "COLLATE", "INNER", "OUTER", "CROSS",
+        };
+
+        private static readonly HashSet<string> StringFunctions = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "rtrim", "ltrim", "trim", "replace", "substring", "substr", "upper", "lower", "tsql_left", "tsql_right",
+            "char", "space", "replicate", "datename",
+        };
+
+        /// <summary>
+        /// SQL Server's + joins strings. Where a chain of + has a string operand (a literal, a string
+        /// function, a CONVERT/CAST to a character type), its + become SQLite's ||.
+        /// </summary>
+        private static void StringPlus(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("+")) continue;
+                int lo = ChainEdge(t, i, -1), hi = ChainEdge(t, i, +1);
+                bool stringy = false;
+                var plus = new List<int>();
+                for (int j = lo; j <= hi; j++)
+                {
+                    if (t[j].Is("(")) { int c = Close(t, j); if (IsStringy(t, j, c)) stringy = true; j = c; continue; }
+                    if (t[j].Is("+")) plus.Add(j);
+                    else if (t[j].Kind == TK.String) stringy = true;
+                }
+                if (!stringy) continue;
+                foreach (int p in plus) t[p] = new Tok(TK.Symbol, "||");
+            }
+        }
+
+        /// <summary>Whether the group or call at open..close yields a string.</summary>
+        private static bool IsStringy(List<Tok> t, int open, int close)
+        {
+            int fn = Prev(t, open);
+            if (fn >= 0 && t[fn].Kind == TK.Word && !Breakers.Contains(t[fn].Text))
+            {
+                string name = t[fn].Text;
+                if (StringFunctions.Contains(name)) return true;
+                if (name.Equals("tsql_convert", StringComparison.OrdinalIgnoreCase))
+                {
+                    int a = Next(t, open);
+                    string type = a >= 0 ? t[a].Text.ToLowerInvariant() : "";
+                    return type.Contains("char") || type.Contains("text");
+                }
+                if (!(name.Equals("ifnull", StringComparison.OrdinalIgnoreCase) || name.Equals("coalesce", StringComparison.OrdinalIgnoreCase))) return false;
+            }
+            for (int j = open + 1; j < close; j++)
+            {
+                if (t[j].Kind == TK.String) return true;
+                if (t[j].Is("(")) { int c = Close(t, j); if (IsStringy(t, j, c)) return true; j = c; }
+            }
+            return false;
+        }
+
+        private static int ChainEdge(List<Tok> t, int from, int dir)
+        {
+            int edge = from;
+            for (int j = from + dir; j >= 0 && j < t.Count; j += dir)
+            {
+                Tok k = t[j];
+                if (k.Kind == TK.Space) continue;
+                if (dir > 0 && k.Is("(")) { j = Close(t, j); edge = j; continue; }
+                if (dir < 0 && k.Is(")"))
+                {
+                    int depth = 0;
+                    for (; j >= 0; j--)
+                    {
+                        if (t[j].Is(")")) depth++;
+                        else if (t[j].Is("(") && --depth == 0) break;
+                    }
+                    edge = j;
+                    continue;
+                }
+                if (k.Is("(") || k.Is(")")) break;
+                if ((k.Kind == TK.Word || k.Kind == TK.Symbol) && Breakers.Contains(k.Text)) break;
+                edge = j;
+            }
+            return edge;
+        }
+
+        private static string DatabaseList(Session session)
+        {
+            var parts = new List<string> { "select 'master' as name, 1 as database_id" };
+            int id = 5;
+            foreach (string f in Directory.GetFiles(session.Server.DataFolder, "*.db").OrderBy(x => x))
+            {
+                string name = Path.GetFileNameWithoutExtension(f);
+                if (name.Equals("master", StringComparison.OrdinalIgnoreCase)) continue;
+                parts.Add("select '" + name.Replace("'", "''") + "', " + id++);
+            }
+            return string.Join(" union all ", parts);
+        }
+
+        // ---- functions added to each SQLite connection ----
+
+        public static void RegisterFunctions(SQLiteConnection conn)
+        {
+            Bind(conn, "getdate", 0, a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv));
+            Bind(conn, "len", 1, a => a[0] == null || a[0] is DBNull ? null : (object)(long)Str(a[0]).TrimEnd(' ').Length);
+            Bind(conn, "year", 1, a => DatePart("yy", a[0]));
+            Bind(conn, "month", 1, a => DatePart("mm", a[0]));
+            Bind(conn, "day", 1, a => DatePart("dd", a[0]));
+            Bind(conn, "datepart", 2, a => DatePart(Str(a[0]), a[1]));
+            Bind(conn, "datename", 2, a => { object v = DatePart(Str(a[0]), a[1]); return v == null ? null : Str(a[0]).StartsWith("m", StringComparison.OrdinalIgnoreCase) && !Str(a[0]).StartsWith("mi", StringComparison.OrdinalIgnoreCase) ? ParseDate(a[1]).Value.ToString("MMMM", Inv) : Str(v); });
+            Bind(conn, "dateadd", 3, a => DateAdd(Str(a[0]), a[1], a[2]));
+            Bind(conn, "datediff", 3, a => DateDiff(Str(a[0]), a[1], a[2]));
+            Bind(conn, "tsql_convert", 2, a => ConvertTo(Str(a[0]), a[1], null));
+            Bind(conn, "tsql_convert", 3, a => ConvertTo(Str(a[0]), a[1], a[2]));
+            Bind(conn, "charindex", 2, a => IsNull(a[0]) || IsNull(a[1]) ? null : (object)(long)(Str(a[1]).IndexOf(Str(a[0]), StringComparison.OrdinalIgnoreCase) + 1));
+            Bind(conn, "charindex", 3, a => IsNull(a[0]) || IsNull(a[1]) ? null : (object)(long)(Str(a[1]).IndexOf(Str(a[0]), Math.Max(0, (int)Convert.ToInt64(a[2]) - 1), StringComparison.OrdinalIgnoreCase) + 1));
+            Bind(conn, "tsql_left", 2, a => IsNull(a[0]) ? null : Left(Str(a[0]), (int)Convert.ToInt64(a[1])));
+            Bind(conn, "tsql_right", 2, a => { if (IsNull(a[0])) return null; string s = Str(a[0]); int n = Math.Min(s.Length, Math.Max(0, (int)Convert.ToInt64(a[1]))); return s.Substring(s.Length - n); });
+            Bind(conn, "space", 1, a => new string(' ', (int)Convert.ToInt64(a[0])));
+            Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
+        }
+
+        private static void Bind(SQLiteConnection conn, string name, int args, Func<object[], object> body)
+        {
+            conn.BindFunction(new SQLiteFunctionAttribute(name, args, FunctionType.Scalar), new Scalar(body));
+        }
+
+        private class Scalar : SQLiteFunction
+        {
+            private readonly Func<object[], object> body;
+            public Scalar(Func<object[], object> body) { this.body = body; }
+            public override object Invoke(object[] args) { return body(args); }
+        }
+
+        private static bool IsNull(object v) { return v == null || v is DBNull; }
+
+        private static string Str(object v)
+        {
+            if (IsNull(v)) return null;
+            if (v is double) return ((double)v).ToString("0.##############", Inv);
+            if (v is byte[]) return Encoding.UTF8.GetString((byte[])v);
+            return Convert.ToString(v, Inv);
+        }
+
+        private static string Left(string s, int n) { return s.Substring(0, Math.Min(s.Length, Math.Max(0, n))); }
+
+        private static readonly string[] IsoFormats =
+        {
+            "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF",
+            "yyyy-MM-ddTHH:mm:ss", "yyyyMMdd", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss", "yyyy.MM.dd", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss",
+            "M/d/yyyy", "M/d/yyyy h:mm:ss tt", "MM-dd-yyyy", "yyyy-M-d", "yyyy-M-d H:m:s", "MMM d yyyy", "MMM d yyyy h:mmtt", "dd MMM yyyy",
+        };
+
+        /// <summary>Reads a stored date (text); '' is 1900-01-01 as in SQL Server.</summary>
+        public static DateTime? ParseDate(object v, string style = null)
+        {
+            if (IsNull(v)) return null;
+            string s = Str(v).Trim();
+            if (s.Length == 0) return new DateTime(1900, 1, 1);
+            DateTime d;
+            string[] dayFirst = { "dd/MM/yyyy", "d/M/yyyy", "dd/MM/yyyy HH:mm:ss", "dd-MM-yyyy", "d-M-yyyy", "dd.MM.yyyy", "dd/MM/yy" };
+            if ((style == "103" || style == "105" || style == "104" || style == "3") && DateTime.TryParseExact(s, dayFirst, Inv, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
+            if (DateTime.TryParseExact(s, IsoFormats, Inv, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
+            if (DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out d)) return d;
+            return null;
+        }
+
+        public static string FormatDate(DateTime d, bool dateOnly)
+        {
+            if (dateOnly || d.TimeOfDay == TimeSpan.Zero) return d.ToString("yyyy-MM-dd", Inv);
+            return d.ToString(d.Millisecond == 0 ? "yyyy-MM-dd HH:mm:ss" : "yyyy-MM-dd HH:mm:ss.fff", Inv);
+        }
+
+        private static string Part(string p)
+        {
+            switch (p.ToLowerInvariant())
+            {
+                case "year": case "yy": case "yyyy": return "yy";
+                case "quarter": case "qq": case "q": return "qq";
+                case "month": case "mm": case "m": return "mm";
+                case "dayofyear": case "dy": case "y": return "dy";
+                case "day": case "dd": case "d": return "dd";
+                case "week": case "wk": case "ww": return "wk";
+                case "weekday": case "dw": return "dw";
+                case "hour": case "hh": return "hh";
+                case "minute": case "mi": case "n": return "mi";
+                case "second": case "ss": case "s": return "ss";
+                case "millisecond": case "ms": return "ms";
+                default: throw new ArgumentException("'" + p + "' is not a recognized datepart option.");
+            }
+        }
+
+        private static object DatePart(string part, object v)
+        {
+            DateTime? dd = ParseDate(v);
+            if (dd == null) return null;
+            DateTime d = dd.Value;
+            switch (Part(part))
+            {
+                case "yy": return (long)d.Year;
+                case "qq": return (long)((d.Month - 1) / 3 + 1);
+                case "mm": return (long)d.Month;
+                case "dy": return (long)d.DayOfYear;
+                case "dd": return (long)d.Day;
+                case "wk": return (long)((d.DayOfYear + (int)new DateTime(d.Year, 1, 1).DayOfWeek - 1) / 7 + 1);
+                case "dw": return (long)d.DayOfWeek + 1;
+                case "hh": return (long)d.Hour;
+                case "mi": return (long)d.Minute;
+                case "ss": return (long)d.Second;
+                default: return (long)d.Millisecond;
+            }
+        }
+
+        private static object DateAdd(string part, object n, object v)
+        {
+            DateTime? dd = ParseDate(v);
+            if (dd == null || IsNull(n)) return null;
+            DateTime d = dd.Value;
+            int k = (int)Convert.ToDouble(n, Inv);
+            switch (Part(part))
+            {
+                case "yy": d = d.AddYears(k); break;
+                case "qq": d = d.AddMonths(3 * k); break;
+                case "mm": d = d.AddMonths(k); break;
+                case "dd": case "dy": case "dw": d = d.AddDays(k); break;
+                case "wk": d = d.AddDays(7 * k); break;
+                case "hh": d = d.AddHours(k); break;
+                case "mi": d = d.AddMinutes(k); break;
+                case "ss": d = d.AddSeconds(k); break;
+                default: d = d.AddMilliseconds(k); break;
+            }
+            return FormatDate(d, false);
+        }
+
+        private static object DateDiff(string part, object a, object b)
+        {
+            DateTime? x = ParseDate(a), y = ParseDate(b);
+            if (x == null || y == null) return null;
+            DateTime s = x.Value, e = y.Value;
+            switch (Part(part))
+            {
+                case "yy": return (long)(e.Year - s.Year);
+                case "qq": return (long)((e.Year - s.Year) * 4 + (e.Month - 1) / 3 - (s.Month - 1) / 3);
+                case "mm": return (long)((e.Year - s.Year) * 12 + e.Month - s.Month);
+                case "wk": return (long)Math.Floor(((e.Date - s.Date).TotalDays + (int)s.DayOfWeek) / 7);
+                case "hh": return (long)Math.Floor((e - s).TotalHours) ;
+                case "mi": return (long)((e.Ticks / TimeSpan.TicksPerMinute) - (s.Ticks / TimeSpan.TicksPerMinute));
+                case "ss": return (long)((e.Ticks / TimeSpan.TicksPerSecond) - (s.Ticks / TimeSpan.TicksPerSecond));
+                case "ms": return (long)(e - s).TotalMilliseconds;
+                default: return (long)(e.Date - s.Date).TotalDays;
+            }
+        }
+
+        /// <summary>CONVERT(type, value[, style]) with SQL Server's date styles.</summary>
+        public static object ConvertTo(string type, object v, object style)
+        {
+            if (IsNull(v)) return null;
+            string ty = type.ToLowerInvariant().Replace(" ", "");
+            int paren = ty.IndexOf('(');
+            string baseType = paren < 0 ? ty : ty.Substring(0, paren);
+            int length = 30;
+            if (paren >= 0)
+            {
+                string inner = ty.Substring(paren + 1).TrimEnd(')');
+                if (inner == "max") length = int.MaxValue; else int.TryParse(inner.Split(',')[0], out length);
+            }
+            string st = IsNull(style) ? null : Convert.ToInt64(style).ToString(Inv);
+            switch (baseType)
+            {
+                case "varchar": case "nvarchar": case "char": case "nchar": case "text": case "ntext":
+                    {
+                        string s = null;
+                        if (st != null && v is string)
+                        {
+                            DateTime? d = ParseDate(v);
+                            if (d != null) s = DateStyle(d.Value, st);
+                        }
+                        if (s == null) s = Str(v);
+                        if (s.Length > length) s = s.Substring(0, length);
+                        if (baseType.EndsWith("char") && !baseType.Contains("var")) s = s.PadRight(paren < 0 ? 1 : length);
+                        return s;
+                    }
+                case "int": case "bigint": case "smallint": case "tinyint": case "bit":
+                    {
+                        double d = Number(v);
+                        long l = (long)Math.Truncate(d);
+                        if (baseType == "bit") l = l != 0 ? 1 : 0;
+                        return l;
+                    }
+                case "decimal": case "numeric": case "money": case "smallmoney":
+                    {
+                        int scale = baseType.EndsWith("money") ? 4 : 0;
+                        if (paren >= 0 && ty.Contains(",")) int.TryParse(ty.Substring(ty.IndexOf(',') + 1).TrimEnd(')'), out scale);
+                        double d = Math.Round(Number(v), scale, MidpointRounding.AwayFromZero);
+                        return scale == 0 ? (object)(long)d : d;
+                    }
+                case "float": case "real":
+                    return Number(v);
+                case "datetime": case "smalldatetime": case "date": case "datetime2":
+                    {
+                        if (v is long || v is double) return FormatDate(new DateTime(1900, 1, 1).AddDays(Convert.ToDouble(v)), baseType == "date");
+                        DateTime? d = ParseDate(v, st);
+                        if (d == null) throw new FormatException("Conversion failed when converting date and/or time from character string.");
+                        return FormatDate(d.Value, baseType == "date");
+                    }
+                default:
+                    return v;
+            }
+        }
+
+        private static double Number(object v)
+        {
+            if (v is long) return (long)v;
+            if (v is double) return (double)v;
+            string s = Str(v).Trim();
+            if (s.Length == 0) return 0;
+            double d;
+            if (double.TryParse(s, NumberStyles.Float, Inv, out d)) return d;
+            throw new FormatException("Conversion failed when converting the varchar value '" + s + "' to a number.");
+        }
+
+        private static string DateStyle(DateTime d, string style)
+        {
+            switch (style)
+            {
+                case "1": return d.ToString("MM/dd/yy", Inv);
+                case "101": return d.ToString("MM/dd/yyyy", Inv);
+                case "2": return d.ToString("yy.MM.dd", Inv);
+                case "102": return d.ToString("yyyy.MM.dd", Inv);
+                case "3": return d.ToString("dd/MM/yy", Inv);
+                case "103": return d.ToString("dd/MM/yyyy", Inv);
+                case "4": return d.ToString("dd.MM.yy", Inv);
+                case "104": return d.ToString("dd.MM.yyyy", Inv);
+                case "5": return d.ToString("dd-MM-yy", Inv);
+                case "105": return d.ToString("dd-MM-yyyy", Inv);
+                case "6": return d.ToString("dd MMM yy", Inv);
+                case "106": return d.ToString("dd MMM yyyy", Inv);
+                case "7": return d.ToString("MMM dd, yy", Inv);
+                case "107": return d.ToString("MMM dd, yyyy", Inv);
+                case "8": case "108": return d.ToString("HH:mm:ss", Inv);
+                case "10": return d.ToString("MM-dd-yy", Inv);
+                case "110": return d.ToString("MM-dd-yyyy", Inv);
+                case "11": return d.ToString("yy/MM/dd", Inv);
+                case "111": return d.ToString("yyyy/MM/dd", Inv);
+                case "12": return d.ToString("yyMMdd", Inv);
+                case "112": return d.ToString("yyyyMMdd", Inv);
+                case "20": case "120": return d.ToString("yyyy-MM-dd HH:mm:ss", Inv);
+                case "21": case "121": return d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv);
+                case "23": return d.ToString("yyyy-MM-dd", Inv);
+                case "126": return d.ToString("yyyy-MM-ddTHH:mm:ss.fff", Inv);
+                case "113": return d.ToString("dd MMM yyyy HH:mm:ss:fff", Inv);
+                default:
+                    return string.Format(Inv, "{0} {1,2} {2} {3,2}:{4:00}{5}", d.ToString("MMM", Inv), d.Day, d.Year,
+                        d.Hour % 12 == 0 ? 12 : d.Hour % 12, d.Minute, d.Hour < 12 ? "AM" : "PM");
+            }
+        }
+    }
+}
