@@ -332,6 +332,32 @@ namespace SqlServerStandIn
                         scope.Returned = true;
                         return;
                     }
+                case "BACKUP":
+                    {
+                        // BACKUP DATABASE name TO DISK = 'path' [WITH ...]: a copy of the database file.
+                        int disk = t.FindIndex(x => x.Is("DISK"));
+                        int with = t.FindIndex(x => x.Is("WITH"));
+                        if (w1 != "DATABASE" || disk < 0) break;
+                        int eq = TSql.Next(t, disk);
+                        int end = with < 0 ? t.Count : with;
+                        string path = Convert.ToString(Evaluate(t.GetRange(eq + 1, end - eq - 1), scope), Inv);
+                        string db = Name(t, 2);
+                        if (db.StartsWith("@")) db = Convert.ToString(Evaluate(t.GetRange(TSql.Next(t, TSql.Next(t, TSql.Next(t, -1))), 1), scope), Inv);
+                        string source = session.PathOf(db);
+                        if (!System.IO.File.Exists(source)) throw new SqlError(911, "Database '" + db + "' does not exist. Make sure that the name is entered correctly.");
+                        try
+                        {
+                            using (var src = new SQLiteConnection("Data Source=" + source + ";Version=3"))
+                            using (var dst = new SQLiteConnection("Data Source=" + path + ";Version=3"))
+                            {
+                                src.Open(); dst.Open();
+                                src.BackupDatabase(dst, "main", "main", -1, null, 0);
+                            }
+                        }
+                        catch (Exception ex) { throw new SqlError(3201, "Cannot open backup device '" + path + "'. " + ex.Message); }
+                        Done(scope, 0, 0, 0);
+                        return;
+                    }
                 case "RAISERROR":
                     {
                         int open = TSql.Next(t, TSql.Next(t, -1));

@@ -205,11 +205,14 @@ namespace SqlServerStandIn
             string text = ex.Message;
             if (sx != null)
             {
+                // "SQL logic error\r\nno such table: x" -> the detail line.
+                string[] lines = text.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                text = lines[lines.Length - 1];
                 // Messages SQL Server users know for the commonest failures.
                 if (text.Contains("no such table")) return new SqlError(208, "Invalid object name '" + After(text, "no such table:") + "'.");
                 if (text.Contains("no such column")) return new SqlError(207, "Invalid column name '" + After(text, "no such column:") + "'.");
                 if (text.Contains("already exists")) return new SqlError(2714, "There is already an object named " + After(text, "table") + " in the database.");
-                if (text.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + text);
+                if (text.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + text + ".");
                 return new SqlError(50000, text);
             }
             return new SqlError(50000, text);

@@ -167,6 +167,17 @@ namespace SqlServerStandIn
             {
                 Tok k = t[i];
                 if (k.Kind == TK.String && k.Text.StartsWith("N'")) k.Text = k.Text.Substring(1);
+                if (k.Kind == TK.Symbol && (k.Text == ">" || k.Text == "<" || k.Text == "!"))
+                {
+                    // T-SQL takes "> =" and "< >" with a space between.
+                    int op = Next(t, i);
+                    if (op > i + 1 && (t[op].Is("=") || (k.Text == "<" && t[op].Is(">"))))
+                    {
+                        t[i] = new Tok(TK.Symbol, k.Text + t[op].Text);
+                        t.RemoveRange(i + 1, op - i);
+                    }
+                    continue;
+                }
                 if (k.Kind != TK.Word && k.Kind != TK.Quoted) continue;
                 int nx = Next(t, i);
                 bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word;
@@ -494,6 +505,7 @@ namespace SqlServerStandIn
             Bind(conn, "charindex", 3, a => IsNull(a[0]) || IsNull(a[1]) ? null : (object)(long)(Str(a[1]).IndexOf(Str(a[0]), Math.Max(0, (int)Convert.ToInt64(a[2]) - 1), StringComparison.OrdinalIgnoreCase) + 1));
             Bind(conn, "tsql_left", 2, a => IsNull(a[0]) ? null : Left(Str(a[0]), (int)Convert.ToInt64(a[1])));
             Bind(conn, "tsql_right", 2, a => { if (IsNull(a[0])) return null; string s = Str(a[0]); int n = Math.Min(s.Length, Math.Max(0, (int)Convert.ToInt64(a[1]))); return s.Substring(s.Length - n); });
+            Bind(conn, "col_length", 2, a => ColLength(conn, Str(a[0]), Str(a[1])));
             Bind(conn, "space", 1, a => new string(' ', (int)Convert.ToInt64(a[0])));
             Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
         }
@@ -508,6 +520,25 @@ namespace SqlServerStandIn
             private readonly Func<object[], object> body;
             public Scalar(Func<object[], object> body) { this.body = body; }
             public override object Invoke(object[] args) { return body(args); }
+        }
+
+        /// <summary>COL_LENGTH('table', 'column'): the column's size in bytes, NULL when there is no such column.</summary>
+        private static object ColLength(SQLiteConnection conn, string table, string column)
+        {
+            if (table == null || column == null) return null;
+            using (var cmd = new SQLiteCommand("PRAGMA table_info(\"" + table.Replace("dbo.", "").Replace("\"", "\"\"") + "\")", conn))
+            using (SQLiteDataReader rd = cmd.ExecuteReader())
+            {
+                while (rd.Read())
+                {
+                    if (!string.Equals(rd.GetString(1), column, StringComparison.OrdinalIgnoreCase)) continue;
+                    string type = rd.IsDBNull(2) ? "" : rd.GetString(2).ToLowerInvariant();
+                    int open = type.IndexOf('('), size;
+                    if (open >= 0 && int.TryParse(type.Substring(open + 1).Split(',', ')')[0], out size)) return (long)(type.StartsWith("n") ? 2 * size : size);
+                    return type.Contains("bigint") || type.Contains("date") || type.Contains("float") ? 8L : type.Contains("tinyint") ? 1L : type.Contains("smallint") ? 2L : 4L;
+                }
+            }
+            return null;
         }
 
         private static bool IsNull(object v) { return v == null || v is DBNull; }
