@@ -20,7 +20,7 @@ namespace Fenlevio.Entry
             {
                 // The serial-number setting is compared against the exact string "Y". Any other
                 // value, including a lower-case "y", falls through to the later branches.
-                if ((GlobalClassFenlevio.GlobalBOSlno == "Y") && (this.SaleTypeV == 2))
+                if ((GlobalClassQbills.GlobalBOSlno == "Y") && (this.SaleTypeV == 2))
                 {
                     // When PosQntyDecial is false, qty is selected as dbo.q2l(qty, invtran.unitid,
                     // 3). When it is true, the raw qty column is selected. Every branch below
@@ -59,7 +59,7 @@ namespace Fenlevio.Entry
                         selectCommandText = "select  company.brnid,batchinfo.prdbarcd,invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, " + "invform, invtype, cacr, challan, convert(varchar(10), chdt, 101) as chdt," + "name,addr1,addr2, town, tin, licno, " + "case when invamt is null then 0 else invamt end as invamt, rndof," + "nocase, crnote,cramt, drnote,dramt, orderno," + "convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv," + "waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, " + "taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname," + "prdpack,prdremark,mfgname,box as Box, srack, slno,invtran.hsncode, invtran.batchno, " + "invtran.expmnth,invtran.mrp, batchinfo.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper," + "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 101) as chldt, " + "remarks, batchinfo.barcode,batchinfo.size, Brack, StkGrpName,@company as company ,@compaddr as compadd ,compadd1 ,compadd2" + " ,@comptown as comptown, comppin ,compstate " + ",compdist,compemail ,complicno" + ",complicno1 ,complicno2 ,complicno3" + ",complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1" + ",comptelno2,compmob,compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, " + "sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile " + "from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company, stktype " + "where invmaster.brnid in(" + this.BrnidG + ") and invmaster.sysno = @sysno" + " and invtran.chladjsysid = invmaster.sysno" + " and batchinfo.batchid = invtran.batchid " + "and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid" + "\tand mfgmast.mfgid = stockinfo.mfgid " + "and company.brnid = invmaster.brnid" + "\tand stktype = stype " + "and taxmast.taxid = invtran.taxid ";
                     }
                 }
-                else if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+                else if (GlobalClassQbills.GlobalBOSlno == "Y")
                 {
                     // This branch is reached for the serial-number setting "Y" when SaleTypeV is
                     // not 2.
@@ -107,7 +107,7 @@ namespace Fenlevio.Entry
             {
                 // This adapter is replaced at the fill below before it is ever used.
                 adapter = new SqlDataAdapter();
-                if ((GlobalClassFenlevio.GlobalBOSlno == "Y") && (this.SaleTypeV == 2))
+                if ((GlobalClassQbills.GlobalBOSlno == "Y") && (this.SaleTypeV == 2))
                 {
                     if (!GlobalClass.PosQntyDecial)
                     {
@@ -123,7 +123,7 @@ namespace Fenlevio.Entry
                         selectCommandText = "select invmaster.gstchkd,invmaster.invno,convert(varchar(10), invmaster.invdt, 103) as date, " + "invform, invtype, cacr, challan, convert(nvarchar(10),chdt,103) as chdt," + "name,addr1,addr2, town, tin, licno, " + "case when invamt is null then 0 else invamt end as invamt, rndof," + "nocase, crnote,cramt, drnote,dramt, orderno," + "convert(nvarchar(10), orderdt,103) as orderdt, freight, transamt, transadv," + "waybilno, tranname,lrno,convert(nvarchar(10),lrdt,103) as lrdt, " + "taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname," + "prdpack,prdremark,mfgname,box as Box, srack, slno,invtran.hsncode, invtran.batchno, " + "invtran.expmnth,invtran.mrp, batchinfo.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,edcess,rq,invtran.disper," + "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(nvarchar(10), chldt,101) as chldt, " + "invtran.remarks, batchinfo.barcode,batchinfo.size, Brack, StkGrpName,@company as company ," + "@compaddr as  compadd ,compadd1 ," + "compadd2 , @comptown as comptown, comppin ,compstate " + ",compdist,compemail ,complicno" + ",complicno1 ,complicno2 ,complicno3" + ",complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1" + ",comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, " + "sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile " + "from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype " + "where invmaster.brnid in(" + this.BrnidG + ") " + " and invmaster.sysno=@sysno1" + " and invmaster.sysno=invtran.chladjsysid" + " and batchinfo.batchid = invtran.batchid " + "and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid" + "\tand mfgmast.mfgid = stockinfo.mfgid " + "and company.brnid = invmaster.brnid" + " and stktype = stype " + "and taxmast.taxid = invtran.taxid";
                     }
                 }
-                else if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+                else if (GlobalClassQbills.GlobalBOSlno == "Y")
                 {
                     if (!GlobalClass.PosQntyDecial)
                     {

@@ -21,7 +21,7 @@ namespace Fenlevio.Entry {
 			if (sysnoGlobal != "0") {
 				// The BOSlno flag combined with SaleTypeV 2 picks the branch that also requires
 				// invmaster.vctype = 2.
-				if ( GlobalClassFenlevio.GlobalBOSlno == "Y" && SaleTypeV == 2) {
+				if ( GlobalClassQbills.GlobalBOSlno == "Y" && SaleTypeV == 2) {
 					// When PosQntyDecial is false, qty goes through dbo.q2l with the line's unitid
 					// and 3 before printing. When it is true, the stored qty is printed unchanged.
 					// Every branch follows this same rule.
@@ -45,7 +45,7 @@ namespace Fenlevio.Entry {
 						// own sysno.
 						selCom ="select  batchinfo.prdbarcd,invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 101) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno,invtran.hsncode, invtran.batchno, invtran.expmnth,invtran.mrp, batchinfo.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 101) as chldt, remarks, batchinfo.barcode,batchinfo.size, Brack, StkGrpName,@compname as company ,@compaddr as compadd ,compadd1 ,compadd2 ,@comptown as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company, stktype where invmaster.brnid in("+BrnidG+") and invmaster.sysno = @sysno and invtran.chladjsysid = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid\tand mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid\tand stktype = stype and taxmast.taxid = invtran.taxid ";
 					}
-				}else if (GlobalClassFenlevio.GlobalBOSlno=="Y") {
+				}else if (GlobalClassQbills.GlobalBOSlno=="Y") {
 					// The merge checkbox is only looked at in this branch and in the else-path
 					// below. The first two branches ignore it.
 					if (!chkMergeInv.Checked) {
@@ -87,7 +87,7 @@ namespace Fenlevio.Entry {
 				// This adapter is replaced once the query text is known. It exists only so da is
 				// assigned on every path.
 				da = new SqlDataAdapter();
-				if (GlobalClassFenlevio.GlobalBOSlno == "Y" && SaleTypeV == 2) {
+				if (GlobalClassQbills.GlobalBOSlno == "Y" && SaleTypeV == 2) {
 					if (!chkMergeInv.Checked) {
 						if (!GlobalClass.PosQntyDecial) {
 							// Uses @sysno1 (sysnoGlobal1) rather than @sysno, and links lines
@@ -123,7 +123,7 @@ namespace Fenlevio.Entry {
 						}
 					}
 				} else {
-					if (GlobalClassFenlevio.GlobalBOSlno == "Y") {
+					if (GlobalClassQbills.GlobalBOSlno == "Y") {
 						if (!chkMergeInv.Checked) {
 							if (!GlobalClass.PosQntyDecial) {
 								selCom  = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103)as date, invform, invtype, cacr, challan, convert(nvarchar(10),chdt,103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(nvarchar(10), orderdt,103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(nvarchar(10), lrdt,103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno,invtran.hsncode, invtran.batchno, invtran.expmnth,invtran.mrp, batchinfo.prate,invtran.retrate,invtran.unitid,dbo.q2l(qty,invtran.unitid,3) qty,free,saltax,taxsuf,othtax,edcess,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(nvarchar(10), chldt,101) as chldt, remarks, batchinfo.barcode,batchinfo.size, Brack, StkGrpName,@compname as company , @compaddr as compadd ,compadd1 ,compadd2 , @comptown as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where invmaster.brnid in("+BrnidG+")  and invmaster.sysno=@sysno1 and invmaster.sysno=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and stktype = stype and taxmast.taxid = invtran.taxid";

@@ -1776,6 +1776,42 @@ namespace Fenlevio.Entry
         private System.Windows.Forms.ToolStripMenuItem searchProductsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem zeroOrderQntyToolStripMenuItem;
         private DevComponents.DotNetBar.LabelX lblMsg;
+        private DevComponents.DotNetBar.LabelX txttown;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
+        private System.Windows.Forms.TextBox txtsearch;
+        private DevComponents.DotNetBar.LabelX labelX2;
+        private DevComponents.DotNetBar.ButtonX BtnGenerate;
+        private DevComponents.Editors.DoubleInput txtFormula;
+        private DevComponents.DotNetBar.LabelX lblFormula;
+        private DevComponents.Editors.IntegerInput txtNoDay;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtCurDt;
+        private DevComponents.DotNetBar.LabelX labelX1;
+        private DevComponents.DotNetBar.PanelEx PanelParty;
+        private DevComponents.DotNetBar.PanelEx panelSrchTxt;
+        private DevComponents.DotNetBar.PanelEx panelSrchBtn;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtSrch;
+        private DevComponents.DotNetBar.ButtonX btnSrch;
+        private DevComponents.DotNetBar.ButtonX btnSClose;
+        private DevComponents.DotNetBar.PanelEx panelSrchTop;
+        private DevComponents.DotNetBar.ButtonX btnSCloseTop;
+        private DevComponents.DotNetBar.ButtonX buttonX1;
+        private System.Windows.Forms.Label lblStatus;
+        private DevComponents.DotNetBar.ButtonX btnFind;
+        private DevComponents.DotNetBar.ButtonX btnSave;
+        private DevComponents.DotNetBar.ButtonX btnPrint;
+        private DevComponents.DotNetBar.PanelEx PanelPeOrdTop;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtFind;
+        private DevComponents.DotNetBar.PanelEx panelPtyDown;
+        private DevComponents.DotNetBar.ButtonX btnOKorder;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtOrdNo;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtOrdTwn;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtOrdPrty;
+        private DevComponents.DotNetBar.RibbonBar ribbonBar1;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput MskTDt;
+        private DevComponents.DotNetBar.LabelX labelX11;
+        private DevComponents.Editors.DateTimeAdv.DateTimeInput MskFDt;
+        private DevComponents.DotNetBar.LabelX labelX6;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtFind1;
 
     }
 }

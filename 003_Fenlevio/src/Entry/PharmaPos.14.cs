@@ -164,7 +164,7 @@ namespace Fenlevio.Entry
                     string sysrec = DGVSaleInv.Rows[RwIndex].Cells["ColSysrec"].Value.ToString();
                     // The stored tax is the sum of three tax columns. top 1 takes a single row
                     // even if a sysrec matches more than one.
-                    System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select top 1 taxsuf+saltax+othtax as txamt,disamnt,sqamt,amt from invtran where sysrec=@sysrec", Global.GlobalClassSqlSev.Sqlcon);
+                    System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter("select top 1 taxsuf+saltax+othtax as txamt,disamnt,sqamt,amt from invtran where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@sysrec", sysrec);
                     System.Data.DataTable dt = new System.Data.DataTable();
                     da.Fill(dt);
@@ -450,7 +450,7 @@ namespace Fenlevio.Entry
                 if (s1 != "")
                 {
                     cmd.CommandText = s1;
-                    cmd.Connection = Global.GlobalClassSqlSev.Sqlcon;
+                    cmd.Connection = GlobalClassSqlSev.Sqlcon;
                     cmd.ExecuteNonQuery();
                 }
 

@@ -29,12 +29,12 @@ namespace Fenlevio.Entry
             
             string Nick = txtPartyName.Text.ToString(); string Nick1 = txtPatient.Text.ToString();
             mobile = txtMobno.Text.ToString(); string Town = txtPatientTown.Text.ToString();
-            int AcYr = Fenlevio.Global.GlobalClass.GlobalAcYear;
+            int AcYr = GlobalClass.GlobalAcYear;
             string Fn_TinNo = "";string sublic = "";
             if (Fn_sysid != 0)
             {
                 FMastersale = new System.Data.DataTable();
-                SqlDataAdapter Da_FMastersale = new SqlDataAdapter("select  fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',fmaster.pan as 'Pan',rtrim(fmaster.Lic1) Lic1,rtrim(fmaster.Lic2) Lic2,rtrim(fmaster.Lic3) Lic3,fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and fmtran.acyear = '" + Global.GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid='" + Global.GlobalClass.GlobalBrID + "' and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14,18)  and fmaster.fn_sysid = '" + Fn_sysid + "'", GlobalClassSqlSev.Sqlcon); Da_FMastersale.Fill(FMastersale);
+                SqlDataAdapter Da_FMastersale = new SqlDataAdapter("select  fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',fmaster.pan as 'Pan',rtrim(fmaster.Lic1) Lic1,rtrim(fmaster.Lic2) Lic2,rtrim(fmaster.Lic3) Lic3,fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and fmtran.acyear = '" + GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid='" + GlobalClass.GlobalBrID + "' and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14,18)  and fmaster.fn_sysid = '" + Fn_sysid + "'", GlobalClassSqlSev.Sqlcon); Da_FMastersale.Fill(FMastersale);
                 if (FMastersale.Rows.Count > 0)
                 {
                     if (Nick != FMastersale.Rows[0]["Name"].ToString()) { Fn_sysid = 0; PartyTown = ""; }

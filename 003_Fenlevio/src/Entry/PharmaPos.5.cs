@@ -23,13 +23,13 @@ namespace Fenlevio.Entry
         string locIdeGlobal1 = "0";
         string sysnoGlobal1 = "0";
         string prevPrd = "";
-        string InvnoGlobal = "";
-        string sysnoGlobal = "0";
-        string GlobStr = "";
+        static string InvnoGlobal = "";
+        static string sysnoGlobal = "0";
+        static string GlobStr = "";
         string mobile = "";
         string vchcounter = "";
         string SysprdL = "";
-        string gbstr = "";
+        static string gbstr = "";
         string batchidGlobal = "";
         string BatchIDGlbOld = "";
         string locIdeGlobal = "";
@@ -107,7 +107,7 @@ namespace Fenlevio.Entry
         DataTable SalesMenDt = new DataTable();
         DataTable dtUsermenu = new DataTable();
         int PreviousPrdRowIndx = 0;
-        string lstInvAmt = "";
+        static string lstInvAmt = "";
         string lstSysno = "0";
         DataTable csDt = new DataTable();
         string GId = "0";
