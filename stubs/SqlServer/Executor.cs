@@ -173,6 +173,13 @@ namespace SqlServerStandIn
                 else if (k.Kind == TK.Word && (k.Is("CASE") || (k.Is("BEGIN") && !IsTranWord(t, i)))) block++;
                 else if (k.Is("END") && block > 0) block--;
                 bool go = k.Is("GO") && paren == 0 && (i == 0 || t[i - 1].Text.Contains("\n")) && (i + 1 >= t.Count || t[i + 1].Text.Contains("\n"));
+                if (paren == 0 && block == 0 && k.Kind == TK.Word && StartsUnmarked(cur, k))
+                {
+                    // T-SQL needs no ; between statements: "select ... SET FMTONLY OFF" (SqlClient's schema
+                    // queries) and "insert ... values (...) select scope_identity()".
+                    if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
+                    cur = new List<Tok>();
+                }
                 if ((k.Is(";") && paren == 0 && block == 0) || go)
                 {
                     if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
@@ -184,6 +191,20 @@ namespace SqlServerStandIn
             }
             if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
             return result;
+        }
+
+        private static bool StartsUnmarked(List<Tok> cur, Tok k)
+        {
+            int first = TSql.Next(cur, -1);
+            if (first < 0) return false;
+            string w = cur[first].Text.ToUpperInvariant();
+            if (k.Is("SET")) return w == "SELECT" || w == "INSERT" || w == "DELETE" || w == "SET";
+            if (k.Is("SELECT") && w == "INSERT")
+            {
+                int last = TSql.Prev(cur, cur.Count);
+                return cur.Any(x => x.Is("VALUES")) && last >= 0 && cur[last].Is(")");
+            }
+            return false;
         }
 
         private static bool IsTranWord(List<Tok> t, int i)
@@ -286,6 +307,8 @@ namespace SqlServerStandIn
                     if (!w1.StartsWith("@"))
                     {
                         if (w1 == "NOCOUNT") session.NoCount = Word(t, 2) == "ON";
+                        if (w1 == "FMTONLY") session.FmtOnly = Word(t, 2) == "ON";
+                        if (w1 == "NO_BROWSETABLE") session.BrowseTable = Word(t, 2) == "ON";
                         Done(scope, 0, 0, 0);
                         return;
                     }
@@ -521,6 +544,7 @@ namespace SqlServerStandIn
         private void Query(List<Tok> t, Scope scope, string verb)
         {
             string sql = TSql.Rewrite(t, session);
+            if (session.FmtOnly && verb != "SELECT" && verb != "WITH") { Done(scope, 0, 0, 0); return; }
             using (var cmd = new SQLiteCommand(sql, session.Connection))
             {
                 Bind(cmd, t, scope);
@@ -528,7 +552,7 @@ namespace SqlServerStandIn
                 {
                     if (rd.FieldCount > 0)
                     {
-                        long rows = Results.Send(rd, output, () => Flush(true));
+                        long rows = Results.Send(rd, output, () => Flush(true), session);
                         Done(scope, TokenWriter.DoneCount, 0xC1, rows);
                         return;
                     }

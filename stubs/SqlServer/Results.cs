@@ -15,11 +15,11 @@ namespace SqlServerStandIn
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         /// <summary>Writes COLMETADATA and the rows; returns the row count.</summary>
-        public static long Send(SQLiteDataReader rd, TokenWriter output, Action beforeFirstToken)
+        public static long Send(SQLiteDataReader rd, TokenWriter output, Action beforeFirstToken, Session session)
         {
             int n = rd.FieldCount;
             var rows = new List<object[]>();
-            while (rd.Read())
+            while (!session.FmtOnly && rd.Read())
             {
                 var row = new object[n];
                 for (int i = 0; i < n; i++) row[i] = Raw(rd, i);
@@ -35,8 +35,42 @@ namespace SqlServerStandIn
             }
             beforeFirstToken();
             output.ColMetadata(cols);
+            if (session.BrowseTable) BrowseInfo(rd, output, session);
             foreach (object[] row in rows) output.Row(cols, row);
             return rows.Count;
+        }
+
+        /// <summary>TABNAME and COLINFO: each column's base table, base name and whether it is part of the key.</summary>
+        private static void BrowseInfo(SQLiteDataReader rd, TokenWriter output, Session session)
+        {
+            var tables = new List<string>();
+            var info = new List<byte[]>();
+            for (int i = 0; i < rd.FieldCount; i++)
+            {
+                string table = rd.GetTableName(i), original = rd.GetOriginalName(i);
+                byte status = 0, tableNum = 0;
+                if (string.IsNullOrEmpty(table) || string.IsNullOrEmpty(original)) status = 0x04;
+                else
+                {
+                    if (!tables.Contains(table)) tables.Add(table);
+                    tableNum = (byte)(tables.IndexOf(table) + 1);
+                    if (IsKey(session, table, original)) status |= 0x08;
+                    if (!string.Equals(original, rd.GetName(i), StringComparison.Ordinal)) status |= 0x20;
+                }
+                var col = new List<byte> { (byte)(i + 1), tableNum, status };
+                if ((status & 0x20) != 0) { col.Add((byte)original.Length); col.AddRange(Encoding.Unicode.GetBytes(original)); }
+                info.Add(col.ToArray());
+            }
+            output.BrowseInfo(tables, info);
+        }
+
+        private static bool IsKey(Session session, string table, string column)
+        {
+            using (var cmd = new SQLiteCommand("PRAGMA table_info(\"" + table.Replace("\"", "\"\"") + "\")", session.Connection))
+            using (SQLiteDataReader rd = cmd.ExecuteReader())
+                while (rd.Read())
+                    if (string.Equals(rd.GetString(1), column, StringComparison.OrdinalIgnoreCase)) return rd.GetInt64(5) > 0;
+            return false;
         }
 
         /// <summary>The stored value as SQLite holds it: long, double, string, byte[] or null.</summary>

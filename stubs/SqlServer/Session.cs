@@ -19,6 +19,8 @@ namespace SqlServerStandIn
         private long tranDescriptor;
         private static long nextDescriptor = 1;
         public bool NoCount;
+        public bool FmtOnly;      // SET FMTONLY ON: metadata only
+        public bool BrowseTable;  // SET NO_BROWSETABLE ON: base tables and key columns with the metadata
 
         public Session(TdsServer server) { this.server = server; }
         public TdsServer Server { get { return server; } }
@@ -71,6 +73,8 @@ namespace SqlServerStandIn
             var conn = new SQLiteConnection("Data Source=" + PathOf(database) + ";Version=3;Default Timeout=30;BusyTimeout=30000");
             conn.Flags |= SQLiteConnectionFlags.NoVerifyTypeAffinity;
             conn.Open();
+            // WAL lets the program's second connection read while the first writes.
+            using (var wal = new SQLiteCommand("PRAGMA journal_mode=WAL", conn)) wal.ExecuteNonQuery();
             TSql.RegisterFunctions(conn);
             if (Connection != null) Connection.Close();
             Connection = conn;
@@ -93,7 +97,7 @@ namespace SqlServerStandIn
                 // RESETCONNECTION: a pooled connection handed out again starts clean.
                 if ((status & 0x10) == 0 && TranCount > 0) Rollback(t);
                 if (Database != LoginDatabase) Open(LoginDatabase);
-                NoCount = false;
+                NoCount = FmtOnly = BrowseTable = false;
                 t.EnvChangeBytes(18, new byte[0], new byte[0]);
             }
             var exec = new Executor(this, t);

@@ -78,6 +78,16 @@ namespace SqlServerStandIn
             w.Write(token); w.Write(status); w.Write(curCmd); w.Write(count);
         }
 
+        public void BrowseInfo(System.Collections.Generic.List<string> tables, System.Collections.Generic.List<byte[]> columns)
+        {
+            var b = new TokenWriter();
+            foreach (string t in tables) { b.w.Write((byte)1); b.UsVarChar(t); }
+            Token(0xA4, b.ToArray());
+            var c = new TokenWriter();
+            foreach (byte[] col in columns) c.w.Write(col);
+            Token(0xA5, c.ToArray());
+        }
+
         public void ReturnStatus(int value) { w.Write((byte)0x79); w.Write(value); }
 
         public void ColMetadata(Column[] cols)
