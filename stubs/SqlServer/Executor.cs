@@ -421,10 +421,9 @@ namespace SqlServerStandIn
             {
                 if (t[i].Is("(")) depth++;
                 else if (t[i].Is(")")) depth--;
-                else if (depth == 0 && t[i].Kind == TK.Word && StatementStarts.Contains(t[i].Text) && !t[i].Is("SELECT") && !t[i].Is("SET") && !t[i].Is("WITH")) { branch = i; break; }
-                else if (depth == 0 && (t[i].Is("SELECT") || t[i].Is("SET")))
+                else if (depth == 0 && t[i].Kind == TK.Word && StatementStarts.Contains(t[i].Text))
                 {
-                    // a SELECT/SET right after the condition starts the branch (the condition's own SELECTs are in parentheses)
+                    // the condition's own SELECTs are in parentheses, so this starts the branch
                     branch = i; break;
                 }
             }

@@ -215,7 +215,12 @@ namespace SqlServerStandIn
                 // Messages SQL Server users know for the commonest failures.
                 if (text.Contains("no such table")) return new SqlError(208, "Invalid object name '" + After(text, "no such table:") + "'.");
                 if (text.Contains("no such column")) return new SqlError(207, "Invalid column name '" + After(text, "no such column:") + "'.");
-                if (text.Contains("already exists")) return new SqlError(2714, "There is already an object named " + After(text, "table") + " in the database.");
+                if (text.Contains("already exists"))
+                {
+                    // "table x already exists" (or view, index, trigger)
+                    string[] words = text.Split(' ');
+                    return new SqlError(2714, "There is already an object named '" + (words.Length > 1 ? words[1] : text) + "' in the database.");
+                }
                 if (text.Contains("syntax error")) return new SqlError(102, "Incorrect syntax: " + text + ".");
                 return new SqlError(50000, text);
             }
