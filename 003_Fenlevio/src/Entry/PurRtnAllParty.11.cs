@@ -447,7 +447,7 @@ namespace Fenlevio.Entry
                             // The new batch id is written back so later saves of this row can find
                             // the batch.
                             DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnBatchid"].Value = Convert.ToInt32(sch).ToString();
-                            objC = null;
+                            object objC = null;
                             // The values in sstr1v must stay in the same order as this column
                             // list, from batchno through Spldisamt. Unlike the existing-batch
                             // path, this insert runs even when qty and free are both zero.
