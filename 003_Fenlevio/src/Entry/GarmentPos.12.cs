@@ -1,5 +1,4 @@
 using System;
-using Qbills.Classes;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar;

@@ -3,15 +3,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Qbills.Common;
-using Qbills.Data.Connection;
-using Qbills.Data.Connection.QBGlobalUnitMast.QBGlobalUnitMastDataTableAdapters;
-using Qbills.Main;
 using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using Qbills.Forms;
-using Qbills.QBTrnntka.QBStockRateDataSetTableAdapters;
 
 namespace Fenlevio.Entry
 {

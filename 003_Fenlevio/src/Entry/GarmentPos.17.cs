@@ -4,12 +4,10 @@ using System.Web;
 using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
-using Qbills.Administrator;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using Ionic.Zip;
-using QBillsDAL;
 namespace Fenlevio.Entry
 {
     public partial class GarmentPos : Form

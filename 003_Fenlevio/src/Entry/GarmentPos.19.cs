@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Net;
 using DevComponents.DotNetBar;
-using FenlevioBIZclass;
 using System.Windows.Forms;
 using System.IO;
 using DevComponents.DotNetBar.Controls;

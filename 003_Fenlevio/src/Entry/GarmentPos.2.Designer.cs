@@ -9,17 +9,12 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.Controls;
     using DevComponents.DotNetBar.SuperGrid;
     using DevComponents.DotNetBar.SuperGrid.Style;
-    using DGVPrinterHelper;
     using System.Drawing.Imaging;
     using System.Collections.Generic;
     using BarcodeLib;
     using DevComponents.DotNetBar.Editors;
     using Microsoft.Win32;
     using Fenlevio;
-    using QB.Classes;
-    using SQLite;
-    using QB.SqlData;
-    using POSBleTester;
 
     partial class GarmentPos
     {

@@ -13,12 +13,6 @@ using DevComponents.DotNetBar.Rendering;
 
 using Microsoft.Office.Interop.Excel;
 
-using Qbills.Pharmacy;
-using Qbills.Company;
-using Qbills.Administrator;
-using Qbills.Barcode;
-using Qbills.Connection;
-using Qbills.HelperClass;
 
 using MySql.Data.MySqlClient;
 

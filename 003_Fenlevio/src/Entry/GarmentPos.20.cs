@@ -5,11 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Qbills.Datasets;
-using Qbills.Datasets.QblDatasetsTableAdapters;
-using Qbills.Datasets.QblRptDatasetsTableAdapters;
-using Qbills.Fennonia;
-using Qbills.Sales.Class;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

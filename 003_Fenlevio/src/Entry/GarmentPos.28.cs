@@ -14,7 +14,7 @@ namespace Fenlevio.Entry
     using CrystalDecisions.Shared;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using Qbills.Datasets;
+    using Fenlevio.Datasets;
   
     
     public partial class GarmentPos : Form

@@ -4,16 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Qbills.Utilities;
-using Qbills.HelpForm;
-using Qbills.Administration;
 using System.Globalization;
-using Reports;
-using QbillsSqlite;
-using Qbills.BusTrack;
-using Qbills.RPT;
-using JioMoneySDK;
-using nostra.JioMoney;
 using System.Security.Cryptography;
 
 

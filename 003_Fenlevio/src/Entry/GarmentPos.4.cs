@@ -3,11 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Fenlevio.Data;
 using Fenlevio.Entry;
-using Fenlevio.Sql;
 
-using rtnPriceAB;
 using System.Net;
 using DevComponents.DotNetBar;
 using Ionic.Zip;

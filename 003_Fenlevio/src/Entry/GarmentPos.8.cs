@@ -8,10 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using RtnPrice;
 using DevComponents.DotNetBar;
 using System.Linq;
-using OblaRix_INTRAORG_.Contoller;
 using Fenlevio.Entry;
-using Fenlevio.Controllers;
-using Fenlevio.Model;
 
 namespace Fenlevio.Entry
 {

@@ -2,12 +2,8 @@ namespace Fenlevio.Entry
 {
     using CrystalDecisions.CrystalReports.Engine;
     using Fenlevio;
-    using Fenlevio.Models;
-    using Fenlevio.Models.Order;
     using Fenlevio.Properties;
     using Fenlevio.Reports;
-    using Fenlevio.Reports.Rdlc;
-    using Fenlevio.Services;
     using DevComponents.DotNetBar.Controls;
     using MySql.Data.MySqlClient;
     using System.Runtime.CompilerServices;

@@ -14,7 +14,6 @@ using DevComponents.DotNetBar;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Schedule;
-using Fenlevio.Sales;
 
 namespace Fenlevio.Entry
 {

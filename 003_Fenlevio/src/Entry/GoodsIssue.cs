@@ -7,11 +7,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using Qbills.Common;
-using Fenlevio.Entry._Run;
-using Qbills.Datasets;
-using Qbills.ReportForms;
-using Qbills.SettingForm;
+using Fenlevio.Datasets;
 namespace Fenlevio.Entry
 {
     public partial class GoodsIssue : Form

@@ -12,8 +12,6 @@ using System.Threading;
 using System.Globalization;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.HelperClass;
-using Fenlevio.miscellaneous;
 
 namespace Fenlevio.Entry
 {

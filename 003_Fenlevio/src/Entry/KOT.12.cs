@@ -11,7 +11,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using Microsoft.Office.Interop.Excel;
-using QbillsDAL;
 using Fenlevio.Reports;
 using Fenlevio;
 

@@ -7,14 +7,12 @@ using System.IO.Ports;
 using System.Net.Sockets;
 using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Windows.Forms;
-using Qbills.ManageData;
 using DevComponents;
 using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
 using System.Web;
 using System.Web.UI;
 using System.Net.NetworkInformation;
-using Qbills.RePrints;
 
 namespace Fenlevio.Entry
 {

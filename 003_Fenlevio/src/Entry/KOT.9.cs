@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Qbills.Registration;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.Reports;
-using Qbills.BackUp;
 
 namespace Fenlevio.Entry
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

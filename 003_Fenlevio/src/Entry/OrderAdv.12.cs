@@ -11,10 +11,8 @@ using DevComponents.Editors;
 using Fenlevio.Reports;
 using System.Globalization;
 using System.Media;
-using Custom;
 using Ionic.Zip;
 using System.Security.Cryptography;
-using QrCode;
 using System.Web.Script.Serialization;
 
 namespace Fenlevio.Entry

@@ -4,11 +4,10 @@ using MySql.Data.MySqlClient;
 using System.Windows.Forms;
 using DevComponents.Editors;
 
-using Qbills.Properties;
+using Fenlevio.Properties;
 
 using Microsoft.Office.Interop.Excel;
 
-using QuickCrm;
 using CrystalDecisions.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using System.Linq;

@@ -6,8 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.Common;
 using MySql.Data.Types;
-using Mysqlx.Expr;
-using MySqlX.XDevAPI.Relational;
 using JioMoneyWinSDK;
 using static Fenlevio.GlobalClass;
 using MySql.Data.MySqlClient;

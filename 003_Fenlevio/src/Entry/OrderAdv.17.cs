@@ -3,14 +3,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Common;
-using Fenlevio.DAL;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.BLL;
 using XL = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
 using Microsoft.Office.Interop.Excel;
-using Billing;
 using CrystalDecisions.Shared;
 using RtnPrice;
 

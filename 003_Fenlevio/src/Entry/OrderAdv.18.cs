@@ -5,7 +5,6 @@ namespace Fenlevio.Entry
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
     using Fenlevio;
-    using Qbills.Other.IGST;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using Fenlevio.Datasets;
 using System.Drawing;
-using Fenlevio.Reports.Entry;
 namespace Fenlevio.Entry
 {
 public partial class OrderAdv : Form

@@ -15,10 +15,6 @@ using RtnPrice;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using Qbills.Masters;
-using Qbills.Report;
-using Qbills.Helpers;
-using Fenlevio.Entry.JioMoneyClass;
 
 
 namespace Fenlevio.Entry

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Fenlevio.Entry;
-using Fenlevio.Masters;
-using Fenlevio.POS;
 using Fenlevio.Properties;
 using Fenlevio.Reports;
 

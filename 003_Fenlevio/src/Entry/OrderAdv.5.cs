@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Globalization;
-using Qbills.Properties;
-using Qbills.SuppClass.Loaders;
+using Fenlevio.Properties;
 
-using Qbills.JioPayClass;
-using Qbills.SuppClass;
 
 namespace Fenlevio.Entry
 {

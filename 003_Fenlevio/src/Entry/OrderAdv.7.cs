@@ -4,7 +4,7 @@ using System.Data.Odbc;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
  

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Qbills.BL;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Globalization;
 using Fenlevio.Entry;

@@ -1,5 +1,3 @@
-using QbillsDll;
-using QbillsDll.QblSendMail;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -7,7 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SQLite;
 
 
 namespace Fenlevio.Entry

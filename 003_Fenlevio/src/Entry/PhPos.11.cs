@@ -14,7 +14,6 @@ using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.CrystalReports.Engine;
 
-using DGComponents;
 using CrystalDecisions.Shared;
 using DevComponents.AdvTree;
 using System.Net.Sockets;
@@ -25,19 +24,9 @@ using JioMoneyWinSDK;
 using MySql.Data.MySqlClient;
 
 
-using PrinterLib;
 using Fenlevio.Entry;
 using Ionic.Zip;
 using DevComponents.DotNetBar.SuperGrid;
-using Fenlevio.Merchant;
-using Merchantsoft.BarCodeSDK;
-using JioMoneySDK;
-using JioMoneySDK.JioPayments.Socket.Server;
-using JioMoneySDK.JioPayments.Socket.Client;
-using JioMoneySDK.JioPayments.Entity;
-using JioMoneySDK.JioPayments.Utility;
-using JioMoneySDK.JioPayments.Response.SignedData;
-using JioMoneyWinSDK.Network;
 
 namespace Fenlevio.Entry
 {

@@ -2,13 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Backup;
-using Fenlevio.Blocks;
-using Fenlevio.Classes;
-using Fenlevio.HELPER;
-using Fenlevio.Menus;
 using Fenlevio.Reports;
-using Fenlevio.Reports.RPT;
 
 namespace Fenlevio.Entry
 {

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using Fenlevio.BLL;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using QBMedico;
 using Fenlevio.Properties;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Web;

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Fenlevio.CommonMasters;
 using RtnPrice;
 using Excel = Microsoft.Office.Interop.Excel;
-using JioMoney;
 
 namespace Fenlevio.Entry
 {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Data.SqlClient;
 using Excel =Microsoft.Office.Interop.Excel;
 using DevComponents.Editors;
@@ -13,18 +13,9 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Fenlevio.Reports;
-using JioMoneyWinSDK.PushPayment.QRCode;
-using JioMoneyWinSDK.Enum;
-using JioMoneyWinSDK.PushPayment.Loadmoney;
-using JioMoneyWinSDK.PushPayment.Stoken;
-using JioMoneyWinSDK.ShortCode;
 using JioMoney.Net.Json;
 using Microsoft.CSharp;
 using System.Security.Policy;
-using JioMoneyWinSDK.PushPayment.Transactions;
-using JioMoneyWinSDK.PushPayment.RRetrive;
-using JioMoneyWinSDK.PushPayment.LoadMoneyResponseObject;
-using JioMoneyWinSDK.PushPayment.LoadRetrivePN;
 using System.Security.Cryptography;
 
 namespace Fenlevio.Entry

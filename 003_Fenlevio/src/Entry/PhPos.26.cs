@@ -5,15 +5,9 @@ using System.Net.NetworkInformation;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using Fenlevio.Controls;
-using Fenlevio.Controls.Login;
-using Fenlevio.Controls.Sale;
-using Fenlevio.Report;
 using Fenlevio.Reports;
-using Fenlevio.Classes;
 using System.Linq;
 using DevComponents.DotNetBar;
-using JioMoney.Interfaces;
 
 namespace Fenlevio.Entry
 {

@@ -6,12 +6,10 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Price;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using JioMoneyWinSDK;
-using Fenlevio.BarcodeTOPOS;
 
 namespace Fenlevio.Entry
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
-using SQLite.NET;
 namespace Fenlevio.Entry
 {
     public partial class PhPos : Form

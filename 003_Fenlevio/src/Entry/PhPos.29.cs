@@ -1,8 +1,6 @@
 using DevComponents.DotNetBar;
 using JioMoneyWinSDK;
 using MySql.Data.MySqlClient;
-using Fenlevio.Login;
-using Fenlevio.Report;
 using System;
 using System.Data;
 using System.Data.SqlClient;

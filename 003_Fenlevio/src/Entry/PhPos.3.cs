@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Data.SQLite;
 using DevComponents.DotNetBar;
-using Fenlevio.Class;
 using static Fenlevio.Entry.POS;
 using Microsoft.Office.Interop.Excel;
 

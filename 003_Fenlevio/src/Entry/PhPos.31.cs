@@ -6,11 +6,7 @@ using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Qbills.Datasets;
-using Qbills.Help;
-using Qbills.Masters;
-using Qbills.Qbills.Reports;
-using Qbills.Print;
+using Fenlevio.Datasets;
 namespace Fenlevio.Entry
 {
     public partial class PhPos : Form

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Media;
 using System.Resources;
-using Fenlevio.BLL;
-using Fenlevio.DAL;
 
 namespace Fenlevio.Entry
 {

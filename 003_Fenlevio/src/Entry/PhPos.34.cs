@@ -9,7 +9,6 @@ using System.Management;
 using System.Net.NetworkInformation;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Qbills.IdGenerator;
 using System.Xml.Serialization;
 
 namespace Fenlevio.Entry

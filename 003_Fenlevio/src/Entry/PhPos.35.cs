@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
 using System.Diagnostics;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

@@ -8,21 +8,12 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using Fenlevio.Admin;
-using Qbills.SMS;
-using Qbills.log;
-using Qbills.Tables;
 using Fenlevio.Reports;
-using Qbills.Login;
-using Qbills.saveload;
-using Qbills.msg;
-using Qbills.Search;
 using System.Globalization;
 using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions;
-using Qbills.Backup;
 using System.Net.Mail;
-using SQLite.NET;
 using CrystalDecisions.Shared;
     
 namespace Fenlevio.Entry

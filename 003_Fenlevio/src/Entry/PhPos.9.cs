@@ -10,7 +10,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using RtnPrice;
 using Ionic.Zip;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using Fenlevio.Reports;
 #endregion
 

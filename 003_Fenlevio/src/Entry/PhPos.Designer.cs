@@ -1,4 +1,3 @@
-using Fenlevio.DAL;
 using System.Data.SqlClient;
 using DevComponents.Editors;
 using System.Windows.Forms;

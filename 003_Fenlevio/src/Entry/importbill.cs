@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using SQLite;
 using System.Text.RegularExpressions;
 using System.Data.OleDb;
 using Excel = Microsoft.Office.Interop.Excel;
