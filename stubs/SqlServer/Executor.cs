@@ -217,7 +217,17 @@ namespace SqlServerStandIn
         {
             foreach (List<Tok> stmt in Split(toks))
             {
-                RunStatement(Trim(stmt), scope);
+                try { RunStatement(Trim(stmt), scope); }
+                catch (ReturnSignal) { throw; }
+                catch (Exception ex)
+                {
+                    // As in SQL Server, a failed statement ends the batch when it cannot be compiled
+                    // (syntax, unknown object, column, variable or procedure); otherwise the batch goes on.
+                    SqlError e = SqlError.From(ex);
+                    if (e.Number == 102 || e.Number == 207 || e.Number == 208 || e.Number == 137 || e.Number == 2812) throw e;
+                    Error(e, scope);
+                    Done(scope, TokenWriter.DoneError, 0, 0);
+                }
                 if (scope.Returned) throw new ReturnSignal();
             }
         }

@@ -180,8 +180,8 @@ namespace SqlServerStandIn
                 }
                 if (k.Kind != TK.Word && k.Kind != TK.Quoted) continue;
                 int nx = Next(t, i);
-                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word;
                 string up = k.Text.ToUpperInvariant();
+                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH";
 
                 // dbo.name and [dbo].name lose the schema.
                 if (up == "DBO" && nx >= 0 && t[nx].Is("."))
