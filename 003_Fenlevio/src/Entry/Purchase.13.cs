@@ -12,50 +12,6 @@ namespace Fenlevio.Entry
 {
     public partial class Purchase : Form
     {
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtBillDt;
-        private DevComponents.Editors.DoubleInput txttot;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_InvTax;
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Prd;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_prdName;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvHsnDtls;
-        private System.Windows.Forms.DataGridViewTextBoxColumn CTaxid;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColPrdVal;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColTaxVal;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDrNote;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColCrNote;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColCgst;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSgst;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColIgst;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColCess;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColQty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColHsnCess;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColHsnIgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColHsnCgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColHsnSgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColHsnPrdVal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColHsn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysprd;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnSgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnIgst;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnCess;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSpldisamt;
-        int mfgid = 0;
-        int CIndex, RIndex;
-        int sysnoGlobal;
-        string gbstr;
-        DataTable dtFilterPrd;
-        DataView dvPrdInfo;
 
 
         /// <summary>

@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using RtnPrice;
 using System.Linq;
 using System.Data.SqlClient;
-using Qbills.Grids;
-using Fenlevio.Reports.CrystalReport;
 using DevComponents.DotNetBar;
-using Qbills.Main;
 using System.Web.Script.Serialization;
-using Qbills.Masters;
 
 namespace Fenlevio.Entry
 {

@@ -5,11 +5,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
 using System.Globalization;
-using Fenlevio.Utilities.Constant;
-using Fenlevio.Purchase;
 using Fenlevio.Reports;
-using Fenlevio.Parameters;
-using Fenlevio.Masters.Product;
 using CrystalDecisions.CrystalReports.Engine;
 
 namespace Fenlevio.Entry
@@ -17,35 +13,6 @@ namespace Fenlevio.Entry
     public partial class Purchase : Form
     {
         #region Variable Declaration
-        int SelRowIndex;
-        int Fn_sysid;
-        private int CIndex;
-        private int RIndex;
-        private string GlobStr;
-        string mobile;
-        string gbstr;
-        string batchidGlobal;
-        string SysprdL;
-        DataTable DtFMasterPurchase = new DataTable();
-        private string GlobalStypeString;
-        private DataGridViewTextBoxColumn ColumnPrdCode;
-        private DataGridViewTextBoxColumn ColumnHSNCode;
-        private DataGridViewTextBoxColumn ColumnType;
-        private DataGridViewTextBoxColumn ColumnSize;
-        private DataGridViewMaskedTextBoxAdvColumn ColumnExDt;
-        private DataGridViewDoubleInputColumn ColumnPRate;
-        private DataGridViewDoubleInputColumn ColumnMRP;
-        private DataGridViewDoubleInputColumn ColumnReRate;
-        private DataGridViewDoubleInputColumn ColumnStkRate;
-        private DataGridViewDoubleInputColumn ColumnTrRate;
-        private DataGridViewDoubleInputColumn ColumnRate1;
-        private DataGridViewDoubleInputColumn ColumnRate2;
-        private DataGridViewDoubleInputColumn ColumnRate3;
-        private DataGridViewDoubleInputColumn ColumnDiscp;
-        private DataGridViewDoubleInputColumn ColumnSDisc;
-        private DataGridViewTextBoxColumn ColumnTaxType;
-        private DataGridViewTextBoxColumn ColumnSTax;
-        private DataGridViewTextBoxColumn ColSType;
       #endregion
         /// <summary>
         /// Description:Check Valid Expiry or not .
@@ -563,25 +530,7 @@ namespace Fenlevio.Entry
             btnEditParty.Enabled = true;
         }
         #region Designer Code
-        private DevComponents.DotNetBar.PanelEx panelGrd;
-        private DevComponents.DotNetBar.PanelEx panelBtn;
-        private DevComponents.DotNetBar.PanelEx panelNote;
-        private TextBox txtNote;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
-        private DevComponents.DotNetBar.PanelEx panel_InTaxGrid;
-        private DevComponents.DotNetBar.PanelEx PanelParty;
-        private DevComponents.DotNetBar.PanelEx PanelPart;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvParty;
-        private DevComponents.DotNetBar.ButtonX btnEditParty;
-        private DevComponents.DotNetBar.ButtonX btnNewParty;
 
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Prd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_prdName;
-        private DevComponents.DotNetBar.PanelEx panelDetails;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Detail;
         #endregion
     }
 }

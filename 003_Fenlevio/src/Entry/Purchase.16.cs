@@ -1,5 +1,3 @@
-using Qbills.Classes;
-using SQLite.NET;
 using System;
 using System.ComponentModel;
 using System.Data.SqlClient;

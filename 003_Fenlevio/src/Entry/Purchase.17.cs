@@ -3,10 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Qbills.SqlServerDataLayer;
 using System.Data.OleDb;
 using System.Globalization;
-using Qbills.Repositories;
 namespace Fenlevio.Entry
 {
     public partial class Purchase : Form

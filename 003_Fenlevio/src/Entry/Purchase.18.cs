@@ -5,12 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using DevComponents.Editors;
-using Qbills.Accounts;
-using Qbills.Purchase;
-using Qbills.Masters;
 using Fenlevio.Reports;
-using Qbills.Manage;
-using Qbills.Classes;
 using Fenlevio.Inventory;
 using System.Linq;
 namespace Fenlevio.Entry

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using Finisar.SQLite;
-using GridCommon;
 using Fenlevio.Admin;
 using Fenlevio.Entry;
 using Fenlevio.Datasets;
@@ -14,16 +13,12 @@ using Fenlevio.LoginFrm;
 using Fenlevio.Reports;
 using DevComponents.DotNetBar;
 using System.Linq;
-using DevComponents.DotNetBar.Validator;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlTypes;
-using JioMoney.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.JioSDKClass;
 using System.Net.NetworkInformation;
-using Fenlevio.TrdSchoolDataset;
 
 namespace Fenlevio.Entry
 { 
@@ -95,7 +90,6 @@ namespace Fenlevio.Entry
         decimal PdiscG = new decimal(0);
         decimal SdiscG = new decimal(0);
         decimal BdiscG = new decimal(0);
-        decimal TotAmtSum = new decimal(0);
         bool SetEnter = true;
         bool GetInvTx = true;
         bool AllowModify = true;

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Class;
-using Fenlevio.Master;
 using DevComponents.AdvTree;
 
 

@@ -10,26 +10,14 @@ namespace Fenlevio.Entry
 {
     public partial class Purchase : Form
     {
-        private int Fn_sysid;
        
      
 
-        public Purchase()
-        {
-            InitializeComponent();
-          
-        }
 
       
-        int CIndex;
-        int RIndex;
      
-        int sysnoGlobal;
        
-        int VcType;
        
-        int GDrNoteId;
-        int GCrNoteId;
       
 
         void GenerateSysno()
@@ -205,7 +193,6 @@ namespace Fenlevio.Entry
             }
           
         }
-        private string sysnoGlobal1 = "";
 
 
 
@@ -354,86 +341,9 @@ namespace Fenlevio.Entry
        
 
         #region Declaration
-        private DevComponents.DotNetBar.Controls.TextBoxX txtTinPanLi;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtTownCity;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtAddress;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
-        private DateTimeInput txtBillDt;
-        private DateTimeInput txtReceDt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbcrd;
         
-        private DevComponents.Editors.DoubleInput txtDiscp;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPartyName;
-        private DevComponents.Editors.DoubleInput txtCrAmt;
-        private DevComponents.Editors.DoubleInput txtDrAmt;
-        private DevComponents.Editors.DoubleInput txttot;
-        private DateTimeInput Dt_InputC;
-        private DevComponents.DotNetBar.PanelEx PanelSize;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_SizeD;
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSaletype;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbGodwn;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtSys;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtTypeOfGoods;
-        private DevComponents.Editors.DoubleInput txtTransAmt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTransAc;
-        private DevComponents.Editors.IntegerInput txtNoCase;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtTrnsName;
-        private DateTimeInput txtLrDt;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtWayBilNo;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtLrNo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnType3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSize3;
        
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt3;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal3;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMark3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnBatchId3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxAmt3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysno3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxType3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPSys3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSType3;
-        private System.Windows.Forms.TextBox txtNote;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSlNo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysprd;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPrdName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrdPack;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSize;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnMark;
       
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnReRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTrRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnNB;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnTaxid;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnBatchId;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSysno;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnId;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPSys;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSType;
-        string mobile;
         #endregion
     }
 }

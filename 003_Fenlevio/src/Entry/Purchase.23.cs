@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Fenlevio.TaxForms;
 using System.ComponentModel;
 using System.Drawing;
 

@@ -5,15 +5,8 @@ using System.Data;
 using Microsoft.Office.Interop.Excel;
 using Application = Microsoft.Office.Interop.Excel.Application;
 using DataTable = System.Data.DataTable;
-using com.fenlevio.GlobalCode;
-using com.Fenlevio.BL;
 using System.Data.SqlClient;
-using com.db.data;
-using com.fenlevio.DBase;
 using DevComponents.DotNetBar;
-using com.DataOperation.Data;
-using com.fenlevio.Reports;
-using com.fenlevio.Reports.Rpttax;
 using MySql.Data.MySqlClient;
 
 namespace Fenlevio.Entry

@@ -3,9 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Qbills.Classes;
 using DevComponents.DotNetBar;
-using Qbills.Stock;
 using DevComponents.Editors;
 
 namespace Fenlevio.Entry

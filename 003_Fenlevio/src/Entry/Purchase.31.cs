@@ -1,7 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using JioMoneyWinSDK;
-using JioMoney.Net.Json;
 using Ionic.Zip;
 using System.ServiceProcess;
 using System.Net.NetworkInformation;
@@ -383,50 +382,6 @@ namespace Fenlevio.Entry
 				this.SetClmWidthSqlite();
 			}
 		}
-		private DataGridViewX DGV_Invoice;
-		private ContextMenuStrip cMenuSave;
-		private ToolStripMenuItem btnAddGodown;
-		private ToolStripMenuItem columnSettingForBatchToolStripMenuItem;
-		private PanelEx panelClStBatch;
-		private CheckedListBox chkltBatch;
-		private DataGridViewTextBoxColumn ColumnSlNo;
-		private DataGridViewTextBoxColumn ColumnPrdName;
-		private DataGridViewTextBoxColumn ColPrdPack;
-		private DataGridViewTextBoxColumn ColUnit;
-		private DataGridViewTextBoxColumn ColumnPrdCode;
-		private DataGridViewTextBoxColumn ColumnHSNCode;
-		private DataGridViewTextBoxColumn ColumnType;
-		private DataGridViewTextBoxColumn ColumnSize;
-		private DataGridViewTextBoxColumn ColumnMark;
-		private DataGridViewMaskedTextBoxAdvColumn ColumnExDt;
-		private DataGridViewDoubleInputColumn ColumnPRate;
-		private DataGridViewDoubleInputColumn ColumnMRP;
-		private DataGridViewDoubleInputColumn ColumnReRate;
-		private DataGridViewDoubleInputColumn ColumnStkRate;
-		private DataGridViewDoubleInputColumn ColumnTrRate;
-		private DataGridViewDoubleInputColumn ColumnRate1;
-		private DataGridViewDoubleInputColumn ColumnRate2;
-		private DataGridViewDoubleInputColumn ColumnRate3;
-		private DataGridViewDoubleInputColumn ColumnQnty;
-		private DataGridViewDoubleInputColumn ColumnFree;
-		private DataGridViewDoubleInputColumn ColumnDiscp;
-		private DataGridViewDoubleInputColumn ColumnMargin;
-		private DataGridViewDoubleInputColumn ColumnSDisc;
-		private DataGridViewDoubleInputColumn ColumnDiscAmt;
-		private DataGridViewTextBoxColumn ColumnTaxType;
-		private DataGridViewTextBoxColumn ColumnSTax;
-		private DataGridViewDoubleInputColumn ColumnCgst;
-		private DataGridViewDoubleInputColumn ColumnSgst;
-		private DataGridViewDoubleInputColumn ColumnIgst;
-		private DataGridViewDoubleInputColumn ColumnCess;
-		private DataGridViewDoubleInputColumn ColumnNetAmt;
-		private DataGridViewDoubleInputColumn ColumnTaxAmt;
-		private DataGridViewIntegerInputColumn ColumnNB;
-		private DataGridViewDoubleInputColumn ColumnTotal;
-		private DataGridViewTextBoxColumn ColumnRack;
-		private DataGridViewIntegerInputColumn ColumnPrdCat;
-		private DataGridViewTextBoxColumn ColumnRemarks;
-		private DataGridViewIntegerInputColumn ColStkDis;
 		/// <summary>
 		/// This is the Bill Amount total from the last invoice grid bind. It is reset on each
 		/// DataBindingComplete.

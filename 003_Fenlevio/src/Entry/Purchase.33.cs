@@ -7,9 +7,6 @@ using System.Security;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Additional;
-using Qbills.BillPrints;
-using Qbills.MyReports;
 
 namespace Fenlevio.Entry
 {

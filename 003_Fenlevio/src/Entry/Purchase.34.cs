@@ -4,14 +4,10 @@ using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using Fenlevio.Data;
-using Fenlevio.Entity;
-using Fenlevio.Utilities;
 using System.Data.SqlClient;
 using System.Linq;
 
 using System.Drawing.Printing;
-using Fenlevio.HelpForm;
 
 using System.Security.Cryptography;
 

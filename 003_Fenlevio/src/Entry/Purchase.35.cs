@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Finisar.SQLite;
-using Qbills.Retailer_Pharmacy;
 using DataTable = System.Data.DataTable;
 using DataGridViewContentAlignment = System.Windows.Forms.DataGridViewContentAlignment;
 using DataView = System.Data.DataView;

@@ -9,7 +9,6 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using MySql.Data.MySqlClient;
-using Cloud;
 
 namespace Fenlevio.Entry
 {

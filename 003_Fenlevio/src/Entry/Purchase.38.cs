@@ -6,9 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using NumberToWords;
 using Fenlevio.Reports;
-using ST;
 
 namespace Fenlevio.Entry
 {

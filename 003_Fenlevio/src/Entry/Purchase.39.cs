@@ -6,12 +6,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Configuration;
 using DevComponents.DotNetBar;
-using Qbills.Class;
-using Qbillsdbq;
 using System.Drawing.Printing;
 using System.Net.Mail;
-using DataAccess.Class;
-using Qbills.Class.Resources;
 
 namespace Fenlevio.Entry
 {

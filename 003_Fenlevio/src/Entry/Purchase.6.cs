@@ -7,7 +7,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.BarCode;
 
 namespace Fenlevio.Entry
 {

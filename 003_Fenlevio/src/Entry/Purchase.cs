@@ -1,11 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Qbills.BusLib;
-using Qbills.Dataobject;
-using Qbills.Dataobject.Entry;
-using Qbills.Dataprovider;
-using Qbills.Dataprovider.Entry;
-using Qbills.Functions;
 
 
 namespace Fenlevio.Entry

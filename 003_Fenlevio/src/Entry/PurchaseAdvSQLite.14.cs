@@ -13,7 +13,6 @@ using System.IO;
 using Fenlevio;
 using Fenlevio.Datasets;
 using DevComponents.Editors;
-using SCM;
 namespace Fenlevio.Entry
 {
     public partial class PurchaseAdvSqlite : Form

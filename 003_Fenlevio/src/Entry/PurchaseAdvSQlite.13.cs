@@ -3,22 +3,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
-using Qbills.Repots;
 using DevComponents.DotNetBar;
-using JioMoneyWinSDK.JioMoneyAPI;
-using Qbills.Utilities.MySql;
 using Fenlevio.Entry;
-using Qbills.Utilities.Sqlite;
-using Qbills.Dataset;
-using Qbills.Dataset.SqlServer;
-using Qbills.Dataset.MySql;
-using Qbills.Dataset.Sqlite;
-using Qbills.Dataset.Sqlite.BillReport;
-using Qbills.Dataset.MySql.BillReport;
-using Qbills.Dataset.Sqlite.JioMoney;
-using Qbills.Dataset.Sqlite.Services;
-using Qbills.Dataset.Sqlite.Utilities;
-using Qbills.Dataset.Sqlite.Projection;
 namespace Fenlevio.Entry
 {
     public partial class PurchaseAdvSqlite : Form

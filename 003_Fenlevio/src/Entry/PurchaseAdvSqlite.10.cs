@@ -8,7 +8,6 @@ using DevComponents.DotNetBar.Rendering;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Drawing;
-using ClsGlobal_;
 using Fenlevio;
 
 namespace Fenlevio.Entry

@@ -1,53 +1,13 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.BL;
 using System;
 using System.Data;
 using System.Windows.Forms;
 
 namespace Fenlevio.Entry
 {
-  public class PurchaseAdvSqlite : Form
+  public partial class PurchaseAdvSqlite : Form
     {
-        private DevComponents.DotNetBar.Controls.TextBoxX txtBillNo;
-        public DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purchase;
-        private DataGridViewTextBoxColumn ColumnSlNo;
-        private DataGridViewTextBoxColumn ColumnSysprd;
-        private DataGridViewTextBoxColumn ColumnPrdCode;
-        private DataGridViewTextBoxColumn ColumnHsncode;
-        private DataGridViewTextBoxColumn ColumnType;
-        private DataGridViewTextBoxColumn ColumnSize;
-        private DataGridViewTextBoxColumn ColumnMark;
-        private DataGridViewTextBoxColumn ColUnit;
-        private DataGridViewMaskedTextBoxAdvColumn ColumnExDt;
-        private DataGridViewDoubleInputColumn ColumnPRate;
-        private DataGridViewDoubleInputColumn ColumnMRP;
-        private DataGridViewDoubleInputColumn ColumnReRate;
-        private DataGridViewDoubleInputColumn ColumnStkRate;
-        private DataGridViewDoubleInputColumn ColumnTrRate;
-        private DataGridViewDoubleInputColumn ColumnRate1;
-        private DataGridViewDoubleInputColumn ColumnRate2;
-        private DataGridViewDoubleInputColumn ColumnRate3;
-        private DataGridViewDoubleInputColumn ColumnQnty;
-        private DataGridViewDoubleInputColumn ColumnFree;
-        private DataGridViewDoubleInputColumn ColumnDiscp;
-        private DataGridViewDoubleInputColumn ColumnSDisc;
-        private DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DataGridViewIntegerInputColumn ColumnNB;
-        private DataGridViewDoubleInputColumn ColumnTotal;
-        private DataGridViewTextBoxColumn ColumnTaxid;
-        private DataGridViewTextBoxColumn ColumnBatchId;
-        private DataGridViewTextBoxColumn ColumnSysno;
-        private DataGridViewTextBoxColumn ColumnId;
-        private DataGridViewTextBoxColumn ColPSys;
-        private DataGridViewTextBoxColumn ColSType;
-        private DataGridViewTextBoxColumn ColGodwnId;
-        private DataGridViewTextBoxColumn ColIsSaleTax;
-        private DataGridViewDoubleInputColumn ColSpldisamt;
-        private DataGridViewTextBoxColumn ColumnStkgrpid;
-        private string[] str;
-        private DataTable dtLog;
 
         private void UpdtD(int Sysno, string currDt, string invdt)
         {

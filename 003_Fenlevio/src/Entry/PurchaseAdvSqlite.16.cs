@@ -3,7 +3,6 @@ using System.Data;
 using Finisar.SQLite;
 using System.Linq;
 using System.Windows.Forms;
-using Fenlevio.MasterForms;
 
 namespace Fenlevio.Entry
 {

@@ -2,7 +2,6 @@ using System;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
-using GlobalSettings;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;

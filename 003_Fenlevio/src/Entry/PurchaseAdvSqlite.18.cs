@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.IO;
 using DevComponents.Editors;
-using ConsoleApplication2;
 
 namespace Fenlevio.Entry
 {

@@ -10,17 +10,14 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using Fenlevio.Utilities;
 using DevComponents.DotNetBar.Controls;
 using System.ServiceProcess;
 using DevComponents.DotNetBar;
-using Fenlevio.DayBook;
 using Fenlevio.Reports;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 using CrystalDecisions.Shared;
 using Fenlevio;
-using Fenlevio.DBConnection;
 
 
 namespace Fenlevio.Entry

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SQLite;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Fenlevio.Entry

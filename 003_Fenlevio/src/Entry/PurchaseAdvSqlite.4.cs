@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 using System.Globalization;
 using RtnPrice;
 using Fenlevio.Datasets;
-using Fenlevio.Administration;
 using Finisar.SQLite;
 
 namespace Fenlevio.Entry

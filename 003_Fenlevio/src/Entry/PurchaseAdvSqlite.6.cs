@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JioMoney.Net.Json;
 using System.Drawing.Printing;
 using Finisar.SQLite;
 using MySql.Data.MySqlClient;

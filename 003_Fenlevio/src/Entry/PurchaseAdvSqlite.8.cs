@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Finisar.SQLite;
-using Qbills.GlobalClass;
 
 
 namespace Fenlevio.Entry

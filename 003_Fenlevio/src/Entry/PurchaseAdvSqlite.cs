@@ -1,5 +1,4 @@
 using System.Web;
-using Fenlevio.NumberToWord;
 using System.Drawing;
 using System.Data;
 using DevComponents.DotNetBar;
@@ -7,8 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using RtnPrice;
 using Fenlevio.Reports;
-using JioMoney.Command;
-using JioMoney.Entity;
 using Microsoft.Office.Interop.Excel;
 using DataTable = System.Data.DataTable;
 using Excel = Microsoft.Office.Interop.Excel;

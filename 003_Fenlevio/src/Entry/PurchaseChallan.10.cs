@@ -13,7 +13,6 @@ using CrystalDecisions.Shared;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
-using QbillsDll;
 
 using MySql.Data.MySqlClient;
 using DevComponents.DotNetBar;

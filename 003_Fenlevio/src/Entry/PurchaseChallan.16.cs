@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Fenlevio;
-using Fenlevio.Items;
-using Fenlevio.Company;
 
-using SQLite.DataAccess;
 using Fenlevio.Reports;
 
 namespace Fenlevio.Entry

@@ -9,7 +9,6 @@ using System.Globalization;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.Instrumentation;
 using Fenlevio.LoginFrm;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

@@ -1,6 +1,5 @@
 using DevComponents.DotNetBar;
 using System;
-using Qbills.HelperClass;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;

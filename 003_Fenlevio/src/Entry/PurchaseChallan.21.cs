@@ -5,9 +5,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar;
     using MySql.Data.MySqlClient;
     using Fenlevio;
-    using Fenlevio.Entry.Order;
-    using Fenlevio.HelperClass;
-    using Fenlevio.Models;
     using RtnPrice;
     using System;
     using System.Data;

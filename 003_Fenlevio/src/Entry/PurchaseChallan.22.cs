@@ -8,7 +8,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using DevComponents.Editors.IntegerAdv;
 
     public partial class PurchaseChallan : Form
     {

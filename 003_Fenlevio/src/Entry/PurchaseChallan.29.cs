@@ -1,11 +1,6 @@
 namespace Fenlevio.Entry
 {
     using Fenlevio;
-    using Fenlevio.Batch;
-    using Fenlevio.BL;
-    using Fenlevio.ENTITY;
-    using Fenlevio.Helpers;
-    using Fenlevio.Masters;
     using System;
     using System.Drawing;
     using System.Runtime.CompilerServices;

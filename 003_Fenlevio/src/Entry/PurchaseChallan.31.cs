@@ -11,8 +11,6 @@ using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Rendering;
-using Qbills.Masters;
-using Qbills.Utilities;
 using MySql.Data.MySqlClient;
 
 namespace Fenlevio.Entry

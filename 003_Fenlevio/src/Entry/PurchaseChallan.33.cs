@@ -1,14 +1,7 @@
 using DevComponents.DotNetBar;
-using DevComponents.UITags.DropDowns;
 using Ionic.Zip;
-using QBillsUITagsIntelliSense;
 using Fenlevio;
-using Qbills.DataAcess;
-using Qbills.ReportForms;
-using Qbills.Report_DataSet;
 using System.Windows.Forms;
-using Qbills.PrinterSetup;
-using Qbills.BarCode;
 using MySql.Data.MySqlClient;
 
 namespace Fenlevio.Entry

@@ -8,8 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Solid_Library.Common;
-using Solid_Library.MatForm;
 using CrystalDecisions.Windows.Forms;
 
 #endregion END OF USING DIRECTIVES

@@ -8,7 +8,6 @@ using System.Media;
 using System.Data.OleDb;
 using Microsoft.Office.Interop.Excel;
 using RtnPrice;
-using Qbills.Depo;
 
 namespace Fenlevio.Entry
 {

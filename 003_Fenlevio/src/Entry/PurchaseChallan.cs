@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using QBills.Masters;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;

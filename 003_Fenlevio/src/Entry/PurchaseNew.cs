@@ -5,8 +5,6 @@ using System.Data;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using System.Globalization;
-using Qbills.Report;
-using Qbills.UserControls.UserControl;
 
 namespace Fenlevio.Entry
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenlevio.Common;
 using Microsoft.Office.Interop.Excel;
 
 namespace Fenlevio.Entry

@@ -6,7 +6,6 @@ namespace Fenlevio.Entry
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.Layout;
     using DevComponents.Editors;
 
     public partial class PurchaseReturn : Form

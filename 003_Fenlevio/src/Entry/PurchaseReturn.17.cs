@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using PrileVik;
 using RtnPrice;
 using DevComponents.DotNetBar.Controls;
 using System.Linq;

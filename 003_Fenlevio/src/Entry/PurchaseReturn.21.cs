@@ -9,8 +9,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.AdvTree;
-using Fenlevio.BLL;
-using Fenlevio.Licence;
 
 namespace Fenlevio.Entry
 {

@@ -10,8 +10,6 @@ using DevComponents.DotNetBar;
 using Excel = Microsoft.Office.Interop.Excel;
 using RtnPrice;
 using System.Drawing.Printing;
-using Qbills.Classes;
-using QbillSmartPhone.Classes;
 
 namespace Fenlevio.Entry
 {

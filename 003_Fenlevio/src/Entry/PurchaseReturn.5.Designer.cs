@@ -2,7 +2,6 @@ namespace Fenlevio.Entry
 {
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.DotNetBar.Validator;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -11,37 +11,6 @@ namespace Fenlevio.Entry
 {
     public partial class PurchaseReturn : Form
     {
-        public DataGridViewX DGV_Purchase;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Prd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private DevComponents.DotNetBar.Controls.TextBoxX txt_prdName;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSaletype;
-        private DevComponents.DotNetBar.LabelX lblMsg;
-        private DevComponents.Editors.DoubleInput txtDiscp;
-        private DataGridViewTextBoxColumn ColumnSysprd;
-        private DataGridViewTextBoxColumn ColumnPrdName;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnPRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnRetRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnStkRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscp;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnNetAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTaxAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnTotal;
-        private DataGridViewTextBoxColumn ColumnTaxid;
-        private DataGridViewTextBoxColumn ColSType;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSpldisamt;
-        private int mfgid, CIndex, RIndex;
-        int flag;
-        string gbstr;
-        bool AllowModify = false;
-        DataTable dtFilterPrd;
-        private DataView dvPrdInfo;
-        bool BatchFilter;
         public void FetchPRD()
         {
             dtFilterPrd = new DataTable();

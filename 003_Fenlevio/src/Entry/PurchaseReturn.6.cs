@@ -9,15 +9,10 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.Windows.Forms;
-using Qbills.Accounts;
-using Qbills.Blink;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.LoginFrm;
-using QueryViewer;
 
 
-using Qbills.CommonForms;
-using Qbills.Report;
 
 #endregion directives
 

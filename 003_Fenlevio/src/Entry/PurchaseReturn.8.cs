@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using Message = Fenlevio.GlobalMessageBox;
 
 namespace Fenlevio.Entry
 {

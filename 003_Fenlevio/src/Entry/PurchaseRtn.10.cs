@@ -1,9 +1,7 @@
-using Qbills.Classes;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using Microsoft.Office.Interop.Excel;
-using RtnFromPur;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -8,7 +8,7 @@ using CrystalDecisions.CrystalReports;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using CrystalDecisions.ReportSource;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using System.Web.Script.Serialization;
 using System.Dynamic;
 

@@ -5,7 +5,6 @@ using System;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Keyboard;
 
 using System.ComponentModel;
 using System.Drawing;

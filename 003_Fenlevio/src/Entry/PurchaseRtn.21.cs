@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
-using Fenlevio.Payments.Supplier;
 
 namespace Fenlevio.Entry
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Microsoft;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar;
-using DevComponents.Schedule;
 using Fenlevio.Reports;
 using Ionic.Zip;
 namespace Fenlevio.Entry

@@ -4,8 +4,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using Fenlevio;
-    using Fenlevio.Accounts;
-    using Fenlevio.Billing;
     using System;
     using System.ComponentModel;
     using System.Data.SQLite;

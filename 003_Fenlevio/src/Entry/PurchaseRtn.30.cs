@@ -7,17 +7,14 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Master;
 using Fenlevio.Entry;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using Qbills.DataSet;
 using DevComponents.DotNetBar;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using System.Threading;
 using Fenlevio.Reports;
 using System.Linq;
-using ProductManueWIN.Report;
 
 namespace Fenlevio.Entry
 {

@@ -10,7 +10,6 @@ namespace Fenlevio.Entry {
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using Microsoft.Office.Interop.Excel;
-    using Qbills.Model;
     using System.Data.SQLite;
     using Fenlevio.Entry;
 

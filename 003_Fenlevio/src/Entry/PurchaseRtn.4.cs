@@ -7,15 +7,12 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using RtnPrice;
 using System.Globalization;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.LoginFrm;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;
 using System.Data.SQLite;
 
-using RptOfQbills;
-using QBExporter;
-using CRModel;
 namespace Fenlevio.Entry
 {
     public partial class PurchaseRtn : Form

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.OleDb;
-using Qbills.LabelCode;
 using System.Globalization;
 using System.Web;
 namespace Fenlevio.Entry

@@ -9,97 +9,52 @@ using Fenlevio;
 
 namespace Fenlevio.Entry;
 
-public class PurchaseRtn : Form
+public partial class PurchaseRtn : Form
 {
-	private TextBoxX txtBillNo;
 
-	private TextBoxX txtPartyName;
 
-	public DataGridViewX DGV_Purchase;
 
-	private DataGridViewX DgvBatch;
 
-	private TextBoxX txt_prdName;
 
-	private CheckedListBox chklPrdLis;
 
-	private DoubleInput numRate2;
 
-	private DoubleInput numRate1;
 
-	private ExpandablePanel exPanFormula;
 
-	private DoubleInput txtR2Rt;
 
-	private ComboBoxEx cmbR2Rt;
 
-	private DoubleInput txtR1Rt;
 
-	private ComboBoxEx cmbR1Rt;
 
-	private DoubleInput txtTrnRt;
 
-	private ComboBoxEx cmbTrRt;
 
-	private DoubleInput txtStkrt;
 
-	private ComboBoxEx cmbStkRt;
 
-	private DoubleInput txtSlrt;
 
-	private ComboBoxEx cmbSRt;
 
-	private DoubleInput numOpStk;
 
-	private DoubleInput numTrRate;
 
-	private DoubleInput numMrp;
 
-	private DoubleInput numStkRate;
 
-	private DoubleInput numSaleRate;
 
-	private DoubleInput numPRate;
 
-	private CheckBoxX chkKeepStk;
 
-	private CheckBoxX chkTaxBDisc;
 
-	private CheckBoxX chkAlwDisc;
 
-	private IntegerInput txtUnit;
 
-	private IntegerInput txtBox;
 
-	private TextBoxX txtSRack;
 
-	private TextBoxX txtRemark;
 
-	private TextBoxX txtUBarcode;
 
-	private TextBoxX txtPrd;
 
-	private TextBoxX txtPack;
 
-	private ComboBoxEx cmbGripSaleChoose;
 
-	private DoubleInput txtMrp;
 
-	private ComboBoxEx cmbMRt;
 
-	private CheckedListBox chkltBatch;
 
-	private int flgPrd;
 
-	private string mobile;
 
-	private DataTable configDtGlobal;
 
-	private DataTable dtPurchase;
 
-	private DataTable dtLPurchase;
 
-	private DataTable dtLog;
 
 	public void LogReportTran()
 	{
