@@ -8,7 +8,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
-using BVL;
 
 namespace Fenlevio
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Data.SqlClient;
 using Microsoft.Office.Interop.Excel;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Microsoft.Win32;
 using System.Data.OleDb;
 using System.Security.Cryptography;
@@ -15,7 +15,6 @@ using System.Management;
 using System.Management.Instrumentation;
 using CrystalDecisions.CrystalReports.Engine;
 using RtnPrice;
-using JioMoney.Net.Json;
 
 namespace Fenlevio
 {

@@ -9,7 +9,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Resources;
 using System.ServiceProcess;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Globalization;
 using MySql.Data.MySqlClient;
 using Finisar.SQLite;

@@ -1033,6 +1033,7 @@ namespace Fenlevio
 
                 SqlCommand cmd = new SqlCommand();
                 cmd.Connection = GlobalClassSqlSev.Sqlcon;
+                cmd.Transaction = _SQLiteTransaction;
                 SqlParameter Field1 = new SqlParameter(); // Making new parameter .
                 Program.DatabaseQry(cmd, Field1);
                 _SQLiteTransaction.Commit();

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using SQLite.NET;
 using System.Data.SqlClient;
 using System.ServiceProcess;
 using System.Windows.Forms;

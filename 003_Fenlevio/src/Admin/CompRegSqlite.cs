@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using Fenlevio.Student;
 using Finisar.SQLite;
 
 namespace Fenlevio.Admin

@@ -1,7 +1,6 @@
 namespace Fenlevio.Admin
 {
     using DevComponents.DotNetBar;
-    using Object;
     using System.Windows.Forms;
 
     public partial class ConnectionStus : Form

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Finisar.SQLite;
 using Fenlevio.Admin;
 using Fenlevio.Entry;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using System.Data.OleDb;

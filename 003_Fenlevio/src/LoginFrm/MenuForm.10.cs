@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 #region Imports
 using System.Security.Cryptography;
-using QbillsAuth;
 using MySql.Data.MySqlClient;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
@@ -13,8 +12,6 @@ using DevComponents.Editors;
 using System.Threading;
 using RtnPrice;
 using DevComponents.DotNetBar.Controls;
-using SQLite;
-using Qbills.POS;
 #endregion
 
 namespace Fenlevio.LoginFrm

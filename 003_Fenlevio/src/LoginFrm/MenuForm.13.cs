@@ -3,24 +3,14 @@ using System.Windows.Forms;
 using System.Data;
 using Fenlevio;
 using Fenlevio.Entry;
-using Qbills.Tables;
-using Fenlevio.Entry.SaleUc;
-using Fenlevio.Entry.Purchase;
-using Qbills.Recievables;
-using Qbills.Payables;
-using Fenlevio.Reports.LedgerReport;
 using System.Data.SqlClient;
 using Fenlevio.Reports;
 using Ionic.Zip;
 using System.Text.RegularExpressions;
-using LateralAccounting;
 using JioMoneyWinSDK;
 using Finisar.SQLite;
 using System.Timers;
 using System.Web.Script.Serialization;
-using JioMoney.Net.Json;
-using BuyLimits.FormLogin;
-using Norvarel.Updater;
 
 namespace Fenlevio.LoginFrm
 {

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using System.IO;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using DevComponents.DotNetBar.Controls;
 using Ionic.Zip;
 using System.Web.Script.Serialization;
@@ -268,7 +268,7 @@ namespace Fenlevio.LoginFrm
             // 6000 seconds, allowing very long runs of the stored procedure.
             Comm.CommandTimeout = 6000;
             SqlDataReader dr = Comm.ExecuteReader();
-            Inventory ds = new Inventory();
+            Datasets.Inventory ds = new Datasets.Inventory();
             // Loading into the typed Inventory table keeps the column names that ShortExpry.rpt
             // binds to.
             ds.Tables["ShortExpry"].Load(dr);

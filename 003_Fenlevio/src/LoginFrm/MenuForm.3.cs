@@ -9,10 +9,9 @@ using System.Data.OleDb;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.IO;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Utilities.SQLite;
 namespace Fenlevio.LoginFrm
 {
     public partial class MenuForm : Form

@@ -14,7 +14,6 @@ using System.Configuration;
 
 
 using System.Web;
-using JioMoney.SDK;
 using System.Net.Http.Headers;
 #endregion
 namespace Fenlevio.LoginFrm

@@ -6,12 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Fenlevio;
 using System.Data.SqlClient;
-using Fenlevio.Exp;
-using Fenlevio.Rpts;
-using Fenlevio.Rpts.BillReport;
-using Fenlevio.Rpts.OutletReport;
-using Fenlevio.Rpts.Stock;
-using Fenlevio.Stock;
 using Fenlevio.Entry;
 
 

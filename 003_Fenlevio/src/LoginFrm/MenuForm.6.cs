@@ -21,13 +21,10 @@ using System.IO.Compression;
 
 using System.Data.SQLite;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.Company;
 using Ionic.Zip;
 
 using JioMoneyWinSDK;
-using JioMoney.Net;
 
-using Qbills.Dashboard;
 
 
 

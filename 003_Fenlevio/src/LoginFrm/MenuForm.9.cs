@@ -16,40 +16,19 @@ using System.Net.Configuration;
 using System.Xml.Serialization;
 using System.Data;
 
-using Fenlevio.HelperClasses;
 
 
 using DevComponents.DotNetBar;
 using Ionic.Zip;
-using Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
-using Fenlevio.Adm;
 
-using Fenlevio.Acts;
-using Fenlevio.Master;
-using Fenlevio.Stocks;
-using Fenlevio.Transaction;
-using Fenlevio.Accounts;
-using Fenlevio.Tax;
-using Fenlevio.Forms;
-using Fenlevio.Reports.SalesRp;
-using Fenlevio.Reports.PurRp;
-using Fenlevio.QbBills;
-using Fenlevio.Reports.StkRp;
-using Fenlevio.Reports.CommonRps;
-using Fenlevio.Reports.ProcessRep;
-using Fenlevio.Reports.AccRp;
-using Fenlevio.Orders.Report;
-using Fenlevio.Orders;
 using CrystalDecisions.Shared;
-using Fenlevio.Reports.ForProject;
 
 
 using System.Xml.XPath;
 
 using System.Net.Mime;
 
-using JioMoney.Net.Json;
 
 using System.Net.Cache;
 

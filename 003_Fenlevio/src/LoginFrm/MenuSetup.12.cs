@@ -3,13 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Qbills.BLL;
-using Qbills.ProductFrms;
-using Qbills.SalesForms;
-using Qbills.ReportForms;
-using Qbills.UtilityForms;
-using Qbills.PurchaseForms;
-using Qbills.GridViewForms;
 namespace Fenlevio.LoginFrm
 {
     public partial class MenuSetup : System.Windows.Forms.Form

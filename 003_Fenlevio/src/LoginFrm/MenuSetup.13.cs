@@ -10,12 +10,7 @@ using System.Data.SQLite;
 using System.IO;
 using System.Text.RegularExpressions;
 using DevComponents.DotNetBar;
-using Qbills.Data_Management;
-using Qbills.Menus;
-using Qbills.PerfAnalysis;
 using Fenlevio.Reports;
-using Qbills.Masters;
-using Downloder;
 
 
 namespace Fenlevio.LoginFrm

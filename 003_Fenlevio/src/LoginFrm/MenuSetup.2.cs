@@ -6,8 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Fenlevio.Common;
-using Fenlevio.Help;
 using Fenlevio.Properties;
 
 namespace Fenlevio.LoginFrm

@@ -2,8 +2,6 @@ namespace Fenlevio.LoginFrm
 {
     using Microsoft.VisualBasic;
     using Fenlevio;
-    using Qbills.ClassSqlite;
-    using Qbills.ClassSqlServer;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;

@@ -2,9 +2,7 @@ namespace Fenlevio.LoginFrm
 {
     using Finisar.SQLite;
     using Fenlevio;
-    using Qbills.APInter;
-    using Qbills.Properties;
-    using Qbills.QBReg;
+    using Fenlevio.Properties;
     using System;
     using System.Data;
     using System.Data.SqlClient;

@@ -5,7 +5,6 @@ using System.Threading;
 using Microsoft.Win32;
 using System.ServiceProcess;
 
-using JioMoney.Net.Json.Contract;
 using System.Data.SqlClient;
 using Finisar.SQLite;
 using Excel=Microsoft.Office.Interop.Excel; 
