@@ -108,7 +108,7 @@ namespace Fenlevio.Entry
                     }
                 }
                 PosSmsSend();
-                Clear(bln: true);
+                Clear(true);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Fenlevio.Entry
                 {
                     SaveUpdateData(sysnoGlobal);
                 }
-                Clear(bln: true);
+                Clear(true);
                 SaleInvGridFocus();
             }
         }
