@@ -5,11 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Ionic.Zip;
-using Qbills.Theme;
-using Qbills.Meltatro;
-using Qbills.Purchase;
-using Qbills.register;
-using Qbills.Sale;
 
 namespace Fenlevio.Entry
 {

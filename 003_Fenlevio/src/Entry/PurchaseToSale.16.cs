@@ -3,10 +3,8 @@ namespace Fenlevio.Entry
   using DevComponents.AdvTree;
   using DevComponents.DotNetBar;
   using DevComponents.DotNetBar.Controls;
-  using JioMoney.Net.Json;
   using Microsoft.Office.Interop.Excel;
   using Fenlevio;
-  using Fenlevio.HelperClass;
   using Fenlevio.Properties;
   using System;
   using System.CodeDom.Compiler;

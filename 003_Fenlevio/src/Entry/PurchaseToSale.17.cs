@@ -9,7 +9,6 @@ using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.Qutilities;
 
 namespace Fenlevio.Entry
 {

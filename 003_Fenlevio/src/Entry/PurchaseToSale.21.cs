@@ -8,7 +8,6 @@ using DevComponents.DotNetBar.Controls;
 using System.IO.Ports;
 using System.Windows.Forms.VisualStyles;
 using System.Security.Cryptography;
-using QueryBuilder;
 
 
 namespace Fenlevio.Entry

@@ -1,9 +1,7 @@
-using Qbills.Update;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using QBillsLic;
 
 namespace Fenlevio.Entry
 {
@@ -11,17 +9,7 @@ namespace Fenlevio.Entry
     {
         #region Member
 
-        private int index;
-        private int sysnoGlobal;
-        private int flg;
-        private int flag;
-        private string mobile;
-        private bool GetInvTx = false;
-        private DataTable FnameAlldt;
 
-        private DataTable dtInvMast;
-        private DataTable dtInvTran;
-        private DataTable dtInvTaxInfo;
 
         #endregion
 

@@ -2,14 +2,11 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using MilarelCallDll;
-using Qbills.BarcodePrinter;
 
 using JioMoneyWinSDK;
 
 
 
-using JioMoneyDotNet_SDK;
 
 namespace Fenlevio.Entry
 {

@@ -12,8 +12,6 @@ using System.Data.SqlClient;
 using System.Media;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using LivePreview;
-using PreviewPDF;
 using CrystalDecisions.Windows.Forms;
 using System.Dynamic;
 using Fenlevio.Reports;

@@ -1,8 +1,5 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.All_Class;
-using Fenlevio.Common;
-using Fenlevio.Entry.Properties;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -2,8 +2,6 @@ using System;
 using Fenlevio.Reports;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenlevio.User_Interface;
-using Fenlevio.BLL;
 
 namespace Fenlevio.Entry
 {

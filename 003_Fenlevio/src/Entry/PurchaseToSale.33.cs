@@ -6,14 +6,10 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Fenlevio.BLL;
-using Fenlevio.Common;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SQLite;
 using Fenlevio.Reports;
-using Fenlevio.HelpForm;
-using Fenlevio.Print;
 
 namespace Fenlevio.Entry
 {

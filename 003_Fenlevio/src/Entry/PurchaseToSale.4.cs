@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using System.Data.SqlClient;
-using Qbills.Classes;
 
 
 #endregion

@@ -12,7 +12,6 @@ using DevComponents.Editors;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
-using Fenlevio.Classes;
 using MySql.Data.MySqlClient;
 
 namespace Fenlevio.Entry

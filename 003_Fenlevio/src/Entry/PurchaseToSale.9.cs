@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
-using Fenlevio.Accounts;
-using Fenlevio.Classes;
 using System.Drawing.Imaging;
 
 namespace Fenlevio.Entry

@@ -6,16 +6,10 @@ using CrystalDecisions.Shared;
 using Microsoft.Office.Interop;
 using System.Data.SqlClient;
 using System.ServiceProcess;
-using Fenlevio.Administration;
 using DevComponents.DotNetBar;
-using Fenlevio.Administration.Reports;
-using Fenlevio.DAL;
 using System.Linq;
-using SQLite;
 using System.Windows;
 using System.Web.Script.Serialization;
-using SMSLibrary;
-using Fenlevio.Common;
 
 
 namespace Fenlevio.Entry

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Fenlevio.BLL;
-using QBLBL;
-using QReport;
 namespace Fenlevio.Entry
 {
 	public partial class RcmSalesRtn : Form

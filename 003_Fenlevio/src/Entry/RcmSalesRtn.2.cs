@@ -6,14 +6,9 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Keyboard;
 using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
-using Fenlevio.Class;
-using Fenlevio.Utilities;
-using Fenlevio.BarcodeLabel;
-using Fenlevio.InvPrint;
 
 
 namespace Fenlevio.Entry

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Fenlevio.Datasets;
-using Fenlevio.VoucherDatasetTableAdapters;
 using JioMoneyWinSDK;
 
 

@@ -3,9 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using BarcodeProcessing;
-using Fenlevio.Configuration;
-using Fenlevio.Models;
 
 namespace Fenlevio.Entry
 {

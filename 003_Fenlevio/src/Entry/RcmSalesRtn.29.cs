@@ -5,19 +5,13 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
-using EDecsionInfo;
-using EProductInfo;
-using MshtmlDed;
-using ParasofCollection;
 using System.Threading;
 using System.IO;
 using System.Globalization;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors;
-using Inventory;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalReport;
 
 
 namespace Fenlevio.Entry

@@ -1,4 +1,3 @@
-using Fenlevio.DataError;
 using System;
 using System.Data.SqlClient;
 using System.Data;
@@ -9,7 +8,6 @@ using System.Globalization;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Payroll;
 
 
 namespace Fenlevio.Entry
@@ -17,7 +15,6 @@ namespace Fenlevio.Entry
     public partial class RcmSalesRtn : Form
     {
         #region MyRegion
-        private System.ComponentModel.IContainer components = null;
         Datasets.QblDatasets QblDs = new Datasets.QblDatasets();
 
         int flgGdwn = 0, mfgid = 0, sysCnt = 0, SaleTypeV = 0, InvType = 0, Sfn_sysid = 0, sysprd1 = 0, SelRowIndex = 0, Fn_sysid = 0,

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
-using Qbills.Utilities;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 

@@ -60,10 +60,6 @@ namespace Fenlevio.Entry
         private DataTable FnameAll = new DataTable();
        
 
-        /// <summary>
-        ///     Required designer variable.
-        /// </summary>
-        private IContainer components = null;
 
         public Receipt()
         {

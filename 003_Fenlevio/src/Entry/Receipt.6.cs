@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
-using SQLite.NET;
 using Fenlevio;
 #endregion
 namespace Fenlevio.Entry

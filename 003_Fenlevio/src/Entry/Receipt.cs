@@ -5,14 +5,8 @@ using DevComponents.DotNetBar;
 using System.ServiceProcess;
 using JioMoneyWinSDK;
 using Fenlevio;
-using Fenlevio.Connection;
-using Fenlevio.Data.DataUtils;
-using Fenlevio.UTILITIES;
-using Fenlevio.REPORTES;
-using Fenlevio.Data.DAL;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Net.NetworkInformation;
-using Fenlevio.Items;
 
 namespace Fenlevio.Entry
 {

@@ -4,21 +4,17 @@ using System.Linq;
 using System.IO;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using QbillsBackup;
 using System.Net.Mail;
 using System.Net.Sockets;
 using System.Threading;
 using System.Drawing.Printing;
-using QbillsPrint;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SQLite;
 using System.Drawing.Design;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;
-using PhoneBillG;
 using RtnPrice;
-using qlmsSpace;
 namespace Fenlevio.Entry
 {
     public partial class Resturant : Form

@@ -7,8 +7,6 @@ using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Fenlevio.Reports;
-using Qbills.Model;
-using Qbills.Master;
 using System.Web.Script.Serialization;
 using System.Security.Cryptography;
 using System.Net.Mail;

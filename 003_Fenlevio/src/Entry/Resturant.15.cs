@@ -10,16 +10,11 @@ using System.Net.NetworkInformation;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Keyboard;
 using DevComponents.Editors.DateTimeAdv;
 using DataTable = System.Data.DataTable;
-using SQLite;
 using system1 = System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using Excel = Microsoft.Office.Interop.Excel;
-using com.nucleussys.jiomoney.sdk;
-using com.nucleussys.jiomoney.sdk.bean;
-using com.nucleussys.jiomoney.sdk.constants;
 
 namespace Fenlevio.Entry
 {

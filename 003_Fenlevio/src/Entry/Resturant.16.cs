@@ -7,8 +7,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using Qbills.GlobalCode;
-using Qbills.GlobalCode.AppGlobal;
 
 namespace Fenlevio.Entry
 {

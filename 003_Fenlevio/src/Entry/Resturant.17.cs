@@ -11,14 +11,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 using System.Web.UI;
-using QbillsWinSQL;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Printing;
-using Melrotor;
 using JioMoneyWinSDK;
-using DevComponents.DotNetBar.Keyboard;
-using QbillsRest;
-using NXPORTLib;
 using RtnPrice;
 using Ionic.Zip;
 

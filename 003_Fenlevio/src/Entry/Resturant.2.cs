@@ -9,27 +9,19 @@ using System.Data.SQLite;
 using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Designer;
-using SQLite;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Tools;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using Fenlevio;
 using CrystalDecisions.Shared;
 using System.Management;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.DL;
 using System.Configuration;
 using System.Net.Mail;
 using RtnPrice;
 using Ionic.Zip;
 using System.ServiceProcess;
 
-using JioMoneyJsonSdk;
-using JioMoneyJsonSdk.Configurations;
-using JioMoneyWinSDK.Bin;
 using JioMoneyWinSDK;
-using JioMoneyJsonSdk.Enumerators;
 using System.Runtime.Serialization.Json;
 
 namespace Fenlevio.Entry

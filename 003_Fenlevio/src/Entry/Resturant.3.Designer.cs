@@ -1,4 +1,3 @@
-using Qbills.UserControls;
 
 namespace Fenlevio.Entry
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Menus;
-using DevComponents.DotNetBar.Ribbon;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Rendering;
 using System.Data.OleDb;
@@ -16,8 +14,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Drawing.Printing;
 using MySql.Data.MySqlClient;
 using System.Net.Mail;
-using Fenlevio.SalesInvoice;
-using SQLite;
 using DevComponents.Editors;
 using RtnPrice;
 namespace Fenlevio.Entry

@@ -6,11 +6,8 @@ using System.Security.Cryptography;
 using System.Drawing.Imaging;
 using System.Resources;
 using Ionic.Zip;
-using Qbills.CA;
-using Qbills.HelpForm;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar;
 using System.Net.Sockets;
 

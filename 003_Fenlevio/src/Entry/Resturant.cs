@@ -8,10 +8,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-using Qbills.Datasets;
-using QbillsBusiness;
-using QbillsBusiness.GlobalVariables;
-using QBillsDAL;
+using Fenlevio.Datasets;
 using RtnPrice;
 namespace Fenlevio.Entry
 {

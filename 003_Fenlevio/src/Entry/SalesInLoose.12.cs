@@ -8,8 +8,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.Data.SqlTypes;
-using Qbills.Datasets;
-using Qbills.Report;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Fenlevio.Controllers;
-using Fenlevio.IO;
-using FenleVio.Model;
-using Fenlevio.Models;
 
 namespace Fenlevio.Entry
 {

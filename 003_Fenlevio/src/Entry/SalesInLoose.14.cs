@@ -11,12 +11,9 @@ using Microsoft.Office.Interop.Excel;
 using Fenlevio.Datasets;
 using Fenlevio.Login;
 using Point = System.Drawing.Point;
-using Window = DevComponents.DotNetBar.Window;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using Fenlevio.Bills;
 
-using DevComponents.DotNetBar.Layout;
 using DevComponents.Editors.DateTimeAdv;
 
 namespace Fenlevio.Entry

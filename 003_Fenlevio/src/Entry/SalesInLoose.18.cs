@@ -16,7 +16,6 @@ using System.Web.Script.Serialization;
 using System.Data.Sql;
 using System.Data.SqlTypes;
 
-using Qbills.IniSettings;
 using Microsoft.Win32;
 using RtnPrice;
 using System.ServiceProcess;

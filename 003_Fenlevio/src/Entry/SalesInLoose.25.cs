@@ -11,7 +11,6 @@ using Fenlevio.Entry;
 using RtnPrice;
 
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.GridMember;
 using Fenlevio;
 
 namespace Fenlevio.Entry

@@ -10,8 +10,7 @@ using System.Data.OleDb;
 using System.IO;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Utilities;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio;
 
 namespace Fenlevio.Entry

@@ -11,13 +11,11 @@ using DevComponents.DotNetBar;
 using System.Drawing.Imaging;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.Editors;
-using SQLite.Code.Kludges;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SQLite.Code.Tables;
 using Fenlevio.LoginFrm;
 using Fenlevio.Reports;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.Windows.Forms;
 
 namespace Fenlevio.Entry

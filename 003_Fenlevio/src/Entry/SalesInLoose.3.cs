@@ -12,10 +12,8 @@ using DevComponents.Editors;
 using Fenlevio.Reports;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using Qbills.Common;
 using Excel = Microsoft.Office.Interop.Excel;
 using MySql.Data.MySqlClient;
-using Qbills.Data;
 
 namespace Fenlevio.Entry
 {

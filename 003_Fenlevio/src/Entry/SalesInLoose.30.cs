@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Fenlevio.Properties;
 using Fenlevio.Reports;
-using Fenlevio.Utilities;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 

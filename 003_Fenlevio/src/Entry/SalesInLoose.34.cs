@@ -9,61 +9,6 @@ namespace Fenlevio.Entry
 {
     public partial class SalesInLoose : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbsale;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtfind;
-        private DevComponents.Editors.DoubleInput txtdsc;
-        private DevComponents.Editors.DoubleInput txtsubtotal;
-        private DevComponents.Editors.DoubleInput txttot;
-        private DevComponents.DotNetBar.PanelEx PanelRemarks;
-        private DevComponents.DotNetBar.LabelX lblStock;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtProduct;
-        private DevComponents.Editors.DoubleInput txtrt;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtRemks;
-        private DevComponents.DotNetBar.PanelEx PanelChkLDgv;
-        private DevComponents.DotNetBar.PanelEx panelTax;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTax;
-        private DevComponents.DotNetBar.LabelX lblStockB;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private DevComponents.Editors.DoubleInput txtDisAmt;
-        private DataGridViewTextBoxColumn ColTxOnQty;
-        private DataGridViewTextBoxColumn ColTxOnRt;
-        private DataGridViewTextBoxColumn ColTxAftDis;
-        private DataGridViewTextBoxColumn ColTxBfDis;
-        private DataGridViewTextBoxColumn Coltaxid;
-        private DataGridViewTextBoxColumn ColBatchid;
-        private DataGridViewTextBoxColumn ColStype;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColUnit;
-        private DataGridViewTextBoxColumn ColType;
-        private DataGridViewTextBoxColumn ColRemarks;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColRate;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDiscAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColSdamt;
-        private DataGridViewTextBoxColumn ColTax;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColNetAmt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColTaxamt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColTdAmt;
-        private DataGridViewTextBoxColumn ColTxRt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColRQ;
-        private DataGridViewTextBoxColumn ColPrate;
-        private DataGridViewTextBoxColumn ColStkRate;
-        private DataGridViewTextBoxColumn ColTrnRate;
-        private DataGridViewTextBoxColumn ColRate1;
-        private DataGridViewTextBoxColumn ColRate2;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColAmount;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColMargin;
-        private Fenlevio.Datasets.QblDatasets QblDs;
-        private string SysprdL;
-        private string batchidGlobal;
-        private int colindx;
-        private int rowindx;
-        private DataTable dtSrvInv;
-        private int RowIndex;
   
         private void tSMI_Save_Click(object sender, EventArgs e)
         {

@@ -3,19 +3,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Media;
-using Fenlevio.Setup;
-using Fenlevio.Master;
-using Fenlevio.BillPrint;
 using Microsoft.Office.Interop;
 using Microsoft.Office.Interop.Excel;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;
-using JioMoneyWinSDK.Mgr;
-using JioMoneyWinSDK.Com;
-using JioMoneyWinSDK.Sdm;
-using JioMoneyWinSDK.Api;
-using JioMoneyWinSDK.Model;
 using Ionic.Zip;
 
 namespace Fenlevio.Entry

@@ -5,7 +5,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BrightIdeasSoftware;
 using System.Data.SqlClient;
 using CrystalDecisions;
 using CrystalDecisions.CrystalReports;
@@ -14,20 +13,12 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Speech.Synthesis;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using static Fenlevio.Entry.InwardEntry;
-using Qbills.BarcodeWthMd;
 using System.Data.OleDb;
 using System.Web;
 using Newtonsoft.Json;
 using System.Management;
-using Qbills.BLL;
 using System.Web.Script.Serialization;
-using Qbills.Acc;
-using Qbills.FormReports;
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.DTO;
-using JioMoneyWinSDK.Enum;
-using Qbills.Restaurant;
 
 namespace Fenlevio.Entry
 {

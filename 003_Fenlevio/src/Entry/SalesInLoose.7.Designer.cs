@@ -1,7 +1,6 @@
 namespace Fenlevio.Entry
 {
     using Fenlevio;
-    using Qbills.M_Class;
     using System;
     using System.Data.OleDb;
     using System.Drawing;

@@ -9,10 +9,6 @@ using System.Linq;
 using DevComponents.DotNetBar;
 using System.Drawing.Printing;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.DAL;
-using Qbills.BLL;
-using Qbills.BLL.Resources;
-using Qbills.UTILITIES;
 
 namespace Fenlevio.Entry
 {

@@ -4,7 +4,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using Qbills.Properties;
+using Fenlevio.Properties;
 namespace Fenlevio.Entry
 {
     public partial class SalesInLoose : Form

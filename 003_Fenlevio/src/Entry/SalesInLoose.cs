@@ -6,7 +6,6 @@ using System.Windows;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar.Rendering;
 
 namespace Fenlevio.Entry

@@ -7,67 +7,11 @@ using DevComponents.AdvTree;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar;
-using Qbills.Main;
-using Qbills.Collections;
-using Qbills.BusinessLogic;
 
 namespace Fenlevio.Entry
 {
     public partial class SalesInLoose
     {
-        Point dragposition;
-        DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        PanelEx panelbutn;
-        DateTimeInput txtInvDt;
-        ButtonX btn_Print;
-        DevComponents.DotNetBar.Controls.TextBoxX txtpan;
-        DateTimeInput MskFDt;
-        DoubleInput txtsubtotal;
-        DoubleInput txttot;
-        PanelEx PanelParty;
-        DevComponents.DotNetBar.Controls.ComboBoxEx cmbcrd;
-        DevComponents.DotNetBar.Controls.TextBoxX txtbill;
-        PanelEx PanelPrd;
-        DoubleInput txtrt;
-        DoubleInput txtCrAmt;
-        DoubleInput txtDrAmt;
-        DevComponents.DotNetBar.LabelX lblMsg;
-        private System.Windows.Forms.ToolStripMenuItem dateWiseSortInvoiceToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem cmSendEmail;
-        private ButtonX btnNext;
-        private ButtonX btnPrev;
-        private PanelEx Panel_StockInfo;
-        public DevComponents.DotNetBar.Controls.DataGridViewX dgvsale;
-        private PanelEx PanelChkLDgv;
-        private PanelEx panelTax;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbGripSaleChoose;
-        private DoubleInput txtGridSlrt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTax;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
-        private DataGridViewCheckBoxColumn ColSelect;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtSalesMan;
-        private DateTimeInput cdt;
-        private DataGridViewTextBoxColumn Coltaxid;
-        private DataGridViewTextBoxColumn ColBatchid;
-        private DataGridViewTextBoxColumn ColPrdName;
-        private DataGridViewTextBoxColumn ColType;
-        private DataGridViewTextBoxColumn ColSize;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColQnty;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColFree;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDisc;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColDiscAmt;
-        private DataGridViewTextBoxColumn ColBillNo;
-        private DataGridViewTextBoxColumn ColSysrec;
-        private Fenlevio.Datasets.QblDatasets QblDs;
-        string sysnoGlobal1 = "";
-        string InvnoGlobal = "";
-        private string sysnoGlobal = "";
-        int CurRowIndex = 0, flg = 0, SaleTypeV = 0, flag = 0;
-        decimal TotAmtSum = 0;
-        private DataTable dtSrvInv;
-        private Progress prg1;
-        bool BeginEdit = false;
-        bool Dragging=false;
         private void cmSendEmail_Click(object sender, EventArgs e)
         {
             // Only a company address containing "gmail" is accepted for sending; any other address

@@ -4,13 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Data;
 using DevComponents.DotNetBar;
-using Qbills.BusinessLayer;
-using BarcodeLib;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
-using WindowsFormsApplication1;
 using System.Net.NetworkInformation;
 using System.Data.SQLite;
 using System.Globalization;
@@ -19,28 +15,8 @@ using System.Net.Mime;
 using Ionic.Zip;
 namespace Fenlevio.Entry
 {
-    public class SalesSqlite : System.Windows.Forms.Form
+    public partial class SalesSqlite : System.Windows.Forms.Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.Editors.DateTimeAdv.DateTimeInput txtInvDt;
-        private DevComponents.DotNetBar.LabelX lblInvDiry;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColBatchid;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColStype;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColSize;
-        private DevComponents.DotNetBar.Controls.DataGridViewMaskedTextBoxAdvColumn ColExDt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColMRP;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColRate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColRateVar;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColActualRt;
-        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColClStk;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColPrate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColStkRate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColTrnRate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColRate1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColRate2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColLocBatchid;
-        private int StypeG;
         /// <summary>
         /// Get Data From Batchinfo
         /// </summary>

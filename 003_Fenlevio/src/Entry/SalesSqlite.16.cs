@@ -7,8 +7,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Finisar.SQLite;
 using System.IO.Ports;
-using Common;
-using CatchXml;
 using Fenlevio.Entry;
 using RtnPrice;
 

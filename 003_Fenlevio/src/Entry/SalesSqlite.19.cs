@@ -4,13 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
-using Qbills.BLL;
-using Qbills.Classes;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using MySql.Data.MySqlClient;
-using DevComponents.DotNetBar.Ribbon;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.ReportSource;
 

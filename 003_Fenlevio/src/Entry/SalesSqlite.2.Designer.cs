@@ -2,10 +2,6 @@ namespace Fenlevio.Entry
 {
     partial class SalesSqlite
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// Required method for Designer support - do not modify

@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Excel = Microsoft.Office.Interop.Excel;
-using Qbills.DAL;
-using Qbills.Controller.SchCtrl;
-using Qbills.Controller.SchCtrl_T;
-using LowerParty = Qbills.Controller.SchCtrl.LowerParty;
 namespace Fenlevio.Entry
 {
     public partial class SalesSqlite : Form

@@ -10,8 +10,6 @@ using Fenlevio;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Finisar.SQLite;
-using JioMoney.Net;
-using JioMoneyWin;
 using Ionic.Zip;
 
 

@@ -12,15 +12,9 @@ using XL = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.CrystalReports.Engine;
 using DevComponents.DotNetBar.Controls;
 using RtnPrice;
-using PosInfo;
 using CrystalDecisions.Windows.Forms;
 using System.Net.Mime;
-using Qbills.Retail;
-using Qbills.Estimates;
 using Ionic.Zip;
-using Qbills.Report;
-using Qbills.Cloud;
-using Cloud;
 using System.Xml.Serialization;
 using Finisar.SQLite;
 using System.Diagnostics.Eventing.Reader;
@@ -35,17 +29,6 @@ namespace Fenlevio.Entry
     {
         #region Global Declaration
 
-        private string LocBatchidGlobal;
-        private string batchidGlobal;
-        private string mfgidG = "";
-        private int flgBat = 0;
-        private int sysprdGlobal;
-        private int flgPrd = 0;
-        private int flg = 0;
-        private int colindx = 0;
-        int flgCom = 0;
-        SQLiteConnection con;
-        SqlConnection Sqlcon;
 
         #endregion
         #region Methods
@@ -530,60 +513,6 @@ namespace Fenlevio.Entry
         #endregion
 
         #region Designer
-        private DevComponents.DotNetBar.PanelEx paneltop;
-        private DevComponents.DotNetBar.PanelEx panelgrid;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.DotNetBar.PanelEx panelend;
-        private DevComponents.DotNetBar.PanelEx panelbutn;
-        private ContextMenuStrip cmAddProduct;
-        private PanelEx PanelRemarks;
-        private PanelEx PanelPrd;
-        private DataGridViewX DgvPrd;
-        private DataGridViewX DgvBatch;
-        private TextBoxX txtProduct;
-        private TextBoxX txtRemks;
-        private PanelEx Panel_StockInfo;
-        private PanelEx PanelStkTop;
-        private DevComponents.Editors.DoubleInput numRate1;
-        private DevComponents.Editors.DoubleInput numRate2;
-        private DevComponents.Editors.DoubleInput numOpStk;
-        private DevComponents.Editors.DoubleInput numTrRate;
-        private DevComponents.Editors.DoubleInput numMrp;
-        private DevComponents.Editors.DoubleInput numStkRate;
-        private DevComponents.Editors.DoubleInput numSaleRate;
-        private DevComponents.Editors.DoubleInput numPRate;
-        private DevComponents.Editors.IntegerInput txtUnit;
-        private DevComponents.Editors.IntegerInput txtBox;
-        private TextBoxX txtSRack;
-        private TextBoxX txtRemark;
-        private ComboBoxEx CmbGrpName;
-        private ComboBoxEx CmbMFName;
-        private TextBoxX txtUBarcode;
-        private TextBoxX txtPrd;
-        private TextBoxX txtPack;
-        private PanelEx PanelStkButton;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkKeepStk;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkTaxBDisc;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkAlwDisc;
-        private PanelEx PanelCompany;
-        private TextBoxX txtCompany;
-        private ExpandablePanel exPanFormula;
-        private DevComponents.Editors.DoubleInput txtR2Rt;
-        private ComboBoxEx cmbR2Rt;
-        private DevComponents.Editors.DoubleInput txtR1Rt;
-        private ComboBoxEx cmbR1Rt;
-        private DevComponents.Editors.DoubleInput txtTrnRt;
-        private ComboBoxEx cmbTrRt;
-        private DevComponents.Editors.DoubleInput txtStkrt;
-        private ComboBoxEx cmbStkRt;
-        private DevComponents.Editors.DoubleInput txtSlrt;
-        private ComboBoxEx cmbSRt;
-        private ComboBoxEx cmbTax;
-        private DataGridViewTextBoxColumn ColPrdName;
-        private DataGridViewTextBoxColumn ColType;
-        private DataGridViewDoubleInputColumn ColRate;
-        private DataGridViewDoubleInputColumn ColQnty;
-        private DataGridViewTextBoxColumn ColRemarks;
         #endregion
 
     }

@@ -10,7 +10,6 @@ using DevComponents.DotNetBar.Controls;
 using Microsoft.Office.Interop.Excel;
 
 using CrystalDecisions.Shared;
-using AppDev;
 using Fenlevio.Reports;
 
 
@@ -18,8 +17,6 @@ using Fenlevio.Reports;
 using Finisar.SQLite;
 using System.Net;
 using Fenlevio.LoginFrm;
-using Paytm;
-using CCA.Util;
 using Fenlevio.Datasets;
 
 

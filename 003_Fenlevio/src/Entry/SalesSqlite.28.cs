@@ -8,7 +8,6 @@ using System.Net.NetworkInformation;
 using System.Data.SqlClient;
 using Finisar.SQLite;
 using Fenlevio.Datasets;
-using Fenlevio.Datasets.QblDatasetsTableAdapters;
 
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;

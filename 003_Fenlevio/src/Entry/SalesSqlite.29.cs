@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using Fenlevio.GlobalDts;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using System.Data.SQLite;

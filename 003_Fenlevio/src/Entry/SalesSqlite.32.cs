@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using SQLite.NET;
 using DevComponents.DotNetBar;
 using Ionic.Zip;
 using DevComponents.AdvTree;

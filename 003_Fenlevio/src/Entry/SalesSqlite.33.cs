@@ -8,17 +8,7 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar.Schedule;
 using Fenlevio.Entry;
-using Qbills.DataSets;
-using Qbills.DataSets.DataSetPartyTableAdapters;
-using Qbills.DataSets.DataSetAccountGroupTableAdapters;
-using Qbills.DataSets.DataSetAreaTableAdapters;
-using Qbills.DataSets.DataSetManufactureTableAdapters;
-using Qbills.DataSets.DataSetAccountTableAdapters;
-using Qbills.DataSets.DataSetGroupsTableAdapters;
-using Qbills.DataSets.DataSetBatchWiseTableAdapters;
-using Qbills.DataSets.DataSetLedgerTableAdapters;
 using System.Data.SQLite;
 
 namespace Fenlevio.Entry

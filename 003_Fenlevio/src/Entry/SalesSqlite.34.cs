@@ -3,7 +3,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
-    using funcCalculation;
     using System;
     using System.Data;
     using System.Windows.Forms;

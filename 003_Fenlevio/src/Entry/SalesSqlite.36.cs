@@ -14,7 +14,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Finisar.SQLite;
 using MySql.Data.MySqlClient;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Entry
 {

@@ -13,13 +13,8 @@ using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.DotNetBar.Super;
 
-using Qbills.Login;
-using Qbills.BL;
 using Fenlevio.Reports;
-using SQLite.ADO;
-using Qbills.HelperClass;
 using Ionic.Zip;
 
 using System.Data.Sql;

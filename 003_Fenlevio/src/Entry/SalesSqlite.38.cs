@@ -1,7 +1,6 @@
 using System;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using Fenlevio.Classes;
 
 namespace Fenlevio.Entry
 {

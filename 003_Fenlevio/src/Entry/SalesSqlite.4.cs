@@ -9,7 +9,6 @@ using Microsoft.Win32;
 using System.Net.NetworkInformation;
 
 
-using Qbills.Report;
 
 
 

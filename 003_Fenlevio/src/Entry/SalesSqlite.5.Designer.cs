@@ -1,13 +1,10 @@
 using DevComponents.DotNetBar;
-using cnSharedresources;
-using FenlevioSqlite;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenlevio.Tr;
 using Fenlevio.Entry;
 using System.Data.SqlClient;
 using MySql.Data.MySqlClient;

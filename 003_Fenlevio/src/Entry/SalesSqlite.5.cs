@@ -7,10 +7,8 @@ using DevComponents;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.Editors;
-using Qbills.Classes;
 using DevComponents.DotNetBar;
 using Fenlevio;
-using Bills;
 using CrystalDecisions.CrystalReports.Engine;
 
 

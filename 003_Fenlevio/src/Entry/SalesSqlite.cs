@@ -4,16 +4,12 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using DevComponents.SuperGrid;
     using Finisar.SQLite;
     using Ionic.Zip;
-    using JioMoney.Net.Json;
     using JioMoneyWinSDK;
     using MySql.Data.MySqlClient;
     using Fenlevio;
-    using Fenlevio.Bbas;
     using Fenlevio.Datasets;
-    using Fenlevio.Options;
     using Fenlevio.Properties;
     using Fenlevio.Reports;
     using RtnPrice;
