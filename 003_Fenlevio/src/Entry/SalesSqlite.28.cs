@@ -49,7 +49,7 @@ namespace Fenlevio.Entry
                     // When SaleTypeV is 2, item lines are joined through invtran.chladjsysid.
                     // Otherwise they are joined through invtran.sysno. GlobalBOSlno does not
                     // change the SQL shown in these branches.
-                    if (GlobalClassFenlevio.GlobalBOSlno == "Y" && SaleTypeV == 2)
+                    if (GlobalClassQbills.GlobalBOSlno == "Y" && SaleTypeV == 2)
                     {
                         // SQL Server style 103 gives dd/mm/yyyy and style 101 gives mm/dd/yyyy.
                         // Invoice, order and LR dates use 103, while challan dates use 101.
@@ -87,7 +87,7 @@ namespace Fenlevio.Entry
                     "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid" +
                     "	and stktype = stype and taxmast.taxid = invtran.taxid order by invtran.slno asc";
                     }
-                    else if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+                    else if (GlobalClassQbills.GlobalBOSlno == "Y")
                     {
                         cmprecord = "select " +
                     " invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 101) as chdt," +
@@ -134,7 +134,7 @@ namespace Fenlevio.Entry
                     // same dd/mm/yyyy text for every date, including challan dates.
                     // invmaster.locide is exposed as Id so local and server rows share one column.
                     // These queries use distinct and have no order by.
-                    if (GlobalClassFenlevio.GlobalBOSlno == "Y" && SaleTypeV == 2)
+                    if (GlobalClassQbills.GlobalBOSlno == "Y" && SaleTypeV == 2)
                         cmprecord = "select distinct " +
                 " invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, " +
             "strftime('%d/%m/%Y',chdt) as chdt, name,addr1,addr2, town, tin, licno,invamt, rndof,nocase, crnote," +
@@ -170,7 +170,7 @@ namespace Fenlevio.Entry
             " and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd" +
             " and stkgroup.stkgrpid = stockinfo.stkgrpid and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and stktype = stype and " +
             "taxmast.taxid = invtran.taxid";
-                    else if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+                    else if (GlobalClassQbills.GlobalBOSlno == "Y")
                         cmprecord = "select distinct " +
                 "invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, " +
            "strftime('%d/%m/%Y',chdt) as chdt, name,addr1,addr2, town, tin, licno,invamt, rndof,nocase, crnote," +
