@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Net;
-using System.Net.Json;
 using System.Net.NetworkInformation;
 using System.IO;
 using System.Security.Cryptography;

@@ -10,7 +10,6 @@ namespace Fenlevio.Admin
 {
     public partial class CompRegSqlite : Form
     {
-        public static bool CmpExist;
         private string AcYearG = "";
         SQLiteConnection con = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Fenlevio.qb"));
         Progress prg1 = new Progress();
@@ -134,7 +133,7 @@ namespace Fenlevio.Admin
         private DevComponents.DotNetBar.PanelEx PanelTab1;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkBarcdActive;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkAllowPos;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtFenlevioPath;
+        private DevComponents.DotNetBar.Controls.TextBoxX txtQbillsPath;
         private DevComponents.DotNetBar.LabelX labelX3;
         private DevComponents.DotNetBar.Controls.TextBoxX txtpath;
         private DevComponents.DotNetBar.ButtonX btnDwnLoad;

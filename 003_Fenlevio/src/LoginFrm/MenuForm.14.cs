@@ -29,24 +29,8 @@ namespace Fenlevio.LoginFrm
 {
     public partial class MenuForm : Form
     {
-        private PanelEx panelBkp;
-        private DateTimeInput MskFDt;
-        private DateTimeInput MskTDt;
-        private DevComponents.DotNetBar.PanelEx pnlUsrSales;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVusr;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtDgvSrch;
-        private RadioButton radioSelectSupplier;
-        private DevComponents.DotNetBar.PanelEx panelDashBoard;
-        private DateTimeInput mskToDtRpt;
-        private DateTimeInput mskFrmDtRpt;
-        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
         private static SqlConnection con = GlobalClassSqlSev.Sqlcon;
         private static DataTable UsrMnuDt = new DataTable();
-        private LinkLabel linkGoodsIssueF;
-        private Progress prg1;
-        private bool InvoiceSale = false, PrescriptionReg = false, PrdPur = false, PrdSale = false, CompPurch = false, Compsale = false;
-        private DataTable BrnUsrDt;
-        private DataView dvprd;
 
         private void radioSelectSupplier_CheckedChanged(object sender, EventArgs e)
         {

@@ -12,16 +12,6 @@ namespace Fenlevio.LoginFrm
 
     public partial class MenuForm : Form
     {
-        private System.ComponentModel.IContainer components;
-        private ExpandablePanel expandablePanel2;
-        private ExpandablePanel expandablePanel3;
-        private ExpandablePanel expandablePanel4;
-        private ExpandablePanel expandablePanel5;
-        private LinkLabel linkGoodsIssueF;
-        private LinkLabel linkSaleOnline;
-        private TabItem tabItem1;
-        private TabItem tabItem2;
-        private TabItem tabItem3;
 
         private void InitializeComponent()
         {

@@ -15,7 +15,6 @@ using Fenlevio.Admin;
 using Fenlevio.Datasets;
 using Fenlevio.Reports;
 using RtnPrice;
-using Fenlevio.Admin.Pharmacy.Products.SheduleH1Reg;
 using JioMoneyWinSDK;
 
 
@@ -23,7 +22,6 @@ namespace Fenlevio.LoginFrm
 {
     public partial class MenuForm : Form
     {
-        private System.ComponentModel.IContainer components = null;
         int BrchId = GlobalClass.GlobalBrID;
         int UserID = GlobalClass.GlobalUserID;
         /// <summary>

@@ -18,13 +18,6 @@ namespace Fenlevio.LoginFrm
     public partial class MenuSetup : Form
     {
         
-        Progress prg1;
-        DataTable dtPrdCompSrv;
-        string UpdBatchs;
-        static string SqlText(object value)
-        {
-            return value.ToString().Replace("'", "''");
-        }
         void TaxMastCheck()
         {
             SQLiteConnection sqlconn = GlobalClassSqliteCon.SqliteConStr();
