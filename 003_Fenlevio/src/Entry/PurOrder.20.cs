@@ -13,7 +13,6 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Editors.DateTimeAdv;
 using System.Xml.Serialization;
-using System.Windows;
 using System.Data.SQLite;
 using System.Net.NetworkInformation;//Tax
 
