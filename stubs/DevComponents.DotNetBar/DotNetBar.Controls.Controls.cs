@@ -1,0 +1,400 @@
+// Stand-in for the DevComponents DotNetBar control library (a commercial library that no registry
+// serves): namespace DevComponents.DotNetBar.Controls. Each control is the Windows Forms control it
+// extends (TextBoxX a TextBox, ComboBoxEx a ComboBox, DataGridViewX a DataGridView, ...) with the
+// members the program's code calls; the grid column types are the matching Windows Forms columns.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevComponents.Editors;
+
+namespace DevComponents.DotNetBar.Controls
+{
+    /// <summary>A text box with a watermark hint, focus highlight and custom buttons.</summary>
+    public class TextBoxX : TextBox
+    {
+        private readonly InputButtons _buttons;
+        private readonly Watermark _watermark;
+        private Color _normalBack;
+        private bool _highlighted;
+
+        public TextBoxX()
+        {
+            _buttons = new InputButtons(this, 0);
+            _buttons.Add(ButtonCustom, () => ButtonCustomClick?.Invoke(this, EventArgs.Empty));
+            _buttons.Add(ButtonCustom2, () => ButtonCustom2Click?.Invoke(this, EventArgs.Empty));
+            _watermark = new Watermark(this);
+        }
+
+        public ElementStyle Border { get; } = new ElementStyle();
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonCustom2 { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 208);
+        public bool FocusHighlightEnabled { get; set; }
+        public string WatermarkText { get { return _watermark.Text; } set { _watermark.Text = value; } }
+        public Color WatermarkColor { get { return _watermark.Color; } set { _watermark.Color = value; } }
+        public Font WatermarkFont { get { return _watermark.Font; } set { _watermark.Font = value; } }
+        public bool WatermarkEnabled { get { return _watermark.Enabled; } set { _watermark.Enabled = value; } }
+        public eWatermarkBehavior WatermarkBehavior { get { return _watermark.Behavior; } set { _watermark.Behavior = value; } }
+
+        public event EventHandler ButtonCustomClick;
+        public event EventHandler ButtonCustom2Click;
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled && !_highlighted) { _normalBack = BackColor; BackColor = FocusHighlightColor; _highlighted = true; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (_highlighted) { BackColor = _normalBack; _highlighted = false; }
+            base.OnLeave(e);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (_buttons.ProcessKey(keyData)) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    /// <summary>A combo box; items are drawn by the box itself when the form asks for owner drawing.</summary>
+    public class ComboBoxEx : ComboBox
+    {
+        private readonly Watermark _watermark;
+        private Color _normalBack;
+        private bool _highlighted;
+
+        public ComboBoxEx()
+        {
+            _watermark = new Watermark(this);
+        }
+
+        public eDotNetBarStyle Style { get; set; }
+        public Color DisabledBackColor { get; set; } = Color.Empty;
+        public Color DisabledForeColor { get; set; } = Color.Empty;
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 208);
+        public bool FocusHighlightEnabled { get; set; }
+        public string WatermarkText { get { return _watermark.Text; } set { _watermark.Text = value; } }
+        public Color WatermarkColor { get { return _watermark.Color; } set { _watermark.Color = value; } }
+        public Font WatermarkFont { get { return _watermark.Font; } set { _watermark.Font = value; } }
+        public bool WatermarkEnabled { get { return _watermark.Enabled; } set { _watermark.Enabled = value; } }
+        public eWatermarkBehavior WatermarkBehavior { get { return _watermark.Behavior; } set { _watermark.Behavior = value; } }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= Items.Count) return;
+            e.DrawBackground();
+            TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font ?? Font, e.Bounds,
+                (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor,
+                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.NoPrefix);
+            e.DrawFocusRectangle();
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled && !_highlighted) { _normalBack = BackColor; BackColor = FocusHighlightColor; _highlighted = true; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (_highlighted) { BackColor = _normalBack; _highlighted = false; }
+            base.OnLeave(e);
+        }
+    }
+
+    /// <summary>A data grid view.</summary>
+    public class DataGridViewX : DataGridView
+    {
+        public bool SelectAllSignVisible { get; set; } = true;
+        public bool PaintEnhancedSelection { get; set; } = true;
+
+        public void BeginInit() { ((ISupportInitialize)this).BeginInit(); }
+        public void EndInit() { ((ISupportInitialize)this).EndInit(); }
+    }
+
+    /// <summary>A panel with a rounded-border look and an optional caption at its top.</summary>
+    public class GroupPanel : Panel
+    {
+        public GroupPanel()
+        {
+            SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        public Color CanvasColor { get; set; } = SystemColors.Control;
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+        public bool DrawTitleBox { get; set; } = true;
+
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; PerformLayout(); Invalidate(); }
+        }
+
+        private int CaptionHeight => string.IsNullOrEmpty(Text) ? 0 : Font.Height + 4;
+
+        public override Rectangle DisplayRectangle
+        {
+            get
+            {
+                Rectangle r = base.DisplayRectangle;
+                int c = CaptionHeight;
+                return new Rectangle(r.X + 1, r.Y + c + 1, Math.Max(0, r.Width - 2), Math.Max(0, r.Height - c - 2));
+            }
+        }
+
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            Style.PaintBackground(e.Graphics, ClientRectangle);
+            Color border = Style.BorderColor.IsEmpty ? ColorScheme.PartColor(Style.BorderColorSchemePart) : Style.BorderColor;
+            if (border.IsEmpty) border = SystemColors.ControlDark;
+            using (var p = new Pen(border)) e.Graphics.DrawRectangle(p, 0, 0, Width - 1, Height - 1);
+            if (CaptionHeight == 0) return;
+            Color text = Style.TextColor.IsEmpty ? ColorScheme.PartColor(Style.TextColorSchemePart) : Style.TextColor;
+            using (var b = new SolidBrush(text.IsEmpty ? ForeColor : text))
+            using (var sf = new StringFormat { Alignment = ElementStyle.ToStringAlignment(Style.TextAlignment), LineAlignment = StringAlignment.Center })
+                e.Graphics.DrawString(Text, Font, b, new Rectangle(2, 1, Width - 4, CaptionHeight), sf);
+        }
+    }
+
+    /// <summary>A check box; CheckValue is "Y" when checked and "N" when not.</summary>
+    public class CheckBoxX : CheckBox
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
+        public object CheckValueChecked { get; set; } = "Y";
+        public object CheckValueUnchecked { get; set; } = "N";
+
+        public object CheckValue
+        {
+            get { return Checked ? CheckValueChecked : CheckValueUnchecked; }
+            set { Checked = value != null && Equals(value.ToString(), CheckValueChecked?.ToString()); }
+        }
+
+        public event EventHandler CheckValueChanged;
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            CheckValueChanged?.Invoke(this, e);
+        }
+    }
+
+    /// <summary>A caption label; markup in its text is shown plain.</summary>
+    public class ReflectionLabel : LabelX
+    {
+        public ReflectionLabel()
+        {
+            TextAlignment = StringAlignment.Center;
+        }
+
+        public bool ReflectionEnabled { get; set; } = true;
+    }
+
+    /// <summary>An on/off switch: a check box drawn as a button that shows OnText or OffText.</summary>
+    public class SwitchButton : CheckBox
+    {
+        private string _onText = "ON";
+        private string _offText = "OFF";
+
+        public SwitchButton()
+        {
+            Appearance = Appearance.Button;
+            TextAlign = ContentAlignment.MiddleCenter;
+            Text = _offText;
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
+        public Color OnBackColor { get; set; } = Color.Empty;
+        public Color OffBackColor { get; set; } = Color.Empty;
+        public Color OnTextColor { get; set; } = Color.Empty;
+        public Color OffTextColor { get; set; } = Color.Empty;
+        public Color SwitchBackColor { get; set; } = Color.Empty;
+        public Color SwitchBorderColor { get; set; } = Color.Empty;
+
+        public string OnText { get { return _onText; } set { _onText = value ?? ""; ShowState(); } }
+        public string OffText { get { return _offText; } set { _offText = value ?? ""; ShowState(); } }
+
+        public bool Value
+        {
+            get { return Checked; }
+            set { Checked = value; }
+        }
+
+        public event EventHandler ValueChanged;
+
+        protected override void OnCheckedChanged(EventArgs e)
+        {
+            base.OnCheckedChanged(e);
+            ShowState();
+            ValueChanged?.Invoke(this, e);
+        }
+
+        private void ShowState()
+        {
+            Text = Checked ? _onText : _offText;
+            Color back = Checked ? OnBackColor : OffBackColor, fore = Checked ? OnTextColor : OffTextColor;
+            if (!back.IsEmpty) BackColor = back;
+            if (!fore.IsEmpty) ForeColor = fore;
+        }
+    }
+
+    /// <summary>A progress bar that can show a line of text over the bar.</summary>
+    public class ProgressBarX : ProgressBar
+    {
+        private eProgressItemType _type;
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public new eDotNetBarStyle Style { get; set; }
+        public bool TextVisible { get; set; }
+
+        public eProgressItemType ProgressType
+        {
+            get { return _type; }
+            set { _type = value; base.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
+        }
+
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; Invalidate(); }
+        }
+
+        private const int WM_PAINT = 0x000F;
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg != WM_PAINT || !TextVisible || string.IsNullOrEmpty(Text)) return;
+            using (Graphics g = CreateGraphics())
+                TextRenderer.DrawText(g, Text, Font, ClientRectangle, ForeColor,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+        }
+    }
+
+    /// <summary>A list view.</summary>
+    public class ListViewEx : ListView
+    {
+        public ElementStyle Border { get; } = new ElementStyle();
+    }
+
+    /// <summary>A grid column for fractional numbers: its cells hold doubles, shown in DisplayFormat.</summary>
+    public class DataGridViewDoubleInputColumn : DataGridViewTextBoxColumn
+    {
+        private string _displayFormat = "";
+
+        public DataGridViewDoubleInputColumn() { ValueType = typeof(double); }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public double MinValue { get; set; } = double.MinValue;
+        public double MaxValue { get; set; } = double.MaxValue;
+        public double Increment { get; set; } = 1;
+        public bool ShowUpDown { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool AllowEmptyState { get; set; } = true;
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+
+        public string DisplayFormat
+        {
+            get { return _displayFormat; }
+            set { _displayFormat = value ?? ""; DefaultCellStyle.Format = _displayFormat; }
+        }
+    }
+
+    /// <summary>A grid column for whole numbers: its cells hold ints, shown in DisplayFormat.</summary>
+    public class DataGridViewIntegerInputColumn : DataGridViewTextBoxColumn
+    {
+        private string _displayFormat = "";
+
+        public DataGridViewIntegerInputColumn() { ValueType = typeof(int); }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public int MinValue { get; set; } = int.MinValue;
+        public int MaxValue { get; set; } = int.MaxValue;
+        public int Increment { get; set; } = 1;
+        public bool ShowUpDown { get; set; }
+        public bool Enabled { get; set; } = true;
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+
+        public string DisplayFormat
+        {
+            get { return _displayFormat; }
+            set { _displayFormat = value ?? ""; DefaultCellStyle.Format = _displayFormat; }
+        }
+    }
+
+    /// <summary>A grid column of text typed against a mask; the mask is kept as a setting.</summary>
+    public class DataGridViewMaskedTextBoxAdvColumn : DataGridViewTextBoxColumn
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public string Mask { get; set; } = "";
+        public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture;
+        public char PasswordChar { get; set; }
+        public Color BackColor { get; set; } = SystemColors.Window;
+        public Color ForeColor { get; set; } = SystemColors.WindowText;
+        public ImeMode ImeMode { get; set; }
+        public RightToLeft RightToLeft { get; set; }
+        public string Text { get; set; } = "";
+    }
+
+    /// <summary>A grid column of dates: its cells hold DateTime values, shown in CustomFormat.</summary>
+    public class DataGridViewDateTimeInputColumn : DataGridViewTextBoxColumn
+    {
+        private string _customFormat = "";
+
+        public DataGridViewDateTimeInputColumn() { ValueType = typeof(DateTime); }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public DevComponents.Editors.DateTimeAdv.MonthCalendarAdv MonthCalendar { get; } = new DevComponents.Editors.DateTimeAdv.MonthCalendarAdv();
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+        public bool AutoAdvance { get; set; }
+        public bool AutoSelectDate { get; set; }
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+        public eDateTimePickerFormat Format { get; set; }
+
+        public string CustomFormat
+        {
+            get { return _customFormat; }
+            set { _customFormat = value ?? ""; DefaultCellStyle.Format = _customFormat; }
+        }
+    }
+
+    /// <summary>A grid column of buttons.</summary>
+    public class DataGridViewButtonXColumn : DataGridViewButtonColumn
+    {
+        public eButtonColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    /// <summary>A grid column of check boxes.</summary>
+    public class DataGridViewCheckBoxXColumn : DataGridViewCheckBoxColumn
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public object CheckValueChecked { get; set; } = "Y";
+        public object CheckValueUnchecked { get; set; } = "N";
+    }
+
+    /// <summary>A grid column of combo boxes.</summary>
+    public class DataGridViewComboBoxExColumn : DataGridViewComboBoxColumn
+    {
+        public int DropDownHeight { get; set; }
+        public int DropDownWidth { get; set; }
+        public ImeMode ImeMode { get; set; }
+        public bool IntegralHeight { get; set; }
+        public int ItemHeight { get; set; }
+        public RightToLeft RightToLeft { get; set; }
+    }
+}

@@ -1,0 +1,499 @@
+// Stand-in for the DevComponents DotNetBar control library (a commercial library that no registry
+// serves): namespaces DevComponents.Editors and DevComponents.Editors.DateTimeAdv. The numeric
+// inputs (DoubleInput, IntegerInput) are text boxes that take numbers and expose them as Value with
+// ValueChanged; DateTimeInput is a Windows Forms date picker. Their custom buttons are small buttons
+// inside the input that raise ButtonCustomClick / ButtonCustom2Click, also from their shortcut keys.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace DevComponents.Editors
+{
+    public enum eDateTimePickerFormat { Short, Long, Custom, ShortDate, LongDate, ShortTime, LongTime }
+
+    public enum eHorizontalAlignment { Left, Center, Right }
+
+    public enum eTextAlignment { Left, Center, Right }
+
+    public enum eInputFieldNavigation { None, Tab, Arrows, All }
+
+    /// <summary>An item of a combo box; it shows as its Text.</summary>
+    public class ComboItem : Component
+    {
+        public ComboItem() { }
+        public ComboItem(string text) { Text = text; }
+
+        public string Text { get; set; } = "";
+        public object Value { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public override string ToString() { return Text; }
+    }
+
+    /// <summary>The settings of one button of an input control.</summary>
+    public class InputButtonSettings
+    {
+        private bool _visible;
+        private string _text = "";
+        private Image _image;
+
+        internal event Action Changed;
+
+        public bool Visible { get { return _visible; } set { _visible = value; Changed?.Invoke(); } }
+        public string Text { get { return _text; } set { _text = value ?? ""; Changed?.Invoke(); } }
+        public Image Image { get { return _image; } set { _image = value; Changed?.Invoke(); } }
+        public eShortcut Shortcut { get; set; }
+        public bool Enabled { get; set; } = true;
+        public string Tooltip { get; set; }
+    }
+
+    /// <summary>The visible custom buttons of an input, laid out inside its right edge.</summary>
+    internal sealed class InputButtons
+    {
+        private readonly Control _host;
+        private readonly int _rightInset;
+        private readonly List<InputButtonSettings> _settings = new List<InputButtonSettings>();
+        private readonly List<Action> _clicks = new List<Action>();
+        private readonly List<Button> _buttons = new List<Button>();
+
+        public InputButtons(Control host, int rightInset)
+        {
+            _host = host;
+            _rightInset = rightInset;
+            host.Resize += (s, e) => Arrange();
+        }
+
+        public void Add(InputButtonSettings settings, Action click)
+        {
+            _settings.Add(settings);
+            _clicks.Add(click);
+            _buttons.Add(null);
+            settings.Changed += Update;
+        }
+
+        private void Update()
+        {
+            for (int i = 0; i < _settings.Count; i++)
+            {
+                InputButtonSettings s = _settings[i];
+                if (_buttons[i] == null && s.Visible)
+                {
+                    Action click = _clicks[i];
+                    var b = new Button { TabStop = false, Cursor = Cursors.Default, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty };
+                    b.FlatAppearance.BorderSize = 0;
+                    b.Click += (o, e) => { if (s.Enabled) click(); };
+                    _buttons[i] = b;
+                    _host.Controls.Add(b);
+                }
+                if (_buttons[i] != null)
+                {
+                    _buttons[i].Visible = s.Visible;
+                    _buttons[i].Image = s.Image;
+                    _buttons[i].Text = s.Image == null && s.Text.Length == 0 ? "..." : s.Text;
+                }
+            }
+            Arrange();
+        }
+
+        private void Arrange()
+        {
+            int x = _host.ClientSize.Width - _rightInset, h = _host.ClientSize.Height;
+            for (int i = 0; i < _buttons.Count; i++)
+            {
+                Button b = _buttons[i];
+                if (b == null || !b.Visible) continue;
+                int w = b.Image != null ? Math.Max(h, b.Image.Width + 4)
+                    : Math.Max(h, TextRenderer.MeasureText(b.Text, b.Font).Width + 4);
+                x -= w;
+                b.SetBounds(x, 0, w, h);
+            }
+        }
+
+        /// <summary>Presses the visible button whose shortcut is the key; true when one was pressed.</summary>
+        public bool ProcessKey(Keys keyData)
+        {
+            for (int i = 0; i < _settings.Count; i++)
+            {
+                InputButtonSettings s = _settings[i];
+                if (s.Visible && s.Enabled && s.Shortcut != eShortcut.None && (Keys)s.Shortcut == keyData)
+                {
+                    _clicks[i]();
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+
+    /// <summary>A grey hint shown in an empty input.</summary>
+    internal sealed class Watermark
+    {
+        private readonly Control _host;
+        private Label _label;
+        private string _text = "";
+        private Color _color = SystemColors.GrayText;
+        private Font _font;
+
+        public Watermark(Control host)
+        {
+            _host = host;
+            host.TextChanged += (s, e) => Update();
+            host.GotFocus += (s, e) => Update();
+            host.LostFocus += (s, e) => Update();
+            host.Resize += (s, e) => Update();
+        }
+
+        public bool Enabled { get; set; } = true;
+        public eWatermarkBehavior Behavior { get; set; }
+        public string Text { get { return _text; } set { _text = value ?? ""; Update(); } }
+        public Color Color { get { return _color; } set { _color = value; Update(); } }
+        public Font Font { get { return _font; } set { _font = value; Update(); } }
+
+        private void Update()
+        {
+            bool show = Enabled && _text.Length > 0 && _host.Text.Length == 0
+                && (Behavior != eWatermarkBehavior.HideOnFocus || !_host.Focused);
+            if (_label == null)
+            {
+                if (!show) return;
+                _label = new Label { AutoSize = false, BackColor = Color.Transparent, UseMnemonic = false };
+                _label.Click += (s, e) => _host.Focus();
+                _host.Controls.Add(_label);
+            }
+            _label.Text = _text;
+            _label.ForeColor = _color;
+            _label.Font = _font ?? _host.Font;
+            _label.SetBounds(1, 0, Math.Max(0, _host.ClientSize.Width - 2), _host.ClientSize.Height);
+            _label.Visible = show;
+        }
+    }
+
+    /// <summary>What the inputs (numeric and date) have in common: a background style and a
+    /// watermark. The program reaches these through casts, so it is an interface that both the
+    /// text-box based and the date-picker based inputs carry.</summary>
+    public interface VisualControlBase
+    {
+        ElementStyle BackgroundStyle { get; }
+        string WatermarkText { get; set; }
+    }
+
+    /// <summary>A text box for numbers: typing is limited to a number, Value reads it and ValueChanged
+    /// tells of a change; leaving the box keeps the number within MinValue..MaxValue and shows it in
+    /// DisplayFormat.</summary>
+    public abstract class NumericInputBase : TextBox, VisualControlBase, ISupportInitialize
+    {
+        private readonly InputButtons _buttons;
+        private readonly Watermark _watermark;
+        private bool _allowEmpty = true;
+        private string _displayFormat = "";
+        private double _lastValue;
+        private bool _lastEmpty = true;
+        private Color _normalBack;
+        private bool _highlighted;
+
+        protected NumericInputBase()
+        {
+            TextAlign = HorizontalAlignment.Right;
+            _buttons = new InputButtons(this, 0);
+            _buttons.Add(ButtonCustom, () => ButtonCustomClick?.Invoke(this, EventArgs.Empty));
+            _buttons.Add(ButtonCustom2, () => ButtonCustom2Click?.Invoke(this, EventArgs.Empty));
+            _watermark = new Watermark(this);
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public eDotNetBarStyle Style { get; set; }
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 208);
+        public bool FocusHighlightEnabled { get; set; }
+        public Color DisabledBackColor { get; set; } = Color.Empty;
+        public Color DisabledForeColor { get; set; } = Color.Empty;
+        public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonCustom2 { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
+        public bool ShowUpDown { get; set; }
+        public bool AutoOverwrite { get; set; }
+        public bool LockUpdateChecked { get; set; }
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+        public eTextAlignment WatermarkAlignment { get; set; }
+        public string WatermarkText { get { return _watermark.Text; } set { _watermark.Text = value; } }
+        public Color WatermarkColor { get { return _watermark.Color; } set { _watermark.Color = value; } }
+        public Font WatermarkFont { get { return _watermark.Font; } set { _watermark.Font = value; } }
+        public bool WatermarkEnabled { get { return _watermark.Enabled; } set { _watermark.Enabled = value; } }
+        public eWatermarkBehavior WatermarkBehavior { get { return _watermark.Behavior; } set { _watermark.Behavior = value; } }
+
+        public event EventHandler ButtonCustomClick;
+        public event EventHandler ButtonCustom2Click;
+        public event EventHandler ValueChanged;
+
+        public bool IsInputReadOnly { get { return ReadOnly; } set { ReadOnly = value; } }
+
+        /// <summary>True while nothing is typed in.</summary>
+        public bool IsEmpty => Text.Trim().Length == 0;
+
+        public bool AllowEmptyState
+        {
+            get { return _allowEmpty; }
+            set { _allowEmpty = value; if (!value && IsEmpty) SetNumber(0); }
+        }
+
+        public string DisplayFormat
+        {
+            get { return _displayFormat; }
+            set { _displayFormat = value ?? ""; if (!IsEmpty && !Focused) SetNumber(ParsedOrZero()); }
+        }
+
+        /// <summary>The value as an object: null when empty.</summary>
+        public object ValueObject
+        {
+            get { return IsEmpty ? null : (object)ToValueType(ParsedOrZero()); }
+            set
+            {
+                if (value == null || value == DBNull.Value) { if (_allowEmpty) Text = ""; else SetNumber(0); }
+                else SetNumber(Convert.ToDouble(value, CultureInfo.InvariantCulture));
+            }
+        }
+
+        protected abstract bool AllowsDecimals { get; }
+        protected abstract double Min { get; }
+        protected abstract double Max { get; }
+        protected abstract double Step { get; }
+        protected abstract object ToValueType(double value);
+
+        protected double ParsedOrZero()
+        {
+            double d;
+            string t = Text.Trim();
+            if (double.TryParse(t, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
+            if (double.TryParse(t, NumberStyles.Any, CultureInfo.InvariantCulture, out d)) return d;
+            return 0;
+        }
+
+        /// <summary>Shows the number, kept within the bounds, in the display format.</summary>
+        protected void SetNumber(double value)
+        {
+            if (Min <= Max) value = Math.Max(Min, Math.Min(Max, value));
+            if (!AllowsDecimals) value = Math.Round(value);
+            Text = _displayFormat.Length > 0 ? value.ToString(_displayFormat, CultureInfo.CurrentCulture)
+                : value.ToString(CultureInfo.CurrentCulture);
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            double now = ParsedOrZero();
+            bool empty = IsEmpty;
+            if (now != _lastValue || empty != _lastEmpty)
+            {
+                _lastValue = now;
+                _lastEmpty = empty;
+                ValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || char.IsDigit(e.KeyChar)) return;
+            string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            if (e.KeyChar == '-' && Min < 0) return;
+            if (AllowsDecimals && sep.IndexOf(e.KeyChar) >= 0 && Text.IndexOf(sep, StringComparison.Ordinal) < 0) return;
+            e.Handled = true;
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || !ShowUpDown || ReadOnly || e.Modifiers != Keys.None) return;
+            if (e.KeyCode == Keys.Up) { SetNumber(ParsedOrZero() + Step); e.Handled = true; }
+            else if (e.KeyCode == Keys.Down) { SetNumber(ParsedOrZero() - Step); e.Handled = true; }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled && !_highlighted) { _normalBack = BackColor; BackColor = FocusHighlightColor; _highlighted = true; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (!IsEmpty) SetNumber(ParsedOrZero());
+            else if (!_allowEmpty) SetNumber(0);
+            if (_highlighted) { BackColor = _normalBack; _highlighted = false; }
+            base.OnLeave(e);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (_buttons.ProcessKey(keyData)) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A number input with a fractional part.</summary>
+    public class DoubleInput : NumericInputBase
+    {
+        public double MinValue { get; set; } = double.MinValue;
+        public double MaxValue { get; set; } = double.MaxValue;
+        public double Increment { get; set; } = 1;
+
+        public double Value
+        {
+            get { return ParsedOrZero(); }
+            set { SetNumber(value); }
+        }
+
+        protected override bool AllowsDecimals => true;
+        protected override double Min => MinValue;
+        protected override double Max => MaxValue;
+        protected override double Step => Increment;
+        protected override object ToValueType(double value) => value;
+    }
+
+    /// <summary>A whole-number input.</summary>
+    public class IntegerInput : NumericInputBase
+    {
+        public int MinValue { get; set; } = int.MinValue;
+        public int MaxValue { get; set; } = int.MaxValue;
+        public int Increment { get; set; } = 1;
+
+        public int Value
+        {
+            get { return (int)Math.Max(int.MinValue, Math.Min(int.MaxValue, Math.Round(ParsedOrZero()))); }
+            set { SetNumber(value); }
+        }
+
+        protected override bool AllowsDecimals => false;
+        protected override double Min => MinValue;
+        protected override double Max => MaxValue;
+        protected override double Step => Increment;
+        protected override object ToValueType(double value) => (int)Math.Round(value);
+    }
+}
+
+namespace DevComponents.Editors.DateTimeAdv
+{
+    /// <summary>The look of a calendar.</summary>
+    public class CalendarBase
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+    }
+
+    /// <summary>The settings of the drop-down calendar of a date input.</summary>
+    public class MonthCalendarAdv : CalendarBase
+    {
+        public DateTime[] AnnuallyMarkedDates { get; set; } = new DateTime[0];
+        public DateTime[] MarkedDates { get; set; } = new DateTime[0];
+        public DateTime[] MonthlyMarkedDates { get; set; } = new DateTime[0];
+        public DayOfWeek[] WeeklyMarkedDays { get; set; } = new DayOfWeek[0];
+        public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
+        public ElementStyle TitleBackgroundStyle { get; } = new ElementStyle();
+        public Color TitleTextColor { get; set; }
+        public Size CalendarDimensions { get; set; } = new Size(1, 1);
+        public Size DaySize { get; set; }
+        public bool ClearButtonVisible { get; set; }
+        public bool TodayButtonVisible { get; set; }
+        public DateTime DisplayMonth { get; set; } = DateTime.Today;
+        public DayOfWeek FirstDayOfWeek { get; set; }
+    }
+
+    /// <summary>The settings of the time part of a date input's drop-down.</summary>
+    public class TimeSelectorSettings
+    {
+        public Point Location { get; set; }
+        public bool Visible { get; set; }
+    }
+
+    /// <summary>A date input: a Windows Forms date picker with the input's buttons and settings.</summary>
+    public class DateTimeInput : DateTimePicker, VisualControlBase, PopupItemControl, ISupportInitialize
+    {
+        private readonly InputButtons _buttons;
+        private eDateTimePickerFormat _format = eDateTimePickerFormat.Short;
+        private Color _normalBack;
+        private bool _highlighted;
+
+        public DateTimeInput()
+        {
+            // The date picker draws its own drop-down button at the right edge; the custom buttons sit left of it.
+            _buttons = new InputButtons(this, SystemInformation.VerticalScrollBarWidth + 2);
+            _buttons.Add(ButtonCustom, () => ButtonCustomClick?.Invoke(this, EventArgs.Empty));
+            _buttons.Add(ButtonCustom2, () => ButtonCustom2Click?.Invoke(this, EventArgs.Empty));
+            _buttons.Add(ButtonClear, () => ButtonClearClick?.Invoke(this, new CancelEventArgs()));
+        }
+
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public MonthCalendarAdv MonthCalendar { get; } = new MonthCalendarAdv();
+        public TimeSelectorSettings TimeSelector { get; } = new TimeSelectorSettings();
+        public InputButtonSettings ButtonCustom { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonCustom2 { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonClear { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
+        public InputButtonSettings ButtonFreeText { get; } = new InputButtonSettings();
+        public eDotNetBarStyle Style { get; set; }
+        public string WatermarkText { get; set; } = "";
+        public bool AllowEmptyState { get; set; } = true;
+        public bool AntiAlias { get; set; }
+        public bool AutoAdvance { get; set; }
+        public bool AutoOffFreeTextEntry { get; set; }
+        public bool AutoOverwrite { get; set; }
+        public bool AutoResolveFreeTextEntries { get; set; }
+        public bool AutoSelectDate { get; set; }
+        public Color DisabledBackColor { get; set; } = Color.Empty;
+        public Color DisabledForeColor { get; set; } = Color.Empty;
+        public eInputFieldNavigation FieldNavigation { get; set; }
+        public Color FocusHighlightColor { get; set; } = Color.FromArgb(255, 255, 208);
+        public bool FocusHighlightEnabled { get; set; }
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+        public bool IsPopupCalendarOpen { get; set; }
+
+        public event EventHandler ButtonCustomClick;
+        public event EventHandler ButtonCustom2Click;
+        public event CancelEventHandler ButtonClearClick;
+
+        public new eDateTimePickerFormat Format
+        {
+            get { return _format; }
+            set
+            {
+                _format = value;
+                switch (value)
+                {
+                    case eDateTimePickerFormat.Custom: base.Format = DateTimePickerFormat.Custom; break;
+                    case eDateTimePickerFormat.Long:
+                    case eDateTimePickerFormat.LongDate: base.Format = DateTimePickerFormat.Long; break;
+                    case eDateTimePickerFormat.ShortTime:
+                    case eDateTimePickerFormat.LongTime: base.Format = DateTimePickerFormat.Time; break;
+                    default: base.Format = DateTimePickerFormat.Short; break;
+                }
+            }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (FocusHighlightEnabled && !_highlighted) { _normalBack = BackColor; BackColor = FocusHighlightColor; _highlighted = true; }
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            if (_highlighted) { BackColor = _normalBack; _highlighted = false; }
+            base.OnLeave(e);
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (_buttons.ProcessKey(keyData)) return true;
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
