@@ -12,6 +12,9 @@ namespace Fenlevio.Entry
     /// </summary>
     public partial class BarcodePrint : Form
     {
+        // Set while a find is to add no more rows; nothing sets it yet, so rows are always added.
+        bool EFnd = false;
+
         private void txtCompany_KeyPress(object sender, KeyPressEventArgs e)
         {
             GlobalClass.navi(e, btnSaveCompany);
