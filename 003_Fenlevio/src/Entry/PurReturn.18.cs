@@ -14,6 +14,89 @@ namespace Fenlevio.Entry
     {
         private string mobile;
         private DataTable dtPurReturn;
+        private QblDatasets QblDs = new QblDatasets();
+        private int SaleTypeV = 0;
+        private int sysprd1 = 0;
+        private int SelRowIndex = 0;
+        private int Fn_sysid = 0;
+        private int index = 0;
+        private int FlgParty = 0;
+        private int CIndex = 0;
+        private int RIndex = 0;
+        private int sysnoGlobal = 0;
+        private int sysprdGlobal = 0;
+        private int FlgDis = 0;
+        private int flgPrd = 0;
+        private int flg = 0;
+        private int TxBfDisG = 0;
+        private int ltInclG = 0;
+        private int stypeG = 0;
+        private int taxIdG = 0;
+        private int saltypeG = 0;
+        private int rowindexPartyGrd = 0;
+        private int VcType = 10;
+        private int index1 = 0;
+        private int flgTax = 0;
+        private int FlgNote = 0;
+        private int GDrNoteId = 0;
+        private int GCrNoteId = 0;
+        private int rowindexNoteGrd = 0;
+        private int FlgEdit = 0;
+        private string[] str = new string[9999];
+        private string[] str1 = new string[9999];
+        private string locIdeGlobal = "";
+        private string GlobalStypeString = "Purchase Return";
+        private string GlobStr = "";
+        private string gbstr = "";
+        private string prevPrd = "";
+        private string batchidGlobal = "0";
+        private string SysprdL = "";
+        private string mfgidG = "0";
+        private decimal qntyG = new decimal(0);
+        private decimal freeG = new decimal(0);
+        private decimal totQntyG = new decimal(0);
+        private decimal SRateG = new decimal(0);
+        private decimal MRPG = new decimal(0);
+        private decimal PRateG = new decimal(0);
+        private decimal StkRtG = new decimal(0);
+        private decimal TrnRtG = new decimal(0);
+        private decimal Rate1G = new decimal(0);
+        private decimal Rate2G = new decimal(0);
+        private decimal DiscAmtG = new decimal(0);
+        private decimal PdiscG = new decimal(0);
+        private decimal SdiscG = new decimal(0);
+        private decimal BdiscG = new decimal(0);
+        private decimal TotAmtSum = new decimal(0);
+        private bool SetEnter = true;
+        private bool AllowModify = true;
+        private bool Dragging = false;
+        private System.Data.DataTable configDtGlobal = new System.Data.DataTable();
+        private System.Data.DataTable dtFilterPrd = new System.Data.DataTable();
+        private System.Data.DataTable dtPurchase = new System.Data.DataTable();
+        private System.Data.DataTable dtInv = new System.Data.DataTable();
+        private System.Data.DataTable dtInvFill = new System.Data.DataTable();
+        private DataView dvPrdInfo = new DataView();
+        private Progress prg1 = new Progress();
+        private bool BatchFilter = false;
+        private System.Data.DataTable BatchInfoDt = new System.Data.DataTable();
+        private DataView dvfilter = new DataView();
+        private int flgBat = 0;
+        private int xBatchflg = 0;
+        private int BarSearch = 0;
+        private int flgCom = 0;
+        /// <summary>
+        /// Supplier ids of the return grid, gathered by GetParty; the scan stops at the first null
+        /// slot, as with str and str1.
+        /// </summary>
+        private string[] Fn_sysids = new string[9999];
+        private System.Data.DataTable DtProductPurchase = new System.Data.DataTable();
+        /// <summary>
+        /// The purchase party master that the login loads into GlobalDataTable.
+        /// </summary>
+        private DataTable FMasterPurchase
+        {
+            get { return GlobalDataTable.FMasterPurchase; }
+        }
 
         /// <summary>
         /// Copies every grid line into dtPurReturn, one table row per grid line, keyed by line

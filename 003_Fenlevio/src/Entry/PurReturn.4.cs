@@ -24,7 +24,7 @@ namespace Fenlevio.Entry
             try
             {
                 // When flag is 1 nothing is copied and dtPurU is returned untouched.
-                if (this.flag == 1)
+                if (flag == 1)
                 {
 
                 }
