@@ -392,5 +392,114 @@ namespace Fenlevio.Entry
                 flag = 0;
             }
         }
+
+        /// <summary>
+        /// Names the controls that the other parts create but do not set up, and wires the
+        /// handlers written for them that no other part wires.
+        /// </summary>
+        private void InitializeComponentPart6()
+        {
+            this.CmbGrpName.Name = "CmbGrpName";
+            this.CmbMFName.Name = "CmbMFName";
+            this.ColDiscAdj.Name = "ColDiscAdj";
+            this.ColMRPAdj.Name = "ColMRPAdj";
+            this.ColPrdPack2.Name = "ColPrdPack2";
+            this.ColQntyAdj.Name = "ColQntyAdj";
+            this.ColSlno2.Name = "ColSlno2";
+            this.ColumnBarcode2.Name = "ColumnBarcode2";
+            this.ColumnDiscAmt3.Name = "ColumnDiscAmt3";
+            this.ColumnDiscp3.Name = "ColumnDiscp3";
+            this.ColumnFree3.Name = "ColumnFree3";
+            this.ColumnMRP2.Name = "ColumnMRP2";
+            this.ColumnMRP3.Name = "ColumnMRP3";
+            this.ColumnNB3.Name = "ColumnNB3";
+            this.ColumnPRate3.Name = "ColumnPRate3";
+            this.ColumnPrdCode2.Name = "ColumnPrdCode2";
+            this.ColumnPrdName2.Name = "ColumnPrdName2";
+            this.ColumnQnty3.Name = "ColumnQnty3";
+            this.ColumnReQntyAdj.Name = "ColumnReQntyAdj";
+            this.ColumnReRate2.Name = "ColumnReRate2";
+            this.ColumnReRate3.Name = "ColumnReRate3";
+            this.ColumnReRateAdj.Name = "ColumnReRateAdj";
+            this.ColumnSize2.Name = "ColumnSize2";
+            this.ColumnStkRate3.Name = "ColumnStkRate3";
+            this.ColumnTotal3.Name = "ColumnTotal3";
+            this.ColumnTrRate3.Name = "ColumnTrRate3";
+            this.ColumnType2.Name = "ColumnType2";
+            this.DGV_InvTrn.Name = "DGV_InvTrn";
+            this.PanelStkButton.Name = "PanelStkButton";
+            this.btnAddCompany.Name = "btnAddCompany";
+            this.btnExit.Name = "btnExit";
+            this.btnSavePrd.Name = "btnSavePrd";
+            this.btnUpCompany.Name = "btnUpCompany";
+            this.chkAlwDisc.Name = "chkAlwDisc";
+            this.chkKeepStk.Name = "chkKeepStk";
+            this.chkTaxBDisc.Name = "chkTaxBDisc";
+            this.cmAddNewCom.Name = "cmAddNewCom";
+            this.cmbR1Rt.Name = "cmbR1Rt";
+            this.cmbR2Rt.Name = "cmbR2Rt";
+            this.cmbSRt.Name = "cmbSRt";
+            this.cmbStkRt.Name = "cmbStkRt";
+            this.cmbTrRt.Name = "cmbTrRt";
+            this.dataGridViewIntegerInputColumn1.Name = "dataGridViewIntegerInputColumn1";
+            this.grpBox_Rate1.Name = "grpBox_Rate1";
+            this.grpBox_Rate2.Name = "grpBox_Rate2";
+            this.grpBox_SaleRate.Name = "grpBox_SaleRate";
+            this.grpBox_StkRate.Name = "grpBox_StkRate";
+            this.grpBox_TrRate.Name = "grpBox_TrRate";
+            this.labelX14.Name = "labelX14";
+            this.labelX15.Name = "labelX15";
+            this.labelX16.Name = "labelX16";
+            this.labelX17.Name = "labelX17";
+            this.labelX21.Name = "labelX21";
+            this.labelX7.Name = "labelX7";
+            this.numMrp.Name = "numMrp";
+            this.numOpStk.Name = "numOpStk";
+            this.numPRate.Name = "numPRate";
+            this.numSaleRate.Name = "numSaleRate";
+            this.numStkRate.Name = "numStkRate";
+            this.numTrRate.Name = "numTrRate";
+            this.panelEx1.Name = "panelEx1";
+            this.panel_Check.Name = "panel_Check";
+            this.tabAdjustment.Name = "tabAdjustment";
+            this.tabControlPanel3.Name = "tabControlPanel3";
+            this.tabControlPanel4.Name = "tabControlPanel4";
+            this.txtBox.Name = "txtBox";
+            this.txtPack.Name = "txtPack";
+            this.txtPrd.Name = "txtPrd";
+            this.txtR1Rt.Name = "txtR1Rt";
+            this.txtR2Rt.Name = "txtR2Rt";
+            this.txtRemark.Name = "txtRemark";
+            this.txtSRack.Name = "txtSRack";
+            this.txtSlrt.Name = "txtSlrt";
+            this.txtStkrt.Name = "txtStkrt";
+            this.txtTrnRt.Name = "txtTrnRt";
+            this.txtUBarcode.Name = "txtUBarcode";
+            this.txtUnit.Name = "txtUnit";
+            this.DGV_InvTrn.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_InvTrn_CellEndEdit);
+            this.DGV_InvTrn.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.DGV_InvTrn_KeyPress);
+            this.DGV_Purchase.KeyUp += new System.Windows.Forms.KeyEventHandler(this.DGV_Purchase_KeyUp);
+            this.DGV_Purchase.MouseUp += new System.Windows.Forms.MouseEventHandler(this.DGV_Purchase_MouseUp);
+            this.btnAddCompany.Click += new System.EventHandler(this.btnAddCompany_Click);
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
+            this.btnUpCompany.Click += new System.EventHandler(this.btnUpCompany_Click);
+            this.cmbR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR1Rt_KeyPress);
+            this.cmbR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR2Rt_KeyPress);
+            this.cmbSRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbSRt_KeyPress);
+            this.cmbStkRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbStkRt_KeyPress);
+            this.cmbTrRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbTrRt_KeyPress);
+            this.grpBox_Rate2.Enter += new System.EventHandler(this.grpBox_Rate2_Enter);
+            this.numMrp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numMrp_KeyPress);
+            this.numOpStk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numOpStk_KeyPress);
+            this.numPRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numPRate_KeyPress);
+            this.numSaleRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numSaleRate_KeyPress);
+            this.numStkRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numStkRate_KeyPress);
+            this.numTrRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numTrRate_KeyPress);
+            this.txtR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR1Rt_KeyPress);
+            this.txtR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR2Rt_KeyPress);
+            this.txtSlrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSlrt_KeyPress);
+            this.txtStkrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStkrt_KeyPress);
+            this.txtTrnRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTrnRt_KeyPress);
+        }
     }
 }

@@ -1048,5 +1048,112 @@ namespace Fenlevio.Entry
             GlobalClass.fetchfnames();
             return status;
         }
+
+        /// <summary>
+        /// Names the controls that the other parts create but do not set up, and wires the
+        /// handlers written for them that no other part wires.
+        /// </summary>
+        private void InitializeComponentPart6()
+        {
+            this.CmbGrpName.Name = "CmbGrpName";
+            this.CmbMFName.Name = "CmbMFName";
+            this.PanelChkLDgv.Name = "PanelChkLDgv";
+            this.PanelDoc.Name = "PanelDoc";
+            this.PanelDoctor.Name = "PanelDoctor";
+            this.PanelPButton.Name = "PanelPButton";
+            this.PanelPart.Name = "PanelPart";
+            this.PanelStkButton.Name = "PanelStkButton";
+            this.btnClmClose.Name = "btnClmClose";
+            this.btnExit.Name = "btnExit";
+            this.btnPrdClose.Name = "btnPrdClose";
+            this.btnSavePrd.Name = "btnSavePrd";
+            this.chkAlwDisc.Name = "chkAlwDisc";
+            this.chkKeepStk.Name = "chkKeepStk";
+            this.chkTaxBDisc.Name = "chkTaxBDisc";
+            this.chklPrdLis.Name = "chklPrdLis";
+            this.cmbR1Rt.Name = "cmbR1Rt";
+            this.cmbR2Rt.Name = "cmbR2Rt";
+            this.cmbSRt.Name = "cmbSRt";
+            this.cmbStkRt.Name = "cmbStkRt";
+            this.cmbTrRt.Name = "cmbTrRt";
+            this.dblDisc.Name = "dblDisc";
+            this.grpBox_Rate1.Name = "grpBox_Rate1";
+            this.grpBox_Rate2.Name = "grpBox_Rate2";
+            this.grpBox_SaleRate.Name = "grpBox_SaleRate";
+            this.grpBox_StkRate.Name = "grpBox_StkRate";
+            this.grpBox_TrRate.Name = "grpBox_TrRate";
+            this.labelX12.Name = "labelX12";
+            this.labelX14.Name = "labelX14";
+            this.labelX15.Name = "labelX15";
+            this.labelX16.Name = "labelX16";
+            this.labelX17.Name = "labelX17";
+            this.labelX18.Name = "labelX18";
+            this.labelX19.Name = "labelX19";
+            this.labelX20.Name = "labelX20";
+            this.labelX21.Name = "labelX21";
+            this.numMrp.Name = "numMrp";
+            this.numOpStk.Name = "numOpStk";
+            this.numPRate.Name = "numPRate";
+            this.numRate1.Name = "numRate1";
+            this.numRate2.Name = "numRate2";
+            this.numSaleRate.Name = "numSaleRate";
+            this.numStkRate.Name = "numStkRate";
+            this.numTrRate.Name = "numTrRate";
+            this.panelClmSet.Name = "panelClmSet";
+            this.panelPrdTop1.Name = "panelPrdTop1";
+            this.panel_Check.Name = "panel_Check";
+            this.txtAddrr1.Name = "txtAddrr1";
+            this.txtAddrr2.Name = "txtAddrr2";
+            this.txtBox.Name = "txtBox";
+            this.txtDocPhNo.Name = "txtDocPhNo";
+            this.txtOtherLic.Name = "txtOtherLic";
+            this.txtPack.Name = "txtPack";
+            this.txtPhNo.Name = "txtPhNo";
+            this.txtPrd.Name = "txtPrd";
+            this.txtR1Rt.Name = "txtR1Rt";
+            this.txtR2Rt.Name = "txtR2Rt";
+            this.txtRemark.Name = "txtRemark";
+            this.txtSRack.Name = "txtSRack";
+            this.txtSlrt.Name = "txtSlrt";
+            this.txtSrin.Name = "txtSrin";
+            this.txtStkrt.Name = "txtStkrt";
+            this.txtSuplName.Name = "txtSuplName";
+            this.txtTin.Name = "txtTin";
+            this.txtTrnRt.Name = "txtTrnRt";
+            this.txtTwnCty.Name = "txtTwnCty";
+            this.txtUBarcode.Name = "txtUBarcode";
+            this.txtUnit.Name = "txtUnit";
+            this.CmbMFName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CmbMFName_KeyPress);
+            this.CmbMFName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.CmbMFName_KeyUp);
+            this.PanelDoctor.VisibleChanged += new System.EventHandler(this.PanelDoctor_VisibleChanged);
+            this.btnClmClose.Click += new System.EventHandler(this.btnClmClose_Click);
+            this.btnPrdClose.Click += new System.EventHandler(this.btnPrdClose_Click);
+            this.cmbR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR1Rt_KeyPress);
+            this.cmbR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR2Rt_KeyPress);
+            this.cmbSRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbSRt_KeyPress);
+            this.cmbStkRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbStkRt_KeyPress);
+            this.cmbTrRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbTrRt_KeyPress);
+            this.labelX4.DoubleClick += new System.EventHandler(this.labelX4_DoubleClick);
+            this.numMrp.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numMrp_KeyPress);
+            this.numOpStk.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numOpStk_KeyPress);
+            this.numPRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numPRate_KeyPress);
+            this.numSaleRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numSaleRate_KeyPress);
+            this.numStkRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numStkRate_KeyPress);
+            this.numTrRate.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.numTrRate_KeyPress);
+            this.panelClmSet.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelClmSet_MouseDown);
+            this.panelClmSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelClmSet_MouseMove);
+            this.panelClmSet.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelClmSet_MouseUp);
+            this.panelPrdTop1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseDown);
+            this.panelPrdTop1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseMove);
+            this.panelPrdTop1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panelPrdTop1_MouseUp);
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.txtDocPhNo.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDocPhNo_KeyPress);
+            this.txtInvDt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtInvDt_KeyPress);
+            this.txtR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR1Rt_KeyPress);
+            this.txtR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR2Rt_KeyPress);
+            this.txtSlrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSlrt_KeyPress);
+            this.txtStkrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStkrt_KeyPress);
+            this.txtTrnRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTrnRt_KeyPress);
+        }
     }
 }
