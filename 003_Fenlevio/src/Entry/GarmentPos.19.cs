@@ -236,8 +236,8 @@ public partial class GarmentPos : Form
             FileInfo f = new FileInfo(LocalFile);
             GlobalClass.Compress(f);
             WebClient client = new WebClient();
-            client.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/Sales.aspx", LocalFile + ".zip");
-            client.DownloadFile(GlobalClass.FenlevioPath + "/csv/" + tmp, ServerRtnFile);
+            client.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/Sales.aspx", LocalFile + ".zip");
+            client.DownloadFile(GlobalClass.QbillsPath + "/csv/" + tmp, ServerRtnFile);
             FileInfo f1 = new FileInfo(ServerRtnFile);
             GlobalClass.Decompress(f1);
             String[] flname = { "M", "RtnMessage" };

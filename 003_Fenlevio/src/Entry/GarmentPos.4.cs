@@ -382,9 +382,9 @@ namespace Fenlevio.Entry
             GlobalClass.Compress(Confsfi);
 
             WebClient upconfig = new WebClient();
-            upconfig.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/Config.aspx", ConfigUploading + ".zip");
+            upconfig.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/Config.aspx", ConfigUploading + ".zip");
 
-            upconfig.DownloadFile(GlobalClass.FenlevioPath + "/csv/" + UpConfigSrvzip, UpConfigSrv);
+            upconfig.DownloadFile(GlobalClass.QbillsPath + "/csv/" + UpConfigSrvzip, UpConfigSrv);
 
             //Extract Server Notification File
             FileInfo UpConfigSrvfi = new FileInfo(UpConfigSrv);

@@ -264,10 +264,10 @@ namespace Fenlevio.Entry
             FileInfo fi = new FileInfo(dSIs);
             GlobalClass.Compress(fi);
             WebClient client = new WebClient();
-            client.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/DispSingleSaleInv.aspx", dSIs + ".zip");
-            client.DownloadFile(GlobalClass.FenlevioPath + "/csv/" + att1, trns1);
-            client.DownloadFile(GlobalClass.FenlevioPath + "/csv/" + att2, trns2);
-            client.DownloadFile(GlobalClass.FenlevioPath + "/csv/" + att3, trns3);
+            client.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/DispSingleSaleInv.aspx", dSIs + ".zip");
+            client.DownloadFile(GlobalClass.QbillsPath + "/csv/" + att1, trns1);
+            client.DownloadFile(GlobalClass.QbillsPath + "/csv/" + att2, trns2);
+            client.DownloadFile(GlobalClass.QbillsPath + "/csv/" + att3, trns3);
 
             FileInfo fii = new FileInfo(trns1);
             FileInfo fii1 = new FileInfo(trns2);

@@ -1,5 +1,6 @@
 namespace Fenlevio.Entry
 {
+    using System;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using System.ComponentModel;

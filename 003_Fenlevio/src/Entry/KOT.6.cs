@@ -21,19 +21,19 @@ namespace Fenlevio.Entry
                     // Only the first setting that is "Y" decides the order: serial number, then
                     // product, then maker, then shelf. If none is "Y", the view keeps its current
                     // sort.
-                    if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+                    if (GlobalClassQbills.GlobalBOSlno == "Y")
                     {
                         DvPrint.Sort = "slno";
                     }
-                    else if (GlobalClassFenlevio.GlobalBOProduct == "Y")
+                    else if (GlobalClassQbills.GlobalBOProduct == "Y")
                     {
                         DvPrint.Sort = "prdname";
                     }
-                    else if (GlobalClassFenlevio.GlobalBOCompany == "Y")
+                    else if (GlobalClassQbills.GlobalBOCompany == "Y")
                     {
                         DvPrint.Sort = "mfgname";
                     }
-                    else if (GlobalClassFenlevio.GlobalBORack == "Y")
+                    else if (GlobalClassQbills.GlobalBORack == "Y")
                     {
                         DvPrint.Sort = "srack";
                     }

@@ -3,7 +3,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
     using DevComponents.Editors;
-    using DevComponents.Editors.DoubleInput;
     using System;
     using System.Data;
     using System.Data.SqlClient;

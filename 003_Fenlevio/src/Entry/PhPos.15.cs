@@ -9,7 +9,6 @@ using System.Web.Script.Serialization;
 using Ionic.Zlib;
 using DevComponents.DotNetBar.Controls;
 
-using TabAlignment = DevComponents.DotNetBar.TabAlignment;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar.Rendering;
