@@ -1,7 +1,6 @@
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Windows;
 
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
