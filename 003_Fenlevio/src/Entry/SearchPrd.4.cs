@@ -24,8 +24,6 @@ using Ionic.Zip;
 using CrystalDecisions.CrystalReports.Engine;
 
 using System.Net.Mail;
-using Qbills.DataSet_Report.Inv;
-using Qbills.DataSet_Report.Qbills;
 
 
 namespace Fenlevio.Entry

@@ -1,11 +1,9 @@
 using System;
-using Fenlevio.BLL;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.IO.Ports;
 using System.Data.SqlClient;
-using Fenlevio.HelpClasses;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;

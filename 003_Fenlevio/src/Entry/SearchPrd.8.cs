@@ -6,8 +6,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using Qbills.Accounting;
-using Fenlevio.Entry.Reports;
 
 namespace Fenlevio.Entry
 {

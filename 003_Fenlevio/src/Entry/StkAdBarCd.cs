@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Globalization;
 
 namespace Fenlevio.Entry

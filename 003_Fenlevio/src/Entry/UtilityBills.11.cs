@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using QBilling.Manager;
 
 namespace Fenlevio.Entry
 {

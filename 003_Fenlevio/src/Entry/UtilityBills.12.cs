@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Data;
 using DevComponents.DotNetBar.SuperGrid;
-using Qbills.ReportForms;
-using DevComponents.DotNetBar.Schedule;
 using RtnPrice;
 using ServiceProcess = System.ServiceProcess;
 using CrystalDecisions.Shared;
@@ -15,7 +12,6 @@ using Fenlevio;
 using System.Data.SqlClient;
 using Ionic.Zip;
 using System.Web.Script.Serialization;
-using JioMoneySDK.Json;
 
 namespace Fenlevio.Entry
 {

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
-using Qbills.Properties;
-using Qbills.DashBoard;
-using Qbills.Class_Files;
-using Qbills.CrystalReports;
-using Qbills.Masters;
+using Fenlevio.Properties;
 using DevComponents.DotNetBar.Rendering;
 using System.Data.SqlClient;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using DevComponents.DotNetBar.Input;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing.Printing;
 using System.Data.SqlClient;

@@ -1,9 +1,6 @@
 #region NameSpaces
 
 using DevComponents.DotNetBar;
-using Qbills.DBase;
-using Qbills.Classes;
-using Qbills.Transaction;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

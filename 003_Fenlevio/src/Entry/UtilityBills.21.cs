@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using Qbills.GSTExport;
 
 namespace Fenlevio.Entry
 {

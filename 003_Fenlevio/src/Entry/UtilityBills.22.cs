@@ -7,15 +7,7 @@ using DevComponents.DotNetBar.Controls;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.Billing.Masters;
-using Fenlevio._02___Purchase_Windows;
-using Fenlevio.Masters;
-using Fenlevio.Purchase;
-using Fenlevio.Master;
-using Fenlevio.Pretypes.Logic;
-using Fenlevio.Logic;
 using CrystalDecisions.Shared;
-using Fenlevio.HotKeys;
 using System.Media ;
 
 namespace Fenlevio.Entry

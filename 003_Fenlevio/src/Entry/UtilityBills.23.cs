@@ -291,7 +291,7 @@ namespace Fenlevio.Entry
             DataView dataView = new DataView(dataTable);
             dataView.Sort = "Name";
             this.DgvParty.DataSource = dataView;
-            this.DgvPartyStyle(this.DgvParty);
+            DgvPartyStyle(this.DgvParty);
             this.PanelPart.Visible = false;
             this.PanelParty.Visible = true;
             this.PanelParty.BringToFront();

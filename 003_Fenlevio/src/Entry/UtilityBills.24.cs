@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Fenlevio.Utilities;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
@@ -14,58 +13,6 @@ namespace Fenlevio.Entry
 {
     public partial class UtilityBills : Form
     {
-        private DevComponents.DotNetBar.PanelEx paneltop;
-        private DevComponents.DotNetBar.PanelEx panelgrid;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGVSaleInv;
-        private DevComponents.DotNetBar.PanelEx panelend;
-        private DevComponents.DotNetBar.PanelEx panelbutn;
-        private DevComponents.DotNetBar.PanelEx PanelPrd;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvPrd;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtProduct;
-        private string batchidGlobal = null;
-        private string mfridGlobal = null;
-        private int sysprdGlobal = 0;
-        private int SaleTypeV = 0;
-        private int colindx = 0;
-        private DevComponents.DotNetBar.PanelEx Panel_StockInfo;
-        private DevComponents.Editors.DoubleInput numRate1;
-        private DevComponents.Editors.DoubleInput numRate2;
-        private DevComponents.Editors.DoubleInput numOpStk;
-        private DevComponents.Editors.DoubleInput numTrRate;
-        private DevComponents.Editors.DoubleInput numMrp;
-        private DevComponents.Editors.DoubleInput numStkRate;
-        private DevComponents.Editors.DoubleInput numSaleRate;
-        private DevComponents.Editors.DoubleInput numPRate;
-        private DevComponents.Editors.IntegerInput txtUnit;
-        private DevComponents.Editors.IntegerInput txtBox;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtSRack;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtRemark;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx CmbGrpName;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx CmbMFName;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtUBarcode;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPrd;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtPack;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkKeepStk;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkTaxBDisc;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkAlwDisc;
-        private DevComponents.Editors.DoubleInput txtR2Rt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbR2Rt;
-        private DevComponents.Editors.DoubleInput txtR1Rt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbR1Rt;
-        private DevComponents.Editors.DoubleInput txtTrnRt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbTrRt;
-        private DevComponents.Editors.DoubleInput txtStkrt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbStkRt;
-        private DevComponents.Editors.DoubleInput txtSlrt;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbSRt;
-        private bool AlowFarma = false;
-        private DevComponents.DotNetBar.PanelEx PanelStkDtlB;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtHsnCode;
-        private DevComponents.DotNetBar.Controls.DataGridViewX DgvBatch;
-        private System.Data.DataTable dtstkPrd;
-
-        private DataGridViewTextBoxColumn ColPrdName;
-
         #region StockInfro  inserted DataRow To DataGridView
 
         private void SaveDataStock()

@@ -171,7 +171,7 @@ namespace Fenlevio.Entry
             txtSRack.Text = ""; txtBox.Value = 0; txtUnit.Value = 0;
 
             txtPrd.Focus();
-            UtilityBills.flgPrd = 1;
+            this.flgPrd = 1;
         }
       #endregion
 
@@ -185,13 +185,13 @@ namespace Fenlevio.Entry
             }
             else
             {
-                if (UtilityBills.flgPrd == 1)
+                if (this.flgPrd == 1)
                 {
                     SaveDataStock();
                 }
-                if (UtilityBills.flgPrd == 0)
+                if (this.flgPrd == 0)
                 {
-                    this.SaveUpdateStock(UtilityBills.sysprdGlobal);
+                    this.SaveUpdateStock(this.sysprdGlobal);
                 }
             }
         }
@@ -222,7 +222,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                string hr = GlobalClass.SaveDataMCompany(txtCompany.Text.Trim(), UtilityBills.flgCom, mfgidG);
+                string hr = GlobalClass.SaveDataMCompany(txtCompany.Text.Trim(), this.flgCom, mfgidG);
                 PanelCompany.Visible = false;
                 PanelStkTop.Enabled = true;
                 PanelStkButton.Enabled = true;
@@ -305,8 +305,8 @@ namespace Fenlevio.Entry
         {
             AddGroupsMfgName();
             ClearStockInfo();
-            UtilityBills.flgPrd = 0;
-            UtilityBills.sysprdGlobal = Convert.ToInt32(DgvPrd.CurrentRow.Cells["sysprd"].Value.ToString().Trim());
+            this.flgPrd = 0;
+            this.sysprdGlobal = Convert.ToInt32(DgvPrd.CurrentRow.Cells["sysprd"].Value.ToString().Trim());
             string cmdtxt = "select "
                         + "stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,"
                         + "stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,"
@@ -325,7 +325,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter da = new SqlDataAdapter(cmdtxt, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             da.SelectCommand.Parameters.AddWithValue("@compid", GlobalClass.GlobalCompID);
-            da.SelectCommand.Parameters.AddWithValue("@sysprd", UtilityBills.sysprdGlobal);
+            da.SelectCommand.Parameters.AddWithValue("@sysprd", this.sysprdGlobal);
             DataTable dt = new DataTable();
             da.Fill(dt);
             if (dt.Rows.Count > 0)
@@ -482,8 +482,8 @@ namespace Fenlevio.Entry
             {
                 if ((DgvBatch.Visible) && (PanelPrd.Visible))
                 {
-                    UtilityBills.batchidGlobal = DgvBatch.CurrentRow.Cells["batchid"].Value.ToString().Trim();
-                    UtilityBills.flgBat = 1;
+                    this.batchidGlobal = DgvBatch.CurrentRow.Cells["batchid"].Value.ToString().Trim();
+                    this.flgBat = 1;
                 }
                 this.dataclick();
 
@@ -530,7 +530,7 @@ namespace Fenlevio.Entry
                         txtRemks.Focus();
                         try
                         {
-                            if (UtilityBills.flg == 0)
+                            if (this.flg == 0)
                             {
                                 txtRemks.Text = DGVSaleInv.CurrentRow.Cells["ColRemarks"].Value.ToString().Trim();
                             }

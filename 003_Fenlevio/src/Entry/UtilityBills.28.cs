@@ -58,7 +58,7 @@ namespace Fenlevio.Entry
 
             }
 
-            if ((GlobalClassFenlevio.GlobalBOSlno == "Y" && SaleTypeV == 2))
+            if ((GlobalClassQbills.GlobalBOSlno == "Y" && SaleTypeV == 2))
             {
                 // For sale type 2, invoice lines are joined through invtran.chladjsysid instead of
                 // invtran.sysno, unlike the other two branches. The select list is otherwise the
@@ -81,7 +81,7 @@ namespace Fenlevio.Entry
                           + "from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company, stktype where invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.sysno = '" + sysno + "' and invtran.chladjsysid = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                           + "\tand stktype = stype and taxmast.taxid = invtran.taxid ";
             }
-            else if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+            else if (GlobalClassQbills.GlobalBOSlno == "Y")
             {
                 StrBill = "select  invmaster.invno, convert(varchar(10), invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno,invtran.HsnCode,"
                           + " invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid," + query1 + "," + query2 + ",saltax,taxsuf,othtax,edcess,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 102) as chldt, invtran.remarks, "
@@ -117,19 +117,19 @@ namespace Fenlevio.Entry
 
             // Sort priority is serial number, then product, then company, then rack. If none of
             // these flags is "Y", rows stay in the order the query returned them.
-            if (GlobalClassFenlevio.GlobalBOSlno == "Y")
+            if (GlobalClassQbills.GlobalBOSlno == "Y")
             {
                 dv.Sort = "slno";
             }
-            else if (GlobalClassFenlevio.GlobalBOProduct == "Y")
+            else if (GlobalClassQbills.GlobalBOProduct == "Y")
             {
                 dv.Sort = "prdname";
             }
-            else if (GlobalClassFenlevio.GlobalBOCompany == "Y")
+            else if (GlobalClassQbills.GlobalBOCompany == "Y")
             {
                 dv.Sort = "mfgname";
             }
-            else if (GlobalClassFenlevio.GlobalBORack == "Y")
+            else if (GlobalClassQbills.GlobalBORack == "Y")
             {
                 dv.Sort = "srack";
             }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Qbills.Classes;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

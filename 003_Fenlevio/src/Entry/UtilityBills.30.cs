@@ -11,13 +11,8 @@ using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Tree;
 using DevComponents.AdvTree;
 using Fenlevio.Entry;
-using Qbills.Common;
-using Qbills.Common.SupportClass;
-using Qbills.Printing;
-using Qbills.Sales;
 
 namespace Fenlevio.Entry
 {

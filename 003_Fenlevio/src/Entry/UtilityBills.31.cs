@@ -5,8 +5,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
-using GlobalClasslib;
-using Qbills.Report;
 namespace Fenlevio.Entry
 {
     public partial class UtilityBills : System.Windows.Forms.Form

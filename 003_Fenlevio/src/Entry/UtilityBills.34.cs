@@ -3,15 +3,12 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Data;
 using DevComponents.DotNetBar.SuperGrid;
 using System.Data.SqlClient;
 using DevComponents.Editors;
 using System.Xml.Serialization;
 using DevComponents.AdvTree;
-using Qbills.Billing;
 using Fenlevio.Entry;
-using DALTETECLib;
 
 namespace Fenlevio.Entry
 {

@@ -13,7 +13,6 @@ using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using Microsoft.VisualBasic;
 using System.Resources;
-using PrntScreenTest;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar.Rendering;
 using JioMoneyWinSDK;

@@ -11,8 +11,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using DevComponents.DotNetBar.Schedule;
-using Qbills.App;
 
 namespace Fenlevio.Entry
 {

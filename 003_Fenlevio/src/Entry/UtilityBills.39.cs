@@ -6,7 +6,7 @@ using DevComponents.DotNetBar;
 using CrystalDecisions.Windows.Forms;
 using System.Data.SQLite;
 using System.Linq;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.IO.Ports;
 using System.Data.SqlClient;
 

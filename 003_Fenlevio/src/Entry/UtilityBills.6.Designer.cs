@@ -11,11 +11,8 @@ using RtnPrice;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using Fenlevio.HelperClass;
 using CrystalDecisions.CrystalReports;
-using CrystalDecisions.CrystalReports.ViewerObjectModel;
 using Fenlevio.Reports;
-using Fenlevio.Reports.CommonReports;
 using DevComponents.DotNetBar;
 namespace Fenlevio.Entry
 {

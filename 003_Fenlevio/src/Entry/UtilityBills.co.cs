@@ -16,8 +16,6 @@ using System.Net.NetworkInformation;
 
 using System.CodeDom;
 using Microsoft.Win32;
-using Qbills.UIComponents;
-using Qbills.Login;
 using System.Linq.Expressions;
 
 namespace Fenlevio.Entry

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.SQLite;
-using Fenlevio.Reports.Retail;
 
 namespace Fenlevio.Entry
 {

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Rendering;
 using MySql.Data.MySqlClient;
-using Fenlevio.Common;
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Drawing.Text;
 using System.Drawing.Printing;
-using Qbills.Rpt;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Drawing.Drawing2D;
 
 namespace Fenlevio.Entry

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using JioMoneyWinSDK;
-using JioMoney.Net.Json;
 using CrystalDecisions.Windows.Forms;
 
 namespace Fenlevio.Entry

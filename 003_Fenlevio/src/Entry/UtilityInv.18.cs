@@ -4,13 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Entry.List;
-using Fenlevio.Utility;
 using System.Data.SqlClient;
-using Fenlevio.Daos;
 using Fenlevio.Datasets;
-using Fenlevio.Datasets.QblDatasetsTableAdapters;
-using Fenlevio.Model;
 
 namespace Fenlevio.Entry
 {

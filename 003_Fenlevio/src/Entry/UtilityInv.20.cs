@@ -1,16 +1,9 @@
 using DevComponents.DotNetBar;
 using JioMoneyWinSDK;
 using MySql.Data.MySqlClient;
-using Qbills.Common;
-using Qbills.LocalSettings;
-using Qbills.MasterForms;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using Fenlevio.Reports;
-using Qbills.Utilities;
-using Qbills.Utilities.Utility;
-using Qbills.Utils;
 using RtnPrice;
-using SQLite;
 using System;
 using System.Data;
 using System.Drawing;

@@ -5,12 +5,11 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Qbills.Data.Sqlite;
 using System.IO.Ports;
 using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Data.Common;
 
 namespace Fenlevio.Entry

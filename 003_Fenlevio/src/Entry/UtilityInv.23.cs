@@ -77,11 +77,6 @@ namespace Fenlevio.Entry
             PanelPrdClose();
         }
 
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         private void PrdUpdate()
         {
 

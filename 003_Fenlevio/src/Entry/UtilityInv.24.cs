@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using BusyComponents;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Data.OleDb;
@@ -15,10 +14,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using RtnPrice;
 using Fenlevio.Admin;
-using JioMoney.Net.Rest;
-using JioMoney.Net.Desktop;
-using JioMoney.Net.Rest.Response;
-using JioMoney.Net.Model;
 using Fenlevio.Entry;
 using CrystalDecisions.Windows.Forms;
 #endregion

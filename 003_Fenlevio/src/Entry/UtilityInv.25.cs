@@ -381,7 +381,6 @@ namespace Fenlevio.Entry
             }
         }
 
-        int rowindexDocGrd = 0;
 
         /// <summary>
         /// Records the row being left so the Enter handler has an index to use.

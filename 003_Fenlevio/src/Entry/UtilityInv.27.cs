@@ -20,7 +20,7 @@ namespace Fenlevio.Entry
             // Tax rows are joined from taxmast and taxinfo for the current branch only. A tax id
             // with no taxinfo row does not appear in dtTaxMst.
             SqlDataAdapter da8 = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
-            da8.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID ?? "");
+            da8.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             da8.Fill(dtTaxMst);
 
             // POSON is compared with the exact text "MRP"; any other value, including "Retail
@@ -251,7 +251,7 @@ namespace Fenlevio.Entry
                 // changes for this session.
                 SqlCommand cmd1 = new SqlCommand("update prjset set paths=@paths where brnid=@brnid and sname= 'PosBillFormatName'", GlobalClassSqlSev.Sqlcon);
                 cmd1.Parameters.AddWithValue("@paths", txtBillFormatName.Text.Trim());
-                cmd1.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID ?? "");
+                cmd1.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                 cmd1.ExecuteNonQuery();
                 GlobalClass.PosBillFormatName = txtBillFormatName.Text.Trim();
             }
@@ -486,8 +486,8 @@ namespace Fenlevio.Entry
             if (query != "")
             {
                 da = new SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
-                da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID ?? "");
-                da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear ?? "");
+                da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                 da.SelectCommand.Parameters.AddWithValue("@fdt", fdt ?? "");
                 da.SelectCommand.Parameters.AddWithValue("@tdt", tdt ?? "");
                 da.SelectCommand.Parameters.AddWithValue("@vctype", SaleTypeV);

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using QueryDynamicControls;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Data.SQLite;

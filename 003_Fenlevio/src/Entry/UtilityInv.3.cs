@@ -10,10 +10,6 @@ using Exception = System.Exception;
 using Font = System.Drawing.Font;
 using System.Drawing.Printing;
 using System.Globalization;
-using Fenlevio.BLL;
-using QueryString = Fenlevio.BLL.QueryString;
-using Fenlevio.Datasets.QblDatasetsTableAdapters;
-using Fenlevio.Welnemex.FenlevioAPI.DataService;
 
 
 namespace Fenlevio.Entry
@@ -22,7 +18,6 @@ namespace Fenlevio.Entry
     {
         #region "FORM VARIABLE DECLERATION"
 
-        private System.ComponentModel.IContainer components = null;
 
         #region "FORM & DATABASE"
         Fenlevio.Datasets.QblDatasets QblDs = new Fenlevio.Datasets.QblDatasets();
@@ -84,7 +79,7 @@ namespace Fenlevio.Entry
         #endregion
 
         #region "PROGRESS STATUS VARIABLE"
-        Fenlevio.Entry.Progress prg1 = new Fenlevio.Entry.Progress();
+        Fenlevio.Progress prg1 = new Fenlevio.Progress();
 
         #endregion
 

@@ -2,9 +2,6 @@ namespace Fenlevio.Entry
 {
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
-    using Qbills.GridUtility;
-    using Qbills.GridUtility.ColumnDataGridView;
-    using Qbills.GridUtility.StyleDataGridView;
     using System;
     using System.ComponentModel;
     using System.Drawing;

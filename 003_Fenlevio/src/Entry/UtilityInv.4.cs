@@ -9,7 +9,6 @@ using System.Globalization;
 using System.Linq;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using JioMoney.Net.Json;
 using Application = System.Windows.Forms.Application;
 using Brushes = System.Drawing.Brushes;
 using Button = System.Windows.Forms.Button;

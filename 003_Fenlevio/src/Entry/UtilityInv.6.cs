@@ -3,15 +3,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenlevio.BusinessLayer;
-using Fenlevio.ReportUtilities;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using FenlevioPrint.BLL;
-using static Fenlevio.BusinessLayer.LoginDetails;
 using ProgramData = System.Environment;
 
 namespace Fenlevio.Entry

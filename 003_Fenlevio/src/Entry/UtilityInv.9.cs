@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SQLite;
 using DevComponents.DotNetBar.Controls;
-using DataAccessLayer;
 
 namespace Fenlevio.Entry
 {

@@ -16,7 +16,6 @@ namespace Fenlevio.Entry
     {
         private int addflg = 0;
         private DataTable BankDt = new DataTable();
-        private IContainer components = null;
         private int CurRowIndex = 0;
         private DataView dvbank = new DataView();
         private DataView bankDv = new DataView();

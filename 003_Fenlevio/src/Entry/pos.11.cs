@@ -16,7 +16,6 @@ namespace Fenlevio.Entry
 {
     public partial class pos : Form
     {
-        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_scheme;
 
         private void dgvMembStyle()
         {

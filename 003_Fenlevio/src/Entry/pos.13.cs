@@ -88,7 +88,7 @@ namespace Fenlevio.Entry
                 array[0] = "select invtran.slno,invtran.sysno,invtran.Hsncode,invtran.batchno,invtran.rq,invtran.qty,invtran.mrp,invtran.retrate,invtran.disper,invtran.batchid,invtran.taxid,invtran.disamnt,invtran.amt,stockinfo.prdname,stockinfo.prdpack,stockinfo.unqbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,invtran.free,invtran.stype,invtran.othtax,invtran.remarks,RateVar,ActualRt,invtran.sqper,stkgrpName,invtran.sqamt,invtran.spldisamt,invtran.unitid,stockinfo.box as Box,batchinfo.barcode,invtran.brnid,invtran.slmid,LocRec,chlno,stockinfo.H1,stockinfo.Form6 from invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid  and invtran.sysno='";
                 array[1] = (sysno ?? "").Replace("'", "''");
                 array[2] = "' and invtran.brnid='";
-                array[3] = (this.BrnidG ?? "").Replace("'", "''");
+                array[3] = this.BrnidG.ToString().Replace("'", "''");
                 array[4] = "' order by invtran.brnid,invtran.slno ";
                 text = string.Concat(array);
             }
@@ -104,7 +104,7 @@ namespace Fenlevio.Entry
                 // be a valid comma-separated list.
                 array2[3] = GlobalClass.AllBrnchIds;
                 array2[4] = ") and acyear = '";
-                array2[5] = (GlobalClass.GlobalAcYear ?? "").Replace("'", "''");
+                array2[5] = GlobalClass.GlobalAcYear.ToString().Replace("'", "''");
                 array2[6] = "' and invdt='";
                 array2[7] = (GlobalClass.DMY_To_YMD(this.DGV_Find.CurrentRow.Cells["invdate"].Value.ToString()) ?? "").Replace("'", "''");
                 array2[8] = "')) invx,invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and invtran.brnid = invx.brnid and invmaster.locide = invx.locide and invmaster.invdt='";
@@ -501,7 +501,7 @@ namespace Fenlevio.Entry
             DataTable dataTable = new DataTable();
             int num = 0;
 
-            SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("select vchcounter,Vchprefix,MacAbr from sysinfo where  brnid='" + (this.BrnidG ?? "").Replace("'", "''") + "' and vchname='COLLECTION'  and acyear='" + (GlobalClass.GlobalAcYear ?? "").Replace("'", "''") + "'", this.con);
+            SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("select vchcounter,Vchprefix,MacAbr from sysinfo where  brnid='" + this.BrnidG.ToString().Replace("'", "''") + "' and vchname='COLLECTION'  and acyear='" + GlobalClass.GlobalAcYear.ToString().Replace("'", "''") + "'", this.con);
             sqliteDataAdapter.Fill(dataTable);
             if (dataTable.Rows.Count > 0)
             {

@@ -6,8 +6,6 @@ using System.Threading;
 using Finisar.SQLite;
 
 
-using PrnSetting;
-using QueryBuilderApplication;
 
 
 

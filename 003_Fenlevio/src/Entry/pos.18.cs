@@ -134,7 +134,6 @@ namespace Fenlevio.Entry
             }
         }
 
-        private delegate void MyDelegate();
 
         #endregion
 

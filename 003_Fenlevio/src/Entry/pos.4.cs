@@ -6,12 +6,9 @@ using System.Windows.Forms;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using Fenlevio.Home;
-using prnsrv;
 using Ionic.Zip;
 using System.Drawing.Imaging;
 using JioMoneyWinSDK;
-using JioMoney.Net;
 
 #endregion
 

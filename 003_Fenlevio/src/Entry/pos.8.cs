@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.Resources;
-using Utility;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
@@ -14,15 +13,8 @@ using DevComponents.DotNetBar.Rendering;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
 using System.Web.Script.Serialization;
-using JioMoney.Net.Json;
-using JioMoneyWinSDK.MessageContainer.Base.Additional;
-using JioMoneyWinSDK.MessageContainer.Base.Cart;
-using JioMoneyWinSDK.MessageContainer.Base.Payment;
-using JioMoneyWinSDK.MessageContainer.PaymentRequest;
-using JioMoneyWinSDK.Util;
 using System.Data.SQLite;
 using System.Security.Cryptography;
-using DevComponents.DotNetBar.Schedule;
 
 namespace Fenlevio.Entry
 {

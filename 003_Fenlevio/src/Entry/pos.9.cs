@@ -7,8 +7,6 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Editors.IntegerInput;
-using DevComponents.Schedule.Model;
 using System.Linq;
 using JioMoneyWinSDK;
 namespace Fenlevio.Entry

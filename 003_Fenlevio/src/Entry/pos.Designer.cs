@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Qbills.GlobalFunctions;
 using DevComponents.DotNetBar;
 using DevComponents.Editors.DateTimeAdv;
 using dskkey = System.Windows.Forms.Keys;

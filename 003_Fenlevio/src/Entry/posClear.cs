@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Fenlevio;
-using Fenlevio.Classes;
 namespace Fenlevio.Entry
 {
     public partial class pos : Form
