@@ -623,7 +623,7 @@ namespace Fenlevio
         public static void  AmcActivation()
         {
             GoToDrugsbazaar = true;
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
                 GlobalClassSqlSev.OpenSqlCon();
             }
@@ -632,7 +632,7 @@ namespace Fenlevio
             if (DbzId != "000000000000")
             {
                 DataTable dt = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter("select amcyr from company where compname=@compname and comptown=@comptown and drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter("select amcyr from company where compname=@compname and comptown=@comptown and drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano);
                 da.SelectCommand.Parameters.AddWithValue("@compname", GlobalClass.CompanyName ?? "");
                 da.SelectCommand.Parameters.AddWithValue("@comptown", GlobalClass.CompanyTown ?? "");
                 da.SelectCommand.Parameters.AddWithValue("@drgbzrid", DbzId ?? "");

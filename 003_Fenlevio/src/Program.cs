@@ -36,7 +36,7 @@ namespace Fenlevio
             // through the final else.
             if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "Retailer")
             {
-                Application.Run(new Login());
+                Application.Run(new LoginFrm.Login());
             }
             else if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline")
             {
@@ -50,7 +50,7 @@ namespace Fenlevio
             }
             else
             {
-                Application.Run(new Login());
+                Application.Run(new LoginFrm.Login());
             }
         }
 
@@ -1053,7 +1053,7 @@ namespace Fenlevio
             {
                 if (FilePathName == GlobalClass.ActualPathForApp("Fenlevio.qb"))
                 {
-                    Application.Run(new Login());
+                    Application.Run(new LoginFrm.Login());
                 }
                 else
                 {

@@ -15,5 +15,15 @@ namespace Fenlevio.Admin
         /// Parameterless callback signature for work marshalled onto this form's thread.
         /// </summary>
         private delegate void MyDelegate();
+        /// <summary>
+        /// The registration the selected tab asks for, sent to the server as a number: a new
+        /// company (0), an existing company (1) or a new machine (2), as CompReg numbers them.
+        /// </summary>
+        private enum OptionSelect
+        {
+            NewComp = 0,
+            ExistingComp = 1,
+            MachineReg = 2
+        }
     }
 }

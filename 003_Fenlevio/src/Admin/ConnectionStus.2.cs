@@ -147,7 +147,7 @@ namespace Fenlevio.Admin
                     prg1.ShowDialog();
                 }
 
-                if (chkQbillsExe.Checked == true)
+                if (chkFenlevioExe.Checked == true)
                 {
                     GlobalClass.PleaseTimeWait = "Loading Qbills Pleae Wait.....";
                     System.Threading.Thread t = new System.Threading.Thread(new System.Threading.ThreadStart(LoadQbillsExe));

@@ -121,7 +121,7 @@ namespace Fenlevio.LoginFrm
             // Reads from the other connection, not the main one, and aliases each product column
             // to the stock field names used here. Branch and year come from parameters, while
             // prices, taxes and opening balance are fixed as the text '0' in every row.
-            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT @brnid BRNID,SYSPRD AS SPRD,'' barcode,MFRID AS MFGID,pname as prdname,ppack as prdpack,'1' as unit,'0' as box,'0' prate,'0' retrate,'0' mrp,'0' rate1,'0' stax,'0' ptax,'0' opbal,taxname as godesc,hsncode,'0' show,@acyear as acyear,'0' taxrt,'0' txonrt,'0' txonqty,'0' gst FROM mprodiNF WHERE COMPID=@compid", GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("SELECT @brnid BRNID,SYSPRD AS SPRD,'' barcode,MFRID AS MFGID,pname as prdname,ppack as prdpack,'1' as unit,'0' as box,'0' prate,'0' retrate,'0' mrp,'0' rate1,'0' stax,'0' ptax,'0' opbal,taxname as godesc,hsncode,'0' show,@acyear as acyear,'0' taxrt,'0' txonrt,'0' txonqty,'0' gst FROM mprodiNF WHERE COMPID=@compid", GlobalClassSqlSev.SqlconTalsano);
             sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@compid", this.txtBatchBarcode.Text.Trim());

@@ -341,7 +341,7 @@ namespace Fenlevio.LoginFrm
                         TabPage.AttachedControl.Controls.Add(GSTPurReconExcelRpt);
                         break;
                     case "GST Purchase Report":
-                        Fenlevio.Reports.GSTPurRecon GSTPurRecon = new Fenlevio.Reports.GSTPurRecon();
+                        Fenlevio.GST.GSTPurRecon GSTPurRecon = new Fenlevio.GST.GSTPurRecon();
                         GSTPurRecon.TopLevel = false;
                         GSTPurRecon.Visible = true;
                         GSTPurRecon.FormBorderStyle = FormBorderStyle.None;

@@ -685,7 +685,7 @@ namespace Fenlevio.LoginFrm
                     if (File.Exists(GlobalClass.ActualPathForApp("Reports.zip")))
                     {
                         string zipToUnpack = GlobalClass.ActualPathForApp("Reports.zip");
-                        using (ZipFile zip1 = ZipFile.Read(GlobalClass.ActualPathForApp("Reports.zip")))
+                        using (Ionic.Zip.ZipFile zip1 = Ionic.Zip.ZipFile.Read(GlobalClass.ActualPathForApp("Reports.zip")))
                         {
                             zip1.ExtractAll(GlobalClass.ActualPathForApp(""), ExtractExistingFileAction.OverwriteSilently);
                         }

@@ -180,30 +180,6 @@ namespace Fenlevio.LoginFrm
 
 
 
-        public static void DeleteBFW(string LocalFile, string ServerRtnFile)
-        {
-
-
-            if (File.Exists(GlobalClass.ActualPathForCsvFile(ServerRtnFile + ".zip")))
-            {
-                File.Delete(GlobalClass.ActualPathForCsvFile(ServerRtnFile + ".zip"));
-            }
-
-            if (File.Exists(GlobalClass.ActualPathForCsvFile(ServerRtnFile)))
-            {
-                File.Delete(GlobalClass.ActualPathForCsvFile(ServerRtnFile));
-            }
-
-            if (File.Exists(GlobalClass.ActualPathForCsvFile(LocalFile)))
-            {
-                File.Delete(GlobalClass.ActualPathForCsvFile(LocalFile));
-            }
-            if (File.Exists(GlobalClass.ActualPathForCsvFile(LocalFile + ".zip")))
-            {
-                File.Delete(GlobalClass.ActualPathForCsvFile(LocalFile + ".zip"));
-            }
-
-        }
 
 
 
@@ -213,7 +189,7 @@ namespace Fenlevio.LoginFrm
                                         ";Version=3;New=false;Compress=True;");
             if (orconn.State.ToString() == "Closed")
                 orconn.Open();
-            DeleteBFW(LocalFile, ServerRtnFile);
+            GlobalClass.DeleteBFW(LocalFile, ServerRtnFile);
             String MacAdd = GlobalClass.GetMACAddress();
             String brnid = GlobalClass.GlobalBrID.ToString();
             String usrid = GlobalClass.GlobalUserID.ToString();

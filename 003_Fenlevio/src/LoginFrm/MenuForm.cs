@@ -123,10 +123,10 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void AmcLock()
         {
-            GlobalClass.GoToGalnovo = true;
+            GlobalClass.GoToDrugsbazaar = true;
             GlobalClassSqlSev.OpenSqlCon();
             DataTable amcdt = new DataTable();
-            SqlDataAdapter amcda = new SqlDataAdapter("select amcyr from company where compname=@compname and comptown=@comptown and drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter amcda = new SqlDataAdapter("select amcyr from company where compname=@compname and comptown=@comptown and drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano);
             // Null company values are sent as empty strings, so the parameters are never null.
             amcda.SelectCommand.Parameters.AddWithValue("@compname", GlobalClass.CompanyName ?? "");
             amcda.SelectCommand.Parameters.AddWithValue("@comptown", GlobalClass.CompanyTown ?? "");
@@ -399,22 +399,22 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void OwnCompAsSupl()
         {
-            GlobalClass.GoToGalnovo = true;
+            GlobalClass.GoToDrugsbazaar = true;
             // The state is compared by its string name. Only a Closed connection gets reopened.
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
                 GlobalClassSqlSev.OpenSqlCon();
             }
             SqlDataAdapter da = new SqlDataAdapter();
             // ---- mprtyinf as party using company
-            da = new SqlDataAdapter("select prtyid from mprtyinf where mprtyinf.prtyid = mprtyinf.compid and mprtyinf.compid=@compid and mprtyinf.grpid='CR' and mprtyinf.drgbzrid=@drgbzrid  ", GlobalClassSqlSev.SqlconMyfins);
+            da = new SqlDataAdapter("select prtyid from mprtyinf where mprtyinf.prtyid = mprtyinf.compid and mprtyinf.compid=@compid and mprtyinf.grpid='CR' and mprtyinf.drgbzrid=@drgbzrid  ", GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@compid", GlobalClass.GlobalDbzCompid ?? "");
             da.SelectCommand.Parameters.AddWithValue("@drgbzrid", GlobalClass.DbzId ?? "");
             DataTable dt = new DataTable();
             da.Fill(dt);
             if (dt.Rows.Count == 0)
             {
-                SqlCommand cmd = new SqlCommand("insert into mprtyinf(prtyid, name, town, drgbzrid, compid, grpid, gstin) values(@prtyid,@name,@town,@drgbzrid,@compid,'CR','') ", GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand cmd = new SqlCommand("insert into mprtyinf(prtyid, name, town, drgbzrid, compid, grpid, gstin) values(@prtyid,@name,@town,@drgbzrid,@compid,'CR','') ", GlobalClassSqlSev.SqlconTalsano);
                 cmd.Parameters.AddWithValue("@prtyid", GlobalClass.GlobalDbzCompid ?? "");
                 cmd.Parameters.AddWithValue("@name", GlobalClass.CompanyName ?? "");
                 cmd.Parameters.AddWithValue("@town", GlobalClass.CompanyTown ?? "");
@@ -437,9 +437,9 @@ namespace Fenlevio.LoginFrm
             da.Fill(dt);
             if (dt.Rows.Count > 0)
             {
-                if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+                if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
                 {
-                    GlobalClassSqlSev.SqlconMyfins.Open();
+                    GlobalClassSqlSev.SqlconTalsano.Open();
                 }
                 // Columns are mapped by identical name. Every alias in the select must therefore
                 // match a column of the destination table exactly, or WriteToServer throws.
@@ -464,7 +464,7 @@ namespace Fenlevio.LoginFrm
         private void ProductsUpload()
         {
             SqlDataAdapter da = new SqlDataAdapter();
-            GlobalClass.GoToGalnovo = true;
+            GlobalClass.GoToDrugsbazaar = true;
             GlobalClassSqlSev.OpenSqlCon();
             // Single quotes are stripped from names and packs before upload. stkpos is 1 only for
             // positive closing stock, so zero and negative stock both give 0. A null HSN code
@@ -488,7 +488,7 @@ namespace Fenlevio.LoginFrm
                 // one branch.
                 if (dt.Rows.Count > 0)
                 {
-                    SqlCommand cmd = new SqlCommand("exec syncprdQbl @dbzrid", GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand cmd = new SqlCommand("exec syncprdQbl @dbzrid", GlobalClassSqlSev.SqlconTalsano);
                     cmd.Parameters.AddWithValue("@dbzrid", dt.Rows[0]["dbzrid"].ToString());
                     cmd.ExecuteNonQuery();
                 }

@@ -22,7 +22,7 @@ namespace Fenlevio.LoginFrm
         private static DataSet ds = new DataSet();
         private static DataSet ds1 = new DataSet();
         private static int BrchId = GlobalClass.GlobalBrID;
-        private static int colindx = 0, rowindx = 0;
+        private int colindx = 0, rowindx = 0;
         private static long UserID = GlobalClass.GlobalUserID;
         private delegate void MyDelegate();
         #endregion
