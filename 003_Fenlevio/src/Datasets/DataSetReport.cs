@@ -10,7 +10,7 @@ namespace Fenlevio.Datasets
         public DataSetReport()
         {
             DataSetName = "DataSetReport";
-            TypedTables.Add(this, "BarCdAnlys");
+            TypedTables.Add(this, "BarCdAnlys", "CompName", "CompTown", "FromDate", "ToDate");
             TypedTables.Add(this, "BatchAnalysis");
             TypedTables.Add(this, "CompWiseStock");
             TypedTables.Add(this, "DateWiseStocks");
@@ -24,8 +24,8 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "StkGrpSales");
             TypedTables.Add(this, "StkGrpSalesDtls");
             TypedTables.Add(this, "StkHldDt");
-            TypedTables.Add(this, "StkHldMfgDt");
-            TypedTables.Add(this, "SuplPrdDtls");
+            TypedTables.Add(this, "StkHldMfgDt", "CompName", "CompTown", "FromDate", "ToDate");
+            TypedTables.Add(this, "SuplPrdDtls", "CompName", "CompTown", "FromDate", "ToDate");
             TypedTables.Add(this, "VatChkList");
         }
     }

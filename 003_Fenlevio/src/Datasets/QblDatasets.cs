@@ -3,7 +3,9 @@ using System.Data;
 namespace Fenlevio.Datasets
 {
     /// <summary>
-    /// The shared data set of the billing screens: bills, finds, ledgers and barcode labels.
+    /// The shared data set of the billing screens: bills, finds, ledgers and barcode labels. Most
+    /// tables take their columns from the query that fills them; the columns declared here are
+    /// the ones the screens write themselves.
     /// </summary>
     public class QblDatasets : DataSet
     {
@@ -11,8 +13,8 @@ namespace Fenlevio.Datasets
         {
             DataSetName = "QblDatasets";
             TypedTables.Add(this, "BankEntry");
-            TypedTables.Add(this, "BarcodePrint");
-            TypedTables.Add(this, "BillToBill");
+            TypedTables.Add(this, "BarcodePrint", "slno", "barcode", "mfgname", "mrp", "prdname", "sysprd", "mfgid", "retrate", "batchno", "sys", "discount", "size", "company", "prdpack", "qty", "batchid", "unqbarcd", "prate", "sysno", "sysrec", "bfn_sysid", "NB", "mark", "stype");
+            TypedTables.Add(this, "BillToBill", "AsOnDate:DateTime");
             TypedTables.Add(this, "CashBookDt");
             TypedTables.Add(this, "CbookDt");
             TypedTables.Add(this, "GenLedg");
@@ -23,15 +25,15 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "portable");
             TypedTables.Add(this, "PrdBatch");
             TypedTables.Add(this, "PrdBatchDtl");
-            TypedTables.Add(this, "PtyAbstDt");
-            TypedTables.Add(this, "PtyLeger");
-            TypedTables.Add(this, "PtyLegerDtls");
+            TypedTables.Add(this, "PtyAbstDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
+            TypedTables.Add(this, "PtyLeger", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
+            TypedTables.Add(this, "PtyLegerDtls", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
             TypedTables.Add(this, "ReceiptFind");
             TypedTables.Add(this, "sale");
-            TypedTables.Add(this, "SaleBill");
+            TypedTables.Add(this, "SaleBill", "invno", "date", "invform", "invtype", "cacr", "name", "addr1", "addr2", "town", "tin", "licno", "tranname", "slno", "prdname", "prdpack", "batchno", "expmnth", "hsncode", "qty", "free", "mrp", "retrate", "discper", "disamnt", "spldisamt", "saltax", "taxrate", "taxhdr", "taxsuf", "unitid", "invamt", "rndof", "PrevBal");
             TypedTables.Add(this, "SalesBook");
             TypedTables.Add(this, "SalesFind");
-            TypedTables.Add(this, "Stockinfo");
+            TypedTables.Add(this, "Stockinfo", "active:int", "HSNCode", "sysprd:long", "Product", "Packing", "PrdCode", "Pur Rate:decimal", "Sale Rate:decimal", "M R P:decimal", "Stock Rate:decimal", "Transfer Rate:decimal", "ptaxid:int", "taxdesc", "psysid", "Sale Discount:decimal", "SlRtOn:int", "StkRtOn:int", "TrnRtOn:int", "Rt1RtOn:int", "Rt2RtOn:int", "SlRt:decimal", "StkRt:decimal", "TrnRt:decimal", "Rt1Rt:decimal", "Rt2Rt:decimal", "Rate1:decimal", "Rate2:decimal", "PurDis:decimal", "brnid:int", "mfgname", "Rack", "clfrstk:decimal", "unitid:int", "opstk:decimal", "clstk:decimal", "h1:int", "form6:int");
             TypedTables.Add(this, "StkGrpSumry");
             TypedTables.Add(this, "TablePendOrds");
             TypedTables.Add(this, "TableVatDtl");
