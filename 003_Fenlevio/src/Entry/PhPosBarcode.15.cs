@@ -11,7 +11,6 @@ using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.Editors.DateTimeAdv;
-using DevComponents.Editors.IntegerAdv;
 
 namespace Fenlevio.Entry
 {

@@ -15,7 +15,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using App = Microsoft.Office.Interop.Excel.Application;
 using CrystalDecisions.Shared;
 using JioMoneyWinSDK;
-using JioMoney.Net.Json;
 namespace Fenlevio.Entry
 {
     public partial class PhPosBarcode : Form

@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.Schedule;
 using DevComponents.Editors.DateTimeAdv;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;

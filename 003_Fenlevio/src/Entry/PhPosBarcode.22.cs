@@ -4,11 +4,6 @@ namespace Fenlevio.Entry
     using CrystalDecisions.Shared;
     using DevComponents.DotNetBar;
     using JioMoneyWinSDK;
-    using JioMoneyWinSDK.BizClasses;
-    using JioMoneyWinSDK.Contracts;
-    using JioMoneyWinSDK.Enums;
-    using JioMoneyWinSDK.Model;
-    using JioMoneyWinSDK.Model.PayTransactions;
     using Fenlevio;
     using RtnPrice;
     using System;

@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Data.SqlClient;
 using System.Web.Script.Serialization;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Base;
 using DevComponents.AdvTree;
 using DevComponents.Editors;
 using System.Security.Cryptography;

@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using Ionic.Zip;
-using JioMoney.Net.Json;
 using System.Security.Cryptography;
 using System.Web.Script.Serialization;
 using JioMoneyWinSDK;

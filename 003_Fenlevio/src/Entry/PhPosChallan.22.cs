@@ -15,7 +15,6 @@ using System.Net.Sockets;
 using Fenlevio.Properties;
 using Ionic.Zip;
 
-using JioMoney.Net.Json;
 using JioMoneyWinSDK;
 using Fenlevio;
 using QRCoder;
@@ -30,7 +29,6 @@ using Image = System.Drawing.Image;
 using ListViewItem = System.Windows.Forms.ListViewItem;
 using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 using SaveFileDialog = System.Windows.Forms.SaveFileDialog;
-using Style = DevComponents.DotNetBar.Style;
 using DataTable = System.Data.DataTable;
 using Point = System.Drawing.Point;
 

@@ -12,15 +12,11 @@ using System.Media;
 using System.Deployment.Application;
 using DevComponents.DotNetBar.Controls;
 using System.Runtime.CompilerServices;
-using DevComponents.WinForms;
 using System.Net.Sockets;
 using System.Web;
-using DevComponents.SuperGrid.Style;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using DevComponents.SuperGrid;
-using DevComponents.DotNetBar.Charts.Analytics.Trendline;
 using RtnPrice;
 
 namespace Fenlevio.Entry

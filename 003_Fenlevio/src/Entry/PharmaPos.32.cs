@@ -7,7 +7,6 @@ using DevComponents.DotNetBar;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using Ionic.Zip;
-using JioMoney.Net.Json;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Fenlevio.Entry

@@ -9,7 +9,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using DevComponents.DotNetBar;
 using Ionic.Zip;
-using JioMoney.Net.Json;
 using MySql.Data.MySqlClient;
 using RtnPrice;
 using DataTable = System.Data.DataTable;

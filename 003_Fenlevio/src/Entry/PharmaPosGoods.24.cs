@@ -1,9 +1,6 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.Request;
-using JioMoneyWinSDK.Request.Transaction;
-using JioMoneyWinSDK.Response.Transaction;
 using MySql.Data.MySqlClient;
 using Fenlevio.Properties;
 using Fenlevio.Reports;

@@ -8,7 +8,6 @@ using Fenlevio.Reports;
 using Fenlevio.Datasets;
 using Fenlevio.LoginFrm;
 using DevComponents.Editors;
-using DevComponents.DotNetBar.Keyboard;
 using DevComponents.DotNetBar;
 using System.Drawing;
 using CrystalDecisions.CrystalReports.Engine;

@@ -9,7 +9,6 @@ using System.IO;
 using System.Globalization;
 using JioMoneyWinSDK;
 using System.Drawing.Imaging;
-using JioMoney.Net.Json;
 using DevComponents.DotNetBar.Controls;
 using System.Web.Script.Serialization;
 using Fenlevio.Admin;

@@ -12,7 +12,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using System.Data.Sql;
 using System.Diagnostics.Eventing.Reader;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.AdvTree.Display;
 
     namespace Fenlevio.Entry
     {

@@ -6,10 +6,8 @@ using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using System.Drawing;
 using System.Data.SqlClient;
-using DevComponents.SuperGrid;
 using DevComponents.DotNetBar;
 using Microsoft.Office.Interop.Excel;
-using DevComponents.SuperGrid.Style;
 using System.Security.Cryptography;
 using Excel = Microsoft.Office.Interop.Excel;
 

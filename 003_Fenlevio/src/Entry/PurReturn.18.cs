@@ -1,8 +1,8 @@
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 using MySql.Data.MySqlClient;
 using Fenlevio.Entry;
+using Fenlevio.Datasets;
 using Fenlevio.Properties;
 using System;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Instrumentation;
 
 namespace Fenlevio.Entry
 {
