@@ -165,14 +165,14 @@ namespace Fenlevio.Entry
                         DGVSaleInv.Rows[intRowNo].Cells["colSsysid"].Value = dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("cramt")].ToString();
                         DGVSaleInv.Rows[intRowNo].Cells["ColTaxamt"].Value = dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("drid")].ToString();
                         DGVSaleInv.Rows[intRowNo].Cells["ColSType"].Value = dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crid")].ToString();
-                        // Colours the line by sale type: pink for SgstSales, light yellow for
-                        // igstsales, white otherwise. These are the same two types that taxcal
+                        // Colours the line by sale type: pink for a sale return, light yellow for
+                        // an exchanged defective item, white otherwise. These are the same two types that taxcal
                         // stores as negative amounts.
-                        if (dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crid")].ToString() == SgstSales.ToString())
+                        if (dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crid")].ToString() == ((int)StypeCode.SaleReturn).ToString())
                         {
                             DGVSaleInv.Rows[intRowNo].DefaultCellStyle.BackColor = Color.Pink;
                         }
-                        else if (dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crid")].ToString() == igstsales.ToString())
+                        else if (dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crid")].ToString() == ((int)StypeCode.ExcDefectStk).ToString())
                         {
                             DGVSaleInv.Rows[intRowNo].DefaultCellStyle.BackColor = Color.LightGoldenrodYellow;
                         }
@@ -367,10 +367,10 @@ namespace Fenlevio.Entry
                 {
                     netAmt = amount - (DiscAmt + sdAmt + tdAmt);
                 }
-                // Lines of the SgstSales or igstsales type have every amount stored negated.
+                // Sale-return and defective-exchange lines have every amount stored negated.
                 // ColNetAmt holds the value before tax and ColAmount the value including any added
                 // tax.
-                if (stype == SgstSales || stype == igstsales)
+                if (stype == (int)StypeCode.SaleReturn || stype == (int)StypeCode.ExcDefectStk)
                 {
                     DGVSaleInv.Rows[rowndx].Cells["ColDiscAmt"].Value = 0 - Convert.ToDouble(DiscAmt);
                     DGVSaleInv.Rows[rowndx].Cells["ColSdamt"].Value = 0 - Convert.ToDouble(sdAmt);

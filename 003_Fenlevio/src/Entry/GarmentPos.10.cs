@@ -55,7 +55,7 @@ namespace Fenlevio.Entry
           "Sys",
           "invtype"
         };
-                dataTable = this.GlobalClass.FindDataServerF(str, reqcol, dataTable, 0);
+                dataTable = GlobalClass.FindDataServerF(str, reqcol, dataTable, 0);
             }
             else
             {
@@ -100,7 +100,7 @@ namespace Fenlevio.Entry
                 // keep their earlier values.
                 if (dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("fn_sysid")].ToString() != 0.ToString() && !(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("fn_sysid")].ToString() == ""))
                 {
-                    DataRow[] dataRowArray = this.GlobalDataTable.FMastersale.Select("fn_sysid = '" + dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("fn_sysid")].ToString() + "'");
+                    DataRow[] dataRowArray = GlobalDataTable.FMastersale.Select("fn_sysid = '" + dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("fn_sysid")].ToString() + "'");
                     if (dataRowArray.Length > 0)
                     {
                         // Both party id fields receive the same value.
@@ -114,8 +114,8 @@ namespace Fenlevio.Entry
                 // throw.
                 this.slmidGlobal = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("slm_id")].ToString());
                 // A salesman id missing from SalesMenDt falls back to 0.
-                if (this.GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'").Length > 0)
-                    this.slmidGlobal = Convert.ToInt32(this.GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'")[0]["slmid"].ToString());
+                if (GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'").Length > 0)
+                    this.slmidGlobal = Convert.ToInt32(GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'")[0]["slmid"].ToString());
                 else
                     this.slmidGlobal = 0;
                 this.mfridGlobal = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("mfrid")].ToString();
@@ -129,7 +129,7 @@ namespace Fenlevio.Entry
                 // Both the server query (style 103) and the local query (strftime) return the date
                 // as dd/MM/yyyy text. ParseExact throws if none of GlobalClass.Formats matches
                 // that text.
-                this.txtInvDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invdt")].ToString(), this.GlobalClass.Formats, (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
+                this.txtInvDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
                 this.InvNo1 = this.txtBillNo.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invno")].ToString();
                 // Stored cacr is 1-based and the combo index is 0-based, so 1 selects the first
                 // entry. A stored 0 gives -1, which clears the selection, and anything lower
@@ -212,7 +212,7 @@ namespace Fenlevio.Entry
           "LocBatchid",
           "expmnth"
         };
-                dtMain1 = this.GlobalClass.FindDataServerF(str, reqcol, dtMain1, 0);
+                dtMain1 = GlobalClass.FindDataServerF(str, reqcol, dtMain1, 0);
             }
             else
             {
@@ -258,12 +258,12 @@ namespace Fenlevio.Entry
                 this.DGVSaleInv.Rows[index].Cells["ColBatchid1"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("batchid")].ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColUnit"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("unitid")].ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColExDt"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("expmnth")].ToString();
-                this.DGVSaleInv.Rows[index].Cells["ColQnty"].Value = (object) this.GlobalClass.Qnty2Lose(Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")]), Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("unitid")].ToString())).ToString();
+                this.DGVSaleInv.Rows[index].Cells["ColQnty"].Value = (object) GlobalClass.Qnty2Lose(Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")]), Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("unitid")].ToString())).ToString();
                 // Math.Truncate rounds toward zero, so a qty of -2.5 gives -2, not -3.
                 this.DGVSaleInv.Rows[index].Cells["ColCase"].Value = (object) Math.Truncate(Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()));
                 // Loose count is the fractional part of qty scaled by DecDvdr. If DecDvdr were 12
                 // and qty 3.5, ColCase shows 3 and ColLoose shows 0.5 × 12 = 6.
-                this.DGVSaleInv.Rows[index].Cells["ColLoose"].Value = (object) ((Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()) - Math.Truncate(Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()))) * this.GlobalClass.DecDvdr);
+                this.DGVSaleInv.Rows[index].Cells["ColLoose"].Value = (object) ((Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()) - Math.Truncate(Convert.ToDecimal(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()))) * GlobalClass.DecDvdr);
                 this.DGVSaleInv.Rows[index].Cells["ColQntyClone"].Value = (object) (Convert.ToDouble(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("qty")].ToString()) + Convert.ToDouble(dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("free")].ToString()));
                 this.DGVSaleInv.Rows[index].Cells["ColFree"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("free")].ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColRate"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("retrate")].ToString();
@@ -292,7 +292,7 @@ namespace Fenlevio.Entry
                 this.DGVSaleInv.Rows[index].Cells["ColLocRec"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("LocRec")].ToString();
                 // Highlights the quantity of the line whose product matches SendSysprd. SendSysprd
                 // is reset to "0" after the loop, so the highlight applies to this load only.
-                if (dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("sysprd")].ToString() == this.GlobalClass.SendSysprd.ToString())
+                if (dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("sysprd")].ToString() == GlobalClass.SendSysprd.ToString())
                     this.DGVSaleInv.Rows[index].Cells["ColQnty"].Style.BackColor = System.Drawing.Color.LightGreen;
                 // Row colour depends on stype: 8 gives pink, 11 gives light goldenrod, and every
                 // other value gives white.
@@ -341,7 +341,7 @@ namespace Fenlevio.Entry
                     this.DGVSaleInv.Rows[index].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightSteelBlue;
                 // The line's tax id must exist in TaxDt. With no match, dataRowArray[0] throws
                 // IndexOutOfRangeException.
-                DataRow[] dataRowArray = this.GlobalDataTable.TaxDt.Select("taxid = '" + this.DGVSaleInv.Rows[index].Cells["Coltaxid"].Value + "'");
+                DataRow[] dataRowArray = GlobalDataTable.TaxDt.Select("taxid = '" + this.DGVSaleInv.Rows[index].Cells["Coltaxid"].Value + "'");
                 this.DGVSaleInv.Rows[index].Cells["ColTxRt"].Value = (object) dataRowArray[0]["taxrt"].ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColTxOnQty"].Value = (object) dataRowArray[0]["txonqty"].ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColTxOnRt"].Value = (object) dataRowArray[0]["txonrt"].ToString();
@@ -354,7 +354,7 @@ namespace Fenlevio.Entry
                     this.DGVSaleInv.Rows[index].Cells["ColTxBfDis"].Value = (object) 1.ToString();
                 this.DGVSaleInv.Rows[index].Cells["ColRemarks"].Value = (object) dtMain1.Rows[index].ItemArray[dtMain1.Columns.IndexOf("remarks")].ToString();
             }
-            this.GlobalClass.SendSysprd = "0";
+            GlobalClass.SendSysprd = "0";
             DataTable dataTable1 = new DataTable();
             object[] objArray1 = new object[3]
             {
@@ -387,7 +387,7 @@ namespace Fenlevio.Entry
             // A fresh table is backed up, checked against the invoice master and lines, then
             // written to a text file.
             this.dtLSales = new DataTable();
-            this.GlobalClass.BackUpSaleTable(this.dtLSales);
+            GlobalClass.BackUpSaleTable(this.dtLSales);
             this.CheckInvMast(this.dtLSales);
             this.CheckInvTran(this.dtLSales);
             DataTable dt = this.dtLSales;
@@ -401,7 +401,7 @@ namespace Fenlevio.Entry
         this.SaleTypeV.ToString(),
         ".txt".Trim()
             };
-            this.GlobalClass.DtToBachUpTxtFile(dt, string.Concat(Colname));
+            GlobalClass.DtToBachUpTxtFile(dt, string.Concat(Colname));
             // Exceptions from UserSecurity are swallowed, so the loaded sale remains on screen
             // whatever the rights check does.
             try

@@ -76,15 +76,15 @@ private void SaveData()
     DataSet dsIden = new DataSet();
     if (this.SaleTypeV == 2)
     {
-        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "','" + dat + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + Fenlevio.Entry.GarmentPos.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "','" + dat + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
     }
     else if (this.SaleTypeV == 15)
     {
-        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + Fenlevio.Entry.GarmentPos.slmidGlobal + "','" + Fenlevio.Entry.GarmentPos.mfridGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + this.mfridGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
     }
     else
     {
-        sqlrr = "insert into invmaster (orderno,sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + Fenlevio.Entry.GarmentPos.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
     }
     SqlDataAdapter iden = new SqlDataAdapter(sqlrr, GlobalClassSqlSev.Sqlcon);
     iden.SelectCommand.Parameters.AddWithValue("@orderno", OrderNo);
@@ -101,58 +101,58 @@ private void SaveData()
     {
         if (this.SaleTypeV == 1)
         {
-            sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "' ";
+            sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "' ";
         }
         else if (this.SaleTypeV == 16)
         {
-            sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='LC_RETAILINVCE' and vchtype=16 and acyear='" + GlobalClass.GlobalAcYear + "' ";
+            sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='LC_RETAILINVCE' and vchtype=16 and acyear='" + GlobalClass.GlobalAcYear + "' ";
         }
     }
     else if (this.SaleTypeV == 2)
     {
-        sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='SALECHALLAN' and vchtype=2 and acyear='" + GlobalClass.GlobalAcYear + "' ";
+        sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='SALECHALLAN' and vchtype=2 and acyear='" + GlobalClass.GlobalAcYear + "' ";
     }
     else if (this.SaleTypeV == 15)
     {
-        sqlrr = "update MfgMast set RICNT='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and MfgId='" + Fenlevio.Entry.GarmentPos.mfridGlobal + "'";
+        sqlrr = "update MfgMast set RICNT='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and MfgId='" + this.mfridGlobal + "'";
     }
     else if (this.SaleTypeV == 3)
     {
-        sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='SALESRETURN' and vchtype=3 and acyear='" + GlobalClass.GlobalAcYear + "' ";
+        sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='SALESRETURN' and vchtype=3 and acyear='" + GlobalClass.GlobalAcYear + "' ";
     }
     else if (this.InvType == 1 || this.InvType == 3)
     {
         if (this.SaleTypeV == 1)
         {
-            sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='TAX_INVOICE'  and acyear='" + GlobalClass.GlobalAcYear + "'  ";
+            sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='TAX_INVOICE'  and acyear='" + GlobalClass.GlobalAcYear + "'  ";
         }
         else if (this.SaleTypeV == 16)
         {
-            sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='LC_TAX_INVOICE' and vchtype=16 and acyear='" + GlobalClass.GlobalAcYear + "' ";
+            sqlrr = "update sysinfo set vchcounter='" + this.vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='LC_TAX_INVOICE' and vchtype=16 and acyear='" + GlobalClass.GlobalAcYear + "' ";
         }
     }
     else if (this.InvType == 4)
     {
-        sqlrr = "update sysinfo set vchcounter='" + Fenlevio.Entry.GarmentPos.sysCnt + "' where brnid='" + GlobalClass.GlobalBrID + "' and acyear='" + GlobalClass.GlobalAcYear + "'  and vchname='RETAILINVCE';";
-        sqlrr = sqlrr + "update fmTran set bilcnt='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where fn_sysid='" + this.Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+        sqlrr = "update sysinfo set vchcounter='" + this.sysCnt + "' where brnid='" + GlobalClass.GlobalBrID + "' and acyear='" + GlobalClass.GlobalAcYear + "'  and vchname='RETAILINVCE';";
+        sqlrr = sqlrr + "update fmTran set bilcnt='" + this.vchcounter + "' where fn_sysid='" + this.Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
     }
     else if (this.InvType == 5)
     {
-        if (Fenlevio.Entry.GarmentPos.vchcounter == 1.ToString())
+        if (this.vchcounter == 1.ToString())
         {
-            sqlrr = "insert into BillCounter(brnid,Date,Counter,vctype)values('" + GlobalClass.GlobalBrID + "','" + dat2 + "','" + Fenlevio.Entry.GarmentPos.vchcounter + "','" + this.SaleTypeV + "')";
+            sqlrr = "insert into BillCounter(brnid,Date,Counter,vctype)values('" + GlobalClass.GlobalBrID + "','" + dat2 + "','" + this.vchcounter + "','" + this.SaleTypeV + "')";
             DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
             dr["brnid"] = GlobalClass.GlobalBrID;
             dr["Date"] = dat2;
-            dr["Counter"] = Fenlevio.Entry.GarmentPos.vchcounter;
+            dr["Counter"] = this.vchcounter;
             dr["vctype"] = this.SaleTypeV;
             GlobalDataTable.BillCnterDt.Rows.Add(dr);
         }
         else
         {
-            sqlrr = "update BillCounter set Counter='" + Fenlevio.Entry.GarmentPos.vchcounter + "' where date ='" + dat2 + "' and vctype=" + this.SaleTypeV;
+            sqlrr = "update BillCounter set Counter='" + this.vchcounter + "' where date ='" + dat2 + "' and vctype=" + this.SaleTypeV;
             DataRow[] drcountr = GlobalDataTable.BillCnterDt.Select("date ='" + dat2 + "' and vctype=" + this.SaleTypeV);
-            drcountr[0]["Counter"] = Fenlevio.Entry.GarmentPos.vchcounter.ToString();
+            drcountr[0]["Counter"] = this.vchcounter.ToString();
         }
     }
     if (sqlrr != "")
@@ -162,7 +162,7 @@ private void SaveData()
         oCmd.Parameters.Add(oCmdParameter);
         oCmd.ExecuteNonQuery();
     }
-    Fenlevio.Entry.GarmentPos.locIdeGlobal = dsIden.Tables[0].Rows[0].ItemArray[dsIden.Tables[0].Columns.IndexOf("LastId")].ToString();
+    this.locIdeGlobal = dsIden.Tables[0].Rows[0].ItemArray[dsIden.Tables[0].Columns.IndexOf("LastId")].ToString();
     if (this.DGVSaleInv.Rows.Count > 0)
     {
         int pSlNo = 0;
@@ -390,11 +390,11 @@ private void SaveData()
             pSlNo++;
             if (this.SaleTypeV == 2)
             {
-                sqlrr = "insert into invtran (sysno,batchno,qty,retrate,Usrid,mrp,disamnt,amt,chladjsysid,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,chldt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth) values ('" + Fenlevio.Entry.GarmentPos.locIdeGlobal + "',@batchno,'" + pqty + "','" + basePrice + "'," + GlobalClass.GlobalUserID + "," + ppack + "," + TradeDiscAmt + "," + wamt + ",'" + Fenlevio.Entry.GarmentPos.locIdeGlobal + "','" + pstypeid + "'," + taxid + "," + pSlNo + "," + pBatchId + "," + disprcnt + "," + free + ",'" + r2qty + "','" + psysid + "'," + GlobalClass.GlobalBrID + ",'" + SchDiscount + "','" + SDAmt + "','" + TDAmt + "','" + dat2 + "','" + dat2 + "','" + dat2 + "','" + runtaxamt + "',@remarks,'" + rateVar + "','" + actrt + "','" + Fenlevio.Entry.GarmentPos.slmidGlobal + "','" + punitprt + "',@expmnth)";
+                sqlrr = "insert into invtran (sysno,batchno,qty,retrate,Usrid,mrp,disamnt,amt,chladjsysid,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,chldt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth) values ('" + this.locIdeGlobal + "',@batchno,'" + pqty + "','" + basePrice + "'," + GlobalClass.GlobalUserID + "," + ppack + "," + TradeDiscAmt + "," + wamt + ",'" + this.locIdeGlobal + "','" + pstypeid + "'," + taxid + "," + pSlNo + "," + pBatchId + "," + disprcnt + "," + free + ",'" + r2qty + "','" + psysid + "'," + GlobalClass.GlobalBrID + ",'" + SchDiscount + "','" + SDAmt + "','" + TDAmt + "','" + dat2 + "','" + dat2 + "','" + dat2 + "','" + runtaxamt + "',@remarks,'" + rateVar + "','" + actrt + "','" + this.slmidGlobal + "','" + punitprt + "',@expmnth)";
             }
             else
             {
-                sqlrr = "insert into invtran (batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth) values (@batchno,'" + pqty + "','" + basePrice + "'," + GlobalClass.GlobalUserID + "," + ppack + "," + TradeDiscAmt + "," + wamt + ",'" + Fenlevio.Entry.GarmentPos.locIdeGlobal + "','" + pstypeid + "'," + taxid + "," + pSlNo + "," + pBatchId + "," + disprcnt + "," + free + ",'" + r2qty + "','" + psysid + "'," + GlobalClass.GlobalBrID + ",'" + SchDiscount + "','" + SDAmt + "','" + TDAmt + "','" + dat2 + "','" + dat2 + "','" + runtaxamt + "',@remarks,'" + rateVar + "','" + actrt + "','" + Fenlevio.Entry.GarmentPos.slmidGlobal + "','" + punitprt + "',@expmnth)";
+                sqlrr = "insert into invtran (batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth) values (@batchno,'" + pqty + "','" + basePrice + "'," + GlobalClass.GlobalUserID + "," + ppack + "," + TradeDiscAmt + "," + wamt + ",'" + this.locIdeGlobal + "','" + pstypeid + "'," + taxid + "," + pSlNo + "," + pBatchId + "," + disprcnt + "," + free + ",'" + r2qty + "','" + psysid + "'," + GlobalClass.GlobalBrID + ",'" + SchDiscount + "','" + SDAmt + "','" + TDAmt + "','" + dat2 + "','" + dat2 + "','" + runtaxamt + "',@remarks,'" + rateVar + "','" + actrt + "','" + this.slmidGlobal + "','" + punitprt + "',@expmnth)";
             }
             oCmd.CommandText = sqlrr;
             oCmdParameter = oCmd.CreateParameter();
@@ -418,13 +418,13 @@ private void SaveData()
         }
     }
     sqlTrans.Commit();
-    this.InvTaxInfoData(Fenlevio.Entry.GarmentPos.locIdeGlobal);
+    this.InvTaxInfoData(this.locIdeGlobal);
     if (this.DGV_InvTax.Rows.Count > 0)
     {
-        this.instInvTax(GlobalClass.GlobalBrID, Fenlevio.Entry.GarmentPos.locIdeGlobal);
+        this.instInvTax(GlobalClass.GlobalBrID, this.locIdeGlobal);
     }
     this.InvnoGlobal = vch;
-    Fenlevio.Entry.GarmentPos.locIdeGlobal1 = Fenlevio.Entry.GarmentPos.locIdeGlobal;
+    this.locIdeGlobal1 = this.locIdeGlobal;
     if (this.CopyBill)
     {
         this.CopyBill = false;
@@ -432,9 +432,9 @@ private void SaveData()
     }
     System.IO.File.Delete(GlobalClass.ActualPathForBackUpFile("Pos2" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + this.SaleTypeV.ToString() + ".txt".Trim()));
     System.IO.File.Delete(GlobalClass.ActualPathForBackUpFile("Pos2Log" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + this.SaleTypeV.ToString() + ".txt".Trim()));
-    Fenlevio.Entry.GarmentPos.flg = 100;
+    this.flg = 100;
     this.CopyToSaleReturn = false;
-    this.Clear(flgAutoGen: true);
+    this.Clear(true);
 }
     }
 }

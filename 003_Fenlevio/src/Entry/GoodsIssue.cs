@@ -13,6 +13,15 @@ namespace Fenlevio.Entry
     public partial class GoodsIssue : Form
     {
         QblDatasets QblDs = new QblDatasets();
+        /// <summary>
+        /// Stock types a line takes in ColSType (codes of the stktype table): a purchase line, or
+        /// a purchase return when the line is marked as returned goods.
+        /// </summary>
+        enum StTyp
+        {
+            GodsReturn = 4,
+            PurcInvase = 6
+        }
         int flgGdwn = 0;
         int mfgid = 0;
         int SaleTypeV = 0;
