@@ -137,6 +137,7 @@ namespace Fenlevio.Entry
             this.btn_CancelComp.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
             this.btn_CancelComp.TabIndex = 78;
             this.btn_CancelComp.Text = "&Cancel";
+            this.btn_CancelComp.Click += new System.EventHandler(this.btn_CancelComp_Click);
             // 
             // PanelStkTop
             // 
@@ -276,6 +277,7 @@ namespace Fenlevio.Entry
             this.txtR2Rt.ShowUpDown = true;
             this.txtR2Rt.Size = new System.Drawing.Size(57, 20);
             this.txtR2Rt.TabIndex = 65;
+            this.txtR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR2Rt_KeyPress);
             // 
             // cmbR2Rt
             // 
@@ -293,6 +295,7 @@ namespace Fenlevio.Entry
             this.cmbR2Rt.Size = new System.Drawing.Size(70, 20);
             this.cmbR2Rt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbR2Rt.TabIndex = 1;
+            this.cmbR2Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR2Rt_KeyPress);
             // 
             // comboItem14
             // 
@@ -332,6 +335,7 @@ namespace Fenlevio.Entry
             this.txtR1Rt.ShowUpDown = true;
             this.txtR1Rt.Size = new System.Drawing.Size(56, 20);
             this.txtR1Rt.TabIndex = 65;
+            this.txtR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtR1Rt_KeyPress);
             // 
             // cmbR1Rt
             // 
@@ -349,6 +353,7 @@ namespace Fenlevio.Entry
             this.cmbR1Rt.Size = new System.Drawing.Size(70, 20);
             this.cmbR1Rt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbR1Rt.TabIndex = 1;
+            this.cmbR1Rt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbR1Rt_KeyPress);
             // 
             // comboItem11
             // 
@@ -388,6 +393,7 @@ namespace Fenlevio.Entry
             this.txtTrnRt.ShowUpDown = true;
             this.txtTrnRt.Size = new System.Drawing.Size(56, 20);
             this.txtTrnRt.TabIndex = 65;
+            this.txtTrnRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtTrnRt_KeyPress);
             // 
             // cmbTrRt
             // 
@@ -405,6 +411,7 @@ namespace Fenlevio.Entry
             this.cmbTrRt.Size = new System.Drawing.Size(70, 20);
             this.cmbTrRt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbTrRt.TabIndex = 1;
+            this.cmbTrRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbTrRt_KeyPress);
             // 
             // comboItem17
             // 
@@ -444,6 +451,7 @@ namespace Fenlevio.Entry
             this.txtStkrt.ShowUpDown = true;
             this.txtStkrt.Size = new System.Drawing.Size(56, 20);
             this.txtStkrt.TabIndex = 65;
+            this.txtStkrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtStkrt_KeyPress);
             // 
             // cmbStkRt
             // 
@@ -461,6 +469,7 @@ namespace Fenlevio.Entry
             this.cmbStkRt.Size = new System.Drawing.Size(70, 20);
             this.cmbStkRt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbStkRt.TabIndex = 1;
+            this.cmbStkRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbStkRt_KeyPress);
             // 
             // comboItem20
             // 
@@ -500,6 +509,7 @@ namespace Fenlevio.Entry
             this.txtSlrt.ShowUpDown = true;
             this.txtSlrt.Size = new System.Drawing.Size(55, 20);
             this.txtSlrt.TabIndex = 65;
+            this.txtSlrt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtSlrt_KeyPress);
             // 
             // cmbSRt
             // 
@@ -516,6 +526,7 @@ namespace Fenlevio.Entry
             this.cmbSRt.Size = new System.Drawing.Size(70, 20);
             this.cmbSRt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.cmbSRt.TabIndex = 0;
+            this.cmbSRt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbSRt_KeyPress);
             // 
             // citemPur
             // 
@@ -772,6 +783,15 @@ namespace Fenlevio.Entry
             // txtSRack
             // 
             this.txtSRack.Border.Class = "TextBoxBorder";
+            this.txtSRack.Border.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.txtSRack.CharacterCasing = CharacterCasing.Upper;
+            this.txtSRack.Location = new System.Drawing.Point(229, 138);
+            this.txtSRack.MaxLength = 20;
+            this.txtSRack.Name = "txtSRack";
+            this.txtSRack.Size = new System.Drawing.Size(61, 20);
+            this.txtSRack.TabIndex = 9;
+            this.txtSRack.WatermarkText = "Rack";
+            this.txtSRack.KeyPress += new KeyPressEventHandler(this.txtSRack_KeyPress);
             // 
             // txtRemark
             // 
@@ -801,6 +821,7 @@ namespace Fenlevio.Entry
             this.CmbGrpName.WatermarkBehavior  = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.CmbGrpName.WatermarkText = "Select Group";
             this.CmbGrpName.KeyPress += new KeyPressEventHandler(this.CmbGrpName_KeyPress);
+            this.CmbGrpName.Enter += new System.EventHandler(this.CmbGrpName_Enter);
             // 
             // CmbMFName
             // 
@@ -812,6 +833,8 @@ namespace Fenlevio.Entry
             this.CmbMFName.Name = "CmbMFName";
             this.CmbMFName.Size = new System.Drawing.Size(297, 21);
             this.CmbMFName.TabIndex = 235;
+            this.CmbMFName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.CmbMFName_KeyPress);
+            this.CmbMFName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.CmbMFName_KeyUp);
             // 
             // txtUBarcode
             // 

@@ -78,7 +78,7 @@ namespace Fenlevio.Entry
             // non-numeric value throws.
             int intTaxId = Convert.ToInt32(DGVSaleInv.Rows[x].Cells["Coltaxid"].Value);
 
-            string MysqlFnYear = GlobalClass.GlobalAcYear;
+            string MysqlFnYear = GlobalClass.GlobalAcYear.ToString();
             #region Mysql Insert (Sql Update )
 
             GlobalClassSqlSev.OpenSqlCon();
