@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 using Fenlevio.Datasets;
@@ -81,8 +80,6 @@ namespace Fenlevio.Entry
             {
                 txtFormula.Value = 1;
             }
-            MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskTDt.Value = DateTime.Now;
 
             PanelParty.Visible = false;
             panelSrchTxt.Visible = false;
