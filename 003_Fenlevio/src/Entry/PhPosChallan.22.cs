@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using BarcodeLib;
 using DevComponents.DotNetBar;
 using System.Globalization;
 using DevComponents.DotNetBar.Controls;
