@@ -167,7 +167,8 @@ namespace Fenlevio.Entry
 
 
         /// <summary>
-        /// This applies the branch's column layout for vctype 17 in clmord order. Every ColName
+        /// This applies the branch's column layout for vctype 15, the one ReSetPurClmSetting writes,
+        /// in clmord order. Every ColName
         /// must name an existing DGV_Purchase column, or the indexer returns null and the next access
         /// throws.
         /// </summary>
@@ -175,7 +176,7 @@ namespace Fenlevio.Entry
         {
             configDtGlobal = new DataTable();
             chklPrdLis.Items.Clear();
-            SqlDataAdapter configda = new SqlDataAdapter("select Vctype, ColName,DisName,active,clmSize,clmord,clmlck from config where BrnId=@BrnId and vctype='17' order by clmord", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter configda = new SqlDataAdapter("select Vctype, ColName,DisName,active,clmSize,clmord,clmlck from config where BrnId=@BrnId and vctype='15' order by clmord", GlobalClassSqlSev.Sqlcon);
             configda.SelectCommand.Parameters.AddWithValue("@BrnId", GlobalClass.GlobalBrID);
             configda.Fill(configDtGlobal);
             for (int i = 0; i < configDtGlobal.Rows.Count; i++)
@@ -212,7 +213,7 @@ namespace Fenlevio.Entry
 
 
         /// <summary>
-        /// This builds the snapshot table that disp_BackUpPur reads. Every column is a string, so
+        /// This builds the snapshot table that CheckInvMast and CheckInvTran fill for the backup file. Every column is a string, so
         /// each numeric or date field has to be parsed again when it is read back. Header rows and
         /// item rows share these columns, and item rows reuse the header names for other fields.
         /// </summary>
