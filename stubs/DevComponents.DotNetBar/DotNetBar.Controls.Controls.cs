@@ -171,6 +171,11 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>A check box; CheckValue is "Y" when checked and "N" when not.</summary>
     public class CheckBoxX : CheckBox
     {
+        public CheckBoxX()
+        {
+            BackColor = Color.Transparent;
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public eDotNetBarStyle Style { get; set; }
         public object CheckValueChecked { get; set; } = "Y";

@@ -13,6 +13,24 @@ namespace DevComponents.DotNetBar
     /// <summary>Text with simple markup (&lt;b&gt;, &lt;font ...&gt;, &lt;br/&gt;) shown as plain text.</summary>
     internal static class Markup
     {
+        /// <summary>The font and color the markup asks for: bold for &lt;b&gt;, and the size and color of
+        /// the first &lt;font&gt; tag.</summary>
+        public static Font StyledFont(string text, Font font, ref Color color)
+        {
+            FontStyle style = font.Style;
+            if (Regex.IsMatch(text, "<b>", RegexOptions.IgnoreCase)) style |= FontStyle.Bold;
+            float size = font.Size;
+            Match m = Regex.Match(text, "<font[^>]*size=\"?([+-]?)(\\d+)", RegexOptions.IgnoreCase);
+            if (m.Success)
+            {
+                float n = float.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture);
+                size = m.Groups[1].Value == "+" ? size + n : m.Groups[1].Value == "-" ? Math.Max(1, size - n) : n;
+            }
+            m = Regex.Match(text, "<font[^>]*color=\"?#([0-9A-Fa-f]{6})", RegexOptions.IgnoreCase);
+            if (m.Success) color = Color.FromArgb(255, Color.FromArgb(Convert.ToInt32(m.Groups[1].Value, 16)));
+            return new Font(font.FontFamily, size, style);
+        }
+
         public static string Strip(string text)
         {
             if (string.IsNullOrEmpty(text) || text.IndexOf('<') < 0) return text;
@@ -183,6 +201,8 @@ namespace DevComponents.DotNetBar
 
         public LabelX()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            BackColor = Color.Transparent;
             TextAlign = ContentAlignment.MiddleLeft;
         }
 
@@ -225,9 +245,11 @@ namespace DevComponents.DotNetBar
         {
             string plain = Markup.Strip(Text);
             if (plain == Text) { base.OnPaint(e); return; }
-            using (var b = new SolidBrush(ForeColor))
+            Color color = ForeColor;
+            using (Font font = Markup.StyledFont(Text, Font, ref color))
+            using (var b = new SolidBrush(color))
             using (var sf = new StringFormat { Alignment = _textAlignment, LineAlignment = _lineAlignment })
-                e.Graphics.DrawString(plain, Font, b, ClientRectangle, sf);
+                e.Graphics.DrawString(plain, font, b, ClientRectangle, sf);
         }
     }
 

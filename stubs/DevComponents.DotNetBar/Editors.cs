@@ -58,7 +58,8 @@ namespace DevComponents.Editors
         private readonly int _rightInset;
         private readonly List<InputButtonSettings> _settings = new List<InputButtonSettings>();
         private readonly List<Action> _clicks = new List<Action>();
-        private readonly List<Button> _buttons = new List<Button>();
+        // Labels, not buttons: under Mono a Button inside a text box or date picker draws no text.
+        private readonly List<Label> _buttons = new List<Label>();
 
         public InputButtons(Control host, int rightInset)
         {
@@ -83,11 +84,15 @@ namespace DevComponents.Editors
                 if (_buttons[i] == null && s.Visible)
                 {
                     Action click = _clicks[i];
-                    var b = new Button { TabStop = false, Cursor = Cursors.Default, FlatStyle = FlatStyle.Flat, Padding = Padding.Empty };
-                    b.FlatAppearance.BorderSize = 0;
+                    var b = new Label
+                    {
+                        Cursor = Cursors.Hand, BorderStyle = BorderStyle.FixedSingle, BackColor = SystemColors.Control,
+                        ForeColor = SystemColors.ControlText, TextAlign = ContentAlignment.MiddleCenter, ImageAlign = ContentAlignment.MiddleCenter
+                    };
                     b.Click += (o, e) => { if (s.Enabled) click(); };
                     _buttons[i] = b;
                     _host.Controls.Add(b);
+                    b.BringToFront();
                 }
                 if (_buttons[i] != null)
                 {
@@ -104,7 +109,7 @@ namespace DevComponents.Editors
             int x = _host.ClientSize.Width - _rightInset, h = _host.ClientSize.Height;
             for (int i = 0; i < _buttons.Count; i++)
             {
-                Button b = _buttons[i];
+                Label b = _buttons[i];
                 if (b == null || !b.Visible) continue;
                 int w = b.Image != null ? Math.Max(h, b.Image.Width + 4)
                     : Math.Max(h, TextRenderer.MeasureText(b.Text, b.Font).Width + 4);
@@ -163,6 +168,7 @@ namespace DevComponents.Editors
                 _label = new Label { AutoSize = false, BackColor = Color.Transparent, UseMnemonic = false };
                 _label.Click += (s, e) => _host.Focus();
                 _host.Controls.Add(_label);
+                _label.SendToBack();
             }
             _label.Text = _text;
             _label.ForeColor = _color;
