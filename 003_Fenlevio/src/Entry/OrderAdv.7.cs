@@ -390,7 +390,7 @@ namespace Fenlevio.Entry
        
             const string str5 = "OrdId";
             var str6 = OrdId.ToString();
-            var msT = "MTUD~" + str5 + "~" + str6 + "~" + OrdId + "~1~1~1~" + GlobalClass.GlobalBrID.Trim() + "~" +
+            var msT = "MTUD~" + str5 + "~" + str6 + "~" + OrdId + "~1~1~1~" + GlobalClass.GlobalBrID.ToString().Trim() + "~" +
                        macAddress + "~" + cBatch + "~" + VcType + "~" + InvDt;
  
             streamWriter1.WriteLine(msT);
