@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Layout;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;

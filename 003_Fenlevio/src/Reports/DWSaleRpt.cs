@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Globalization;
-using Qbills.Classes;
 using DevComponents.DotNetBar;
 using System.Data;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.Shared;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using System.Globalization;
 using System.Threading;
 using System.Data.SqlClient;
-using Fenlevio.Reports.News;
 namespace Fenlevio.Reports
 {
     public partial class NegStk : Form

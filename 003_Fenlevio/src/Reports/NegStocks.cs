@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Media;
 using DevComponents.DotNetBar;
 using CrystalDecisions.CrystalReports.Engine;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.Reports;
 using MySql.Data.MySqlClient;
 
@@ -72,7 +72,7 @@ namespace Fenlevio.Reports
 
         private void btn_Print_Click(object sender, EventArgs e)
         {
-            reportsale reportForm = new reportsale();
+            ReportForm reportForm = new ReportForm();
             ReportDocument stockDoc = new ReportDocument();
             string reportPath = GlobalClass.ActualPathForReports("Stockrpt.rpt");
             stockDoc.Load(reportPath);

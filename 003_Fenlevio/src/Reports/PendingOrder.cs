@@ -12,7 +12,7 @@ namespace Fenlevio.Reports
     {
         Fenlevio.Datasets.QblDatasets QblDs = new Fenlevio.Datasets.QblDatasets();
         DataView dv; string Query = "";
-        Fenlevio.HelpForm.Progress prg1 = new HelpForm.Progress();
+        Fenlevio.Progress prg1 = new Progress();
         public PendingOrder()
         {
             InitializeComponent();

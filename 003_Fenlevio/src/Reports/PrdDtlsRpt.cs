@@ -9,7 +9,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using System.Data.SqlClient;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 namespace Fenlevio.Reports
 {
     public partial class PrdDtlsRpt : Form

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Fenlevio.Print;
 using Fenlevio.Datasets;
 using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
@@ -12,11 +11,7 @@ using System.Security.Permissions;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Net.NetworkInformation;
-using GlobalClass;
-using QbillDAL;
-using QbillBL;
 using System.Globalization;
-using Fenlevio.Class;
 
 namespace Fenlevio.Reports
 {
@@ -47,21 +42,21 @@ namespace Fenlevio.Reports
         {
             comSelectOptions.SelectedIndex = 0;
           
-            panelCl.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
-            panelEnd.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
-            panelEx1.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
-            panelEx2.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));           
-            panelMiddle.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
-            panelTop.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
+            panelCl.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
+            panelEnd.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
+            panelEx1.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
+            panelEx2.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));           
+            panelMiddle.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
+            panelTop.Style.BackColor1.Color = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
                         
-            DgvSales.BackgroundColor = Color.FromArgb(Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GlobalClass.GetSetting("section", "ColorB", "214")));
+            DgvSales.BackgroundColor = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
 
             // Both pickers are limited to the accounting year's from and to dates. The dates set
             // by clear() must fall inside this range.
-            MskFDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalFrmDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalToDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalFrmDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalToDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+            MskFDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+            MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+            MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+            MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
 
             // FlgDis is 1 when VisibleChanged has already set the dates from a caller's request.
             // In that case the default dates and the initial load are skipped, so the caller's
@@ -78,15 +73,15 @@ namespace Fenlevio.Reports
         {
             // Lists the users of the current branch. Stored user names are decrypted where
             // possible, and a name that fails to decrypt is kept as it is.
-            SqlDataAdapter da = new SqlDataAdapter("select brnid,userid,username from userinfo where brnid = @brnid", GlobalClass.GlobalClassSqlSev.Sqlcon);
-            da.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalClass.GlobalBrID ?? DBNull.Value);
+            SqlDataAdapter da = new SqlDataAdapter("select brnid,userid,username from userinfo where brnid = @brnid", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
             BrnUsrDt = new DataTable();
             da.Fill(BrnUsrDt);
             foreach (DataRow dr in BrnUsrDt.Rows)
             {
                 try
                 {
-                    dr["username"] = GlobalClass.GlobalClass.Decrypt(dr["username"].ToString());
+                    dr["username"] = GlobalClass.Decrypt(dr["username"].ToString());
                 }
                 catch
                 {
@@ -109,15 +104,15 @@ namespace Fenlevio.Reports
             // In the current accounting year both dates default to today. In a past year they
             // default to that year's closing date, which keeps them inside the MinDate and MaxDate
             // set on load.
-            if (GlobalClass.GlobalClass.GlobalAcYear == GlobalClass.GlobalClass.GlobalAcYearNow)
+            if (GlobalClass.GlobalAcYear == GlobalClass.GlobalAcYearNow)
               {
                   MskFDt.Value = DateTime.Now;
                   MskTDt.Value = DateTime.Now;               
               }
               else
               {
-                  MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalToDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                  MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalToDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                  MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                  MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
               }
 
             DgvSales.Dock = DockStyle.Fill;
@@ -134,9 +129,9 @@ namespace Fenlevio.Reports
 
             string str = "";
 
-            GlobalClass.GlobalClass.FromSrv = true;
-            string frmdt = GlobalClass.GlobalClass.YYYY_MM_DD(MskFDt);
-            string todt = GlobalClass.GlobalClass.YYYY_MM_DD(MskTDt);
+            GlobalClass.FromSrv = true;
+            string frmdt = GlobalClass.YYYY_MM_DD(MskFDt);
+            string todt = GlobalClass.YYYY_MM_DD(MskTDt);
   
            if (comSelectOptions.SelectedIndex == 0)
             {
@@ -145,8 +140,8 @@ namespace Fenlevio.Reports
                 // when the purchase rate is zero, times quantity. The quantity is negated when
                 // stype is above 5. For example, a bill line of 120 with 10 tax at purchase rate 8
                 // and quantity 10 gives TotSale 110, TotPur 80, PfAmt 30 and PfPer 37.50.
-                str = "select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select convert(nvarchar(10),invdt,103) InvDt, InvNo, Name,Town, SUM((Invtran.amt- (Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end *case when stype <=5 then qty else 0-qty end)) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by Invtran.batchid,invmaster.invdt,invno, name,town) x";
-                dtInv = GlobalClass.GlobalClass.QueryToDt(str);
+                str = "select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select convert(nvarchar(10),invdt,103) InvDt, InvNo, Name,Town, SUM((Invtran.amt- (Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end *case when stype <=5 then qty else 0-qty end)) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by Invtran.batchid,invmaster.invdt,invno, name,town) x";
+                dtInv = GlobalClass.QueryToDt(str);
             }
             else if (comSelectOptions.SelectedIndex == 1)
             {
@@ -154,8 +149,8 @@ namespace Fenlevio.Reports
                 // so each row is one day's total across all bills. It returns InvDt but no InvNo,
                 // Name or Town columns, which is why the column setup further down applies only to
                 // index 0.
-                str = "select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select convert(nvarchar(10),invdt,103) InvDt, SUM((Invtran.amt-(Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end * case when stype <=5 then qty else 0-qty end )) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by invmaster.invdt) x";
-                dtInv = GlobalClass.GlobalClass.QueryToDt(str);
+                str = "select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select convert(nvarchar(10),invdt,103) InvDt, SUM((Invtran.amt-(Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end * case when stype <=5 then qty else 0-qty end )) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by invmaster.invdt) x";
+                dtInv = GlobalClass.QueryToDt(str);
             }
             else if (comSelectOptions.SelectedIndex == 2)
             {
@@ -163,8 +158,8 @@ namespace Fenlevio.Reports
                 // daily percentages, not a percentage of the monthly totals, so two days at 10%
                 // give 20%. DATENAME drops the year, so the same month from different years is
                 // merged into one row.
-                str = "select z.Month,SUM(TotSale) TotSale,SUM(TotPur) TotPur,SUM(PfAmt) PfAmt,SUM(PfPer) PfPer from ( select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select DATENAME(MONTH, InvDt) Month, SUM((Invtran.amt-(Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end * case when stype <=5 then qty else 0-qty end )) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by invmaster.invdt) x) z  group by z.Month";
-                dtInv = GlobalClass.GlobalClass.QueryToDt(str);
+                str = "select z.Month,SUM(TotSale) TotSale,SUM(TotPur) TotPur,SUM(PfAmt) PfAmt,SUM(PfPer) PfPer from ( select *, totsale-totpur PfAmt, case when  totsale > 0 and totpur > 0 then  convert(numeric(8,2),(totsale-totpur )*100/totpur) else 0 end   PfPer from (select DATENAME(MONTH, InvDt) Month, SUM((Invtran.amt-(Invtran.taxsuf+Invtran.saltax+invtran.othtax))) TotSale,  convert(numeric(8,2),SUM(case when Batchinfo.prate = 0 then Batchinfo.stkrate else  Batchinfo.prate end * case when stype <=5 then qty else 0-qty end )) Totpur  from Invmaster,Invtran, Batchinfo where Invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and Invmaster.acYear='" + GlobalClass.GlobalAcYear + "' and Invmaster.invdt > ='" + (frmdt) + "' and Invmaster.invdt <='" + (todt) + "' and Invmaster.vctype in (1,16) and Invmaster.Sysno = Invtran.sysno and Batchinfo.batchid = Invtran.batchid group by invmaster.invdt) x) z  group by z.Month";
+                dtInv = GlobalClass.QueryToDt(str);
             }
 
             dvSaleInv = new DataView(dtInv);
@@ -175,7 +170,7 @@ namespace Fenlevio.Reports
             {
                 // This step is expected to add the BillDtMDY column that is hidden below, so it
                 // must run before the grid is bound and configured.
-                QbillBL.GlobalClass.DmyToMdyFldInDt("InvDt", dtInv);
+                GlobalClass.DmyToMdyFldInDt("InvDt", dtInv);
             }
 
             DgvSales.DataSource = dtInv;
@@ -241,11 +236,11 @@ namespace Fenlevio.Reports
 
         private void DataFromLocal(string cacr)
         {
-            string frmdt = GlobalClass.GlobalClass.YYYY_MM_DD(MskFDt);
-            string todt = GlobalClass.GlobalClass.YYYY_MM_DD(MskTDt);
+            string frmdt = GlobalClass.YYYY_MM_DD(MskFDt);
+            string todt = GlobalClass.YYYY_MM_DD(MskTDt);
 
-            string FrmDt = GlobalClass.GlobalClass.d2ddDate(MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Year.ToString());
-            string ToDt = GlobalClass.GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
+            string FrmDt = GlobalClass.d2ddDate(MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Year.ToString());
+            string ToDt = GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
 
             QblDs.Tables["SalesBook"].Rows.Clear();
 
@@ -256,10 +251,10 @@ namespace Fenlevio.Reports
             // is, so it must be a valid SQL condition.
             str = "select  strftime('%d/%m/%Y', invdt) as Date,invno as 'Invoice No',Name,Town ,case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then round(invamt,2) else 0 End as 'Card',@frmlbl as 'frmdt', @tolbl as 'todt',locide as sysno,vctype,'0' as flag,rem as 'Contact',licno as 'CardNo',Round(invamt,2) as invamt,addr1,orderno from invmaster where brnid=@brnid and vctype=1 and status=0  and invdt >=  @frmdt  and invdt <=@todt and (" + cacr + ") order by invdt desc";
 
-            SqlDataAdapter da = new SqlDataAdapter(str, GlobalClass.GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@frmlbl", (object)FrmDt ?? DBNull.Value);
             da.SelectCommand.Parameters.AddWithValue("@tolbl", (object)ToDt ?? DBNull.Value);
-            da.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalClass.GlobalBrID ?? DBNull.Value);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
             da.SelectCommand.Parameters.AddWithValue("@frmdt", (object)frmdt ?? DBNull.Value);
             da.SelectCommand.Parameters.AddWithValue("@todt", (object)todt ?? DBNull.Value);
             dtInv = new DataTable();
@@ -270,7 +265,7 @@ namespace Fenlevio.Reports
 
             // Convert the dd/mm/yyyy Date column after filling, because the SalesBook copy keeps
             // the original text.
-            GlobalClass.GlobalClass.DmyToMdyFldInDt("Date", dtInv);
+            GlobalClass.DmyToMdyFldInDt("Date", dtInv);
 
             dvSaleInv = new DataView(dtInv);
         }
@@ -279,13 +274,13 @@ namespace Fenlevio.Reports
         {
             DataTable dt = new DataTable();
             dt = new DataTable();
-            QbillBL.GlobalClass.QueryToTxtFile(query, flds, 0, dt);
+            GlobalClass.QueryToTxtFile(query, flds, 0, dt);
             return dt;
         }
         private DataTable FindDataServer2(bool IsFindServer, string query, string[] flds, string localFile, string serverFile)
         {
             DataTable dt = new DataTable();
-            dt = QbillBL.GlobalClass.QueryToTxtFile(query, flds, 0, dt);
+            dt = GlobalClass.QueryToTxtFile(query, flds, 0, dt);
             return dt;
         }
 
@@ -305,7 +300,7 @@ namespace Fenlevio.Reports
 
         private void BillWiseSale(string ReportName)
         {
-            string reportPath = GlobalClass.GlobalClass.ActualPathForReports(ReportName);
+            string reportPath = GlobalClass.ActualPathForReports(ReportName);
 
             if (!File.Exists(reportPath))
             {
@@ -343,13 +338,13 @@ namespace Fenlevio.Reports
             // A non-zero SendVcType means another screen asked for this view. Both pickers are set
             // to the year's start date, paging is reset to rows 1 to 100, and the request is
             // cleared so it is handled only once.
-            if (GlobalClass.GlobalClass.SendVcType != 0)
+            if (GlobalClass.SendVcType != 0)
             {
                 GlobalFrom = 1;
                 GlobalTo = GlobalFrom + 99;
-                MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalFrmDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalClass.GlobalFrmDt, GlobalClass.GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                GlobalClass.GlobalClass.SendVcType = 0;
+                MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                GlobalClass.SendVcType = 0;
                 DgvSales.Dock = DockStyle.Fill;
                 DgvSales.Visible = true;
                 FlgDis = 1;
@@ -371,10 +366,10 @@ namespace Fenlevio.Reports
             // These fields are set from the clicked row for another screen to read. They must
             // exist in the bound table: Vctype and sysno come from DataFromLocal's query, and none
             // of the three profit views has them.
-            GlobalClass.GlobalClass.SendVcType = Convert.ToInt32(DgvSales.CurrentRow.Cells["Vctype"].Value.ToString());
-            GlobalClass.GlobalClass.SendTrnSysId = DgvSales.CurrentRow.Cells["sysno"].Value.ToString();
-            GlobalClass.GlobalClass.TG = false;
-            GlobalClass.GlobalClass.SaleType = 1;
+            GlobalClass.SendVcType = Convert.ToInt32(DgvSales.CurrentRow.Cells["Vctype"].Value.ToString());
+            GlobalClass.SendTrnSysId = DgvSales.CurrentRow.Cells["sysno"].Value.ToString();
+            GlobalClass.TG = false;
+            GlobalClass.SaleType = 1;
         }
 
         private void btnTop_Click(object sender, EventArgs e)
@@ -426,7 +421,7 @@ namespace Fenlevio.Reports
 
         private void MskFDt_KeyPress(object sender, KeyPressEventArgs e)
         {
-            GlobalClass.GlobalClass.navi(e, MskTDt);
+            GlobalClass.navi(e, MskTDt);
         }
 
         private void MskTDt_KeyPress(object sender, KeyPressEventArgs e)
@@ -498,16 +493,16 @@ namespace Fenlevio.Reports
         {
             // These strings are expected in the month-first date layout that m2mmDate produces
             // from the short date text.
-            string frmdt = QbillBL.GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-            string todt = QbillBL.GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+            string frmdt = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+            string todt = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
 
-            string str = "exec DatewiseStocks '" + GlobalClass.GlobalClass.GlobalBrID + "','" + frmdt + "','" + todt + "'";
+            string str = "exec DatewiseStocks '" + GlobalClass.GlobalBrID + "','" + frmdt + "','" + todt + "'";
 
             string[] flds = { "Frmdt", "Todt", "prdname", "prdpack", "unitid", "slqty", "slamt", "clstk" };
             ReportDs.Tables["DateWiseStocks"].Rows.Clear();
 
             DataTable dt = new DataTable();
-            dt = GlobalClass.GlobalClass.FindDataServerF(str, GlobalClass.GlobalClass.fldsD, ReportDs.Tables["DateWiseStocks"],1);
+            dt = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, ReportDs.Tables["DateWiseStocks"],1);
             DataView dv = new DataView(dt);
 
             // The progress window is closed through Invoke so that the close runs on the form's UI
@@ -518,7 +513,7 @@ namespace Fenlevio.Reports
             // progress window and shows nothing.
             if (dt.Rows.Count > 0)
             {
-                GlobalClass.GlobalClass.PrintPreview(dv, "DateWiseSaleStock.rpt");
+                GlobalClass.PrintPreview(dv, "DateWiseSaleStock.rpt");
             }
         }
         private void machineWiseSaleToolStripMenuItem_Click(object sender, EventArgs e)
@@ -528,8 +523,8 @@ namespace Fenlevio.Reports
 
         void DateWiseSalesSummary()
         {
-            string frmdt = QbillBL.GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-            string todt = QbillBL.GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+            string frmdt = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+            string todt = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
 
             // Name, address and order number are filled only for credit bills (cacr = 1). Cash and
             // card bills get empty strings in those fields. The sort order groups the report by
@@ -540,7 +535,7 @@ namespace Fenlevio.Reports
                              "case when cacr = 1 then addr1 else '' end  addr1," +
                              "case when cacr = 1 then orderno else '' end  orderno, " +
                              "username,userid from invmaster, userinfo where " +
-                             "invmaster.brnid = '" + GlobalClass.GlobalClass.GlobalBrID + "' " +
+                             "invmaster.brnid = '" + GlobalClass.GlobalBrID + "' " +
                              "and invmaster.vctype = 1 and invmaster.invdt >= '" + frmdt + "' " +
                              "and invmaster.usrid=userinfo.userid and invmaster.invdt <= '" + todt + "' " +
                              " order by username, cacr, name, invno";
@@ -552,21 +547,21 @@ namespace Fenlevio.Reports
 
             DtSaleDtl = new DataTable();
             // The fldsD field list from GlobalClass is used here, not the local flds array.
-            DtSaleDtl = GlobalClass.GlobalClass.FindDataServerF(query, GlobalClass.GlobalClass.fldsD, ReportDs.Tables["SaleDetails"],1);
+            DtSaleDtl = GlobalClass.FindDataServerF(query, GlobalClass.fldsD, ReportDs.Tables["SaleDetails"],1);
             dvSaleDtl = new DataView(DtSaleDtl);
 
             this.Invoke(new MyDelegate(ProgFrmClose));
 
             if (DtSaleDtl.Rows.Count > 0)
             {
-                GlobalClass.GlobalClass.PrintPreview(dvSaleDtl, "DateWiseSalesSummary.rpt");
+                GlobalClass.PrintPreview(dvSaleDtl, "DateWiseSalesSummary.rpt");
             }
         }
 
         private void btnPPreview_Click(object sender, EventArgs e)
         {
             if(DvPatient.Count > 0)
-            GlobalClass.GlobalClass.PrintPreview(DvPatient, "SalesDelyDtls.rpt");
+            GlobalClass.PrintPreview(DvPatient, "SalesDelyDtls.rpt");
         }
 
         private void panelPTop_MouseDown(object sender, MouseEventArgs e)
@@ -584,7 +579,7 @@ namespace Fenlevio.Reports
         {
             // Clicking a column header sorts through dvSaleInv, the view Display rebuilds each
             // time, so sorting works on the current data.
-            QbillBL.GlobalClass.DateWiseDvSort(e, "InvDt", dvSaleInv, DgvSales);
+            GlobalClass.DateWiseDvSort(e, "InvDt", dvSaleInv, DgvSales);
         }
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
@@ -593,23 +588,23 @@ namespace Fenlevio.Reports
         }
         void SmanSaleDtls()
         {
-            string frmdt = QbillBL.GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-            string todt = QbillBL.GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+            string frmdt = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+            string todt = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
 
-            string query = "exec SmanSales '" + GlobalClass.GlobalClass.GlobalBrID + "','" + frmdt + "','" + todt + "'";
+            string query = "exec SmanSales '" + GlobalClass.GlobalBrID + "','" + frmdt + "','" + todt + "'";
 
             string[] flds = { "SmanCode", "SalesMan", "SaleAmt", "FromDate", "ToDate", "Company", "CompTown" };
 
             ReportDs.Tables["SManSalesDs"].Rows.Clear();
            
-            DtSaleDtl = GlobalClass.GlobalClass.FindDataServerF(query, flds, ReportDs.Tables["SManSalesDs"],1);
+            DtSaleDtl = GlobalClass.FindDataServerF(query, flds, ReportDs.Tables["SManSalesDs"],1);
             dvSaleDtl = new DataView(DtSaleDtl);
 
             this.Invoke(new MyDelegate(ProgFrmClose));
 
             if (DtSaleDtl.Rows.Count > 0)
             {
-                GlobalClass.GlobalClass.PrintPreview(dvSaleDtl, "SmanSalesDtlsRpt.rpt");
+                GlobalClass.PrintPreview(dvSaleDtl, "SmanSalesDtlsRpt.rpt");
             }
         }
 

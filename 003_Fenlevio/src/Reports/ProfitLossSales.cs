@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System.Globalization;
 using System.ServiceProcess;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
-using Fenlevio.Transactions;
 using System.Threading;
 
 namespace Fenlevio.Reports

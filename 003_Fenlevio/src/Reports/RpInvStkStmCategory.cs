@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Qbills.Datasets;
-using GlobalClass;
+using Fenlevio.Datasets;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;

@@ -1,4 +1,4 @@
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

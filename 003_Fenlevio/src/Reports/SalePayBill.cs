@@ -6,18 +6,13 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using Fenlevio;
-using Qbills.IMS.DML;
-using Qbills.IMS.DMLL;
-using Qbills.Common.Print;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using Qbills.Common.Controls;
-using Qbills.Common;
 using MySql.Data.MySqlClient;
 using RtnPrice;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Reports
 {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Globalization;
 

@@ -3,7 +3,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -8,8 +8,7 @@ namespace Fenlevio.Reports
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors.DateTimeAdv;
-    using Qbills.Datasets;
-    using Qbills.Masters;
+    using Fenlevio.Datasets;
     using System.IO;
     using System.Windows.Forms;
     using System.Drawing;

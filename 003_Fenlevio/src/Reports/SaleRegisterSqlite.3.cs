@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using Finisar.SQLite;

@@ -1,9 +1,5 @@
 using DevComponents.DotNetBar;
-using Fenlevio.BLL;
-using Fenlevio.DAL;
 using System.Windows.Forms;
-using Fenlevio.Utilities;
-using FENLEVIO.Tax_GST;
 using Microsoft.Office.Interop.Excel;
 using System.Data.SQLite;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;

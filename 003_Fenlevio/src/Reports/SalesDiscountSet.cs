@@ -1090,7 +1090,7 @@ namespace Fenlevio.Reports
             int vcty = 1;
             string strQry = "";
             strQry = "select grphdr,stkgrpname,sum(qty) as qty,count(*) as notrns,sum(amt) as Amount,'" + frmdtddmmyy + "' as FrmDt,'" + todtddmmyy + "' as ToDt from invtran,invmaster,stockinfo,batchinfo,stkgroup where invmaster.invdt>='" + frmdtmmddyy + "' and invmaster.invdt<='" + todtmmddyy + "' and invmaster.vctype='" + vcty + "'  and invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invtran.sysno=invmaster.sysno and batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid=stockinfo.stkgrpid group by grphdr,stkgrpname";
-            stkInvDt = GlobalClass.FindDataServerF(strQry, GlobalClass.fldsD, QblDs.Tables["StkGrpSumry"]);
+            stkInvDt = GlobalClass.FindDataServerF(strQry, GlobalClass.fldsD, QblDs.Tables["StkGrpSumry"], 1);
             dvstkInv = new DataView(QblDs.Tables["StkGrpSumry"]);
         }
         private void Display(string FrmDt, string ToDt)
@@ -1613,7 +1613,7 @@ namespace Fenlevio.Reports
             DataTable dtrep = new DataTable();
             // The result is also shaped into ReportDs.Tables["DateWiseStocks"], which was cleared
             // above so that rows from an earlier run are not added again.
-            dtrep = GlobalClass.FindDataServerF(strsql, GlobalClass.fldsD, ReportDs.Tables["DateWiseStocks"]);
+            dtrep = GlobalClass.FindDataServerF(strsql, GlobalClass.fldsD, ReportDs.Tables["DateWiseStocks"], 1);
             DataView dvrep = new DataView(dtrep);
             // Invoke posts the closing of prg1 to the form's thread, so it also works when this
             // runs off the UI thread.
@@ -1639,7 +1639,7 @@ namespace Fenlevio.Reports
             string[] CldDt = { "invno", "invdt", "invamt", "sltype", "name", "addr1", "orderno", "username", "userid" };
             ReportDs.Tables["SaleDetails"].Rows.Clear();
             DtSaleDtl = new DataTable();
-            DtSaleDtl = GlobalClass.FindDataServerF(strsql, GlobalClass.fldsD, ReportDs.Tables["SaleDetails"]);
+            DtSaleDtl = GlobalClass.FindDataServerF(strsql, GlobalClass.fldsD, ReportDs.Tables["SaleDetails"], 1);
             dvSaleDtl = new DataView(DtSaleDtl);
             this.Invoke(new MyDelegate(ProgFrmClose));
             if (DtSaleDtl.Rows.Count > 0)
@@ -1679,7 +1679,7 @@ namespace Fenlevio.Reports
 
             string[] CldDt = { "SmanCode", "SalesMan", "SaleAmt", "FromDate", "ToDate", "Company", "CompTown" };
             ReportDs.Tables["SManSalesDs"].Rows.Clear();
-            DtSaleDtl = GlobalClass.FindDataServerF(strsql, CldDt, ReportDs.Tables["SManSalesDs"]);
+            DtSaleDtl = GlobalClass.FindDataServerF(strsql, CldDt, ReportDs.Tables["SManSalesDs"], 1);
             dvSaleDtl = new DataView(DtSaleDtl);
             this.Invoke(new MyDelegate(ProgFrmClose));
             if (DtSaleDtl.Rows.Count > 0)

@@ -3,8 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Globalization;
 
-using Qbills.Codes;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Reports
 {

@@ -13,10 +13,7 @@ namespace Fenlevio.Reports
     using DevComponents.DotNetBar.Rendering;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using LicenseManager;
     using Microsoft.Office.Interop;
-    using Fenlevio.LetsWrite;
-    using Fenlevio.MiddleWare;
     using Ionic.Zip;
     using Ionic.Zlib;
     using DevComponents.AdvTree;

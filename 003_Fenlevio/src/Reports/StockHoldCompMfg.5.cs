@@ -29,9 +29,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  VStkStm.sysprd in (";
                             sqlParts[5] = prdIds;
                             sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -45,9 +45,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2,stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK, SUM((bopstk+trnqty)*VStkStm.prate) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  VStkStm.sysprd in (";
                             sqlParts[5] = prdIds;
                             sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -74,9 +74,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.prate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -90,9 +90,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -109,9 +109,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.mrp) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -125,9 +125,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.MRP ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -144,9 +144,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -160,9 +160,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -179,9 +179,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.stkRate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -195,9 +195,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.stkRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -214,9 +214,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate1) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -230,9 +230,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -249,9 +249,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate2) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -265,9 +265,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate2 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -284,9 +284,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.RetRate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -300,9 +300,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.RetRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -317,9 +317,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select StkGrpId,StkGrpName GRP1,'0' Mfgid,'0' GRP2,'0' PrdName ,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode , sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName,vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and acyear = '";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and rcvdt >= '";
                             sqlParts[5] = fromDate;
                             sqlParts[6] = "' and rcvdt <= '";
@@ -333,9 +333,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                             sqlParts[5] = grpIds;
                             sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -354,9 +354,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -370,9 +370,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -389,9 +389,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.mrp ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -405,9 +405,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.mrp ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -424,9 +424,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -440,9 +440,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -459,9 +459,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.stkrate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -475,9 +475,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.stkrate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -494,9 +494,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -510,9 +510,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -529,9 +529,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate2 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -545,9 +545,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate2 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -564,9 +564,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.RetRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -580,9 +580,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[11];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.RetRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  mfgmast.MfgId in (";
                                 sqlParts[5] = compIds;
                                 sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -597,9 +597,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  mfgmast.MfgId in (";
                             sqlParts[5] = compIds;
                             sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -613,9 +613,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[11];
                             sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  mfgmast.MfgId in (";
                             sqlParts[5] = compIds;
                             sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -634,9 +634,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.StkRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -652,9 +652,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.StkRate) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -676,9 +676,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and mfgmast.MfgId in (";
@@ -694,9 +694,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and mfgmast.MfgId in (";
@@ -718,9 +718,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.prate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -738,9 +738,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -759,9 +759,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.mrp) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -779,9 +779,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.mrp ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -800,9 +800,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -820,9 +820,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -841,9 +841,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.stkrate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -861,9 +861,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.stkrate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -882,9 +882,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate1) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -902,9 +902,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -923,9 +923,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate2) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -943,9 +943,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate2 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -964,9 +964,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.RetRate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "'  and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and rcvdt <= '";
@@ -984,9 +984,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.RetRate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and StkGroup.StkGrpId in (";
                                 sqlParts[5] = grpIds;
                                 sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -1003,9 +1003,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[15];
                             sqlParts[0] = "select StkGrpId,StkGrpName,mfgid, mfgname,'0' PrdName,'0' PrdPack,'0' Sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName, mfgmast.MfgId, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty ,Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where brnid = '";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "'  and acyear = '";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and rcvdt >= '";
                             sqlParts[5] = fromDate;
                             sqlParts[6] = "' and rcvdt <= '";
@@ -1023,9 +1023,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[13];
                             sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and StkGroup.StkGrpId in (";
                             sqlParts[5] = grpIds;
                             sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -1046,9 +1046,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.prate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1064,9 +1064,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.prate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1087,9 +1087,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.mrp) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1105,9 +1105,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.mrp ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1128,9 +1128,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1146,9 +1146,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1169,9 +1169,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.stkrate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1187,9 +1187,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.stkrate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1210,9 +1210,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.rate1) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1228,9 +1228,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1251,9 +1251,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate2) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1269,9 +1269,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.Rate2 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1292,9 +1292,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[13];
                                 sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.retrate) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and acyear = '";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and VStkStm.rcvdt >= '";
                                 sqlParts[5] = fromDate;
                                 sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1310,9 +1310,9 @@ namespace Fenlevio.Reports
                             {
                                 string[] sqlParts = new string[15];
                                 sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.retrate ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                                sqlParts[1] = GlobalClass.GlobalBrID;
+                                sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                                 sqlParts[2] = "' and VStkStm.acyear='";
-                                sqlParts[3] = GlobalClass.GlobalAcYear;
+                                sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                                 sqlParts[4] = "' and  VStkStm.sysprd in (";
                                 sqlParts[5] = prdIds;
                                 sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1331,9 +1331,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[13];
                             sqlParts[0] = "select StkGrpId,StkGrpName, mfgid, mfgname as GRP2, prdname,prdpack,sysprd,'0' Batchid,'0' Barcode, sum(bopstk) bopstk, sum(RQty) RQty, sum(ISqty) ISqty, sum(Tranqty) Tranqty,sum(ClStk) ClStk, sum(Stkval) Stkval, sum(PurVal) PurVal, sum(MRP) MRP,sum(RetRate) RetRate,sum(RATE1) RATE1,sum(RATE2) RATE2,sum(STKRATE) STKRATE  from (select StkGroup.StkGrpId,StkGroup.StkGrpName as StkGrpName, MfgName,mfgmast.mfgid,prdname,prdpack, vstk.sysprd,batchid, bopstk, RQty, ISqty, Tranqty,bopstk+Tranqty ClStk, ((bopstk+Tranqty)*vstk.Rate3) Stkval, ((bopstk+Tranqty)*vstk.prate) PurVal,((bopstk+Tranqty)*vstk.MRP) MRP,((bopstk+Tranqty)*vstk.RetRate) RetRate,((bopstk+Tranqty)*vstk.RATE1) RATE1,((bopstk+Tranqty)*vstk.RATE2) RATE2,((bopstk+Tranqty)*vstk.STKRATE) STKRATE  from (select sysprd,batchid, bopstk, SUM(rqty) RQty, SUM(iqty) ISqty, SUM(trnqty) Tranqty , Rate3,prate,MRP,RetRate, RATE1,RATE2, STKRATE from VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and acyear = '";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and VStkStm.rcvdt >= '";
                             sqlParts[5] = fromDate;
                             sqlParts[6] = "' and VStkStm.rcvdt <= '";
@@ -1349,9 +1349,9 @@ namespace Fenlevio.Reports
                         {
                             string[] sqlParts = new string[15];
                             sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*VStkStm.rate3 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.prate ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                            sqlParts[1] = GlobalClass.GlobalBrID;
+                            sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                             sqlParts[2] = "' and VStkStm.acyear='";
-                            sqlParts[3] = GlobalClass.GlobalAcYear;
+                            sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                             sqlParts[4] = "' and  VStkStm.sysprd in (";
                             sqlParts[5] = prdIds;
                             sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1403,9 +1403,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1419,9 +1419,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2,stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1438,9 +1438,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                         sqlParts[5] = grpIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1454,9 +1454,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  StkGroup.StkGrpId in (";
                         sqlParts[5] = grpIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1473,9 +1473,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  mfgmast.MfgId in (";
                         sqlParts[5] = compIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1489,9 +1489,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[11];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  mfgmast.MfgId in (";
                         sqlParts[5] = compIds;
                         sqlParts[6] = ") and VStkStm.rcvdt >= '";
@@ -1508,9 +1508,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1526,9 +1526,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1547,9 +1547,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and mfgmast.MfgId in (";
@@ -1565,9 +1565,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and mfgmast.MfgId in (";
@@ -1586,9 +1586,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and StkGroup.StkGrpId in (";
                         sqlParts[5] = grpIds;
                         sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -1604,9 +1604,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[13];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and StkGroup.StkGrpId in (";
                         sqlParts[5] = grpIds;
                         sqlParts[6] = ")  and mfgmast.MfgId in (";
@@ -1625,9 +1625,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[15];
                         sqlParts[0] = "select StkGroup.StkGrpName GRP1,mfgmast.MfgName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and StkGroup.StkGrpId in (";
@@ -1645,9 +1645,9 @@ namespace Fenlevio.Reports
                     {
                         string[] sqlParts = new string[15];
                         sqlParts[0] = "select mfgmast.MfgName GRP1,StkGroup.StkGrpName GRP2, stockInfo.prdname,sum(VStkStm.bopstk) opstk, SUM(rqty) rqty, SUM(iqty) isqty, SUM(trnqty) TRANQTY, SUM(bopstk+trnqty) CLSTK,SUM((bopstk+trnqty)*rate1 ) STKVAL, SUM((bopstk+trnqty)*VStkStm.rate1 ) PURVAL from StkGroup,mfgmast,stockInfo,VStkStm where VStkStm.brnid='";
-                        sqlParts[1] = GlobalClass.GlobalBrID;
+                        sqlParts[1] = GlobalClass.GlobalBrID.ToString();
                         sqlParts[2] = "' and VStkStm.acyear='";
-                        sqlParts[3] = GlobalClass.GlobalAcYear;
+                        sqlParts[3] = GlobalClass.GlobalAcYear.ToString();
                         sqlParts[4] = "' and  VStkStm.sysprd in (";
                         sqlParts[5] = prdIds;
                         sqlParts[6] = ") and StkGroup.StkGrpId in (";

@@ -6,7 +6,6 @@ using System.Data.OleDb;
 using System.Net.Mail;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Editors.ComboTree;
 using DevComponents.DotNetBar.Controls;
 using Fenlevio.Datasets;
 using Excel = Microsoft.Office.Interop.Excel;

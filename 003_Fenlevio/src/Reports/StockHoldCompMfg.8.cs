@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using BL;
-using QBModel;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using Fenlevio.Reports;

@@ -6,10 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.Editors;
 using CrystalDecisions.Shared;
-using Billing;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.Classes;
-using Fenlevio.Options;
 using System.Data.SQLite;
 #endregion
 namespace Fenlevio.Reports

@@ -9,10 +9,7 @@ using System.Data.SQLite;
 using System.Globalization;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using Software;
-using Core.DataAccess.SQLite;
-using BarcodeWin;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using CrystalDecisions.ReportSource;
 
 namespace Fenlevio.Reports

@@ -8,7 +8,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Globalization;
-using Fenlevio.MenuForms;
 using Fenlevio.Reports;
 
 namespace Fenlevio.Reports

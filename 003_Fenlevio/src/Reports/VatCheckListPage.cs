@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 
 namespace Fenlevio.Reports

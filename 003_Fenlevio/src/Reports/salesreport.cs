@@ -191,7 +191,7 @@ namespace Fenlevio.Reports
 
         private void btn_Print_Click(object sender, EventArgs e)
         {
-            reportsale Rptsale = new reportsale();
+            ReportForm Rptsale = new ReportForm();
             CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             string saleReportPath = GlobalClass.ActualPathForReports("sale.rpt");
             rd.Load(saleReportPath);
