@@ -1,4 +1,3 @@
-using ClsLibFenlevio;
 using System;
 using System.Data;
 using System.Data.SqlClient;

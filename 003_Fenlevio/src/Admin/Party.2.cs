@@ -206,7 +206,7 @@ namespace Fenlevio.Admin
             txtDst.Text = "";
             txtEmail.Text = "";
             dblOpBl.Value = 0.0;
-            txtFenlevioId.Text = "";
+            txtQbillsId.Text = "";
             txtTel1.Text = "";
             txtTel2.Text = "";
             txtTel3.Text = "";
@@ -271,7 +271,7 @@ namespace Fenlevio.Admin
             string state = txtState.Text.Trim();
             string district = txtDst.Text.Trim();
             string email = txtEmail.Text.Trim();
-            string qbillsid = txtFenlevioId.Text.Trim();
+            string qbillsid = txtQbillsId.Text.Trim();
             string telno = txtTel1.Text.Trim();
             string telno1 = txtTel2.Text.Trim();
             string telno2 = txtTel3.Text.Trim();

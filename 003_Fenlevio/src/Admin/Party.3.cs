@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Finisar;
-using Fenlevio.Core;
-using Fenlevio.POS;
 using System.Data.SqlClient;
 using System.Security.Permissions;
 using Finisar.SQLite;
@@ -26,7 +24,7 @@ namespace Fenlevio.Admin
           string State = GlobalClass.ReplaceSingleCode(txtState);
           string District = GlobalClass.ReplaceSingleCode(txtDst);
           string Email = GlobalClass.ReplaceSingleCode(txtEmail);
-          string fenlevioId = GlobalClass.ReplaceSingleCode(txtFenlevioId);
+          string fenlevioId = GlobalClass.ReplaceSingleCode(txtQbillsId);
           string Tel1 = GlobalClass.ReplaceSingleCode(txtTel1);
           string Tel2 = GlobalClass.ReplaceSingleCode(txtTel2);
           string Tel3 = GlobalClass.ReplaceSingleCode(txtTel3);

@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Globalization;
 using CrystalDecisions.CrystalReports.Engine;
-using ShoppingCart;
 
 
 namespace Fenlevio.Admin
@@ -476,7 +475,7 @@ namespace Fenlevio.Admin
                 txtState.Text = dr[0]["State"].ToString().Trim();
                 txtDst.Text = dr[0]["district"].ToString().Trim();
                 txtEmail.Text = dr[0]["Email"].ToString().Trim();
-                txtFenlevioId.Text = dr[0]["FenlevioId"].ToString().Trim();
+                txtQbillsId.Text = dr[0]["FenlevioId"].ToString().Trim();
                 txtTel1.Text = dr[0]["telno"].ToString().Trim();
                 txtTel2.Text = dr[0]["Telno1"].ToString().Trim();
                 txtTel3.Text = dr[0]["Telno2"].ToString().Trim();

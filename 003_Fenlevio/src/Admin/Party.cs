@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using Qbills.Lib;
-using Qbills.Report;
 using Excel = Microsoft.Office.Interop.Excel;
 using JioMoneyWinSDK;
 

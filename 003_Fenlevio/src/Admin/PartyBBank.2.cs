@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 
 namespace Fenlevio.Admin
 {

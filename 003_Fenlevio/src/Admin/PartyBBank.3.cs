@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using Qbills.Datasets;
+using Fenlevio.Datasets;
 using Fenlevio.Admin;
-using Qbills.Transactions;
 using Excel = Microsoft.Office.Interop.Excel;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
@@ -13,24 +12,16 @@ using MySql.Data.MySqlClient;
 using System.Linq;
 using Ionic.Zip;
 using System.Data.SqlClient;
-using Qbills.Halper;
-using Qbills.Items;
-using Qbills.HelpForms;
 using System.Data.Common;
-using Qbills.Properties;
+using Fenlevio.Properties;
 using Printing = System.Drawing.Printing;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 
 namespace Fenlevio.Admin
 {
-    public class PartyBBank : Form
+    public partial class PartyBBank : Form
     {
-        #region Variable Def
-        private ComboBoxEx cmbFreeReplace;
-        private ButtonX btnDonorInfo;
-        private QblDatasets QblDs;
-        #endregion
 
         /// <summary>
         /// Enables donor details only for the second replacement option. Any other index, including

@@ -1,25 +1,16 @@
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Deployment.Application;
-using Fenlevio.BL;
 using Microsoft.Win32;
 using System.Linq.Expressions;
-using System.ServiceModel;
 using System.Data.OleDb;
 using System.ServiceProcess;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.Schedule.Model;
 using DevComponents.AdvTree;
-using Fenlevio.Data.Model;
-using Fenlevio.Data.DataLayer;
 using JioMoneyWinSDK;
-using JioMoneyWinSDK.Json;
-using JioMoneyWinSDK.Constants;
-using JioMoneyWinSDK.Exceptions;
-using JioMoneyWinSDK.Extensions;
 using DevComponents.Editors;
 using DevComponents.DotNetBar.Rendering;
 

@@ -171,7 +171,7 @@ namespace Fenlevio.Admin {
             ((System.Windows.Forms.Control)txtDst).Text = "";
             ((System.Windows.Forms.Control)txtEmail).Text = "";
             dblOpBl.Value = 0.0;
-            ((System.Windows.Forms.Control)txtFenlevioId).Text = "";
+            ((System.Windows.Forms.Control)txtQbillsId).Text = "";
             ((System.Windows.Forms.Control)txtTel1).Text = "";
             ((System.Windows.Forms.Control)txtTel2).Text = "";
             ((System.Windows.Forms.Control)txtTel3).Text = "";
@@ -227,7 +227,7 @@ namespace Fenlevio.Admin {
             string state = ((System.Windows.Forms.Control)txtState).Text.Trim();
             string district = ((System.Windows.Forms.Control)txtDst).Text.Trim();
             string email = ((System.Windows.Forms.Control)txtEmail).Text.Trim();
-            string fenlevioId = ((System.Windows.Forms.Control)txtFenlevioId).Text.Trim();
+            string fenlevioId = ((System.Windows.Forms.Control)txtQbillsId).Text.Trim();
             string telNo = ((System.Windows.Forms.Control)txtTel1).Text.Trim();
             string telNo1 = ((System.Windows.Forms.Control)txtTel2).Text.Trim();
             string telNo2 = ((System.Windows.Forms.Control)txtTel3).Text.Trim();

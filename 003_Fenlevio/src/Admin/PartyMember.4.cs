@@ -518,7 +518,7 @@ namespace Fenlevio.Admin
                 txtState.Text = row1[0]["State"].ToString().Trim();
                 txtDst.Text = row1[0]["district"].ToString().Trim();
                 txtEmail.Text = row1[0]["Email"].ToString().Trim();
-                txtFenlevioId.Text = row1[0]["FenlevioId"].ToString().Trim();
+                txtQbillsId.Text = row1[0]["FenlevioId"].ToString().Trim();
                 txtTel1.Text = row1[0]["telno"].ToString().Trim();
                 txtTel2.Text = row1[0]["Telno1"].ToString().Trim();
                 txtTel3.Text = row1[0]["Telno2"].ToString().Trim();

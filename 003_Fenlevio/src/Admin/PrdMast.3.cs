@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Fenlevio.Admin.Common;
 using System.Drawing.Imaging;
 
 namespace Fenlevio.Admin

@@ -5,7 +5,6 @@ using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
-using DevComponents.Primitives;
 using System.Data.SqlClient;
 using Fenlevio;
 

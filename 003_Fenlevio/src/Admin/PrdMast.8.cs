@@ -7,7 +7,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Qbillspr.Lib;
 using Excel1 = Microsoft.Office.Interop.Excel;
 
 namespace Fenlevio.Admin

@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Fenlevio.Admin;
 using Fenlevio;
-using Qbills.Store;
 
 namespace Fenlevio.Admin
 {

@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using blApp;
-using DllEnCrDcr;
 using System.Data.Common;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar.Controls;
 using Microsoft.Office.Interop.Excel;
-using bt = DllBarCodePrint;
 
 
 namespace Fenlevio.Admin

@@ -3,10 +3,8 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
-using DevComponents.DotNetBar.Schedule;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.Editors;
-using ModCode;
 
 
 namespace Fenlevio.Admin

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using Qbills.DAL;
 using System.IO;
 using System.Linq;
 using Excel = Microsoft.Office.Interop.Excel;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Command;
 using DevComponents.DotNetBar.Controls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -15,16 +14,11 @@ using System.Drawing.Printing;
 using Fenlevio.Datasets;
 using CrystalDecisions.CrystalReports;
 using System.Data.OleDb;
-using Fenlevio.Classes;
 using JioMoneyWinSDK;
 namespace Fenlevio.Admin
 {
     public partial class StockAdjustment : Form
     {
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         QblDatasets QblDs = new QblDatasets();
         string GlobStr = "";

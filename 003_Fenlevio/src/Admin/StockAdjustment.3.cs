@@ -9,9 +9,6 @@ using System.Text.RegularExpressions;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.Controls;
-using Fenlevio.BusinessLogic;
-using Fenlevio.LicenseActivation;
-using Fenlevio.Admin.Help_Forms;
 
 namespace Fenlevio.Admin
 {

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
 
-using QueryDynamicOB;
 
 #endregion
 

@@ -15,7 +15,6 @@ using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.Controls;
 using System.Text.RegularExpressions;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Keyboard;
 using MySql.Data.MySqlClient;
 using System.Linq;
 using Ionic.Zip;

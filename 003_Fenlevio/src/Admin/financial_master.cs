@@ -367,7 +367,7 @@ namespace Fenlevio.Admin
 
                     // This flag is raised after any save. Other screens can check it to know the
                     // account list has changed.
-                    GlobalClassFenlevio.BnkDtLoad = true;
+                    GlobalClassQbills.BnkDtLoad = true;
                     Clear();
                 }
             }   

@@ -15,8 +15,8 @@ namespace Fenlevio.GST
 {
     public partial class GSTPurReconExcel : Form
     {
-        DravariaDatasets DravariaDs = new DravariaDatasets();
-        Inventory IntryDs = new Inventory();
+        QblDatasets DravariaDs = new QblDatasets();
+        Datasets.Inventory IntryDs = new Datasets.Inventory();
         Progress prg1 = new Progress();
         DataView dv;
         private static Microsoft.Office.Interop.Excel.Worksheet mWSheetHome;

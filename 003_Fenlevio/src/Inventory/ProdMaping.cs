@@ -125,7 +125,7 @@ namespace Fenlevio.Inventory
             // view are kept as they are.
             if (this.OrdCompId != 0)
             {
-                SqlDataAdapter adaP = new SqlDataAdapter("select compid,pname,ppack,sysprd,stkpos,convert(nvarchar(10),updt,103) Date from mprodinf where compid=@compid and pname like @pname + '%'", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter adaP = new SqlDataAdapter("select compid,pname,ppack,sysprd,stkpos,convert(nvarchar(10),updt,103) Date from mprodinf where compid=@compid and pname like @pname + '%'", GlobalClassSqlSev.SqlconTalsano);
                 adaP.SelectCommand.Parameters.AddWithValue("@compid", OrdCompId.ToString());
                 // The server returns only names that start with the text typed when the load
                 // began. Later typing narrows that set in memory through DGV_PrdStyle and does not
@@ -199,16 +199,16 @@ namespace Fenlevio.Inventory
 
             // The online supplier connection is shared. It is opened here on first use, and the
             // later queries on it assume it is open.
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
-                GlobalClassSqlSev.SqlconMyfins.Open();
+                GlobalClassSqlSev.SqlconTalsano.Open();
             }
             // The server is only queried once at least two characters have been typed. This keeps
             // one-letter searches from scanning the whole company table.
             if (txtSuplName.Text.Length > 1)
             {
                 // Matches anywhere in the name, capped at 30 rows and ordered by name.
-                SqlDataAdapter adafin = new SqlDataAdapter("select top 30 compid,drgbzrid,compname,comptown from company where compname like '%' + @compname + '%'  order by compname", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter adafin = new SqlDataAdapter("select top 30 compid,drgbzrid,compname,comptown from company where compname like '%' + @compname + '%'  order by compname", GlobalClassSqlSev.SqlconTalsano);
                 adafin.SelectCommand.Parameters.AddWithValue("@compname", txtSuplName.Text);
                 DataTable dtfin = new DataTable();
                 adafin.Fill(dtfin);
@@ -471,7 +471,7 @@ namespace Fenlevio.Inventory
             {
                 if (DelaySrch == true)
                 {
-                    SqlDataAdapter adafin = new SqlDataAdapter("select top 30 compid,drgbzrid,compname,comptown from company where compname like '%' + @compname + '%'  order by compname", GlobalClassSqlSev.SqlconMyfins);
+                    SqlDataAdapter adafin = new SqlDataAdapter("select top 30 compid,drgbzrid,compname,comptown from company where compname like '%' + @compname + '%'  order by compname", GlobalClassSqlSev.SqlconTalsano);
                     adafin.SelectCommand.Parameters.AddWithValue("@compname", txtSuplName.Text);
                     DataTable dtfin = new DataTable();
                     adafin.Fill(dtfin);

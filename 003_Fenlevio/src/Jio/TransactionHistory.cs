@@ -88,7 +88,7 @@ namespace Fenlevio.Jio
                 string startupPath = Application.StartupPath;
                 DataSet rtnDataSet = new DataSet();
 
-                conn.ConnectionString = Fenlevio.clsAppSettings.sConnectionString;
+                conn.ConnectionString = clsAppSettings.sConnectionString;
                 // The adapter is given the connection string rather than conn. It uses its own
                 // connection, and Fill opens and closes that connection itself.
                 OleDbDataAdapter adapter = new OleDbDataAdapter(selectCommandText, conn.ConnectionString);

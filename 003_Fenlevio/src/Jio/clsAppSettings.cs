@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Xml;
 using Fenlevio;
-using Fenlevio.BLL;
 
 namespace Fenlevio.Jio
 {
