@@ -38,7 +38,7 @@ namespace Fenlevio.Entry
                     // layout depending on the branch.
                     FindStr = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,"
                               + "invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname "
-                              + "from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = '" + GlobalClass.BrnidG + "' and invmaster.invdt >= '" + sdate1 + "" +
+                              + "from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = '" + BrnidG + "' and invmaster.invdt >= '" + sdate1 + "" +
                            "' and " +
                           "Invmaster.invdt < '" + sdate2 + "' and Invmaster.vctype=1 and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid" +
                           " and invmaster.usrid = userinfo.userid group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
@@ -61,9 +61,9 @@ namespace Fenlevio.Entry
                           "	group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
 
                     da1 = new SqlDataAdapter(FindStr, GlobalClassSqlSev.Sqlcon);
-                    // GlobalClass.BrnidG is converted to a string so the parameter type matches
+                    // BrnidG is converted to a string so the parameter type matches
                     // the text compare used in the server branch.
-                    da1.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.BrnidG));
+                    da1.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(BrnidG));
                     // A null date becomes an empty string. The query then runs and returns
                     // whatever the server makes of that comparison, rather than throwing here.
                     da1.SelectCommand.Parameters.AddWithValue("@date1", date1 ?? "");
@@ -88,10 +88,10 @@ namespace Fenlevio.Entry
                 // One copy, collated, pages 1 to 2 only. A summary longer than two pages is cut
                 // off on paper.
                 CustRpt.PrintToPrinter(1, true, 1, 2);
-                // Only the bill in GlobalClass.sysnoGlobal is flagged, not every bill in the
+                // Only the bill in sysnoGlobal is flagged, not every bill in the
                 // printed range. This runs only after PrintToPrinter returns without throwing.
                 SqlCommand com = new SqlCommand(@"update invmaster set prntype=1 where sysno=@sysno", GlobalClassSqlSev.Sqlcon);
-                com.Parameters.AddWithValue("@sysno", Convert.ToString(GlobalClass.sysnoGlobal));
+                com.Parameters.AddWithValue("@sysno", Convert.ToString(sysnoGlobal));
                 com.ExecuteNonQuery();
 
                 CustRpt.Refresh();
@@ -111,11 +111,11 @@ namespace Fenlevio.Entry
         {
             if (chkServer.Checked == true)
             {
-                GlobalClass.IsServer = true;
+                IsServer = true;
             }
             else
             {
-                GlobalClass.IsServer = false;
+                IsServer = false;
             }
             chkServer.Visible = false;
         }
@@ -247,7 +247,7 @@ namespace Fenlevio.Entry
         {
             if (txt_ContactNo.Text == "")
             {
-                GlobalClass.GlbMobNo = "";
+                GlbMobNo = "";
             }
         }
 
@@ -297,7 +297,7 @@ namespace Fenlevio.Entry
             // numeric reads never see an empty string.
             if (txtDiscP.Text == "")
             {
-                GlobalClass.GlbDisPerAll = "0";
+                GlbDisPerAll = "0";
                 txtDiscP.Text = "0";
             }
         }
@@ -306,7 +306,7 @@ namespace Fenlevio.Entry
         {
             if (txtDiscAmt.Text == "")
             {
-                GlobalClass.GlbDisAmt = "0";
+                GlbDisAmt = "0";
                 txtDiscAmt.Value = 0;
             }
         }
@@ -369,13 +369,13 @@ namespace Fenlevio.Entry
             {
                 if (DGV_Sale.Rows.Count > 0 && DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value != null)
                 {
-                    GlobalClass.SMCode = DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value.ToString();
+                    SMCode = DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value.ToString();
                     // The code must exist in SalesMenDt, because dr1[0] is read without a length
                     // check.
-                    DataRow[] dr1 = GlobalDataTable.SalesMenDt.Select("SmanCode = '" + GlobalClass.SMCode + "'");
-                    GlobalClass.slmidGlobal = Convert.ToInt32(dr1[0]["slmid"].ToString());
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DataRow[] dr1 = GlobalDataTable.SalesMenDt.Select("SmanCode = '" + SMCode + "'");
+                    slmidGlobal = Convert.ToInt32(dr1[0]["slmid"].ToString());
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                     // After an assignment, focus returns to barcode entry with its counters reset,
                     // so the next scan starts fresh.
                     txtBarcdPrd.Focus();
@@ -385,7 +385,7 @@ namespace Fenlevio.Entry
                 }
                 else if (DGV_Sale.Rows.Count > 0 && DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value == null)
                 {
-                    GlobalClass.slmidGlobal = 0;
+                    slmidGlobal = 0;
                     DGV_Sale.CurrentRow.Cells["ColSMan"].Value = "";
                     DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = "0";
                     txtBarcdPrd.Focus();
@@ -406,12 +406,12 @@ namespace Fenlevio.Entry
                 {
                     if (DGV_Smen.CurrentCell.Value != null)
                     {
-                        GlobalClass.SMCode = DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value.ToString();
-                        DataRow[] dr1 = GlobalDataTable.SalesMenDt.Select("SmanCode = '" + GlobalClass.SMCode + "'");
-                        GlobalClass.slmidGlobal = Convert.ToInt32(dr1[0]["slmid"].ToString());
+                        SMCode = DGV_Smen.CurrentRow.Cells[e.ColumnIndex].Value.ToString();
+                        DataRow[] dr1 = GlobalDataTable.SalesMenDt.Select("SmanCode = '" + SMCode + "'");
+                        slmidGlobal = Convert.ToInt32(dr1[0]["slmid"].ToString());
                         DGV_Sale.CurrentRow.Cells["ColSMan"].Selected = true;
-                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                         txtBarcdPrd.Focus();
                         focpos = 0;
                         cnt = 0;
@@ -488,13 +488,13 @@ namespace Fenlevio.Entry
                 // overwritten. The two can then refer to different salesmen.
                 if (DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString() != "")
                 {
-                    GlobalClass.slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
+                    slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
                 }
-                GlobalClass.SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
+                SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
                 if (DGV_Sale.Rows.Count > 0)
                 {
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                 }
                 GlobStr = "";
             }
@@ -515,13 +515,13 @@ namespace Fenlevio.Entry
                 lblSlMn.Text = DGV_Smen.Rows[SelRowIndex].Cells["salesman"].Value.ToString();
                 if (DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString() != "")
                 {
-                    GlobalClass.slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
+                    slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
                 }
-                GlobalClass.SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
+                SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
                 if (DGV_Sale.Rows.Count > 0)
                 {
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                 }
                 GlobStr = "";
             }
@@ -543,13 +543,13 @@ namespace Fenlevio.Entry
                 lblSlMn.Text = DGV_Smen.Rows[SelRowIndex].Cells["salesman"].Value.ToString();
                 if (DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString() != "")
                 {
-                    GlobalClass.slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
+                    slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
                 }
-                GlobalClass.SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
+                SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
                 if (DGV_Sale.Rows.Count > 0)
                 {
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                 }
                 GlobStr = "";
             }
@@ -567,13 +567,13 @@ namespace Fenlevio.Entry
                 lblSlMn.Text = DGV_Smen.Rows[SelRowIndex].Cells["salesman"].Value.ToString();
                 if (DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString() != "")
                 {
-                    GlobalClass.slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
+                    slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[SelRowIndex].Cells["slmid"].Value.ToString());
                 }
-                GlobalClass.SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
+                SMCode = DGV_Smen.Rows[SelRowIndex].Cells["SmanCode"].Value.ToString();
                 if (DGV_Sale.Rows.Count > 0)
                 {
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                 }
                 GlobStr = "";
             }
@@ -601,14 +601,14 @@ namespace Fenlevio.Entry
                 // current bill line right away.
                 if (GlobalClass.GId != "")
                 {
-                    GlobalClass.slmidGlobal = Convert.ToInt32(GlobalClass.GId);
-                    DataRow[] drS = GlobalDataTable.SalesMenDt.Select("slmid = '" + GlobalClass.slmidGlobal.ToString() + "'");
+                    slmidGlobal = Convert.ToInt32(GlobalClass.GId);
+                    DataRow[] drS = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal.ToString() + "'");
                     lblSlMn.Text = drS[0]["salesman"].ToString();
-                    GlobalClass.SMCode = drS[0]["SmanCode"].ToString();
+                    SMCode = drS[0]["SmanCode"].ToString();
                     if (DGV_Sale.Rows.Count > 0)
                     {
-                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                     }
                 }
             }
@@ -649,12 +649,12 @@ namespace Fenlevio.Entry
                 // place.
                 if (expandablePanel1.Expanded == false)
                 {
-                    GlobalClass.SMCode = "";
-                    GlobalClass.slmidGlobal = 0;
+                    SMCode = "";
+                    slmidGlobal = 0;
                     if (DGV_Sale.Rows.Count > 0)
                     {
-                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                     }
                 }
             }
@@ -669,26 +669,26 @@ namespace Fenlevio.Entry
                     int RowIndex = DGV_Smen.CurrentRow.Index;
                     // A salesman already chosen by search or arrows takes priority over the grid's
                     // current row. The current row is used only when slmidGlobal is 0.
-                    if (GlobalClass.slmidGlobal != 0)
+                    if (slmidGlobal != 0)
                     {
-                        DataRow[] drsts = GlobalDataTable.SalesMenDt.Select("slmid = '" + GlobalClass.slmidGlobal.ToString() + "'");
-                        GlobalClass.slmidGlobal = Convert.ToInt32(drsts[0]["slmid"].ToString());
+                        DataRow[] drsts = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal.ToString() + "'");
+                        slmidGlobal = Convert.ToInt32(drsts[0]["slmid"].ToString());
                         txtSMan.Text = drsts[0]["salesman"].ToString();
                         lblSlMn.Text = drsts[0]["salesman"].ToString();
-                        GlobalClass.SMCode = drsts[0]["SmanCode"].ToString();
+                        SMCode = drsts[0]["SmanCode"].ToString();
                     }
                     else
                     {
-                        GlobalClass.slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[RowIndex].Cells["slmid"].Value.ToString());
+                        slmidGlobal = Convert.ToInt32(DGV_Smen.Rows[RowIndex].Cells["slmid"].Value.ToString());
                         txtSMan.Text = DGV_Smen.Rows[RowIndex].Cells["salesman"].Value.ToString();
                         lblSlMn.Text = DGV_Smen.Rows[RowIndex].Cells["salesman"].Value.ToString();
-                        GlobalClass.SMCode = DGV_Smen.Rows[RowIndex].Cells["SmanCode"].Value.ToString();
+                        SMCode = DGV_Smen.Rows[RowIndex].Cells["SmanCode"].Value.ToString();
                     }
                     txtSMan.SelectionStart = 0;
                     txtSMan.SelectionLength = GlobStr.Length;
                     expandablePanel1.Expanded = true;
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = GlobalClass.SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = GlobalClass.slmidGlobal.ToString();
+                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
                     focpos = 0;
                     cnt = 0;
                     txtBarcdPrd.Text = "";
