@@ -14,7 +14,7 @@ namespace Fenlevio.Entry
     {
         private void SearchPrd_Load(object sender, EventArgs e)
         {
-            GlobalClass.GoToGalnovo = true;
+            GlobalClass.GoToDrugsbazaar = true;
             // The connection is opened before DefaultLoad, which reads the company row through it.
             GlobalClassSqlSev.OpenSqlCon();
             DefaultLoad();
@@ -94,11 +94,11 @@ namespace Fenlevio.Entry
             {
                 if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed) { GlobalClassSqlSev.OpenSqlCon(); }
             }
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
                 // A failed open of the second connection is ignored here; PrdSearch tries to open
                 // it again before searching.
-                try { GlobalClassSqlSev.SqlconMyfins.Open(); }
+                try { GlobalClassSqlSev.SqlconTalsano.Open(); }
                 catch { }
             }
             panelCustSupp.Dock = DockStyle.Fill;
@@ -292,9 +292,9 @@ namespace Fenlevio.Entry
             {
                 // The State text is compared because this can run after the earlier open attempt
                 // in DefaultLoad failed.
-                if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+                if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
                 {
-                    GlobalClassSqlSev.SqlconMyfins.Open();
+                    GlobalClassSqlSev.SqlconTalsano.Open();
                 }
                 // The grid helpers touch controls, so they are marshalled to the UI thread with
                 // Invoke.
@@ -304,7 +304,7 @@ namespace Fenlevio.Entry
                 // thread.
                 String strsql = "select pname as 'Product Name',ppack as Pack,sum(case when x.compid is null then 0 else 1 end) as 'All', sum(case when mprtyinf.compid is null then 0 else 1 end) as Fav from (select top 100 pname,ppack,compid from mprodinf where pname like @srch + '%') x left join mprtyinf on x.compid=mprtyinf.compid group by pname,ppack order by fav,pname,ppack;select top 100 prdname as 'Product Name',prdpack as Pack,mfgname as Company from prodmast, mfgmast where mfgmast.mfgid=prodmast.mfgid and prdname like @srch + '%'";
                 dtSprd = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconTalsano);
                 // Inner spaces become SQL wildcards and a trailing % is appended, so "para 500"
                 // matches names starting "para" that later contain "500", in that word order.
                 da.SelectCommand.Parameters.AddWithValue("@srch", txtItemSrch.Text.Trim().Replace(' ', '%'));
@@ -327,7 +327,7 @@ namespace Fenlevio.Entry
         {
             string strsql = "select top 100 prdname as 'Product Name',prdpack as Pack,mfgname as Company from prodmast, mfgmast where mfgmast.mfgid=prodmast.mfgid and prdname like @srch + '%'";
             dtTotPrd = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@srch", txtItemSrch.Text.Trim().Replace(' ', '%'));
             da.Fill(dtTotPrd);
             dgvProd.DataSource = dtTotPrd;
@@ -346,9 +346,9 @@ namespace Fenlevio.Entry
         }
         private void GridSuplPrd()
         {
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
-                GlobalClassSqlSev.SqlconMyfins.Open();
+                GlobalClassSqlSev.SqlconTalsano.Open();
             }
             // The inner TOP 100 limits raw catalogue rows before grouping, so fewer than 100
             // name/pack groups can come back. All counts matching rows for a name and pack; Fav
@@ -356,7 +356,7 @@ namespace Fenlevio.Entry
             // rows give All 3, Fav 2.
             string strsql = "select pname as 'Product Name',ppack as Pack,sum(case when x.compid is null then 0 else 1 end) as 'All', sum(case when mprtyinf.compid is null then 0 else 1 end) as Fav from (select top 100 pname,ppack,compid from mprodinf where pname like @srch + '%') x left join mprtyinf on x.compid=mprtyinf.compid group by pname,ppack order by fav,pname,ppack ";
             dtSprd = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@srch", txtItemSrch.Text.Trim().Replace(' ', '%'));
             da.Fill(dtSprd);
             dgvSprd.DataSource = dtSprd;
@@ -381,7 +381,7 @@ namespace Fenlevio.Entry
             else
             {
                 string strsql = "";
-                SqlCommand cmd = new SqlCommand("", GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand cmd = new SqlCommand("", GlobalClassSqlSev.SqlconTalsano);
                 for (int i = 0; i < dgvSprd.Rows.Count; i++)
                 {
                     if (dgvSprd.Rows[i].Cells["ColSelectPrd"].Value != null)
@@ -424,12 +424,12 @@ namespace Fenlevio.Entry
             // 1 if it shares the shop's area and 5 if it is a favourite party of the shop. A
             // favourite in the same area scores 0 + 1 + 5 = 6; an area-only supplier scores 1.
             string strsql = "select top 1000 pname as Name,ppack Pack,mmfginf.mfgname Company,stkpos Status,convert(nvarchar(10),FAV.udt,103) Date,mprodinf.compid, FAV.Supplier,FAV.Town,FAV.Mobile,favid from mprodinf, mmfginf,srchdata,(select udt,Supplier,Town,Mobile,compid,SUM(favid) favid from (select company.udt,company.compname AS Supplier, company.comptown AS Town,company.Mobile, compid, 1 favid from company, (select comparea from company where drgbzrid like '%' + @drgbzrid + '%') cmparea where company.comparea = cmparea.comparea union all SELECT company.udt,company.compname AS Supplier, company.comptown AS Town,company.mobile, company.compid, 5 favid FROM mprtyinf, COMPANY , (select compid from company where drgbzrid like '%' + @drgbzrid + '%') favprt WHERE mprtyinf.compid = favprt.compid and  company.drgbzrid = left(mprtyinf.drgbzrid,12)  union all select company.udt,company.compname AS Supplier, company.comptown AS Town,company.mobile, compid, 0 favid from company) x group by compid,udt,Supplier,Town,mobile) FAV where srchdata.drgbzrid like '%' + @drgbzrid + '%' and mprodinf.pname = srchdata.prdname and mprodinf.ppack = srchdata.ppck and mmfginf.mfrid = mprodinf.mfrid and mmfginf.compid = mprodinf.compid and mprodinf.compid=FAV.compid";
-            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconMyfins); da.SelectCommand.CommandTimeout = 6000;
+            SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.SqlconTalsano); da.SelectCommand.CommandTimeout = 6000;
             da.SelectCommand.Parameters.AddWithValue("@drgbzrid", GlobalClass.GlobalDrgbzrid ?? "");
             da.Fill(dtSrchPrd);
             // The shop's staged srchdata rows are removed once read, so the next check starts from
             // an empty list for this drgbzrid.
-            SqlCommand cmd = new SqlCommand("delete from srchdata where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins); cmd.CommandTimeout = 6000;
+            SqlCommand cmd = new SqlCommand("delete from srchdata where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano); cmd.CommandTimeout = 6000;
             cmd.Parameters.AddWithValue("@drgbzrid", GlobalClass.GlobalDrgbzrid ?? "");
             cmd.ExecuteNonQuery();
             // The grid is built on the UI thread, since this method may be reached from a worker

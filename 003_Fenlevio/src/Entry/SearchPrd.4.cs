@@ -262,10 +262,10 @@ namespace Fenlevio.Entry
                     cmd1.Parameters.AddWithValue("@drgbzrid" + i, dtInvId.Rows[i]["drgbzrid"].ToString());
 
                 }
-                if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-                    GlobalClassSqlSev.SqlconMyfins.Open();
+                if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+                    GlobalClassSqlSev.SqlconTalsano.Open();
                 cmd1.CommandText = Qry2;
-                cmd1.Connection = GlobalClassSqlSev.SqlconMyfins;
+                cmd1.Connection = GlobalClassSqlSev.SqlconTalsano;
                 cmd1.CommandTimeout = 6000;
                 cmd1.ExecuteNonQuery();
 
@@ -275,7 +275,7 @@ namespace Fenlevio.Entry
 
                 string DownLoadQry = "select minvtran.slno,minvmst.invno,minvmst.invdt,minvmst.invamt,company.compname,company.comptown,minvmst.toid,mprodinf.pname,mprodinf.ppack,mmfginf.mfgname, minvtran.batch_no,minvtran.expmnth,minvtran.mrp,minvtran.rate prate,minvtran.rate, minvtran.qty,minvtran.free,minvtran.disrt,minvtran.disamnt,minvtran.vatamt,minvtran.vatrt,minvtran.vaton,minvtran.prdamt,stype,hsncode from minvmst,minvtran,mprodinf,company, invdwnld,mmfginf where  invdwnld.drgbzrid like '%' + @drgbzrid + '%' and minvmst.invid=invdwnld.invid and company.compid= minvmst.compid  and minvtran.invid=minvmst.invid  and mprodinf.compid = minvmst.compid  and mprodinf.sysprd=minvtran.sysprd and mmfginf.compid = minvmst.compid  and mmfginf.mfrid=mprodinf.mfrid group by invno, invdt,invamt,compname,comptown,minvmst.toid,pname,ppack,mfgname,batch_no,expmnth,mrp,rate,qty, free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,hsncode,slno order by minvtran.slno";
                 System.Data.DataTable mdt = new DataTable();
-                SqlCommand cmd2 = new SqlCommand(DownLoadQry, GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand cmd2 = new SqlCommand(DownLoadQry, GlobalClassSqlSev.SqlconTalsano);
                 cmd2.Parameters.AddWithValue("@drgbzrid", GlobalClass.GlobalDrgbzrid.ToString());
                 cmd2.CommandTimeout = 6000;
                 SqlDataReader dr1 = cmd2.ExecuteReader();
@@ -293,10 +293,10 @@ namespace Fenlevio.Entry
                 }
                 DowloadIdUpdateQry = "update minvmst set dwnld=1 where invid in (" + InvIdParams + ")";
 
-                if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-                    GlobalClassSqlSev.SqlconMyfins.Open();
+                if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+                    GlobalClassSqlSev.SqlconTalsano.Open();
                 cmd3.CommandText = DowloadIdUpdateQry;
-                cmd3.Connection = GlobalClassSqlSev.SqlconMyfins;
+                cmd3.Connection = GlobalClassSqlSev.SqlconTalsano;
                 cmd3.ExecuteNonQuery();
 
             }
@@ -533,8 +533,8 @@ namespace Fenlevio.Entry
 
         private void btnAwacsUserSave_Click(object sender, EventArgs e)
         {
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-                GlobalClassSqlSev.SqlconMyfins.Open();
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+                GlobalClassSqlSev.SqlconTalsano.Open();
             SaveAwacsUser();
             SaveEmail();
             

@@ -113,8 +113,8 @@ namespace Fenlevio.Entry
                     return;
                 }
                 // Header rows (minvmst) and line rows (minvtran) go in one batch. This relies on
-                // SqlconMyfins already being open.
-                SqlCommand cmdinv = new SqlCommand("delete from minvmst where invid in (" + AllInvId + ");delete from minvtran where invid in (" + AllInvId + ")", GlobalClassSqlSev.SqlconMyfins);
+                // SqlconTalsano already being open.
+                SqlCommand cmdinv = new SqlCommand("delete from minvmst where invid in (" + AllInvId + ");delete from minvtran where invid in (" + AllInvId + ")", GlobalClassSqlSev.SqlconTalsano);
                 cmdinv.ExecuteNonQuery();
                 // The table is cleared and the grid unbound before DispInvoice fills them again.
                 dtInv.Rows.Clear();
@@ -184,20 +184,20 @@ namespace Fenlevio.Entry
         private void ActivetePdaOrd()
         {
             // The connection is opened here only if it is closed.
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
             {
-                GlobalClassSqlSev.SqlconMyfins.Open();
+                GlobalClassSqlSev.SqlconTalsano.Open();
             }
 
             if (GlobalClassOledbCon.PdaOrd != true)
             {
-                SqlCommand ItemUpdCmd = new SqlCommand("update prjset set active=1 where sname='PdaOrd'", GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand ItemUpdCmd = new SqlCommand("update prjset set active=1 where sname='PdaOrd'", GlobalClassSqlSev.SqlconTalsano);
                 ItemUpdCmd.ExecuteNonQuery();
                 GlobalClassOledbCon.PdaOrd = true;
             }
             else
             {
-                SqlCommand ItemUpdCmd = new SqlCommand("update prjset set active=0 where sname='PdaOrd'", GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand ItemUpdCmd = new SqlCommand("update prjset set active=0 where sname='PdaOrd'", GlobalClassSqlSev.SqlconTalsano);
                 ItemUpdCmd.ExecuteNonQuery();
                 GlobalClassOledbCon.PdaOrd = false;
             }
@@ -258,11 +258,11 @@ namespace Fenlevio.Entry
                 {
                     // Order headers (mpomst) and order lines (mpotrn) are removed in one batch.
                     string DelStr = "delete from mpomst where ordid in (" + AllInvId + ");delete from mpotrn where ordid in (" + AllInvId + ")";
-                    if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+                    if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
                     {
-                        GlobalClassSqlSev.SqlconMyfins.Open();
+                        GlobalClassSqlSev.SqlconTalsano.Open();
                     }
-                    SqlCommand cmdprd = new SqlCommand(DelStr, GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand cmdprd = new SqlCommand(DelStr, GlobalClassSqlSev.SqlconTalsano);
                     cmdprd.ExecuteNonQuery();
                     dtInv.Rows.Clear();
                     dgvPda.DataSource = null;
@@ -362,11 +362,11 @@ namespace Fenlevio.Entry
                 // the single @Compid value.
                 if (smsupd != "")
                 {
-                    if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
+                    if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
                     {
-                        GlobalClassSqlSev.SqlconMyfins.Open();
+                        GlobalClassSqlSev.SqlconTalsano.Open();
                     }
-                    SqlCommand smsupdcmdprd = new SqlCommand(smsupd, GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand smsupdcmdprd = new SqlCommand(smsupd, GlobalClassSqlSev.SqlconTalsano);
                     smsupdcmdprd.Parameters.AddWithValue("@Compid", GlobalClass.GlobalCompid);
                     // Binds the texts in queue order, so index j matches the @SendData j written
                     // into the batch.
@@ -400,7 +400,7 @@ namespace Fenlevio.Entry
         #region btnGod_ClickDelete
         /// <summary>
         /// Deletes the checked sent invoices with the same marker and comma list rules. This relies
-        /// on SqlconMyfins already being open.
+        /// on SqlconTalsano already being open.
         /// </summary>
         private void btnDeleteSentInv_Click(object sender, EventArgs e)
         {
@@ -433,7 +433,7 @@ namespace Fenlevio.Entry
                 {
                     return;
                 }
-                SqlCommand cmdinv = new SqlCommand("delete from minvmst where invid in (" + AllInvId + ");delete from minvtran where invid in (" + AllInvId + ")", GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand cmdinv = new SqlCommand("delete from minvmst where invid in (" + AllInvId + ");delete from minvtran where invid in (" + AllInvId + ")", GlobalClassSqlSev.SqlconTalsano);
                 cmdinv.ExecuteNonQuery();
                 // The deleted rows are hidden through the view's filter instead of being loaded
                 // again from the database.

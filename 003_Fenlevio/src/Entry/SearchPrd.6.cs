@@ -18,11 +18,11 @@ namespace Fenlevio.Entry
   {
     private void addToFevoriteToolStripMenuItem_Click(System.Object sender, EventArgs e)
     {
-      if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-        GlobalClassSqlSev.SqlconMyfins.Open();
+      if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+        GlobalClassSqlSev.SqlconTalsano.Open();
 
         string strInsert = "";
-        var cmd = new SqlCommand("", GlobalClassSqlSev.SqlconMyfins);
+        var cmd = new SqlCommand("", GlobalClassSqlSev.SqlconTalsano);
         cmd.Parameters.AddWithValue("@dbzrid", Convert.ToString(GlobalClass.GlobalDrgbzrid));
         for (int i = 0; i < dgvIds.Rows.Count; i++)
         {
@@ -71,7 +71,7 @@ namespace Fenlevio.Entry
 
     private void btnDelSentInv_Click(System.Object sender, EventArgs e)
     {
-      var cmd = new SqlCommand("delete from minvmst where udt < GETDATE()-15;delete from SyncComp;delete from SYNCPRTY;delete from syncInv;delete from syncPdOrd;delete from srchdata;" ,GlobalClassSqlSev.SqlconMyfins);
+      var cmd = new SqlCommand("delete from minvmst where udt < GETDATE()-15;delete from SyncComp;delete from SYNCPRTY;delete from syncInv;delete from syncPdOrd;delete from srchdata;" ,GlobalClassSqlSev.SqlconTalsano);
       cmd.CommandTimeout = 6000;
       cmd.ExecuteNonQuery();
     }
@@ -171,7 +171,7 @@ namespace Fenlevio.Entry
         tabAdmin.Visible = true;
         cmbAmcNoOfUsr.SelectedIndex = 0;
         cmbAmcYear.SelectedIndex = 0;
-        SqlDataAdapter dAda = new SqlDataAdapter("select amcusrid,usrname,usrpwd from amcusr", GlobalClassSqlSev.SqlconMyfins);
+        SqlDataAdapter dAda = new SqlDataAdapter("select amcusrid,usrname,usrpwd from amcusr", GlobalClassSqlSev.SqlconTalsano);
         dAda.SelectCommand.CommandTimeout = 6000;
         DataTable dtb = new DataTable();
         dAda.Fill(dtb);
@@ -190,7 +190,7 @@ namespace Fenlevio.Entry
     {
       if (btnConnect.Text == "Connect")
       {
-        SqlDataAdapter dAda = new SqlDataAdapter("select usrname,usrpwd from amcusr where usrname=@usrname and usrpwd=@usrpwd", GlobalClassSqlSev.SqlconMyfins);
+        SqlDataAdapter dAda = new SqlDataAdapter("select usrname,usrpwd from amcusr where usrname=@usrname and usrpwd=@usrpwd", GlobalClassSqlSev.SqlconTalsano);
         dAda.SelectCommand.Parameters.AddWithValue("@usrname", cmbAmcUsr.Text.Trim());
         dAda.SelectCommand.Parameters.AddWithValue("@usrpwd", txtAmcUsrPwd.Text.Trim());
         DataTable dtb = new DataTable();
@@ -230,14 +230,14 @@ namespace Fenlevio.Entry
       else if (txtAmcDbzid.Text.Trim() != "" & btnConnect.Text == "Update")
       {
 
-        SqlDataAdapter dAda = new SqlDataAdapter("select drgbzrid from company where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins);
+        SqlDataAdapter dAda = new SqlDataAdapter("select drgbzrid from company where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano);
         dAda.SelectCommand.Parameters.AddWithValue("@drgbzrid", txtAmcDbzid.Text.Trim());
         DataTable dtb = new DataTable();
         dAda.Fill(dtb);
         if (dtb.Rows.Count > 0)
         {
-          if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-            GlobalClassSqlSev.SqlconMyfins.Open();
+          if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+            GlobalClassSqlSev.SqlconTalsano.Open();
 
           string strCmd = "";
           if (txtAmcUsrMsg.Text.Trim() != "")
@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
             strCmd = "update company set  amcusrid=@amcusrid,amcyr=@amcyr,noofusr=@noofusr,amcdate=getdate() where drgbzrid=@drgbzrid";
           }
 
-          SqlCommand Scmd = new SqlCommand(strCmd, GlobalClassSqlSev.SqlconMyfins);
+          SqlCommand Scmd = new SqlCommand(strCmd, GlobalClassSqlSev.SqlconTalsano);
           Scmd.Parameters.AddWithValue("@amcusrid", cmbAmcUsr.SelectedValue.ToString());
           Scmd.Parameters.AddWithValue("@amcyr", cmbAmcYear.Text);
           Scmd.Parameters.AddWithValue("@noofusr", cmbAmcNoOfUsr.Text);
@@ -338,7 +338,7 @@ namespace Fenlevio.Entry
     {
       if (GlobalClass.IsConnected(GalnovoPath))
       {
-        SqlDataAdapter dAda = new SqlDataAdapter("select compname as Company,comptown as Town,drgbzrid as ID,amcusr.usrname as Name,CONVERT(nvarchar(10),company.amcdate,103) AmcDate from company,amcusr where amcusr.amcusrid = company.amcusrid and company.amcdate >='" + GlobalClass.DMY_To_YMD(MskFDtAmc.Text) + "' and company.amcdate <='" + GlobalClass.DMY_To_YMD(MskTDtAmc.Text) + "'", GlobalClassSqlSev.SqlconMyfins);
+        SqlDataAdapter dAda = new SqlDataAdapter("select compname as Company,comptown as Town,drgbzrid as ID,amcusr.usrname as Name,CONVERT(nvarchar(10),company.amcdate,103) AmcDate from company,amcusr where amcusr.amcusrid = company.amcusrid and company.amcdate >='" + GlobalClass.DMY_To_YMD(MskFDtAmc.Text) + "' and company.amcdate <='" + GlobalClass.DMY_To_YMD(MskTDtAmc.Text) + "'", GlobalClassSqlSev.SqlconTalsano);
         DataTable dtb = new DataTable();
         dAda.Fill(dtb);
         dgvAmcFind.DataSource = dtb;
@@ -369,7 +369,7 @@ namespace Fenlevio.Entry
         panelCustSupp.Visible = true;
       }
 
-      SqlDataAdapter dAda = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,logtime,outtime from custsupp,company where company.drgbzrid = custsupp.dbzid and custsupp.amcusrid =@amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconMyfins);
+      SqlDataAdapter dAda = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,logtime,outtime from custsupp,company where company.drgbzrid = custsupp.dbzid and custsupp.amcusrid =@amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconTalsano);
       dAda.SelectCommand.Parameters.AddWithValue("@amcusrid", cmbAmcUsr.SelectedValue.ToString());
       DataTable dtb = new DataTable();
       dAda.Fill(dtb);
@@ -390,12 +390,12 @@ namespace Fenlevio.Entry
     {
       if (dtNames.Rows.Count == 0)
       {
-        if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-          GlobalClassSqlSev.SqlconMyfins.Open();
+        if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+          GlobalClassSqlSev.SqlconTalsano.Open();
 
         string qry1 = "select case when company.UseIp='' then '0' else company.UseIp  end as IP,Company.Compid,Company.CompName,Company.CompTown,Mobile,Company.drgbzrid,Company.amcyr,company.noofusr,'30' as DifTime,case when x.InvCount > 0  then x.InvCount else 0 end as TotalInv,company.smsbal,company.smsstus from Company left join (select toid,COUNT(*) as  InvCount from minvmst where dwnld=0 group by toid) x on company.drgbzrid=x.toid";
 
-        SqlDataAdapter dAda = new SqlDataAdapter(qry1, GlobalClassSqlSev.SqlconMyfins);
+        SqlDataAdapter dAda = new SqlDataAdapter(qry1, GlobalClassSqlSev.SqlconTalsano);
         dAda.Fill(dtNames);
         tv1.Nodes.Clear();
         tvOnline.Nodes.Clear();
@@ -506,10 +506,10 @@ namespace Fenlevio.Entry
 
     private void btnChkAll_Click(System.Object sender, EventArgs e)
     {
-      if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed")
-        GlobalClassSqlSev.SqlconMyfins.Open();
+      if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed")
+        GlobalClassSqlSev.SqlconTalsano.Open();
 
-      SqlDataAdapter dAda = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,custsupp.amcusrid,amcusr.UsrName,convert(varchar(10),logtime,103) Date,logtime,outtime from custsupp,company,AmcUsr where company.drgbzrid = custsupp.dbzid and amcusr.AmcUsrId = custsupp.amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconMyfins);
+      SqlDataAdapter dAda = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,custsupp.amcusrid,amcusr.UsrName,convert(varchar(10),logtime,103) Date,logtime,outtime from custsupp,company,AmcUsr where company.drgbzrid = custsupp.dbzid and amcusr.AmcUsrId = custsupp.amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconTalsano);
       DataTable dtb = new DataTable();
       dAda.Fill(dtb);
       DvCustSupp = new DataView(dtb);

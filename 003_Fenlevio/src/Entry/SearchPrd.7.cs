@@ -26,7 +26,7 @@ namespace Fenlevio.Entry
                 // The password is matched in the WHERE clause and then compared again in code, so
                 // a row is accepted only when the stored value equals the trimmed input exactly in
                 // .NET string comparison, whatever collation the server uses.
-                SqlDataAdapter da = new SqlDataAdapter("select usrname,usrpwd from amcusr where usrname=@usrname and usrpwd=@usrpwd", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter("select usrname,usrpwd from amcusr where usrname=@usrname and usrpwd=@usrpwd", GlobalClassSqlSev.SqlconTalsano);
                 da.SelectCommand.Parameters.AddWithValue("@usrname", cmbAmcUsr.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@usrpwd", txtAmcUsrPwd.Text.Trim());
                 DataTable dt = new DataTable();
@@ -73,7 +73,7 @@ namespace Fenlevio.Entry
             {
                 // The company row must exist for this ID before anything is written; an unknown ID
                 // leaves the form in the AMC entry state with a message.
-                SqlDataAdapter da = new SqlDataAdapter("select drgbzrid from company where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter("select drgbzrid from company where drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano);
                 da.SelectCommand.Parameters.AddWithValue("@drgbzrid", txtAmcDbzid.Text.Trim());
                 DataTable dt = new DataTable();
                 da.Fill(dt);
@@ -82,7 +82,7 @@ namespace Fenlevio.Entry
                     // The shared connection is opened here only if it is closed, because
                     // ExecuteNonQuery needs an open connection, while the adapters above open and
                     // close it themselves.
-                    if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconMyfins.Open(); }
+                    if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconTalsano.Open(); }
                     string upd = "";
                     // When the message box is empty, amcusrmsg is left out of the SET list so an
                     // earlier stored message is kept rather than wiped.
@@ -94,7 +94,7 @@ namespace Fenlevio.Entry
                     {
                         upd = "update company set  amcusrid=@amcusrid,amcyr=@amcyr,noofusr=@noofusr,amcdate=getdate() where drgbzrid=@drgbzrid";
                     }
-                    SqlCommand cmdup = new SqlCommand(upd, GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand cmdup = new SqlCommand(upd, GlobalClassSqlSev.SqlconTalsano);
                     // SelectedValue is read as the AMC user id, so the user combo must be
                     // data-bound with a value member.
                     cmdup.Parameters.AddWithValue("@amcusrid", cmbAmcUsr.SelectedValue.ToString());
@@ -157,7 +157,7 @@ namespace Fenlevio.Entry
             // dbzidCustMsg is shared with the other grid's double-click and with the save handler;
             // whichever grid was double-clicked last decides which company is saved.
             dbzidCustMsg = dgvSuppCust.CurrentRow.Cells["drgbzrid"].Value.ToString();
-            SqlDataAdapter da = new SqlDataAdapter("select suppmsg,custstus from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter da = new SqlDataAdapter("select suppmsg,custstus from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -182,7 +182,7 @@ namespace Fenlevio.Entry
         {
 
 
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconMyfins.Open(); }
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconTalsano.Open(); }
             string msg = txtCustMsg.Text.Trim();
             DataTable dtche = new DataTable();
             // The lookup runs only when dgvSuppCust has rows. With an empty grid, dtche stays
@@ -190,7 +190,7 @@ namespace Fenlevio.Entry
             if (dgvSuppCust.Rows.Count > 0)
             {
                 dgvSuppCust.Focus();
-                SqlDataAdapter dache = new SqlDataAdapter("select dbzid from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter dache = new SqlDataAdapter("select dbzid from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconTalsano);
                 dache.SelectCommand.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
                 dache.Fill(dtche);
             }
@@ -201,7 +201,7 @@ namespace Fenlevio.Entry
                 // "paid^renewed". If suppmsg is NULL, the result stays NULL under default SQL
                 // concatenation.
                 string up = "update custsupp set outtime=getdate(),custstus=0,suppmsg=suppmsg+'^'+@msg where dbzid=@dbzid and custstus=1";
-                SqlCommand cmdup = new SqlCommand(up, GlobalClassSqlSev.SqlconMyfins);
+                SqlCommand cmdup = new SqlCommand(up, GlobalClassSqlSev.SqlconTalsano);
                 cmdup.Parameters.AddWithValue("@msg", msg);
                 cmdup.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
                 cmdup.ExecuteNonQuery();
@@ -215,7 +215,7 @@ namespace Fenlevio.Entry
                 if (msg != "")
                 {
                     string ch = "insert into custsupp ( amcusrid,dbzid,suppmsg,logtime,custstus) values (@amcusrid,@dbzid,@msg,getdate(),1)";
-                    SqlCommand cmdch = new SqlCommand(ch, GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand cmdch = new SqlCommand(ch, GlobalClassSqlSev.SqlconTalsano);
                     cmdch.Parameters.AddWithValue("@amcusrid", wusr);
                     cmdch.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
                     cmdch.Parameters.AddWithValue("@msg", msg);
@@ -226,7 +226,7 @@ namespace Fenlevio.Entry
             }
             //display
 
-            SqlDataAdapter da = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,logtime,outtime from custsupp,company where company.drgbzrid = custsupp.dbzid and custsupp.amcusrid =@amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter da = new SqlDataAdapter("select rowsid,DbzId,company.compname,company.comptown,suppmsg,custstus,logtime,outtime from custsupp,company where company.drgbzrid = custsupp.dbzid and custsupp.amcusrid =@amcusrid  order by rowsid desc", GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@amcusrid", cmbAmcUsr.SelectedValue.ToString());
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -278,7 +278,7 @@ namespace Fenlevio.Entry
             panelCustNameTown.Text = dgvCheckCust.CurrentRow.Cells["compname"].Value.ToString() + ", " + dgvCheckCust.CurrentRow.Cells["CompTown"].Value.ToString();
             // This grid takes the ID from the "dbzid" column, while dgvSuppCust uses "drgbzrid".
             dbzidCustMsg = dgvCheckCust.CurrentRow.Cells["dbzid"].Value.ToString();
-            SqlDataAdapter da = new SqlDataAdapter("select suppmsg from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconMyfins);
+            SqlDataAdapter da = new SqlDataAdapter("select suppmsg from CustSupp where dbzid=@dbzid and custstus=1", GlobalClassSqlSev.SqlconTalsano);
             da.SelectCommand.Parameters.AddWithValue("@dbzid", dbzidCustMsg);
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -377,7 +377,7 @@ namespace Fenlevio.Entry
         }
         private void removeFromFevoriteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconMyfins.Open(); }
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Closed") { GlobalClassSqlSev.SqlconTalsano.Open(); }
             // The company's own compid is the last six digits of the 12-character ID. Example:
             // "ABCDEF000123" gives 123. Any other length deletes nothing.
             if (GlobalClass.GlobalDrgbzrid.Length == 12)
@@ -401,7 +401,7 @@ namespace Fenlevio.Entry
                 }
                 if (strSaveId != "")
                 {
-                    SqlCommand Savecmd = new SqlCommand(strSaveId, GlobalClassSqlSev.SqlconMyfins);
+                    SqlCommand Savecmd = new SqlCommand(strSaveId, GlobalClassSqlSev.SqlconTalsano);
                     Savecmd.Parameters.AddWithValue("@compid", wCompid);
                     Savecmd.Parameters.AddRange(saveParams.ToArray());
                     Savecmd.ExecuteNonQuery();
@@ -414,7 +414,7 @@ namespace Fenlevio.Entry
             {
                 // Up to 15 suppliers (comptype=1) whose name contains the typed text are listed,
                 // sorted by name. With no match, the previous list and panel stay as they were.
-                SqlDataAdapter da = new SqlDataAdapter("select top 15 compid,drgbzrid,compname,comptown from company where comptype=1 and compname like '%' + @compname + '%' order by compname ", GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter("select top 15 compid,drgbzrid,compname,comptown from company where comptype=1 and compname like '%' + @compname + '%' order by compname ", GlobalClassSqlSev.SqlconTalsano);
                 da.SelectCommand.Parameters.AddWithValue("@compname", txtOrdSendSuplName.Text);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
@@ -480,7 +480,7 @@ namespace Fenlevio.Entry
                     OrdCompId = Convert.ToInt32(dgvOrdSuplSelect.CurrentRow.Cells["CompId"].Value);
                     ToOrdDbzId = dgvOrdSuplSelect.CurrentRow.Cells["drgbzrid"].Value.ToString();
 
-                    SqlDataAdapter sysprtydt = new SqlDataAdapter("select prtyid from mprtyinf where compid=@compid and gstin=@gstin", GlobalClassSqlSev.SqlconMyfins);
+                    SqlDataAdapter sysprtydt = new SqlDataAdapter("select prtyid from mprtyinf where compid=@compid and gstin=@gstin", GlobalClassSqlSev.SqlconTalsano);
                     sysprtydt.SelectCommand.Parameters.AddWithValue("@compid", OrdCompId.ToString());
                     // A null GST number is sent as an empty string, because a null AddWithValue
                     // value would not be sent as a parameter. sysparty keeps its previous value
@@ -515,7 +515,7 @@ namespace Fenlevio.Entry
             {
                 // The product query filters by the text in the product box at load time. Later
                 // typing only narrows this DataView and never queries the server again.
-                SqlDataAdapter dasuplprd = new SqlDataAdapter("select compid,pname,ppack,sysprd,stkpos,convert(nvarchar(10),updt,103) Date from mprodinf where compid=@compid and pname like @pname + '%'", GlobalClassSqlSev.SqlconMyfins); dtCompPrd = new DataTable();
+                SqlDataAdapter dasuplprd = new SqlDataAdapter("select compid,pname,ppack,sysprd,stkpos,convert(nvarchar(10),updt,103) Date from mprodinf where compid=@compid and pname like @pname + '%'", GlobalClassSqlSev.SqlconTalsano); dtCompPrd = new DataTable();
                 dasuplprd.SelectCommand.Parameters.AddWithValue("@compid", OrdCompId.ToString());
                 dasuplprd.SelectCommand.Parameters.AddWithValue("@pname", txt_prdName.Text);
                 // CommandTimeout is in seconds, so 6000 allows up to 100 minutes.

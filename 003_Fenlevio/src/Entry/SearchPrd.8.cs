@@ -72,7 +72,7 @@ namespace Fenlevio.Entry
             {
                 sqlComm =
                     new SqlCommand(
-                        "insert into mordmast (orderno,orddt,compid,toid) values(@orderno,@orddt,@compid,@toid);select scope_identity();", GlobalClassSqlSev.SqlconMyfins);
+                        "insert into mordmast (orderno,orddt,compid,toid) values(@orderno,@orddt,@compid,@toid);select scope_identity();", GlobalClassSqlSev.SqlconTalsano);
                 sqlComm.Parameters.AddWithValue("@orderno", "" + txtorderdisp.Text);
                 sqlComm.Parameters.AddWithValue("@orddt", "" + CDate);
                 sqlComm.Parameters.AddWithValue("@compid", CompID);
@@ -108,7 +108,7 @@ namespace Fenlevio.Entry
                 }
                 if (ordid == "0")
                 {
-                     sqlComm = new SqlCommand("insert into mordtran (ordid,sysprd,qty,free) values(@ordid,@sysprd,@qty,@free)", GlobalClassSqlSev.SqlconMyfins);
+                     sqlComm = new SqlCommand("insert into mordtran (ordid,sysprd,qty,free) values(@ordid,@sysprd,@qty,@free)", GlobalClassSqlSev.SqlconTalsano);
                     sqlComm.Parameters.AddWithValue("@ordid", Ordid);
                     sqlComm.Parameters.AddWithValue("@sysprd", Convert.ToString(DgvSendorders.Rows[i].Cells["colsysprd"].Value));
                     sqlComm.Parameters.AddWithValue("@qty", Qty);
@@ -122,7 +122,7 @@ namespace Fenlevio.Entry
                         if(DgvSendorders.Rows[i].Cells["colqty"].Value!=null && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "" && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() !="0")
                         {
                             sqlComm =
-                            new SqlCommand("update mordtran set qty=@qty,free=@free where ordid=@ordid and ordrec=@ordrec", GlobalClassSqlSev.SqlconMyfins);
+                            new SqlCommand("update mordtran set qty=@qty,free=@free where ordid=@ordid and ordrec=@ordrec", GlobalClassSqlSev.SqlconTalsano);
                             sqlComm.Parameters.AddWithValue("@qty", Qty);
                             sqlComm.Parameters.AddWithValue("@free", Free);
                             sqlComm.Parameters.AddWithValue("@ordid", "" + ordid);
@@ -131,7 +131,7 @@ namespace Fenlevio.Entry
                         }else if(DgvSendorders.Rows[i].Cells["colqty"].Value == null || DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "" ||  DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() == "0")
                         {
                               sqlComm =
-                            new SqlCommand("delete from mordtran  where ordid=@ordid and ordrec=@ordrec", GlobalClassSqlSev.SqlconMyfins);
+                            new SqlCommand("delete from mordtran  where ordid=@ordid and ordrec=@ordrec", GlobalClassSqlSev.SqlconTalsano);
                               sqlComm.Parameters.AddWithValue("@ordid", "" + ordid);
                               sqlComm.Parameters.AddWithValue("@ordrec", OrdRec);
                           sqlComm.ExecuteNonQuery();
@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                     {
                         if (DgvSendorders.Rows[i].Cells["colqty"].Value != null && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "" && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "0")
                         {
-                            sqlComm = new SqlCommand("insert into mordtran (ordid,sysprd,qty,free) values(@ordid,@sysprd,@qty,@free);select scope_identity();", GlobalClassSqlSev.SqlconMyfins);
+                            sqlComm = new SqlCommand("insert into mordtran (ordid,sysprd,qty,free) values(@ordid,@sysprd,@qty,@free);select scope_identity();", GlobalClassSqlSev.SqlconTalsano);
                             sqlComm.Parameters.AddWithValue("@ordid", "" + ordid);
                             sqlComm.Parameters.AddWithValue("@sysprd", Convert.ToString(DgvSendorders.Rows[i].Cells["colsysprd"].Value));
                             sqlComm.Parameters.AddWithValue("@qty", Qty);
@@ -243,7 +243,7 @@ namespace Fenlevio.Entry
                             BulkCopy.WriteToServer(Dt);
                             if (Dt.Rows.Count > 0)
                             {
-                                var Comm = new SqlCommand("exec syncBILLS @dbzrid", GlobalClassSqlSev.SqlconMyfins);
+                                var Comm = new SqlCommand("exec syncBILLS @dbzrid", GlobalClassSqlSev.SqlconTalsano);
                                 Comm.Parameters.AddWithValue("@dbzrid", Dt.Rows[0]["dbzrid"].ToString());
                                 Comm.CommandTimeout = 60000;
                                 Comm.ExecuteNonQuery();
@@ -278,7 +278,7 @@ namespace Fenlevio.Entry
                 CompID = Convert.ToInt32(GlobalClass.GlobalDrgbzrid.Substring(6, 6)).ToString();
             }
             PanelPrd.Visible = false;
-            var AdptOrd = new SqlDataAdapter("select top 50 mordmast.ordid,mordmast.orderno,mordmast.orddt,company.compname,company.comptown,mordmast.dwnld from mordmast,company where  mordmast.toid=company.drgbzrid and  mordmast.compid=@compid  order by mordmast.ordid desc", GlobalClassSqlSev.SqlconMyfins);
+            var AdptOrd = new SqlDataAdapter("select top 50 mordmast.ordid,mordmast.orderno,mordmast.orddt,company.compname,company.comptown,mordmast.dwnld from mordmast,company where  mordmast.toid=company.drgbzrid and  mordmast.compid=@compid  order by mordmast.ordid desc", GlobalClassSqlSev.SqlconTalsano);
             AdptOrd.SelectCommand.Parameters.AddWithValue("@compid", CompID);
             var DtOrd = new DataTable();
             AdptOrd.Fill(DtOrd);
@@ -342,7 +342,7 @@ namespace Fenlevio.Entry
         private void dgvMyOrdMst_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             panelOrdTop.Text = dgvMyOrdMst.CurrentRow.Cells["compname"].Value.ToString() + ", " + dgvMyOrdMst.CurrentRow.Cells["compTown"].Value.ToString();
-            var Adpt123 = new SqlDataAdapter("select  mordmast.ordid,mordtran.ordrec,mordmast.orderno,mordtran.sysprd,mprodinf.pname,mprodinf.ppack,convert(int, mordtran.qty) qty,convert(int,mordtran.free) free,mprodinf.stkpos from mordmast,mordtran,mprodinf where mordmast.ordid = mordtran.ordid and mordtran.sysprd=mprodinf.sysprd and mprodinf.compid= convert(int,substring(convert(varchar(12),mordmast.toid ), 7, 6)) and mordmast.ordid=@ordid", GlobalClassSqlSev.SqlconMyfins);
+            var Adpt123 = new SqlDataAdapter("select  mordmast.ordid,mordtran.ordrec,mordmast.orderno,mordtran.sysprd,mprodinf.pname,mprodinf.ppack,convert(int, mordtran.qty) qty,convert(int,mordtran.free) free,mprodinf.stkpos from mordmast,mordtran,mprodinf where mordmast.ordid = mordtran.ordid and mordtran.sysprd=mprodinf.sysprd and mprodinf.compid= convert(int,substring(convert(varchar(12),mordmast.toid ), 7, 6)) and mordmast.ordid=@ordid", GlobalClassSqlSev.SqlconTalsano);
             Adpt123.SelectCommand.Parameters.AddWithValue("@ordid", dgvMyOrdMst.CurrentRow.Cells["ordid"].Value.ToString());
             var Dt = new DataTable();
             Adpt123.SelectCommand.CommandTimeout = 6000;
@@ -398,7 +398,7 @@ namespace Fenlevio.Entry
 
         private void LblCheck_Click(object sender, EventArgs e)
         {
-            var Adpt = new SqlDataAdapter("select AmcUsr.UsrName,compId,compname,comptown,AmcUsrMsg,Amcyr,NOofUsr,mobile from company,AmcUSR where company.amcusrid = amcusr.AmcUsrId and  drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconMyfins);
+            var Adpt = new SqlDataAdapter("select AmcUsr.UsrName,compId,compname,comptown,AmcUsrMsg,Amcyr,NOofUsr,mobile from company,AmcUSR where company.amcusrid = amcusr.AmcUsrId and  drgbzrid=@drgbzrid", GlobalClassSqlSev.SqlconTalsano);
             Adpt.SelectCommand.Parameters.AddWithValue("@drgbzrid", txtAmcDbzid.Text.Trim());
             var Dt = new DataTable();
             Adpt.Fill(Dt);
