@@ -6,7 +6,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using JioMoney.Net.Json;
 using RtnPrice;
 using System.Web.Script.Serialization;
 using DevComponents.DotNetBar.Controls;

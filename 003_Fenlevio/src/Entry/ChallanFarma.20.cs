@@ -6,7 +6,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using MySql.Data.MySqlClient;
 using System.Data.OleDb;
-using JioMoney.Net.Json;
 using RtnPrice;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;

@@ -9,7 +9,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar;
 using MySql.Data.MySqlClient;
 using Ionic.Zip;
-using JioMoney.Net.Json;
 using System.Security.Cryptography;
 using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;

@@ -12,7 +12,6 @@ using DevComponents.Editors;
 using DevComponents.Editors.DateTimeAdv;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;
-using DevComponents.Tree;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
 using Fenlevio.Reports;

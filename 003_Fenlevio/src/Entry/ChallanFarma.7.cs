@@ -1,4 +1,3 @@
-using JioMoney.Net.Json;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JioMoney.Net.Json;
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.Editors.ComboTree;
 using Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
 

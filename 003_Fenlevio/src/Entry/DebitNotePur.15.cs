@@ -1,7 +1,6 @@
 using DevComponents.AdvTree;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using JioMoney.Net.Json;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Data;
 using System.Globalization;
 using System.IO;
 

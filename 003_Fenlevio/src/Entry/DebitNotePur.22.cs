@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevComponents.DotNetBar;
-using DevComponents.Tree;
 using DevComponents.DotNetBar.Controls;
 using RtnPrice;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using System.Security.Cryptography;
-using DevComponents.DotNetBar.Validator;
 using Fenlevio;
 using DevComponents.DotNetBar;
 using DevComponents.AdvTree;

@@ -6,9 +6,6 @@ using DevComponents.DotNetBar.Controls;
 using System.Data.SQLite;
 using DevComponents.Editors;
 using RtnPrice;
-using DevComponents.WinForms.Drawing;
-using JioMoney.Net;
-using JioMoney.Net.Json;
 namespace Fenlevio.Entry
 {
     public partial class DebitNotePur : System.Windows.Forms.Form
