@@ -1898,7 +1898,7 @@ namespace Fenlevio.Entry
             this.txtSrchPrdName.WatermarkText = "Search product name ";
             this.txtSrchPrdName.TextChanged += new System.EventHandler(this.txtSrchPrdName_TextChanged);
             this.txtSrchPrdName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSrchPrdName_KeyDown);
-            this.txtSrchPrdName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtSrchPrdName_KeyUp);
+            this.txtSrchPrdName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txt_prdName_KeyUp);
             // 
             // btnPrdClose
             // 
