@@ -169,7 +169,7 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>A check box; CheckValue is "Y" when checked and "N" when not.</summary>
-    public class CheckBoxX : CheckBox
+    public class CheckBoxX : CheckBox, BaseItemControl
     {
         public CheckBoxX()
         {

@@ -84,7 +84,7 @@ namespace DevComponents.DotNetBar
 
     /// <summary>A button; Shortcuts press it from anywhere on its form, AutoCheckOnClick toggles Checked,
     /// and SubItems drop down as a menu.</summary>
-    public class ButtonX : Button
+    public class ButtonX : Button, PopupItemControl
     {
         private bool _checked;
         private string _tooltip;
@@ -194,7 +194,7 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A label whose text alignment is given as StringAlignment; markup in its text is shown plain.</summary>
-    public class LabelX : Label
+    public class LabelX : Label, BaseItemControl
     {
         private StringAlignment _textAlignment = StringAlignment.Near;
         private StringAlignment _lineAlignment = StringAlignment.Center;
@@ -291,6 +291,7 @@ namespace DevComponents.DotNetBar
         public ItemStyle Style { get; } = new ItemStyle();
         public ItemStyle TitleStyle { get; } = new ItemStyle();
         public ItemStyle TitleStyleMouseOver { get; } = new ItemStyle();
+        public ItemStyle TitleStyleMouseDown { get; } = new ItemStyle();
         public eCollapseDirection CollapseDirection { get; set; } = eCollapseDirection.BottomToTop;
         public bool ExpandOnTitleClick { get; set; }
         public bool ExpandButtonVisible { get; set; } = true;
@@ -377,6 +378,14 @@ namespace DevComponents.DotNetBar
     /// is an interface that the date input carries.</summary>
     public interface PopupItemControl
     {
+        eDotNetBarStyle Style { get; set; }
+    }
+
+    /// <summary>A control that shows one item (a label or check box); the program reaches its styles
+    /// through casts, so it is an interface that those controls carry.</summary>
+    public interface BaseItemControl
+    {
+        ElementStyle BackgroundStyle { get; }
         eDotNetBarStyle Style { get; set; }
     }
 
