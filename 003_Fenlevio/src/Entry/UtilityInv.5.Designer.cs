@@ -1005,9 +1005,9 @@ namespace Fenlevio.Entry
             this.labelX18.BackgroundStyle.Class = "";
             this.labelX18.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX18.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelX18.Location = new System.Drawing.Point(183, 138);
+            this.labelX18.Location = new System.Drawing.Point(203, 120);
             this.labelX18.Name = "labelX18";
-            this.labelX18.Size = new System.Drawing.Size(41, 19);
+            this.labelX18.Size = new System.Drawing.Size(42, 19);
             this.labelX18.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.labelX18.TabIndex = 231;
             this.labelX18.Text = "Rack :";
@@ -1018,9 +1018,9 @@ namespace Fenlevio.Entry
             this.labelX19.BackgroundStyle.Class = "";
             this.labelX19.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX19.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelX19.Location = new System.Drawing.Point(185, 117);
+            this.labelX19.Location = new System.Drawing.Point(104, 120);
             this.labelX19.Name = "labelX19";
-            this.labelX19.Size = new System.Drawing.Size(37, 19);
+            this.labelX19.Size = new System.Drawing.Size(38, 19);
             this.labelX19.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2010;
             this.labelX19.TabIndex = 230;
             this.labelX19.Text = "Box :";
@@ -1031,7 +1031,7 @@ namespace Fenlevio.Entry
             this.labelX20.BackgroundStyle.Class = "";
             this.labelX20.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX20.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelX20.Location = new System.Drawing.Point(45, 117);
+            this.labelX20.Location = new System.Drawing.Point(2, 120);
             this.labelX20.Name = "labelX20";
             this.labelX20.Size = new System.Drawing.Size(38, 19);
             this.labelX20.TabIndex = 229;
@@ -1070,10 +1070,10 @@ namespace Fenlevio.Entry
             this.numOpStk.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.numOpStk.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.numOpStk.Increment = 1;
-            this.numOpStk.Location = new System.Drawing.Point(229, 201);
+            this.numOpStk.Location = new System.Drawing.Point(233, 209);
             this.numOpStk.Name = "numOpStk";
             this.numOpStk.ShowUpDown = true;
-            this.numOpStk.Size = new System.Drawing.Size(61, 20);
+            this.numOpStk.Size = new System.Drawing.Size(68, 20);
             this.numOpStk.TabIndex = 116;
             // 
             // labelX21
@@ -1081,9 +1081,9 @@ namespace Fenlevio.Entry
             this.labelX21.BackgroundStyle.Class = "";
             this.labelX21.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX21.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelX21.Location = new System.Drawing.Point(153, 201);
+            this.labelX21.Location = new System.Drawing.Point(150, 209);
             this.labelX21.Name = "labelX21";
-            this.labelX21.Size = new System.Drawing.Size(71, 20);
+            this.labelX21.Size = new System.Drawing.Size(78, 20);
             this.labelX21.TabIndex = 115;
             this.labelX21.Text = "Op Stock :";
             this.labelX21.TextAlignment = System.Drawing.StringAlignment.Far;
@@ -1094,10 +1094,10 @@ namespace Fenlevio.Entry
             this.numTrRate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.numTrRate.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.numTrRate.Increment = 1;
-            this.numTrRate.Location = new System.Drawing.Point(229, 180);
+            this.numTrRate.Location = new System.Drawing.Point(233, 178);
             this.numTrRate.Name = "numTrRate";
             this.numTrRate.ShowUpDown = true;
-            this.numTrRate.Size = new System.Drawing.Size(61, 20);
+            this.numTrRate.Size = new System.Drawing.Size(68, 20);
             this.numTrRate.TabIndex = 114;
             this.numTrRate.KeyPress += new KeyPressEventHandler(this.numTrRate_KeyPress);
             // 
@@ -1107,10 +1107,10 @@ namespace Fenlevio.Entry
             this.numMrp.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.numMrp.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.numMrp.Increment = 1;
-            this.numMrp.Location = new System.Drawing.Point(89, 180);
+            this.numMrp.Location = new System.Drawing.Point(83, 181);
             this.numMrp.Name = "numMrp";
             this.numMrp.ShowUpDown = true;
-            this.numMrp.Size = new System.Drawing.Size(59, 20);
+            this.numMrp.Size = new System.Drawing.Size(68, 20);
             this.numMrp.TabIndex = 113;
             this.numMrp.KeyPress += new KeyPressEventHandler(this.numMrp_KeyPress);
             // 
@@ -1120,7 +1120,7 @@ namespace Fenlevio.Entry
             this.numStkRate.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.numStkRate.ButtonFreeText.Shortcut = DevComponents.DotNetBar.eShortcut.F2;
             this.numStkRate.Increment = 1;
-            this.numStkRate.Location = new System.Drawing.Point(89, 201);
+            this.numStkRate.Location = new System.Drawing.Point(83, 209);
             this.numStkRate.Name = "numStkRate";
             this.numStkRate.ShowUpDown = true;
             // 
