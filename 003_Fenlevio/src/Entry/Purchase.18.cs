@@ -12,6 +12,8 @@ namespace Fenlevio.Entry
 {
     public partial class Purchase : Form
     {
+        private delegate void MyDelegate();
+
         #region DISPLAY DATA ON DATAGRID... METHODS
         /// <summary>
         /// This rebuilds the item grid from dtInvTran, copies stored tax and rate figures, and

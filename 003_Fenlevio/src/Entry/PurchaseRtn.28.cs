@@ -478,7 +478,7 @@ namespace Fenlevio.Entry
                     // character before it, which is why two characters are removed.
                     if (e.KeyChar == 8 && gbstr.Length > 1)
                         gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
-                    gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", (TextBox)txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
+                    gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
                     // GlobalClass.GId holds the id of the match found by SearchText2; an empty
                     // value keeps the previous Sfn_sysid.
                     if (GlobalClass.GId != "")
