@@ -71,7 +71,8 @@ namespace DevComponents.DotNetBar.Controls
 
         public ComboBoxEx()
         {
-            _watermark = new Watermark(this);
+            // The hint leaves the drop-down button free.
+            _watermark = new Watermark(this) { RightInset = SystemInformation.VerticalScrollBarWidth + 2 };
         }
 
         public eDotNetBarStyle Style { get; set; }

@@ -153,6 +153,7 @@ namespace DevComponents.Editors
         }
 
         public bool Enabled { get; set; } = true;
+        public int RightInset { get; set; }
         public eWatermarkBehavior Behavior { get; set; }
         public string Text { get { return _text; } set { _text = value ?? ""; Update(); } }
         public Color Color { get { return _color; } set { _color = value; Update(); } }
@@ -173,7 +174,7 @@ namespace DevComponents.Editors
             _label.Text = _text;
             _label.ForeColor = _color;
             _label.Font = _font ?? _host.Font;
-            _label.SetBounds(1, 0, Math.Max(0, _host.ClientSize.Width - 2), _host.ClientSize.Height);
+            _label.SetBounds(1, 0, Math.Max(0, _host.ClientSize.Width - 2 - RightInset), _host.ClientSize.Height);
             _label.Visible = show;
         }
     }
