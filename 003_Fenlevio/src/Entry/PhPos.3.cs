@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Data.SQLite;
 using DevComponents.DotNetBar;
-using static Fenlevio.Entry.POS;
 using Microsoft.Office.Interop.Excel;
 
 namespace Fenlevio.Entry
