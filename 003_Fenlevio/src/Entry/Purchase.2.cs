@@ -121,7 +121,7 @@ namespace Fenlevio.Entry
 
         string NewScanPrdcode = "";
 
-        LoginFrm.Login l1 = new Login();
+        LoginFrm.Login l1 = new LoginFrm.Login();
 
         decimal DiscountSupl = new decimal(0);
         decimal supldiscnt = new decimal(0);

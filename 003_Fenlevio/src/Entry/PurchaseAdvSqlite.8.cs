@@ -193,10 +193,10 @@ namespace Fenlevio.Entry
                             }
                         }
                         DataTable dt = new DataTable();
-                        string str = "select stkgroup.ptaxid,taxmast.taxdesc,stkgroup.staxid,stkgroup.psysid,stkgroup.ssysid from stockinfo,stkgroup,taxmast where stockinfo.stkgrpid=stkgroup.stkgrpid and stkgroup.ptaxid=taxmast.taxid and stockinfo.brnid='" + Fenlevio.GlobalClass.GlobalClass.GlobalBrID+ "' and stockinfo.stkgrpid='" + prdgrp + "' and stockinfo.sysprd='" + sysprd + "'";
+                        string str = "select stkgroup.ptaxid,taxmast.taxdesc,stkgroup.staxid,stkgroup.psysid,stkgroup.ssysid from stockinfo,stkgroup,taxmast where stockinfo.stkgrpid=stkgroup.stkgrpid and stkgroup.ptaxid=taxmast.taxid and stockinfo.brnid='" + GlobalClass.GlobalBrID+ "' and stockinfo.stkgrpid='" + prdgrp + "' and stockinfo.sysprd='" + sysprd + "'";
                         SQLiteDataAdapter da = new SQLiteDataAdapter(str, con);
                         da.Fill(dt);
-                        int brid = Fenlevio.GlobalClass.GlobalClass.GlobalBrID;
+                        int brid = GlobalClass.GlobalBrID;
                         // Column list without the UPDATE keyword, handed to UpdateProduct. Text
                         // values have single quotes doubled so they stay inside SQL literals.
                         // Numbers are written with the current culture's formatting.
@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
 
                         // The str variable is reused below for the full statement, so this call
                         // must come before it is reassigned.
-                        GlobalClass.GlobalClass.UpdateProduct(str, product, sysprdGlobal, pack,  txtPrd, "", batchidGlobal, prate, retrate, mrp, stkrate, "");
+                        GlobalClass.UpdateProduct(str, product, sysprdGlobal, pack,  txtPrd, "", batchidGlobal, prate, retrate, mrp, stkrate, "");
 
                         // The row is found by sysprdGlobal, not by the sysprd parameter.
                         str = "update stockinfo set Hsncode='" + hsncode.Replace("'", "''") + "',prdpack='" + pack.Replace("'", "''") + "',prdremark='" + remark.Replace("'", "''") + "',unqbarcd='" + unqbarcd.Replace("'", "''") + "',mfgid=" + mfgid + ",stkgrpid=" + prdgrp + ",box=" + box + ",unitid=" + unit + ",txbfdis=" + txbfdis + ",aldis=" + aldis + ",keepstk=" + keepstk + ",SRack='" + srack.Replace("'", "''") + "',SlRtOn='" + slrtonindex + "',StkRtOn='" + stkrtonindex + "',TrnRtOn='" + trnrtonindex + "' ,Rt1RtOn='" + r1rtonindex + "',Rt2RtOn='" + r2rtonindex + "',SlRt='" + slrt + "',StkRt='" + stkrt + "',TrnRt ='" + trnrt + "',Rt1Rt='" + r1rt + "',Rt2Rt='" + r2rt + "',prate='" + prate + "',stkrate='" + stkrate + "',trnrate='" + trnrate + "',mrp='" + mrp + "',retrate='" + retrate + "',opstk='" + opstk + "',rate1='" + rate1 + "',rate2='" + rate2 + "',rate3='" + rate3 + "' where sysprd='" + sysprdGlobal + "'";
@@ -224,7 +224,7 @@ namespace Fenlevio.Entry
                         DgvBatch.Visible = false;
                         DGV_Prd.BringToFront();
                         PanelPrd.Height = DGV_Purchase.Height;
-                        if (GlobalClass.GlobalClass.AlowFarma == true)
+                        if (GlobalClass.AlowFarma == true)
                         {
                             PanelPrd.Width = (DGV_Purchase.Width / 2);
                         }
@@ -253,7 +253,7 @@ namespace Fenlevio.Entry
                         PanelPrd.Visible = true;
                         showPrdTablePur(DGV_Prd);
                         // Selection starts again at the first row of the refreshed list.
-                        GlobalClass.GlobalClass.SetRowIndex = 0;
+                        GlobalClass.SetRowIndex = 0;
                     }
                 }
             }
@@ -288,49 +288,49 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtPrd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);            
-            GlobalClass.GlobalClass.navi(e, txtPack);
+            GlobalClass.LockCharacter(e);            
+            GlobalClass.navi(e, txtPack);
         }
 
 
         private void txtPack_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, txtMfgName);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, txtMfgName);
         }                           
         private void CmbGrpName_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only Return is passed on, so other keys act on the combo as usual.
             if (e.KeyChar == (char)Keys.Return)
             {
-                GlobalClass.GlobalClass.navi(e, txtUBarcode);
+                GlobalClass.navi(e, txtUBarcode);
             }
         }
         private void txtUBarcode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, txtRemark);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, txtRemark);
         }
         private void txtRemark_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, txtUnit);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, txtUnit);
         }
 
         private void txtUnit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, txtBox);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, txtBox);
         }
         private void txtBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, txtSRack);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, txtSRack);
         }
         private void txtSRack_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Fenlevio.GlobalClass.GlobalClass.LockCharacter(e);
-            GlobalClass.GlobalClass.navi(e, numPRate);
+            GlobalClass.LockCharacter(e);
+            GlobalClass.navi(e, numPRate);
         }
     }
 }

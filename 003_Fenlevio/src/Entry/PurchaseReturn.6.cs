@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
         string mobile = "";
         string PrintFile = "PurReturn.rpt";
         Boolean InStantSave = false;
-        Login l1 = new Login();
+        LoginFrm.Login l1 = new LoginFrm.Login();
         DataTable dtFilterPrd = new DataTable();
         DataTable FnameAlldt = new DataTable();
         DataTable PrjSetDt = new DataTable();

@@ -84,7 +84,7 @@ namespace Fenlevio.Entry
         bool BatchFilter = false;
 
         string NewScanPrdcode = "";
-        Login l1 = new Login();
+        LoginFrm.Login l1 = new LoginFrm.Login();
         decimal DiscountSupl = 0;
         decimal supldiscnt = 0;
 
