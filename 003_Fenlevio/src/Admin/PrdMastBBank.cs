@@ -9,11 +9,6 @@ namespace Fenlevio.Admin
 {
     public partial class PrdMastBBank : Form
     {
-        /// <summary>
-        /// Static, so it is shared by every instance of the form. UpdateProduct reads one entry per
-        /// grid row, so it needs at least DGV_Prd.Rows.Count entries.
-        /// </summary>
-        static string[] str;
 
         private void SaveNewData()  // Save New Product Master
         {
