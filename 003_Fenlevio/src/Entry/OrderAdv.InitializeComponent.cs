@@ -1989,6 +1989,7 @@ namespace Fenlevio.Entry
             this.panelTax.Style.GradientAngle = 90;
             this.panelTax.TabIndex = 224;
             this.panelTax.Visible = false;
+            this.Controls.Add(this.panelTax);
             this.btnTaxOk.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btnTaxOk.CallBasePaintBackground = true;
             this.btnTaxOk.ColorTable = DevComponents.DotNetBar.eButtonColor.Office2007WithBackground;
