@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows;
+using MessageBox = System.Windows.Forms.MessageBox;
 using System.Data;
 using System.Data.SqlClient;
 using CrystalDecisions.CrystalReports.Engine;
@@ -536,6 +537,12 @@ namespace Fenlevio
                 }
             }
             return retPath + @"Images\" + FileName;
+        }
+
+        /// <summary>A product's picture, in the Images\PrdImgs folder Program.CreateFolder makes.</summary>
+        public static string ActualPathForPrdImgs(string FileName)
+        {
+            return ActualPathForImages(@"PrdImgs\" + FileName);
         }
 
 

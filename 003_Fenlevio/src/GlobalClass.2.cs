@@ -198,8 +198,8 @@ namespace Fenlevio
             Compress(FI);
             File.Delete(FI.FullName.ToString());
             WebClient cl = new WebClient();
-            cl.UploadFile(GalnovoPath + "/AspFiles/QueryWithHeader.aspx", LocalQueryFileCsv + ".zip");
-            cl.DownloadFile(GalnovoPath + "/csv/" + ServerResult, ServerRtnFile);
+            cl.UploadFile(DrugsbazaarPath + "/AspFiles/QueryWithHeader.aspx", LocalQueryFileCsv + ".zip");
+            cl.DownloadFile(DrugsbazaarPath + "/csv/" + ServerResult, ServerRtnFile);
             File.Delete(LocalQueryFileCsv + ".zip");
             FileInfo Fila = new FileInfo(ServerRtnFile);
             Decompress(Fila);
@@ -208,13 +208,13 @@ namespace Fenlevio
 
         public static DataTable QryToDataTable(string QueryText, string LocalQueryFile, string ServerRtnFile, string UseType)
         {
-            if (GlobalClassSqlSev.SqlconMyfins.State.ToString()=="Closed")
+            if (GlobalClassSqlSev.SqlconTalsano.State.ToString()=="Closed")
             {
-                GlobalClassSqlSev.SqlconMyfins.Open();
+                GlobalClassSqlSev.SqlconTalsano.Open();
             }
 
             DataTable dt = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter(QueryText, GlobalClassSqlSev.SqlconMyfins);
+                SqlDataAdapter da = new SqlDataAdapter(QueryText, GlobalClassSqlSev.SqlconTalsano);
                 da.Fill(dt);        
 
             return dt;

@@ -179,8 +179,8 @@ namespace Fenlevio
             FileInfo fi = new FileInfo(LocalFile);
             Compress(fi);
             WebClient Client = new WebClient();
-            Client.UploadFile(GalnovoPath + "/Aspfiles/Query.aspx", LocalFile + ".zip");
-            Client.DownloadFile(GalnovoPath + "/csv/" + retFile, ServerRtnFile);
+            Client.UploadFile(DrugsbazaarPath + "/Aspfiles/Query.aspx", LocalFile + ".zip");
+            Client.DownloadFile(DrugsbazaarPath + "/csv/" + retFile, ServerRtnFile);
             FileInfo fid = new FileInfo(ServerRtnFile);
             Decompress(fid);
             DataTable dtResult = new DataTable();

@@ -315,8 +315,8 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
             Compress(fif);
 
             WebClient client = new WebClient();
-            client.UploadFile(GalnovoPath + "/Aspfiles/query.aspx", LocalFile + ".zip");
-            client.DownloadFile(GalnovoPath + "/csv/" + value, ServerRtnFile);
+            client.UploadFile(DrugsbazaarPath + "/Aspfiles/query.aspx", LocalFile + ".zip");
+            client.DownloadFile(DrugsbazaarPath + "/csv/" + value, ServerRtnFile);
             FileInfo fi = new FileInfo(ServerRtnFile);
             Decompress(fi);
         }

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
@@ -119,6 +122,33 @@ namespace Fenlevio
         private static bool IsChecked(object value)
         {
             return value != null && (value.ToString() == "1" || value.ToString().Equals("True", StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Writes the picture in SourceFile to TargetFile drawn at Width x Height pixels (a
+        /// product picture shrunk before it is kept). The source file is left free again.
+        /// </summary>
+        public static void ImageResize(string SourceFile, string TargetFile, int Width, int Height)
+        {
+            using (Image source = Image.FromFile(SourceFile))
+            using (Bitmap target = new Bitmap(Width, Height))
+            {
+                using (Graphics g = Graphics.FromImage(target))
+                {
+                    g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                    g.DrawImage(source, 0, 0, Width, Height);
+                }
+                target.Save(TargetFile, ImageFormat.Jpeg);
+            }
+        }
+
+        /// <summary>Saves the picture as a JPEG file of the given quality (0 to 100).</summary>
+        public static void CompressAndSaveImage(Image img, string FileName, long Quality)
+        {
+            ImageCodecInfo jpeg = Array.Find(ImageCodecInfo.GetImageEncoders(), c => c.FormatID == ImageFormat.Jpeg.Guid);
+            EncoderParameters parameters = new EncoderParameters(1);
+            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, Quality);
+            img.Save(FileName, jpeg, parameters);
         }
     }
 }

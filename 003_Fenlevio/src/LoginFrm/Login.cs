@@ -612,7 +612,7 @@ namespace Fenlevio.LoginFrm
             }
             if (e.Modifiers == Keys.Control && (char)e.KeyValue == 'U')
             {
-                CsvUpload objCsv = new CsvUpload();
+                Admin.UpldCsv objCsv = new Admin.UpldCsv();
                 objCsv.Show();
             }
         }

@@ -3013,7 +3013,7 @@ namespace Fenlevio.LoginFrm
             }
             if (e.Modifiers == Keys.Control && (char)e.KeyValue == 'U')
             {
-                CsvUpload objQuec = new CsvUpload();
+                Admin.UpldCsv objQuec = new Admin.UpldCsv();
                 objQuec.Show();
             }
             

@@ -469,6 +469,40 @@ namespace Fenlevio.LoginFrm
             }
         }
         /// <summary>
+        /// SQL Server counterpart of ConvertDbSqlite: adds the same columns (H1 and Form6 of
+        /// StockInfo and PrdPos, CardAmt of InvMaster) and the Smsinfo table where the database
+        /// lacks them, so a second run adds nothing. Closes the progress form when the menu shows
+        /// one (the unit screen runs it on a menu form it never shows).
+        /// </summary>
+        public void ConvertDb()
+        {
+            string[,] columns = { { "StockInfo", "H1", "tinyint" }, { "PrdPos", "h1", "tinyint" }, { "StockInfo", "Form6", "tinyint" }, { "PrdPos", "Form6", "tinyint" }, { "InvMaster", "CardAmt", "numeric(8,2)" } };
+            for (int i = 0; i < columns.GetLength(0); i++)
+            {
+                DataTable dt = new DataTable();
+                new SqlDataAdapter("select * from " + columns[i, 0] + " where 1=0", GlobalClassSqlSev.Sqlcon).Fill(dt);
+                if (!dt.Columns.Contains(columns[i, 1]))
+                {
+                    var cmd = new SqlCommand("alter table " + columns[i, 0] + " add " + columns[i, 1] + " " + columns[i, 2] + " default 0", GlobalClassSqlSev.Sqlcon);
+                    cmd.ExecuteNonQuery();
+                    cmd = new SqlCommand("update " + columns[i, 0] + " set " + columns[i, 1] + "='0'", GlobalClassSqlSev.Sqlcon);
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            var Dt2 = new DataTable();
+            new SqlDataAdapter("select name from sysobjects where name='Smsinfo'", GlobalClassSqlSev.Sqlcon).Fill(Dt2);
+            if (Dt2.Rows.Count == 0)
+            {
+                var cmd = new SqlCommand("CREATE TABLE Smsinfo(CompId int primary key," +
+                "LinkPath varchar(400) default '',SenderId varchar(400) default '',SmsBal int default 0,Stus tinyint default 0)", GlobalClassSqlSev.Sqlcon);
+                cmd.ExecuteNonQuery();
+            }
+            if (IsHandleCreated)
+            {
+                Invoke(new MyDelegate(ProgFrmClose));
+            }
+        }
+        /// <summary>
         /// Adds missing columns and tables to the local SQLite store. Each step checks the stored
         /// CREATE text first so a second run adds nothing.
         /// </summary>

@@ -205,7 +205,7 @@ namespace Fenlevio.LoginFrm
             }
             else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'U')
             {
-                Entry.CsvUpload frm = new Entry.CsvUpload();
+                Admin.UpldCsv frm = new Admin.UpldCsv();
                 frm.Show();
             }
             else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'L')

@@ -320,9 +320,17 @@ namespace Fenlevio.LoginFrm
             GlobalClass.AmcActivation();
         }
 
+        /// <summary>
+        /// Brings the database up to the columns and tables this program uses (ConvertDbSqlite for
+        /// the SQLite business type, ConvertDb for SQL Server) behind the progress form.
+        /// </summary>
         private void ConvertClick(object sender, EventArgs e)
         {
-            NotInThisProgram(sender);
+            GlobalClass.PleaseTimeWait = "Updating Database Please Wait.....";
+            Thread myThread = new Thread(GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline" ? new ThreadStart(ConvertDbSqlite) : new ThreadStart(ConvertDb));
+            myThread.Start();
+            prg1 = new Progress();
+            prg1.ShowDialog();
         }
 
         private void UpdPtyLeaserClick(object sender, EventArgs e)
