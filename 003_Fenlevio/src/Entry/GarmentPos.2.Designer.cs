@@ -11,8 +11,6 @@ namespace Fenlevio.Entry
     using DevComponents.DotNetBar.SuperGrid.Style;
     using System.Drawing.Imaging;
     using System.Collections.Generic;
-    using BarcodeLib;
-    using DevComponents.DotNetBar.Editors;
     using Microsoft.Win32;
     using Fenlevio;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Web.Script.Serialization;
 using Ionic.Zip;
-using JioMoney.Net.Json;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;

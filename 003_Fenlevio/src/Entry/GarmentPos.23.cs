@@ -8,7 +8,6 @@ using Fenlevio.Properties;
 using JioMoneyWinSDK;
 using CrystalDecisions.Shared;
 using DevComponents.DotNetBar;
-using JioMoney.Net.Json;
 using System.CodeDom.Compiler;
 using DevComponents.DotNetBar.SuperGrid;
 using CrystalDecisions.ReportSource;

@@ -13,7 +13,6 @@ using System.Net.NetworkInformation;
 using DevComponents.DotNetBar;
 using Excel = Microsoft.Office.Interop.Excel;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Schedule;
 
 namespace Fenlevio.Entry
 {

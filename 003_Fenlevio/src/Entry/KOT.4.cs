@@ -6,7 +6,6 @@ using RtnPrice;
 using System.Data.SqlClient;
 using System.Globalization;
 using JioMoneyWinSDK;
-using JioMoney.Net.Json;
 
 namespace Fenlevio.Entry
 {

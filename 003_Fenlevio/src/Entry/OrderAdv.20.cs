@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.IO;
 
 using MySql.Data.MySqlClient;
-using JioMoney.Net.Json;
 using Ionic.Zip;
 
 using Microsoft.Office.Interop.Excel;

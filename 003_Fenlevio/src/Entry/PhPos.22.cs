@@ -13,7 +13,6 @@ using CrystalDecisions.Shared;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using Fenlevio.Reports;
-using JioMoney.Net.Json;
 using Microsoft.CSharp;
 using System.Security.Policy;
 using System.Security.Cryptography;

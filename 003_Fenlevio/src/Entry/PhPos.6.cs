@@ -12,7 +12,6 @@ using Microsoft.Win32;
 using System.Xml.Serialization;
 using System.Web.Script.Serialization;
 using System.Net.Mail;
-using JioMoney.Net.Json;
 using MySql.Data.MySqlClient;
 using Fenlevio.Properties;
 using DataTable = System.Data.DataTable;
