@@ -110,7 +110,8 @@ namespace DevComponents.Editors
             for (int i = 0; i < _buttons.Count; i++)
             {
                 Label b = _buttons[i];
-                if (b == null || !b.Visible) continue;
+                // The setting, not b.Visible: a control on a hidden tab reads as not visible.
+                if (b == null || !_settings[i].Visible) continue;
                 int w = b.Image != null ? Math.Max(h, b.Image.Width + 4)
                     : Math.Max(h, TextRenderer.MeasureText(b.Text, b.Font).Width + 4);
                 x -= w;
