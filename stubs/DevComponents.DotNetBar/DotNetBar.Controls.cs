@@ -54,7 +54,6 @@ namespace DevComponents.DotNetBar
 
         public Color CanvasColor { get; set; } = SystemColors.Control;
         public eDotNetBarStyle ColorSchemeStyle { get; set; } = eDotNetBarStyle.Office2003;
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ItemStyle Style { get; } = new ItemStyle();
         public ItemStyle StyleMouseDown { get; } = new ItemStyle();
         public ItemStyle StyleMouseOver { get; } = new ItemStyle();
@@ -186,7 +185,12 @@ namespace DevComponents.DotNetBar
                 private static Form TopForm(Control c)
                 {
                     Form f = c.FindForm();
-                    while (f != null && !f.TopLevel && f.Parent != null) f = f.Parent.FindForm() ?? f;
+                    while (f != null && !f.TopLevel && f.Parent != null)
+                    {
+                        Form outer = f.Parent.FindForm();
+                        if (outer == null) break;
+                        f = outer;
+                    }
                     return f;
                 }
             }

@@ -225,8 +225,14 @@ namespace DevComponents.Editors
         public bool ShowUpDown { get; set; }
         public bool AutoOverwrite { get; set; }
         public bool LockUpdateChecked { get; set; }
-        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
         public eTextAlignment WatermarkAlignment { get; set; }
+
+        /// <summary>Where the number stands in the box; right unless the form says otherwise.</summary>
+        public eHorizontalAlignment InputHorizontalAlignment
+        {
+            get { return TextAlign == HorizontalAlignment.Left ? eHorizontalAlignment.Left : TextAlign == HorizontalAlignment.Center ? eHorizontalAlignment.Center : eHorizontalAlignment.Right; }
+            set { TextAlign = value == eHorizontalAlignment.Left ? HorizontalAlignment.Left : value == eHorizontalAlignment.Center ? HorizontalAlignment.Center : HorizontalAlignment.Right; }
+        }
         public string WatermarkText { get { return _watermark.Text; } set { _watermark.Text = value; } }
         public Color WatermarkColor { get { return _watermark.Color; } set { _watermark.Color = value; } }
         public Font WatermarkFont { get { return _watermark.Font; } set { _watermark.Font = value; } }
@@ -434,6 +440,7 @@ namespace DevComponents.Editors.DateTimeAdv
             _buttons.Add(ButtonCustom, () => ButtonCustomClick?.Invoke(this, EventArgs.Empty));
             _buttons.Add(ButtonCustom2, () => ButtonCustom2Click?.Invoke(this, EventArgs.Empty));
             _buttons.Add(ButtonClear, () => ButtonClearClick?.Invoke(this, new CancelEventArgs()));
+            base.Format = DateTimePickerFormat.Short;
         }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
