@@ -43,8 +43,9 @@ namespace Fenlevio
         /// fmtran columns and values of the year. FlgParty 0 updates party FnSysid: data is the
         /// fmaster SET list and FTranData the fmtran SET list. A party of the same name and town in
         /// the branch is not saved again: its id is left in GId and "Party Name Already Exists"
-        /// comes back. Disc is the party's discount (fmtran.discntper). The party lists of the
-        /// purchase and sale screens are read again afterwards.
+        /// comes back. Disc is the party's discount (fmaster.discntper, where the screens' value
+        /// lists put it). The party lists of the purchase and sale screens are read again
+        /// afterwards.
         /// </summary>
         public static string NewParty(string data, string FTranFlds, string FTranData, string partyName, int FnSysid, string Date, string Town, int FlgParty, double Disc)
         {
@@ -78,22 +79,26 @@ namespace Fenlevio
             string status;
             if (FlgParty == 0)
             {
-                cmd.CommandText = "update fmaster set " + data + ",updt=getdate() where fn_sysid=@fnsysid and brnid=@brnid";
+                cmd.CommandText = "update fmaster set " + data + ",updt=getdate() where fn_sysid=@fnsysid and brnid=@brnid;update fmaster set discntper=@disc where fn_sysid=@fnsysid and brnid=@brnid";
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "update fmtran set " + FTranData + ",updt=getdate(),discntper=@disc where fn_sysid=@fnsysid and acyear=@acyear";
+                cmd.CommandText = "update fmtran set " + FTranData + ",updt=getdate() where fn_sysid=@fnsysid and acyear=@acyear";
                 cmd.ExecuteNonQuery();
                 status = FnSysid.ToString();
             }
             else
             {
                 // Some screens put the discount after the phone number, others leave it out.
-                string columns = SqlValueCount(data) == 12
-                    ? "fname,add1,add2,town,tin,srin,lic1,telno,discntper,grpid,usrid,brnid"
-                    : "fname,add1,add2,town,tin,srin,lic1,telno,grpid,usrid,brnid";
-                cmd.CommandText = "insert into fmaster(" + columns + ",updt) values(" + data + ",getdate());select scope_identity()";
+                if (SqlValueCount(data) == 12)
+                {
+                    cmd.CommandText = "insert into fmaster(fname,add1,add2,town,tin,srin,lic1,telno,discntper,grpid,usrid,brnid,updt) values(" + data + ",getdate());select scope_identity()";
+                }
+                else
+                {
+                    cmd.CommandText = "insert into fmaster(fname,add1,add2,town,tin,srin,lic1,telno,grpid,usrid,brnid,discntper,updt) values(" + data + ",@disc,getdate());select scope_identity()";
+                }
                 status = Convert.ToInt32(cmd.ExecuteScalar().ToString()).ToString();
                 cmd.Parameters["@fnsysid"].Value = status;
-                cmd.CommandText = "insert into fmtran(fn_sysid," + FTranFlds + ",opdate,updt,discntper) values(@fnsysid," + FTranData + ",getdate(),getdate(),@disc)";
+                cmd.CommandText = "insert into fmtran(fn_sysid," + FTranFlds + ",opdate,updt) values(@fnsysid," + FTranData + ",getdate(),getdate())";
                 cmd.ExecuteNonQuery();
             }
             fetchfnames();
@@ -177,7 +182,7 @@ namespace Fenlevio
         public static bool NewBatch(string LocalFile, string ServerRtnFile, string NewBatchText, string RateLine, string sysprd)
         {
             string[] parts = NewBatchText.Split('~');
-            SqlCommand cmd = new SqlCommand("insert into batchinfo(" + parts[0] + ",usrdt) values(@sysprd," + parts[1] + ",getdate());select scope_identity()", GlobalClassSqlSev.Sqlcon);
+            SqlCommand cmd = new SqlCommand("insert into batchinfo(" + parts[0] + ") values(@sysprd," + parts[1] + ");select scope_identity()", GlobalClassSqlSev.Sqlcon);
             cmd.Parameters.AddWithValue("@sysprd", sysprd ?? "");
             GId = Convert.ToInt32(cmd.ExecuteScalar().ToString()).ToString();
 
