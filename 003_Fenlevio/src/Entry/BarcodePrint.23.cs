@@ -369,7 +369,7 @@ namespace Fenlevio.Entry
                 // has been typed, the current row must also be selected.
                 if (DGV_Prd.Rows.Count > 0 && DGV_Prd.CurrentRow.Cells["sysprd"].Value != null && ((DGV_Prd.CurrentRow.Selected && txt_prdName.Text != "") || txt_prdName.Text == ""))
                 {
-                    GetDataFromStockInfo(DGV_Purchase, DGV_Prd.CurrentRow.Cells["sysprd"].Value.ToString(), "", DGV_Purchase.CurrentRow.Index);
+                    GetDataFromStockInfo(DGV_Purchase, DGV_Prd.CurrentRow.Cells["sysprd"].Value.ToString(), "");
                 }
             }
         }
@@ -380,7 +380,7 @@ namespace Fenlevio.Entry
             if (e.RowIndex >= 0 && DGV_Prd.Rows[e.RowIndex].Cells["sysprd"].Value != null && DGV_Purchase.CurrentRow != null)
             {
                 GlobalClass.SetRowIndex = e.RowIndex;
-                GetDataFromStockInfo(DGV_Purchase, DGV_Prd.Rows[e.RowIndex].Cells["sysprd"].Value.ToString(), "", DGV_Purchase.CurrentRow.Index);
+                GetDataFromStockInfo(DGV_Purchase, DGV_Prd.Rows[e.RowIndex].Cells["sysprd"].Value.ToString(), "");
             }
         }
 

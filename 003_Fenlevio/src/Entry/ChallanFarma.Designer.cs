@@ -251,7 +251,7 @@ namespace Fenlevio.Entry
         private DevComponents.DotNetBar.ButtonX btnClmClose;
         private DevComponents.DotNetBar.ButtonX btnOkk;
         private System.Windows.Forms.Timer timer1;
-        private DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn ColumnQnty;
+        private DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn ColumnQnty;
         private DevComponents.DotNetBar.Controls.TextBoxX txtDoctorName;
         private DevComponents.DotNetBar.PanelEx PanelDoctor;
         private DevComponents.DotNetBar.PanelEx PanelDoc;

@@ -62,7 +62,7 @@ namespace Fenlevio.Entry
             this.btnOK = new DevComponents.DotNetBar.ButtonX();
             this.PanelPrd = new DevComponents.DotNetBar.PanelEx();
             this.DgvPrd = new DevComponents.DotNetBar.Controls.DataGridViewX();
-            this.ColumnQnty = new DevComponents.DotNetBar.Controls.DataGridViewIntegerInputColumn();
+            this.ColumnQnty = new DevComponents.DotNetBar.Controls.DataGridViewDoubleInputColumn();
             this.PanelStockDetl = new DevComponents.DotNetBar.PanelEx();
             this.panel4 = new System.Windows.Forms.Panel();
             this.lblMfg = new DevComponents.DotNetBar.LabelX();

@@ -3,6 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using DevComponents.Editors.DateTimeAdv;
 
 namespace Fenlevio.Entry
 {
