@@ -262,6 +262,12 @@ namespace DevComponents.DotNetBar.Controls
     {
         private eProgressItemType _type;
 
+        public ProgressBarX()
+        {
+            // Progress.Designer gives the bar a transparent background, which DotNetBar allows.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public new eDotNetBarStyle Style { get; set; }
         public bool TextVisible { get; set; }

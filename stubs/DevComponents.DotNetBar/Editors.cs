@@ -205,6 +205,8 @@ namespace DevComponents.Editors
 
         protected NumericInputBase()
         {
+            // The forms give some inputs a transparent background, which DotNetBar allows.
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             TextAlign = HorizontalAlignment.Right;
             _buttons = new InputButtons(this, 0);
             _buttons.Add(ButtonCustom, () => ButtonCustomClick?.Invoke(this, EventArgs.Empty));
