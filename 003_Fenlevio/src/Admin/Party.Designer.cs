@@ -13,8 +13,8 @@ namespace Fenlevio.Admin
             this.panel4 = new System.Windows.Forms.Panel();
             this.reflectionLabel1 = new DevComponents.DotNetBar.Controls.ReflectionLabel();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.PanelButton = new DevComponents.DotNetBar.PanelEx();
             this.panelStatus = new DevComponents.DotNetBar.PanelEx();
+            this.PanelButton = new DevComponents.DotNetBar.PanelEx();
             this.panelstatus3 = new DevComponents.DotNetBar.PanelEx();
             this.panelstatus2 = new DevComponents.DotNetBar.PanelEx();
             this.BtnSaveNew = new DevComponents.DotNetBar.ButtonX();
@@ -185,8 +185,8 @@ namespace Fenlevio.Admin
             this.panelEx1.SuspendLayout();
             this.panel4.SuspendLayout();
             this.panel1.SuspendLayout();
-            this.PanelButton.SuspendLayout();
             this.panelStatus.SuspendLayout();
+            this.PanelButton.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabControlPanel1.SuspendLayout();
             this.tabControlPanel2.SuspendLayout();
@@ -219,9 +219,9 @@ namespace Fenlevio.Admin
             // 
             // panelEx1
             // 
-            this.panelEx1.Controls.Add(this.panelStatus);
-            this.panelEx1.Controls.Add(this.PanelButton);
             this.panelEx1.Controls.Add(this.panel1);
+            this.panelEx1.Controls.Add(this.PanelButton);
+            this.panelEx1.Controls.Add(this.panelStatus);
             this.panelEx1.Controls.Add(this.panel4);
             this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelEx1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -257,14 +257,33 @@ namespace Fenlevio.Admin
             // 
             // panel1
             // 
-            this.panel1.Controls.Add(this.panelArea);
             this.panel1.Controls.Add(this.PanelFind);
             this.panel1.Controls.Add(this.tabControl1);
+            this.panel1.Controls.Add(this.panelArea);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 40);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(1000, 502);
             this.panel1.TabIndex = 1;
+            // 
+            // panelStatus
+            // 
+            this.panelStatus.Controls.Add(this.panelstatus2);
+            this.panelStatus.Controls.Add(this.panelstatus3);
+            this.panelStatus.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelStatus.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelStatus.Location = new System.Drawing.Point(0, 578);
+            this.panelStatus.Name = "panelStatus";
+            this.panelStatus.Size = new System.Drawing.Size(1000, 22);
+            this.panelStatus.Style.Alignment = System.Drawing.StringAlignment.Near;
+            this.panelStatus.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelStatus.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelStatus.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelStatus.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelStatus.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelStatus.Style.GradientAngle = 90;
+            this.panelStatus.TabIndex = 3;
             // 
             // PanelButton
             // 
@@ -291,25 +310,6 @@ namespace Fenlevio.Admin
             this.PanelButton.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.PanelButton.Style.GradientAngle = 90;
             this.PanelButton.TabIndex = 2;
-            // 
-            // panelStatus
-            // 
-            this.panelStatus.Controls.Add(this.panelstatus2);
-            this.panelStatus.Controls.Add(this.panelstatus3);
-            this.panelStatus.CanvasColor = System.Drawing.SystemColors.Control;
-            this.panelStatus.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.panelStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelStatus.Location = new System.Drawing.Point(0, 578);
-            this.panelStatus.Name = "panelStatus";
-            this.panelStatus.Size = new System.Drawing.Size(1000, 22);
-            this.panelStatus.Style.Alignment = System.Drawing.StringAlignment.Near;
-            this.panelStatus.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.panelStatus.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            this.panelStatus.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.panelStatus.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            this.panelStatus.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            this.panelStatus.Style.GradientAngle = 90;
-            this.panelStatus.TabIndex = 3;
             // 
             // panelstatus3
             // 
@@ -1798,8 +1798,8 @@ namespace Fenlevio.Admin
             // 
             // PanelFind
             // 
-            this.PanelFind.Controls.Add(this.groupPanel1);
             this.PanelFind.Controls.Add(this.DGV_Party);
+            this.PanelFind.Controls.Add(this.groupPanel1);
             this.PanelFind.Controls.Add(this.panelEx4);
             this.PanelFind.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PanelFind.Location = new System.Drawing.Point(0, 0);
@@ -1811,8 +1811,8 @@ namespace Fenlevio.Admin
             // 
             // panelEx4
             // 
-            this.panelEx4.Controls.Add(this.cmbGroups);
             this.panelEx4.Controls.Add(this.txtFind);
+            this.panelEx4.Controls.Add(this.cmbGroups);
             this.panelEx4.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelEx4.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.panelEx4.Dock = System.Windows.Forms.DockStyle.Top;
@@ -2148,8 +2148,8 @@ namespace Fenlevio.Admin
             this.panelEx1.ResumeLayout(false);
             this.panel4.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
-            this.PanelButton.ResumeLayout(false);
             this.panelStatus.ResumeLayout(false);
+            this.PanelButton.ResumeLayout(false);
             this.tabControl1.ResumeLayout(false);
             this.tabControlPanel1.ResumeLayout(false);
             this.tabControlPanel2.ResumeLayout(false);

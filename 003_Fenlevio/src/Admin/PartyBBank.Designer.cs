@@ -13,8 +13,8 @@ namespace Fenlevio.Admin
             this.components = new System.ComponentModel.Container();
             this.panelEx1 = new DevComponents.DotNetBar.PanelEx();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.PanelButton = new DevComponents.DotNetBar.PanelEx();
             this.panelStatus = new DevComponents.DotNetBar.PanelEx();
+            this.PanelButton = new DevComponents.DotNetBar.PanelEx();
             this.BtnIndentSave = new DevComponents.DotNetBar.ButtonX();
             this.BtnFind = new DevComponents.DotNetBar.ButtonX();
             this.Btn_Cancel = new DevComponents.DotNetBar.ButtonX();
@@ -163,9 +163,9 @@ namespace Fenlevio.Admin
             // 
             // panelEx1
             // 
-            this.panelEx1.Controls.Add(this.panelStatus);
-            this.panelEx1.Controls.Add(this.PanelButton);
             this.panelEx1.Controls.Add(this.panel1);
+            this.panelEx1.Controls.Add(this.PanelButton);
+            this.panelEx1.Controls.Add(this.panelStatus);
             this.panelEx1.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelEx1.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.panelEx1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -184,13 +184,30 @@ namespace Fenlevio.Admin
             // panel1
             // 
             this.panel1.Controls.Add(this.PanelFind);
-            this.panel1.Controls.Add(this.panelDonorReg);
             this.panel1.Controls.Add(this.panelMain);
+            this.panel1.Controls.Add(this.panelDonorReg);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(1000, 542);
             this.panel1.TabIndex = 0;
+            // 
+            // panelStatus
+            // 
+            this.panelStatus.CanvasColor = System.Drawing.SystemColors.Control;
+            this.panelStatus.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.panelStatus.Location = new System.Drawing.Point(0, 578);
+            this.panelStatus.Name = "panelStatus";
+            this.panelStatus.Size = new System.Drawing.Size(1000, 22);
+            this.panelStatus.Style.Alignment = System.Drawing.StringAlignment.Near;
+            this.panelStatus.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panelStatus.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panelStatus.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
+            this.panelStatus.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panelStatus.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panelStatus.Style.GradientAngle = 90;
+            this.panelStatus.TabIndex = 2;
             // 
             // PanelButton
             // 
@@ -213,23 +230,6 @@ namespace Fenlevio.Admin
             this.PanelButton.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.PanelButton.Style.GradientAngle = 90;
             this.PanelButton.TabIndex = 1;
-            // 
-            // panelStatus
-            // 
-            this.panelStatus.CanvasColor = System.Drawing.SystemColors.Control;
-            this.panelStatus.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.panelStatus.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panelStatus.Location = new System.Drawing.Point(0, 578);
-            this.panelStatus.Name = "panelStatus";
-            this.panelStatus.Size = new System.Drawing.Size(1000, 22);
-            this.panelStatus.Style.Alignment = System.Drawing.StringAlignment.Near;
-            this.panelStatus.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            this.panelStatus.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            this.panelStatus.Style.Border = DevComponents.DotNetBar.eBorderType.SingleLine;
-            this.panelStatus.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            this.panelStatus.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            this.panelStatus.Style.GradientAngle = 90;
-            this.panelStatus.TabIndex = 2;
             // 
             // BtnIndentSave
             // 
