@@ -475,10 +475,15 @@ namespace Fenlevio.Admin
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedTabFont = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
-            this.tabControl1.SelectedTabIndex = 0;
             this.tabControl1.Size = new System.Drawing.Size(1000, 502);
             this.tabControl1.TabIndex = 0;
             this.tabControl1.TabLayoutType = DevComponents.DotNetBar.eTabLayoutType.FixedWithNavigationBox;
+            this.tabControl1.Tabs.Add(this.TabIBasic);
+            this.tabControl1.Tabs.Add(this.tabILicense);
+            this.tabControl1.Tabs.Add(this.tabIOthers);
+            this.tabControl1.Tabs.Add(this.tabIDiscount);
+            this.tabControl1.Tabs.Add(this.tabSalesMan);
+            this.tabControl1.SelectedTabIndex = 0;
             this.tabControl1.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.tabControl1_SelectedTabChanged);
             // 
             // tabControlPanel1

@@ -1165,9 +1165,9 @@ namespace Fenlevio.Admin
             this.btnDonorInfo.ColorTable = DevComponents.DotNetBar.eButtonColor.OrangeWithBackground;
             this.btnDonorInfo.Enabled = false;
             this.btnDonorInfo.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.btnDonorInfo.Location = new System.Drawing.Point(920, 292);
+            this.btnDonorInfo.Location = new System.Drawing.Point(770, 262);
             this.btnDonorInfo.Name = "btnDonorInfo";
-            this.btnDonorInfo.Size = new System.Drawing.Size(80, 22);
+            this.btnDonorInfo.Size = new System.Drawing.Size(90, 22);
             this.btnDonorInfo.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnDonorInfo.TabIndex = 40;
             this.btnDonorInfo.Text = "&Donor Info";

@@ -327,7 +327,5 @@ namespace Fenlevio.Admin
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbCategoryFind;
         private DevComponents.DotNetBar.PanelEx panelTopCat;
         private DevComponents.DotNetBar.ButtonX btnCloseCategry;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }

@@ -12,6 +12,15 @@ namespace Fenlevio.Admin
         /// </summary>
         private void InitializeComponentPart2()
         {
+            this.panelLT.Controls.Add(this.numOpStk);
+            this.panelLT.Controls.Add(this.NumSdis);
+            this.panelLT.Controls.Add(this.txtSRack);
+            this.panelLT.Controls.Add(this.txtBox);
+            this.panelLT.Controls.Add(this.txtUnit);
+            this.panelLT.Controls.Add(this.panelPhoto);
+            this.panelLT.Controls.Add(this.numRate1);
+            this.panelLT.Controls.Add(this.numRate2);
+            this.panelLT.Controls.Add(this.exPanFormula);
             this.panelLT.Controls.Add(this.NumPdis);
             this.panelLT.Controls.Add(this.numWeight);
             this.panelLT.Controls.Add(this.numTrRate);
@@ -26,10 +35,7 @@ namespace Fenlevio.Admin
             this.panelLT.Controls.Add(this.txtPack);
             this.panelLT.Controls.Add(this.panelBg);
             this.panelLT.Controls.Add(this.panel_Check);
-            this.panelLT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.panelLT.Location = new System.Drawing.Point(0, 0);
             this.panelLT.Name = "panelLT";
-            this.panelLT.Size = new System.Drawing.Size(1258, 494);
             this.panelLT.TabIndex = 8;
             this.panelPhoto.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelPhoto.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
@@ -600,6 +606,11 @@ namespace Fenlevio.Admin
             this.labelX10.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.labelX10.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.labelX10.Name = "labelX10";
+            this.panelLT.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelLT.Location = new System.Drawing.Point(0, 0);
+            this.panelLT.Size = new System.Drawing.Size(913, 239);
+            // The find panel shows when Find is pressed.
+            this.panelEx3.Visible = false;
             this.txtPrd.Location = new System.Drawing.Point(110, 0);
             this.txtPrd.Size = new System.Drawing.Size(293, 20);
             this.CmbMFName.Location = new System.Drawing.Point(110, 18);

@@ -259,7 +259,5 @@ namespace Fenlevio.Admin
         private DevComponents.DotNetBar.PanelEx panelTaxGripTop;
         private DevComponents.DotNetBar.ButtonX btnTaxGridClose;
         private DevComponents.DotNetBar.PanelEx panelStatus;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
     }
 }
