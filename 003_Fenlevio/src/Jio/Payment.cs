@@ -164,12 +164,28 @@ namespace Fenlevio.Jio
 
         private void btnHistory_Click(object sender, EventArgs e)
         {
-            new TransactionHistory().Show();
+            OpenScreen(() => new TransactionHistory());
         }
 
         private void btnProfile_Click(object sender, EventArgs e)
         {
-            new MerchantProfileForm().Show();
+            OpenScreen(() => new MerchantProfileForm());
+        }
+
+        /// <summary>
+        /// Both screens read the JioMoney records through OleDb, which some platforms lack; the
+        /// payment screen stays open when they cannot start.
+        /// </summary>
+        private void OpenScreen(Func<Form> create)
+        {
+            try
+            {
+                create().Show();
+            }
+            catch (NotImplementedException ex)
+            {
+                MessageBox.Show(ex.Message, "JioMoney", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
