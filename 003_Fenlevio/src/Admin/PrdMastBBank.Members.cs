@@ -84,32 +84,34 @@ namespace Fenlevio.Admin
         /// </summary>
         private void PrdMast_Load(object sender, EventArgs e)
         {
-            GlobalClassSqlSev.OpenSqlCon();
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
+            {
+                GlobalClassSqlSev.OpenSqlCon();
+            }
             Color bg = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
             DGV_Prd1.BackgroundColor = bg;
             DGV_Prd.BackgroundColor = bg;
             dgvClmSetting.BackgroundColor = bg;
             DgvMfg.BackgroundColor = bg;
 
-            // The manufacturer and stock group lists come from the tables the login filled.
-            ManufactureDt = GlobalDataTable.Manufacture;
-            DataView dvMfg = new DataView(GlobalDataTable.Manufacture);
-            dvMfg.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "'";
-            dvMfg.Sort = "MfgName";
-            CmbMFName.DataSource = dvMfg;
+            // The branch's manufacturers and stock groups, sorted by name, as the company save and
+            // the stock adjustment screen read them.
+            SqlDataAdapter da = new SqlDataAdapter("select MfgId,MfgName from MfgMast where Brnid=@brnid order by MfgName", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
+            ManufactureDt = new DataTable();
+            da.Fill(ManufactureDt);
+            CmbMFName.DataSource = new DataView(ManufactureDt);
             CmbMFName.ValueMember = "MfgId";
             CmbMFName.DisplayMember = "MfgName";
 
-            DataView dvStkGrp = new DataView(GlobalDataTable.StockGroupDt);
-            dvStkGrp.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "'";
-            dvStkGrp.Sort = "StkGrpName";
-            CmbGrpName.DataSource = dvStkGrp;
+            da = new SqlDataAdapter("select StkGrpId,StkGrpName from stkgroup where Brnid=@brnid order by StkGrpName", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
+            DataTable dtStkGrp = new DataTable();
+            da.Fill(dtStkGrp);
+            CmbGrpName.DataSource = new DataView(dtStkGrp);
             CmbGrpName.ValueMember = "StkGrpId";
             CmbGrpName.DisplayMember = "StkGrpName";
-            DataView dvStkGrpGrid = new DataView(GlobalDataTable.StockGroupDt);
-            dvStkGrpGrid.RowFilter = dvStkGrp.RowFilter;
-            dvStkGrpGrid.Sort = "StkGrpName";
-            CmbGrpNameGrid.DataSource = dvStkGrpGrid;
+            CmbGrpNameGrid.DataSource = new DataView(dtStkGrp);
             CmbGrpNameGrid.ValueMember = "StkGrpId";
             CmbGrpNameGrid.DisplayMember = "StkGrpName";
 
