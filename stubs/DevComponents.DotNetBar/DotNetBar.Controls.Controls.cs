@@ -118,6 +118,30 @@ namespace DevComponents.DotNetBar.Controls
 
         public void BeginInit() { ((ISupportInitialize)this).BeginInit(); }
         public void EndInit() { ((ISupportInitialize)this).EndInit(); }
+
+        /// <summary>The columns, found by name without regard to case as Windows Forms finds them (Mono's lookup minds case).</summary>
+        public new NamedColumnCollection Columns { get { return (NamedColumnCollection)base.Columns; } }
+
+        protected override DataGridViewColumnCollection CreateColumnsInstance() { return new NamedColumnCollection(this); }
+
+        public class NamedColumnCollection : DataGridViewColumnCollection
+        {
+            public NamedColumnCollection(DataGridView owner) : base(owner) { }
+
+            public new DataGridViewColumn this[string columnName]
+            {
+                get
+                {
+                    DataGridViewColumn exact = base[columnName];
+                    if (exact != null) return exact;
+                    foreach (DataGridViewColumn c in this)
+                        if (string.Equals(c.Name, columnName, StringComparison.OrdinalIgnoreCase)) return c;
+                    return null;
+                }
+            }
+
+            public new DataGridViewColumn this[int index] { get { return base[index]; } }
+        }
     }
 
     /// <summary>A panel with a rounded-border look and an optional caption at its top.</summary>

@@ -561,7 +561,7 @@ namespace SqlServerStandIn
                 {
                     if (rd.FieldCount > 0)
                     {
-                        long rows = Results.Send(rd, output, () => Flush(true), session);
+                        long rows = Results.Send(rd, output, () => Flush(true), session, sql);
                         Done(scope, TokenWriter.DoneCount, 0xC1, rows);
                         return;
                     }

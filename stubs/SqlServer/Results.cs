@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SqlServerStandIn
 {
@@ -15,8 +16,9 @@ namespace SqlServerStandIn
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
         /// <summary>Writes COLMETADATA and the rows; returns the row count.</summary>
-        public static long Send(SQLiteDataReader rd, TokenWriter output, Action beforeFirstToken, Session session)
+        public static long Send(SQLiteDataReader rd, TokenWriter output, Action beforeFirstToken, Session session, string sql = null)
         {
+            string head = SelectList(sql);
             int n = rd.FieldCount;
             var rows = new List<object[]>();
             while (!session.FmtOnly && rd.Read())
@@ -28,8 +30,8 @@ namespace SqlServerStandIn
             var cols = new Column[n];
             for (int i = 0; i < n; i++)
             {
-                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Infer(rows, i);
-                cols[i].Name = ColumnName(rd.GetName(i), rd.GetOriginalName(i));
+                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
+                cols[i].Name = AsWritten(ColumnName(rd.GetName(i), rd.GetOriginalName(i)), rd.GetOriginalName(i), head);
                 Fit(cols[i], rows, i);
                 for (int r = 0; r < rows.Count; r++) rows[r][i] = Convert(cols[i], rows[r][i]);
             }
@@ -97,6 +99,46 @@ namespace SqlServerStandIn
             return name;
         }
 
+        /// <summary>The select list of a statement: its text up to the first FROM (all of it when there is none).</summary>
+        private static string SelectList(string sql)
+        {
+            if (sql == null) return null;
+            Match m = Regex.Match(sql, @"\bfrom\b", RegexOptions.IgnoreCase);
+            return m.Success ? sql.Substring(0, m.Index) : sql;
+        }
+
+        /// <summary>
+        /// SQL Server names a column by its spelling in the select list (select mfgid gives "mfgid"); SQLite
+        /// gives a plain column its declared spelling ("MfgId"). A name with the declared spelling takes the
+        /// spelling the select list writes it in.
+        /// </summary>
+        private static string AsWritten(string name, string original, string head)
+        {
+            if (head == null || string.IsNullOrEmpty(original) || !string.Equals(name, original, StringComparison.Ordinal)) return name;
+            string word = Regex.Escape(name);
+            Match m = Regex.Match(head, @"\bas\s+\[?(" + word + @")\b", RegexOptions.IgnoreCase);
+            if (!m.Success) m = Regex.Match(head, @"(?<![\w@#$])(" + word + @")(?![\w$])", RegexOptions.IgnoreCase);
+            return m.Success ? m.Groups[1].Value : name;
+        }
+
+        /// <summary>The expression a select list names with "as alias", or null.</summary>
+        private static string ExpressionOf(string head, string alias)
+        {
+            if (head == null || string.IsNullOrEmpty(alias)) return null;
+            Match m = Regex.Match(head, @"\bas\s+\[?" + Regex.Escape(alias) + @"\b", RegexOptions.IgnoreCase);
+            if (!m.Success) return null;
+            int depth = 0, start = m.Index;
+            while (start > 0)
+            {
+                char c = head[start - 1];
+                if (c == ')') depth++;
+                else if (c == '(') { if (depth == 0) break; depth--; }
+                else if (c == ',' && depth == 0) break;
+                start--;
+            }
+            return head.Substring(start, m.Index - start);
+        }
+
         private static Column FromDeclared(string decl, string original)
         {
             if (string.IsNullOrEmpty(decl) || string.IsNullOrEmpty(original)) return null;
@@ -133,8 +175,14 @@ namespace SqlServerStandIn
             }
         }
 
-        private static Column Infer(List<object[]> rows, int i)
+        /// <summary>
+        /// An expression's type from its values; with no values, a string expression (concatenation, a quoted
+        /// literal, a string function) is text as SQL Server types it, anything else int.
+        /// </summary>
+        private static Column Infer(List<object[]> rows, int i, string expression)
         {
+            if (rows.Count == 0 && expression != null && Regex.IsMatch(expression, @"\|\||'|\b(rtrim|ltrim|trim|substr|substring|upper|lower|replace)\s*\(", RegexOptions.IgnoreCase))
+                return new Column { Kind = ColKind.NVarChar, Size = 4000 };
             bool anyLong = false, anyDouble = false, anyText = false, anyBlob = false;
             foreach (object[] r in rows)
             {

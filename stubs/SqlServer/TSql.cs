@@ -93,6 +93,8 @@ namespace SqlServerStandIn
                         while (i < n && char.IsDigit(sql[i])) i++;
                     }
                     list.Add(new Tok(TK.Number, sql.Substring(start, i - start)));
+                    // SQL Server reads a number written against a word ("5group by") as the two; 0x.. stays hex
+                    if (i < n && (char.IsLetter(sql[i]) || sql[i] == '_') && !(sql[i] == 'x' && sql.Substring(start, i - start) == "0")) list.Add(new Tok(TK.Space, " "));
                 }
                 else if (char.IsLetter(c) || c == '_' || c == '@' || c == '#')
                 {
@@ -507,6 +509,7 @@ namespace SqlServerStandIn
             Bind(conn, "tsql_right", 2, a => { if (IsNull(a[0])) return null; string s = Str(a[0]); int n = Math.Min(s.Length, Math.Max(0, (int)Convert.ToInt64(a[1]))); return s.Substring(s.Length - n); });
             Bind(conn, "col_length", 2, a => ColLength(conn, Str(a[0]), Str(a[1])));
             Bind(conn, "space", 1, a => new string(' ', (int)Convert.ToInt64(a[0])));
+            Bind(conn, "ascii", 1, a => IsNull(a[0]) || Str(a[0]).Length == 0 ? null : (object)(long)Str(a[0])[0]);
             Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
         }
 
