@@ -402,7 +402,7 @@ namespace Fenlevio.Entry
                             else
                             {
                                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColMrp"];
-                                colindx = DGVSaleInv.Columns["ColMrp"].Index;
+                                colindx = DGVSaleInv.Columns["ColMRP"].Index;
                             }
                         }
                         else if (!GlobalClass.AllowMultiRate)

@@ -343,7 +343,7 @@ namespace Fenlevio.Entry
                 addnextbatch = false;
             }
 
-            if (DGVSaleInv.Columns["colChkRow"].Visible)
+            if (DGVSaleInv.Columns["ColChkRow"].Visible)
             {
                 SelectItemValue();
             }
