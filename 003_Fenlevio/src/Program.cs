@@ -1036,6 +1036,11 @@ namespace Fenlevio
                 cmd.Transaction = _SQLiteTransaction;
                 SqlParameter Field1 = new SqlParameter(); // Making new parameter .
                 Program.DatabaseQry(cmd, Field1);
+                // The SQL Server statements of registration and login name company.amcacyear, usrmenu.Show,
+                // fmaster.delflg and the view vprdpos (PrdPos's columns), which DatabaseQry (as the SQLite
+                // schema) lacks.
+                cmd.CommandText = "alter table company add amcacyear int default 0; alter table usrmenu add Show tinyint default 0; alter table fmaster add delflg tinyint default 0; create view vprdpos as select * from prdpos";
+                cmd.ExecuteNonQuery();
                 _SQLiteTransaction.Commit();
                 // Only the main Fenlevio.qb path launches a form. For other paths the shared server
                 // connection is closed, on both the create branch and the existing-file branch.

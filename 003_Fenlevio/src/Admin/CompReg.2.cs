@@ -696,6 +696,12 @@ namespace Fenlevio.Admin
                         cmd.Connection = GlobalClassSqlSev.Sqlcon;
                         object result = cmd.ExecuteScalar();
                         int Returned = Convert.ToInt32(result);
+                        // The new row's identity is its branch id, which the machine and year rows below
+                        // and the login read; the schema's company.brnid is a plain column.
+                        SqlCommand cmdBrn = new SqlCommand("update company set brnid=@BrnId where company=@CompName and brnid=0", GlobalClassSqlSev.Sqlcon);
+                        cmdBrn.Parameters.AddWithValue("@BrnId", Returned);
+                        cmdBrn.Parameters.AddWithValue("@CompName", CompName ?? "");
+                        cmdBrn.ExecuteNonQuery();
                         SqlCommand cmdMAC_REG = new SqlCommand();
                         {
                             SqlCommand withBlock1 = cmdMAC_REG;

@@ -69,7 +69,7 @@ namespace Fenlevio.LoginFrm
         bool GroupWiseStk = false;
         bool BatchBarcode = false;
         bool GroupSales = false;
-        SqlConnection SqlconQblDwn = new SqlConnection(GlobalClass.DecryptString("nC/u3zEw8duKNitEjWPIQEbnzPCE9oVvYtlksFvtzSaEUM94zi72cog5nilRxeISFETdpX+lA3N27x/+3VpbW3UmMRbaYfaQYEqezW+XS2c="));
+        SqlConnection SqlconQblDwn => new SqlConnection(GlobalClass.DecryptString("nC/u3zEw8duKNitEjWPIQEbnzPCE9oVvYtlksFvtzSaEUM94zi72cog5nilRxeISFETdpX+lA3N27x/+3VpbW3UmMRbaYfaQYEqezW+XS2c="));
         DataTable dtftp = new DataTable();
 
         private bool Dragging = false;
