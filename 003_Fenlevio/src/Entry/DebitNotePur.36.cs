@@ -97,6 +97,20 @@ namespace Fenlevio.Entry
             this.DGV_Invoice.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_Invoice_CellContentClick);
             this.DGV_Invoice.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV_Invoice_CellDoubleClick);
             this.DGV_Invoice.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DGV_Invoice_KeyDown);
+            // The invoice list of the find panel, with its Check and Delete columns, laid out as in
+            // PurchaseReturn; the load hides the Delete column by name.
+            this.colInvChk.FalseValue = "0";
+            this.colInvChk.HeaderText = "Check";
+            this.colInvChk.TrueValue = "1";
+            this.ColDel.HeaderText = "Delete";
+            this.ColDel.Text = "Delete";
+            this.DGV_Invoice.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colInvChk, this.ColDel });
+            this.DGV_Invoice.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panelEx4.Controls.Add(this.DGV_Invoice);
+            this.panelEx4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.groupPanel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.PanelFind.Controls.Add(this.panelEx4);
+            this.PanelFind.Controls.Add(this.groupPanel1);
             this.DGV_Purchase.SelectionChanged += new System.EventHandler(this.DGV_Purchase_SelectionChanged);
             this.PanelFind.VisibleChanged += new System.EventHandler(this.PanelFind_VisibleChanged);
             this.PanelParty.VisibleChanged += new System.EventHandler(this.PanelParty_VisibleChanged);
