@@ -230,6 +230,13 @@ namespace Fenlevio.Reports
         #region Controls Events
         private void BillToBillRpt_Shown(object sender, EventArgs e)
         {
+            // Made visible before the menu adds it to a tab, the form is shown by Mono before its
+            // Load has run; the Shown work then runs right after Load, as in Windows Forms.
+            if (!IsHandleCreated)
+            {
+                Load += BillToBillRpt_Shown;
+                return;
+            }
             MskFDt.Focus();
             // The grid is bound in Shown, not Load, and dgvLineStyle runs only after this. Its
             // column lookups need the bound columns to exist, and it does nothing when LineDt is

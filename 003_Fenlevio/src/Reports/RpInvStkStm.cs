@@ -53,7 +53,12 @@ namespace Fenlevio.Reports
             dvMfgAll.Sort = "mfgname";
             dgvMfgAll.DataSource = dvMfgAll;
             dgvMfgAll.Columns["mfgid"].Visible = false;
-            dgvMfgAll.Columns["ChkFlg"].Visible = false;
+            // Windows Forms also generates a column for ChkFlg, which ColChkMfg already shows, and
+            // it is hidden; Mono generates none for a field a column is bound to.
+            if (dgvMfgAll.Columns["ChkFlg"] != null)
+            {
+                dgvMfgAll.Columns["ChkFlg"].Visible = false;
+            }
             dgvMfgAll.Columns["mfgname"].HeaderText = "Company";
             dgvMfgAll.Columns["mfgname"].ReadOnly = true;
             dgvMfgAll.Columns["mfgname"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
