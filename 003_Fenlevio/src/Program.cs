@@ -1036,10 +1036,11 @@ namespace Fenlevio
                 cmd.Transaction = _SQLiteTransaction;
                 SqlParameter Field1 = new SqlParameter(); // Making new parameter .
                 Program.DatabaseQry(cmd, Field1);
-                // The SQL Server statements of registration and login name company.amcacyear, usrmenu.Show,
-                // fmaster.delflg and the view vprdpos (PrdPos's columns), which DatabaseQry (as the SQLite
-                // schema) lacks.
-                cmd.CommandText = "alter table company add amcacyear int default 0; alter table usrmenu add Show tinyint default 0; alter table fmaster add delflg tinyint default 0; create view vprdpos as select * from prdpos";
+                // The program's SQL Server statements (registration, login, users, menus) name columns and
+                // tables DatabaseQry (the SQLite schema) lacks: company.amcacyear and comptype, userinfo's
+                // userid, username, usrpassword and userData, usrmenu.Show, fmaster.delflg, the view vprdpos (PrdPos's
+                // columns) and the work table reptrn.
+                cmd.CommandText = "alter table company add amcacyear int default 0; alter table company add comptype varchar(20) default ''; alter table userinfo add userid int default 0; alter table userinfo add username varchar(200) default ''; alter table userinfo add usrpassword varchar(200) default ''; alter table userinfo add userData text default ''; alter table usrmenu add Show tinyint default 0; alter table fmaster add delflg tinyint default 0; create view vprdpos as select * from prdpos; create table reptrn (sysid bigint default 0)";
                 cmd.ExecuteNonQuery();
                 _SQLiteTransaction.Commit();
                 // Only the main Fenlevio.qb path launches a form. For other paths the shared server

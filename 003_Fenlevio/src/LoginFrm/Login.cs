@@ -204,7 +204,7 @@ namespace Fenlevio.LoginFrm
 
             AddFirstUser(comp);
             DataTable dtUsr = new DataTable();
-            da = new SqlDataAdapter("select UsrId, UsrName, UsrData, UsrType, UsrPwd, Brnid from userinfo where UsrName = @username and brnid = @brnid", GlobalClassSqlSev.Sqlcon);
+            da = new SqlDataAdapter("select userid as UsrId, username as UsrName, userData as UsrData, usrtype as UsrType, usrpassword as UsrPwd, brnid as Brnid from userinfo where username = @username and brnid = @brnid", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@username", txtUsrName.Text.Trim());
             da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             da.Fill(dtUsr);
@@ -258,7 +258,7 @@ namespace Fenlevio.LoginFrm
             {
                 return;
             }
-            SqlCommand cmdusr = new SqlCommand("insert into userinfo (UsrId, UsrName, UsrData, UsrType, UsrPwd, Brnid, Udt) select isnull(max(UsrId), 0) + 1, @username, @userData, @usrtype, @usrpassword, @brnid, getdate() from userinfo", GlobalClassSqlSev.Sqlcon);
+            SqlCommand cmdusr = new SqlCommand("insert into userinfo (userid, username, userData, usrtype, usrpassword, brnid, Udt) select isnull(max(userid), 0) + 1, @username, @userData, @usrtype, @usrpassword, @brnid, getdate() from userinfo", GlobalClassSqlSev.Sqlcon);
             cmdusr.Parameters.AddWithValue("@username", comp["signname"].ToString());
             cmdusr.Parameters.AddWithValue("@userData", "");
             cmdusr.Parameters.AddWithValue("@usrtype", 1);
@@ -524,13 +524,13 @@ namespace Fenlevio.LoginFrm
 
         private void compSelect()
         {
-            SqlDataAdapter da = new SqlDataAdapter("select company.company, userinfo.UsrName from company, userinfo where company.brnid = userinfo.brnid order by company.brnid", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter("select company.company, userinfo.username from company, userinfo where company.brnid = userinfo.brnid order by company.brnid", GlobalClassSqlSev.Sqlcon);
             DataTable dt = new DataTable();
             da.Fill(dt);
             if (dt.Rows.Count > 0)
             {
                 txtCmpName.Text = dt.Rows[0]["company"].ToString();
-                txtUsrName.Text = dt.Rows[0]["UsrName"].ToString();
+                txtUsrName.Text = dt.Rows[0]["username"].ToString();
             }
         }
 
