@@ -279,7 +279,7 @@ namespace Fenlevio.Entry
 
                 DGV_Batch.Columns["OldDfStk"].Visible = false;
 
-                DGV_Batch.Columns["PrdBarCd"].HeaderText = "ProductCode";
+                DGV_Batch.Columns["Prdbarcd"].HeaderText = "ProductCode";
                 DGV_Batch.Columns["batchid"].Visible = false;
 
                 DGV_Batch.Columns["Brack"].Visible = false;
@@ -293,20 +293,20 @@ namespace Fenlevio.Entry
                 if (GlobalClass.AlowFarma)
                 {
                     DGV_Batch.Columns["batchno"].HeaderText = "Batch";
-                    DGV_Batch.Columns["Expmnth"].Visible = true;
-                    DGV_Batch.Columns["Expmnth"].Width = 20;
-                    DGV_Batch.Columns["Expmnth"].HeaderText = "Exp";
+                    DGV_Batch.Columns["expmnth"].Visible = true;
+                    DGV_Batch.Columns["expmnth"].Width = 20;
+                    DGV_Batch.Columns["expmnth"].HeaderText = "Exp";
                 }
                 else
                 {
                     DGV_Batch.Columns["batchno"].HeaderText = "Type";
-                    DGV_Batch.Columns["Expmnth"].Visible = false;
+                    DGV_Batch.Columns["expmnth"].Visible = false;
 
                 }
 
                 DGV_Batch.Columns["PRate"].Visible = false;
-                DGV_Batch.Columns["Mrp"].Visible = true;
-                DGV_Batch.Columns["Mrp"].HeaderText = "MRP";
+                DGV_Batch.Columns["MRP"].Visible = true;
+                DGV_Batch.Columns["MRP"].HeaderText = "MRP";
                 DGV_Batch.Columns["clstk"].Visible = true;
                 DGV_Batch.Columns["clstk"].HeaderText = "Stock";
                 DGV_Batch.Columns["clstk"].DefaultCellStyle.BackColor = Color.LightPink;
@@ -318,11 +318,11 @@ namespace Fenlevio.Entry
                 DGV_Batch.Columns["prdname"].Visible = false;
                 DGV_Batch.Columns["prdpack"].Visible = false;
 
-                DGV_Batch.Columns["SalDis"].HeaderText = "SaleDisc";
+                DGV_Batch.Columns["salDis"].HeaderText = "SaleDisc";
 
 
                 DGV_Batch.Columns["barcode"].ReadOnly = true;
-                DGV_Batch.Columns["SalDis"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DGV_Batch.Columns["salDis"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
 
                 DGV_Batch.Columns["mfgid"].Visible = false;
@@ -336,23 +336,23 @@ namespace Fenlevio.Entry
                 Font HeaderFont = new Font("Arial", 10, FontStyle.Bold);
                 DGV_Batch.ColumnHeadersDefaultCellStyle.Font = HeaderFont;
 
-                DGV_Batch.Columns["RetRate"].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
+                DGV_Batch.Columns["retrate"].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
                 DGV_Batch.Columns["batchno"].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
 
-                DGV_Batch.Columns["RetRate"].HeaderText = "Rate";
-                DGV_Batch.Columns["RetRate"].Visible = true;
-                DGV_Batch.Columns["RetRate"].Width = 60;
+                DGV_Batch.Columns["retrate"].HeaderText = "Rate";
+                DGV_Batch.Columns["retrate"].Visible = true;
+                DGV_Batch.Columns["retrate"].Width = 60;
 
                 DGV_Batch.Columns["batchno"].Width = 100;
 
                 DGV_Batch.Columns["barcode"].HeaderText = "Barcode";
                 DGV_Batch.Columns["barcode"].Width = 120;
-                DGV_Batch.Columns["Mrp"].Width = 120;
-                DGV_Batch.Columns["RetRate"].Width = 120;
+                DGV_Batch.Columns["MRP"].Width = 120;
+                DGV_Batch.Columns["retrate"].Width = 120;
 
-                DGV_Batch.Columns["Mrp"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DGV_Batch.Columns["MRP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Batch.Columns["clstk"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                DGV_Batch.Columns["RetRate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DGV_Batch.Columns["retrate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 DGV_Batch.Columns["clstk"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
                 DGV_Batch.Columns["cldfstk"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
@@ -363,10 +363,10 @@ namespace Fenlevio.Entry
                 // stock read left to right after the leading columns.
                 DGV_Batch.Columns["barcode"].DisplayIndex = 6;
                 DGV_Batch.Columns["batchno"].DisplayIndex = 7;
-                DGV_Batch.Columns["Expmnth"].DisplayIndex = 8;
-                DGV_Batch.Columns["Mrp"].DisplayIndex = 9;
-                DGV_Batch.Columns["RetRate"].DisplayIndex = 10;
-                DGV_Batch.Columns["SalDis"].DisplayIndex = 11;
+                DGV_Batch.Columns["expmnth"].DisplayIndex = 8;
+                DGV_Batch.Columns["mrp"].DisplayIndex = 9;
+                DGV_Batch.Columns["retrate"].DisplayIndex = 10;
+                DGV_Batch.Columns["salDis"].DisplayIndex = 11;
                 DGV_Batch.Columns["clstk"].DisplayIndex = 12;
 
             }

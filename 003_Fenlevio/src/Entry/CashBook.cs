@@ -457,8 +457,8 @@ namespace Fenlevio.Entry
                 dgvXFind.Columns["invamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvXFind.Columns["balamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvXFind.Columns["cumbal"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvXFind.Columns["Nodays"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvXFind.Columns["Nodays"].Width = 120;
+                dgvXFind.Columns["nodays"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                dgvXFind.Columns["nodays"].Width = 120;
                 dgvXFind.Columns["fdate"].Width = 120;
                 dgvXFind.Columns["Invno"].Width = 150;
                 dgvXFind.Columns["balamt"].Width = 150;
@@ -484,7 +484,7 @@ namespace Fenlevio.Entry
 
                 dgvXFind.Columns["fdate"].HeaderText = "Date";
                 dgvXFind.Columns["fdate"].DisplayIndex = 4;
-                dgvXFind.Columns["Nodays"].DisplayIndex = 8;
+                dgvXFind.Columns["nodays"].DisplayIndex = 8;
                 dgvXFind.AllowUserToAddRows = false;
                 // The raw amount columns are hidden. ColInvAmt, ColBalAmt and ColCumAmt show text
                 // copies with a DB/CR suffix instead.
@@ -494,10 +494,10 @@ namespace Fenlevio.Entry
                 // The column names here differ in case from the designer names (ColInvAmt,
                 // ColBalAmt). The grid's name lookup ignores case, so they resolve to the same
                 // columns.
-                dgvXFind.Columns["ColInvAmt"].DisplayIndex = 8;
-                dgvXFind.Columns["ColBalAmt"].DisplayIndex = 9;
+                dgvXFind.Columns["ColInvamt"].DisplayIndex = 8;
+                dgvXFind.Columns["ColBalamt"].DisplayIndex = 9;
                 dgvXFind.Columns["ColCumAmt"].DisplayIndex = 10;
-                dgvXFind.Columns["Nodays"].DisplayIndex = 11;
+                dgvXFind.Columns["nodays"].DisplayIndex = 11;
 
                 for (int i = 0; i < dgvXFind.Rows.Count; i++)
                 {

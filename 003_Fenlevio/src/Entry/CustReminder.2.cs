@@ -54,7 +54,7 @@ namespace Fenlevio.Entry
             // The quantity format is built from QntyDecPp. The '#' digits after the point drop
             // trailing zeros.
             DGV_PurOrd.Columns["ColumnQnty"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
-            DGV_PurOrd.Columns["ColumnFree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
+            DGV_PurOrd.Columns["Columnfree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
             // The to-date is capped at GlobalToDt and then at today. The from-date reaches back
             // ReminderDays from it. Because MinDate is GlobalFrmDt, a range that reaches before
             // the start of the year throws.

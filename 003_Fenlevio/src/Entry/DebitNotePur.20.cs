@@ -358,18 +358,18 @@ namespace Fenlevio.Entry
                 DGV_Detail.Columns["PRate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["Retrate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["Disc%"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                DGV_Detail.Columns["qty"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DGV_Detail.Columns["Qty"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["Free"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
                 DGV_Detail.Columns["Batchno"].Width = 55;
                 DGV_Detail.Columns["MRP"].Width = 55;
                 DGV_Detail.Columns["PRate"].Width = 55;
                 DGV_Detail.Columns["Retrate"].Width = 55;
-                DGV_Detail.Columns["qty"].Width = 55;
+                DGV_Detail.Columns["Qty"].Width = 55;
                 DGV_Detail.Columns["Free"].Width = 45;
                 // Qty and Free are moved to display positions 9 and 10, next to each other after
                 // the rate columns, whatever order the SQL returns.
-                DGV_Detail.Columns["qty"].DisplayIndex = 9;
+                DGV_Detail.Columns["Qty"].DisplayIndex = 9;
                 DGV_Detail.Columns["Free"].DisplayIndex = 10;
                 DGV_Detail.Columns["Disc%"].Width = 45;
                 DGV_Detail.Columns["BillNo"].Width = 80;

@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColMrp"]; colindx = DGVSaleInv.Columns["ColMRP"].Index;
+                        DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColMrp"]; colindx = DGVSaleInv.Columns["ColMrp"].Index;
                     }
                 }
                 else

@@ -402,7 +402,7 @@ namespace Fenlevio.Entry
                             else
                             {
                                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColMrp"];
-                                colindx = DGVSaleInv.Columns["ColMRP"].Index;
+                                colindx = DGVSaleInv.Columns["ColMrp"].Index;
                             }
                         }
                         else if (!GlobalClass.AllowMultiRate)

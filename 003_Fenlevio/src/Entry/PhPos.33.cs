@@ -170,7 +170,7 @@ namespace Fenlevio.Entry
                         // the grid, so a column resized by dragging keeps that size next time.
                         case "Sl.No":
                             DGV_Sale.Columns["ColSlNo"].Visible = true;
-                            Width = DGV_Sale.Columns["ColSlNo"].Width;
+                            Width = DGV_Sale.Columns["ColSlno"].Width;
                             st = "update config set active=1,clmsize='" + Width + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='ColSlNo'";
                             GlobalClass.QueryExec(st);
                             break;

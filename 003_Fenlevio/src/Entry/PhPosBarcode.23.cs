@@ -108,7 +108,7 @@ namespace Fenlevio.Entry
                         // of the save.
                         case "Sl.No":
                             DGV_Sale.Columns["ColSlNo"].Visible = true;
-                            clmwidth = DGV_Sale.Columns["ColSlNo"].Width;
+                            clmwidth = DGV_Sale.Columns["ColSlno"].Width;
                             SqlCommandText = "update config set active=1,clmsize='" + clmwidth + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 19 and ColName='ColSlNo'";
                             GlobalClass.QueryExec(SqlCommandText);
                             break;

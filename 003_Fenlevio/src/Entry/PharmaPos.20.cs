@@ -361,7 +361,7 @@ namespace Fenlevio.Entry
             
             if (DGVSaleInv.Rows.Count > 0 )
             {
-                if ((colindx==DGVSaleInv.Columns["ColQnty"].Index || colindx == DGVSaleInv.Columns["ColFree"].Index || colindx == DGVSaleInv.Columns["ColMRP"].Index 
+                if ((colindx==DGVSaleInv.Columns["ColQnty"].Index || colindx == DGVSaleInv.Columns["ColFree"].Index || colindx == DGVSaleInv.Columns["ColMrp"].Index 
                     || colindx == DGVSaleInv.Columns["ColRate"].Index || colindx == DGVSaleInv.Columns["ColDisc"].Index))
                 {
                     if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')

@@ -252,7 +252,7 @@ namespace Fenlevio.Entry
         {
             // Only the check-box column triggers a recount. The current cell moves off the check
             // box first, so the pending check value is committed before totals are read.
-            if (DGVSaleInv.CurrentCell.ColumnIndex == DGVSaleInv.Columns["ColChkRow"].Index)
+            if (DGVSaleInv.CurrentCell.ColumnIndex == DGVSaleInv.Columns["colChkRow"].Index)
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColSlno"];
                 SelectItemValue();
@@ -275,16 +275,16 @@ namespace Fenlevio.Entry
         /// </summary>
         private void ChkClmVisible()
         {
-            if (DGVSaleInv.Columns["ColChkRow"].Visible == false)
+            if (DGVSaleInv.Columns["colChkRow"].Visible == false)
             {
-                DGVSaleInv.Columns["ColChkRow"].Visible = true;
+                DGVSaleInv.Columns["colChkRow"].Visible = true;
                 lblSelectItemAmnts.ForeColor = Color.Green;
                 SelectItemValue();
             }
             else
             {
                 lblSelectItemAmnts.ForeColor = Color.Purple;
-                DGVSaleInv.Columns["ColChkRow"].Visible = false;
+                DGVSaleInv.Columns["colChkRow"].Visible = false;
                 lblSelectItemAmnts.Text = "";
             }
         }

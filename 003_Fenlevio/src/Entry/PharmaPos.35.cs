@@ -332,7 +332,7 @@ namespace Fenlevio.Entry
 		{
 			// Every row's rack cell is repainted on each row's post-paint, and only while the rack
 			// column is shown.
-			if (this.DGVSaleInv.Columns["ColSRack"].Visible)
+			if (this.DGVSaleInv.Columns["ColSrack"].Visible)
 			{
 				for (int i = 0; i < this.DGVSaleInv.Rows.Count; i++)
 				{

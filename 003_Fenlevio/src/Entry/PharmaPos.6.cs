@@ -151,8 +151,8 @@ namespace Fenlevio.Entry
 
                             break;
                         case "S.DiscAmt":
-                            DGVSaleInv.Columns["ColSdamt"].Visible = true;
-                            wid = DGVSaleInv.Columns["ColSdamt"].Width;
+                            DGVSaleInv.Columns["ColSDamt"].Visible = true;
+                            wid = DGVSaleInv.Columns["ColSDamt"].Width;
                             qry = qry + "update config set active=1,clmsize='" + wid + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and ColName='ColSDamt';";
 
                             break;

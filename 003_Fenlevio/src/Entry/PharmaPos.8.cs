@@ -343,7 +343,7 @@ namespace Fenlevio.Entry
                 addnextbatch = false;
             }
 
-            if (DGVSaleInv.Columns["ColChkRow"].Visible)
+            if (DGVSaleInv.Columns["colChkRow"].Visible)
             {
                 SelectItemValue();
             }

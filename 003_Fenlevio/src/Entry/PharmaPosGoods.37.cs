@@ -277,7 +277,7 @@ namespace Fenlevio.Entry
         {
             // Moving the current cell off the checkbox column commits the pending check edit, so
             // SelectItemValue reads the new state rather than the old one.
-            if (DGVSaleInv.CurrentCell.ColumnIndex == DGVSaleInv.Columns["ColChkRow"].Index)
+            if (DGVSaleInv.CurrentCell.ColumnIndex == DGVSaleInv.Columns["colChkRow"].Index)
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColSlno"];
                 SelectItemValue();
@@ -299,16 +299,16 @@ namespace Fenlevio.Entry
         /// </summary>
         void ChkClmVisible()
         {
-            if (DGVSaleInv.Columns["ColChkRow"].Visible == false)
+            if (DGVSaleInv.Columns["colChkRow"].Visible == false)
             {
-                DGVSaleInv.Columns["ColChkRow"].Visible = true;
+                DGVSaleInv.Columns["colChkRow"].Visible = true;
                 lblSelectItemAmnts.ForeColor = Color.Green;
                 SelectItemValue();
             }
             else
             {
                 lblSelectItemAmnts.ForeColor = Color.Purple;
-                DGVSaleInv.Columns["ColChkRow"].Visible = false;
+                DGVSaleInv.Columns["colChkRow"].Visible = false;
                 lblSelectItemAmnts.Text = "";
             }
         }

@@ -381,7 +381,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DGVSaleInv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            if (DGVSaleInv.Columns["ColSRack"].Visible)
+            if (DGVSaleInv.Columns["ColSrack"].Visible)
             {
 
                 for (int i = 0; i < DGVSaleInv.Rows.Count; i++)

@@ -150,8 +150,8 @@ namespace Fenlevio.Entry
                                      "ColName='ColSDisc';";
                                 break;
                             case "S.DiscAmt":
-                                DGVSaleInv.Columns["ColSdamt"].Visible = true;
-                                WDTth = DGVSaleInv.Columns["ColSdamt"].Width;
+                                DGVSaleInv.Columns["ColSDamt"].Visible = true;
+                                WDTth = DGVSaleInv.Columns["ColSDamt"].Width;
                                 Qr = Qr + "update config set active=1,clmsize='" + WDTth + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and " +
                                     "ColName='ColSDamt';";
                                 break;

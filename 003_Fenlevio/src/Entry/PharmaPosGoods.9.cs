@@ -407,7 +407,7 @@ namespace Fenlevio.Entry
 
                 }
                 // When the select column is shown, every edit refreshes the selected-item values.
-                if (DGVSaleInv.Columns["ColChkRow"].Visible == true)
+                if (DGVSaleInv.Columns["colChkRow"].Visible == true)
                 {
                     SelectItemValue();
                 }

@@ -323,7 +323,7 @@ namespace Fenlevio.Entry
             }
             DgvOrd.Columns["ClmBox"].Visible = false;
             DgvOrd.Columns["ClmShQ"].Visible = false;
-            DgvOrd.Columns["ClmShf"].Visible = false;
+            DgvOrd.Columns["ClmShF"].Visible = false;
             DgvOrd.Columns["ClmRate"].Visible = false;
             DgvOrd.Columns["ClmLiq"].Visible = false;
             DgvOrd.Columns["ClmNm"].HeaderText = "Name";

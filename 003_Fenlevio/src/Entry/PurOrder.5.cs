@@ -165,7 +165,7 @@ namespace Fenlevio.Entry
             // The format "########." shows quantity and free quantity with no decimal places. For
             // example, 12.0 is shown as "12".
             DGV_PurOrd.Columns["ColumnQnty"].DefaultCellStyle.Format = "########.";
-            DGV_PurOrd.Columns["ColumnFree"].DefaultCellStyle.Format = "########.";
+            DGV_PurOrd.Columns["Columnfree"].DefaultCellStyle.Format = "########.";
         }
 
         /// <summary>

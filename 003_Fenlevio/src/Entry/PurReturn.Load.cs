@@ -86,7 +86,7 @@ namespace Fenlevio.Entry
             // The format "########." shows quantity and free quantity with no decimal places. For
             // example, 12.0 is shown as "12".
             DGV_Purchase.Columns["ColumnQnty"].DefaultCellStyle.Format = "########.";
-            DGV_Purchase.Columns["ColumnFree"].DefaultCellStyle.Format = "########.";
+            DGV_Purchase.Columns["Columnfree"].DefaultCellStyle.Format = "########.";
         }
 
         /// <summary>

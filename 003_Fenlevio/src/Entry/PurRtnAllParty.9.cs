@@ -171,14 +171,14 @@ namespace Fenlevio.Entry
                             break;
 
                         case "Sh.Q":
-                            this.DGV_Purchase.Columns["colShq"].Visible = true;
+                            this.DGV_Purchase.Columns["Colshq"].Visible = true;
                             strArray = new string[] { "update config set active=1,DisName='", str3, "', usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshq'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
 
                         case "Sh.F":
-                            this.DGV_Purchase.Columns["colShF"].Visible = true;
+                            this.DGV_Purchase.Columns["Colshf"].Visible = true;
                             strArray = new string[] { "update config set active=1,DisName='", str3, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshf'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);

@@ -201,7 +201,7 @@ namespace Fenlevio.Entry
             // The quantity and free columns in the purchase grid take their decimal places from
             // QntyDecPp, whatever the PurchQntyDecial setting is.
             DGV_Purchase.Columns["ColumnQnty"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
-            DGV_Purchase.Columns["ColumnFree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
+            DGV_Purchase.Columns["Columnfree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
 
             DgvBatch.DefaultCellStyle.BackColor = Color.LightPink;
             // The godown name box is shown only when godowns are active.

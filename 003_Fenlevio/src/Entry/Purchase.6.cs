@@ -188,13 +188,13 @@ namespace Fenlevio.Entry
                         // 'colshq'. In the unchecked branch the lookup uses "colShq". Keep these
                         // names consistent with the grid and config when editing.
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = true;
-                            Qrystr = "update config set active=1,clmord='" + DGV_Purchase.Columns["colShq"].DisplayIndex + "',DisName='" + chkcol + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colshq'";
+                            DGV_Purchase.Columns["Colshq"].Visible = true;
+                            Qrystr = "update config set active=1,clmord='" + DGV_Purchase.Columns["Colshq"].DisplayIndex + "',DisName='" + chkcol + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colshq'";
                             GlobalClass.QueryExec(Qrystr);
                             break;
                         case "Sh.F":
-                            DGV_Purchase.Columns["colShF"].Visible = true;
-                            Qrystr = "update config set active=1,clmord='" + DGV_Purchase.Columns["colShF"].DisplayIndex + "',DisName='" + chkcol + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colShF'";
+                            DGV_Purchase.Columns["ColshF"].Visible = true;
+                            Qrystr = "update config set active=1,clmord='" + DGV_Purchase.Columns["ColshF"].DisplayIndex + "',DisName='" + chkcol + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colShF'";
                             GlobalClass.QueryExec(Qrystr);
                             break;
                         case "Disc%":

@@ -78,7 +78,7 @@ namespace Fenlevio.Entry
                             break;
 
                         case "HSN":
-                            DGV_Purchase.Columns["ColumnHsncode"].Visible = true;
+                            DGV_Purchase.Columns["ColumnHSNCode"].Visible = true;
                             qry += "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='ColumnHSNCode';";
                             break;
 
@@ -149,14 +149,14 @@ namespace Fenlevio.Entry
                             break;
 
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = true;
+                            DGV_Purchase.Columns["Colshq"].Visible = true;
                             // Here the grid column is "Colshq", while the ColName in the where
                             // clause is written as 'colshq'.
                             qry += "update config set active=1,DisName='" + s + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshq';";
                             break;
 
                         case "Sh.F":
-                            DGV_Purchase.Columns["colShF"].Visible = true;
+                            DGV_Purchase.Columns["Colshf"].Visible = true;
                             qry += "update config set active=1,DisName='" + s + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshf';";
                             break;
 
@@ -268,7 +268,7 @@ namespace Fenlevio.Entry
                             break;
 
                         case "HSN":
-                            DGV_Purchase.Columns["ColumnHsncode"].Visible = false;
+                            DGV_Purchase.Columns["ColumnHSNCode"].Visible = false;
                             qry += "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='ColumnHSNCode';";
                             break;
 
@@ -338,12 +338,12 @@ namespace Fenlevio.Entry
                             break;
 
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = false;
+                            DGV_Purchase.Columns["Colshq"].Visible = false;
                             qry += "update config set active=0,disname='" + s + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshq';";
                             break;
 
                         case "Sh.F":
-                            DGV_Purchase.Columns["colShF"].Visible = false;
+                            DGV_Purchase.Columns["Colshf"].Visible = false;
                             qry += "update config set active=0,disname='" + s + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshf';";
                             break;
 

@@ -241,7 +241,7 @@ namespace Fenlevio.Entry
             // The quantity and free cells use "########." plus the configured decimal places. For
             // example, a setting of "00" gives "########.00", so 5 is shown as 5.00.
             DGV_Purchase.Columns["ColumnQnty"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
-            DGV_Purchase.Columns["ColumnFree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
+            DGV_Purchase.Columns["Columnfree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
             DgvBatch.DefaultCellStyle.BackColor = Color.LightPink;
 
             GlobalClass.GridCellDecimal(ColumnFree);

@@ -185,8 +185,8 @@ namespace Fenlevio.Entry
                         // ColName 'colshq'. Both names must stay in step with the grid and the
                         // table.
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = true;
-                            settingcopy = "update config set active=1,clmord='" + DGV_Purchase.Columns["colShq"].DisplayIndex + "',DisName='" + j1 + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colshq'";
+                            DGV_Purchase.Columns["Colshq"].Visible = true;
+                            settingcopy = "update config set active=1,clmord='" + DGV_Purchase.Columns["Colshq"].DisplayIndex + "',DisName='" + j1 + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colshq'";
                             GlobalClass.QueryExec(settingcopy);
                             break;
 
@@ -194,8 +194,8 @@ namespace Fenlevio.Entry
                         // ColName 'colShF'.
                         case "Sh.F":
 
-                            DGV_Purchase.Columns["colShF"].Visible = true;
-                            settingcopy = "update config set active=1,clmord='" + DGV_Purchase.Columns["colShF"].DisplayIndex + "',DisName='" + j1 + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colShF'";
+                            DGV_Purchase.Columns["ColshF"].Visible = true;
+                            settingcopy = "update config set active=1,clmord='" + DGV_Purchase.Columns["ColshF"].DisplayIndex + "',DisName='" + j1 + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='5' and ColName='colShF'";
                             GlobalClass.QueryExec(settingcopy);
                             break;
                         case "Disc%":

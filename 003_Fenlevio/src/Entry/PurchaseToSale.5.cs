@@ -257,7 +257,7 @@ namespace Fenlevio.Entry
             
             // The number of decimals shown for quantity and free quantity is set by QntyDecPp.
             DGV_Purchase.Columns["ColumnQnty"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
-            DGV_Purchase.Columns["ColumnFree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
+            DGV_Purchase.Columns["Columnfree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
             
             DgvBatch.DefaultCellStyle.BackColor = System.Drawing.Color.LightPink;
             GlobalClass.GridCellDecimal(ColumnFree);

@@ -441,7 +441,7 @@ namespace Fenlevio.Entry
 
         private void DGV_Invoice_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == DGV_Invoice.Columns["colInvChk"].Index)
+            if (e.ColumnIndex == DGV_Invoice.Columns["Colinvchk"].Index)
             {
                 GlobalClass.AllCheck(DGV_Invoice, "Colinvchk");
             }

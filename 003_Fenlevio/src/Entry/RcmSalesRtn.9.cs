@@ -154,12 +154,12 @@ namespace Fenlevio.Entry
                             GlobalClass.QueryExec(query);
                             break;
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = true;
+                            DGV_Purchase.Columns["Colshq"].Visible = true;
                             query = "update config set active=1,DisName='"+rowClm+"', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='9' and ColName='colshq'";
                             GlobalClass.QueryExec(query);
                             break;
                         case "Sh.F":
-                            DGV_Purchase.Columns["colShF"].Visible = true;
+                            DGV_Purchase.Columns["Colshf"].Visible = true;
                             query = "update config set active=1,DisName='" + rowClm + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='9' and ColName='colshf'";
                             GlobalClass.QueryExec(query);
                             break;
@@ -343,12 +343,12 @@ namespace Fenlevio.Entry
                         // As on the checked side, DisName is rewritten with the caption even while
                         // the column is being hidden.
                         case "Sh.Q":
-                            DGV_Purchase.Columns["colShq"].Visible = false;
+                            DGV_Purchase.Columns["Colshq"].Visible = false;
                             query = "update config set active=0,disname='" + rowClm + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='9' and ColName='colshq'";
                             GlobalClass.QueryExec(query);
                             break;
                         case "Sh.F":
-                            DGV_Purchase.Columns["colShF"].Visible = false;
+                            DGV_Purchase.Columns["Colshf"].Visible = false;
                             query = "update config set active=0,disname='" + rowClm + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='9' and ColName='colshf'";
                             GlobalClass.QueryExec(query);
                             break;

@@ -420,8 +420,8 @@ namespace Fenlevio.Entry
                 dgvXFind.Columns["invamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvXFind.Columns["balamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 dgvXFind.Columns["cumbal"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvXFind.Columns["NoDays"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                dgvXFind.Columns["NoDays"].Width = 120;
+                dgvXFind.Columns["nodays"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                dgvXFind.Columns["nodays"].Width = 120;
                 dgvXFind.Columns["fdate"].Width = 120;
                 dgvXFind.Columns["Invno"].Width = 150;
                 dgvXFind.Columns["balamt"].Width = 150;
@@ -448,7 +448,7 @@ namespace Fenlevio.Entry
                 dgvXFind.Columns["fdate"].HeaderText = "Date";
 
                 dgvXFind.Columns["fdate"].DisplayIndex = 4;
-                dgvXFind.Columns["NoDays"].DisplayIndex = 8;
+                dgvXFind.Columns["nodays"].DisplayIndex = 8;
 
                 // The raw amount columns are hidden, and the Col* columns show them as text with a
                 // DB or CR suffix.
@@ -460,10 +460,10 @@ namespace Fenlevio.Entry
            
                 // nodays is moved last, after the three formatted amount columns at positions 8 to
                 // 10.
-                dgvXFind.Columns["ColInvAmt"].DisplayIndex = 8;
-                dgvXFind.Columns["ColBalAmt"].DisplayIndex = 9;
+                dgvXFind.Columns["ColInvamt"].DisplayIndex = 8;
+                dgvXFind.Columns["ColBalamt"].DisplayIndex = 9;
                 dgvXFind.Columns["ColCumAmt"].DisplayIndex = 10;
-                dgvXFind.Columns["NoDays"].DisplayIndex = 11;
+                dgvXFind.Columns["nodays"].DisplayIndex = 11;
 
                 for (int i = 0; i < dgvXFind.Rows.Count; i++)
                 {

@@ -320,8 +320,8 @@ namespace Fenlevio.Entry
                                 GlobalClass.QueryExec(sqlCwise);
                                 break;
                             case "S.DisAmt":
-                                DGVSaleInv.Columns["ColSdamt"].Visible = false;
-                                sqlCwise = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColSdamt"].DisplayIndex + "',DisName='" + itmName + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='30' and ColName='ColSDamt'";
+                                DGVSaleInv.Columns["ColSDamt"].Visible = false;
+                                sqlCwise = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColSDamt"].DisplayIndex + "',DisName='" + itmName + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='30' and ColName='ColSDamt'";
                                 GlobalClass.QueryExec(sqlCwise);
                                 break;
                             case "Disc.Amt":

@@ -200,7 +200,7 @@ namespace Fenlevio.Entry
 
         private void DgvSendorders_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == Convert.ToChar(Keys.Enter) && DgvSendorders.CurrentCell.ColumnIndex == DgvSendorders.Columns["ColFree"].Index)
+            if (e.KeyChar == Convert.ToChar(Keys.Enter) && DgvSendorders.CurrentCell.ColumnIndex == DgvSendorders.Columns["Colfree"].Index)
             {
                 txt_prdName.Focus();
                 txt_prdName.Text = "";

@@ -444,8 +444,8 @@ namespace Fenlevio.Entry
                                 GlobalClass.QueryExec(strQry);
                                 break;
                             case "S.DisAmt":
-                                DGVSaleInv.Columns["ColSdamt"].Visible = false;
-                                strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColSdamt"].DisplayIndex + "',DisName='" + Nyt +
+                                DGVSaleInv.Columns["ColSDamt"].Visible = false;
+                                strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColSDamt"].DisplayIndex + "',DisName='" + Nyt +
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColSDamt'";
                                 GlobalClass.QueryExec(strQry);
                                 break;

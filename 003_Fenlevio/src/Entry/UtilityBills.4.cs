@@ -71,7 +71,7 @@ namespace Fenlevio.Entry
                 DGVSaleInv.Columns["ColQnty"].ReadOnly = true;
                 DGVSaleInv.Columns["ColPrate"].ReadOnly = true;
                 DGVSaleInv.Columns["ColRate"].ReadOnly = true;
-                DGVSaleInv.Columns["ColMRP"].ReadOnly = true;
+                DGVSaleInv.Columns["ColMrp"].ReadOnly = true;
                 DGVSaleInv.Columns["ColFree"].ReadOnly = true;
                 DGVSaleInv.Columns["ColDisc"].ReadOnly = true;
                 DGVSaleInv.Columns["ColDiscAmt"].ReadOnly = true;
@@ -89,7 +89,7 @@ namespace Fenlevio.Entry
                 DGVSaleInv.Columns["ColQnty"].ReadOnly = false;
                 DGVSaleInv.Columns["ColPrate"].ReadOnly = false;
                 DGVSaleInv.Columns["ColRate"].ReadOnly = false;
-                DGVSaleInv.Columns["ColMRP"].ReadOnly = false;
+                DGVSaleInv.Columns["ColMrp"].ReadOnly = false;
                 DGVSaleInv.Columns["ColFree"].ReadOnly = false;
                 DGVSaleInv.Columns["ColDisc"].ReadOnly = false;
                 DGVSaleInv.Columns["ColDiscAmt"].ReadOnly = false;

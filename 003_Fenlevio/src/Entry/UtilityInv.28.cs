@@ -163,8 +163,8 @@ namespace Fenlevio.Entry
                                 break;
 
                             case "S.DiscAmt":
-                                this.DGVSaleInv.Columns["ColSdamt"].Visible = true;
-                                width = this.DGVSaleInv.Columns["ColSdamt"].Width;
+                                this.DGVSaleInv.Columns["ColSDamt"].Visible = true;
+                                width = this.DGVSaleInv.Columns["ColSDamt"].Width;
                                 parts = new object[] { sql, "update config set active=1,clmsize='", width, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='13' and ColName='ColSDamt';" };
                                 sql = string.Concat(parts);
                                 break;

@@ -66,8 +66,8 @@ namespace Fenlevio.Entry
                 dgvXFind.Columns["invamt"].Visible = false;
                 dgvXFind.Columns["balamt"].Visible = false;
                 dgvXFind.Columns["cumbal"].Visible = false;
-                dgvXFind.Columns["ColInvAmt"].DisplayIndex = 8;
-                dgvXFind.Columns["ColBalAmt"].DisplayIndex = 9;
+                dgvXFind.Columns["ColInvamt"].DisplayIndex = 8;
+                dgvXFind.Columns["ColBalamt"].DisplayIndex = 9;
                 dgvXFind.Columns["ColCumAmt"].DisplayIndex = 10;
                 dgvXFind.Columns["nodays"].DisplayIndex = 11;
                 for (int i = 0; i < dgvXFind.Rows.Count; i++)
