@@ -12,6 +12,21 @@ namespace Fenlevio
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Callers show this form with ShowDialog and end the wait with Hide. Windows Forms on
+        /// Windows ends a modal loop when its form is hidden; Mono's does not, so a hide of the
+        /// modal form ends it through DialogResult, which both end the same way.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            base.SetVisibleCore(value);
+        }
+
         private void ribbonClientPanel1_Click(object sender, EventArgs e)
         {
 

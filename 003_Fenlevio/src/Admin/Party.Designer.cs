@@ -814,6 +814,9 @@ namespace Fenlevio.Admin
             // 
             // CmbOpType
             // 
+            this.CmbOpType.Items.AddRange(new object[] {
+            "Credit",
+            "Debit"});
             this.CmbOpType.Location = new System.Drawing.Point(694, 12);
             this.CmbOpType.Name = "CmbOpType";
             this.CmbOpType.Size = new System.Drawing.Size(80, 21);
