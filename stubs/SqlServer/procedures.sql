@@ -152,3 +152,203 @@ CREATE PROCEDURE ChkDuplInv1 @brnid int, @acyear int, @invno varchar(20), @invdt
 AS
 select sysno, invno, invdt from invmaster where brnid = @brnid and acyear = @acyear and invno = @invno and vctype = @vctype
 GO
+
+-- Reports. Dates come as text (month first or yyyy-MM-dd) and are read with CONVERT; sales are
+-- vctype 1, 2 and 16, purchases 5, stock adjustments 13; an invtran line with stype 1 or 4 issues
+-- stock, any other receives it (as the stock statements' own queries count them). A date range
+-- without a year falls in the accounting year that starts on 1 April.
+
+-- Pending Orders (Reports/PendingOrder): order lines not yet fully supplied.
+CREATE PROCEDURE PendOrds @brnid int, @fdt varchar(20), @tdt varchar(20)
+AS
+select convert(varchar(10), ordermast.orddt, 103) as OrdDt, stockinfo.prdname as PrdName, stockinfo.prdpack as PrdPack,
+       ordermast.name as Name, ordermast.town as Town, ordertran.qty as oqty, ordertran.sqty as sqty, ordertran.qty - ordertran.sqty as difqty
+from ordermast join ordertran on ordertran.sysno = ordermast.sysno
+join batchinfo on batchinfo.batchid = ordertran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+where ordermast.brnid = @brnid and ordermast.orddt >= convert(datetime, @fdt) and ordermast.orddt <= convert(datetime, @tdt)
+  and ordertran.qty > ordertran.sqty
+order by ordermast.orddt, stockinfo.prdname
+GO
+
+-- Stock Adjustment Report (Reports/StockAdjReport, MenuForm): the adjustment lines of the range.
+CREATE PROCEDURE StockAdj @brnid int, @fdt varchar(20), @tdt varchar(20), @compname varchar(50), @comptown varchar(30)
+AS
+select invmaster.invdt, stockinfo.prdname, stockinfo.prdpack, mfgmast.mfgname, invtran.batchno, stockinfo.unitid, invtran.qty, invtran.mrp as Mrp,
+       userinfo.usrname as username, convert(datetime, @fdt) as fromdate, convert(datetime, @tdt) as todate, @compname as compname, @comptown as comptown,
+       stockinfo.sysprd, batchinfo.clstk as Clstk
+from invmaster join invtran on invtran.sysno = invmaster.sysno
+join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+left join mfgmast on mfgmast.mfgid = stockinfo.mfgid left join userinfo on userinfo.usrid = invmaster.usrid and userinfo.brnid = invmaster.brnid
+where invmaster.brnid = @brnid and invmaster.vctype = 13 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)
+order by invmaster.invdt, stockinfo.prdname
+GO
+
+-- Negative Stocks (Reports/NegStk, MenuForm): products whose closing stock in the range's year is
+-- below zero, with what was sold of them in the range.
+CREATE PROCEDURE NegtvStocks @brnid int, @decimals int, @frmdt varchar(20), @todt varchar(20)
+AS
+DECLARE @yr int;
+SET @yr = case when month(convert(datetime, @frmdt)) >= 4 then year(convert(datetime, @frmdt)) else year(convert(datetime, @frmdt)) - 1 end;
+select convert(datetime, @frmdt) as Frmdt, convert(datetime, @todt) as Todt, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid
+               where b.sysprd = stockinfo.sysprd and invtran.stype = 1 and invmaster.invdt >= convert(datetime, @frmdt) and invmaster.invdt <= convert(datetime, @todt)), 0) as slqty,
+       round(sum(batchinfo.clstk), @decimals) as clstk
+from stockinfo join batchinfo on batchinfo.sysprd = stockinfo.sysprd
+where stockinfo.brnid = @brnid and batchinfo.acyear = @yr
+group by stockinfo.sysprd, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid
+having sum(batchinfo.clstk) < 0
+order by stockinfo.prdname
+GO
+
+-- Party abstract (Reports/PtyLeger with flag 7, Reports/BankStatement with flag 1): each account of
+-- the groups of that account type, with its balance before the range, debits and credits in it.
+CREATE PROCEDURE prtyabst @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @actype int
+AS
+select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, groupinfo.actype, fmaster.fname, fmaster.town,
+       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
+       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
+       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
+       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
+       lineinfo.linename
+from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fmaster.brnid and fmtran.acyear = @acyear
+join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
+left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
+where fmaster.brnid = @brnid and groupinfo.actype = @actype
+order by fmaster.fname
+GO
+
+-- Sales Discount Set (Reports/SalesDiscountSet): flag 0 lists the range's sales tax by rate, in all
+-- bills and in the bills not on credit (cacr 1 is credit); flag 2 sets the discount percent of the
+-- lines of that tax rate in the range's bills not on credit.
+CREATE PROCEDURE gstmnge @brnid int, @acyear int, @frmdt varchar(20), @todt varchar(20), @flg int, @disc numeric(10,2), @taxrate numeric(10,2)
+AS
+IF cast(@flg as int) = 2
+    update invtran set disper = @disc
+    where taxid in (select taxid from taxmast where brnid = @brnid and taxtype = 2 and taxrate = @taxrate)
+      and sysno in (select sysno from invmaster where brnid = @brnid and acyear = @acyear and vctype in (1,2,16) and cacr <> 1
+                    and invdt >= convert(datetime, @frmdt) and invdt <= convert(datetime, @todt))
+ELSE
+    select taxmast.taxrate as txrt, sum(invtaxinfo.prdvalue) as txblamt, sum(invtaxinfo.taxamt) as txamt,
+           sum(case when invmaster.cacr <> 1 then invtaxinfo.prdvalue else 0 end) as ctxblamt,
+           sum(case when invmaster.cacr <> 1 then invtaxinfo.taxamt else 0 end) as ctxamt
+    from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno
+    join taxmast on taxmast.taxid = invtaxinfo.taxid and taxmast.brnid = invmaster.brnid
+    where invmaster.brnid = @brnid and invmaster.acyear = @acyear and invmaster.vctype in (1,2,16)
+      and invmaster.invdt >= convert(datetime, @frmdt) and invmaster.invdt <= convert(datetime, @todt)
+    group by taxmast.taxrate
+    order by taxmast.taxrate
+GO
+
+-- Stock on a date (Reports/AutoInvoiceJwl): each product's stock of the year up to the date and its
+-- value at the sale rate.
+CREATE PROCEDURE stk_on_date @brnid int, @acyear int, @stkdt varchar(20)
+AS
+select stockinfo.sysprd, stkgroup.staxid, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid as Unitid, stockinfo.retrate, x.bqty, x.bqty * stockinfo.retrate as Clamt
+from (select batchinfo.sysprd, sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @acyear and v.rcvdt <= convert(datetime, @stkdt)), 0)) as bqty
+      from batchinfo where batchinfo.brnid = @brnid and batchinfo.acyear = @acyear group by batchinfo.sysprd) x
+join stockinfo on stockinfo.sysprd = x.sysprd
+left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid
+where x.bqty > 0
+order by stockinfo.prdname
+GO
+
+-- Stock Statement (Reports/RpInvStkStm): each product's opening, receipts, issues and closing in
+-- the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
+CREATE PROCEDURE cmpstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
+AS
+DECLARE @yr int;
+SET @yr = case when month(convert(datetime, @fdt)) >= 4 then year(convert(datetime, @fdt)) else year(convert(datetime, @fdt)) - 1 end;
+select mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd,
+       sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
+       sum(isnull((select sum(v.rqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as rqty,
+       sum(isnull((select sum(v.iqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as iqty,
+       sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt <= convert(datetime, @tdt)), 0)) as clbal
+from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+where batchinfo.brnid = @brnid and batchinfo.acyear = @yr
+  and (not exists (select 1 from reptrn where sysrep = @rnd) or stockinfo.mfgid in (select sysid from reptrn where sysrep = @rnd))
+group by mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd
+order by mfgmast.mfgname, stockinfo.prdname
+GO
+
+-- Category / salesman stock statement (Reports/RpInvStkStmCategory, RpInvStkStmSman): per product
+-- of the categories ticked in reptrn under @rnd (all when none is ticked): opening, receipts and
+-- issues (quantity and free), stock adjustments, closing and its values, and the sales of the
+-- range's last three months (mh1..mh3 their names, n1..n3 their numbers, q1..q3 the quantities,
+-- avgsal their average).
+CREATE PROCEDURE Catstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
+AS
+DECLARE @yr int;
+DECLARE @m1 datetime;
+DECLARE @m2 datetime;
+DECLARE @m3 datetime;
+SET @yr = case when month(convert(datetime, @fdt)) >= 4 then year(convert(datetime, @fdt)) else year(convert(datetime, @fdt)) - 1 end;
+SET @m3 = convert(datetime, @tdt);
+SET @m2 = dateadd(month, -1, @m3);
+SET @m1 = dateadd(month, -2, @m3);
+select z.*, z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj as clbal,
+       (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.stkrate as clamt,
+       (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.prate as puramt,
+       (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.retrate as salamt,
+       (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.mrp as bamt,
+       (z.q1 + z.q2 + z.q3) / 3 as avgsal
+from (
+select stockinfo.sysprd, prdcat.pckid as Pckid, prdcat.catname, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.box,
+       stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp,
+       sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rfree,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as iqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as ifree,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as stkadj,
+       sum(batchinfo.cldfstk) as stkdef, sum(batchinfo.clfrstk) as stkfrm,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as godsisu,
+       month(@m1) as n1, month(@m2) as n2, month(@m3) as n3, datename(month, @m1) as mh1, datename(month, @m2) as mh2, datename(month, @m3) as mh3,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and invtran.stype = 1 and year(invmaster.invdt) = year(@m1) and month(invmaster.invdt) = month(@m1)), 0) as q1,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and invtran.stype = 1 and year(invmaster.invdt) = year(@m2) and month(invmaster.invdt) = month(@m2)), 0) as q2,
+       isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and invtran.stype = 1 and year(invmaster.invdt) = year(@m3) and month(invmaster.invdt) = month(@m3)), 0) as q3
+from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+left join prdcat on prdcat.pckid = batchinfo.catid and prdcat.brnid = batchinfo.brnid
+left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+where batchinfo.brnid = @brnid and batchinfo.acyear = @yr
+  and (not exists (select 1 from reptrn where sysrep = @rnd) or batchinfo.catid in (select sysid from reptrn where sysrep = @rnd))
+group by stockinfo.sysprd, prdcat.pckid, prdcat.catname, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.box,
+         stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp
+) z
+order by z.catname, z.prdname
+GO
+
+-- Date-wise sales and stock (sale registers, profit reports, auto invoices): the products sold in
+-- the range, the quantity and amount sold, and their closing stock.
+CREATE PROCEDURE DatewiseStocks @brnid int, @fdt varchar(20), @tdt varchar(20)
+AS
+select convert(datetime, @fdt) as Frmdt, convert(datetime, @tdt) as Todt, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid,
+       sum(invtran.qty + invtran.free) as slqty, sum(invtran.amt) as slamt, stockinfo.clstk
+from invmaster join invtran on invtran.sysno = invmaster.sysno
+join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+where invmaster.brnid = @brnid and invmaster.vctype in (1,2,16) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)
+group by stockinfo.sysprd, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.clstk
+order by stockinfo.prdname
+GO
+
+-- Salesman sales (sale registers, MenuForm): each salesman's sales in the range.
+CREATE PROCEDURE SmanSales @brnid int, @fdt varchar(20), @tdt varchar(20)
+AS
+select salesman.smancode as SmanCode, salesman.salesman as SalesMan, sum(invmaster.invamt) as SaleAmt,
+       convert(datetime, @fdt) as FromDate, convert(datetime, @tdt) as ToDate, company.company as Company, company.comptown as CompTown
+from invmaster join salesman on salesman.slmid = invmaster.slm_id and salesman.brnid = invmaster.brnid
+join company on company.brnid = invmaster.brnid
+where invmaster.brnid = @brnid and invmaster.vctype in (1,2,16) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)
+group by salesman.smancode, salesman.salesman, company.company, company.comptown
+order by salesman.salesman
+GO
+
+-- Stock update (Reports/NegStk, Admin/CompReg's new year): each batch's closing stock of the year
+-- from its opening stock and the year's bills, then each product's closing stock from its batches.
+CREATE PROCEDURE updstk @brnid int, @acyear int
+AS
+update batchinfo set clstk = opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @acyear), 0)
+where brnid = @brnid and acyear = @acyear;
+update stockinfo set clstk = isnull((select sum(batchinfo.clstk) from batchinfo where batchinfo.sysprd = stockinfo.sysprd and batchinfo.acyear = @acyear), 0)
+where brnid = @brnid
+GO
