@@ -187,6 +187,7 @@ GO
 -- below zero, with what was sold of them in the range.
 CREATE PROCEDURE NegtvStocks @brnid int, @decimals int, @frmdt varchar(20), @todt varchar(20)
 AS
+BEGIN
 DECLARE @yr int;
 SET @yr = case when month(convert(datetime, @frmdt)) >= 4 then year(convert(datetime, @frmdt)) else year(convert(datetime, @frmdt)) - 1 end;
 select convert(datetime, @frmdt) as Frmdt, convert(datetime, @todt) as Todt, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid,
@@ -198,6 +199,7 @@ where stockinfo.brnid = @brnid and batchinfo.acyear = @yr
 group by stockinfo.sysprd, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid
 having sum(batchinfo.clstk) < 0
 order by stockinfo.prdname
+END
 GO
 
 -- Party abstract (Reports/PtyLeger with flag 7, Reports/BankStatement with flag 1): each account of
@@ -256,6 +258,7 @@ GO
 -- the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
 CREATE PROCEDURE cmpstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
 AS
+BEGIN
 DECLARE @yr int;
 SET @yr = case when month(convert(datetime, @fdt)) >= 4 then year(convert(datetime, @fdt)) else year(convert(datetime, @fdt)) - 1 end;
 select mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd,
@@ -269,6 +272,7 @@ where batchinfo.brnid = @brnid and batchinfo.acyear = @yr
   and (not exists (select 1 from reptrn where sysrep = @rnd) or stockinfo.mfgid in (select sysid from reptrn where sysrep = @rnd))
 group by mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd
 order by mfgmast.mfgname, stockinfo.prdname
+END
 GO
 
 -- Category / salesman stock statement (Reports/RpInvStkStmCategory, RpInvStkStmSman): per product
@@ -278,6 +282,7 @@ GO
 -- avgsal their average).
 CREATE PROCEDURE Catstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
 AS
+BEGIN
 DECLARE @yr int;
 DECLARE @m1 datetime;
 DECLARE @m2 datetime;
@@ -291,7 +296,7 @@ select z.*, z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj as clbal,
        (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.prate as puramt,
        (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.retrate as salamt,
        (z.opbal + z.rqty + z.rfree - z.iqty - z.ifree + z.stkadj) * z.mrp as bamt,
-       (z.q1 + z.q2 + z.q3) / 3 as avgsal
+       (z.q1 + z.q2 + z.q3) / 3.0 as avgsal
 from (
 select stockinfo.sysprd, prdcat.pckid as Pckid, prdcat.catname, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.box,
        stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp,
@@ -316,6 +321,7 @@ group by stockinfo.sysprd, prdcat.pckid, prdcat.catname, mfgmast.mfgname, stocki
          stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp
 ) z
 order by z.catname, z.prdname
+END
 GO
 
 -- Date-wise sales and stock (sale registers, profit reports, auto invoices): the products sold in
@@ -347,8 +353,10 @@ GO
 -- from its opening stock and the year's bills, then each product's closing stock from its batches.
 CREATE PROCEDURE updstk @brnid int, @acyear int
 AS
+BEGIN
 update batchinfo set clstk = opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @acyear), 0)
 where brnid = @brnid and acyear = @acyear;
 update stockinfo set clstk = isnull((select sum(batchinfo.clstk) from batchinfo where batchinfo.sysprd = stockinfo.sysprd and batchinfo.acyear = @acyear), 0)
 where brnid = @brnid
+END
 GO
