@@ -124,6 +124,31 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override DataGridViewColumnCollection CreateColumnsInstance() { return new NamedColumnCollection(this); }
 
+        private IBindingList boundList;
+
+        /// <summary>
+        /// A column added to the bound table after binding gets its grid column, as Windows Forms
+        /// adds it (Mono's grid keeps the columns it made at binding).
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (boundList != null) boundList.ListChanged -= BoundListChanged;
+            boundList = DataSource is System.Data.DataTable ? ((System.Data.DataTable)DataSource).DefaultView : DataSource as System.Data.DataView;
+            if (boundList != null) boundList.ListChanged += BoundListChanged;
+        }
+
+        private void BoundListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.PropertyDescriptorAdded || e.PropertyDescriptor == null || !AutoGenerateColumns) return;
+            string name = e.PropertyDescriptor.Name;
+            foreach (DataGridViewColumn c in base.Columns)
+                if (c.DataPropertyName == name) return;
+            DataGridViewColumn col = e.PropertyDescriptor.PropertyType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+            col.Name = name; col.DataPropertyName = name; col.HeaderText = name;
+            base.Columns.Add(col);
+        }
+
         public class NamedColumnCollection : DataGridViewColumnCollection
         {
             public NamedColumnCollection(DataGridView owner) : base(owner) { }
