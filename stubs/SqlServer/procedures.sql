@@ -203,7 +203,8 @@ END
 GO
 
 -- Party abstract (Reports/PtyLeger with flag 7, Reports/BankStatement with flag 1): each account of
--- the groups of that account type, with its balance before the range, debits and credits in it.
+-- the groups of that account type, with its balance before the range, debits and credits in it, and
+-- the year's debits and credits (fdr, fcr).
 CREATE PROCEDURE prtyabst @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @actype int
 AS
 select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, groupinfo.actype, fmaster.fname, fmaster.town,
@@ -211,7 +212,9 @@ select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, gro
        isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
        isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
        fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
-       lineinfo.linename
+       lineinfo.linename, fmaster.telno,
+       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
+       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
 from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fmaster.brnid and fmtran.acyear = @acyear
 join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
@@ -359,4 +362,108 @@ where brnid = @brnid and acyear = @acyear;
 update stockinfo set clstk = isnull((select sum(batchinfo.clstk) from batchinfo where batchinfo.sysprd = stockinfo.sysprd and batchinfo.acyear = @acyear), 0)
 where brnid = @brnid
 END
+GO
+
+-- Masters' duplicate checks on edit: the same name under another id.
+CREATE PROCEDURE ChkDuplMfgNameU @brnid int, @mfgname varchar(50), @mfgid bigint
+AS
+select mfgid, mfgname from mfgmast where brnid = @brnid and mfgname = @mfgname and mfgid <> @mfgid
+GO
+
+CREATE PROCEDURE ChkDuplFMastU @brnid int, @fname varchar(50), @fnsysid bigint
+AS
+select fn_sysid, fname from fmaster where brnid = @brnid and fname = @fname and fn_sysid <> @fnsysid
+GO
+
+CREATE PROCEDURE ChkDuplStkGrp @brnid int, @name varchar(50)
+AS
+select stkgrpid, stkgrpname from stkgroup where brnid = @brnid and stkgrpname = @name
+GO
+
+-- Closing stock (Inventory/PrdClosingStk): each batch's stock of the date's year up to the date
+-- (opening stock and the year's bills), by product (@mode 0) or by batch (any other mode), with the
+-- heading of the chosen grouping (@filter 1 company, 2 group, 3 tax, 4 rack, 5 product) in hdrname
+-- and its id in sys, the supplier of the batch and the stock's values at purchase, sale, stock rate and MRP.
+CREATE PROCEDURE clstk @brnid int, @asondt varchar(20), @mode int, @filter int
+AS
+BEGIN
+DECLARE @yr int;
+SET @yr = case when month(convert(datetime, @asondt)) >= 4 then year(convert(datetime, @asondt)) else year(convert(datetime, @asondt)) - 1 end;
+select case when @mode = 0 then 0 else b.batchid end as batchid, b.sysprd, max(b.bfn_sysid) as bfn_sysid,
+       case @filter when 1 then mfgmast.mfgname when 2 then stkgroup.grphdr when 3 then stkgroup.stkgrpname when 4 then stockinfo.srack else stockinfo.prdname end as hdrname,
+       case @filter when 1 then stockinfo.mfgid when 2 then stockinfo.stkgrpid when 3 then stockinfo.stkgrpid when 4 then 0 else stockinfo.sysprd end as sys,
+       max(fmaster.fname) as fname, max(fmaster.town) as Town, mfgmast.mfgname, stkgroup.stkgrpname, stkgroup.grphdr,
+       stockinfo.prdname as Prdname, stockinfo.prdpack as Prdpack, stockinfo.h1, stockinfo.unitid, stockinfo.box, stockinfo.srack as Srack,
+       case when @mode = 0 then '' else max(b.batchno) end as batchno, case when @mode = 0 then '' else max(b.expmnth) end as expmnth,
+       case when @mode = 0 then '' else max(b.barcode) end as barcode, case when @mode = 0 then '' else max(b.prdbarcd) end as prdbarcd,
+       case when @mode = 0 then '' else max(b.size) end as size,
+       max(b.mrp) as mrp, max(b.prate) as prate, max(b.retrate) as retrate, max(b.stkrate) as stkrate,
+       isnull((select max(qty) from schmeinfo where schmeinfo.sysprd = b.sysprd and schmeinfo.brnid = b.brnid), 0) as schqty,
+       isnull((select max(free) from schmeinfo where schmeinfo.sysprd = b.sysprd and schmeinfo.brnid = b.brnid), 0) as schfree,
+       sum(b.clfrstk) as stkfrm,
+       sum(b.stk) as clstk, sum(b.stk * b.prate) as clamt, sum(b.stk * b.retrate) as slamt, sum(b.stk * b.stkrate) as stkamt,
+       sum(b.stk * b.mrp) as mrpamt, sum(b.stk * b.prate) as prateamt
+from (select batchinfo.*, batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt <= convert(datetime, @asondt)), 0) as stk
+      from batchinfo where batchinfo.brnid = @brnid and batchinfo.acyear = @yr) b
+join stockinfo on stockinfo.sysprd = b.sysprd
+left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid
+left join fmaster on fmaster.fn_sysid = b.bfn_sysid
+group by case when @mode = 0 then 0 else b.batchid end, b.sysprd, b.brnid, mfgmast.mfgname, stkgroup.stkgrpname, stkgroup.grphdr, stockinfo.mfgid, stockinfo.stkgrpid,
+         stockinfo.prdname, stockinfo.prdpack, stockinfo.h1, stockinfo.unitid, stockinfo.box, stockinfo.srack, stockinfo.sysprd
+having sum(b.stk) <> 0
+order by hdrname, stockinfo.prdname
+END
+GO
+
+-- Party ledger (Reports/GenLeger, PtyLeger, BankStatement): a party's entries of the range with its
+-- balance before the range (OBal), the running balance after each entry (Balance) and at the end of
+-- the range (CBal).
+CREATE PROCEDURE ProPtyLeger @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
+AS
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
+       fintran.remarks as Remarks, fintran.dramt as Debit, fintran.cramt as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+                              and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
+from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+where fintran.fn_sysid = @fnsysid and fintran.brnid = @brnid and fintran.acyear = @acyear
+  and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)
+order by fintran.fdate, fintran.slid
+GO
+
+-- Short expiry (Entry/ShortExp, MenuForm): batches in stock whose expiry month (expmnth, MM/YY) falls
+-- within @months months from this month, with the bill and supplier they came in with.
+CREATE PROCEDURE shrtexp @brnid int, @acyear int, @months int
+AS
+select batchinfo.sysprd, batchinfo.batchid, mfgmast.mfgname as Mfgname, stockinfo.prdname as Prdname, stockinfo.prdpack as PrdPack, stockinfo.srack as Srack,
+       batchinfo.batchno as Batchno, batchinfo.expmnth as ExpMnth, batchinfo.mrp as Mrp, batchinfo.clstk as Clstk, stockinfo.unitid as UnitId,
+       batchinfo.binvno as Invno, convert(varchar(10), batchinfo.binvdt, 103) as Invdate, batchinfo.binvdt, fmaster.fname as SupplName, fmaster.town as Town,
+       batchinfo.bfn_sysid as expFn_sysid
+from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+left join fmaster on fmaster.fn_sysid = batchinfo.bfn_sysid
+where batchinfo.brnid = @brnid and batchinfo.acyear = @acyear and batchinfo.clstk > 0 and batchinfo.expmnth like '__/__'
+  and (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batchinfo.expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months
+order by (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batchinfo.expmnth, 2) as int), stockinfo.prdname
+GO
+
+-- Product analysis (Reports/StockAdjReport): a product's bill lines of the range, received and issued
+-- quantity and free, and the product's stock of that year after each bill (clbal).
+CREATE PROCEDURE PrdAnlys @sysprd bigint, @fromdt varchar(20), @todt varchar(20)
+AS
+select row_number() over (order by invmaster.invdt, invtran.sysrec) as rno, invtran.sysrec, invmaster.invdt as rcvdt, invmaster.invno, invmaster.name, invmaster.town,
+       stockinfo.unitid as Unitid, invtran.batchno, invtran.mrp,
+       case when invtran.stype in (1,4) then 0 else invtran.qty end as rqty, case when invtran.stype in (1,4) then 0 else invtran.free end as rfree,
+       case when invtran.stype in (1,4) then invtran.qty else 0 end as iqty, case when invtran.stype in (1,4) then invtran.free else 0 end as iFree,
+       isnull((select sum(b.opstk) from batchinfo b where b.sysprd = @sysprd and b.acyear = invmaster.acyear), 0)
+         + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = @sysprd and v.acyear = invmaster.acyear and (v.rcvdt < invmaster.invdt or (v.rcvdt = invmaster.invdt and v.sysno <= invmaster.sysno))), 0) as clbal,
+       stktype.stkrem
+from invtran join invmaster on invmaster.sysno = invtran.sysno
+join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+left join stktype on stktype.stktype = invtran.stype
+where batchinfo.sysprd = @sysprd and invmaster.invdt >= convert(datetime, @fromdt) and invmaster.invdt <= convert(datetime, @todt)
+order by invmaster.invdt, invtran.sysrec
 GO
