@@ -467,3 +467,64 @@ left join stktype on stktype.stktype = invtran.stype
 where batchinfo.sysprd = @sysprd and invmaster.invdt >= convert(datetime, @fromdt) and invmaster.invdt <= convert(datetime, @todt)
 order by invmaster.invdt, invtran.sysrec
 GO
+
+-- Bill-by-bill outstanding (Entry/Receipt, Payment, CashBook, bankentry, UtilityBills, DueBill and
+-- GlobalClass's previous balance): the party's bills of the year up to the date (its ledger entries on
+-- the side of its balance, debit for a customer, credit for a supplier, and the opening balance as
+-- 'Opening'), the entries on the other side paid against the oldest first. One row for each bill
+-- still owing: its amount (invamt), what is left of it (balamt), the outstanding total up to it
+-- (cumbal) and its age in days (Nodays), oldest first.
+CREATE PROCEDURE B2B_REP @brnid int, @acyear int, @fn_sysid bigint, @asondate varchar(20)
+AS
+BEGIN
+DECLARE @opbal numeric(12,2);
+DECLARE @sign int;
+DECLARE @paid numeric(12,2);
+SET @opbal = isnull((select sum(opbal) from fmtran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear), 0);
+SET @sign = case when @opbal + isnull((select sum(dramt - cramt) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate)), 0) < 0 then -1 else 1 end;
+SET @paid = case when @sign * @opbal < 0 then 0 - @sign * @opbal else 0 end
+    + isnull((select sum(@sign * (cramt - dramt)) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate) and @sign * (dramt - cramt) < 0), 0);
+select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno, b.Slno, b.sysno, b.vctype, b.Invno, b.Date,
+       convert(varchar(10), b.Date, 103) as fdate, b.pydis, b.invamt,
+       case when b.cumdr - @paid < b.invamt then b.cumdr - @paid else b.invamt end as balamt, b.cumdr - @paid as cumbal,
+       datediff(day, b.Date, convert(datetime, @asondate)) as Nodays, convert(datetime, @asondate) as asondate
+from (select 0 as Slno, 0 as sysno, 0 as vctype, 'Opening' as Invno, convert(datetime, cast(@acyear as varchar(4)) + '-04-01') as Date, 0 as pydis,
+             @sign * @opbal as invamt, @sign * @opbal as cumdr
+      where @sign * @opbal > 0
+      union all
+      select f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, @sign * (f.dramt - f.cramt),
+             case when @sign * @opbal > 0 then @sign * @opbal else 0 end
+             + (select sum(@sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = @fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                and @sign * (g.dramt - g.cramt) > 0 and (g.fdate < f.fdate or (g.fdate = f.fdate and g.slid <= f.slid)))
+      from fintran f
+      where f.fn_sysid = @fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @asondate) and @sign * (f.dramt - f.cramt) > 0) b
+join fmaster on fmaster.fn_sysid = @fn_sysid
+left join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
+left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
+where b.cumdr - @paid > 0
+order by b.Date, b.Slno
+END
+GO
+
+-- Defective stock (Entry/Defective): batches of the year holding defective stock (cldfstk), with the
+-- purchase bill line and supplier they came in with, for returning to the supplier: the quantity to
+-- return (Clstk, plus adjstk as the user changes it), the bill's rate, discount (dper), special
+-- discount (sqper) and the net rate after both (nrt).
+CREATE PROCEDURE DefStk @BrID int, @AcYear int
+AS
+select batchinfo.sysprd, batchinfo.batchid, stockinfo.stkgrpid, stkgroup.staxid, mfgmast.mfgname as Mfgname, stockinfo.prdname as Prdname, stockinfo.prdpack as PrdPack,
+       stockinfo.srack as Srack, batchinfo.batchno as Batchno, batchinfo.expmnth as ExpMnth, batchinfo.mrp as Mrp, batchinfo.cldfstk as Clstk, 0 as adjstk,
+       stockinfo.unitid as UnitId, batchinfo.binvno as Invno, convert(varchar(10), batchinfo.binvdt, 103) as Invdate, fmaster.fname as SupplName, fmaster.town as Town,
+       batchinfo.bfn_sysid as expFn_sysid, batchinfo.bsysno as sysno, isnull(invtran.qty, 0) as qty, isnull(invtran.free, 0) as Free, batchinfo.prate,
+       isnull(invtran.amt, 0) as amt, isnull(invtran.disper, 0) as dper, isnull(invtran.sqper, 0) as sqper, batchinfo.prate as pretrt,
+       batchinfo.prate - batchinfo.prate * isnull(invtran.disper, 0) / 100 - batchinfo.prate * isnull(invtran.sqper, 0) / 100 as nrt,
+       company.company as CComp, company.comptown as CTown
+from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid
+left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+left join fmaster on fmaster.fn_sysid = batchinfo.bfn_sysid
+left join invtran on invtran.sysno = batchinfo.bsysno and invtran.batchid = batchinfo.batchid
+left join company on company.brnid = batchinfo.brnid
+where batchinfo.brnid = @BrID and batchinfo.acyear = @AcYear and batchinfo.cldfstk > 0
+order by fmaster.fname, stockinfo.prdname
+GO
