@@ -528,3 +528,69 @@ left join company on company.brnid = batchinfo.brnid
 where batchinfo.brnid = @BrID and batchinfo.acyear = @AcYear and batchinfo.cldfstk > 0
 order by fmaster.fname, stockinfo.prdname
 GO
+
+-- Order requirement (Entry/ProductsSale, OrderGen_New): each product of the branch with its stock
+-- from @fdt to @tdt (opening, received and issued quantity and free, closing stock and its value at
+-- the stock rate, sale value), its scheme, the quantity and free issued in each of the twelve months
+-- up to @tdt (q1/n1 the month of @tdt, q2/n2 the month before, ...; mh1..mh12 name the months as
+-- yyyy-mm), the average daily sale over the last @month months (avgsal), the stock needed for @days
+-- days raised by @frml percent (totreq), the quantity to order (ordqty: what the closing stock lacks of
+-- it, in whole boxes when @shw is 0, in whole scheme lots with the scheme's free (ordfree) when
+-- @show is 0) and the days the stock and order will last (lqday). The supplier (fn_sysid, name,
+-- town) is the purchase party who gave the product the largest discount (@ordtype 0) or sold it in
+-- the most bills (any other type).
+CREATE PROCEDURE OrdReq @brnid int, @fdt varchar(20), @tdt varchar(20), @month int, @days int, @frml numeric(10,2), @show int, @shw int, @ordtype int
+AS
+BEGIN
+DECLARE @yr int;
+SET @yr = case when month(convert(datetime, @tdt)) >= 4 then year(convert(datetime, @tdt)) else year(convert(datetime, @tdt)) - 1 end;
+select c.*, case when c.avgsal > 0 then (c.ordqty + c.ordfree + c.clbal) / c.avgsal when c.ordqty + c.ordfree + c.clbal > 0 then 9999 else 0 end as lqday
+from (select b.*, case when @show = 0 and b.schqty > 0 then b.ordqty / b.schqty * b.schfree else 0 end as ordfree
+      from (select a.*, case when a.totreq <= a.clbal then 0
+                             when @show = 0 and a.schqty > 0 then ceiling((a.totreq - a.clbal) / a.schqty) * a.schqty
+                             when @shw = 0 and a.box > 1 then ceiling((a.totreq - a.clbal) / a.box) * a.box
+                             else ceiling(a.totreq - a.clbal) end as ordqty
+            from (select s.*, s.opbal + s.rqty + s.rfree - s.iqty - s.ifree as clbal, (s.opbal + s.rqty + s.rfree - s.iqty - s.ifree) * s.stkrate as clamt,
+                         s.msale / (case when @month > 0 then @month else 1 end * 30.0) as avgsal,
+                         s.msale / (case when @month > 0 then @month else 1 end * 30.0) * @days * (100 + @frml) / 100 as totreq,
+                         fmaster.fname as name, fmaster.town
+                  from (select stockinfo.sysprd, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.box, stockinfo.stkrate,
+                               isnull((select sum(bt.opstk) from batchinfo bt where bt.sysprd = stockinfo.sysprd and bt.brnid = @brnid and bt.acyear = @yr), 0)
+                                 + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = stockinfo.sysprd and v.brnid = @brnid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0) as opbal,
+                               isnull(t.rqty, 0) as rqty, isnull(t.rfree, 0) as rfree, isnull(t.iqty, 0) as iqty, isnull(t.ifree, 0) as ifree, isnull(t.saleamt, 0) as saleamt,
+                               isnull((select max(qty) from schmeinfo where schmeinfo.sysprd = stockinfo.sysprd and schmeinfo.brnid = @brnid), 0) as schqty,
+                               isnull((select max(free) from schmeinfo where schmeinfo.sysprd = stockinfo.sysprd and schmeinfo.brnid = @brnid), 0) as schfree,
+                               isnull(t.msale, 0) as msale, isnull(t.q1, 0) as q1, isnull(t.n1, 0) as n1, isnull(t.q2, 0) as q2, isnull(t.n2, 0) as n2, isnull(t.q3, 0) as q3, isnull(t.n3, 0) as n3, isnull(t.q4, 0) as q4, isnull(t.n4, 0) as n4, isnull(t.q5, 0) as q5, isnull(t.n5, 0) as n5, isnull(t.q6, 0) as q6, isnull(t.n6, 0) as n6, isnull(t.q7, 0) as q7, isnull(t.n7, 0) as n7, isnull(t.q8, 0) as q8, isnull(t.n8, 0) as n8, isnull(t.q9, 0) as q9, isnull(t.n9, 0) as n9, isnull(t.q10, 0) as q10, isnull(t.n10, 0) as n10, isnull(t.q11, 0) as q11, isnull(t.n11, 0) as n11, isnull(t.q12, 0) as q12, isnull(t.n12, 0) as n12,
+                               convert(varchar(7), dateadd(month, 0, convert(datetime, @tdt)), 120) as mh1, convert(varchar(7), dateadd(month, -1, convert(datetime, @tdt)), 120) as mh2, convert(varchar(7), dateadd(month, -2, convert(datetime, @tdt)), 120) as mh3, convert(varchar(7), dateadd(month, -3, convert(datetime, @tdt)), 120) as mh4, convert(varchar(7), dateadd(month, -4, convert(datetime, @tdt)), 120) as mh5, convert(varchar(7), dateadd(month, -5, convert(datetime, @tdt)), 120) as mh6, convert(varchar(7), dateadd(month, -6, convert(datetime, @tdt)), 120) as mh7, convert(varchar(7), dateadd(month, -7, convert(datetime, @tdt)), 120) as mh8, convert(varchar(7), dateadd(month, -8, convert(datetime, @tdt)), 120) as mh9, convert(varchar(7), dateadd(month, -9, convert(datetime, @tdt)), 120) as mh10, convert(varchar(7), dateadd(month, -10, convert(datetime, @tdt)), 120) as mh11, convert(varchar(7), dateadd(month, -11, convert(datetime, @tdt)), 120) as mh12,
+                               isnull((select top 1 m.fn_sysid from invtran x join invmaster m on m.sysno = x.sysno join batchinfo bx on bx.batchid = x.batchid
+                                       where bx.sysprd = stockinfo.sysprd and m.vctype = 5 and m.brnid = @brnid
+                                       group by m.fn_sysid order by case when @ordtype = 0 then max(x.disper) else count(*) end desc), 0) as fn_sysid
+                        from stockinfo
+                        left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+                        left join (select batchinfo.sysprd,
+       sum(case when invtran.stype not in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.qty else 0 end) as rqty,
+       sum(case when invtran.stype not in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.free else 0 end) as rfree,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.qty else 0 end) as iqty,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.free else 0 end) as ifree,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.amt else 0 end) as saleamt,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) >= 0 and datediff(month, invmaster.invdt, convert(datetime, @tdt)) < @month then invtran.qty else 0 end) as msale,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 0 then invtran.qty else 0 end) as q1, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 0 then invtran.free else 0 end) as n1,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 1 then invtran.qty else 0 end) as q2, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 1 then invtran.free else 0 end) as n2,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 2 then invtran.qty else 0 end) as q3, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 2 then invtran.free else 0 end) as n3,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 3 then invtran.qty else 0 end) as q4, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 3 then invtran.free else 0 end) as n4,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 4 then invtran.qty else 0 end) as q5, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 4 then invtran.free else 0 end) as n5,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 5 then invtran.qty else 0 end) as q6, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 5 then invtran.free else 0 end) as n6,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 6 then invtran.qty else 0 end) as q7, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 6 then invtran.free else 0 end) as n7,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 7 then invtran.qty else 0 end) as q8, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 7 then invtran.free else 0 end) as n8,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 8 then invtran.qty else 0 end) as q9, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 8 then invtran.free else 0 end) as n9,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 9 then invtran.qty else 0 end) as q10, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 9 then invtran.free else 0 end) as n10,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 10 then invtran.qty else 0 end) as q11, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 10 then invtran.free else 0 end) as n11,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 11 then invtran.qty else 0 end) as q12, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 11 then invtran.free else 0 end) as n12
+                                   from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo on batchinfo.batchid = invtran.batchid
+                                   where invmaster.brnid = @brnid and invmaster.invdt <= convert(datetime, @tdt)
+                                   group by batchinfo.sysprd) t on t.sysprd = stockinfo.sysprd
+                        where stockinfo.brnid = @brnid) s
+                  left join fmaster on fmaster.fn_sysid = s.fn_sysid) a) b) c
+order by c.name, c.prdname, c.prdpack
+END
+GO
