@@ -208,8 +208,9 @@ namespace Fenlevio.LoginFrm
             {
                 GlobalClass.PleaseTimeWait = "Please wait while taking backup....";
                 Thread t = new Thread(AutobackupDaily);
-                t.Start();
+                // The job closes prg1 when it ends, so the dialog is made before the job starts.
                 prg1 = new Progress();
+                t.Start();
                 prg1.ShowDialog();
 
                 // AutoIndex is cleared before indexing starts, so the indexing pass runs at most
@@ -219,10 +220,10 @@ namespace Fenlevio.LoginFrm
                     AutoIndex = false;
                     GlobalClass.PleaseTimeWait = "Indexing Please Wait.....";
                     Thread t1 = new Thread(IndexDatabase);
-                    t1.Start();
                     // Each job gets a fresh Progress instance rather than reusing the dialog from
                     // the backup step.
                     prg1 = new Progress();
+                    t1.Start();
                     prg1.ShowDialog();
                     try
                     {

@@ -1,0 +1,58 @@
+#!/usr/bin/env bash
+# Starts Fenlevio as its users start it, on this machine: builds what is missing, writes the registry
+# settings that point the program at 127.0.0.1, starts the SQL Server stand-in (Retailer, the default)
+# and runs the program under Mono (under Xvfb when no display is set). The stand-in stops when the
+# program exits.
+#   bash start.sh            the SQL Server business type (Comptype Retailer)
+#   bash start.sh sqlite     the SQLite business type (Comptype GarmentOnline, file Fenlevio.qb)
+# Settings: FENLEVIO_PORT (14330), FENLEVIO_DATA (~/fenlevio-sql), FENLEVIO_DB (Fins).
+set -euo pipefail
+cd "$(dirname "$0")"
+
+mode="${1:-sqlserver}"
+port="${FENLEVIO_PORT:-14330}"
+data="${FENLEVIO_DATA:-$HOME/fenlevio-sql}"
+db="${FENLEVIO_DB:-Fins}"
+exe=003_Fenlevio/bin/Debug/net48/Fenlevio.exe
+sql=stubs/SqlServer/bin/Debug/net48/SqlServer.exe
+
+[ -f "$exe" ] || dotnet build 003_Fenlevio/Fenlevio.csproj
+[ -f "$sql" ] || dotnet build stubs/SqlServer/SqlServer.csproj
+
+# The program's settings (GlobalClass.GetSetting) live in the registry: under Mono, files below
+# ~/.mono/registry. Program.CreateFolder also needs the Windows key Control Panel\International.
+reg="$HOME/.mono/registry/CurrentUser"
+setting() {  # setting <key folder> <name> <value>
+  mkdir -p "$reg/$1"
+  local file="$reg/$1/values.xml" tmp
+  tmp=$(mktemp)
+  { echo "<values>"
+    [ -f "$file" ] && grep '<value ' "$file" | grep -v "name=\"$2\"" || true
+    echo "<value name=\"$2\" type=\"string\">$3</value>"
+    echo "</values>"; } > "$tmp"
+  mv "$tmp" "$file"
+}
+[ -f "$reg/control panel/international/values.xml" ] || setting "control panel/international" sShortDate "dd/MM/yyyy"
+section="software/fenlevio/fenlevio/0.0.0.0/section"
+setting "$section" Network client
+setting "$section" SrvName "127.0.0.1,$port"
+setting "$section" DBName "$db"
+setting "$section" SrvUsrName sa
+setting "$section" SrvUsrPwd sa
+
+export MONO_IOMAP=all
+run() { if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi; }
+
+if [ "$mode" = sqlite ]; then
+  setting "$section" Comptype GarmentOnline
+  run
+  exit
+fi
+
+setting "$section" Comptype Retailer
+mkdir -p "$data"
+mono "$sql" --port "$port" --data "$data" &
+server=$!
+trap 'kill $server 2>/dev/null || true' EXIT
+for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
+run
