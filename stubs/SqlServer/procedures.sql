@@ -402,7 +402,7 @@ select case when @mode = 0 then 0 else b.batchid end as batchid, b.sysprd, max(b
        isnull((select max(free) from schmeinfo where schmeinfo.sysprd = b.sysprd and schmeinfo.brnid = b.brnid), 0) as schfree,
        sum(b.clfrstk) as stkfrm,
        sum(b.stk) as clstk, sum(b.stk * b.prate) as clamt, sum(b.stk * b.retrate) as slamt, sum(b.stk * b.stkrate) as stkamt,
-       sum(b.stk * b.mrp) as mrpamt, sum(b.stk * b.prate) as prateamt
+       sum(b.stk * b.mrp) as mrpamt, sum(b.stk * b.prate) as prateamt, sum(b.stk * b.retrate) as salamt, max(b.saldis) as saldis
 from (select batchinfo.*, batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt <= convert(datetime, @asondt)), 0) as stk
       from batchinfo where batchinfo.brnid = @brnid and batchinfo.acyear = @yr) b
 join stockinfo on stockinfo.sysprd = b.sysprd
