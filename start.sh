@@ -13,11 +13,12 @@ mode="${1:-sqlserver}"
 port="${FENLEVIO_PORT:-14330}"
 data="${FENLEVIO_DATA:-$HOME/fenlevio-sql}"
 db="${FENLEVIO_DB:-Fins}"
-exe=003_Fenlevio/bin/Debug/net48/Fenlevio.exe
-sql=stubs/SqlServer/bin/Debug/net48/SqlServer.exe
+bin="bin${BUILD_SLOT:+.$BUILD_SLOT}/Debug/net48"   # BUILD_SLOT as in Directory.Build.props
+exe="003_Fenlevio/$bin/Fenlevio.exe"
+sql="stubs/SqlServer/$bin/SqlServer.exe"
 
-[ -f "$exe" ] || dotnet build 003_Fenlevio/Fenlevio.csproj
-[ -f "$sql" ] || dotnet build stubs/SqlServer/SqlServer.csproj
+dotnet build -nologo -v q 003_Fenlevio/Fenlevio.csproj >/dev/null
+dotnet build -nologo -v q stubs/SqlServer/SqlServer.csproj >/dev/null
 
 # The program's settings (GlobalClass.GetSetting) live in the registry: under Mono, files below
 # ~/.mono/registry. Program.CreateFolder also needs the Windows key Control Panel\International.
@@ -39,6 +40,7 @@ setting "$section" SrvName "127.0.0.1,$port"
 setting "$section" DBName "$db"
 setting "$section" SrvUsrName sa
 setting "$section" SrvUsrPwd sa
+setting "$section" MySqlServer 127.0.0.1   # GlobalClass.conMySql: the online MySQL server the code names
 
 export MONO_IOMAP=all
 run() { if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi; }

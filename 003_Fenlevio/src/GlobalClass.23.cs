@@ -131,8 +131,8 @@ namespace Fenlevio
 
             LocVchNo = ""; LocVchNoPrifix = "";
             // As above, the MySQL connection is created closed and is opened by whichever caller
-            // uses it.
-            conMySql = new MySqlConnection("server=203.0.113.7;uid=app_user;password=<password>;database=appdb");
+            // uses it. Its server is the setting section/MySqlServer (the online server by default).
+            conMySql = new MySqlConnection("server=" + GetSetting("section", "MySqlServer", "203.0.113.7") + ";uid=app_user;password=<password>;database=appdb");
             srchRow = 0;
             srchClm = 0;
             DateWiseSoftFlg = false;

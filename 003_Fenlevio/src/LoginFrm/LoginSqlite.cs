@@ -29,7 +29,7 @@ namespace Fenlevio.LoginFrm
         private DevComponents.DotNetBar.ButtonX btnCancel;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbAcYr;
         private static SQLiteConnection conLoc = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Qbills.qb"));        
-        private static System.Data.OleDb.OleDbConnection OleCon = GlobalClassOledbCon.Olecon;
+        private static System.Data.OleDb.OleDbConnection OleCon => GlobalClassOledbCon.Olecon;
         private DevComponents.DotNetBar.LabelX labelX4;
         private System.Windows.Forms.TextBox txtCmpName;
         private DevComponents.DotNetBar.StyleManager styleManager1;
