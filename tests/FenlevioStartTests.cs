@@ -131,7 +131,7 @@ namespace Fenlevio.Tests
                             Set(form, "txtPwd", Password); Set(form, "txtRepwd", Password); Set(form, "txtEmail", "shop@example.com");
                             Set(form, "txtAnswar", "BLUE"); Set(form, "txtCName", "DESK1"); Set(form, "txtMacAbr", "D1");
                             ((ComboBox)Field(form, "cmbQues")).SelectedIndex = 1;
-                            form.BeginInvoke(new Action(() => Call(form, "btncreate_Click")));
+                            form.BeginInvoke(new Action(() => Call(form, "btncreate_Click", seen, ended)));
                         }
                         else if (form is LoginFrm.Login && registered && logins < 2 && !clicking)
                         {
@@ -140,7 +140,7 @@ namespace Fenlevio.Tests
                             seen.Add("Login " + password);
                             Set(form, "txtCmpName", Company); Set(form, "txtUsrName", User); Set(form, "txtPwd", password);
                             clicking = true;
-                            form.BeginInvoke(new Action(() => { Call(form, "btnLogin_Click"); clicking = false; done = logins == 2; }));
+                            form.BeginInvoke(new Action(() => { Call(form, "btnLogin_Click", seen, ended); clicking = false; done = logins == 2; }));
                         }
                     }
                 };
@@ -176,9 +176,18 @@ namespace Fenlevio.Tests
             ((Control)Field(form, name)).Text = value;
         }
 
-        private static void Call(Form form, string handler)
+        /// <summary>Runs a click handler; an error it throws ends the run, so the test fails at once.</summary>
+        private static void Call(Form form, string handler, List<string> seen, ManualResetEvent ended)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            try
+            {
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            catch (TargetInvocationException e)
+            {
+                seen.Add("error: " + e.InnerException);
+                ended.Set();
+            }
         }
 
         private static object Scalar(string sql)
