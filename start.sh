@@ -28,7 +28,8 @@ setting() {  # setting <key folder> <name> <value>
   local file="$reg/$1/values.xml" tmp
   tmp=$(mktemp)
   { echo "<values>"
-    [ -f "$file" ] && grep '<value ' "$file" | grep -v "name=\"$2\"" || true
+    # Mono writes each value over two lines: join them, then keep the values of other names.
+    [ -f "$file" ] && tr '\n' ' ' < "$file" | sed 's#</value>#</value>\n#g' | grep -o '<value .*</value>' | grep -v "name=\"$2\"" || true
     echo "<value name=\"$2\" type=\"string\">$3</value>"
     echo "</values>"; } > "$tmp"
   mv "$tmp" "$file"
