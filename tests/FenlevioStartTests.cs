@@ -96,6 +96,12 @@ namespace Fenlevio.Tests
                             if (!seen.Contains("MenuForm"))
                             {
                                 seen.Add("MenuForm");
+                                var menus = new List<string>();
+                                for (int i = 0; form.Menu != null && i < form.Menu.MenuItems.Count; i++)
+                                {
+                                    menus.Add(form.Menu.MenuItems[i].Text);
+                                }
+                                seen.Add("menus: " + string.Join(",", menus));
                             }
                             closing = true;
                             form.BeginInvoke(new Action(() => { form.Close(); closing = false; }));
@@ -204,7 +210,9 @@ namespace Fenlevio.Tests
         {
             List<string> seen = FirstStart();
 
-            Assert.Equal(new[] { "CompReg", "Login wrong", "Login secret1", "MenuForm" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ")));
+            Assert.Equal(new[] { "CompReg", "Login wrong", "Login secret1", "MenuForm" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
+            // The first user gets the default menu, as MenuSetup adds it.
+            Assert.True(seen.Contains("menus: &File,&Entry,&Adminstration,&Report,&Utility,&Help"), string.Join(" | ", seen));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from sysobjects where name = 'Usrmenu'")));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from company, mac, acyear where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and company.brnid > 0")));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from userinfo, company where userinfo.brnid = company.brnid and username = 'ADMIN' and usrpassword = 'secret1' and usrtype = 1")));

@@ -27,6 +27,7 @@ namespace Fenlevio.LoginFrm
         /// own window opened; the window then closes instead of showing.
         /// </summary>
         private bool registeredNewDatabase = false;
+        private bool firstUserAdded = false;
         private string brnidG = "";
         private Progress prg1 = new Progress();
         private int pbarval = 0;
@@ -233,6 +234,14 @@ namespace Fenlevio.LoginFrm
             DateRange();
 
             CallFetchDataTable();
+            if (firstUserAdded)
+            {
+                firstUserAdded = false;
+                using (MenuSetup setup = new MenuSetup())
+                {
+                    setup.AddDefaultMenu(GlobalClass.GlobalUserID);
+                }
+            }
             HideForm();
         }
 
@@ -248,7 +257,7 @@ namespace Fenlevio.LoginFrm
         /// <summary>
         /// A company just registered has no user yet: the user id and password given at
         /// registration (signname, signpasswrd) become its first user, an Admin, as the user screen
-        /// would add it.
+        /// would add it; once it logs in, it gets the default menu, as MenuSetup adds it.
         /// </summary>
         private void AddFirstUser(DataRow comp)
         {
@@ -265,6 +274,7 @@ namespace Fenlevio.LoginFrm
             cmdusr.Parameters.AddWithValue("@usrpassword", comp["signpasswrd"].ToString());
             cmdusr.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             cmdusr.ExecuteNonQuery();
+            firstUserAdded = true;
         }
 
         private void SetMultiBrnchIds()

@@ -458,7 +458,7 @@ namespace Fenlevio.LoginFrm
         private void label4_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Double-clicking this label restores the default menu entries.
-            AddDefaultMenu();
+            AddDefaultMenu(comUsrs.SelectedValue);
         }
     }
 }

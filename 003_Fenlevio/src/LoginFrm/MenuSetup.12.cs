@@ -14,7 +14,7 @@ namespace Fenlevio.LoginFrm
         /// (9999 each). The caller runs the returned string, so nothing changes in the database
         /// until then. The only database access here is the company lookup.
         /// </summary>
-        private string FreeGoodsIssueSetting()
+        private string FreeGoodsIssueSetting(object user)
         {
 
             // The shared connection is opened before the company lookup below uses it.
@@ -24,9 +24,9 @@ namespace Fenlevio.LoginFrm
             string UserName;
             // The selected user id is placed inside single-quoted SQL literals many times below.
             // Doubling each apostrophe keeps a name such as O'Neil as one literal instead of
-            // ending the string early. If nothing is selected, SelectedValue is null and ToString
+            // ending the string early. If no user is given, ToString
             // throws before any SQL is built.
-            UserName = comUsrs.SelectedValue.ToString().Replace("'", "''");
+            UserName = user.ToString().Replace("'", "''");
 
             // Stays empty when the branch has no company row, because the assignment below only
             // runs when at least one row comes back.

@@ -24,14 +24,14 @@ namespace Fenlevio.LoginFrm
         /// MenuParent 0 for the six top-level menus, then 1 to 5 for their items. The batch order
         /// is the menu order.
         /// </summary>
-        private string PharmaMenuSetting()
+        private string PharmaMenuSetting(object user)
         {
             // The connection is opened here because the company lookup below uses
             // GlobalClassSqlSev.Sqlcon directly.
             GlobalClassSqlSev.OpenSqlCon();
             // Single quotes are doubled because the user id is pasted into the SQL text as a
             // quoted literal, for example O'Neil becomes O''Neil.
-            string cUsr = comUsrs.SelectedValue.ToString().Replace("'", "''");
+            string cUsr = user.ToString().Replace("'", "''");
 
             // comptype stays empty when the branch has no company row.
             string comptype = "";

@@ -16,17 +16,17 @@ namespace Fenlevio.LoginFrm
 	public partial class MenuSetup : Form
 	{
 		/// <summary>
-		/// Builds and returns one SQL batch that resets the menu rows of the user picked in comUsrs
+		/// Builds and returns one SQL batch that resets the menu rows of the given user
 		/// for the current branch; nothing here runs the batch, so the caller must execute it.
 		/// Every menu row gets Show=1 and Auth=1, except the two utility rows noted below.
 		/// </summary>
-		private string GarmentMenuSetting()
+		private string GarmentMenuSetting(object user)
 		{
 			GlobalClassSqlSev.OpenSqlCon();
 			// The user id goes into the SQL between single quotes, so embedded quotes are doubled
-			// first (O'Neil becomes O''Neil). SelectedValue must not be null, or ToString throws
+			// first (O'Neil becomes O''Neil). The user must not be null, or ToString throws
 			// before any SQL is built.
-			string text = this.comUsrs.SelectedValue.ToString().Replace("'", "''");
+			string text = user.ToString().Replace("'", "''");
 			string text2 = "";
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select comptype from company where brnid=@brnid", GlobalClassSqlSev.Sqlcon);
 			// A null branch id is sent as an empty string, because AddWithValue cannot take a C#

@@ -27,10 +27,10 @@ namespace Fenlevio.LoginFrm
         private delegate void MyDelegate();
         #endregion
 
-        private void AddDefaultMenu()
+        internal void AddDefaultMenu(object user)
         {
             GlobalClassSqlSev.OpenSqlCon();
-            string userId = comUsrs.SelectedValue.ToString();
+            string userId = user.ToString();
             string cmpType = "";
             SqlDataAdapter adp13 = new SqlDataAdapter("select comptype from company where brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DataTable dt13 = new DataTable();
@@ -45,19 +45,19 @@ namespace Fenlevio.LoginFrm
             // is set, the pharma menu is also used as the default.
             if (GlobalClass.AlowFarma)
             {
-                strsql = PharmaMenuSetting();
+                strsql = PharmaMenuSetting(user);
             }
             else if (GlobalClass.GarmentSetup)
             {
-                strsql = GarmentMenuSetting();
+                strsql = GarmentMenuSetting(user);
             }
             else if (GlobalClass.FreeGoodsIssue)
             {
-                strsql = FreeGoodsIssueSetting();
+                strsql = FreeGoodsIssueSetting(user);
             }
             else
             {
-                strsql = PharmaMenuSetting();
+                strsql = PharmaMenuSetting(user);
             }
             // An empty script from the setting builders skips the server update, though the local
             // copy below still runs.
@@ -149,7 +149,7 @@ namespace Fenlevio.LoginFrm
         {
             if (MessageBox.Show("Do you want to add default menu", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                AddDefaultMenu();
+                AddDefaultMenu(comUsrs.SelectedValue);
             }
         }
 
