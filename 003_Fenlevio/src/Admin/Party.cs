@@ -390,7 +390,7 @@ namespace Fenlevio.Admin
             squery = "SELECT X.Fn_sysId,MFGID DISID, MfgName as 'Company',CASE WHEN distran.disper IS NULL THEN 0.00 ELSE DISTRAN.disper END DISPER " +
                         ",CASE WHEN distran.sqdisper  IS NULL THEN 0.00 ELSE SQDISPER END SQDISPER, case when distran.disper is null then '00.00' else distran.disper end as Odisper, " +
                         "case when sqdisper is null then '00.00' else sqdisper end as osqdisper,CASE WHEN distran.disid IS NULL THEN 'False' ELSE 'True' END isdata " +
-                        "FROM (select fmaster.Fn_sysId, fname,brnid, fmTran.acyear from fmTran, fmaster where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId " +
+                        "FROM (select fmaster.Fn_sysId, fname,fmaster.brnid, fmTran.acyear from fmTran, fmaster where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId " +
                         "and fmaster.Fn_sysId = '" + Fn_sysIdGlobal + "') X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID " +
                         "LEFT JOIN distran ON distran.brnid  = X.brnid AND distyp =1 AND distran.acyear = X.acyear and x.Fn_sysId = distran.fn_sysid and mfgmast.MfgId = distran.disid";
 

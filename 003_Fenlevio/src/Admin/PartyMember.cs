@@ -378,7 +378,7 @@ namespace Fenlevio.Admin
         {
             DataTable dt = new DataTable();
             string sql = "";
-            sql = "SELECT X.Fn_sysId,MFGID DISID, MfgName as 'Company',CASE WHEN distran.disper IS NULL THEN 0.00 ELSE DISTRAN.disper END DISPER ,CASE WHEN distran.sqdisper  IS NULL THEN 0.00 ELSE SQDISPER END SQDISPER, case when distran.disper is null then '00.00' else distran.disper end as Odisper, case when sqdisper is null then '00.00' else sqdisper end as osqdisper,CASE WHEN distran.disid IS NULL THEN 'False' ELSE 'True' END isdata FROM (select fmaster.Fn_sysId, fname,brnid, fmTran.acyear from fmTran, fmaster ";
+            sql = "SELECT X.Fn_sysId,MFGID DISID, MfgName as 'Company',CASE WHEN distran.disper IS NULL THEN 0.00 ELSE DISTRAN.disper END DISPER ,CASE WHEN distran.sqdisper  IS NULL THEN 0.00 ELSE SQDISPER END SQDISPER, case when distran.disper is null then '00.00' else distran.disper end as Odisper, case when sqdisper is null then '00.00' else sqdisper end as osqdisper,CASE WHEN distran.disid IS NULL THEN 'False' ELSE 'True' END isdata FROM (select fmaster.Fn_sysId, fname,fmaster.brnid, fmTran.acyear from fmTran, fmaster ";
             // The inner query joins fmTran, so a party with no fmTran row returns no rows at all.
             // A party with rows in several years returns each manufacturer once per acyear.
             sql = sql + "where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId and fmaster.Fn_sysId = @fnsysid) X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID ";

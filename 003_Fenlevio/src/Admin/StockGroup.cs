@@ -153,7 +153,7 @@ namespace Fenlevio.Admin
                  "taxmast,taxinfo "+
                  "where " +
                  "taxmast.taxid = taxinfo.taxid and taxmast.taxtype=1 and " +
-                 "brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
+                 "taxmast.brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DA.Fill(DT);
             cmbPurTax.DataSource = DT;
             cmbPurTax.DisplayMember = "taxdesc";
@@ -167,7 +167,7 @@ namespace Fenlevio.Admin
             "taxmast,taxinfo " +
             "where " +
             "taxmast.taxid = taxinfo.taxid and taxmast.taxtype=2 and " +
-            "brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
+            "taxmast.brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DA2.Fill(DT2);
             cmbSaleTax.DataSource = DT2;
             cmbSaleTax.DisplayMember = "taxdesc";
