@@ -12,10 +12,14 @@ namespace Fenlevio
             InitializeComponent();
         }
 
+        private readonly object closeGate = new object();
+        private bool closeAsked;
+
         /// <summary>
         /// Callers show this form with ShowDialog and end the wait with Hide. Windows Forms on
         /// Windows ends a modal loop when its form is hidden; Mono's does not, so a hide of the
-        /// modal form ends it through DialogResult, which both end the same way.
+        /// modal form ends it through DialogResult, which both end the same way. A Close that came
+        /// before the window was made ends the dialog as soon as it shows.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
@@ -25,6 +29,33 @@ namespace Fenlevio
                 return;
             }
             base.SetVisibleCore(value);
+            lock (closeGate)
+            {
+                if (value && closeAsked && Modal)
+                {
+                    closeAsked = false;
+                    DialogResult = DialogResult.Cancel;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The screens' loading threads close the dialog when their data is in. Under Mono the
+        /// screen's Invoke can run that close on the loading thread before ShowDialog has made the
+        /// window, where Form.Close would dispose the form and ShowDialog then fail; such a close
+        /// is kept for SetVisibleCore.
+        /// </summary>
+        public new void Close()
+        {
+            lock (closeGate)
+            {
+                if (!IsHandleCreated && !IsDisposed)
+                {
+                    closeAsked = true;
+                    return;
+                }
+            }
+            base.Close();
         }
 
         private void ribbonClientPanel1_Click(object sender, EventArgs e)

@@ -25,11 +25,11 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "portable");
             TypedTables.Add(this, "PrdBatch");
             TypedTables.Add(this, "PrdBatchDtl");
-            TypedTables.Add(this, "PtyAbstDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
-            TypedTables.Add(this, "PtyLeger", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
+            TypedTables.Add(this, "PtyAbstDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime", "grpid:int", "areaid:int", "actype:int", "dr:decimal", "cr:decimal");
+            TypedTables.Add(this, "PtyLeger", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime", "Town");
             TypedTables.Add(this, "PtyLegerDtls", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
             TypedTables.Add(this, "ReceiptFind");
-            TypedTables.Add(this, "sale");
+            TypedTables.Add(this, "sale", "cacr:int", "frmdt", "todt");
             TypedTables.Add(this, "SaleBill", "invno", "date", "invform", "invtype", "cacr", "name", "addr1", "addr2", "town", "tin", "licno", "tranname", "slno", "prdname", "prdpack", "batchno", "expmnth", "hsncode", "qty", "free", "mrp", "retrate", "discper", "disamnt", "spldisamt", "saltax", "taxrate", "taxhdr", "taxsuf", "unitid", "invamt", "rndof", "PrevBal");
             TypedTables.Add(this, "SalesBook");
             TypedTables.Add(this, "SalesFind");
