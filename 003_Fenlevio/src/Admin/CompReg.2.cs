@@ -661,6 +661,7 @@ namespace Fenlevio.Admin
                             cmdBID.Connection = GlobalClassSqlSev.Sqlcon;
                             cmdBID.ExecuteNonQuery();
                         }
+                        NewVchSeries(lookupCompany.Rows[0].ItemArray[lookupCompany.Columns.IndexOf("Brnid")].ToString(), AcYear, MacAbr, CName, MachineIde);
 
                         SqlCommand cmdMAC_REG = new SqlCommand();
                         {
@@ -725,6 +726,7 @@ namespace Fenlevio.Admin
                             cmdBID.Connection = GlobalClassSqlSev.Sqlcon;
                             cmdBID.ExecuteNonQuery();
                         }
+                        NewVchSeries(Returned.ToString(), AcYear, MacAbr, CName, MachineIde);
                     }
                 }
 
@@ -734,6 +736,28 @@ namespace Fenlevio.Admin
         }
 
     
+        // The voucher series (vchname, vchtype) the sale, purchase and account screens number
+        // their bills from: a new year of a machine starts each at counter 0.
+        static readonly string[,] VchSeries = { { "RETAILINVCE", "1" }, { "TAX_INVOICE", "1" }, { "SALECHALLAN", "2" }, { "SALESRETURN", "3" },
+            { "LC_RETAILINVCE", "16" }, { "LC_TAX_INVOICE", "16" }, { "RETAILCHPOS", "31" }, { "ORDER", "25" }, { "GOODS ISSUE", "27" },
+            { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
+            { "BANKENTRY", "8" }, { "COLLECTION", "9" }, { "PAYMENTENTRY", "19" }, { "LBRBILL", "23" } };
+        private void NewVchSeries(string BrnId, string AcYear, string MacAbr, string CName, string MachineIde)
+        {
+            for (int i = 0; i < VchSeries.GetLength(0); i++)
+            {
+                SqlCommand cmdVch = new SqlCommand("insert into sysinfo (brnid,vchtype,vchname,vchcounter,vchprefix,show,acyear,macabr,macname,macid) values (@BrnId,@VchType,@VchName,0,'',1,@AcYear,@MacAbr,@CName,@MachineId)", GlobalClassSqlSev.Sqlcon);
+                cmdVch.Parameters.AddWithValue("@BrnId", BrnId);
+                cmdVch.Parameters.AddWithValue("@VchType", VchSeries[i, 1]);
+                cmdVch.Parameters.AddWithValue("@VchName", VchSeries[i, 0]);
+                cmdVch.Parameters.AddWithValue("@AcYear", AcYear ?? "");
+                cmdVch.Parameters.AddWithValue("@MacAbr", MacAbr ?? "");
+                cmdVch.Parameters.AddWithValue("@CName", CName ?? "");
+                cmdVch.Parameters.AddWithValue("@MachineId", MachineIde ?? "");
+                cmdVch.ExecuteNonQuery();
+            }
+        }
+
         private void CompReg_FormClosing(object sender, FormClosingEventArgs e)
         {
             Application.ExitThread();

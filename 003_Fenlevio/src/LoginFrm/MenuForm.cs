@@ -153,6 +153,10 @@ namespace Fenlevio.LoginFrm
             // reports below query invtran.
             SetTaxesOn();
             AlterTable();
+            if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
+            {
+                AddSysinfoData();
+            }
             QuickShow();
             expandablePanel2.Expanded = true;
             // The theme comes from the saved ColorR/G/B settings. The defaults 139,181,214 apply
