@@ -18,7 +18,7 @@ namespace Fenlevio
         /// <summary>
         /// Callers show this form with ShowDialog and end the wait with Hide. Windows Forms on
         /// Windows ends a modal loop when its form is hidden; Mono's does not, so a hide of the
-        /// modal form ends it through DialogResult, which both end the same way. A Close that came
+        /// modal form ends it through DialogResult, which both end the same way. A close or hide that came
         /// before the window was made ends the dialog as soon as it shows.
         /// </summary>
         protected override void SetVisibleCore(bool value)
@@ -40,22 +40,38 @@ namespace Fenlevio
         }
 
         /// <summary>
-        /// The screens' loading threads close the dialog when their data is in. Under Mono the
-        /// screen's Invoke can run that close on the loading thread before ShowDialog has made the
-        /// window, where Form.Close would dispose the form and ShowDialog then fail; such a close
-        /// is kept for SetVisibleCore.
+        /// The screens' loading threads close or hide the dialog when their data is in. Under Mono
+        /// the screen's Invoke can run that on the loading thread before ShowDialog has made the
+        /// window, where Form.Close would dispose the form (ShowDialog then fails) and Hide would do
+        /// nothing (ShowDialog then waits for ever); such a close is kept for SetVisibleCore.
         /// </summary>
-        public new void Close()
+        private bool KeepEarlyClose()
         {
             lock (closeGate)
             {
-                if (!IsHandleCreated && !IsDisposed)
+                if (IsHandleCreated || IsDisposed)
                 {
-                    closeAsked = true;
-                    return;
+                    return false;
                 }
+                closeAsked = true;
+                return true;
             }
-            base.Close();
+        }
+
+        public new void Close()
+        {
+            if (!KeepEarlyClose())
+            {
+                base.Close();
+            }
+        }
+
+        public new void Hide()
+        {
+            if (!KeepEarlyClose())
+            {
+                base.Hide();
+            }
         }
 
         private void ribbonClientPanel1_Click(object sender, EventArgs e)
