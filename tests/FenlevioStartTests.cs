@@ -60,7 +60,7 @@ namespace Fenlevio.Tests
         /// <summary>
         /// Runs the login Program.Main runs for the Retailer type on an empty database: the timer fills in
         /// company registration, then the login (a wrong password, then the right one), and closes the
-        /// menu once it shows. Returns what it saw: the forms and the texts of the message boxes.
+        /// menu once it has opened MenuSetup from File > Setup and changed a setting there. Returns what it saw: the forms and the texts of the message boxes.
         /// </summary>
         private static List<string> RunStart()
         {
@@ -69,7 +69,7 @@ namespace Fenlevio.Tests
             var thread = new Thread(() =>
             {
                 bool registered = false, clicking = false, closing = false, done = false;
-                int logins = 0;
+                int logins = 0, quiet = 0;
                 var timer = new System.Windows.Forms.Timer { Interval = 300 };
                 string shown = "";
                 timer.Tick += (s, e) =>
@@ -93,6 +93,12 @@ namespace Fenlevio.Tests
                     {
                         if (form is MenuForm && form.Visible && !closing)
                         {
+                            // The menu loads behind progress windows; it is ready once none has shown for three ticks.
+                            quiet = new List<Form>(OpenForms()).Exists(f => f is Progress && f.Visible) ? 0 : quiet + 1;
+                            if (quiet < 3)
+                            {
+                                return;
+                            }
                             if (!seen.Contains("MenuForm"))
                             {
                                 seen.Add("MenuForm");
@@ -102,6 +108,22 @@ namespace Fenlevio.Tests
                                     menus.Add(form.Menu.MenuItems[i].Text);
                                 }
                                 seen.Add("menus: " + string.Join(",", menus));
+                                // File > Setup opens MenuSetup in a tab; the next ticks change a setting there.
+                                MenuItem setup = form.Menu.MenuItems[0].MenuItems[2];
+                                form.BeginInvoke(new Action(setup.PerformClick));
+                                return;
+                            }
+                            foreach (Form other in new List<Form>(OpenForms()))
+                            {
+                                if (other is MenuSetup && other.Visible && !seen.Contains("MenuSetup"))
+                                {
+                                    seen.Add("MenuSetup");
+                                    ((DevComponents.Editors.IntegerInput)Field(other, "txtMrf")).Value = 77;
+                                }
+                            }
+                            if (!seen.Contains("MenuSetup"))
+                            {
+                                return;
                             }
                             closing = true;
                             form.BeginInvoke(new Action(() => { form.Close(); closing = false; }));
@@ -210,12 +232,19 @@ namespace Fenlevio.Tests
         {
             List<string> seen = FirstStart();
 
-            Assert.Equal(new[] { "CompReg", "Login wrong", "Login secret1", "MenuForm" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
+            Assert.Equal(new[] { "CompReg", "Login wrong", "Login secret1", "MenuForm", "MenuSetup" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
             // The first user gets the default menu, as MenuSetup adds it.
             Assert.True(seen.Contains("menus: &File,&Entry,&Adminstration,&Report,&Utility,&Help"), string.Join(" | ", seen));
+            // MenuSetup saves the row limit it is given.
+            using (var compSet = Application.UserAppDataRegistry.OpenSubKey("CompSet"))
+            {
+                Assert.Equal("77", compSet.GetValue("MaxRowFind"));
+            }
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from sysobjects where name = 'Usrmenu'")));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from company, mac, acyear where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and company.brnid > 0")));
             Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from userinfo, company where userinfo.brnid = company.brnid and username = 'ADMIN' and usrpassword = 'secret1' and usrtype = 1")));
+            // The sale screens number their bills from the year's voucher series.
+            Assert.Equal(1, Convert.ToInt32(Scalar("select count(*) from sysinfo, acyear where sysinfo.brnid = acyear.brnid and sysinfo.acyear = acyear.acyr and vchname = 'RETAILINVCE'")));
         }
 
         [Fact]
