@@ -31,7 +31,7 @@ namespace SqlServerStandIn
             for (int i = 0; i < n; i++)
             {
                 cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
-                cols[i].Name = AsWritten(ColumnName(rd.GetName(i), rd.GetOriginalName(i)), rd.GetOriginalName(i), head);
+                cols[i].Name = AsWritten(ColumnName(rd.GetName(i), rd.GetOriginalName(i), head), rd.GetOriginalName(i), head);
                 Fit(cols[i], rows, i);
                 for (int r = 0; r < rows.Count; r++) rows[r][i] = Convert(cols[i], rows[r][i]);
             }
@@ -88,10 +88,11 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>SQL Server gives no name to an expression that has no alias.</summary>
-        private static string ColumnName(string name, string original)
+        /// <summary>SQL Server gives no name to an expression that has no alias (an alias may hold any character: 'Purchase A/C').</summary>
+        private static string ColumnName(string name, string original, string head)
         {
             if (!string.IsNullOrEmpty(original) || name == null) return name ?? "";
+            if (head != null && Regex.IsMatch(head, @"\bas\s+['\[""]" + Regex.Escape(name) + @"['\]""]", RegexOptions.IgnoreCase)) return name;
             foreach (char c in "()'+*/|")
                 if (name.IndexOf(c) >= 0) return "";
             double d;
