@@ -445,6 +445,9 @@ namespace Fenlevio.LoginFrm
             ShowInTaskbar = false;
             MenuForm objMenu = new MenuForm();
             objMenu.ShowDialog();
+            // Closing the menu ends the program: its FormClosing runs Application.ExitThread, which
+            // under Mono ends only the menu's own modal loop, so the login is closed here as well.
+            Close();
         }
 
         private void DateRange()
