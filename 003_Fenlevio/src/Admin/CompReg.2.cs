@@ -661,7 +661,7 @@ namespace Fenlevio.Admin
                             cmdBID.Connection = GlobalClassSqlSev.Sqlcon;
                             cmdBID.ExecuteNonQuery();
                         }
-                        NewVchSeries(lookupCompany.Rows[0].ItemArray[lookupCompany.Columns.IndexOf("Brnid")].ToString(), AcYear, MacAbr, CName, MachineIde);
+                        NewVchSeries(BID.ToString(), AcYear, MacAbr, CName, MachineIde);
 
                         SqlCommand cmdMAC_REG = new SqlCommand();
                         {
