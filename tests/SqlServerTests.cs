@@ -96,6 +96,24 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void ExecAgainstADotAndTopOfAnExpressionRunAsInSqlServer()
+        {
+            using (SqlConnection c = Open())
+            {
+                new SqlCommand("insert into stock (prdname) values ('Soap'); insert into stock (prdname) values ('Oil'); insert into stock (prdname) values ('Salt')", c).ExecuteNonQuery();
+                var top = new SqlDataAdapter("select top (@top) prdname from stock where prdname in (select top (1 + 1) prdname from stock order by sysprd) order by sysprd desc", c);
+                top.SelectCommand.Parameters.AddWithValue("@top", 1L);
+                var table = new DataTable();
+                top.Fill(table);
+                Assert.Single(table.Rows);
+                Assert.Equal("Oil", table.Rows[0]["prdname"]);
+
+                new SqlCommand("create table groupinfo (grpid int, groupname varchar(50), brnid int); insert into groupinfo values (4, 'Debtors', 1)", c).ExecuteNonQuery();
+                Assert.Equal(4, Convert.ToInt32(new SqlCommand("exec.ChkDuplGrp 1,'Debtors'", c).ExecuteScalar()));
+            }
+        }
+
+        [Fact]
         public void ErrorsComeBackAsSqlException()
         {
             using (SqlConnection c = Open())

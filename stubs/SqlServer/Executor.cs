@@ -484,6 +484,8 @@ namespace SqlServerStandIn
         private void RunExec(List<Tok> t, Scope scope)
         {
             int at = TSql.Next(t, TSql.Next(t, -1));
+            // "exec.Name": SQL Server reads the dot after EXEC as a separator.
+            if (t[at].Is(".")) at = TSql.Next(t, at);
             string name = t[at].Text;
             int n = TSql.Next(t, at);
             while (n >= 0 && t[n].Is("."))

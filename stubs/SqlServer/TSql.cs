@@ -183,7 +183,7 @@ namespace SqlServerStandIn
                 if (k.Kind != TK.Word && k.Kind != TK.Quoted) continue;
                 int nx = Next(t, i);
                 string up = k.Text.ToUpperInvariant();
-                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH";
+                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH" && up != "TOP";
 
                 // dbo.name and [dbo].name lose the schema.
                 if (up == "DBO" && nx >= 0 && t[nx].Is("."))

@@ -129,7 +129,7 @@ GO
 
 CREATE PROCEDURE ChkDuplUsr @brid int, @username varchar(200)
 AS
-select usrid, usrname from userinfo where brnid = @brid and usrname = @username
+select userid, username from userinfo where brnid = @brid and username = @username
 GO
 
 CREATE PROCEDURE ChkDuplTax @brid int, @taxdesc varchar(30), @taxhdr varchar(15), @taxtype int
