@@ -114,6 +114,20 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void ProcedureArgumentsTakeTheirDeclaredTypesAndAStatementAfterEndRuns()
+        {
+            using (SqlConnection c = Open())
+            {
+                new SqlCommand("insert into stock (prdname) values ('Soap'); insert into stock (prdname) values ('Oil'); insert into stock (prdname) values ('Salt')", c).ExecuteNonQuery();
+                new SqlCommand("create procedure Pick @min int, @tag varchar(10) as begin if @min > 5 begin select 'many' as tag end select @tag + '/' + convert(varchar(10), count(*)) from stock where sysprd >= @min end", c).ExecuteNonQuery();
+                // '3' reaches an int parameter as 3 (not the text '3', which SQLite orders after every number), 7 a varchar one as '7'.
+                Assert.Equal("7/1", new SqlCommand("exec Pick '3', 7", c).ExecuteScalar());
+                SqlException e = Assert.Throws<SqlException>(() => new SqlCommand("exec Pick 'x', 7", c).ExecuteNonQuery());
+                Assert.Equal(8114, e.Number);
+            }
+        }
+
+        [Fact]
         public void ErrorsComeBackAsSqlException()
         {
             using (SqlConnection c = Open())

@@ -138,17 +138,40 @@ namespace SqlServerStandIn
             {
                 if (a.Key.Length > 0 && a.Key != "@")
                 {
-                    if (!proc.Parameters.Any(p => p.Name.Equals(a.Key, StringComparison.OrdinalIgnoreCase)))
+                    ProcParam named = proc.Parameters.FirstOrDefault(p => p.Name.Equals(a.Key, StringComparison.OrdinalIgnoreCase));
+                    if (named == null)
                         throw new SqlError(8145, a.Key + " is not a parameter for procedure " + proc.Name + ".");
-                    scope.Vars[a.Key] = a.Value;
+                    scope.Vars[a.Key] = AsType(a.Value, named.Type);
                 }
                 else
                 {
                     if (pos >= proc.Parameters.Count) throw new SqlError(8144, "Procedure or function " + proc.Name + " has too many arguments specified.");
-                    scope.Vars[proc.Parameters[pos].Name] = a.Value;
+                    scope.Vars[proc.Parameters[pos].Name] = AsType(a.Value, proc.Parameters[pos].Type);
                 }
                 pos++;
             }
+        }
+
+        /// <summary>An argument as its parameter's declared type takes it: '3' to an int parameter is 3, 3 to a varchar one '3'.</summary>
+        private static object AsType(object v, string type)
+        {
+            if (v == null || v is DBNull || v is byte[]) return v;
+            bool whole = type == "int" || type == "bigint" || type == "smallint" || type == "tinyint" || type == "bit";
+            if (whole || type == "numeric" || type == "decimal" || type == "money" || type == "smallmoney" || type == "float" || type == "real")
+            {
+                double d;
+                string s = v as string;
+                if (s == null) d = Convert.ToDouble(v, Inv);
+                else if (s.Trim().Length == 0) d = 0;
+                else if (!double.TryParse(s.Trim(), NumberStyles.Float, Inv, out d))
+                    throw new SqlError(8114, "Error converting data type varchar to " + type + ".");
+                if (!whole) return d;
+                if (s != null && d != Math.Truncate(d)) throw new SqlError(245, "Conversion failed when converting the varchar value '" + s + "' to data type " + type + ".");
+                return (long)Math.Truncate(d);
+            }
+            if (type == "varchar" || type == "nvarchar" || type == "char" || type == "nchar" || type == "text" || type == "ntext")
+                return v is double ? ((double)v).ToString("0.##############", Inv) : Convert.ToString(v, Inv);
+            return v;
         }
 
         // ---- statements ----
@@ -165,18 +188,22 @@ namespace SqlServerStandIn
             var result = new List<List<Tok>>();
             var cur = new List<Tok>();
             int paren = 0, block = 0;
+            bool closed = false; // a BEGIN ... END or CASE ... END has just ended at the outer level
             for (int i = 0; i < t.Count; i++)
             {
                 Tok k = t[i];
+                bool afterEnd = closed && k.Kind == TK.Word && StatementStarts.Contains(k.Text);
+                if (k.Kind != TK.Space) closed = false;
                 if (k.Is("(")) paren++;
                 else if (k.Is(")")) paren--;
                 else if (k.Kind == TK.Word && (k.Is("CASE") || (k.Is("BEGIN") && !IsTranWord(t, i)))) block++;
-                else if (k.Is("END") && block > 0) block--;
+                else if (k.Is("END") && block > 0) closed = --block == 0 && paren == 0;
                 bool go = k.Is("GO") && paren == 0 && (i == 0 || t[i - 1].Text.Contains("\n")) && (i + 1 >= t.Count || t[i + 1].Text.Contains("\n"));
-                if (paren == 0 && block == 0 && k.Kind == TK.Word && StartsUnmarked(cur, k))
+                if (paren == 0 && block == 0 && k.Kind == TK.Word && (afterEnd || StartsUnmarked(cur, k)))
                 {
                     // T-SQL needs no ; between statements: "select ... SET FMTONLY OFF" (SqlClient's schema
-                    // queries) and "insert ... values (...) select scope_identity()".
+                    // queries), "insert ... values (...) select scope_identity()" and a statement after
+                    // "IF ... BEGIN ... END".
                     if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
                     cur = new List<Tok>();
                 }

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: stored procedures. The program calls procedures that are not
 // in its own sources; procedures.sql beside the server holds them as CREATE PROCEDURE texts
 // (separated by GO lines), written from the program's calls. EXEC and RPC calls run a body as a
-// batch with its parameters bound.
+// batch with its parameters bound, each converted to its declared type as SQL Server converts them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +18,7 @@ namespace SqlServerStandIn
     public class ProcParam
     {
         public string Name;
+        public string Type = "";
         public object Default;
     }
 
@@ -50,7 +51,10 @@ namespace SqlServerStandIn
                     else if (k.Is(")")) depth--;
                     else if (depth == 0 && k.Is("AS")) break;
                     else if (k.Kind == TK.Word && k.Text.StartsWith("@") && depth == 0)
-                        p.Parameters.Add(new ProcParam { Name = k.Text });
+                    {
+                        int ty = TSql.Next(stmt, i);
+                        p.Parameters.Add(new ProcParam { Name = k.Text, Type = ty >= 0 && stmt[ty].Kind == TK.Word ? stmt[ty].Text.ToLowerInvariant() : "" });
+                    }
                     else if (depth == 0 && k.Is("=") && p.Parameters.Count > 0)
                     {
                         int v = TSql.Next(stmt, i);

@@ -594,3 +594,466 @@ from (select b.*, case when @show = 0 and b.schqty > 0 then b.ordqty / b.schqty 
 order by c.name, c.prdname, c.prdpack
 END
 GO
+
+-- Issue 22: sales, orders, ledgers, stock
+-- A sale bill's lines hold the bill's tax in taxsuf (CGST), saltax (SGST), othtax (IGST) and edcess
+-- (cess), as the program's own invtran trigger (Entry/Defective) reads them; the rates are the tax's
+-- taxinfo lines of txorder 1 to 4 in force on the bill date (a todt not after frmdt is open).
+
+-- Sale tax update of one bill (every sale save, after its lines): each line's CGST and SGST (invform
+-- other than 2) or IGST (invform 2) and cess on its value after discount (before it when txbfdis is
+-- 1), taken out of that value when the bill is tax inclusive (ltincl 1) and added on otherwise; the
+-- line amount is that value with the tax added on, as the trigger sets it; then the bill's tax rows (invtaxinfo), one per tax: value without tax, tax, the MRP value of the
+-- quantity (qty is packs and loose units after the point, @nmdec places, as dbo.q2l reads it) and
+-- the CGST, SGST, IGST and cess.
+CREATE PROCEDURE GstSaleTaxUpdSingle @brnid int, @nmdec int, @sysno bigint
+AS
+BEGIN
+update invtran set taxsuf = g.t1, saltax = g.t2, othtax = g.t3, edcess = g.t4,
+       amt = case when g.rq = 0 then invtran.amt when g.ltincl = 1 then g.net else g.net + g.t1 + g.t2 + g.t3 + g.t4 end
+from (select x.sysrec, x.ltincl, x.rq, x.net, round(x.taxable * x.r1 / 100.0, 2) as t1, round(x.taxable * x.r2 / 100.0, 2) as t2,
+             round(x.taxable * x.r3 / 100.0, 2) as t3, round(x.taxable * x.r4 / 100.0, 2) as t4
+      from (select r.*, case when r.ltincl = 1 then r.base * 100.0 / (100.0 + r.r1 + r.r2 + r.r3 + r.r4) else r.base end as taxable
+            from (select invtran.sysrec, invmaster.ltincl, invtran.rq, invtran.rq - invtran.disamnt - invtran.sqamt - invtran.spldisamt as net,
+                         case when invtran.rq = 0 then invtran.amt when invtran.txbfdis = 1 then invtran.rq
+                              else invtran.rq - invtran.disamnt - invtran.sqamt - invtran.spldisamt end as base,
+                         case when invmaster.invform = 2 then 0 else isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 1 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) end as r1,
+                         case when invmaster.invform = 2 then 0 else isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 2 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) end as r2,
+                         case when invmaster.invform = 2 then isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 3 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) else 0 end as r3,
+                         isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 4 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) as r4
+                  from invtran join invmaster on invmaster.sysno = invtran.sysno
+                  where invtran.sysno = @sysno and invmaster.brnid = @brnid) r) x) g
+where g.sysrec = invtran.sysrec;
+delete from invtaxinfo where sysno = @sysno;
+insert into invtaxinfo (sysno, taxid, prdvalue, taxamt, mrpamt, drnote, crnote, brnid, cgst, sgst, igst, cess)
+select @sysno, invtran.taxid, sum(invtran.amt - invtran.taxsuf - invtran.saltax - invtran.othtax - invtran.edcess),
+       sum(invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess),
+       sum(case when invtran.unitid > 1 then invtran.mrp * 1.0 / invtran.unitid * (floor(invtran.qty) * invtran.unitid
+                + round((invtran.qty - floor(invtran.qty)) * case @nmdec when 0 then 1 when 1 then 10 when 2 then 100 else 1000 end, 0))
+                else invtran.mrp * invtran.qty end),
+       0, 0, @brnid, sum(invtran.taxsuf), sum(invtran.saltax), sum(invtran.othtax), sum(invtran.edcess)
+from invtran join invmaster on invmaster.sysno = invtran.sysno
+where invtran.sysno = @sysno and invmaster.brnid = @brnid
+group by invtran.taxid
+END
+GO
+
+-- Order generation by company (Entry/OrderGenComp, Order Generation Company/Party): OrdReq's figures
+-- for the products of the companies ticked under @rndnum in reptrn (all when none is ticked), each
+-- with the supplier of its latest purchase bill (fn_sysid, Name, Town), by company and product.
+CREATE PROCEDURE OrdSup @brnid int, @fdt varchar(20), @tdt varchar(20), @month int, @days int, @frml numeric(10,2), @show int, @shw int, @rndnum varchar(20)
+AS
+BEGIN
+DECLARE @yr int;
+SET @yr = case when month(convert(datetime, @tdt)) >= 4 then year(convert(datetime, @tdt)) else year(convert(datetime, @tdt)) - 1 end;
+select c.*, case when c.avgsal > 0 then (c.ordqty + c.ordfree + c.clbal) / c.avgsal when c.ordqty + c.ordfree + c.clbal > 0 then 9999 else 0 end as lqday
+from (select b.*, case when @show = 0 and b.schqty > 0 then b.ordqty / b.schqty * b.schfree else 0 end as ordfree
+      from (select a.*, case when a.totreq <= a.clbal then 0
+                             when @show = 0 and a.schqty > 0 then ceiling((a.totreq - a.clbal) / a.schqty) * a.schqty
+                             when @shw = 0 and a.box > 1 then ceiling((a.totreq - a.clbal) / a.box) * a.box
+                             else ceiling(a.totreq - a.clbal) end as ordqty
+            from (select s.*, s.opbal + s.rqty + s.rfree - s.iqty - s.ifree as clbal, (s.opbal + s.rqty + s.rfree - s.iqty - s.ifree) * s.stkrate as clamt,
+                         s.msale / (case when @month > 0 then @month else 1 end * 30.0) as avgsal,
+                         s.msale / (case when @month > 0 then @month else 1 end * 30.0) * @days * (100 + @frml) / 100 as totreq,
+                         fmaster.fname as Name, fmaster.town as Town
+                  from (select stockinfo.sysprd, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.box, stockinfo.stkrate,
+                               isnull((select sum(bt.opstk) from batchinfo bt where bt.sysprd = stockinfo.sysprd and bt.brnid = @brnid and bt.acyear = @yr), 0)
+                                 + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = stockinfo.sysprd and v.brnid = @brnid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0) as opbal,
+                               isnull(t.rqty, 0) as rqty, isnull(t.rfree, 0) as rfree, isnull(t.iqty, 0) as iqty, isnull(t.ifree, 0) as ifree, isnull(t.saleamt, 0) as saleamt,
+                               isnull((select max(qty) from schmeinfo where schmeinfo.sysprd = stockinfo.sysprd and schmeinfo.brnid = @brnid), 0) as schqty,
+                               isnull((select max(free) from schmeinfo where schmeinfo.sysprd = stockinfo.sysprd and schmeinfo.brnid = @brnid), 0) as schfree,
+                               isnull(t.msale, 0) as msale, isnull(t.q1, 0) as q1, isnull(t.n1, 0) as n1, isnull(t.q2, 0) as q2, isnull(t.n2, 0) as n2, isnull(t.q3, 0) as q3, isnull(t.n3, 0) as n3, isnull(t.q4, 0) as q4, isnull(t.n4, 0) as n4, isnull(t.q5, 0) as q5, isnull(t.n5, 0) as n5, isnull(t.q6, 0) as q6, isnull(t.n6, 0) as n6, isnull(t.q7, 0) as q7, isnull(t.n7, 0) as n7, isnull(t.q8, 0) as q8, isnull(t.n8, 0) as n8, isnull(t.q9, 0) as q9, isnull(t.n9, 0) as n9, isnull(t.q10, 0) as q10, isnull(t.n10, 0) as n10, isnull(t.q11, 0) as q11, isnull(t.n11, 0) as n11, isnull(t.q12, 0) as q12, isnull(t.n12, 0) as n12,
+                               convert(varchar(7), dateadd(month, 0, convert(datetime, @tdt)), 120) as mh1, convert(varchar(7), dateadd(month, -1, convert(datetime, @tdt)), 120) as mh2, convert(varchar(7), dateadd(month, -2, convert(datetime, @tdt)), 120) as mh3, convert(varchar(7), dateadd(month, -3, convert(datetime, @tdt)), 120) as mh4, convert(varchar(7), dateadd(month, -4, convert(datetime, @tdt)), 120) as mh5, convert(varchar(7), dateadd(month, -5, convert(datetime, @tdt)), 120) as mh6, convert(varchar(7), dateadd(month, -6, convert(datetime, @tdt)), 120) as mh7, convert(varchar(7), dateadd(month, -7, convert(datetime, @tdt)), 120) as mh8, convert(varchar(7), dateadd(month, -8, convert(datetime, @tdt)), 120) as mh9, convert(varchar(7), dateadd(month, -9, convert(datetime, @tdt)), 120) as mh10, convert(varchar(7), dateadd(month, -10, convert(datetime, @tdt)), 120) as mh11, convert(varchar(7), dateadd(month, -11, convert(datetime, @tdt)), 120) as mh12,
+                               isnull((select top 1 m.fn_sysid from invtran x join invmaster m on m.sysno = x.sysno join batchinfo bx on bx.batchid = x.batchid
+                                       where bx.sysprd = stockinfo.sysprd and m.vctype = 5 and m.brnid = @brnid
+                                       order by m.invdt desc, m.sysno desc), 0) as fn_sysid
+                        from stockinfo
+                        left join mfgmast on mfgmast.mfgid = stockinfo.mfgid
+                        left join (select batchinfo.sysprd,
+       sum(case when invtran.stype not in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.qty else 0 end) as rqty,
+       sum(case when invtran.stype not in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.free else 0 end) as rfree,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.qty else 0 end) as iqty,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.free else 0 end) as ifree,
+       sum(case when invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt) then invtran.amt else 0 end) as saleamt,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) >= 0 and datediff(month, invmaster.invdt, convert(datetime, @tdt)) < @month then invtran.qty else 0 end) as msale,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 0 then invtran.qty else 0 end) as q1, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 0 then invtran.free else 0 end) as n1,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 1 then invtran.qty else 0 end) as q2, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 1 then invtran.free else 0 end) as n2,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 2 then invtran.qty else 0 end) as q3, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 2 then invtran.free else 0 end) as n3,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 3 then invtran.qty else 0 end) as q4, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 3 then invtran.free else 0 end) as n4,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 4 then invtran.qty else 0 end) as q5, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 4 then invtran.free else 0 end) as n5,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 5 then invtran.qty else 0 end) as q6, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 5 then invtran.free else 0 end) as n6,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 6 then invtran.qty else 0 end) as q7, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 6 then invtran.free else 0 end) as n7,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 7 then invtran.qty else 0 end) as q8, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 7 then invtran.free else 0 end) as n8,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 8 then invtran.qty else 0 end) as q9, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 8 then invtran.free else 0 end) as n9,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 9 then invtran.qty else 0 end) as q10, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 9 then invtran.free else 0 end) as n10,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 10 then invtran.qty else 0 end) as q11, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 10 then invtran.free else 0 end) as n11,
+       sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 11 then invtran.qty else 0 end) as q12, sum(case when invtran.stype in (1,4) and datediff(month, invmaster.invdt, convert(datetime, @tdt)) = 11 then invtran.free else 0 end) as n12
+                                   from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo on batchinfo.batchid = invtran.batchid
+                                   where invmaster.brnid = @brnid and invmaster.invdt <= convert(datetime, @tdt)
+                                   group by batchinfo.sysprd) t on t.sysprd = stockinfo.sysprd
+                        where stockinfo.brnid = @brnid
+                          and (not exists (select 1 from reptrn where sysrep = @rndnum) or stockinfo.mfgid in (select sysid from reptrn where sysrep = @rndnum))) s
+                  left join fmaster on fmaster.fn_sysid = s.fn_sysid) a) b) c
+order by c.mfgname, c.prdname, c.prdpack
+END
+GO
+
+-- Companies of a supplier (Entry/OrderGenComp's company list, for the party picked by its
+-- fn_sysid): the companies whose products the party supplied on a purchase bill or was ordered on a
+-- purchase order (all companies when no party is given), with the date of the last such order
+-- (orddt, dd/MM/yyyy, '' when none) and mark 1 when there is one.
+CREATE PROCEDURE mfglst @fname bigint
+AS
+select mfgmast.mfgid, mfgmast.mfgname,
+       isnull((select convert(varchar(10), max(ordermast.orddt), 103) from ordermast join ordertran on ordertran.OrdId = ordermast.OrdId
+               join stockinfo on stockinfo.sysprd = ordertran.sysprd
+               where ordermast.fn_sysid = @fname and ordermast.vctype = 5 and stockinfo.mfgid = mfgmast.mfgid), '') as orddt,
+       case when exists (select 1 from ordermast join ordertran on ordertran.OrdId = ordermast.OrdId join stockinfo on stockinfo.sysprd = ordertran.sysprd
+                         where ordermast.fn_sysid = @fname and ordermast.vctype = 5 and stockinfo.mfgid = mfgmast.mfgid) then 1 else 0 end as mark
+from mfgmast
+where @fname is null
+   or exists (select 1 from invmaster join invtran on invtran.sysno = invmaster.sysno join batchinfo on batchinfo.batchid = invtran.batchid
+              join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+              where invmaster.fn_sysid = @fname and invmaster.vctype = 5 and stockinfo.mfgid = mfgmast.mfgid)
+   or exists (select 1 from ordermast join ordertran on ordertran.OrdId = ordermast.OrdId join stockinfo on stockinfo.sysprd = ordertran.sysprd
+              where ordermast.fn_sysid = @fname and ordermast.vctype = 5 and stockinfo.mfgid = mfgmast.mfgid)
+order by mfgmast.mfgname
+GO
+
+-- Bill to Bill Statement (Reports/BillToBillRpt): B2B_REP's bill-by-bill outstanding of the year, as
+-- of today, for every party of the group named @grpname whose line (area) is the one named
+-- @linename or one ticked in reptrn (type_id 1); by party, oldest bill first. The screen stamps the
+-- as-on date on the rows itself.
+CREATE PROCEDURE b2brep @linename varchar(50), @grpname varchar(50), @acyear int, @brnid int
+AS
+select z.fn_sysid, z.fname, z.town, z.groupname, z.linename, z.telno, z.Slno, z.sysno, z.vctype, z.Invno, z.Date,
+       convert(varchar(10), z.Date, 103) as fdate, z.pydis, z.invamt,
+       case when z.cumdr - z.paid < z.invamt then z.cumdr - z.paid else z.invamt end as balamt, z.cumdr - z.paid as cumbal,
+       datediff(day, z.Date, getdate()) as Nodays
+from (select p.*, r.Slno, r.sysno, r.vctype, r.Invno, r.Date, r.pydis,
+             p.sign * case when r.kind = 0 then p.opbal else r.amt end as invamt,
+             case when r.kind = 0 then p.sign * p.opbal
+                  else case when p.sign * p.opbal > 0 then p.sign * p.opbal else 0 end
+                       + (select sum(p.sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = p.fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                          and p.sign * (g.dramt - g.cramt) > 0 and (g.fdate < r.Date or (g.fdate = r.Date and g.slid <= r.Slno))) end as cumdr
+      from (select s.*, case when s.sign * s.opbal < 0 then 0 - s.sign * s.opbal else 0 end
+                        + isnull((select sum(s.sign * (f.cramt - f.dramt)) from fintran f where f.fn_sysid = s.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+                                  and s.sign * (f.dramt - f.cramt) < 0), 0) as paid
+            from (select o.*, case when o.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = o.fn_sysid and f.brnid = @brnid and f.acyear = @acyear), 0) < 0
+                                   then -1 else 1 end as sign
+                  from (select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno,
+                               isnull((select sum(fmtran.opbal) from fmtran where fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = @brnid and fmtran.acyear = @acyear), 0) as opbal
+                        from fmaster join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
+                        left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
+                        where fmaster.brnid = @brnid and groupinfo.groupname = @grpname
+                          and (lineinfo.linename = @linename or fmaster.areaid in (select sysid from reptrn where type_id = 1))) o) s) p
+      join (select fmaster.fn_sysid, 0 as kind, 0 as Slno, 0 as sysno, 0 as vctype, 'Opening' as Invno,
+                   convert(datetime, cast(@acyear as varchar(4)) + '-04-01') as Date, 0 as pydis, 0 as amt
+            from fmaster where fmaster.brnid = @brnid
+            union all
+            select f.fn_sysid, 1, f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, f.dramt - f.cramt
+            from fintran f where f.brnid = @brnid and f.acyear = @acyear) r on r.fn_sysid = p.fn_sysid) z
+where z.invamt > 0 and z.cumdr - z.paid > 0
+order by z.fname, z.fn_sysid, z.Date, z.Slno
+GO
+
+-- Ledger with details (Reports/PtyLeger and GenLeger with Details ticked, BankStatement): ProPtyLeger's
+-- entries, each bill entry (the bill of its sysno and voucher type) once for each of its item lines
+-- with the product, batch, quantity, free, rate and amount of the line; the entry's debit and credit
+-- stand on its first line only, so the screen's running balance counts them once.
+CREATE PROCEDURE ProPtyLegerDtls @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
+AS
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
+       fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then fintran.dramt else 0 end as Debit,
+       case when isnull(d.ln, 1) = 1 then fintran.cramt else 0 end as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+                              and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
+       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
+       invmaster.invno as InvNo, d.prdname as PrdName, d.prdpack as PrdPack, d.batchno as BatchNo, d.qty as Qty, d.free as Free, d.rate as Rate, d.amt as Amt
+from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+left join invmaster on invmaster.sysno = fintran.sysno and invmaster.vctype = fintran.vctype and fintran.sysno <> 0
+left join (select invtran.sysno, row_number() over (partition by invtran.sysno order by invtran.slno, invtran.sysrec) as ln,
+                  stockinfo.prdname, stockinfo.prdpack, invtran.batchno, invtran.qty, invtran.free,
+                  case when invtran.stype in (1,4) then invtran.retrate else invtran.prate end as rate, invtran.amt
+           from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd) d on d.sysno = invmaster.sysno
+where fintran.fn_sysid = @fnsysid and fintran.brnid = @brnid and fintran.acyear = @acyear
+  and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)
+order by fintran.fdate, fintran.slid, d.ln
+GO
+
+-- Auto invoice (Reports/AutoInvoice, AutoInvoiceJwl, Generate): cash sale bills of voucher type
+-- @vctype dated @invdt, made from the year's stock, until the type's sales from @frmdt to @todt reach
+-- @totamt (or the stock runs out). The stock is taken in lots of whole packs worth about @peramt at
+-- the batch's sale rate less @disper percent, a lot of each batch in turn (by batchid); lots go to
+-- bills in turn, a new bill each @peramt of value, numbered on from the type's sale series
+-- (RETAILINVCE, LC_RETAILINVCE for 16), whose counter moves to the last. Lines are tax inclusive,
+-- local (CGST and SGST of the product's sale tax), with the bill's tax rows as GstSaleTaxUpdSingle
+-- makes them.
+CREATE PROCEDURE auto_inv @brnid int, @acyear int, @frmdt varchar(20), @todt varchar(20), @totamt numeric(15,2), @peramt numeric(15,2),
+    @disper numeric(10,2), @vctype int, @invdt varchar(20)
+AS
+BEGIN
+DECLARE @need numeric(15,2);
+DECLARE @first bigint;
+DECLARE @cnt int;
+DECLARE @pfx varchar(20);
+DECLARE @last int;
+SET @need = @totamt - isnull((select sum(invamt) from invmaster where brnid = @brnid and acyear = @acyear and vctype = @vctype
+                              and invdt >= convert(datetime, @frmdt) and invdt <= convert(datetime, @todt)), 0);
+SET @first = isnull((select max(sysno) from invmaster), 0);
+SET @cnt = isnull((select top 1 vchcounter from sysinfo where brnid = @brnid and acyear = @acyear
+                   and vchname = case when @vctype = 16 then 'LC_RETAILINVCE' else 'RETAILINVCE' end order by macabr), 0);
+SET @pfx = isnull((select top 1 rtrim(vchprefix) + rtrim(macabr) from sysinfo where brnid = @brnid and acyear = @acyear
+                   and vchname = case when @vctype = 16 then 'LC_RETAILINVCE' else 'RETAILINVCE' end order by macabr), '');
+IF @need > 0 AND @peramt > 0
+BEGIN
+WITH v AS (select b.batchid, b.retrate * (100 - @disper) / 100.0 as nrate, floor(b.clstk) as stk, ceiling(@peramt / (b.retrate * (100 - @disper) / 100.0)) as u
+           from batchinfo b where b.brnid = @brnid and b.acyear = @acyear and b.clstk >= 1 and b.retrate > 0 and @disper < 100),
+     c AS (select v.batchid, 1 as n from v union all select c.batchid, c.n + 1 from c join v on v.batchid = c.batchid where c.n * v.u < v.stk),
+     w AS (select c.batchid, c.n, v.nrate, case when v.stk - (c.n - 1) * v.u < v.u then v.stk - (c.n - 1) * v.u else v.u end as q from c join v on v.batchid = c.batchid),
+     l AS (select w.*, sum(w.q * w.nrate) over (order by w.n, w.batchid) - w.q * w.nrate as before from w),
+     x AS (select l.batchid, l.n, l.nrate, floor(l.before / @peramt) + 1 as k,
+                  case when l.before + l.q * l.nrate <= @need then l.q else ceiling((@need - l.before) / l.nrate) end as qty
+           from l where l.before < @need)
+insert into invmaster (sys, invno, invdt, rcvdt, duedt, chdt, vctype, invtype, invform, ltincl, cacr, name, acyear, brnid, macabr, discper, usrdt)
+select distinct @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6), @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6),
+       convert(datetime, @invdt), convert(datetime, @invdt), convert(datetime, @invdt), convert(datetime, @invdt), @vctype, 2, 1, 1, 2, 'CASH',
+       @acyear, @brnid, (select top 1 macabr from sysinfo where brnid = @brnid and acyear = @acyear order by macabr), @disper, getdate()
+from x;
+WITH v AS (select b.batchid, b.retrate * (100 - @disper) / 100.0 as nrate, floor(b.clstk) as stk, ceiling(@peramt / (b.retrate * (100 - @disper) / 100.0)) as u
+           from batchinfo b where b.brnid = @brnid and b.acyear = @acyear and b.clstk >= 1 and b.retrate > 0 and @disper < 100),
+     c AS (select v.batchid, 1 as n from v union all select c.batchid, c.n + 1 from c join v on v.batchid = c.batchid where c.n * v.u < v.stk),
+     w AS (select c.batchid, c.n, v.nrate, case when v.stk - (c.n - 1) * v.u < v.u then v.stk - (c.n - 1) * v.u else v.u end as q from c join v on v.batchid = c.batchid),
+     l AS (select w.*, sum(w.q * w.nrate) over (order by w.n, w.batchid) - w.q * w.nrate as before from w),
+     x AS (select l.batchid, l.n, l.nrate, floor(l.before / @peramt) + 1 as k,
+                  case when l.before + l.q * l.nrate <= @need then l.q else ceiling((@need - l.before) / l.nrate) end as qty
+           from l where l.before < @need)
+insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, retrate, unitid, qty, free, rq, disper, disamnt, amt, taxid, stype,
+                     taxsuf, saltax, othtax, edcess, brnid, usrdt)
+select y.sysno, y.slno, y.batchid, y.batchno, y.expmnth, y.mrp, y.prate, y.stkrate, y.retrate, y.unitid, y.qty, 0, y.rq, @disper, y.rq - y.amt, y.amt, y.taxid, 1,
+       round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r1 / 100.0, 2), round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r2 / 100.0, 2), 0,
+       round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r4 / 100.0, 2), @brnid, getdate()
+from (select invmaster.sysno, row_number() over (partition by invmaster.sysno order by x.n, x.batchid) as slno, x.batchid, b.batchno, b.expmnth, b.mrp, b.prate,
+             b.stkrate, b.retrate, isnull(stockinfo.unitid, 1) as unitid, x.qty, round(x.qty * b.retrate, 2) as rq, round(x.qty * x.nrate, 2) as amt,
+             isnull(stkgroup.staxid, 0) as taxid,
+             isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 1 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r1,
+             isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 2 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r2,
+             isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 4 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r4
+      from x join batchinfo b on b.batchid = x.batchid
+      join invmaster on invmaster.invno = @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6) and invmaster.sysno > @first
+                    and invmaster.brnid = @brnid and invmaster.acyear = @acyear and invmaster.vctype = @vctype
+      left join stockinfo on stockinfo.sysprd = b.sysprd
+      left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid) y;
+update invmaster set invamt = isnull((select sum(amt) from invtran where invtran.sysno = invmaster.sysno), 0),
+       saletax = isnull((select sum(taxsuf + saltax + edcess) from invtran where invtran.sysno = invmaster.sysno), 0)
+where sysno > @first and brnid = @brnid and acyear = @acyear and vctype = @vctype;
+insert into invtaxinfo (sysno, taxid, prdvalue, taxamt, mrpamt, drnote, crnote, brnid, cgst, sgst, igst, cess)
+select invtran.sysno, invtran.taxid, sum(invtran.amt - invtran.taxsuf - invtran.saltax - invtran.edcess), sum(invtran.taxsuf + invtran.saltax + invtran.edcess),
+       sum(invtran.mrp * invtran.qty), 0, 0, @brnid, sum(invtran.taxsuf), sum(invtran.saltax), 0, sum(invtran.edcess)
+from invtran join invmaster on invmaster.sysno = invtran.sysno
+where invmaster.sysno > @first and invmaster.brnid = @brnid and invmaster.acyear = @acyear and invmaster.vctype = @vctype
+group by invtran.sysno, invtran.taxid;
+SET @last = isnull((select max(cast(right(invno, 6) as int)) from invmaster where sysno > @first and brnid = @brnid and acyear = @acyear and vctype = @vctype), @cnt);
+update sysinfo set vchcounter = @last
+where brnid = @brnid and acyear = @acyear and vchname = case when @vctype = 16 then 'LC_RETAILINVCE' else 'RETAILINVCE' end
+  and rtrim(vchprefix) + rtrim(macabr) = @pfx
+END
+END
+GO
+
+-- Party-wise bill numbers (LoginFrm/MenuSetup, Bill Setup, party's Update): one row whose Query
+-- column the screen then runs: it numbers the party's party-wise sale bills (invtype 4, voucher types
+-- 1 and 16) of the year again from 1 in date order, as @macabr and six digits, and sets the party's
+-- bill counter (fmtran.bilcnt) to their count.
+CREATE PROCEDURE ParyBillNoGen @brnid int, @macabr varchar(2), @acyear int, @fn_sysid bigint
+AS
+select 'update invmaster set invno = ''' + replace(rtrim(isnull(@macabr, '')), '''', '''''') + ''' + right(''000000'' + convert(varchar(10), '
+       + '(select count(*) from invmaster b where b.brnid = invmaster.brnid and b.acyear = invmaster.acyear and b.fn_sysid = invmaster.fn_sysid'
+       + ' and b.invtype = 4 and b.vctype in (1, 16) and (b.invdt < invmaster.invdt or (b.invdt = invmaster.invdt and b.sysno <= invmaster.sysno)))), 6)'
+       + ' where brnid = ' + convert(varchar(10), @brnid) + ' and acyear = ' + convert(varchar(10), @acyear) + ' and fn_sysid = ' + convert(varchar(20), @fn_sysid)
+       + ' and invtype = 4 and vctype in (1, 16);'
+       + ' update fmtran set bilcnt = (select count(*) from invmaster where brnid = ' + convert(varchar(10), @brnid) + ' and acyear = ' + convert(varchar(10), @acyear)
+       + ' and fn_sysid = ' + convert(varchar(20), @fn_sysid) + ' and invtype = 4 and vctype in (1, 16))'
+       + ' where fn_sysid = ' + convert(varchar(20), @fn_sysid) + ' and acyear = ' + convert(varchar(10), @acyear) as Query
+GO
+
+-- Continuous system numbers (LoginFrm/MenuSetup, Bill Setup, Generate Continuos Sys): one row whose
+-- Query column the screen then runs: it gives the year's sale bills (voucher types 1 and 16) of the
+-- branch the system numbers @prefix and six digits from 1 in date order.
+CREATE PROCEDURE ProGenerateOrderSys @brnid int, @acyear int, @prefix varchar(10)
+AS
+select 'update invmaster set sys = ''' + replace(rtrim(isnull(@prefix, '')), '''', '''''') + ''' + right(''000000'' + convert(varchar(10), '
+       + '(select count(*) from invmaster b where b.brnid = invmaster.brnid and b.acyear = invmaster.acyear and b.vctype in (1, 16)'
+       + ' and (b.invdt < invmaster.invdt or (b.invdt = invmaster.invdt and b.sysno <= invmaster.sysno)))), 6)'
+       + ' where brnid = ' + convert(varchar(10), @brnid) + ' and acyear = ' + convert(varchar(10), @acyear) + ' and vctype in (1, 16)' as Query
+GO
+
+-- Order to sale (Entry/OrderAdv, orders ticked in its find): the sale bill of voucher type @vctype
+-- (bill type @invtype, number @invno, system number @sys) for order @ordid, dated today, with the
+-- order's customer details (party @fn_sysid) and each line's quantity still to be supplied (at most
+-- the batch's stock when @stkflg is 2: negative stock not allowed), its amounts in proportion; the
+-- order lines' supplied quantity (sqty) goes up and the order is marked delivered (OrdDel 1); the
+-- bill's tax as GstSaleTaxUpdSingle works it. One row: the bill's sysno and number.
+CREATE PROCEDURE ProOrd2Sale @ordid bigint, @invno varchar(20), @brnid int, @stkflg int, @invtype int, @vchcounter int, @vctype int,
+    @fn_sysid bigint, @sys varchar(15), @syscnt int, @macabr varchar(2)
+AS
+BEGIN
+DECLARE @sysno bigint;
+insert into invmaster (sys, invno, invdt, rcvdt, duedt, chdt, vctype, invtype, invform, ltincl, cacr, fn_sysid, name, addr1, addr2, town, mobile, tin, licno,
+                       discper, slm_id, orderno, orderdt, acyear, brnid, usrid, macabr, usrdt)
+select @sys, @invno, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), @vctype, @invtype, ordermast.invform,
+       ordermast.ltincl, ordermast.cacr, @fn_sysid, ordermast.name, ordermast.addr1, ordermast.addr2, ordermast.town, ordermast.mobile, ordermast.tin, ordermast.licno,
+       ordermast.discper, ordermast.slm_id, ordermast.OrdNo, ordermast.OrdDt, ordermast.Acyear, @brnid, ordermast.Usrid, @macabr, getdate()
+from ordermast where ordermast.OrdId = @ordid and ordermast.Brnid = @brnid;
+SET @sysno = scope_identity();
+insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, trnrate, retrate, unitid, qty, free, rq, disper, disamnt, sqper, sqamt,
+                     spldisamt, amt, taxid, stype, remarks, fn_sysid, txbfdis, slmid, ratevar, actualrt, brnid, usrid, usrdt)
+select @sysno, row_number() over (order by o.slno), o.batchid, batchinfo.batchno, batchinfo.expmnth, o.mrp, o.prate, o.stkrate, o.trnrate, o.retrate, o.unitid,
+       o.q, o.free, round(o.rq * o.f, 2), o.disper, round(o.disamnt * o.f, 2), o.sqper, round(o.sqamt * o.f, 2), round(o.spldisamt * o.f, 2),
+       round(o.amt * o.f, 2), o.taxid, case when o.stype = 0 then 1 else o.stype end, o.remarks, @fn_sysid, o.txbfdis, o.slmid, o.RateVar, o.ActualRt,
+       @brnid, o.Usrid, getdate()
+from (select t.*, case when t.qty = 0 then 1.0 else t.q * 1.0 / t.qty end as f
+      from (select ordertran.*, case when @stkflg = 2 and ordertran.qty - ordertran.SQty > (select case when clstk > 0 then clstk else 0 end from batchinfo where batchid = ordertran.batchid)
+                                     then (select case when clstk > 0 then clstk else 0 end from batchinfo where batchid = ordertran.batchid)
+                                     else ordertran.qty - ordertran.SQty end as q
+            from ordertran where ordertran.OrdId = @ordid) t) o
+left join batchinfo on batchinfo.batchid = o.batchid
+where @sysno is not null and o.q + o.free > 0;
+update ordertran set SQty = SQty + isnull((select sum(invtran.qty) from invtran where invtran.sysno = @sysno and invtran.batchid = ordertran.batchid), 0)
+where OrdId = @ordid and @sysno is not null;
+update ordermast set OrdDel = 1 where OrdId = @ordid and @sysno is not null;
+update invmaster set invamt = isnull((select sum(amt) from invtran where invtran.sysno = @sysno), 0) where sysno = @sysno;
+IF @sysno is not null
+    EXEC GstSaleTaxUpdSingle @brnid, 3, @sysno;
+select @sysno as sysno, @invno as invno
+END
+GO
+
+-- Purchase to sale (Entry/PurchaseReturn, PurchaseChallan, DebitNotePur, RCMSalesRTN, PurRtnAllParty1,
+-- PurchaseAdvSqlite: "Purchase to sale"): a sale bill (voucher type 1, dated today, number @billno,
+-- system number @sysg, bill type @gsttype: 1 tax invoice for a party with a GSTIN, 2 retail) to party
+-- @sfn_sysid of the purchase bill @sysno's lines, each at the rate chosen by @ratepara (1 sale rate,
+-- 2 MRP, 3 purchase rate, 4 transfer rate, 5 rate 1, 6 rate 2) a pack (qty is packs and loose units
+-- after the point, as dbo.l2q writes it with 3 places) less @p2sdisc percent, tax inclusive;
+-- the bill's tax as GstSaleTaxUpdSingle works it. One row: the sale's sysno and number.
+CREATE PROCEDURE PurToSales @sysno bigint, @sysg varchar(15), @userid int, @ratepara int, @p2sdisc numeric(10,2), @billno varchar(20),
+    @gsttype int, @sfn_sysid bigint
+AS
+BEGIN
+DECLARE @sale bigint;
+DECLARE @brnid int;
+insert into invmaster (sys, invno, invdt, rcvdt, duedt, chdt, vctype, invtype, invform, ltincl, cacr, fn_sysid, name, addr1, addr2, town, mobile, tin,
+                       discper, orderno, acyear, brnid, usrid, macabr, usrdt)
+select @sysg, @billno, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), 1, @gsttype, 1, 1,
+       case when fmaster.alowcr = 1 then 1 else 2 end, fmaster.fn_sysid, fmaster.fname, fmaster.add1, fmaster.add2, fmaster.town, fmaster.mobile, fmaster.tin,
+       @p2sdisc, p.invno, p.acyear, p.brnid, @userid, p.macabr, getdate()
+from invmaster p join fmaster on fmaster.fn_sysid = @sfn_sysid
+where p.sysno = @sysno;
+SET @sale = scope_identity();
+SET @brnid = (select brnid from invmaster where sysno = @sale);
+insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, trnrate, retrate, rate1, rate2, unitid, qty, free, rq, disper, disamnt, amt,
+                     taxid, stype, fn_sysid, brnid, usrid, usrdt)
+select @sale, row_number() over (order by r.slno, r.sysrec), r.batchid, r.batchno, r.expmnth, r.mrp, r.prate, r.stkrate, r.trnrate, r.rate, r.rate1, r.rate2,
+       r.unitid, r.qty, r.free, round(r.rate * r.packs, 2), @p2sdisc, round(r.rate * r.packs * @p2sdisc / 100.0, 2),
+       round(r.rate * r.packs * (100 - @p2sdisc) / 100.0, 2), r.taxid, 1, @sfn_sysid, r.brnid, @userid, getdate()
+from (select invtran.*, case when invtran.unitid > 1 then floor(invtran.qty) + (invtran.qty - floor(invtran.qty)) * 1000.0 / invtran.unitid else invtran.qty end as packs,
+             case @ratepara when 2 then invtran.mrp when 3 then invtran.prate when 4 then invtran.trnrate when 5 then invtran.rate1
+                            when 6 then invtran.rate2 else invtran.retrate end as rate
+      from invtran where invtran.sysno = @sysno and invtran.qty + invtran.free > 0) r
+where @sale is not null;
+update invmaster set invamt = isnull((select sum(amt) from invtran where invtran.sysno = @sale), 0) where sysno = @sale;
+IF @sale is not null
+    EXEC GstSaleTaxUpdSingle @brnid, 3, @sale;
+select @sale as sysno, @billno as invno
+END
+GO
+
+-- Stock set from the product list (Admin/PrdMastBBank, Save): the product's closing stock of the
+-- year becomes @clstk and its free stock @clfrstk. The difference to the stock its batches of the
+-- year hold goes onto batch @batchid (when 0, the product's latest batch of the year, made when it
+-- has none), recorded as a stock adjustment (voucher type 13, a stype 10 line of the difference in
+-- unit @unitid, dated today) as the Stock Adjustment screen records one.
+CREATE PROCEDURE ProStkAdj @sysprd bigint, @batchid bigint, @clstk numeric(13,5), @clfrstk numeric(13,5), @mode int, @brnid int, @acyear int,
+    @usrid int, @unitid int
+AS
+BEGIN
+DECLARE @bid bigint;
+DECLARE @diff numeric(13,5);
+DECLARE @frdiff numeric(13,5);
+DECLARE @sysno bigint;
+SET @bid = case when @batchid > 0 then @batchid
+                else isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0) end;
+IF @bid = 0
+BEGIN
+    insert into batchinfo (sysprd, brnid, acyear, batchno, mrp, prate, stkrate, retrate, saldis, purdis, usrdt)
+    select sysprd, @brnid, @acyear, '', mrp, prate, stkrate, retrate, saldis, purdis, getdate() from stockinfo where sysprd = @sysprd;
+    SET @bid = isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0)
+END
+SET @diff = @clstk - isnull((select sum(clstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
+SET @frdiff = @clfrstk - isnull((select sum(clfrstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
+IF @diff <> 0 AND @bid > 0
+BEGIN
+    insert into invmaster (vctype, acyear, usrid, brnid, invdt, rcvdt, duedt, chdt, usrdt)
+    values (13, @acyear, @usrid, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), getdate());
+    SET @sysno = scope_identity();
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, usrid, brnid, unitid, usrdt)
+    select @sysno, 1, batchid, batchno, expmnth, mrp, retrate, prate, @diff, 10, @usrid, @brnid, @unitid, getdate() from batchinfo where batchid = @bid
+END
+update batchinfo set clstk = clstk + @diff, clfrstk = clfrstk + @frdiff, usrdt = getdate() where batchid = @bid;
+update stockinfo set clstk = @clstk, clfrstk = @clfrstk where sysprd = @sysprd
+END
+GO
+
+-- Short expiry to defective (Entry/ShortExp, All to Defective): the batches ticked in reptrn that are
+-- of the branch and year, in stock and expire (expmnth MM/YY) within @months months go to defective
+-- stock (cldfstk) whole; their stock leaves through one stock adjustment (voucher type 13, dated
+-- today) with a stype 10 line of minus the stock for each, so updstk, which the screen runs next,
+-- finds it gone.
+CREATE PROCEDURE exp2def @brnid int, @acyear int, @months int
+AS
+BEGIN
+DECLARE @sysno bigint;
+IF EXISTS (select 1 from batchinfo where batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0 and expmnth like '__/__'
+           and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months)
+BEGIN
+    insert into invmaster (vctype, acyear, brnid, invdt, rcvdt, duedt, chdt, rem, usrdt)
+    values (13, @acyear, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), 'Short expiry to defective', getdate());
+    SET @sysno = scope_identity();
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, brnid, unitid, usrdt)
+    select @sysno, row_number() over (order by batchinfo.batchid), batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate,
+           batchinfo.prate, 0 - batchinfo.clstk, 10, @brnid, isnull(stockinfo.unitid, 1), getdate()
+    from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+    where batchinfo.batchid in (select sysid from reptrn) and batchinfo.brnid = @brnid and batchinfo.acyear = @acyear and batchinfo.clstk > 0
+      and batchinfo.expmnth like '__/__'
+      and (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batchinfo.expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months;
+    update batchinfo set cldfstk = cldfstk + clstk, clstk = 0
+    where batchid in (select batchid from invtran where sysno = @sysno)
+END
+END
+GO
+
+-- Bill totals after a save (Entry/PurchaseRtn, after its header, lines and tax rows): the bill's tax
+-- (saletax) is the sum of its tax rows, or of its lines' taxes when it has none.
+CREATE PROCEDURE invupdt @sysno bigint
+AS
+update invmaster set saletax = case when exists (select 1 from invtaxinfo where sysno = @sysno) then (select sum(taxamt) from invtaxinfo where sysno = @sysno)
+                                    else isnull((select sum(taxsuf + saltax + othtax + edcess) from invtran where sysno = @sysno), 0) end
+where sysno = @sysno
+GO
+
+-- Purchase bill to another branch (Entry/PurchaseAdvSqlite, Transfer): bill @sysno of branch @brnid
+-- with its lines, tax rows and postings moves to branch @tobrnid.
+CREATE PROCEDURE purtrns @sysno bigint, @brnid int, @tobrnid int
+AS
+BEGIN
+IF EXISTS (select 1 from invmaster where sysno = @sysno and brnid = @brnid)
+BEGIN
+    update invtran set brnid = @tobrnid where sysno = @sysno;
+    update invtaxinfo set brnid = @tobrnid where sysno = @sysno;
+    update fintran set brnid = @tobrnid where sysno = @sysno and vctype = (select vctype from invmaster where sysno = @sysno);
+    update invmaster set brnid = @tobrnid where sysno = @sysno
+END
+END
+GO
