@@ -188,7 +188,8 @@ namespace SqlServerStandIn
             var result = new List<List<Tok>>();
             var cur = new List<Tok>();
             int paren = 0, block = 0;
-            bool closed = false; // a BEGIN ... END or CASE ... END has just ended at the outer level
+            var blocks = new Stack<bool>(); // each open block: true for BEGIN, false for CASE
+            bool closed = false;            // a BEGIN ... END has just ended at the outer level
             for (int i = 0; i < t.Count; i++)
             {
                 Tok k = t[i];
@@ -196,8 +197,8 @@ namespace SqlServerStandIn
                 if (k.Kind != TK.Space) closed = false;
                 if (k.Is("(")) paren++;
                 else if (k.Is(")")) paren--;
-                else if (k.Kind == TK.Word && (k.Is("CASE") || (k.Is("BEGIN") && !IsTranWord(t, i)))) block++;
-                else if (k.Is("END") && block > 0) closed = --block == 0 && paren == 0;
+                else if (k.Kind == TK.Word && (k.Is("CASE") || (k.Is("BEGIN") && !IsTranWord(t, i)))) { block++; blocks.Push(k.Is("BEGIN")); }
+                else if (k.Is("END") && block > 0) closed = blocks.Pop() & --block == 0 && paren == 0;
                 bool go = k.Is("GO") && paren == 0 && (i == 0 || t[i - 1].Text.Contains("\n")) && (i + 1 >= t.Count || t[i + 1].Text.Contains("\n"));
                 if (paren == 0 && block == 0 && k.Kind == TK.Word && (afterEnd || StartsUnmarked(cur, k)))
                 {
@@ -211,7 +212,7 @@ namespace SqlServerStandIn
                 {
                     if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
                     cur = new List<Tok>();
-                    if (go) block = 0;
+                    if (go) { block = 0; blocks.Clear(); }
                     continue;
                 }
                 cur.Add(k);
