@@ -603,9 +603,10 @@ GO
 -- Sale tax update of one bill (every sale save, after its lines): each line's CGST and SGST (invform
 -- other than 2) or IGST (invform 2) and cess on its value after discount (before it when txbfdis is
 -- 1), taken out of that value when the bill is tax inclusive (ltincl 1) and added on otherwise; the
--- line amount is that value with the tax added on, as the trigger sets it; then the bill's tax rows (invtaxinfo), one per tax: value without tax, tax, the MRP value of the
--- quantity (qty is packs and loose units after the point, @nmdec places, as dbo.q2l reads it) and
--- the CGST, SGST, IGST and cess.
+-- line amount becomes the value after discount, with the tax added on when not inclusive, as the
+-- trigger sets it; then the bill's tax rows (invtaxinfo), one per tax: value without tax, tax, the
+-- MRP value of the quantity (qty is packs and loose units after the point, @nmdec places, as dbo.q2l
+-- reads it) and the CGST, SGST, IGST and cess.
 CREATE PROCEDURE GstSaleTaxUpdSingle @brnid int, @nmdec int, @sysno bigint
 AS
 BEGIN
