@@ -727,6 +727,7 @@ namespace Fenlevio.Admin
                             cmdBID.ExecuteNonQuery();
                         }
                         NewVchSeries(Returned.ToString(), AcYear, MacAbr, CName, MachineIde);
+                        NewAccounts(Returned, AcYear);
                     }
                 }
 
@@ -755,6 +756,46 @@ namespace Fenlevio.Admin
                 cmdVch.Parameters.AddWithValue("@CName", CName ?? "");
                 cmdVch.Parameters.AddWithValue("@MachineId", MachineIde ?? "");
                 cmdVch.ExecuteNonQuery();
+            }
+        }
+
+        // The account groups the screens name by id (grpid, groupname, actype, nature): 1 and 5 the
+        // paying accounts (Bank Statement reads actype 1), 11 and 12 Stock Group's purchase and sales
+        // accounts, 14/17/18 the party classes (actype 7; the ledgers filter SUNDRY DEBITOR and
+        // SUNDRY CREDITOR by name; 14 is DR and 18 CR), 21 Tax Information's ledgers. Groups up to
+        // 21 are the system ones that Group Information locks and Financial Information offers.
+        static readonly object[,] SysGroups = { { 1, "BANK ACCOUNTS", 1, 1 }, { 5, "CASH IN HAND", 1, 1 },
+            { 11, "PURCHASE ACCOUNTS", 9, 1 }, { 12, "SALES ACCOUNTS", 8, 2 }, { 14, "SUNDRY DEBITOR", 7, 1 },
+            { 17, "SUNDRY CREDITOR", 7, 2 }, { 18, "CREDIT CUSTOMER", 7, 2 }, { 21, "DUTIES AND TAXES", 5, 2 } };
+        // The system accounts the screens read by sysid (sysid, fname, grpid): cash in hand (Payment,
+        // Receipt, Cash Book, the POS screens) and the ledger Tax Information posts tax lines to.
+        static readonly object[,] SysAccounts = { { "CASHINHAND", "CASH IN HAND", 5 }, { "SALESTAX", "SALES TAX", 21 } };
+        private void NewAccounts(int BrnId, string AcYear)
+        {
+            for (int i = 0; i < SysGroups.GetLength(0); i++)
+            {
+                SqlCommand cmdGrp = new SqlCommand("insert into groupinfo (grpid,groupname,actype,brnid,schedule,nature,grpord) values (@GrpId,@GroupName,@AcType,@BrnId,0,@Nature,0)", GlobalClassSqlSev.Sqlcon);
+                cmdGrp.Parameters.AddWithValue("@GrpId", SysGroups[i, 0]);
+                cmdGrp.Parameters.AddWithValue("@GroupName", SysGroups[i, 1]);
+                cmdGrp.Parameters.AddWithValue("@AcType", SysGroups[i, 2]);
+                cmdGrp.Parameters.AddWithValue("@BrnId", BrnId);
+                cmdGrp.Parameters.AddWithValue("@Nature", SysGroups[i, 3]);
+                cmdGrp.ExecuteNonQuery();
+            }
+            for (int i = 0; i < SysAccounts.GetLength(0); i++)
+            {
+                // As Financial Information saves an account: the id is the database's, read back.
+                SqlCommand cmdAc = new SqlCommand("insert into fmaster (sysid,fname,grpid,brnid) values (@SysId,@FName,@GrpId,@BrnId);select scope_identity()", GlobalClassSqlSev.Sqlcon);
+                cmdAc.Parameters.AddWithValue("@SysId", SysAccounts[i, 0]);
+                cmdAc.Parameters.AddWithValue("@FName", SysAccounts[i, 1]);
+                cmdAc.Parameters.AddWithValue("@GrpId", SysAccounts[i, 2]);
+                cmdAc.Parameters.AddWithValue("@BrnId", BrnId);
+                long FnSysId = Convert.ToInt64(cmdAc.ExecuteScalar());
+                SqlCommand cmdTran = new SqlCommand("insert into fmtran (fn_sysid,acyear,brnid,opbal,clbal,active) values (@FnSysId,@AcYear,@BrnId,0,0,0)", GlobalClassSqlSev.Sqlcon);
+                cmdTran.Parameters.AddWithValue("@FnSysId", FnSysId);
+                cmdTran.Parameters.AddWithValue("@AcYear", AcYear ?? "");
+                cmdTran.Parameters.AddWithValue("@BrnId", BrnId);
+                cmdTran.ExecuteNonQuery();
             }
         }
 
