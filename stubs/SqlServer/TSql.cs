@@ -511,6 +511,10 @@ namespace SqlServerStandIn
             Bind(conn, "space", 1, a => new string(' ', (int)Convert.ToInt64(a[0])));
             Bind(conn, "ascii", 1, a => IsNull(a[0]) || Str(a[0]).Length == 0 ? null : (object)(long)Str(a[0])[0]);
             Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
+            // The program's own functions, which its SQL Server schema holds as dbo.q2l, dbo.l2q and dbo.txcal.
+            Bind(conn, "q2l", 3, a => UserFunctions.PacksToShown(a));
+            Bind(conn, "l2q", 3, a => UserFunctions.ShownToPacks(a));
+            Bind(conn, "txcal", -1, a => UserFunctions.Tax(conn, a));
         }
 
         private static void Bind(SQLiteConnection conn, string name, int args, Func<object[], object> body)
@@ -765,6 +769,79 @@ namespace SqlServerStandIn
                     return string.Format(Inv, "{0} {1,2} {2} {3,2}:{4:00}{5}", d.ToString("MMM", Inv), d.Day, d.Year,
                         d.Hour % 12 == 0 ? 12 : d.Hour % 12, d.Minute, d.Hour < 12 ? "AM" : "PM");
             }
+        }
+    }
+
+    /// <summary>
+    /// The program's user functions, written from their callers: the bills keep a quantity as packs (invtran.qty 3.5 is three
+    /// packs and half a pack of unitid pieces) and show it as packs plus loose pieces over 10^decimals (3.005: 3 packs, 5
+    /// loose), as their case and loose columns split it; txcal gives the tax in a line's amount.
+    /// </summary>
+    public static class UserFunctions
+    {
+        /// <summary>q2l(qty, unitid, decimals): packs as shown, packs plus loose pieces over 10^decimals.</summary>
+        public static object PacksToShown(object[] a)
+        {
+            if (a[0] == null || a[0] is DBNull) return null;
+            decimal q = Num(a[0]), unit = Num(a[1]);
+            int dec = (int)Num(a[2]);
+            if (unit <= 1 || dec <= 0) return (double)q;
+            decimal sign = q < 0 ? -1 : 1, whole = Math.Truncate(Math.Abs(q));
+            decimal loose = Math.Round((Math.Abs(q) - whole) * unit);
+            if (loose >= unit) { whole++; loose -= unit; }
+            return (double)(sign * (whole + loose / Pow10(dec)));
+        }
+
+        /// <summary>l2q(shown, unitid, decimals): a quantity as shown (packs plus loose over 10^decimals) in packs; loose past a pack carries.</summary>
+        public static object ShownToPacks(object[] a)
+        {
+            if (a[0] == null || a[0] is DBNull) return null;
+            decimal q = Num(a[0]), unit = Num(a[1]);
+            int dec = (int)Num(a[2]);
+            if (unit <= 1 || dec <= 0) return (double)q;
+            decimal sign = q < 0 ? -1 : 1, whole = Math.Truncate(Math.Abs(q));
+            decimal loose = Math.Round((Math.Abs(q) - whole) * Pow10(dec), 5);
+            return (double)(sign * Math.Round(whole + loose / unit, 5));
+        }
+
+        /// <summary>
+        /// txcal(taxid, stype, invform, discount, taxbeforediscount, returntax, invdt, ltincl, amount[, rate, ...]): the tax on the
+        /// amount, less the discount unless the tax goes before it, at the rate passed (the ins_InvTran trigger's form) or else at
+        /// the tax plan's rate (taxmast.taxrate); with ltincl 1 the amount holds the tax.
+        /// </summary>
+        public static object Tax(SQLiteConnection conn, object[] a)
+        {
+            if (a.Length < 9 || a[8] == null || a[8] is DBNull) return 0.0;
+            decimal rate;
+            if (a.Length > 9 && !(a[9] == null || a[9] is DBNull)) rate = Num(a[9]);
+            else
+            {
+                using (var cmd = new SQLiteCommand("select taxrate from taxmast where taxid = @id", conn))
+                {
+                    cmd.Parameters.AddWithValue("@id", Num(a[0]));
+                    object r = cmd.ExecuteScalar();
+                    rate = r == null || r is DBNull ? 0 : Num(r);
+                }
+            }
+            decimal amount = Num(a[8]) - (Num(a[4]) != 0 ? 0 : Num(a[3]));
+            decimal tax = Num(a[7]) == 1 ? amount * rate / (100 + rate) : amount * rate / 100;
+            return (double)Math.Round(tax, 2);
+        }
+
+        private static decimal Num(object v)
+        {
+            decimal d;
+            if (v == null || v is DBNull) return 0;
+            if (v is double) return (decimal)(double)v;
+            if (v is long) return (long)v;
+            return decimal.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : 0;
+        }
+
+        private static decimal Pow10(int n)
+        {
+            decimal p = 1;
+            for (int i = 0; i < n; i++) p *= 10;
+            return p;
         }
     }
 }
