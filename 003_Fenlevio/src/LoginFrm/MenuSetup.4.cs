@@ -446,8 +446,8 @@ namespace Fenlevio.LoginFrm
         }
 
         /// <summary>
-        /// Both cmbPosOn and cmbSaleOn must have a selection, or SelectedItem.ToString throws
-        /// before the later updates run. The menu rows are saved last, through MnuInsert.
+        /// Saves the POS On and Sales On choices (an empty text where nothing is picked, as on a
+        /// new company, which has no config rows for them). The menu rows are saved last, through MnuInsert.
         /// </summary>
         private void saveData()
         {
@@ -460,19 +460,19 @@ namespace Fenlevio.LoginFrm
                 // nothing is written, but GlobalClass.POSON still takes the new value.
                 string cmdText = "update config set active=1,usrdt=getdate(),DisName=@disname where brnid=@brnid and vctype='6' and ColName='cmbPosOn'";
                 command.CommandText = cmdText;
-                command.Parameters.AddWithValue("@disname", this.cmbPosOn.SelectedItem.ToString());
+                command.Parameters.AddWithValue("@disname", this.cmbPosOn.Text);
                 command.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
                 command.ExecuteNonQuery();
-                GlobalClass.POSON = this.cmbPosOn.SelectedItem.ToString();
+                GlobalClass.POSON = this.cmbPosOn.Text;
                 cmdText = "update config set active=1,usrdt=getdate(),DisName=@disname where brnid=@brnid and vctype='2' and ColName='cmbSaleOn';update company set nmdec = @nmdec where brnid=@brnid";
                 command.CommandText = cmdText;
                 // The same command is reused. @disname keeps its name and gets a new value, and
                 // @brnid stays from the first statement. Only @nmdec has to be added for the batch
                 // that also sets company decimal places.
-                command.Parameters["@disname"].Value = this.cmbSaleOn.SelectedItem.ToString();
+                command.Parameters["@disname"].Value = this.cmbSaleOn.Text;
                 command.Parameters.AddWithValue("@nmdec", this.txtQnty.Value.ToString());
                 command.ExecuteNonQuery();
-                GlobalClass.SALEON = this.cmbSaleOn.SelectedItem.ToString();
+                GlobalClass.SALEON = this.cmbSaleOn.Text;
             }
             // The SQLite branch is a separate if, not an else. Both blocks are checked on every
             // save.
@@ -483,16 +483,16 @@ namespace Fenlevio.LoginFrm
                 command2.Connection = connection;
                 // The same update text is sent to SQLite and then to the SQL Server connection
                 // through command3.
-                string str2 = "update config set active=1,DisName='" + this.cmbPosOn.SelectedItem.ToString() + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='6' and ColName='cmbPosOn'";
+                string str2 = "update config set active=1,DisName='" + this.cmbPosOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='6' and ColName='cmbPosOn'";
                 command2.CommandText = str2;
                 command2.ExecuteNonQuery();
-                GlobalClass.POSON = this.cmbPosOn.SelectedItem.ToString();
+                GlobalClass.POSON = this.cmbPosOn.Text;
                 SqlCommand command3 = new SqlCommand(str2, GlobalClassSqlSev.Sqlcon);
                 command3.ExecuteNonQuery();
-                str2 = "update config set active=1,DisName='" + this.cmbSaleOn.SelectedItem.ToString() + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='2' and ColName='cmbSaleOn';";
+                str2 = "update config set active=1,DisName='" + this.cmbSaleOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='2' and ColName='cmbSaleOn';";
                 command2.CommandText = str2;
                 command2.ExecuteNonQuery();
-                GlobalClass.SALEON = this.cmbSaleOn.SelectedItem.ToString();
+                GlobalClass.SALEON = this.cmbSaleOn.Text;
                 Finisar.SQLite.SQLiteCommand command4 = new Finisar.SQLite.SQLiteCommand("update company set nmdec='" + this.txtQnty.Value + "' where brnid='" + GlobalClass.GlobalBrID + "'", connection);
                 command4.ExecuteNonQuery();
                 // Here the in-memory decimal places follow the saved value straight away.
