@@ -80,6 +80,9 @@ namespace Fenlevio.Tests
                 section.SetValue("SrvUsrName", "sa");
                 section.SetValue("SrvUsrPwd", "pw");
             }
+            // Program.Main's CreateFolder: the key it opens, and the program's folders beside the running exe (the test host).
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Dispose();
+            typeof(MenuForm).Assembly.GetType("Fenlevio.Program").GetMethod("CreateFolder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
