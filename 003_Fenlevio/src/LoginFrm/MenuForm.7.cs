@@ -1021,6 +1021,11 @@ namespace Fenlevio.LoginFrm
                 obj = new MenuItem(MnuTxt, new EventHandler(UpdStockClick), s1);
                 return obj;
             }
+            if (MnuClick == "UpDataClick")
+            {
+                obj = new MenuItem(MnuTxt, new EventHandler(UpDataClick), s1);
+                return obj;
+            }
             // This is the last named branch. A new mapping can go above the fallthrough. If its
             // string is already tested earlier in the chain, the earlier branch will still win.
             if (MnuClick == "DwnPrdsClick")

@@ -364,6 +364,16 @@ namespace Fenlevio.LoginFrm
         }
 
         /// <summary>
+        /// DownLoad Updated Data: sends the branch's request to the data server and applies the
+        /// changed rows it returns (GlobalClass.DwnUpdtTotRecords, with the file names of the
+        /// server exchanges).
+        /// </summary>
+        private void UpDataClick(object sender, EventArgs e)
+        {
+            GlobalClass.DwnUpdtTotRecords("LocUpdtRecods.txt", "SrvUpdtRecods.txt");
+        }
+
+        /// <summary>
         /// The menu rows of a few commands name no screen or job that the program holds; they say
         /// so instead of doing nothing.
         /// </summary>
