@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -82,6 +85,76 @@ namespace Fenlevio.Tests
                 Directory.Delete(first, true);
                 Directory.Delete(second, true);
             }
+        }
+    
+        /// <summary>Answers the next colour dialog with the colour (its own OK button), from a thread of its own.</summary>
+        private static void PickColour(Color colour)
+        {
+            new Thread(() =>
+            {
+                for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                {
+                    foreach (Form form in Session.OpenForms())
+                    {
+                        var dialog = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form) as ColorDialog;
+                        if (dialog != null && form.Visible)
+                        {
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                ((Panel)Session.Field(dialog, "selectedColorPanel")).BackColor = colour;
+                                ((Button)Session.Field(dialog, "okButton")).PerformClick();
+                            }));
+                            return;
+                        }
+                    }
+                }
+            }) { IsBackground = true }.Start();
+        }
+
+        private static string SavedColour()
+        {
+            using (var section = Application.UserAppDataRegistry.OpenSubKey("section"))
+            {
+                return section.GetValue("ColorR") + "," + section.GetValue("ColorG") + "," + section.GetValue("ColorB");
+            }
+        }
+
+        [Fact]
+        public void WindowColourIsSavedAndDefaultColourPutsTheDefaultBack()
+        {
+            PickColour(Color.FromArgb(10, 20, 30));
+            Session.Open("Utility", "Window Colour");
+            Assert.Equal("10,20,30", SavedColour());
+            Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), Session.Ui(() => ((DevComponents.DotNetBar.PanelEx)Session.Field(Session.Menu, "panelEx1")).Style.BackColor1.Color.ToArgb()));
+
+            // A colour with a zero channel is not taken.
+            PickColour(Color.FromArgb(255, 0, 0));
+            Session.Open("Utility", "Window Colour");
+            Assert.Equal("10,20,30", SavedColour());
+
+            Session.Open("Utility", "Default Colour");
+            Assert.Equal("139,181,214", SavedColour());
+            Assert.Equal("", Errors());
+        }
+    
+        [Fact]
+        public void ConvertFindsTheFirstStartsSchemaComplete()
+        {
+            Session.Open("Utility", "Convert");
+
+            Assert.Equal("", Errors());
+            // The columns and table it makes where an older database lacks them.
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from sysobjects where name = 'Smsinfo'")));
+            Assert.Equal(5, Session.Query("select stockinfo.h1, stockinfo.form6, prdpos.h1, prdpos.form6, invmaster.cardamt from stockinfo, prdpos, invmaster where 1 = 0").Columns.Count);
+        }
+
+        [Fact]
+        public void DownloadUpdatedDataSaysTheDataServerCannotBeReached()
+        {
+            Session.Open("Utility", "DownLoad Updated Data");
+
+            string message = Session.Messages().Find(m => m.StartsWith("message: "));
+            Assert.StartsWith("message: Error in  ---> System.Net.WebException", message);
         }
     }
 }
