@@ -71,6 +71,8 @@ namespace Fenlevio.Tests
             var server = new TdsServer(0, data, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "procedures.sql"));
             server.Start();
             ConnectionString = "Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
+            // A fresh company: the local file both types keep beside the program goes first.
+            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
             using (var section = Application.UserAppDataRegistry.CreateSubKey("section"))
             {
                 section.SetValue("Comptype", "Retailer");
