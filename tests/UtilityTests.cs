@@ -14,6 +14,16 @@ namespace Fenlevio.Tests
     [Collection("Fenlevio")]
     public class UtilityTests
     {
+        private static string Rows(System.Data.DataTable table)
+        {
+            var rows = new System.Collections.Generic.List<string>();
+            foreach (System.Data.DataRow row in table.Rows)
+            {
+                rows.Add(string.Join("|", row.ItemArray));
+            }
+            return string.Join("\n", rows);
+        }
+
         private static string Errors()
         {
             return string.Join(" | ", Session.Messages().FindAll(m => m.StartsWith("error: ")));
@@ -23,7 +33,9 @@ namespace Fenlevio.Tests
         public void MenuSettingSavesOnANewCompany()
         {
             // A new company has no config rows: POS On and Sales On open with nothing picked.
+            const string menuRows = "select slid, menuparent, menutxt, menucmnd, show from usrmenu order by slid";
             Control setup = Session.Open("File", "Setup");
+            string before = Rows(Session.Query(menuRows));
             try
             {
                 Session.Ui(() => ((DevComponents.Editors.IntegerInput)Session.Field(setup, "txtQnty")).Value = 3);
@@ -36,6 +48,8 @@ namespace Fenlevio.Tests
 
             Assert.Equal("", Errors());
             Assert.Equal(3, Convert.ToInt32(Session.Scalar("select nmdec from company where company = @p0", Session.Company)));
+            // Each menu row is written back to itself.
+            Assert.Equal(before, Rows(Session.Query(menuRows)));
         }
 
         /// <summary>Sets the Paths cell of the named row of Menu Setting's Default Setting grid and saves the grid.</summary>
