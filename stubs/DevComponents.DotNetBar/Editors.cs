@@ -492,6 +492,27 @@ namespace DevComponents.Editors.DateTimeAdv
             }
         }
 
+        /// <summary>
+        /// The date as text. Set, it takes the date in the input's own format or any text DateTime.Parse reads (a
+        /// bill's chdt comes back as "2026.12.14"); Mono's date picker alone takes only its exact format.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                DateTime d;
+                if (DateTime.TryParseExact(value, CustomFormat ?? "", CultureInfo.InvariantCulture, DateTimeStyles.None, out d) || DateTime.TryParse(value, out d))
+                {
+                    Value = d;
+                }
+                else
+                {
+                    base.Text = value;
+                }
+            }
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
