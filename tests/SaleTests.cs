@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The sale screens on the first start's company, with masters made once through the Adminstration screens: a
+    /// 12% GST plan (CGST 6 + SGST 6), a stock group, a company, PARACIP 500 (rate 40, 50 in stock) and AZITHRAL 250
+    /// (rate 80, 100 in stock), and the customer RAMESH TRADERS. Other tests of the session may bill too, so bill
+    /// numbers and stock are read before and compared after. Bills are entered as a user types them: the handlers
+    /// of the keys, cells and buttons are called in the order the screen calls them.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class SaleTests
+    {
+        private static bool made;
+
+        /// <summary>Sets a control's value on the form thread: a list's SelectedValue (non-text), a number box's Value, else Text.</summary>
+        private static void Put(object screen, string name, object value)
+        {
+            Session.Ui(() =>
+            {
+                object c = Session.Field(screen, name);
+                if (c is ListControl && !(value is string))
+                {
+                    ((ListControl)c).SelectedValue = value;
+                }
+                else if (!(value is string))
+                {
+                    var p = c.GetType().GetProperty("Value");
+                    p.SetValue(c, Convert.ChangeType(value, p.PropertyType));
+                }
+                else
+                {
+                    ((Control)c).Text = (string)value;
+                }
+            });
+        }
+
+        private static string Text(object screen, string name)
+        {
+            return Session.Ui(() => ((Control)Session.Field(screen, name)).Text);
+        }
+
+        /// <summary>Calls the handler and returns the message boxes and errors it gave.</summary>
+        private static List<string> Click(object screen, string handler, params object[] args)
+        {
+            Session.Messages();
+            Session.Call(screen, handler, args);
+            return Session.Messages();
+        }
+
+        /// <summary>Sends the characters to a key handler of the screen, as typing in its control does.</summary>
+        private static void Keys(object screen, string handler, string control, string text)
+        {
+            var m = screen.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+            Session.Ui(() =>
+            {
+                foreach (char c in text)
+                {
+                    m.Invoke(screen, new object[] { Session.Field(screen, control), new KeyPressEventArgs(c) });
+                }
+            });
+            Session.Settle();
+        }
+
+        private static DataTable Rows(string sql, params object[] values)
+        {
+            return Session.Query(sql, values);
+        }
+
+        private static decimal Dec(object v)
+        {
+            return Convert.ToDecimal(v);
+        }
+
+        private static void Masters()
+        {
+            if (made)
+            {
+                return;
+            }
+            made = true;
+            Session.Start();
+            Control fin = Session.Open("Adminstration", "Financial Information");
+            Put(fin, "txtAcName", "SALES SL12"); Put(fin, "cmbGrps", 12);
+            Assert.Empty(Click(fin, "BtnSaveNew_Click"));
+            Put(fin, "txtAcName", "PURCHASE SL12"); Put(fin, "cmbGrps", 11);
+            Assert.Empty(Click(fin, "BtnSaveNew_Click"));
+            Session.Close(fin);
+
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            foreach (string type in new[] { "Sales", "Purchase" })
+            {
+                Put(tax, "txtTxNam", "SL GST 12 " + type); Put(tax, "txtTxHdr", "GST 12"); Put(tax, "cmbTxType", type); Put(tax, "txtTaxRt", 12.0);
+                Session.Ui(() =>
+                {
+                    var g = (DataGridView)Session.Field(tax, "dgvtaxinfo");
+                    g.Rows.Add(2);
+                    g.Rows[0].Cells["taxname"].Value = "CGST 6"; g.Rows[0].Cells["taxrt"].Value = "6"; g.Rows[0].Cells["txorder"].Value = "CGST";
+                    g.Rows[1].Cells["taxname"].Value = "SGST 6"; g.Rows[1].Cells["taxrt"].Value = "6"; g.Rows[1].Cells["txorder"].Value = "SGST";
+                });
+                Assert.Empty(Click(tax, "BtnSaveNew_Click"));
+                Session.Call(tax, "ClearData");
+            }
+            Session.Close(tax);
+
+            Control grp = Session.Open("Adminstration", "Stock Group Information");
+            Put(grp, "txtGrpHrdName", "SL MEDICINE"); Put(grp, "txtGroupName", "SL MEDICINE");
+            Put(grp, "cmbPurTax", "SL GST 12 Purchase"); Put(grp, "cmbSaleTax", "SL GST 12 Sales"); Put(grp, "cmbPurAc", "PURCHASE SL12"); Put(grp, "cmbSalesAc", "SALES SL12");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            Session.Close(grp);
+
+            Control mfg = Session.Open("Adminstration", "Product Companies");
+            Put(mfg, "txtCompName", "SL PHARMA");
+            Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
+            Session.Close(mfg);
+
+            Control prd = Session.Open("Adminstration", "Product Information");
+            foreach (var p in new[] { new object[] { "PARACIP 500", "10 TAB", 30.0, 40.0, 50.0 }, new object[] { "AZITHRAL 250", "6 TAB", 60.0, 80.0, 100.0 } })
+            {
+                Put(prd, "txtPrd", (string)p[0]); Put(prd, "txtPack", (string)p[1]); Put(prd, "txtHSNCode", "3004");
+                Put(prd, "CmbMFName", "SL PHARMA"); Put(prd, "CmbGrpName", "SL MEDICINE");
+                Put(prd, "numPRate", p[2]); Put(prd, "numSaleRate", p[3]); Put(prd, "numMrp", p[3]); Put(prd, "numOpStk", p[4]);
+                Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+            }
+            Session.Close(prd);
+
+            Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+            Put(party, "TxtFname", "RAMESH TRADERS"); Put(party, "TxtTown", "PUNE"); Put(party, "cmbClsf", 14); Put(party, "txtTin", "27AAAPL1234C1Z5");
+            Assert.Empty(Click(party, "BtnSaveNew_Click"));
+            Session.Close(party);
+        }
+
+        /// <summary>The closing stock of the product's batch.</summary>
+        private static decimal Stock(string product)
+        {
+            return Dec(Session.Scalar("select batchinfo.clstk from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product));
+        }
+
+        // ---- Invoice Entry and the other entries UtilityBills serves ----
+
+        /// <summary>The customer picked in UtilityBills' name box: its first letters, then Enter.</summary>
+        private static void Party(Control bill, string name)
+        {
+            Keys(bill, "txtPartyName_KeyPress", "txtPartyName", name + "\r");
+        }
+
+        /// <summary>
+        /// A line as typed in UtilityBills: the product's first letters in the product cell and Enter, the quantity (and
+        /// a discount) in their cells, then Enter through the columns until the next line's product cell.
+        /// </summary>
+        private static void Line(Control bill, string product, string qty, string disc = null)
+        {
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            int rows = Session.Ui(() => grid.Rows.Count);
+            Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
+            Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1) + "\r");
+            int row = Session.Ui(() => grid.CurrentCell.RowIndex);
+            foreach (var cell in new[] { Tuple.Create("ColQnty", qty), Tuple.Create("ColDisc", disc) }.Where(c => c.Item2 != null))
+            {
+                int col = Session.Ui(() => grid.Columns[cell.Item1].Index);
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = cell.Item2; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+            }
+            for (int k = 0; k < 12 && Session.Ui(() => grid.Rows.Count) == rows; k++)
+            {
+                Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            }
+        }
+
+        /// <summary>A bill of UtilityBills: credit to the customer, or cash with the buyer's name typed.</summary>
+        private static void Head(Control bill, bool credit)
+        {
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+            Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+            if (credit)
+            {
+                Party(bill, "RAMESH TRADERS");
+                return;
+            }
+            Put(bill, "txtcash", "WALK IN");
+            foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtCustMobNo" })
+            {
+                Keys(bill, box + "_KeyPress", box, "\r");
+            }
+        }
+
+        [Fact]
+        public void InvoiceEntrySavesACreditAndACashBillPreviewsFindsAndEditsThem()
+        {
+            Masters();
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Assert.IsType<Entry.UtilityBills>(bill);
+
+            // Credit needs a customer.
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+            Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, Click(bill, "btnsave_Click"));
+
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            string credit = "D1" + (counter + 1).ToString("000000"), cash = "D1" + (counter + 2).ToString("000000");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            Head(bill, true);
+            Assert.Equal(credit, Text(bill, "txtbill"));
+            Line(bill, "PARACIP 500", "5", "10");
+            Line(bill, "AZITHRAL 250", "3");
+            // Rates include tax: 5 x 40 less 10% = 180 and 3 x 80 = 240, each holding 6% + 6% of 112%.
+            Assert.Equal("420", Text(bill, "txtsubtotal"));
+            Assert.Empty(Click(bill, "btnsave_Click"));
+
+            DataRow m = Rows("select sysno, invno, vctype, cacr, fn_sysid, name, invamt from invmaster where invno = @p0 and vctype = 1", credit).Rows[0];
+            Assert.Equal(new object[] { 1, 1, "RAMESH TRADERS", 420m }, new object[] { Convert.ToInt32(m["vctype"]), Convert.ToInt32(m["cacr"]), m["name"], Dec(m["invamt"]) });
+            Assert.Equal(Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString(), m["fn_sysid"].ToString());
+            DataTable lines = Rows("select qty, retrate, disamnt, amt, taxsuf, saltax from invtran where sysno = @p0 order by slno", m["sysno"]);
+            Assert.Equal(new[] { 5m, 40m, 20m, 180m, 9.64m, 9.64m }, lines.Rows[0].ItemArray.Select(Dec));
+            Assert.Equal(new[] { 3m, 80m, 0m, 240m, 12.86m, 12.86m }, lines.Rows[1].ItemArray.Select(Dec));
+            DataRow tax = Rows("select prdvalue, cgst, sgst from invtaxinfo where sysno = @p0", m["sysno"]).Rows[0];
+            Assert.Equal(new[] { 375m, 22.5m, 22.5m }, tax.ItemArray.Select(Dec));
+            Assert.Equal(new[] { para - 5, azi - 3 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+
+            // A cash bill, saved by Print with the preview chosen (right click on Print).
+            Head(bill, false);
+            Line(bill, "PARACIP 500", "2");
+            Line(bill, "AZITHRAL 250", "1");
+            Session.Call(bill, "btn_Print_MouseDown", Session.Field(bill, "btn_Print"), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Session.Reports();
+            Click(bill, "btn_Print_Click");
+            DataTable preview = Session.Reports().Single();
+            Assert.Equal(new[] { cash + " WALK IN PARACIP 500 2 80", cash + " WALK IN AZITHRAL 250 1 80" },
+                preview.Select().Select(r => r["invno"] + " " + r["name"] + " " + r["prdname"] + " " + Dec(r["qty"]).ToString("0") + " " + Dec(r["amt"]).ToString("0")));
+            Assert.Equal(new object[] { 2, "0", 160m }, Rows("select cacr, fn_sysid, invamt from invmaster where invno = @p0 and vctype = 1", cash).Rows[0].ItemArray.Select((v, i) => i == 0 ? (object)Convert.ToInt32(v) : i == 1 ? (object)v.ToString() : Dec(v)));
+
+            // Find lists both bills; the credit bill opens, its first line goes to 4 and stock takes the 1 back.
+            Click(bill, "btnFind_Click");
+            var list = (DataGridView)Session.Field(bill, "dgvsale");
+            int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == credit).Index);
+            Assert.Empty(Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["invno"].Index, at)));
+            Assert.Equal("RAMESH TRADERS", Text(bill, "txtPartyName"));
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            int qty = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[qty]; grid.Rows[0].Cells[qty].Value = "4"; });
+            Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(qty, 0));
+            Assert.Empty(Click(bill, "btnsave_Click"));
+            Assert.Equal(new[] { 4m, 144m }, Rows("select qty, amt from invtran where sysno = @p0 and slno = 1", m["sysno"]).Rows[0].ItemArray.Select(Dec));
+            Assert.Equal(384m, Dec(Session.Scalar("select invamt from invmaster where sysno = @p0", m["sysno"])));
+            Assert.Equal(para - 6, Stock("PARACIP 500"));
+            Session.Close(bill);
+        }
+
+        [Fact]
+        public void ChallanLocalSaleAndReturnsEntrySaveInTheirOwnSeriesAndAReturnTakesStockBack()
+        {
+            Masters();
+            decimal before = Stock("AZITHRAL 250");
+            foreach (var job in new[] { Tuple.Create("Challan Entry", 2, "SALECHALLAN", -1), Tuple.Create("Local Sale Invoice", 16, "LC_TAX_INVOICE", -1), Tuple.Create("Returns Entry", 3, "SALESRETURN", 1), Tuple.Create("Cr/Dr Note-Sales Returns", 3, "SALESRETURN", 1) })
+            {
+                int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = @p0", job.Item3));
+                Control bill = Session.Open("Entry", "Sale Invoice", job.Item1);
+                Head(bill, true);
+                Line(bill, "AZITHRAL 250", "1");
+                Assert.Empty(Click(bill, "btnsave_Click"));
+                Session.Close(bill);
+                string no = "D1" + (counter + 1).ToString("000000");
+                Assert.Equal(counter + 1, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = @p0", job.Item3)));
+                DataRow m = Rows("select sysno, name, invamt from invmaster where vctype = @p0 and invno = @p1", job.Item2, no).Rows[0];
+                Assert.Equal(80m * -job.Item4, Dec(m["invamt"]));
+                Assert.Equal(job.Item2 == 3 ? 8 : 1, Convert.ToInt32(Session.Scalar("select stype from invtran where sysno = @p0", m["sysno"])));
+                Assert.Equal(before += job.Item4, Stock("AZITHRAL 250"));
+            }
+        }
+    }
+}
