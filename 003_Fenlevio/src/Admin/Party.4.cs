@@ -366,9 +366,9 @@ namespace Fenlevio.Admin
 
         private void cmbAreaId_KeyUp(object sender, KeyEventArgs e)
         {
-            // KeyValue for a letter key is its upper-case code, so 'N' and 'E' match Ctrl+N and
+            // KeyCode for a letter key is its upper-case code, so 'N' and 'E' match Ctrl+N and
             // Ctrl+E whether or not Shift is held.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 AreaEditFlg = false;
                 panelAreaTop.Visible = true;
@@ -379,7 +379,7 @@ namespace Fenlevio.Admin
                 tabControlPanel1.Enabled = false;
                 PanelButton.Enabled = false;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataTable DtArea = new DataTable();
                 SqlDataAdapter adpArea = new SqlDataAdapter("select linename,lineid from lineinfo where brnid=@brnid and lineid=@lineid", GlobalClassSqlSev.Sqlcon);

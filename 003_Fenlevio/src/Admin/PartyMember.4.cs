@@ -409,7 +409,7 @@ namespace Fenlevio.Admin
         {
             // Ctrl+N opens the area panel for a new area, and Ctrl+E opens it for the selected
             // one. Both disable the rest of the form until save or cancel.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 AreaEditFlg = false;
                 panelAreaTop.Visible = true;
@@ -420,7 +420,7 @@ namespace Fenlevio.Admin
                 tabControlPanel1.Enabled = false;
                 PanelButton.Enabled = false;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataTable dt = new DataTable();
                 SqlDataAdapter ads = new SqlDataAdapter("select linename,lineid from lineinfo where brnid='" + GlobalClass.GlobalBrID + "' and lineid='" + cmbAreaId.SelectedValue + "'", GlobalClassSqlSev.Sqlcon);

@@ -306,7 +306,7 @@ namespace Fenlevio.Admin
         {
             // Ctrl+N adds a manufacturer. Ctrl+E edits the selected one; flgCom 0 marks the
             // company panel as editing.
-            if (e.Modifiers == Keys.Control && System.Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && System.Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddCompany_Click(sender, e);
 
@@ -512,7 +512,7 @@ namespace Fenlevio.Admin
         {
             // Ctrl+N starts a new product. If the current list row has a match, its pack, HSN
             // code, name, manufacturer and tax group are copied in.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DisplayProductInfoPanel();
                 ClearStockInfo();
@@ -587,7 +587,7 @@ namespace Fenlevio.Admin
                     mfgid = 0;
                 }
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 // Ctrl+E edits the product. All of the branch's groups are offered, sorted by
                 // name, before the update handler fills the panel.

@@ -187,12 +187,12 @@ namespace Fenlevio.Admin
         private void PrdInfoShortcut(object sender, KeyEventArgs e)
         {
             // Ctrl+N opens the panel for a new product and Ctrl+E opens it to edit the current
-            // one. KeyValue is cast to a char, so the letter keys match their upper-case codes.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            // one. KeyCode is converted to a char, so the letter keys match their upper-case codes.
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 NewProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 EditProductInfo();
             }

@@ -128,16 +128,16 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Ctrl+N opens the new-product action and Ctrl+E the update-product action. KeyValue of a
+        /// Ctrl+N opens the new-product action and Ctrl+E the update-product action. KeyCode of a
         /// letter key is its upper-case code, so Shift makes no difference to the match.
         /// </summary>
         private void txt_prdName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 cmNewPrd_Click(sender, e);
             }
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 btnUpdatePrd_Click(sender, e);
             }

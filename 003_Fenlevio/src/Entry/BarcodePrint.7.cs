@@ -169,7 +169,7 @@ namespace Fenlevio.Entry
                     }
                 }
                 DGV_Purchase.CurrentCell = DGV_Purchase.Rows[rowindx].Cells[colindx];
-                if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+                if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
                 {
                     cmNewPrd_Click(sender, e);
                 }

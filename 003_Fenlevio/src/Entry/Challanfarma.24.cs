@@ -172,11 +172,11 @@ namespace Fenlevio.Entry
 
             // Ctrl+N runs the same handler as the first tool strip item, and Ctrl+E runs the
             // product update, while the product box has focus.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 toolStripMenuItem1_Click(sender, e);
             }
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 btnUpdatePrd_Click(sender, e);
             }
@@ -298,7 +298,7 @@ namespace Fenlevio.Entry
                         DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];                   
 
                     // Ctrl+N here opens the same item as in the product box.
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
                     {
                         toolStripMenuItem1_Click(sender, e);
                     }

@@ -175,7 +175,7 @@ namespace Fenlevio.Entry
 
         private void CmbMFName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddCompany_Click(sender, e);
             }
@@ -217,14 +217,14 @@ namespace Fenlevio.Entry
 
         private void txt_prdName_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 cmNewPrd_Click(sender, e);
             }
             // Ctrl+E binds the manufacturer and group lists, filtered to the current branch and
             // sorted by name, before the update handler runs, so the edit panel's combos hold this
             // branch's entries.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataView dvMfg = new DataView(GlobalDataTable.Manufacture);
                 dvMfg.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";

@@ -41,11 +41,11 @@ namespace Fenlevio.Entry
         {
             {
                 // Modifiers must equal Control exactly, so Ctrl+Shift+N and Ctrl+Alt+E do nothing.
-                if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+                if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
                 {
                     NewProductInfo();
                 }
-                else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+                else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
                 {
                     EditProductInfo();
                 }

@@ -109,7 +109,7 @@ namespace Fenlevio.Entry
         private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+N on the godown combo opens the add-godown panel.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

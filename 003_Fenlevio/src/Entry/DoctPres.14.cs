@@ -254,7 +254,7 @@ namespace Fenlevio.Entry
                     // Ctrl+N jumps back to the product box to start a new line.
                     if (e.Modifiers == Keys.Control)
                     {
-                        if (Convert.ToChar(e.KeyValue) == 'N')
+                        if (Convert.ToChar(e.KeyCode) == 'N')
                         {
                             toolStripMenuItem1_Click(sender, e);
                         }

@@ -10,7 +10,7 @@ namespace Fenlevio.Entry
         private void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
 
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DataView dvwmfg = new DataView(GlobalDataTable.Manufacture);
                 dvwmfg.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
@@ -27,7 +27,7 @@ namespace Fenlevio.Entry
                 toolStripMenuItem1_Click(sender, e);
                 Panel_StockInfo.Visible = true;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataView dvwmfg = new DataView(GlobalDataTable.Manufacture);
                 dvwmfg.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";

@@ -268,7 +268,7 @@ namespace Fenlevio.Entry
                     DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];
 
                     // Ctrl+N moves the focus to the product box.
-                    if (e.Modifiers == Keys.Control && (Convert.ToChar(e.KeyValue)) == 'N')
+                    if (e.Modifiers == Keys.Control && (Convert.ToChar(e.KeyCode)) == 'N')
                     {
                         toolStripMenuItem1_Click(sender, e);
                     }

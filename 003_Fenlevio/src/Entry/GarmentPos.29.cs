@@ -217,7 +217,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 System.Data.DataView DtView = new System.Data.DataView(GlobalDataTable.Manufacture);
                 DtView.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
@@ -239,7 +239,7 @@ namespace Fenlevio.Entry
 
             }
             //Called on Ctrl+E (Edit)
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 System.Data.DataView DtView = new System.Data.DataView(GlobalDataTable.Manufacture);
                 DtView.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";

@@ -187,7 +187,7 @@ namespace Fenlevio.Entry
             // Ctrl+N opens the new-product entry and Ctrl+E opens the product update. Both first
             // rebind the manufacturer and stock group lists to the current branch, so the lists
             // show rows added since the last open.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DataView dvmfg = new DataView(GlobalDataTable.Manufacture);
                 dvmfg.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
@@ -203,7 +203,7 @@ namespace Fenlevio.Entry
                 CmbGrpName.DisplayMember = "StkGrpName";
                 toolStripMenuItem1_Click(sender, e);
             }
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataView dvmfg = new DataView(GlobalDataTable.Manufacture);
                 dvmfg.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
@@ -312,7 +312,7 @@ namespace Fenlevio.Entry
                     // The tracked position is written back after every key, so it also resets the
                     // cursor after the grid's own arrow handling.
                     DGVOrdInv.CurrentCell = DGVOrdInv.Rows[rowindx].Cells[colindx];
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
                     {
                         toolStripMenuItem1_Click(sender, e);
                     }

@@ -267,7 +267,7 @@ namespace Fenlevio.Entry
     private void CmbMFName_KeyUp(object sender, KeyEventArgs e)
     {
       // Ctrl+N in this box opens the add-company action.
-      if (e.Modifiers != Keys.Control || Convert.ToChar(e.KeyValue) != 'N')
+      if (e.Modifiers != Keys.Control || Convert.ToChar(e.KeyCode) != 'N')
         return;
       this.btnAddCompany_Click(sender, (EventArgs) e);
     }

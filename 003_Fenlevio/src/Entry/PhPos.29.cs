@@ -241,23 +241,23 @@ namespace Fenlevio.Entry
         /// </summary>
         private void PhPos_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'Q')
             {
                 QueryExecute QE = new QueryExecute();
                 QE.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'H')
             {
                 if (DGV_Sale.Rows.Count > 0 && DGV_Sale.CurrentRow.Cells["ColSysPrd"].Value != null)
                 {
                     DisplayDetails(DGV_Sale.CurrentRow.Cells["ColSysPrd"].Value.ToString());
                 }
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'T')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'T')
             {
                 DGV_InvTax.Visible = true;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
             {
                 // With no current product, "0" is used as the product id, so the lookup finds no
                 // rows and the panel stays hidden.

@@ -173,7 +173,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtParty_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 panelEx7.Visible = false;
                 panelCl.Visible = false;
@@ -220,7 +220,7 @@ namespace Fenlevio.Entry
                     btnEditParty.Text = "&Save";
                 }
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 panelPartyInfoTop.Text = "New Party Details";
                 txtSuplName.Text = "";

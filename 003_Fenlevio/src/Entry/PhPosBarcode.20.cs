@@ -16,13 +16,13 @@ namespace Fenlevio.Entry
         /// </summary>
         private void PhPos_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'Q')
             {
                 QueryExecute vrm = new QueryExecute();
 
                 vrm.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'H')
             {
                 // The current-row check keeps a blank new row, whose product cell is null, from
                 // opening the details view.
@@ -31,11 +31,11 @@ namespace Fenlevio.Entry
                     DisplayDetails(DGV_Sale.CurrentRow.Cells["ColSysPrd"].Value.ToString());
                 }
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'T')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'T')
             {
                 DGV_InvTax.Visible = true;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
             {
                 // "0" is the fallback when no product row is selected, so the query still runs but
                 // finds no product.
@@ -102,7 +102,7 @@ namespace Fenlevio.Entry
                     SavePos();
                 }
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'P')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'P')
             {
             }
         }

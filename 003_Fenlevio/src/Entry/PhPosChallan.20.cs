@@ -540,12 +540,12 @@ namespace Fenlevio.Entry
         private void PhPos_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+Q opens the query window, and Ctrl+T shows the invoice tax grid.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'Q')
             {
                 QueryExecute pri = new QueryExecute();
                 pri.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'T')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'T')
             {
                 DGV_InvTax.Visible = true;
             }

@@ -364,12 +364,12 @@ namespace Fenlevio.Entry
                 if ((colindx==DGVSaleInv.Columns["ColQnty"].Index || colindx == DGVSaleInv.Columns["ColFree"].Index || colindx == DGVSaleInv.Columns["ColMrp"].Index 
                     || colindx == DGVSaleInv.Columns["ColRate"].Index || colindx == DGVSaleInv.Columns["ColDisc"].Index))
                 {
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'H')
                     {
                         DisplayDetails(DGVSaleInv.CurrentRow.Cells["ColPrdid"].Value.ToString());
                         return;
                     }
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
                     {
                         if (DGVSaleInv.CurrentRow.Cells["ColPrdid"].Value != null)
                         {
@@ -450,7 +450,7 @@ namespace Fenlevio.Entry
                         DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];
 
 
-                           if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+                           if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
                             {
                                 toolStripMenuItem1_Click(sender, e);
                             }

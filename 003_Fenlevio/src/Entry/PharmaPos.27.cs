@@ -422,12 +422,12 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Ctrl+N opens the product panel for a new item; Ctrl+E loads the product selected in
-        /// DgvPrd for editing. For letter keys KeyValue is the upper-case character code, so 'N'
+        /// DgvPrd for editing. For letter keys KeyCode is the upper-case character code, so 'N'
         /// and 'E' match whether or not Shift is held.
         /// </summary>
         private void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DisplayProductInfoPanel();
                 DataView dataView = new DataView(GlobalDataTable.Manufacture);
@@ -448,7 +448,7 @@ namespace Fenlevio.Entry
                 Panel_StockInfo.Visible = true;
                 return;
             }
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                DisplayProductInfoPanel();
                 DataView dataView3 = new DataView(GlobalDataTable.Manufacture);

@@ -423,7 +423,7 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N opens the panel for a new product through toolStripMenuItem1_Click; Ctrl+E
             // loads the selected DgvPrd row for editing.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DisplayProductInfoPanel();
 
@@ -443,7 +443,7 @@ namespace Fenlevio.Entry
                 toolStripMenuItem1_Click(sender, e);
                 Panel_StockInfo.Visible = true;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DisplayProductInfoPanel();
 

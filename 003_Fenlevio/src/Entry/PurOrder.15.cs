@@ -191,7 +191,7 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N opens the add-manufacturer action, the same shortcut used for new products in
             // the product name box.
-            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyValue) == 'N'))
+            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyCode) == 'N'))
             {
                 this.btnAddCompany_Click(sender, e);
             }
@@ -300,11 +300,11 @@ namespace Fenlevio.Entry
 
         private void txt_prdName_KeyUp(object sender, KeyEventArgs e)
         {
-            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyValue) == 'N'))
+            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyCode) == 'N'))
             {
                 this.cmNewPrd_Click(sender, e);
             }
-            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyValue) == 'E'))
+            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyCode) == 'E'))
             {
                 // Ctrl+E binds the manufacturer and stock-group lists for the current branch
                 // before the update handler runs, so that handler sees the filled combo boxes.

@@ -290,7 +290,7 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N opens the add-company form. Comparing the key value as a char works because
             // the key code for a letter equals its upper-case code.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 this.btnAddCompany_Click(sender, e);
             }

@@ -134,15 +134,15 @@ namespace Fenlevio.Entry
         /// </summary>
         private void PrdInfoShortcut(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 NewProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 EditProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
             {
                 this.panelStype.Visible = true;
                 this.PanelPrd.Visible = false;

@@ -381,7 +381,7 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N in the godown combo opens the add-godown panel, in the same way as the
             // button.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

@@ -518,13 +518,13 @@ namespace Fenlevio.Entry
         {
             if (e.Modifiers == Keys.Control)
             {
-                // KeyValue holds the key code, which for letter keys is the upper-case letter, so
+                // KeyCode holds the key code, which for letter keys is the upper-case letter, so
                 // Ctrl+N and Ctrl+E are matched whatever the Shift state.
-                if (Convert.ToChar(e.KeyValue) == 'N')
+                if (Convert.ToChar(e.KeyCode) == 'N')
                 {
                     this.NewProductInfo();
                 }
-                else if (Convert.ToChar(e.KeyValue) == 'E')
+                else if (Convert.ToChar(e.KeyCode) == 'E')
                 {
                     this.EditProductInfo();
                 }

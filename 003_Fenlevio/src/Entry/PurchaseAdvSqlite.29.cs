@@ -493,7 +493,7 @@ namespace Fenlevio.Entry
         private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
         {
             // Pressing Ctrl+N in the godown combo box opens the add-godown panel.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

@@ -150,12 +150,12 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N opens a new product and Ctrl+E edits the selected one. Other modifier
             // combinations, such as Ctrl+Shift, do not match.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
 
                 NewProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 EditProductInfo();
             }

@@ -451,9 +451,9 @@ namespace Fenlevio.Entry
 
         private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
         {
-            // Ctrl+N opens the add-godown panel. For the letter keys, KeyValue equals the
+            // Ctrl+N opens the add-godown panel. For the letter keys, KeyCode equals the
             // uppercase character code.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

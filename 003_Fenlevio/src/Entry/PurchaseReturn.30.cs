@@ -124,15 +124,15 @@ namespace Fenlevio.Entry
         {
             // Ctrl+N adds a product, Ctrl+E edits the selected one, and Ctrl+S switches to the
             // stype list.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 NewProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 EditProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
             {
                 panelStype.Visible = true;
                 PanelPrd.Visible = false;

@@ -347,7 +347,7 @@ namespace Fenlevio.Entry
         private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+N on the godown combo opens the same add panel as the button.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

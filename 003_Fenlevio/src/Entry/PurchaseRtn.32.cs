@@ -84,7 +84,7 @@ public partial class PurchaseRtn : Form
     private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
     {
         // Ctrl+N on the godown combo opens the same add-godown panel as the button.
-        if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+        if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
         {
             btnAddGodown_Click(sender, e);
         }

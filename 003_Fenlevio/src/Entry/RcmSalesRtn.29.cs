@@ -128,13 +128,13 @@ namespace Fenlevio.Entry
 
         private void PrdInfoShortcut(object sender, KeyEventArgs e)
         {
-            // KeyValue of a letter key is its upper-case code, so Ctrl+N and Ctrl+E match
+            // KeyCode of a letter key is its upper-case code, so Ctrl+N and Ctrl+E match
             // regardless of Shift or Caps Lock state.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 NewProductInfo();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 EditProductInfo();
             }

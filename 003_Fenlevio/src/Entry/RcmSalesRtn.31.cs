@@ -367,7 +367,7 @@ namespace Fenlevio.Entry
         private void cmbGodwn_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+N opens the add-godown panel from the combo.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddGodown_Click(sender, e);
             }

@@ -526,7 +526,7 @@ namespace Fenlevio.Entry
         private void Resturant_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+Q opens the query window without a modal block.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'Q')
             {
                 QueryExecute Frm = new QueryExecute();
                 Frm.Show();

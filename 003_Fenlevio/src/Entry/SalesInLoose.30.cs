@@ -26,7 +26,7 @@ namespace Fenlevio.Entry
          
            if (DGVSaleInv.Rows.Count > 0 && DGVSaleInv.CurrentCell.ColumnIndex == 10)
            {
-               if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')
+               if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'H')
                {
                    DisplayDetailsPurch(DGVSaleInv.CurrentRow.Cells["ColPrdid"].Value.ToString());
                }
@@ -88,7 +88,7 @@ namespace Fenlevio.Entry
 
            }
           
-           if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+           if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
            {
                toolStripMenuItem1_Click(sender, e);
 

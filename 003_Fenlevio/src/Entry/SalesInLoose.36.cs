@@ -298,7 +298,7 @@ namespace Fenlevio.Entry
         private void CmbMFName_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+N opens the add-company dialog from the manufacturer box.
-            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyValue) == 'N'))
+            if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyCode) == 'N'))
             {
                 btnAddCompany_Click(sender, e);
             }

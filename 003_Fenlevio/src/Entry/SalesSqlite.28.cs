@@ -284,7 +284,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')//new
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')//new
             {
                 DisplayProductInfoPanel();
                 DataView dv = new DataView(GlobalDataTable.Manufacture);
@@ -303,7 +303,7 @@ namespace Fenlevio.Entry
                 CmbGrpName.DisplayMember = "StkGrpName";
                 toolStripMenuItem1_Click(sender, e);
             }
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DisplayProductInfoPanel();
                 DataView dv = new DataView(GlobalDataTable.Manufacture);
@@ -440,7 +440,7 @@ namespace Fenlevio.Entry
                     // Reasserts the tracked cell after every key. Other keys therefore leave the
                     // grid on rowindx and colindx.
                     DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')//new
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')//new
                     {
                         toolStripMenuItem1_Click(sender, e);
                     }

@@ -347,7 +347,7 @@ namespace Fenlevio.Entry
         private void CmbMFName_KeyUp(object sender, KeyEventArgs e)
         {
             // Ctrl+N opens the add-company dialog. The key value is compared as the character 'N'.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 btnAddCompany_Click(sender, e);
             }

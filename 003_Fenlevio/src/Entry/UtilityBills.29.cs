@@ -300,7 +300,7 @@ namespace Fenlevio.Entry
         #region KeyUp Events
         private void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 DisplayProductInfoPanel();
                 SqlDataAdapter cmd = new SqlDataAdapter();
@@ -328,7 +328,7 @@ namespace Fenlevio.Entry
                 CmbGrpName.DisplayMember = "StkGrpName";
                 toolStripMenuItem1_Click(sender, e);
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DisplayProductInfoPanel();
                 SqlDataAdapter cmd = new SqlDataAdapter();
@@ -356,7 +356,7 @@ namespace Fenlevio.Entry
                 CmbGrpName.DisplayMember = "StkGrpName";
                 btnUpdatePrd_Click(sender, e);
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'S')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'S')
             {
                 panelStype.Visible = true;
                 PanelPrd.Visible = false;
@@ -403,7 +403,7 @@ namespace Fenlevio.Entry
             {
                 if (DGVSaleInv.CurrentCell.ColumnIndex == 10)
                 {
-                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'H')
+                    if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'H')
                     {
 
                         DisplayDetailsPurch(DGVSaleInv.CurrentRow.Cells["ColPrdid"].Value.ToString());
@@ -458,7 +458,7 @@ namespace Fenlevio.Entry
 
             }
 
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 toolStripMenuItem1_Click(sender, e);
             }

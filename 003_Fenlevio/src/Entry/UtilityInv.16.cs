@@ -265,7 +265,7 @@ namespace Fenlevio.Entry
                     }
                     DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];
 
-                    if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyValue) == 'N'))
+                    if ((e.Modifiers == Keys.Control) && (Convert.ToChar(e.KeyCode) == 'N'))
                     {
                         toolStripMenuItem1_Click(sender, e);
                     }

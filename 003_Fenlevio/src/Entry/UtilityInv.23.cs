@@ -13,7 +13,7 @@ namespace Fenlevio.Entry
     {
         void txtProduct_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
 
                 DataView viewMg = new DataView(GlobalDataTable.Manufacture);
@@ -35,7 +35,7 @@ namespace Fenlevio.Entry
                 Panel_StockInfo.Visible = true;
 
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
 
                 DataView viewMg = new DataView(GlobalDataTable.Manufacture);

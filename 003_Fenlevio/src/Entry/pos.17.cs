@@ -207,7 +207,7 @@ namespace Fenlevio.Entry
 
         private void pos_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'Q')
             {
                 QueryExecute fq = new QueryExecute();
                 fq.Show();

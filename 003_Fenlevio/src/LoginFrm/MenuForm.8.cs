@@ -188,30 +188,30 @@ namespace Fenlevio.LoginFrm
 
         private void MenuForm_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'Q')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'Q')
             {
                 QueryExecute frm = new QueryExecute();
                 frm.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'K')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'K')
             {
                 Admin.UpldCsv frm = new Admin.UpldCsv();
                 frm.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'T')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'T')
             {
                 Entry.PharmaOrd frm = new Entry.PharmaOrd();
                 frm.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'U')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'U')
             {
                 Admin.UpldCsv frm = new Admin.UpldCsv();
                 frm.Show();
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'L')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'L')
             {
                 AddTabPage("Barcode Information");
-            } else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'W')
+            } else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'W')
             {
                 AddTabPage("Search Website");
             }
@@ -219,7 +219,7 @@ namespace Fenlevio.LoginFrm
             {
                 MessageBox.Show(tabControl1.SelectedTabIndex.ToString());
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == (char)'D')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == (char)'D')
             {
                 PingStatus frm = new PingStatus();
                 frm.Show();
