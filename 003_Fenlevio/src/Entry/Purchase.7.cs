@@ -126,6 +126,8 @@ namespace Fenlevio.Entry
             // the product has no stock row for this branch, the array is empty and the [0] lookups
             // below throw.
             var TdtFilterPrd = dtFilterPrd.Select("sysprd ='" + sysprd + "'");
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
             DGV_Pur.Rows[rowndx].Cells["ColumnRack"].Value = TdtFilterPrd[0]["Rack"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnHSNCode"].Value = TdtFilterPrd[0]["HSNCode"].ToString();
             // A null ColMatch becomes "" first, so the check below is always reached. Quantity,
