@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The purchase side on the session's fresh company: the masters made through the screens (accounts, taxes and a
+    /// stock group in Adminstration; the supplier, manufacturers and products in the bill's own panels), then each
+    /// purchase screen's own save, its rows, Find and edit, and a mistake its code refuses.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class PurchaseTests
+    {
+        private static readonly object made = new object();
+        private static bool masters;
+
+        /// <summary>Sets a control on the form thread: a list's SelectedValue (not a string), a number box's Value, else Text.</summary>
+        private static void Put(object screen, string name, object value)
+        {
+            Session.Ui(() =>
+            {
+                object c = Session.Field(screen, name);
+                if (c is ListControl && !(value is string)) ((ListControl)c).SelectedValue = value;
+                else if (!(value is string)) c.GetType().GetProperty("Value").SetValue(c, value);
+                else ((Control)c).Text = (string)value;
+            });
+        }
+
+        private static string Errors()
+        {
+            return string.Join(" | ", Session.Messages().FindAll(m => m.StartsWith("error: ")));
+        }
+
+        /// <summary>
+        /// The purchase and sales accounts, a purchase and a sales tax of CGST 6 + SGST 6 and the stock group MEDICINE, made once
+        /// through Financial Information, Tax Information and Stock Group Information.
+        /// </summary>
+        private static void Masters()
+        {
+            lock (made)
+            {
+                if (masters) return;
+                Session.Start();
+                Control fin = Session.Open("Adminstration", "Financial Information");
+                Put(fin, "txtAcName", "PURCHASE GST"); Put(fin, "cmbGrps", 11); Session.Call(fin, "BtnSaveNew_Click");
+                Put(fin, "txtAcName", "SALES GST"); Put(fin, "cmbGrps", 12); Session.Call(fin, "BtnSaveNew_Click");
+                Session.Close(fin);
+                foreach (string type in new[] { "Purchase", "Sales" })
+                {
+                    Control tax = Session.Open("Adminstration", "Tax Information");
+                    Put(tax, "txtTxNam", type.ToUpper() + " GST 12"); Put(tax, "txtTxHdr", "GST12"); Put(tax, "cmbTxType", type); Put(tax, "txtTaxRt", 12.0);
+                    Session.Ui(() =>
+                    {
+                        var g = (DataGridView)Session.Field(tax, "dgvtaxinfo");
+                        foreach (string part in new[] { "CGST", "SGST" })
+                        {
+                            DataGridViewRow r = g.Rows[g.Rows.Add(1)];
+                            r.Cells["frmdt"].Value = "04/01/2017"; r.Cells["taxname"].Value = part + " 6"; r.Cells["taxrt"].Value = "6"; r.Cells["txorder"].Value = part;
+                        }
+                    });
+                    Session.Call(tax, "BtnSaveNew_Click");
+                    Session.Close(tax);
+                }
+                Control grp = Session.Open("Adminstration", "Stock Group Information");
+                Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "MEDICINE");
+                Session.Call(grp, "BtnSaveNew_Click");
+                Session.Close(grp);
+                Assert.Equal("", Errors());
+                masters = true;
+            }
+        }
+
+        /// <summary>A product made in the screen's new-product panel (Ctrl+N in the product box) with a manufacturer of its own.</summary>
+        private static void NewProduct(Control screen, string name, string maker)
+        {
+            Session.Call(screen, "txt_prdName_KeyUp", Session.Field(screen, "txt_prdName"), new KeyEventArgs(Keys.Control | Keys.N));
+            Session.Call(screen, "btnNewMfg_Click");
+            Put(screen, "txtMfgName1", maker);
+            Session.Call(screen, "btnNewMfg_Click");
+            Put(screen, "txtPrd", name); Put(screen, "txtPack", "10 TAB"); Put(screen, "txtHSNCode", "3004");
+            Put(screen, "numPRate", 10.0); Put(screen, "numMrp", 20.0); Put(screen, "numSaleRate", 18.0);
+            Session.Call(screen, "btnSavePrd_Click");
+        }
+
+        /// <summary>Types the product's first letter in the grid's product cell, takes the first product listed and types the quantity.</summary>
+        private static void Line(Control screen, string letter, string qty)
+        {
+            var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(screen, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(letter[0]));
+            Session.Ui(() => { list.CurrentCell = list.Rows[0].Cells["Product"]; list.Rows[0].Selected = true; });
+            Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Call(screen, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void InvoiceEntrySavesABillOfTwoLinesAndFindsItForAnEdit()
+        {
+            Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            // No supplier: refused.
+            Session.Call(pur, "BtnSaveNew_Click");
+            Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
+
+            Session.Call(pur, "btnNewParty_Click");
+            Put(pur, "txtSuplName", "ACME PHARMA"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "1 MAIN ROAD");
+            Session.Call(pur, "btnNewParty_Click");
+            Put(pur, "txtBillNo", "B-101");
+            Session.Call(pur, "txtBillNo_KeyPress", Session.Field(pur, "txtBillNo"), new KeyPressEventArgs('\r'));
+            Session.Call(pur, "cmbcrd_KeyPress", Session.Field(pur, "cmbcrd"), new KeyPressEventArgs('\r'));
+            NewProduct(pur, "PARACETAMOL", "CIPLA");
+            NewProduct(pur, "AMOXYCILLIN", "SUN PHARMA");
+            Line(pur, "P", "10");
+            Line(pur, "A", "5");
+            Put(pur, "txttot", 168.0);
+            Session.Call(pur, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, invmaster.sys, invmaster.invno, invmaster.invamt, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5");
+            Assert.Single(bill.Rows);
+            Assert.Equal(new object[] { "000001", "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.prate, batchinfo.bsysno from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|10|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+
+            // Find lists the bill; opened, its first line takes 12 and is saved again.
+            Session.Call(pur, "BtnFind_Click");
+            Session.Call(pur, "DGV_Invoice_CellDoubleClick", Session.Field(pur, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(pur, "txtPartyName")).Text));
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "12"; });
+            Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, 0));
+            Session.Call(pur, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            Assert.Equal(new[] { "PARACETAMOL|12|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+            Session.Close(pur);
+        }
+
+        private static string[] Rows(DataTable t, string format)
+        {
+            var rows = new List<string>();
+            foreach (DataRow r in t.Rows)
+            {
+                rows.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, format, Array.ConvertAll(r.ItemArray, v => v is string ? v : (object)Convert.ToDecimal(v))));
+            }
+            return rows.ToArray();
+        }
+    }
+}
