@@ -594,3 +594,278 @@ from (select b.*, case when @show = 0 and b.schqty > 0 then b.ordqty / b.schqty 
 order by c.name, c.prdname, c.prdpack
 END
 GO
+
+-- Issue 22: GST, VAT, margins and the new year
+-- Bills' tax rows (invtaxinfo) hold per bill and tax the taxable value (prdvalue) and its CGST, SGST,
+-- IGST and cess; a bill line (invtran) holds them as taxsuf, saltax, othtax and edcess within its
+-- amount. Sales are vctype 1 and 16 (by invdt), sales returns 3; purchases 5 (by rcvdt, as the GST
+-- check list reads them), purchase returns 4 and 10. A bill is to a registered party when it or its
+-- party holds a TIN/GSTIN (invmaster.tin, fmaster.gst), and inter-state when it bears IGST or its
+-- party's state differs from the company's.
+
+-- GSTR-3B (Admin/VatFormsExcel): one row whose columns are the form's cells the screen fills.
+-- 3.1(a) taxable outward supplies N17 (value), T17 IGST, AA17 CGST, AE17 SGST; 3.1(c) nil rated and
+-- exempt N19; 3.2 inter-state supplies to unregistered persons L30 (place of supply: the state of the
+-- largest value), O30 (value), Z30 (IGST); 4 ITC of the purchases N43 IGST, X43 CGST, AC43 SGST,
+-- AI43 cess; 5 nil rated and exempt inward supplies S56 inter-state, AE56 intra-state; 6.1 tax
+-- payable H64..H67 (IGST, CGST, SGST, cess) and the part of each paid through the same head's ITC
+-- (L64, M65, N66, T67). Returns count negative.
+CREATE PROCEDURE GST3B @BrID int, @FromDt varchar(20), @ToDt varchar(20)
+AS
+BEGIN
+DECLARE @cstate varchar(50);
+SET @cstate = isnull((select max(compstate) from company where brnid = @BrID), '');
+select round(s.otxbl, 2) as N17, round(s.oigst, 2) as T17, round(s.ocgst, 2) as AA17, round(s.osgst, 2) as AE17,
+       round(s.onil, 2) as N19,
+       isnull((select top 1 u.pos from (select isnull(nullif(fmaster.state, ''), invmaster.town) as pos, sum(invtaxinfo.prdvalue) as val
+                  from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno left join fmaster on fmaster.fn_sysid = invmaster.fn_sysid
+                  where invmaster.brnid = @BrID and invmaster.vctype in (1,16) and invmaster.invdt >= convert(datetime, @FromDt) and invmaster.invdt <= convert(datetime, @ToDt)
+                    and isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' and invtaxinfo.igst <> 0
+                  group by isnull(nullif(fmaster.state, ''), invmaster.town)) u order by u.val desc), '') as L30,
+       round(s.uval, 2) as O30, round(s.uigst, 2) as Z30,
+       round(s.iigst, 2) as N43, round(s.icgst, 2) as X43, round(s.isgst, 2) as AC43, round(s.icess, 2) as AI43,
+       round(s.inilinter, 2) as S56, round(s.inilintra, 2) as AE56,
+       round(s.oigst, 2) as H64, round(s.ocgst, 2) as H65, round(s.osgst, 2) as H66, round(s.ocess, 2) as H67,
+       round(case when s.oigst <= 0 or s.iigst <= 0 then 0 when s.iigst < s.oigst then s.iigst else s.oigst end, 2) as L64,
+       round(case when s.ocgst <= 0 or s.icgst <= 0 then 0 when s.icgst < s.ocgst then s.icgst else s.ocgst end, 2) as M65,
+       round(case when s.osgst <= 0 or s.isgst <= 0 then 0 when s.isgst < s.osgst then s.isgst else s.osgst end, 2) as N66,
+       round(case when s.ocess <= 0 or s.icess <= 0 then 0 when s.icess < s.ocess then s.icess else s.ocess end, 2) as T67
+from (select isnull(sum(case when t.outward = 1 and t.taxed = 1 then t.sgn * t.prdvalue else 0 end), 0) as otxbl,
+             isnull(sum(case when t.outward = 1 then t.sgn * t.igst else 0 end), 0) as oigst,
+             isnull(sum(case when t.outward = 1 then t.sgn * t.cgst else 0 end), 0) as ocgst,
+             isnull(sum(case when t.outward = 1 then t.sgn * t.sgst else 0 end), 0) as osgst,
+             isnull(sum(case when t.outward = 1 then t.sgn * t.cess else 0 end), 0) as ocess,
+             isnull(sum(case when t.outward = 1 and t.taxed = 0 then t.sgn * t.prdvalue else 0 end), 0) as onil,
+             isnull(sum(case when t.outward = 1 and t.taxed = 1 and t.regd = 0 and t.inter = 1 then t.sgn * t.prdvalue else 0 end), 0) as uval,
+             isnull(sum(case when t.outward = 1 and t.taxed = 1 and t.regd = 0 and t.inter = 1 then t.sgn * t.igst else 0 end), 0) as uigst,
+             isnull(sum(case when t.outward = 0 then t.sgn * t.igst else 0 end), 0) as iigst,
+             isnull(sum(case when t.outward = 0 then t.sgn * t.cgst else 0 end), 0) as icgst,
+             isnull(sum(case when t.outward = 0 then t.sgn * t.sgst else 0 end), 0) as isgst,
+             isnull(sum(case when t.outward = 0 then t.sgn * t.cess else 0 end), 0) as icess,
+             isnull(sum(case when t.outward = 0 and t.taxed = 0 and t.inter = 1 then t.sgn * t.prdvalue else 0 end), 0) as inilinter,
+             isnull(sum(case when t.outward = 0 and t.taxed = 0 and t.inter = 0 then t.sgn * t.prdvalue else 0 end), 0) as inilintra
+      from (select case when invmaster.vctype in (1,16,3) then 1 else 0 end as outward,
+                   case when invmaster.vctype in (3,4,10) then -1 else 1 end as sgn,
+                   case when isnull(taxmast.taxrate, 0) <> 0 or isnull(invtaxinfo.cgst, 0) + isnull(invtaxinfo.sgst, 0) + isnull(invtaxinfo.igst, 0) <> 0 then 1 else 0 end as taxed,
+                   case when isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' then 0 else 1 end as regd,
+                   case when exists (select 1 from invtaxinfo x where x.sysno = invmaster.sysno and x.igst <> 0)
+                          or (isnull(fmaster.state, '') <> '' and @cstate <> '' and fmaster.state <> @cstate) then 1 else 0 end as inter,
+                   isnull(invtaxinfo.prdvalue, 0) as prdvalue, isnull(invtaxinfo.cgst, 0) as cgst, isnull(invtaxinfo.sgst, 0) as sgst,
+                   isnull(invtaxinfo.igst, 0) as igst, isnull(invtaxinfo.cess, 0) as cess
+            from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno
+            left join taxmast on taxmast.taxid = invtaxinfo.taxid
+            left join fmaster on fmaster.fn_sysid = invmaster.fn_sysid
+            where invmaster.brnid = @BrID
+              and ((invmaster.vctype in (1,16,3) and invmaster.invdt >= convert(datetime, @FromDt) and invmaster.invdt <= convert(datetime, @ToDt))
+                or (invmaster.vctype in (5,4,10) and invmaster.rcvdt >= convert(datetime, @FromDt) and invmaster.rcvdt <= convert(datetime, @ToDt)))) t) s
+END
+GO
+
+-- VAT/GST sales register (Reports/SalePayBill): one row per sale bill and tax of the range, with the
+-- bill's party, the tax's rate, the taxable value, the taxes and the value with tax (billamt), the
+-- month (mnth, yyyy-mm) for the month-wise layout. @mrg 1 (Merge) shows the bills of parties without
+-- a TIN/GSTIN under the one name OTHERS, so the layouts total them together.
+CREATE PROCEDURE VatSaleDtls @brnid int, @fdt varchar(20), @tdt varchar(20), @mrg int
+AS
+select invmaster.sysno, invmaster.invno, invmaster.invdt, convert(varchar(7), invmaster.invdt, 120) as mnth, invmaster.cacr,
+       case when cast(@mrg as int) = 1 and isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' then 'OTHERS' else invmaster.name end as name,
+       case when cast(@mrg as int) = 1 and isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' then '' else invmaster.town end as town,
+       case when isnull(invmaster.tin, '') <> '' then invmaster.tin else isnull(fmaster.gst, '') end as tin,
+       invtaxinfo.taxid, taxmast.taxdesc, taxmast.taxhdr, isnull(taxmast.taxrate, 0) as taxrate,
+       invtaxinfo.prdvalue, invtaxinfo.taxamt, invtaxinfo.cgst, invtaxinfo.sgst, invtaxinfo.igst, invtaxinfo.cess, invtaxinfo.mrpamt,
+       invtaxinfo.prdvalue + isnull(invtaxinfo.cgst, 0) + isnull(invtaxinfo.sgst, 0) + isnull(invtaxinfo.igst, 0) + isnull(invtaxinfo.cess, 0) as billamt,
+       invmaster.invamt
+from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno
+left join taxmast on taxmast.taxid = invtaxinfo.taxid
+left join fmaster on fmaster.fn_sysid = invmaster.fn_sysid
+where invmaster.brnid = @brnid and invmaster.vctype in (1,16)
+  and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)
+order by invmaster.invdt, invmaster.invno, taxmast.taxrate
+GO
+
+-- VAT/GST purchase register (Reports/PurPayBill): one row per purchase bill and tax of the range (by
+-- the date received), as the sales register gives them.
+CREATE PROCEDURE VatPurDtls @brnid int, @fdt varchar(20), @tdt varchar(20)
+AS
+select invmaster.sysno, invmaster.invno, invmaster.invdt, invmaster.rcvdt, convert(varchar(7), invmaster.rcvdt, 120) as mnth, invmaster.cacr,
+       invmaster.name, invmaster.town, case when isnull(invmaster.tin, '') <> '' then invmaster.tin else isnull(fmaster.gst, '') end as tin,
+       invtaxinfo.taxid, taxmast.taxdesc, taxmast.taxhdr, isnull(taxmast.taxrate, 0) as taxrate,
+       invtaxinfo.prdvalue, invtaxinfo.taxamt, invtaxinfo.cgst, invtaxinfo.sgst, invtaxinfo.igst, invtaxinfo.cess, invtaxinfo.mrpamt,
+       invtaxinfo.prdvalue + isnull(invtaxinfo.cgst, 0) + isnull(invtaxinfo.sgst, 0) + isnull(invtaxinfo.igst, 0) + isnull(invtaxinfo.cess, 0) as billamt,
+       invmaster.invamt
+from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno
+left join taxmast on taxmast.taxid = invtaxinfo.taxid
+left join fmaster on fmaster.fn_sysid = invmaster.fn_sysid
+where invmaster.brnid = @brnid and invmaster.vctype = 5
+  and invmaster.rcvdt >= convert(datetime, @fdt) and invmaster.rcvdt <= convert(datetime, @tdt)
+order by invmaster.rcvdt, invmaster.invno, taxmast.taxrate
+GO
+
+-- Sale tax update (Reports/SalePayBill's Update): the tax rows of every sale, sale challan and sales
+-- return of the range are made again from the bills' lines, one per tax: taxable value (the amounts
+-- less their taxes), CGST, SGST, IGST, cess, their tax (without cess) and the value at MRP. A line's
+-- quantity with @DecPlace decimals holds loose units in its decimals (1.005 with 3 is a pack and 5
+-- units) when its pack has more than one unit. A row's debit and credit notes are kept.
+CREATE PROCEDURE VatSaleTaxUpd @BrID int, @DecPlace int, @FDt varchar(20), @TDt varchar(20)
+AS
+BEGIN
+DECLARE @scale int;
+SET @scale = case cast(@DecPlace as int) when 1 then 10 when 2 then 100 when 3 then 1000 when 4 then 10000 else 1 end;
+create table #vattax (sysno bigint, taxid bigint, prdvalue numeric(12,2), taxamt numeric(12,2), cgst numeric(12,2), sgst numeric(12,2), igst numeric(12,2), cess numeric(12,2), mrpamt numeric(12,2));
+insert into #vattax (sysno, taxid, prdvalue, taxamt, cgst, sgst, igst, cess, mrpamt)
+select invtran.sysno, invtran.taxid,
+       round(sum(invtran.amt - (invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess)), 2),
+       round(sum(invtran.taxsuf + invtran.saltax + invtran.othtax), 2),
+       round(sum(invtran.taxsuf), 2), round(sum(invtran.saltax), 2), round(sum(invtran.othtax), 2), round(sum(invtran.edcess), 2),
+       round(sum(case when invtran.unitid > 1 and @scale > 1
+                      then invtran.mrp / invtran.unitid * (cast(invtran.qty as int) * invtran.unitid + round((invtran.qty - cast(invtran.qty as int)) * @scale, 0))
+                      else invtran.mrp * invtran.qty end), 2)
+from invtran join invmaster on invmaster.sysno = invtran.sysno
+where invmaster.brnid = @BrID and invmaster.vctype in (1,2,3,16)
+  and invmaster.invdt >= convert(datetime, @FDt) and invmaster.invdt <= convert(datetime, @TDt)
+group by invtran.sysno, invtran.taxid;
+delete from invtaxinfo where sysno in (select sysno from #vattax) and taxid not in (select v.taxid from #vattax v where v.sysno = invtaxinfo.sysno);
+update invtaxinfo set prdvalue = (select v.prdvalue from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       taxamt = (select v.taxamt from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       cgst = (select v.cgst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       sgst = (select v.sgst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       igst = (select v.igst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       cess = (select v.cess from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
+       mrpamt = (select v.mrpamt from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid)
+where exists (select 1 from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid);
+insert into invtaxinfo (sysno, taxid, prdvalue, taxamt, cgst, sgst, igst, cess, mrpamt, drnote, crnote, brnid)
+select v.sysno, v.taxid, v.prdvalue, v.taxamt, v.cgst, v.sgst, v.igst, v.cess, v.mrpamt, 0, 0, @BrID from #vattax v
+where not exists (select 1 from invtaxinfo i where i.sysno = v.sysno and i.taxid = v.taxid);
+drop table #vattax
+END
+GO
+
+-- GST check list (Reports/GSTCheckList): the bills of the year and range, purchases (@flg 1, by the
+-- date received) or sales (2): system and bill number, dates, party, the bill amount (invamt), the
+-- purchase amount entered with it (puramt), the value of its lines (purval), round-off, debit and
+-- credit notes, transport and interest amounts, the tax of its lines (txamt) and of its tax rows
+-- (gst_amt).
+CREATE PROCEDURE GstCLst @brnid int, @acyear int, @fdt varchar(20), @tdt varchar(20), @flg int
+AS
+select invmaster.sysno, invmaster.sys as SystemNo, invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as invdt,
+       convert(varchar(10), invmaster.rcvdt, 103) as rcvdt, invmaster.name as Name, invmaster.town as Town, invmaster.invamt,
+       isnull(invmaster.puramt, 0) as puramt,
+       isnull((select sum(invtran.amt) from invtran where invtran.sysno = invmaster.sysno), 0) as purval,
+       invmaster.rndof, invmaster.drid, invmaster.dramt, invmaster.crid, invmaster.cramt, invmaster.transamt, isnull(invmaster.intamt, 0) as intamt,
+       isnull((select sum(invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess) from invtran where invtran.sysno = invmaster.sysno), 0) as txamt,
+       isnull((select sum(invtaxinfo.cgst + invtaxinfo.sgst + invtaxinfo.igst + invtaxinfo.cess) from invtaxinfo where invtaxinfo.sysno = invmaster.sysno), 0) as gst_amt
+from invmaster
+where invmaster.brnid = @brnid and invmaster.acyear = @acyear
+  and ((cast(@flg as int) = 1 and invmaster.vctype = 5 and invmaster.rcvdt >= convert(datetime, @fdt) and invmaster.rcvdt <= convert(datetime, @tdt))
+    or (cast(@flg as int) <> 1 and invmaster.vctype in (1,16) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)))
+order by case when cast(@flg as int) = 1 then invmaster.rcvdt else invmaster.invdt end, invmaster.invno
+GO
+
+-- Tax header merge (Admin/TaxMast): within a branch, the tax plans of one header and type are merged
+-- into the one of the highest taxid: the stock groups' purchase and sale taxes and the tax of the
+-- bill lines and tax rows dated from 1 July 2017 move to it, and the others are marked taxtype 0 (the
+-- screen then deletes them). The screen itself creates this procedure with the same statements.
+CREATE PROCEDURE MrgTaxHrd
+AS
+BEGIN
+update StkGroup set ptaxid = ntxqry.ntaxid from
+ (select x.ntaxid, taxmast.* from taxmast,
+ (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
+ where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
+ where StkGroup.Ptaxid = ntxqry.taxid;
+update StkGroup set Staxid = ntxqry.ntaxid from
+ (select x.ntaxid, taxmast.* from taxmast,
+ (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
+ where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
+ where StkGroup.Staxid = ntxqry.taxid;
+update Invtran set taxid = iqry.ntaxid from
+ (select invtqry.*, ntaxid from
+ (select Invtran.sysrec, taxid from invmaster, Invtran where invdt >= '2017-07-01' and Invtran.sysno = Invmaster.sysno) invtqry,
+ (select x.ntaxid, taxmast.* from taxmast,
+ (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
+ where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
+ where invtqry.taxid = ntxqry.taxid) iqry
+ where Invtran.sysrec = iqry.sysrec;
+update Invtaxinfo set taxid = iqry.ntaxid from
+ (select invtqry.*, ntaxid from
+ (select Invtaxinfo.sysno, taxid from invmaster, Invtaxinfo where invdt >= '2017-07-01' and Invtaxinfo.sysno = Invmaster.sysno) invtqry,
+ (select x.ntaxid, taxmast.* from taxmast,
+ (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
+ where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
+ where invtqry.taxid = ntxqry.taxid) iqry
+ where Invtaxinfo.sysno = iqry.sysno;
+update taxmast set taxtype = 0 from
+ (select taxid from
+ (select x.ntaxid, taxmast.* from taxmast,
+ (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
+ where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
+ where ntaxid <> taxid) txqry
+ where taxmast.taxid = txqry.taxid
+END
+GO
+
+-- Purchase bill margin (Entry/Purchase, PurchaseRtn, PurchaseToSale's Analysis): each line of the bill
+-- with what a unit cost (its amount with tax, after discounts, over the quantity with the free goods:
+-- cost) and its margin against the MRP and against the batch's sale rate, in amount and percent.
+CREATE PROCEDURE PurBilMrgn @sysno bigint
+AS
+select m.*, m.cost * (m.qty + m.free) as costamt,
+       m.mrp - m.cost as mrpmrgn, case when m.mrp <> 0 then round((m.mrp - m.cost) * 100 / m.mrp, 2) else 0 end as mrpmrgnper,
+       m.salrate - m.cost as salmrgn, case when m.salrate <> 0 then round((m.salrate - m.cost) * 100 / m.salrate, 2) else 0 end as salmrgnper
+from (select invmaster.sysno, invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as invdt, invmaster.name, invmaster.town, invmaster.invamt,
+             invtran.slno, stockinfo.prdname, stockinfo.prdpack, invtran.batchno, invtran.expmnth, invtran.qty, invtran.free, invtran.mrp, invtran.prate,
+             invtran.disper, invtran.sqper, invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess as taxamt, invtran.amt,
+             isnull(batchinfo.retrate, invtran.retrate) as salrate,
+             case when invtran.qty + invtran.free <> 0 then round(invtran.amt / (invtran.qty + invtran.free), 2) else 0 end as cost
+      from invmaster join invtran on invtran.sysno = invmaster.sysno
+      left join batchinfo on batchinfo.batchid = invtran.batchid
+      left join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+      where invmaster.sysno = @sysno) m
+order by m.slno
+GO
+
+-- New accounting year (Admin/CompReg's Add Year, then updstk): the year @acyr is added for each
+-- machine of the branch, and from the branch's latest year before it are carried: the voucher series
+-- (counters from 0), each account's year row with the closing balance as its opening (income and
+-- expense accounts, types 4, 6, 8 and 9, start at 0; the old year's clbal is set), the parties'
+-- discounts, and each batch holding stock as a batch of the new year (a new batchid) whose opening
+-- stock is the old closing stock. What the new year already holds is left as it is.
+CREATE PROCEDURE newyr @brid int, @acyr int
+AS
+BEGIN
+DECLARE @prev int;
+SET @prev = (select max(acyr) from acyear where brnid = @brid and acyr < cast(@acyr as int));
+insert into acyear (brnid, acyr, machid, macabr, usrdt)
+select mac.brnid, cast(@acyr as int), mac.machid, mac.macabr, getdate() from mac
+where mac.brnid = @brid and not exists (select 1 from acyear a where a.brnid = mac.brnid and a.machid = mac.machid and a.acyr = cast(@acyr as int));
+insert into sysinfo (brnid, vchtype, vchparent, vchname, vchcounter, vchprefix, show, acyear, macabr, macname, macid)
+select s.brnid, s.vchtype, s.vchparent, s.vchname, 0, s.vchprefix, s.show, cast(@acyr as int), s.macabr, s.macname, s.macid from sysinfo s
+where s.brnid = @brid and s.acyear = @prev
+  and not exists (select 1 from sysinfo n where n.brnid = s.brnid and n.acyear = cast(@acyr as int) and n.vchtype = s.vchtype and n.vchname = s.vchname and n.macid = s.macid);
+update fmtran set clbal = opbal + isnull((select sum(fintran.dramt - fintran.cramt) from fintran where fintran.fn_sysid = fmtran.fn_sysid and fintran.brnid = @brid and fintran.acyear = @prev), 0)
+where acyear = @prev and (brnid = @brid or fn_sysid in (select fn_sysid from fmaster where brnid = @brid));
+insert into fmtran (fn_sysid, acyear, opbal, clbal, intper, intupto, deper, depamt, active, show, opdate, updt, bilcnt, crlimit, crdays, brnid, areaid, discntper)
+select f.fn_sysid, cast(@acyr as int), case when g.actype in (4,6,8,9) then 0 else f.clbal end, case when g.actype in (4,6,8,9) then 0 else f.clbal end,
+       f.intper, f.intupto, f.deper, f.depamt, f.active, f.show, convert(datetime, cast(@acyr as varchar(4)) + '-04-01'), getdate(), f.bilcnt, f.crlimit, f.crdays,
+       f.brnid, f.areaid, f.discntper
+from fmtran f left join fmaster m on m.fn_sysid = f.fn_sysid left join groupinfo g on g.grpid = m.grpid and g.brnid = m.brnid
+where f.acyear = @prev and (f.brnid = @brid or m.brnid = @brid)
+  and not exists (select 1 from fmtran n where n.fn_sysid = f.fn_sysid and n.acyear = cast(@acyr as int));
+insert into distran (fn_sysid, disid, distyp, disper, sqdisper, acyear, brnid, usrdt, mcrlimit)
+select d.fn_sysid, d.disid, d.distyp, d.disper, d.sqdisper, cast(@acyr as int), d.brnid, getdate(), d.mcrlimit from distran d
+where d.brnid = @brid and d.acyear = @prev
+  and not exists (select 1 from distran n where n.brnid = d.brnid and n.fn_sysid = d.fn_sysid and n.disid = d.disid and n.distyp = d.distyp and n.acyear = cast(@acyr as int));
+update batchinfo set clstk = opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @prev), 0)
+where brnid = @brid and acyear = @prev;
+insert into batchinfo (sysprd, brnid, acyear, descrp, barcode, prdbarcd, batchno, size, expdt, expmnth, mrp, prate, stkrate, retrate, transrate,
+       rate1, rate2, rate3, aopstk, aclstk, opstk, clstk, opfrstk, clfrstk, opdfstk, cldfstk, exdty, educes, brack, saldis, purdis,
+       locsysprd, locbatchid, bsysno, binvdt, binvno, bfn_sysid, upclstkdt, catid)
+select b.sysprd, b.brnid, cast(@acyr as int), b.descrp, b.barcode, b.prdbarcd, b.batchno, b.size, b.expdt, b.expmnth, b.mrp, b.prate, b.stkrate, b.retrate, b.transrate,
+       b.rate1, b.rate2, b.rate3, b.aclstk, b.aclstk, b.clstk, b.clstk, b.clfrstk, b.clfrstk, b.cldfstk, b.cldfstk, b.exdty, b.educes, b.brack, b.saldis, b.purdis,
+       b.locsysprd, b.locbatchid, b.bsysno, b.binvdt, b.binvno, b.bfn_sysid, getdate(), b.catid
+from batchinfo b
+where b.brnid = @brid and b.acyear = @prev and (b.clstk <> 0 or b.clfrstk <> 0 or b.cldfstk <> 0)
+  and not exists (select 1 from batchinfo n where n.brnid = b.brnid and n.acyear = cast(@acyr as int) and n.sysprd = b.sysprd and n.batchno = b.batchno
+                  and n.size = b.size and n.expmnth = b.expmnth and n.mrp = b.mrp and n.prate = b.prate and n.retrate = b.retrate)
+END
+GO
