@@ -701,42 +701,45 @@ where invmaster.brnid = @brnid and invmaster.vctype = 5
 order by invmaster.rcvdt, invmaster.invno, taxmast.taxrate
 GO
 
--- Sale tax update (Reports/SalePayBill's Update): the tax rows of every sale, sale challan and sales
--- return of the range are made again from the bills' lines, one per tax: taxable value (the amounts
--- less their taxes), CGST, SGST, IGST, cess, their tax (without cess) and the value at MRP. A line's
--- quantity with @DecPlace decimals holds loose units in its decimals (1.005 with 3 is a pack and 5
--- units) when its pack has more than one unit. A row's debit and credit notes are kept.
+-- Sale tax update (Reports/SalePayBill's Update): GstSaleTaxUpdSingle's work for every sale, sale
+-- challan and sales return of the range. Each line's taxes are worked out again from its tax's rates
+-- (taxinfo by txorder: 1 CGST in taxsuf, 2 SGST in saltax, 3 IGST in othtax on an inter-state bill,
+-- invform 2, instead of both, 4 cess in edcess) on its value after discounts (before them when txbfdis
+-- is 1; the value holds the tax when the bill's rates include it, ltincl 1), and its amount with them;
+-- then each bill's tax rows are made again from its lines, one per tax: taxable value, taxes and the
+-- value at MRP (a quantity's @DecPlace decimals hold loose units when the pack has more than one unit).
 CREATE PROCEDURE VatSaleTaxUpd @BrID int, @DecPlace int, @FDt varchar(20), @TDt varchar(20)
 AS
 BEGIN
-DECLARE @scale int;
-SET @scale = case cast(@DecPlace as int) when 1 then 10 when 2 then 100 when 3 then 1000 when 4 then 10000 else 1 end;
-create table #vattax (sysno bigint, taxid bigint, prdvalue numeric(12,2), taxamt numeric(12,2), cgst numeric(12,2), sgst numeric(12,2), igst numeric(12,2), cess numeric(12,2), mrpamt numeric(12,2));
-insert into #vattax (sysno, taxid, prdvalue, taxamt, cgst, sgst, igst, cess, mrpamt)
-select invtran.sysno, invtran.taxid,
-       round(sum(invtran.amt - (invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess)), 2),
-       round(sum(invtran.taxsuf + invtran.saltax + invtran.othtax), 2),
-       round(sum(invtran.taxsuf), 2), round(sum(invtran.saltax), 2), round(sum(invtran.othtax), 2), round(sum(invtran.edcess), 2),
-       round(sum(case when invtran.unitid > 1 and @scale > 1
-                      then invtran.mrp / invtran.unitid * (cast(invtran.qty as int) * invtran.unitid + round((invtran.qty - cast(invtran.qty as int)) * @scale, 0))
-                      else invtran.mrp * invtran.qty end), 2)
+update invtran set taxsuf = g.t1, saltax = g.t2, othtax = g.t3, edcess = g.t4,
+       amt = case when g.rq = 0 then invtran.amt when g.ltincl = 1 then g.net else g.net + g.t1 + g.t2 + g.t3 + g.t4 end
+from (select x.sysrec, x.ltincl, x.rq, x.net, round(x.taxable * x.r1 / 100.0, 2) as t1, round(x.taxable * x.r2 / 100.0, 2) as t2,
+             round(x.taxable * x.r3 / 100.0, 2) as t3, round(x.taxable * x.r4 / 100.0, 2) as t4
+      from (select r.*, case when r.ltincl = 1 then r.base * 100.0 / (100.0 + r.r1 + r.r2 + r.r3 + r.r4) else r.base end as taxable
+            from (select invtran.sysrec, invmaster.ltincl, invtran.rq, invtran.rq - invtran.disamnt - invtran.sqamt - invtran.spldisamt as net,
+                         case when invtran.rq = 0 then invtran.amt when invtran.txbfdis = 1 then invtran.rq
+                              else invtran.rq - invtran.disamnt - invtran.sqamt - invtran.spldisamt end as base,
+                         case when invmaster.invform = 2 then 0 else isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 1 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) end as r1,
+                         case when invmaster.invform = 2 then 0 else isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 2 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) end as r2,
+                         case when invmaster.invform = 2 then isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 3 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) else 0 end as r3,
+                         isnull((select sum(t.taxrt) from taxinfo t where t.taxid = invtran.taxid and t.txorder = 4 and t.frmdt <= invmaster.invdt and (t.todt <= t.frmdt or t.todt >= invmaster.invdt)), 0) as r4
+                  from invtran join invmaster on invmaster.sysno = invtran.sysno
+                  where invmaster.brnid = @BrID and invmaster.vctype in (1,2,3,16)
+                    and invmaster.invdt >= convert(datetime, @FDt) and invmaster.invdt <= convert(datetime, @TDt)) r) x) g
+where g.sysrec = invtran.sysrec;
+delete from invtaxinfo where sysno in (select sysno from invmaster where brnid = @BrID and vctype in (1,2,3,16)
+                                       and invdt >= convert(datetime, @FDt) and invdt <= convert(datetime, @TDt));
+insert into invtaxinfo (sysno, taxid, prdvalue, taxamt, mrpamt, drnote, crnote, brnid, cgst, sgst, igst, cess)
+select invtran.sysno, invtran.taxid, sum(invtran.amt - invtran.taxsuf - invtran.saltax - invtran.othtax - invtran.edcess),
+       sum(invtran.taxsuf + invtran.saltax + invtran.othtax + invtran.edcess),
+       sum(case when invtran.unitid > 1 then invtran.mrp * 1.0 / invtran.unitid * (cast(invtran.qty as int) * invtran.unitid
+                + round((invtran.qty - cast(invtran.qty as int)) * case @DecPlace when 0 then 1 when 1 then 10 when 2 then 100 else 1000 end, 0))
+                else invtran.mrp * invtran.qty end),
+       0, 0, @BrID, sum(invtran.taxsuf), sum(invtran.saltax), sum(invtran.othtax), sum(invtran.edcess)
 from invtran join invmaster on invmaster.sysno = invtran.sysno
 where invmaster.brnid = @BrID and invmaster.vctype in (1,2,3,16)
   and invmaster.invdt >= convert(datetime, @FDt) and invmaster.invdt <= convert(datetime, @TDt)
-group by invtran.sysno, invtran.taxid;
-delete from invtaxinfo where sysno in (select sysno from #vattax) and taxid not in (select v.taxid from #vattax v where v.sysno = invtaxinfo.sysno);
-update invtaxinfo set prdvalue = (select v.prdvalue from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       taxamt = (select v.taxamt from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       cgst = (select v.cgst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       sgst = (select v.sgst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       igst = (select v.igst from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       cess = (select v.cess from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid),
-       mrpamt = (select v.mrpamt from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid)
-where exists (select 1 from #vattax v where v.sysno = invtaxinfo.sysno and v.taxid = invtaxinfo.taxid);
-insert into invtaxinfo (sysno, taxid, prdvalue, taxamt, cgst, sgst, igst, cess, mrpamt, drnote, crnote, brnid)
-select v.sysno, v.taxid, v.prdvalue, v.taxamt, v.cgst, v.sgst, v.igst, v.cess, v.mrpamt, 0, 0, @BrID from #vattax v
-where not exists (select 1 from invtaxinfo i where i.sysno = v.sysno and i.taxid = v.taxid);
-drop table #vattax
+group by invtran.sysno, invtran.taxid
 END
 GO
 
