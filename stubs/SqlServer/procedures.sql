@@ -1069,8 +1069,8 @@ GO
 
 -- GSTR-3B (Admin/VatFormsExcel): one row whose columns are the form's cells the screen fills.
 -- 3.1(a) taxable outward supplies N17 (value), T17 IGST, AA17 CGST, AE17 SGST; 3.1(c) nil rated and
--- exempt N19; 3.2 inter-state supplies to unregistered persons L30 (place of supply: the state of the
--- largest value), O30 (value), Z30 (IGST); 4 ITC of the purchases N43 IGST, X43 CGST, AC43 SGST,
+-- exempt N19; 3.2 inter-state supplies to unregistered persons L30 (place of supply: the party's state
+-- of the largest value), O30 (value), Z30 (IGST); 4 ITC of the purchases N43 IGST, X43 CGST, AC43 SGST,
 -- AI43 cess; 5 nil rated and exempt inward supplies S56 inter-state, AE56 intra-state; 6.1 tax
 -- payable H64..H67 (IGST, CGST, SGST, cess) and the part of each paid through the same head's ITC
 -- (L64, M65, N66, T67). Returns count negative.
@@ -1081,11 +1081,11 @@ DECLARE @cstate varchar(50);
 SET @cstate = isnull((select max(compstate) from company where brnid = @BrID), '');
 select round(s.otxbl, 2) as N17, round(s.oigst, 2) as T17, round(s.ocgst, 2) as AA17, round(s.osgst, 2) as AE17,
        round(s.onil, 2) as N19,
-       isnull((select top 1 u.pos from (select isnull(nullif(fmaster.state, ''), invmaster.town) as pos, sum(invtaxinfo.prdvalue) as val
+       isnull((select top 1 u.pos from (select fmaster.state as pos, sum(invtaxinfo.prdvalue) as val
                   from invmaster join invtaxinfo on invtaxinfo.sysno = invmaster.sysno left join fmaster on fmaster.fn_sysid = invmaster.fn_sysid
                   where invmaster.brnid = @BrID and invmaster.vctype in (1,16) and invmaster.invdt >= convert(datetime, @FromDt) and invmaster.invdt <= convert(datetime, @ToDt)
-                    and isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' and invtaxinfo.igst <> 0
-                  group by isnull(nullif(fmaster.state, ''), invmaster.town)) u order by u.val desc), '') as L30,
+                    and isnull(invmaster.tin, '') = '' and isnull(fmaster.gst, '') = '' and invtaxinfo.igst <> 0 and isnull(fmaster.state, '') <> ''
+                  group by fmaster.state) u order by u.val desc), '') as L30,
        round(s.uval, 2) as O30, round(s.uigst, 2) as Z30,
        round(s.iigst, 2) as N43, round(s.icgst, 2) as X43, round(s.isgst, 2) as AC43, round(s.icess, 2) as AI43,
        round(s.inilinter, 2) as S56, round(s.inilintra, 2) as AE56,
