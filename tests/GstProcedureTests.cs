@@ -27,8 +27,8 @@ namespace Fenlevio.Tests
         /// <summary>
         /// A login to a year the company lacks opens company registration's Add Acc. Year tab; its Add Year starts
         /// AddNewAcyear (exec newyr, then updstk) on a thread of its own and then ends the program, so the test runs
-        /// AddNewAcyear itself. The new year gets the machine's acyear row, which the login looks for, and the
-        /// voucher series the bills number from, starting again at 0.
+        /// AddNewAcyear itself. The new year gets the machine's acyear row, which the login looks for, the voucher
+        /// series the bills number from, starting again at 0, and the accounts' year rows.
         /// </summary>
         [Fact]
         public void AddYearMakesTheNextYearWithItsVoucherSeries()
@@ -58,6 +58,10 @@ namespace Fenlevio.Tests
                 DataTable series = Session.Query("select vchname, vchcounter from sysinfo where brnid = @p0 and acyear = @p1", brnid, next);
                 Assert.Equal(Convert.ToInt32(Session.Scalar("select count(*) from sysinfo where brnid = @p0 and acyear = @p1", brnid, year)), series.Rows.Count);
                 Assert.Equal("0", Convert.ToString(series.Select("vchname = 'RETAILINVCE'")[0]["vchcounter"]));
+                // Each account of the year (the first start's system accounts) gets its row of the new year.
+                const string accounts = "select count(*) from fmtran where brnid = @p0 and acyear = @p1";
+                Assert.True(Convert.ToInt32(Session.Scalar(accounts, brnid, year)) > 0);
+                Assert.Equal(Convert.ToInt32(Session.Scalar(accounts, brnid, year)), Convert.ToInt32(Session.Scalar(accounts, brnid, next)));
             }
             finally
             {
