@@ -71,6 +71,8 @@ namespace Fenlevio.Tests
             var server = new TdsServer(0, data, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "procedures.sql"));
             server.Start();
             ConnectionString = "Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
+            // A fresh company: the local file both types keep beside the program goes first.
+            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
             using (var section = Application.UserAppDataRegistry.CreateSubKey("section"))
             {
                 section.SetValue("Comptype", "Retailer");
@@ -80,6 +82,9 @@ namespace Fenlevio.Tests
                 section.SetValue("SrvUsrName", "sa");
                 section.SetValue("SrvUsrPwd", "pw");
             }
+            // Program.Main's CreateFolder: the key it opens, and the program's folders beside the running exe (the test host).
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Dispose();
+            typeof(MenuForm).Assembly.GetType("Fenlevio.Program").GetMethod("CreateFolder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
