@@ -36,7 +36,7 @@ namespace Fenlevio.Tests
 
         /// <summary>
         /// The purchase and sales accounts, a purchase and a sales tax of CGST 6 + SGST 6 and the stock group MEDICINE, made once
-        /// through Financial Information, Tax Information and Stock Group Information.
+        /// through Financial Information, Tax Information and Stock Group Information; then the supplier and two products.
         /// </summary>
         private static void Masters()
         {
@@ -68,9 +68,30 @@ namespace Fenlevio.Tests
                 Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "MEDICINE");
                 Session.Call(grp, "BtnSaveNew_Click");
                 Session.Close(grp);
+                // The supplier, the manufacturers and the products from Invoice Entry's own panels (the products by Ctrl+N).
+                Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+                Session.Call(pur, "btnNewParty_Click");
+                Put(pur, "txtSuplName", "ACME PHARMA"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "1 MAIN ROAD");
+                Session.Call(pur, "btnNewParty_Click");
+                // On a bill line, as the panel takes its groups there.
+                Session.Call(pur, "cmbcrd_KeyPress", Session.Field(pur, "cmbcrd"), new KeyPressEventArgs('\r'));
+                NewProduct(pur, "PARACETAMOL", "CIPLA");
+                NewProduct(pur, "AMOXYCILLIN", "SUN PHARMA");
+                Session.Close(pur);
                 Assert.Equal("", Errors());
                 masters = true;
             }
+        }
+
+        /// <summary>Picks the supplier from the party list (its first letter typed in the party box) and types the bill number.</summary>
+        private static void Header(Control screen, string billNo)
+        {
+            Session.Call(screen, "txtPartyName_KeyPress", Session.Field(screen, "txtPartyName"), new KeyPressEventArgs('A'));
+            Session.Call(screen, "DgvParty_CellDoubleClick", Session.Field(screen, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
+            Put(screen, "txtBillNo", billNo);
+            Session.Call(screen, "txtBillNo_KeyPress", Session.Field(screen, "txtBillNo"), new KeyPressEventArgs('\r'));
+            Session.Call(screen, "txtReceDt_KeyPress", Session.Field(screen, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Session.Call(screen, "cmbcrd_KeyPress", Session.Field(screen, "cmbcrd"), new KeyPressEventArgs('\r'));
         }
 
         /// <summary>A product made in the screen's new-product panel (Ctrl+N in the product box) with a manufacturer of its own.</summary>
@@ -109,14 +130,7 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
             Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
 
-            Session.Call(pur, "btnNewParty_Click");
-            Put(pur, "txtSuplName", "ACME PHARMA"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "1 MAIN ROAD");
-            Session.Call(pur, "btnNewParty_Click");
-            Put(pur, "txtBillNo", "B-101");
-            Session.Call(pur, "txtBillNo_KeyPress", Session.Field(pur, "txtBillNo"), new KeyPressEventArgs('\r'));
-            Session.Call(pur, "cmbcrd_KeyPress", Session.Field(pur, "cmbcrd"), new KeyPressEventArgs('\r'));
-            NewProduct(pur, "PARACETAMOL", "CIPLA");
-            NewProduct(pur, "AMOXYCILLIN", "SUN PHARMA");
+            Header(pur, "B-101");
             Line(pur, "P", "10");
             Line(pur, "A", "5");
             Put(pur, "txttot", 168.0);
@@ -141,6 +155,26 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|12|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
             Session.Close(pur);
+        }
+
+        [Fact]
+        public void ReturnsEntrySavesAReturnOfTwoLinesToTheSupplier()
+        {
+            Masters();
+            Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            Header(rtn, "R-1");
+            Line(rtn, "P", "2");
+            Line(rtn, "A", "1");
+            Session.Call(rtn, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10");
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            // Each line goes out of stock as a return (stktype 12).
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|2|12", "AMOXYCILLIN|1|12" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Session.Close(rtn);
         }
 
         private static string[] Rows(DataTable t, string format)

@@ -149,6 +149,8 @@ namespace Fenlevio.Entry
             stkadp.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd ?? "");
             stkadp.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             stkadp.Fill(dtFilterPrd);
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
 
             // A null ColMatch is turned into "" first, so the check below is true for any row
             // whose match cell was never set.
