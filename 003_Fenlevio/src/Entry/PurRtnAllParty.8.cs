@@ -256,7 +256,7 @@ namespace Fenlevio.Entry
             if (dtb.Rows.Count != 0)
             {
                 cmd.CommandText =
-                    "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values ('" + sysprd +
+                    "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd +
                     "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','',"+prate1 + "," + stkrt1 +
                     "," + mrp1 + "," +
                     retrt + ",'" + Size + "')";
