@@ -158,5 +158,75 @@ namespace Fenlevio.Tests
                 Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from stock", c).ExecuteScalar()));
             }
         }
+
+        [Fact]
+        public void TriggerRunsAfterEachStatementWithInsertedAndDeletedRows()
+        {
+            using (SqlConnection c = Open())
+            {
+                new SqlCommand("create table moves (sysrec integer primary key, prdname varchar(50), qty numeric(9,2), amt numeric(9,2) default 0, note varchar(100) default '')", c).ExecuteNonQuery();
+                // A body of statements without ;, as the program's invtran trigger is written: variables from
+                // the rows, UPDATE ... SET @v = ... FROM a derived table, PRINT, STR, SYSDATETIME and IF without BEGIN.
+                new SqlCommand("create trigger [dbo].[Mv_Trg] on [dbo].[moves] after insert,update,delete as\n"
+                    + " declare @name varchar(50), @old numeric(9,2), @new numeric(9,2), @act varchar(1), @amt numeric(9,2)\n"
+                    + " begin\n print CONVERT(varchar, SYSDATETIME(), 121)\n"
+                    + " set @act = case when exists(select * from inserted) and exists(select * from deleted) then 'U' when exists(select * from inserted) then 'I' else 'D' end\n"
+                    + " select @old = d.qty, @name = d.prdname from deleted d\n select @new = qty, @name = inserted.prdname from inserted\n"
+                    + " if @act = 'D' update stock set qty = qty - @old where prdname = @name\n"
+                    + " update moves set moves.amt = x.qty * 2, @amt = x.qty * 2 from (select sysrec, qty from inserted) x where moves.sysrec = x.sysrec\n"
+                    + " update stock set qty = qty + isnull(@new, 0) - isnull(@old, 0), @name = prdname where prdname = @name and @act <> 'D'\n"
+                    + " if @act = 'U' update moves set note = ltrim(str(@old)) + ' to ' + ltrim(STR(@new)) + ' ' + @name where prdname = @name\n"
+                    + " end;", c).ExecuteNonQuery();
+                Assert.Equal("TR", new SqlCommand("select type from dbo.sysobjects where name = 'mv_trg'", c).ExecuteScalar());
+
+                new SqlCommand("insert into stock (prdname, qty) values ('Soap', 10)", c).ExecuteNonQuery();
+                var insert = new SqlCommand("insert into moves (prdname, qty) values ('Soap', 3); select scope_identity()", c);
+                Assert.Equal(1, Convert.ToInt32(insert.ExecuteScalar()));
+                Assert.Equal(13m, new SqlCommand("select qty from stock", c).ExecuteScalar());
+                Assert.Equal(6m, new SqlCommand("select amt from moves", c).ExecuteScalar());
+                new SqlCommand("update moves set qty = 5 where sysrec = 1", c).ExecuteNonQuery();
+                Assert.Equal(15m, new SqlCommand("select qty from stock", c).ExecuteScalar());
+                Assert.Equal("3 to 5 Soap", new SqlCommand("select note from moves", c).ExecuteScalar());
+                new SqlCommand("delete from moves", c).ExecuteNonQuery();
+                Assert.Equal(10m, new SqlCommand("select qty from stock", c).ExecuteScalar());
+
+                // A failing body undoes its statement; a dropped trigger no longer runs.
+                new SqlCommand("alter trigger Mv_Trg on moves after insert as update nosuch set x = 1", c).ExecuteNonQuery();
+                Assert.Throws<SqlException>(() => new SqlCommand("insert into moves (prdname, qty) values ('Soap', 1)", c).ExecuteNonQuery());
+                Assert.Equal(0, Convert.ToInt32(new SqlCommand("select count(*) from moves", c).ExecuteScalar()));
+                new SqlCommand("drop trigger mv_trg", c).ExecuteNonQuery();
+                new SqlCommand("insert into moves (prdname, qty) values ('Soap', 1)", c).ExecuteNonQuery();
+                Assert.Equal(1, Convert.ToInt32(new SqlCommand("select count(*) from moves", c).ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void UserFunctionsConvertQuantitiesAndComputeTaxes()
+        {
+            using (SqlConnection c = Open())
+            {
+                // 2.005 with 3 places is 2 packs and 5 loose: 25 loose units of a pack of 10; a unit of 1 has no loose units.
+                using (SqlDataReader r = new SqlCommand("select dbo.q2l(2.005, 10, 3), dbo.l2q(25, 10, 3), dbo.q2l(1.5, 1, 3), dbo.l2q(dbo.q2l(-2.005, 10, 3) + 7, 10, 3)", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(25.0, Convert.ToDouble(r[0]));
+                    Assert.Equal(2.005, Convert.ToDouble(r[1]));
+                    Assert.Equal(1.5, Convert.ToDouble(r[2]));
+                    Assert.Equal(-1.008, Convert.ToDouble(r[3]));
+                }
+                new SqlCommand("create table taxinfo (taxid bigint, frmdt datetime, todt datetime, taxrt numeric(9,2), txorder tinyint, txaftdisc tinyint)", c).ExecuteNonQuery();
+                new SqlCommand("insert into taxinfo values (7, '2017-07-01', '1900-01-01', 2.5, 1, 1); insert into taxinfo values (7, '2017-07-01', '1900-01-01', 2.5, 2, 1); insert into taxinfo values (7, '2017-07-01', '1900-01-01', 5, 3, 1); insert into taxinfo values (7, '2010-04-01', '2017-06-30', 14.5, 1, 1)", c).ExecuteNonQuery();
+                // CGST and SGST on 110 less a discount of 10; included in 105 on a local bill; IGST on a local bill; VAT before GST.
+                using (SqlDataReader r = new SqlCommand("select dbo.txcal(7, 1, 1, 10, 0, 0, '2024-04-01', 0, 110), dbo.txcal1(7, 1, 1, 0, 0, 0, '2024-04-01', 1, 105), dbo.txcal2(7, 1, 1, 0, 0, 0, '2024-04-01', 0, 100), dbo.txcal(7, 1, 1, 0, 0, 0, '2016-04-01', 0, 100), dbo.txcal(7, 1, 1, 10, 1, 0, '2024-04-01', 0, 110, 5, 1, 1, 1, 0)", c).ExecuteReader())
+                {
+                    Assert.True(r.Read());
+                    Assert.Equal(2.5, Convert.ToDouble(r[0]));
+                    Assert.Equal(2.5, Convert.ToDouble(r[1]));
+                    Assert.Equal(0.0, Convert.ToDouble(r[2]));
+                    Assert.Equal(14.5, Convert.ToDouble(r[3]));
+                    Assert.Equal(5.5, Convert.ToDouble(r[4]));
+                }
+            }
+        }
     }
 }

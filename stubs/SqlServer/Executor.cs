@@ -1,8 +1,9 @@
 // Stand-in for Microsoft SQL Server: runs a batch. It splits the batch into statements, handles the
 // ones that are about the session rather than data (USE, CREATE DATABASE, BEGIN/COMMIT/ROLLBACK
-// TRAN, SET options, DECLARE/SET of variables, IF ... ELSE, BEGIN ... END, EXEC of a procedure,
-// PRINT, RETURN, RAISERROR) and sends every other statement, rewritten by TSql, to SQLite; results
-// go back as COLMETADATA/ROW/DONE tokens.
+// TRAN, SET options, DECLARE/SET of variables, SELECT @v = ... and UPDATE ... SET @v = ..., IF ...
+// ELSE, BEGIN ... END, EXEC of a procedure, CREATE/ALTER TRIGGER, PRINT, RETURN, RAISERROR) and sends
+// every other statement, rewritten by TSql, to SQLite, then runs the triggers of the table an INSERT,
+// UPDATE or DELETE wrote (Triggers); results go back as COLMETADATA/ROW/DONE tokens.
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -31,6 +32,7 @@ namespace SqlServerStandIn
             public bool Returned;
             public int ReturnValue;
             public bool LastIfFalse;
+            public bool InTrigger;   // a trigger's body: an error ends it and undoes its statement
         }
 
         private class ReturnSignal : Exception { }
@@ -182,57 +184,133 @@ namespace SqlServerStandIn
             "DECLARE", "CREATE", "DROP", "ALTER", "IF", "TRUNCATE", "USE", "COMMIT", "ROLLBACK", "SAVE", "WITH",
         };
 
-        /// <summary>Splits at ; and GO lines outside parentheses and BEGIN/CASE ... END blocks.</summary>
+        /// <summary>
+        /// Splits a batch into its statements as T-SQL reads them: at ; and GO lines, and where the
+        /// next statement begins without a ; ("select ... SET FMTONLY OFF", "insert ... values (...)
+        /// select scope_identity()", "declare @a int begin ... end", "if @a = 1 print 'x' set @b = 2").
+        /// </summary>
         public static List<List<Tok>> Split(List<Tok> t)
         {
             var result = new List<List<Tok>>();
-            var cur = new List<Tok>();
-            int paren = 0, block = 0;
-            var blocks = new Stack<bool>(); // each open block: true for BEGIN, false for CASE
-            bool closed = false;            // a BEGIN ... END has just ended at the outer level
-            for (int i = 0; i < t.Count; i++)
+            for (int i = TSql.Next(t, -1); i >= 0; i = TSql.Next(t, i - 1))
             {
-                Tok k = t[i];
-                bool afterEnd = closed && k.Kind == TK.Word && StatementStarts.Contains(k.Text);
-                if (k.Kind != TK.Space) closed = false;
-                if (k.Is("(")) paren++;
-                else if (k.Is(")")) paren--;
-                else if (k.Kind == TK.Word && (k.Is("CASE") || (k.Is("BEGIN") && !IsTranWord(t, i)))) { block++; blocks.Push(k.Is("BEGIN")); }
-                else if (k.Is("END") && block > 0) closed = blocks.Pop() & --block == 0 && paren == 0;
-                bool go = k.Is("GO") && paren == 0 && (i == 0 || t[i - 1].Text.Contains("\n")) && (i + 1 >= t.Count || t[i + 1].Text.Contains("\n"));
-                if (paren == 0 && block == 0 && k.Kind == TK.Word && (afterEnd || StartsUnmarked(cur, k)))
-                {
-                    // T-SQL needs no ; between statements: "select ... SET FMTONLY OFF" (SqlClient's schema
-                    // queries), "insert ... values (...) select scope_identity()" and a statement after
-                    // "IF ... BEGIN ... END".
-                    if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
-                    cur = new List<Tok>();
-                }
-                if ((k.Is(";") && paren == 0 && block == 0) || go)
-                {
-                    if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
-                    cur = new List<Tok>();
-                    if (go) { block = 0; blocks.Clear(); }
-                    continue;
-                }
-                cur.Add(k);
+                if (t[i].Is(";") || IsGo(t, i)) { i++; continue; }
+                int end = StatementEnd(t, i);
+                result.Add(t.GetRange(i, end - i));
+                i = end;
+                if (i >= t.Count) break;
             }
-            if (cur.Any(x => x.Kind != TK.Space)) result.Add(cur);
             return result;
         }
 
-        private static bool StartsUnmarked(List<Tok> cur, Tok k)
+        private static bool IsGo(List<Tok> t, int i)
         {
-            int first = TSql.Next(cur, -1);
-            if (first < 0) return false;
-            string w = cur[first].Text.ToUpperInvariant();
-            if (k.Is("SET")) return w == "SELECT" || w == "INSERT" || w == "DELETE" || w == "SET";
-            if (k.Is("SELECT") && w == "INSERT")
+            return t[i].Is("GO") && (i == 0 || t[i - 1].Text.Contains("\n")) && (i + 1 >= t.Count || t[i + 1].Text.Contains("\n"));
+        }
+
+        /// <summary>Index just past the statement that starts at s (its ; not included).</summary>
+        public static int StatementEnd(List<Tok> t, int s)
+        {
+            Tok k = t[s];
+            if (k.Is("BEGIN") && !IsTranWord(t, s)) return BlockEnd(t, s) + 1;
+            if (k.Is("IF"))
             {
-                int last = TSql.Prev(cur, cur.Count);
-                return cur.Any(x => x.Is("VALUES")) && last >= 0 && cur[last].Is(")");
+                // IF condition statement [ELSE statement]
+                int branch = BranchStart(t, s);
+                if (branch < 0) return t.Count;
+                int end = StatementEnd(t, branch);
+                int n = TSql.Next(t, end - 1);
+                if (n >= 0 && t[n].Is("ELSE"))
+                {
+                    int e = TSql.Next(t, n);
+                    return e < 0 ? t.Count : StatementEnd(t, e);
+                }
+                return end;
             }
-            return false;
+            int second = TSql.Next(t, s);
+            if ((k.Is("CREATE") || k.Is("ALTER")) && second >= 0
+                && (t[second].Is("PROC") || t[second].Is("PROCEDURE") || t[second].Is("TRIGGER") || t[second].Is("FUNCTION") || t[second].Is("VIEW")))
+            {
+                // the body runs to a ; outside its BEGIN ... END blocks, or to the end of the batch
+                int depth = 0, blocks = 0;
+                for (int i = second; i < t.Count; i++)
+                {
+                    if (t[i].Is("(")) depth++;
+                    else if (t[i].Is(")")) depth--;
+                    else if (t[i].Is("CASE") || (t[i].Is("BEGIN") && !IsTranWord(t, i))) blocks++;
+                    else if (t[i].Is("END") && blocks > 0) blocks--;
+                    else if ((t[i].Is(";") && depth == 0 && blocks == 0) || IsGo(t, i)) return i;
+                }
+                return t.Count;
+            }
+            if (k.Is("ELSE"))
+            {
+                int e = TSql.Next(t, s);
+                return e < 0 ? t.Count : StatementEnd(t, e);
+            }
+            string first = k.Text.ToUpperInvariant();
+            int paren = 0, cases = 0;
+            bool set = false, values = false, select = first == "SELECT";
+            for (int i = s + 1; i < t.Count; i++)
+            {
+                Tok x = t[i];
+                if (x.Kind == TK.Space) continue;
+                if (x.Is("(")) { paren++; continue; }
+                if (x.Is(")")) { if (--paren < 0) return i; continue; }
+                if (paren > 0) continue;
+                if (x.Is("CASE")) { cases++; continue; }
+                if (x.Is("END")) { if (cases-- == 0) return i; continue; }
+                if (cases > 0) continue;
+                if (x.Is(";") || x.Is("ELSE") || IsGo(t, i)) return i;
+                if (x.Kind != TK.Word) continue;
+                if (x.Is("VALUES")) values = true;
+                if (!StatementStarts.Contains(x.Text) || x.Is("WITH")) continue;
+                int p = TSql.Prev(t, i);
+                string prev = p > s ? t[p].Text.ToUpperInvariant() : first;
+                bool goesOn;
+                switch (x.Text.ToUpperInvariant())
+                {
+                    case "SELECT":
+                        goesOn = prev == "UNION" || prev == "ALL" || prev == "EXCEPT" || prev == "INTERSECT" || prev == "FOR"
+                            || ((first == "INSERT" || first == "WITH") && !values && !select);
+                        select = true;
+                        break;
+                    case "SET":
+                        goesOn = (first == "UPDATE" && !set) || first == "ALTER" || prev == "UPDATE" || prev == "DELETE";
+                        set = true;
+                        break;
+                    case "INSERT": case "UPDATE": case "DELETE":
+                        goesOn = prev == "ON";
+                        break;
+                    case "EXEC": case "EXECUTE":
+                        goesOn = first == "INSERT" && !values && !select;
+                        break;
+                    case "DROP": case "ALTER":
+                        goesOn = first == "ALTER";
+                        break;
+                    case "IF":
+                        goesOn = prev == "TABLE" || prev == "VIEW" || prev == "PROC" || prev == "PROCEDURE" || prev == "INDEX" || prev == "TRIGGER" || prev == "FUNCTION" || prev == "DATABASE";
+                        break;
+                    default:
+                        goesOn = false;
+                        break;
+                }
+                if (!goesOn) return i;
+            }
+            return t.Count;
+        }
+
+        /// <summary>The first token of the statement an IF (at ifAt) runs: its condition's own SELECTs are in parentheses.</summary>
+        private static int BranchStart(List<Tok> t, int ifAt)
+        {
+            int depth = 0;
+            for (int i = ifAt + 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Kind == TK.Word && StatementStarts.Contains(t[i].Text)) return i;
+            }
+            return -1;
         }
 
         private static bool IsTranWord(List<Tok> t, int i)
@@ -252,7 +330,7 @@ namespace SqlServerStandIn
                     // As in SQL Server, a failed statement ends the batch when it cannot be compiled
                     // (syntax, unknown object, column, variable or procedure); otherwise the batch goes on.
                     SqlError e = SqlError.From(ex);
-                    if (e.Number == 102 || e.Number == 207 || e.Number == 208 || e.Number == 137 || e.Number == 2812) throw e;
+                    if (e.Number == 102 || e.Number == 207 || e.Number == 208 || e.Number == 137 || e.Number == 2812 || scope.InTrigger) throw e;
                     Error(e, scope);
                     Done(scope, TokenWriter.DoneError, 0, 0);
                 }
@@ -340,6 +418,16 @@ namespace SqlServerStandIn
                         Done(scope, 0, 0, 0);
                         return;
                     }
+                    if (w1 == "TRIGGER" && TriggerText.IsTsql(t)) { session.Triggers.Define(TSql.Join(t), false); Done(scope, 0, 0, 0); return; }
+                    break;
+                case "ALTER":
+                    if (w1 == "TRIGGER" && TriggerText.IsTsql(t)) { session.Triggers.Define(TSql.Join(t), true); Done(scope, 0, 0, 0); return; }
+                    break;
+                case "SELECT":
+                    if (AssignSelect(t, scope)) return;
+                    break;
+                case "UPDATE":
+                    if (AssignUpdate(t, scope)) return;
                     break;
                 case "SET":
                     if (!w1.StartsWith("@"))
@@ -454,41 +542,14 @@ namespace SqlServerStandIn
         private void RunIf(List<Tok> t, Scope scope)
         {
             int ifAt = TSql.Next(t, -1);
-            int depth = 0, branch = -1;
-            for (int i = ifAt + 1; i < t.Count; i++)
-            {
-                if (t[i].Is("(")) depth++;
-                else if (t[i].Is(")")) depth--;
-                else if (depth == 0 && t[i].Kind == TK.Word && StatementStarts.Contains(t[i].Text))
-                {
-                    // the condition's own SELECTs are in parentheses, so this starts the branch
-                    branch = i; break;
-                }
-            }
+            int branch = BranchStart(t, ifAt);
             if (branch < 0) throw new SqlError(102, "Incorrect syntax near the end of the IF statement.");
             object cond = Evaluate(t.GetRange(ifAt + 1, branch - ifAt - 1), scope, true);
             bool yes = cond != null && !(cond is DBNull) && Convert.ToInt64(cond, Inv) != 0;
-            int thenEnd, elseAt = -1;
-            if (t[branch].Is("BEGIN") && !IsTranWord(t, branch))
-            {
-                thenEnd = BlockEnd(t, branch);
-                int n = TSql.Next(t, thenEnd);
-                if (n >= 0 && t[n].Is("ELSE")) elseAt = n;
-            }
-            else
-            {
-                int d = 0, b = 0;
-                thenEnd = t.Count - 1;
-                for (int i = branch; i < t.Count; i++)
-                {
-                    if (t[i].Is("(")) d++;
-                    else if (t[i].Is(")")) d--;
-                    else if (t[i].Is("CASE") || (t[i].Is("BEGIN") && !IsTranWord(t, i))) b++;
-                    else if (t[i].Is("END") && b > 0) b--;
-                    else if (d == 0 && b == 0 && t[i].Is("ELSE")) { elseAt = i; thenEnd = TSql.Prev(t, i); break; }
-                }
-            }
-            if (yes) RunStatement(Trim(t.GetRange(branch, thenEnd - branch + 1)), scope);
+            int thenEnd = StatementEnd(t, branch);
+            int elseAt = TSql.Next(t, thenEnd - 1);
+            if (elseAt >= 0 && !t[elseAt].Is("ELSE")) elseAt = -1;
+            if (yes) RunStatement(Trim(t.GetRange(branch, thenEnd - branch)), scope);
             else if (elseAt >= 0) RunStatement(Trim(t.GetRange(elseAt + 1, t.Count - elseAt - 1)), scope);
             else scope.LastIfFalse = true;
         }
@@ -569,7 +630,7 @@ namespace SqlServerStandIn
 
         private static void Bind(SQLiteCommand cmd, List<Tok> t, Scope scope)
         {
-            var seen = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            var seen = new HashSet<string>(StringComparer.Ordinal); // each spelling the text uses (@Action, @action)
             foreach (Tok k in t)
             {
                 if (k.Kind != TK.Word || !k.Text.StartsWith("@") || k.Text.StartsWith("@@") || !seen.Add(k.Text)) continue;
@@ -579,27 +640,219 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>Any other statement: rewritten and run by SQLite.</summary>
+        /// <summary>Any other statement: rewritten and run by SQLite; an INSERT, UPDATE or DELETE then runs its table's triggers.</summary>
         private void Query(List<Tok> t, Scope scope, string verb)
         {
             string sql = TSql.Rewrite(t, session);
             if (session.FmtOnly && verb != "SELECT" && verb != "WITH") { Done(scope, 0, 0, 0); return; }
-            using (var cmd = new SQLiteCommand(sql, session.Connection))
+            bool fire = (verb == "INSERT" || verb == "UPDATE" || verb == "DELETE") && session.Triggers.Prepare();
+            // the statement and its triggers stand or fall together
+            string save = "tsql_statement_" + session.Triggers.Depth;
+            if (fire) Exec("SAVEPOINT " + save);
+            try
             {
-                Bind(cmd, t, scope);
-                using (SQLiteDataReader rd = cmd.ExecuteReader())
+                long affected;
+                using (var cmd = new SQLiteCommand(sql, session.Connection))
                 {
-                    if (rd.FieldCount > 0)
+                    Bind(cmd, t, scope);
+                    using (SQLiteDataReader rd = cmd.ExecuteReader())
                     {
-                        long rows = Results.Send(rd, output, () => Flush(true), session, sql);
-                        Done(scope, TokenWriter.DoneCount, 0xC1, rows);
-                        return;
+                        if (rd.FieldCount > 0)
+                        {
+                            long rows = Results.Send(rd, output, () => Flush(true), session, sql);
+                            Done(scope, TokenWriter.DoneCount, 0xC1, rows);
+                            return;
+                        }
+                        affected = rd.RecordsAffected;
                     }
-                    ushort cmdType = verb == "INSERT" ? (ushort)0xC3 : verb == "DELETE" ? (ushort)0xC4 : verb == "UPDATE" ? (ushort)0xC5 : (ushort)0;
-                    ushort status = cmdType != 0 && !session.NoCount ? TokenWriter.DoneCount : (ushort)0;
-                    Done(scope, status, cmdType, cmdType != 0 ? rd.RecordsAffected : 0);
                 }
+                if (fire) FireTriggers();
+                ushort cmdType = verb == "INSERT" ? (ushort)0xC3 : verb == "DELETE" ? (ushort)0xC4 : verb == "UPDATE" ? (ushort)0xC5 : (ushort)0;
+                ushort status = cmdType != 0 && !session.NoCount ? TokenWriter.DoneCount : (ushort)0;
+                Done(scope, status, cmdType, cmdType != 0 ? affected : 0);
+                if (fire) Exec("RELEASE " + save);
             }
+            catch
+            {
+                if (fire) { Exec("ROLLBACK TO " + save); Exec("RELEASE " + save); }
+                throw;
+            }
+        }
+
+        private void Exec(string sql)
+        {
+            using (var cmd = new SQLiteCommand(sql, session.Connection)) cmd.ExecuteNonQuery();
+        }
+
+        /// <summary>Runs the triggers of each table the last statement wrote, with its inserted and deleted rows.</summary>
+        private void FireTriggers()
+        {
+            foreach (Firing f in session.Triggers.Take())
+            {
+                session.Triggers.Enter(f);
+                try
+                {
+                    foreach (TriggerText tr in f.Triggers)
+                    {
+                        if (!(f.Inserted && f.Deleted ? tr.OnUpdate : f.Inserted ? tr.OnInsert : tr.OnDelete)) continue;
+                        if (session.Triggers.Depth > 32) throw new SqlError(217, "Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).");
+                        var inner = new Scope { InProc = true, ProcName = tr.Name, InTrigger = true };
+                        try { RunStatements(Triggers.Body(tr, f), inner); }
+                        catch (ReturnSignal) { }
+                    }
+                }
+                finally { session.Triggers.Leave(f); }
+            }
+        }
+
+        /// <summary>The select list of a SELECT at first: its range and items (each split at a top-level comma).</summary>
+        private static List<List<Tok>> SelectItems(List<Tok> t, int first, out int start, out int end)
+        {
+            start = TSql.Next(t, first);
+            while (start >= 0 && (t[start].Is("DISTINCT") || t[start].Is("ALL"))) start = TSql.Next(t, start);
+            if (start >= 0 && t[start].Is("TOP"))
+            {
+                start = TSql.Next(t, start);
+                if (start >= 0 && t[start].Is("(")) start = TSql.Close(t, start);
+                start = TSql.Next(t, start);
+                if (start >= 0 && t[start].Is("PERCENT")) start = TSql.Next(t, start);
+            }
+            end = t.Count;
+            int depth = 0;
+            for (int i = Math.Max(start, 0); i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && (t[i].Is("FROM") || t[i].Is("WHERE") || t[i].Is("GROUP") || t[i].Is("ORDER") || t[i].Is("UNION") || t[i].Is("OPTION"))) { end = i; break; }
+            }
+            return start < 0 ? new List<List<Tok>>() : SplitArgs(t.GetRange(start, end - start));
+        }
+
+        /// <summary>"@v = expr": the variable's name and the expression, or null.</summary>
+        private static string Assignment(List<Tok> item, out List<Tok> expr)
+        {
+            expr = null;
+            int v = TSql.Next(item, -1);
+            if (v < 0 || item[v].Kind != TK.Word || !item[v].Text.StartsWith("@") || item[v].Text.StartsWith("@@")) return null;
+            int eq = TSql.Next(item, v);
+            if (eq < 0 || !item[eq].Is("=")) return null;
+            expr = item.GetRange(eq + 1, item.Count - eq - 1);
+            return item[v].Text;
+        }
+
+        /// <summary>SELECT @a = expr, @b = expr [FROM ...]: the variables take the last row's values (no row: they stay).</summary>
+        private bool AssignSelect(List<Tok> t, Scope scope)
+        {
+            int start, end;
+            List<List<Tok>> items = SelectItems(t, TSql.Next(t, -1), out start, out end);
+            List<Tok> expr;
+            if (items.Count == 0 || Assignment(items[0], out expr) == null) return false;
+            var names = new List<string>();
+            var q = t.GetRange(0, start);
+            foreach (List<Tok> item in items)
+            {
+                string name = Assignment(item, out expr);
+                if (name == null) throw new SqlError(141, "A SELECT statement that assigns a value to a variable must not be combined with data-retrieval operations.");
+                if (names.Count > 0) q.Add(new Tok(TK.Symbol, ","));
+                names.Add(name);
+                q.AddRange(expr);
+            }
+            q.Add(new Tok(TK.Space, " "));
+            q.AddRange(t.GetRange(end, t.Count - end));
+            long rows = AssignRows(q, names, scope);
+            Done(scope, session.NoCount ? (ushort)0 : TokenWriter.DoneCount, 0xC1, rows);
+            return true;
+        }
+
+        /// <summary>Runs a SELECT and gives each row's values to the variables in turn; returns the row count.</summary>
+        private long AssignRows(List<Tok> q, List<string> names, Scope scope)
+        {
+            foreach (string n in names)
+                if (!scope.Vars.ContainsKey(n)) throw new SqlError(137, "Must declare the scalar variable \"" + n + "\".");
+            long rows = 0;
+            using (var cmd = new SQLiteCommand(TSql.Rewrite(q, session), session.Connection))
+            {
+                Bind(cmd, q, scope);
+                using (SQLiteDataReader rd = cmd.ExecuteReader())
+                    while (rd.Read())
+                    {
+                        rows++;
+                        for (int i = 0; i < names.Count; i++) scope.Vars[names[i]] = rd.IsDBNull(i) ? null : rd.GetValue(i);
+                    }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// UPDATE t SET col = expr, @v = expr [FROM ...] [WHERE ...]: the variables take their values
+        /// from the rows the update reaches (a SELECT over the same rows, before the update), then the
+        /// columns are updated as usual.
+        /// </summary>
+        private bool AssignUpdate(List<Tok> t, Scope scope)
+        {
+            int setAt, end;
+            List<List<Tok>> items = TSql.SetItems(t, out setAt, out end);
+            List<Tok> expr;
+            if (items == null || !items.Any(x => Assignment(x, out expr) != null)) return false;
+            int first = TSql.Next(t, -1);
+            var target = t.GetRange(first + 1, setAt - first - 1);
+            string targetName = target.Last(x => x.Kind == TK.Word || x.Kind == TK.Quoted).Text;
+            var rest = t.GetRange(end, t.Count - end);
+            int from = TSql.Next(rest, -1);
+            if (from >= 0 && !rest[from].Is("FROM")) from = -1;
+            bool joined = from >= 0 && InFromList(rest, from, targetName);
+            var names = new List<string>();
+            var q = new List<Tok> { new Tok(TK.Word, "select"), new Tok(TK.Space, " ") };
+            var columns = new List<List<Tok>>();
+            foreach (List<Tok> item in items)
+            {
+                string name = Assignment(item, out expr);
+                if (name == null) { columns.Add(item); continue; }
+                if (names.Count > 0) q.Add(new Tok(TK.Symbol, ","));
+                names.Add(name);
+                q.AddRange(expr);
+            }
+            q.Add(new Tok(TK.Space, " "));
+            if (joined) q.AddRange(rest);
+            else
+            {
+                q.Add(new Tok(TK.Word, "from"));
+                q.Add(new Tok(TK.Space, " "));
+                q.AddRange(target);
+                q.Add(new Tok(TK.Space, " "));
+                if (from >= 0) { q.Add(new Tok(TK.Symbol, ",")); q.AddRange(rest.GetRange(from + 1, rest.Count - from - 1)); }
+                else q.AddRange(rest);
+            }
+            long rows = AssignRows(q, names, scope);
+            if (columns.Count == 0)
+            {
+                Done(scope, session.NoCount ? (ushort)0 : TokenWriter.DoneCount, 0xC5, rows);
+                return true;
+            }
+            var u = t.GetRange(0, setAt + 1);
+            for (int i = 0; i < columns.Count; i++)
+            {
+                u.Add(new Tok(i > 0 ? TK.Symbol : TK.Space, i > 0 ? "," : " "));
+                u.AddRange(columns[i]);
+            }
+            u.Add(new Tok(TK.Space, " "));
+            u.AddRange(rest);
+            Query(u, scope, "UPDATE");
+            return true;
+        }
+
+        /// <summary>Whether a FROM clause (at from) names the table or alias at its own level.</summary>
+        private static bool InFromList(List<Tok> t, int from, string name)
+        {
+            int depth = 0;
+            for (int i = from + 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Is("WHERE")) break;
+                else if (depth == 0 && (t[i].Kind == TK.Word || t[i].Kind == TK.Quoted) && string.Equals(t[i].Text, name, StringComparison.OrdinalIgnoreCase)) return true;
+            }
+            return false;
         }
     }
 }

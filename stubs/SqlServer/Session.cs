@@ -15,6 +15,7 @@ namespace SqlServerStandIn
         public string LoginDatabase { get; private set; }
         public string Database { get; private set; }
         public SQLiteConnection Connection { get; private set; }
+        public Triggers Triggers { get; private set; }
         public int TranCount;
         private long tranDescriptor;
         private static long nextDescriptor = 1;
@@ -78,6 +79,7 @@ namespace SqlServerStandIn
             TSql.RegisterFunctions(conn);
             if (Connection != null) Connection.Close();
             Connection = conn;
+            Triggers = new Triggers(conn);
             Database = database;
         }
 

@@ -1,8 +1,9 @@
 // Stand-in for Microsoft SQL Server: T-SQL to SQLite. The program's statements are mostly plain SQL;
 // what SQLite lacks is rewritten here (TOP, [names], dbo., N'..', string +, CONVERT/CAST to dates,
 // DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases, index options,
-// #temp tables, IDENTITY columns) or added as functions on each connection (GETDATE, LEN, YEAR,
-// MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT, RIGHT, SPACE, REPLICATE).
+// #temp tables, IDENTITY columns, UPDATE ... SET t.col) or added as functions on each connection
+// (GETDATE, SYSDATETIME, LEN, YEAR, MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT,
+// RIGHT, SPACE, REPLICATE, STR, and the database's user functions in UserFunctions).
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -157,12 +158,60 @@ namespace SqlServerStandIn
             return j >= 0 && t[j].Is(word);
         }
 
+        /// <summary>
+        /// An UPDATE's SET list: its items (split at top-level commas), the index of SET and where the
+        /// list ends (FROM, WHERE, OPTION or the end); null when the statement is no UPDATE ... SET.
+        /// </summary>
+        public static List<List<Tok>> SetItems(List<Tok> t, out int setAt, out int end)
+        {
+            setAt = -1;
+            end = t.Count;
+            int first = Next(t, -1), depth = 0;
+            if (first < 0 || !t[first].Is("UPDATE")) return null;
+            var items = new List<List<Tok>>();
+            for (int i = first + 1; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && setAt < 0 && t[i].Is("SET")) { setAt = i; items.Add(new List<Tok>()); continue; }
+                else if (depth == 0 && setAt >= 0 && (t[i].Is("FROM") || t[i].Is("WHERE") || t[i].Is("OPTION"))) { end = i; break; }
+                else if (depth == 0 && setAt >= 0 && t[i].Is(",")) { items.Add(new List<Tok>()); continue; }
+                if (setAt >= 0) items[items.Count - 1].Add(t[i]);
+            }
+            return setAt < 0 ? null : items;
+        }
+
+        /// <summary>UPDATE t SET t.col = ...: SQLite takes the column without the table before it.</summary>
+        private static void StripSetQualifiers(List<Tok> t)
+        {
+            int setAt, end;
+            if (SetItems(t, out setAt, out end) == null) return;
+            int depth = 0;
+            for (int i = setAt; i < end; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                if (depth != 0 || !(t[i].Is("SET") || t[i].Is(","))) continue;
+                // name . [name .] column =
+                int a = Next(t, i), dot = a < 0 ? -1 : Next(t, a);
+                while (dot >= 0 && t[dot].Is(".") && (t[a].Kind == TK.Word || t[a].Kind == TK.Quoted))
+                {
+                    int col = Next(t, dot), eq = col < 0 ? -1 : Next(t, col);
+                    if (eq < 0 || !(t[eq].Is("=") || t[eq].Is("."))) break;
+                    t.RemoveRange(a, col - a);
+                    end -= col - a;
+                    dot = Next(t, a);
+                }
+            }
+        }
+
         /// <summary>Rewrites one statement's tokens into SQLite text.</summary>
         public static string Rewrite(List<Tok> input, Session session)
         {
             var t = new List<Tok>(input);
             bool createTable = false;
             int first = Next(t, -1);
+            if (first >= 0 && t[first].Is("UPDATE")) StripSetQualifiers(t);
             if (first >= 0 && t[first].Is("CREATE") && NextIs(t, first, "TABLE")) createTable = true;
 
             for (int i = 0; i < t.Count; i++)
@@ -261,7 +310,7 @@ namespace SqlServerStandIn
                         t.RemoveAt(i); i--; break;
                     case "SYSOBJECTS":
                         if (nx >= 0 && t[nx].Is(".")) break;
-                        k.Text = "(select name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master) as sysobjects";
+                        k.Text = "(select name collate nocase as name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master) as sysobjects";
                         break;
                     case "SYSINDEXES":
                         if (nx >= 0 && t[nx].Is(".")) break;
@@ -511,9 +560,21 @@ namespace SqlServerStandIn
             Bind(conn, "space", 1, a => new string(' ', (int)Convert.ToInt64(a[0])));
             Bind(conn, "ascii", 1, a => IsNull(a[0]) || Str(a[0]).Length == 0 ? null : (object)(long)Str(a[0])[0]);
             Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
+            Bind(conn, "sysdatetime", 0, a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff", Inv));
+            for (int n = 1; n <= 3; n++) Bind(conn, "str", n, a => StrOf(a));
+            UserFunctions.Register(conn);
         }
 
-        private static void Bind(SQLiteConnection conn, string name, int args, Func<object[], object> body)
+        /// <summary>STR(number[, length[, decimals]]): the number rounded and right-aligned in length (10) places; stars when it does not fit.</summary>
+        private static object StrOf(object[] a)
+        {
+            if (IsNull(a[0])) return null;
+            int length = a.Length > 1 ? (int)Number(a[1]) : 10, decimals = a.Length > 2 ? Math.Min(16, (int)Number(a[2])) : 0;
+            string s = Math.Round((decimal)Number(a[0]), decimals, MidpointRounding.AwayFromZero).ToString("F" + decimals, Inv);
+            return s.Length > length ? new string('*', length) : s.PadLeft(length);
+        }
+
+        internal static void Bind(SQLiteConnection conn, string name, int args, Func<object[], object> body)
         {
             conn.BindFunction(new SQLiteFunctionAttribute(name, args, FunctionType.Scalar), new Scalar(body));
         }
@@ -544,7 +605,7 @@ namespace SqlServerStandIn
             return null;
         }
 
-        private static bool IsNull(object v) { return v == null || v is DBNull; }
+        internal static bool IsNull(object v) { return v == null || v is DBNull; }
 
         private static string Str(object v)
         {
@@ -720,7 +781,7 @@ namespace SqlServerStandIn
             }
         }
 
-        private static double Number(object v)
+        internal static double Number(object v)
         {
             if (v is long) return (long)v;
             if (v is double) return (double)v;
