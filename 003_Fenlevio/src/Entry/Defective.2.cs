@@ -28,6 +28,184 @@ namespace Fenlevio.Entry
             return Convert.ToString(value);
         }
 
+        /// <summary>
+        /// The invtran trigger (each bill line's taxes and amount, and the batch and product stock it
+        /// moves), as PurchaseReturn's create branch puts it back; Program.DatabaseCreate creates it
+        /// from this text on a new company.
+        /// </summary>
+        internal static readonly string InvTranTrigger = "create trigger [dbo].[ins_InvTran] on [dbo].[Invtran]  after insert,update,delete   as \n" +
+                        " declare @hsncode varchar(20),@SYSPRD BIGINT, @batchid bigint,@sysrec bigint,@sysno bigint, \n" +
+                        "	@brnid  bigint,@nmdec int, @stype tinyint, @shq tinyint, @shf tinyint,  @taxid bigint, \n" +
+                        "@qty numeric(15,5), @free numeric(15,5), @unitid int, @tqty numeric(15,5), @tdqty numeric(15,5), \n" +
+                        "	@usrid bigint,@acyr int,  @invform tinyint, @invdt date, @ltincl tinyint, @prdamt numeric(15,2), \n" +
+                        "	@macid varchar(10),@cgst numeric(15,2), @sgst numeric(15,2), @igst numeric(15,2), @cess numeric(15,2), \n" +
+                        "	@fnsysid bigint, @dbatid bigint, @ibatid bigint, @dtype tinyint, @itype tinyint, @Action varchar(1), \n" +
+                        "	@dqty numeric(15,5), @dfqty numeric(15,5), @iqty numeric(15,5), @ifqty numeric(15,5),@mrp numeric(15,2),\n" +
+                        "@drate numeric(15,2), @irate numeric(15,2), @damt numeric(15,5), @iamt numeric(15,5), @vctype int, \n" +
+                        "@ddisrt numeric(15,2), @idisrt numeric(15,2), @dsprd bigint, @isprd bigint,@sessnid bigint, \n" +
+                        "@dpname varchar(100),@ipname varchar(100),@lgrmrk varchar(500), @slno int,@dsno bigint, @dbatch varchar(100), \n" +
+                        "	@ibatch varchar(100), @idisamt numeric(10,2), @ddisamt numeric(10,2) \n" +
+                        "begin \n" +
+                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        "    SET @Action = (CASE WHEN EXISTS(SELECT * FROM INSERTED) \n" +
+                        "                         AND EXISTS(SELECT * FROM DELETED)  \n" +
+                        "                        THEN 'U'  -- Set Action to Updated. \n" +
+                        "                        WHEN EXISTS(SELECT * FROM INSERTED)  \n" +
+                        "                        THEN 'I'  -- Set Action to Insert. \n" +
+                        "                        WHEN EXISTS(SELECT * FROM DELETED) \n" +
+                        "                        THEN 'D'  -- Set Action to Deleted. \n" +
+                        "                        ELSE NULL    \n" +
+                        "                     END) \n" +
+                        " 	-- SELECT * INTO #ins FROM INSERTED \n" +
+                        "	 --SELECT * INTO #del FROM deleted \n" +
+                        "     print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        "	 select @dsno = i.sysno, @dbatid = i.batchid, @dqty = i.qty,@dfqty = i.free, @dtype = i.stype, \n" +
+                        "		@drate = i.retrate, @damt = i.amt, @ddisrt = i.disper,@ddisamt = i.disamnt+i.spldisamt+i.sqamt, \n" +
+                        "		@dbatch = i.batchno FROM DELETED i  \n" +
+                        " 	 select @slno = i.slno, @ibatid = i.batchid, @iqty = i.qty,@ifqty = i.free, @itype = i.stype,@mrp=i.mrp, \n" +
+                        "		@irate = i.retrate, @idisrt = i.disper,@brnid = i.Brnid, \n" +
+                        "		@usrid = i.usrid,@sysno = i.sysno,@sessnid = i.sessnid,@idisamt = i.disamnt+i.spldisamt+i.sqamt, \n" +
+                        "		@ibatch = i.batchno  FROM inserted i \n" +
+                        "	select @nmdec  = nmdec from Company where brnid = @brnid \n" +
+                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        "	 --if @dbatid <> @ibatid \n" +
+                        "	 --begin \n" +
+                        "		--select @dsprd = Batchinfo.sysprd from Batchinfo where batchid = @dbatid \n" +
+                        "		--select @isprd = Batchinfo.sysprd from Batchinfo where batchid = @ibatid \n" +
+                        "		--if @dsprd <> @isprd \n" +
+                        "		--begin \n" +
+                        "		--	select @dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) from stockInfo where sysprd = @dsprd \n" +
+                        "		--	select @ipname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) from stockInfo where sysprd = @isprd \n" +
+                        "		--end \n" +
+                        "	 --end \n" +
+                        "	 if @action ='D' \n" +
+                        "	 --begin  \n" +
+                        "		-- SET NOCOUNT ON;  \n" +
+                        "		-- EXECUTE  \n" +
+                        "	-- MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' 	 \n" +
+                        "	 --end  \n" +
+                        "	 print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        "	 if @action ='D' or @action ='U'   \n" +
+                        "		begin  \n" +
+                        "		 if (@dbatid  <> @ibatid or @dqty <> @iqty or @dfqty <> @ifqty or @dtype <> @itype)  \n" +
+                        "		 begin  \n" +
+                        "		 select @hsncode=i.HSNCode,@batchid = i.batchid, @sysno = i.sysno, @brnid = i.Brnid,@stype = i.stype,  \n" +
+                        "				 @unitid = i.unitid, @shq = i.SHQ, @shf = i.SHF,@stype = i.stype, @qty = i.qty, @free = i.free,  \n" +
+                        "				 @prdamt = i.amt-(i.taxsuf+i.saltax+i.othtax+i.edcess), @cgst=i.taxsuf,@sgst=i.saltax ,@igst=i.othtax, \n" +
+                        "				 @cess=i.edcess,@fnsysid = i.fn_sysid, @taxid = i.taxid FROM DELETED i  \n" +
+                        "			 set @tqty = case when @stype <= 5 then (dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec))  \n" +
+                        "			 when @stype <=10 then 0-(dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec)) else 0 end  \n" +
+                        "			 set @tdqty = case when @stype =3 or @stype = 11  then 0-(dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec))  \n" +
+                        "				when @stype between 12 and 14 then (dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec)) else 0 end \n" +
+                        "			 update batchinfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec) + @tqty,@unitid,@nmdec) ,  \n" +
+                        "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
+                        "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
+                        "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+                        "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
+                        "		end  \n" +
+                        "	 end " +
+                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        " 	 set @tqty  = 0 \n" +
+                        "	 set @tdqty = 0 \n" +
+                        "	 select @hsncode=i.HSNCode,@batchid = i.batchid, @sysno = i.sysno, @brnid = i.Brnid,@stype = i.stype,  \n" +
+                        "		@unitid = i.unitid, @shq = i.SHQ, @shf = i.SHF,@stype = i.stype, @qty = i.qty, @free = i.free, \n" +
+                        "		@prdamt = i.amt-(i.taxsuf+i.saltax+i.othtax+i.edcess), @cgst=i.taxsuf,@sgst=i.saltax ,@igst=i.othtax, \n" +
+                        "		@cess=i.edcess,@fnsysid = i.fn_sysid, @taxid = i.taxid	FROM inserted i \n" +
+                        "	print @vctype \n" +
+                        "	print 'vctype' \n" +
+                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        "	 update Invtran set taxsuf = case when x.invform =1 then x.tx1 else 0 end, \n" +
+                        "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
+                        "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
+                        "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
+                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
+                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
+                        "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
+                        "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
+                        "		 i.rtntx,im.invdt, im.ltincl, i.rq, taxcalcrt1,txonrt1,txonqty1,txaftdisc1,taxon1) else 0 end tx1, \n" +
+                        "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
+                        "		taxcalcrt2,txonrt2,txonqty2,txaftdisc2,taxon2) else 0 end tx2, \n" +
+                        "		case when im.invform =2 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
+                        "		taxcalcrt3,txonrt3,txonqty3,txaftdisc3,taxon3) else 0 end tx3, \n" +
+                        "		dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
+                        "		taxcalcrt4,txonrt4,txonqty4,txaftdisc4,taxon4) tx4 \n" +
+                        "		FROM inserted i, Invmaster im, (select taxid,frmdt,todt, sum(case when txorder = 1 then taxrt else 0 end)  taxcalcrt1, \n" +
+                        "			sum(case when txorder = 1 then txonrt else 0 end) txonrt1, \n" +
+                        "			sum(case when txorder = 1 then txonqty else 0 end) txonqty1, \n" +
+                        "			sum(case when txorder = 1 then txaftdisc else 0 end) txaftdisc1, \n" +
+                        "			sum(case when txorder = 1 then taxon else 0 end) taxon1,				 \n" +
+                        "			sum(case when txorder = 2 then taxrt else 0 end)  taxcalcrt2, \n" +
+                        "			sum(case when txorder = 2 then txonrt else 0 end) txonrt2, \n" +
+                        "			sum(case when txorder = 2 then txonqty else 0 end) txonqty2, \n" +
+                        "			sum(case when txorder = 2 then txaftdisc else 0 end) txaftdisc2, \n" +
+                        "			sum(case when txorder = 2 then taxon else 0 end) taxon2,				 \n" +
+                        "			sum(case when txorder = 3 then taxrt else 0 end)  taxcalcrt3, \n" +
+                        "			sum(case when txorder = 3 then txonrt else 0 end) txonrt3, \n" +
+                        "			sum(case when txorder = 3 then txonqty else 0 end) txonqty3, \n" +
+                        "			sum(case when txorder = 3 then txaftdisc else 0 end) txaftdisc3, \n" +
+                        "			sum(case when txorder = 3 then taxon else 0 end) taxon3, \n" +
+                        "	 		sum(case when txorder = 4 then taxrt else 0 end)  taxcalcrt4, \n" +
+                        "			sum(case when txorder = 4 then txonrt else 0 end) txonrt4, \n" +
+                        "			sum(case when txorder = 4 then txonqty else 0 end) txonqty4, \n" +
+                        "			sum(case when txorder = 4 then txaftdisc else 0 end) txaftdisc4, \n" +
+                        "			sum(case when txorder = 4 then taxon else 0 end) taxon4 from taxinfo \n" +
+                        "			group by taxid,frmdt,todt) tx where im.Sysno=i.sysno and tx.taxid = i.taxid \n" +
+                        "		and (im.invdt between frmdt and case when todt = '1900-01-01' then getdate() else todt end)) x \n" +
+                        "		where Invtran.sysrec = x.sysrec \n" +
+                        "		print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        " 	if (@dbatid  <> @ibatid or @dqty <> @iqty or @dfqty <> @ifqty or @dtype <> @itype) or @Action = 'I'  \n" +
+                        "		 begin  \n" +
+                        "			 set @tqty = case when @stype <= 5 then 0-(dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec))  \n" +
+                        "				when @stype <=10 then dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec) else 0 end \n" +
+                        "			 set @tdqty = case when @stype =3 or @stype = 11  then dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec) \n" +
+                        "				when @stype between 12 and 14 then 0-(dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec)) else 0 end \n" +
+                        "			update Batchinfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec), \n" +
+                        "				cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec)+ @tdqty, @unitid,@nmdec) where batchid = @batchid \n" +
+                        "			if @stype in (6,9) and @shq > 0 and @shf >0 or (@stype in (6,9) and @shq =0 and @shf =0) \n" +
+                        "			begin  \n" +
+                        "				update Batchinfo set schqty = @shq, schfree =@shf where batchid = @batchid \n" +
+                        "			end \n" +
+                        "			 update batchinfo set  @SYSPRD  = Batchinfo.sysprd  where batchinfo.batchid = @batchid \n" +
+                        "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec), \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec)+ @tdqty, @unitid,@nmdec),mrp=@mrp,hsncode=@hsncode, \n" +
+                        "				@ipname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
+                        "		end \n" +
+                        "		print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        " 		if @Action ='U' \n" +
+                        " 		begin \n" +
+                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno)) \n" +
+                        " 			if @sysprd <> @dsprd  \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Product Name Changed from '+@dpname +' to '+@ipname \n" +
+                        " 			if @dbatid <> @batchid and @sysprd = @dsprd \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Batch No Changed from '+@dbatch +' to '+@ibatch \n" +
+                        " 			if @dqty <> @iqty  \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Qnty Changed from '+ltrim(STR(@dqty)) +' to '+ltrim(STR(@iqty)) \n" +
+                        " 			if @drate <> @irate				 \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Rate Changed from '+str(@drate)+' to '+str(@irate) \n" +
+                        "			if @dtype <> @itype  \n" +
+                        " declare @dctype varchar(20), @ictype varchar(20) \n" +
+                        "	select @dctype = stkrem  from stktype where stktype = @dtype \n" +
+                        "	select @ictype = stkrem  from stktype where stktype = @itype   \n" +
+                        "set @lgrmrk = @lgrmrk +' Transaction Type changed '+rtrim(@dctype) +' to '+rtrim(@ictype) \n" +
+                        " 			if @ddisrt <> @idisrt  \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Discount %changed '+ltrim(str(@ddisrt)) +' to '+ltrim(str(@idisrt)) \n" +
+                        " 			if @ddisamt <> @idisamt  \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Discount changed '+ltrim(str(@ddisamt)) +' to '+ltrim(str(@idisamt)) \n" +
+                        " 			if @damt <> @iamt  \n" +
+                        " 				set @lgrmrk = @lgrmrk +' Amount Changed from '+ltrim(str(@damt)) +' to '+ltrim(str(@iamt)) \n" +
+                        " 		end \n" +
+                        " 		if @dsno <>@sysno and @dsno is null  and @Action ='I' \n" +
+                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno))+' Added Product Name '+@ipname +' Qnty '+ltrim(STR(@qty))+'+'+ltrim(STR(@free))+' Amt '+ltrim(STR(@iamt)) \n" +
+                        " 		if @sysno = 0 \n" +
+                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno))+' Deleted Product Name '+@dpname +' Qnty '+ltrim(STR(@dqty))+'+'+ltrim(STR(@dfqty))+' Amt '+ltrim(STR(@damt)) \n" +
+                        "		--if LEN(@lgrmrk)>10  \n" +
+                        "		-- insert into LogTable (Brnid,UsrId,MachId,VcType,LogRmk,sysno,Sessnid,logdt) values (@brnid,@usrid,@macid,@vctype,@lgrmrk,@sysno,@sessnid,getdate()) \n" +
+                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
+                        " end;";
+
         private void PurchaseReturn()
         {
             SqlDataAdapter da;
@@ -410,178 +588,7 @@ namespace Fenlevio.Entry
                 {
                     // Same trigger text as the alter above, used when no trigger of this name
                     // exists.
-                    cmd = new SqlCommand("create trigger [dbo].[ins_InvTran] on [dbo].[Invtran]  after insert,update,delete   as \n" +
-                        " declare @hsncode varchar(20),@SYSPRD BIGINT, @batchid bigint,@sysrec bigint,@sysno bigint, \n" +
-                        "	@brnid  bigint,@nmdec int, @stype tinyint, @shq tinyint, @shf tinyint,  @taxid bigint, \n" +
-                        "@qty numeric(15,5), @free numeric(15,5), @unitid int, @tqty numeric(15,5), @tdqty numeric(15,5), \n" +
-                        "	@usrid bigint,@acyr int,  @invform tinyint, @invdt date, @ltincl tinyint, @prdamt numeric(15,2), \n" +
-                        "	@macid varchar(10),@cgst numeric(15,2), @sgst numeric(15,2), @igst numeric(15,2), @cess numeric(15,2), \n" +
-                        "	@fnsysid bigint, @dbatid bigint, @ibatid bigint, @dtype tinyint, @itype tinyint, @Action varchar(1), \n" +
-                        "	@dqty numeric(15,5), @dfqty numeric(15,5), @iqty numeric(15,5), @ifqty numeric(15,5),@mrp numeric(15,2),\n" +
-                        "@drate numeric(15,2), @irate numeric(15,2), @damt numeric(15,5), @iamt numeric(15,5), @vctype int, \n" +
-                        "@ddisrt numeric(15,2), @idisrt numeric(15,2), @dsprd bigint, @isprd bigint,@sessnid bigint, \n" +
-                        "@dpname varchar(100),@ipname varchar(100),@lgrmrk varchar(500), @slno int,@dsno bigint, @dbatch varchar(100), \n" +
-                        "	@ibatch varchar(100), @idisamt numeric(10,2), @ddisamt numeric(10,2) \n" +
-                        "begin \n" +
-                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        "    SET @Action = (CASE WHEN EXISTS(SELECT * FROM INSERTED) \n" +
-                        "                         AND EXISTS(SELECT * FROM DELETED)  \n" +
-                        "                        THEN 'U'  -- Set Action to Updated. \n" +
-                        "                        WHEN EXISTS(SELECT * FROM INSERTED)  \n" +
-                        "                        THEN 'I'  -- Set Action to Insert. \n" +
-                        "                        WHEN EXISTS(SELECT * FROM DELETED) \n" +
-                        "                        THEN 'D'  -- Set Action to Deleted. \n" +
-                        "                        ELSE NULL    \n" +
-                        "                     END) \n" +
-                        " 	-- SELECT * INTO #ins FROM INSERTED \n" +
-                        "	 --SELECT * INTO #del FROM deleted \n" +
-                        "     print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        "	 select @dsno = i.sysno, @dbatid = i.batchid, @dqty = i.qty,@dfqty = i.free, @dtype = i.stype, \n" +
-                        "		@drate = i.retrate, @damt = i.amt, @ddisrt = i.disper,@ddisamt = i.disamnt+i.spldisamt+i.sqamt, \n" +
-                        "		@dbatch = i.batchno FROM DELETED i  \n" +
-                        " 	 select @slno = i.slno, @ibatid = i.batchid, @iqty = i.qty,@ifqty = i.free, @itype = i.stype,@mrp=i.mrp, \n" +
-                        "		@irate = i.retrate, @idisrt = i.disper,@brnid = i.Brnid, \n" +
-                        "		@usrid = i.usrid,@sysno = i.sysno,@sessnid = i.sessnid,@idisamt = i.disamnt+i.spldisamt+i.sqamt, \n" +
-                        "		@ibatch = i.batchno  FROM inserted i \n" +
-                        "	select @nmdec  = nmdec from Company where brnid = @brnid \n" +
-                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        "	 --if @dbatid <> @ibatid \n" +
-                        "	 --begin \n" +
-                        "		--select @dsprd = Batchinfo.sysprd from Batchinfo where batchid = @dbatid \n" +
-                        "		--select @isprd = Batchinfo.sysprd from Batchinfo where batchid = @ibatid \n" +
-                        "		--if @dsprd <> @isprd \n" +
-                        "		--begin \n" +
-                        "		--	select @dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) from stockInfo where sysprd = @dsprd \n" +
-                        "		--	select @ipname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) from stockInfo where sysprd = @isprd \n" +
-                        "		--end \n" +
-                        "	 --end \n" +
-                        "	 if @action ='D' \n" +
-                        "	 --begin  \n" +
-                        "		-- SET NOCOUNT ON;  \n" +
-                        "		-- EXECUTE  \n" +
-                        "	-- MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' 	 \n" +
-                        "	 --end  \n" +
-                        "	 print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        "	 if @action ='D' or @action ='U'   \n" +
-                        "		begin  \n" +
-                        "		 if (@dbatid  <> @ibatid or @dqty <> @iqty or @dfqty <> @ifqty or @dtype <> @itype)  \n" +
-                        "		 begin  \n" +
-                        "		 select @hsncode=i.HSNCode,@batchid = i.batchid, @sysno = i.sysno, @brnid = i.Brnid,@stype = i.stype,  \n" +
-                        "				 @unitid = i.unitid, @shq = i.SHQ, @shf = i.SHF,@stype = i.stype, @qty = i.qty, @free = i.free,  \n" +
-                        "				 @prdamt = i.amt-(i.taxsuf+i.saltax+i.othtax+i.edcess), @cgst=i.taxsuf,@sgst=i.saltax ,@igst=i.othtax, \n" +
-                        "				 @cess=i.edcess,@fnsysid = i.fn_sysid, @taxid = i.taxid FROM DELETED i  \n" +
-                        "			 set @tqty = case when @stype <= 5 then (dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec))  \n" +
-                        "			 when @stype <=10 then 0-(dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec)) else 0 end  \n" +
-                        "			 set @tdqty = case when @stype =3 or @stype = 11  then 0-(dbo.q2l(@dqty,@unitid,@nmdec)+dbo.q2l(@dfqty,@unitid,@nmdec))  \n" +
-                        "				when @stype between 12 and 14 then (dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec)) else 0 end \n" +
-                        "			 update batchinfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec) + @tqty,@unitid,@nmdec) ,  \n" +
-                        "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
-                        "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
-                        "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
-                        "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
-                        "		end  \n" +
-                        "	 end " +
-                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        " 	 set @tqty  = 0 \n" +
-                        "	 set @tdqty = 0 \n" +
-                        "	 select @hsncode=i.HSNCode,@batchid = i.batchid, @sysno = i.sysno, @brnid = i.Brnid,@stype = i.stype,  \n" +
-                        "		@unitid = i.unitid, @shq = i.SHQ, @shf = i.SHF,@stype = i.stype, @qty = i.qty, @free = i.free, \n" +
-                        "		@prdamt = i.amt-(i.taxsuf+i.saltax+i.othtax+i.edcess), @cgst=i.taxsuf,@sgst=i.saltax ,@igst=i.othtax, \n" +
-                        "		@cess=i.edcess,@fnsysid = i.fn_sysid, @taxid = i.taxid	FROM inserted i \n" +
-                        "	print @vctype \n" +
-                        "	print 'vctype' \n" +
-                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        "	 update Invtran set taxsuf = case when x.invform =1 then x.tx1 else 0 end, \n" +
-                        "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
-                        "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
-                        "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
-                        "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
-                        "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
-                        "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
-                        "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
-                        "		 i.rtntx,im.invdt, im.ltincl, i.rq, taxcalcrt1,txonrt1,txonqty1,txaftdisc1,taxon1) else 0 end tx1, \n" +
-                        "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
-                        "		taxcalcrt2,txonrt2,txonqty2,txaftdisc2,taxon2) else 0 end tx2, \n" +
-                        "		case when im.invform =2 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
-                        "		taxcalcrt3,txonrt3,txonqty3,txaftdisc3,taxon3) else 0 end tx3, \n" +
-                        "		dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis,i.rtntx,im.invdt, im.ltincl, i.rq, \n" +
-                        "		taxcalcrt4,txonrt4,txonqty4,txaftdisc4,taxon4) tx4 \n" +
-                        "		FROM inserted i, Invmaster im, (select taxid,frmdt,todt, sum(case when txorder = 1 then taxrt else 0 end)  taxcalcrt1, \n" +
-                        "			sum(case when txorder = 1 then txonrt else 0 end) txonrt1, \n" +
-                        "			sum(case when txorder = 1 then txonqty else 0 end) txonqty1, \n" +
-                        "			sum(case when txorder = 1 then txaftdisc else 0 end) txaftdisc1, \n" +
-                        "			sum(case when txorder = 1 then taxon else 0 end) taxon1,				 \n" +
-                        "			sum(case when txorder = 2 then taxrt else 0 end)  taxcalcrt2, \n" +
-                        "			sum(case when txorder = 2 then txonrt else 0 end) txonrt2, \n" +
-                        "			sum(case when txorder = 2 then txonqty else 0 end) txonqty2, \n" +
-                        "			sum(case when txorder = 2 then txaftdisc else 0 end) txaftdisc2, \n" +
-                        "			sum(case when txorder = 2 then taxon else 0 end) taxon2,				 \n" +
-                        "			sum(case when txorder = 3 then taxrt else 0 end)  taxcalcrt3, \n" +
-                        "			sum(case when txorder = 3 then txonrt else 0 end) txonrt3, \n" +
-                        "			sum(case when txorder = 3 then txonqty else 0 end) txonqty3, \n" +
-                        "			sum(case when txorder = 3 then txaftdisc else 0 end) txaftdisc3, \n" +
-                        "			sum(case when txorder = 3 then taxon else 0 end) taxon3, \n" +
-                        "	 		sum(case when txorder = 4 then taxrt else 0 end)  taxcalcrt4, \n" +
-                        "			sum(case when txorder = 4 then txonrt else 0 end) txonrt4, \n" +
-                        "			sum(case when txorder = 4 then txonqty else 0 end) txonqty4, \n" +
-                        "			sum(case when txorder = 4 then txaftdisc else 0 end) txaftdisc4, \n" +
-                        "			sum(case when txorder = 4 then taxon else 0 end) taxon4 from taxinfo \n" +
-                        "			group by taxid,frmdt,todt) tx where im.Sysno=i.sysno and tx.taxid = i.taxid \n" +
-                        "		and (im.invdt between frmdt and case when todt = '1900-01-01' then getdate() else todt end)) x \n" +
-                        "		where Invtran.sysrec = x.sysrec \n" +
-                        "		print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        " 	if (@dbatid  <> @ibatid or @dqty <> @iqty or @dfqty <> @ifqty or @dtype <> @itype) or @Action = 'I'  \n" +
-                        "		 begin  \n" +
-                        "			 set @tqty = case when @stype <= 5 then 0-(dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec))  \n" +
-                        "				when @stype <=10 then dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec) else 0 end \n" +
-                        "			 set @tdqty = case when @stype =3 or @stype = 11  then dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec) \n" +
-                        "				when @stype between 12 and 14 then 0-(dbo.q2l(@qty,@unitid,@nmdec)+dbo.q2l(@free,@unitid,@nmdec)) else 0 end \n" +
-                        "			update Batchinfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec), \n" +
-                        "				cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec)+ @tdqty, @unitid,@nmdec) where batchid = @batchid \n" +
-                        "			if @stype in (6,9) and @shq > 0 and @shf >0 or (@stype in (6,9) and @shq =0 and @shf =0) \n" +
-                        "			begin  \n" +
-                        "				update Batchinfo set schqty = @shq, schfree =@shf where batchid = @batchid \n" +
-                        "			end \n" +
-                        "			 update batchinfo set  @SYSPRD  = Batchinfo.sysprd  where batchinfo.batchid = @batchid \n" +
-                        "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec), \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec)+ @tdqty, @unitid,@nmdec),mrp=@mrp,hsncode=@hsncode, \n" +
-                        "				@ipname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
-                        "		end \n" +
-                        "		print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        " 		if @Action ='U' \n" +
-                        " 		begin \n" +
-                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno)) \n" +
-                        " 			if @sysprd <> @dsprd  \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Product Name Changed from '+@dpname +' to '+@ipname \n" +
-                        " 			if @dbatid <> @batchid and @sysprd = @dsprd \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Batch No Changed from '+@dbatch +' to '+@ibatch \n" +
-                        " 			if @dqty <> @iqty  \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Qnty Changed from '+ltrim(STR(@dqty)) +' to '+ltrim(STR(@iqty)) \n" +
-                        " 			if @drate <> @irate				 \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Rate Changed from '+str(@drate)+' to '+str(@irate) \n" +
-                        "			if @dtype <> @itype  \n" +
-                        " declare @dctype varchar(20), @ictype varchar(20) \n" +
-                        "	select @dctype = stkrem  from stktype where stktype = @dtype \n" +
-                        "	select @ictype = stkrem  from stktype where stktype = @itype   \n" +
-                        "set @lgrmrk = @lgrmrk +' Transaction Type changed '+rtrim(@dctype) +' to '+rtrim(@ictype) \n" +
-                        " 			if @ddisrt <> @idisrt  \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Discount %changed '+ltrim(str(@ddisrt)) +' to '+ltrim(str(@idisrt)) \n" +
-                        " 			if @ddisamt <> @idisamt  \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Discount changed '+ltrim(str(@ddisamt)) +' to '+ltrim(str(@idisamt)) \n" +
-                        " 			if @damt <> @iamt  \n" +
-                        " 				set @lgrmrk = @lgrmrk +' Amount Changed from '+ltrim(str(@damt)) +' to '+ltrim(str(@iamt)) \n" +
-                        " 		end \n" +
-                        " 		if @dsno <>@sysno and @dsno is null  and @Action ='I' \n" +
-                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno))+' Added Product Name '+@ipname +' Qnty '+ltrim(STR(@qty))+'+'+ltrim(STR(@free))+' Amt '+ltrim(STR(@iamt)) \n" +
-                        " 		if @sysno = 0 \n" +
-                        " 			set @lgrmrk = 'Sl No.'+ltrim(convert(varchar(6),@slno))+' Deleted Product Name '+@dpname +' Qnty '+ltrim(STR(@dqty))+'+'+ltrim(STR(@dfqty))+' Amt '+ltrim(STR(@damt)) \n" +
-                        "		--if LEN(@lgrmrk)>10  \n" +
-                        "		-- insert into LogTable (Brnid,UsrId,MachId,VcType,LogRmk,sysno,Sessnid,logdt) values (@brnid,@usrid,@macid,@vctype,@lgrmrk,@sysno,@sessnid,getdate()) \n" +
-                        "	print CONVERT(varchar, SYSDATETIME(), 121) \n" +
-                        " end;", GlobalClassSqlSev.Sqlcon);
+                    cmd = new SqlCommand(InvTranTrigger, GlobalClassSqlSev.Sqlcon);
                     cmd.CommandTimeout = 6000;
                     GlobalClass.GlobalQry = cmd.CommandText;
                     cmd.ExecuteNonQuery();
