@@ -166,7 +166,8 @@ namespace Fenlevio.Tests
             {
                 new SqlCommand("create table moves (sysrec integer primary key, prdname varchar(50), qty numeric(9,2), amt numeric(9,2) default 0, note varchar(100) default '')", c).ExecuteNonQuery();
                 // A body of statements without ;, as the program's invtran trigger is written: variables from
-                // the rows, UPDATE ... SET @v = ... FROM a derived table, PRINT, STR, SYSDATETIME and IF without BEGIN.
+                // the rows, UPDATE ... SET @v = ... FROM a derived table, PRINT, STR, SYSDATETIME, IF without BEGIN
+                // and a DECLARE in a branch not taken (declared all the same).
                 new SqlCommand("create trigger [dbo].[Mv_Trg] on [dbo].[moves] after insert,update,delete as\n"
                     + " declare @name varchar(50), @old numeric(9,2), @new numeric(9,2), @act varchar(1), @amt numeric(9,2)\n"
                     + " begin\n print CONVERT(varchar, SYSDATETIME(), 121)\n"
@@ -175,7 +176,8 @@ namespace Fenlevio.Tests
                     + " if @act = 'D' update stock set qty = qty - @old where prdname = @name\n"
                     + " update moves set moves.amt = x.qty * 2, @amt = x.qty * 2 from (select sysrec, qty from inserted) x where moves.sysrec = x.sysrec\n"
                     + " update stock set qty = qty + isnull(@new, 0) - isnull(@old, 0), @name = prdname where prdname = @name and @act <> 'D'\n"
-                    + " if @act = 'U' update moves set note = ltrim(str(@old)) + ' to ' + ltrim(STR(@new)) + ' ' + @name where prdname = @name\n"
+                    + " if @act = 'X' declare @to varchar(20)\n select @to = ' to ' from stock\n"
+                    + " if @act = 'U' update moves set note = ltrim(str(@old)) + @to + ltrim(STR(@new)) + ' ' + @name where prdname = @name\n"
                     + " end;", c).ExecuteNonQuery();
                 Assert.Equal("TR", new SqlCommand("select type from dbo.sysobjects where name = 'mv_trg'", c).ExecuteScalar());
 

@@ -549,9 +549,37 @@ namespace SqlServerStandIn
             int thenEnd = StatementEnd(t, branch);
             int elseAt = TSql.Next(t, thenEnd - 1);
             if (elseAt >= 0 && !t[elseAt].Is("ELSE")) elseAt = -1;
-            if (yes) RunStatement(Trim(t.GetRange(branch, thenEnd - branch)), scope);
-            else if (elseAt >= 0) RunStatement(Trim(t.GetRange(elseAt + 1, t.Count - elseAt - 1)), scope);
+            // A DECLARE in the branch not taken still declares its variables (NULL), as T-SQL's are declared where written.
+            if (yes)
+            {
+                if (elseAt >= 0) DeclareSkipped(t.GetRange(elseAt + 1, t.Count - elseAt - 1), scope);
+                RunStatement(Trim(t.GetRange(branch, thenEnd - branch)), scope);
+                return;
+            }
+            DeclareSkipped(t.GetRange(branch, thenEnd - branch), scope);
+            if (elseAt >= 0) RunStatement(Trim(t.GetRange(elseAt + 1, t.Count - elseAt - 1)), scope);
             else scope.LastIfFalse = true;
+        }
+
+        private static void DeclareSkipped(List<Tok> t, Scope scope)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!t[i].Is("DECLARE")) continue;
+                int end = StatementEnd(t, i), depth = 0;
+                bool name = true;
+                for (int j = i + 1; j < end; j++)
+                {
+                    if (t[j].Is("(")) depth++;
+                    else if (t[j].Is(")")) depth--;
+                    else if (depth == 0 && t[j].Is(",")) name = true;
+                    else if (name && t[j].Kind == TK.Word && t[j].Text.StartsWith("@"))
+                    {
+                        if (!scope.Vars.ContainsKey(t[j].Text)) scope.Vars[t[j].Text] = null;
+                        name = false;
+                    }
+                }
+            }
         }
 
         private static List<List<Tok>> SplitArgs(List<Tok> t)
