@@ -62,11 +62,12 @@ namespace SqlServerStandIn
         /// rate and settings of the tax (taxinfo's taxrt and txaftdisc of one txorder, summed over the rows
         /// in force on the bill date); with nine arguments they are read from taxinfo for the function's
         /// own order. The tax is on the line value rq (rate times quantity), less the line's discounts
-        /// disc when the tax comes after discount (txaftdisc 1) and the product is not taxed before
+        /// disc when the tax comes after discount (txaftdisc set) and the product is not taxed before
         /// discount (txbfdis 1). A tax that does not apply to the bill's form is 0 (see Applies). On a bill
         /// whose rates include tax (ltincl 1) the tax is taken out of that value by the bill's whole rate
-        /// (the taxes that apply, together), else it is added on top. stype and rtntx, which the calls
-        /// also pass, change nothing here.
+        /// (the taxes that apply, together), else it is added on top. stype, rtntx, txonrt, txonqty and
+        /// taxon, which the calls also pass, change nothing here: rq already holds the rate and quantity
+        /// the line is taxed on.
         /// </summary>
         private static object TxCal(SQLiteConnection conn, int order, object[] a)
         {
@@ -85,7 +86,7 @@ namespace SqlServerStandIn
                     if (r[0] == order) { rate += r[1]; afterDiscount = Math.Max(afterDiscount, r[2]); }
             }
             if (rate == 0 || !Applies(order, invform)) return 0.0;
-            decimal value = afterDiscount == 1 && !beforeDiscount ? rq - disc : rq;
+            decimal value = afterDiscount > 0 && !beforeDiscount ? rq - disc : rq;
             if (included)
             {
                 decimal whole = 0;
