@@ -562,6 +562,7 @@ namespace SqlServerStandIn
             Bind(conn, "replicate", 2, a => IsNull(a[0]) ? null : string.Concat(Enumerable.Repeat(Str(a[0]), (int)Convert.ToInt64(a[1]))));
             Bind(conn, "sysdatetime", 0, a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fffffff", Inv));
             for (int n = 1; n <= 3; n++) Bind(conn, "str", n, a => StrOf(a));
+            // The program's own functions, which its SQL Server schema holds as dbo.q2l, dbo.l2q and dbo.txcal (txcal1-3).
             UserFunctions.Register(conn);
         }
 
