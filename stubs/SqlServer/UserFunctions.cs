@@ -103,12 +103,16 @@ namespace SqlServerStandIn
             return order == 4 || (order == 3 ? invform == 2 : invform == 1);
         }
 
-        /// <summary>txorder, taxrt and txaftdisc of a tax's taxinfo rows in force on a date (from frmdt to todt; a todt of 1900-01-01 has no end).</summary>
+        /// <summary>
+        /// txorder, taxrt and txaftdisc of a tax's taxinfo rows in force on a date (from frmdt to todt; a todt of 1900-01-01
+        /// has no end). The dates are read as text: Tax Information writes frmdt as "01/01/1900", which SQLite keeps as
+        /// given and System.Data.SQLite cannot read as a date.
+        /// </summary>
         private static List<decimal[]> Rates(SQLiteConnection conn, object taxid, object on)
         {
             var list = new List<decimal[]>();
             DateTime day = (TSql.ParseDate(on) ?? DateTime.Today).Date;
-            using (var cmd = new SQLiteCommand("select txorder, taxrt, txaftdisc, frmdt, todt from taxinfo where taxid = @taxid", conn))
+            using (var cmd = new SQLiteCommand("select txorder, taxrt, txaftdisc, cast(frmdt as text), cast(todt as text) from taxinfo where taxid = @taxid", conn))
             {
                 cmd.Parameters.AddWithValue("@taxid", taxid ?? DBNull.Value);
                 using (SQLiteDataReader rd = cmd.ExecuteReader())
