@@ -139,7 +139,6 @@ namespace Fenlevio.Entry
         private int x = 0;
         private int xBatchflg = 0;
         int RowFont = 11;
-        string SysprdG = "";
         private DataView DvSaleInv = new DataView();
         /// <summary>
         /// The tax update a saved bill still needs; UpdTaxQuery runs it on its own thread and
@@ -274,11 +273,17 @@ namespace Fenlevio.Entry
             string strSql1 = "";
             DataTable dtblInv = new DataTable();
 
-            strSql = "select vchcounter,Vchprefix,MacAbr from sysinfo where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and vchtype=2  and acyear='" + GlobalClass.GlobalAcYear + "'";
+            // The series the save counts: the retail invoices for a bill (SaleTypeV 1), the challans
+            // otherwise (SaveDataWithMultiComp sets SaleTypeV from BtnSwitchInv before it asks).
+            strSql = "select vchcounter,Vchprefix,MacAbr from sysinfo where  brnid=@brnid and vchname=@vchname and vchtype=@vchtype and acyear=@acyear";
 
             strSql1 = "select * from invmaster where  brnid='" + BrnidG + "' and invno=";
 
             SqlDataAdapter adpt = new SqlDataAdapter(strSql, GlobalClassSqlSev.Sqlcon);
+            adpt.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(BrnidG));
+            adpt.SelectCommand.Parameters.AddWithValue("@vchname", SaleTypeV == 1 ? "RETAILINVCE" : "SALECHALLAN");
+            adpt.SelectCommand.Parameters.AddWithValue("@vchtype", SaleTypeV == 1 ? 1 : 2);
+            adpt.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
 
             adpt.Fill(dtblInv);
 
@@ -593,21 +598,9 @@ namespace Fenlevio.Entry
             }
             if (e.KeyChar == '\r')
             {
-                bool abc = CheckBarCode(txtBarcdPrd.Text);
-                if (abc)
-                {
-                    Enterfnc(SysprdG);
-                }
-                else
-                {
-                    MessageBox.Show("Barcode Not Found");
-                    txtBarcdPrd.Focus();
-
-                    focpos = 0;
-                    cnt = 0;
-
-                    txtBarcdPrd.Text = "";
-                }
+                // Enterfnc looks the product or scanned code up among the batches itself, as the
+                // barcode and challan POS screens do; with no match it says so and adds nothing.
+                Enterfnc(SysprdGlobal);
                 // A product that goes in with a zero sale rate sends the cashier to enter a rate.
                 if (DGV_Sale.Rows.Count > 0 && DGV_Sale.Rows[DGV_Sale.CurrentRow.Index].Cells["ColRate"].Value != null && Convert.ToDecimal(DGV_Sale.Rows[DGV_Sale.CurrentRow.Index].Cells["ColRate"].Value) == 0)
                 {
@@ -726,43 +719,6 @@ namespace Fenlevio.Entry
             }
             return amt;
 
-        }
-        private bool CheckBarCode(string search)
-        {
-            bool ret = false;
-            int count = 0;
-            DataRow[] result2 = null;
-            // Doubling single quotes keeps the search text inside a quoted literal in the
-            // DataTable Select expression.
-            string safe = (search ?? "").Replace("'", "''");
-            // An exact product name match is tried first. Barcodes in ProductSale, both barcode
-            // and prdbarcd, are tried only when no name matches.
-            DataRow[] result = GlobalDataTable.stkprddt.Select("prdname ='" + safe + "'");
-            foreach (DataRow dr in result)
-            {
-                count = 1;
-                ret = true;
-            }
-            if (count == 0)
-            {
-
-                if (GlobalDataTable.ProductSale.Rows.Count > 0)
-                {
-                    result2 = GlobalDataTable.ProductSale.Select("barcode ='" + safe + "' or prdbarcd ='" + safe + "' ");
-                    foreach (DataRow dr in result2)
-                    {
-                        count = 1;
-                        ret = true;
-                    }
-                }
-            }
-
-            if (count == 0)
-            {
-
-                ret = false;
-            }
-            return ret;
         }
     }
 }
