@@ -36,7 +36,7 @@ namespace Fenlevio.Jio
                 SqlCommand cmd = new SqlCommand(sMydb, GlobalClassSqlSev.Sqlcon);
                 cmd.Parameters.AddWithValue("@MerchantId", sMID ?? string.Empty);
                 cmd.Parameters.AddWithValue("@TerminalId", sTID ?? string.Empty);
-                m_sActivationCode = cmd.ExecuteScalar().ToString();
+                m_sActivationCode = Convert.ToString(cmd.ExecuteScalar());
                 return m_sActivationCode;
             }
             set 
