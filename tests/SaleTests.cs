@@ -134,6 +134,17 @@ namespace Fenlevio.Tests
             Put(party, "TxtFname", "RAMESH TRADERS"); Put(party, "TxtTown", "PUNE"); Put(party, "cmbClsf", 14); Put(party, "txtTin", "27AAAPL1234C1Z5");
             Assert.Empty(Click(party, "BtnSaveNew_Click"));
             Session.Close(party);
+
+            // The POS screens price a line by the rate chosen as POS On (File > Setup); a new company has none.
+            Control setup = Session.Open("File", "Setup");
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = "Retail Rate");
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
+        }
+
+        private static int Counter(string series)
+        {
+            return Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = @p0", series));
         }
 
         /// <summary>The closing stock of the product's batch.</summary>
@@ -271,6 +282,75 @@ namespace Fenlevio.Tests
                 Assert.Equal(job.Item2 == 3 ? 8 : 1, Convert.ToInt32(Session.Scalar("select stype from invtran where sysno = @p0", m["sysno"])));
                 Assert.Equal(before += job.Item4, Stock("AZITHRAL 250"));
             }
+        }
+
+        // ---- POS (PhPos) and its card payment ----
+
+        /// <summary>A POS line: the product's name typed in the scan box and Enter, then its quantity in the line's cell.</summary>
+        private static void PosLine(Form pos, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
+            Session.Call(pos, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        /// <summary>The amount received and Enter, answering Yes to "Do You Want to Save ?".</summary>
+        private static void PosReceive(Form pos, double amount)
+        {
+            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = amount);
+            Session.Answer(DialogResult.Yes);
+            Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+        }
+
+        [Fact]
+        public void PosSavesACashAndACreditBillNotAnEmptyOneAndShowsTheCardRefusal()
+        {
+            Masters();
+            int counter = Counter("RETAILINVCE");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+
+            PosLine(pos, "PARACIP 500", "2");
+            PosLine(pos, "AZITHRAL 250", "1");
+            Assert.Equal("160", Text(pos, "txtTotAmt"));
+            Session.Call(pos, "BtnCash_Click");
+            PosReceive(pos, 200);
+            PosLine(pos, "PARACIP 500", "1");
+            PosLine(pos, "AZITHRAL 250", "2");
+            Session.Call(pos, "BtnCrdt_Click");
+            Keys(pos, "txtParty_KeyPress", "txtParty", "RAMESH TRADERS\r");
+            PosReceive(pos, 0);
+
+            // Both take the next numbers of the retail invoice series, as POS bills, at rates that include tax.
+            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, saletax from invmaster where waybilno = 'POS' and invno in (@p0, @p1) order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
+            Assert.Equal(new[] { "2 0 160 17.14", "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 200 21.43" },
+                bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + Dec(r["saletax"]).ToString("0.##")));
+            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+
+            // A bill without lines is not saved.
+            Session.Call(pos, "BtnCash_Click");
+            PosReceive(pos, 0);
+            Assert.Equal(counter + 2, Counter("RETAILINVCE"));
+
+            // The card goes to the payment terminal (Jio Money on the bill's menu), which declines it.
+            Session.Call(pos, "cmJioMoney_Click");
+            var pay = Session.OpenForms().OfType<Jio.Payment>().Last();
+            Put(pay, "txtBillNo", "D1" + (counter + 3).ToString("000000"));
+            Put(pay, "dblAmount", 40.0);
+            Session.Messages();
+            Session.Call(pay, "btnPay_Click");
+            for (int i = 0; i < 50 && !Text(pay, "lblStatus").StartsWith("9999"); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Session.Settle();
+            Assert.Equal("9999 Transaction declined: no card present", Text(pay, "lblStatus"));
+            Assert.Contains("message: Transaction declined: no card present", Session.Messages());
+            Session.Ui(() => { pay.Close(); pos.Close(); });
         }
     }
 }
