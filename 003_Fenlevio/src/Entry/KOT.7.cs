@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
                             "freight, transamt, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, " +
                             "drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, " +
                             "invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper," +
-                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, " +
+                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, invtran.remarks, batchinfo.barcode,batchinfo.size, " +
                             "brack, stkgrpname,'" + SqlQuote(GlobalClass.CompanyName) + "' as  company ,compadd ,compadd1 ,compadd2 ,'" + SqlQuote(GlobalClass.CompanyTown) +
                             "' as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin," +
                             "comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode," +
@@ -56,7 +56,7 @@ namespace Fenlevio.Entry
                             "dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt," +
                             " taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth," +
                 "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno," +
-                " convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 ,'"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,"+
+                " convert(varchar(10), chldt, 103) as chldt, invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 ,'"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,"+
                 "compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,"+
                 "compmob1,compmob2,compfax,stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,"+
                 "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo," +
@@ -72,7 +72,7 @@ namespace Fenlevio.Entry
                             "as orderdt, freight, transamt, transadv,waybilno, tranname,lrno, convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno," +
                             "discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate," +
                             "invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
-                            " remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist,compemail ,"+
+                            " invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist,compemail ,"+
                             "complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,"+
                 "stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,"+
                 "invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,"+
@@ -205,7 +205,7 @@ namespace Fenlevio.Entry
                                 "strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname," +
                                 "prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,"+ 
                                 "invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as "+ 
-                                "chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,' ' as compadd1 ,' ' as compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as "+ 
+                                "chldt, invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,' ' as compadd1 ,' ' as compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as "+ 
                                 "comptown, sktyp.stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,"+
                                 "invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,"+
                 "invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,(select * from stktype "+
@@ -223,7 +223,7 @@ namespace Fenlevio.Entry
                                 ",strftime('%d/%m/%Y', orderdt) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno," +
                                 "discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth," +
                                 "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt," +
-                                " remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown"+
+                                " invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown"+
                                 ", comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan" +
                                 ",comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,"+
                 "invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,"+

@@ -199,7 +199,7 @@ namespace Fenlevio.Entry
                   "prdname,prdpack,prdremark,mfgname,box, srack, slno, " +
                   "invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate," +
                   "invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq," +
-                  "invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 101) as chldt, remarks, batchinfo.barcode," +
+                  "invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 101) as chldt, invtran.remarks, batchinfo.barcode," +
                   "batchinfo.size, brack, rtrim(stkgrpname) StkgrpName, " +
                   "company ,compadd ,compadd1 ,compadd2 ,comptown, comppin ,compstate ,compdist," +
                   "compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,"+

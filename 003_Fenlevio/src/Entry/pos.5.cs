@@ -72,7 +72,7 @@ namespace Fenlevio.Entry
               "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as  company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as  company" +
               " ,compadd ,compadd1 ,compadd2 ,'" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,"+
@@ -98,7 +98,7 @@ namespace Fenlevio.Entry
               "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 ,'" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3, " +
@@ -122,7 +122,7 @@ namespace Fenlevio.Entry
               "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,"+
@@ -146,7 +146,7 @@ namespace Fenlevio.Entry
               "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 ,'" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem, stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3, " +
@@ -192,7 +192,7 @@ namespace Fenlevio.Entry
                      "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as  compadd ,compadd1 ,compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -219,7 +219,7 @@ namespace Fenlevio.Entry
              "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as  compadd ,compadd1 ,compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -246,7 +246,7 @@ namespace Fenlevio.Entry
                      "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 ,'" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -271,7 +271,7 @@ namespace Fenlevio.Entry
              "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 ,'" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -298,7 +298,7 @@ namespace Fenlevio.Entry
                       "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -325,7 +325,7 @@ namespace Fenlevio.Entry
              "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname,'" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,'" + " " + "' as compadd1 ,'" + " " + "' as compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, " +
               "sktyp.stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
               "invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3," +
@@ -352,7 +352,7 @@ namespace Fenlevio.Entry
                      "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno,strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 , '" + EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
               " stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys," +
@@ -380,7 +380,7 @@ namespace Fenlevio.Entry
     "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax," +
               "taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt," +
               "amt, chlno, strftime('%m/%d/%Y', chldt) as chldt," +
-              "remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
+              "invtran.remarks, batchinfo.barcode,size, brack, stkgrpname, '" + EscapeSqlLiteral(GlobalClass.CompanyName) + "' as company" +
               " ,'" + EscapeSqlLiteral(GlobalClass.CompPrintAddr) + "' as compadd ,compadd1 ,compadd2 , '" +
               EscapeSqlLiteral(GlobalClass.CompanyTown) + "' as comptown, comppin ,compstate ,compdist,compemail " +
               " ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax," +
