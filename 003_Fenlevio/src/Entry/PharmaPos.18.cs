@@ -27,6 +27,13 @@ namespace Fenlevio.Entry
 
             // With product text present, the stock info for SysprdL is loaded into the current row
             // before any batch handling runs.
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGVSaleInv.CurrentRow.IsNewRow)
+            {
+                int row = DGVSaleInv.CurrentRow.Index;
+                DGVSaleInv.Rows.Insert(row, 1);
+                DGVSaleInv.CurrentCell = DGVSaleInv.Rows[row].Cells["ColPrdName"];
+            }
             if (txtProduct.Text != "")
             {
                 GetDataFromStockInfo(SysprdL, DGVSaleInv.CurrentRow.Index);
