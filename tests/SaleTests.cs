@@ -78,7 +78,7 @@ namespace Fenlevio.Tests
             return Convert.ToDecimal(v);
         }
 
-        private static void Masters()
+        internal static void Masters()
         {
             if (made)
             {
@@ -148,7 +148,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>The closing stock of the product's batch.</summary>
-        private static decimal Stock(string product)
+        internal static decimal Stock(string product)
         {
             return Dec(Session.Scalar("select batchinfo.clstk from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product));
         }
@@ -156,7 +156,7 @@ namespace Fenlevio.Tests
         // ---- Invoice Entry and the other entries UtilityBills serves ----
 
         /// <summary>The customer picked in UtilityBills' name box: its first letters, then Enter.</summary>
-        private static void Party(Control bill, string name)
+        internal static void Party(Control bill, string name)
         {
             Keys(bill, "txtPartyName_KeyPress", "txtPartyName", name + "\r");
         }
@@ -165,7 +165,7 @@ namespace Fenlevio.Tests
         /// A line as typed in UtilityBills: the product's first letters in the product cell and Enter, the quantity (and
         /// a discount) in their cells, then Enter through the columns until the next line's product cell.
         /// </summary>
-        private static void Line(Control bill, string product, string qty, string disc = null)
+        internal static void Line(Control bill, string product, string qty, string disc = null)
         {
             var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
             int rows = Session.Ui(() => grid.Rows.Count);
@@ -185,7 +185,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>A bill of UtilityBills: credit to the customer, or cash with the buyer's name typed.</summary>
-        private static void Head(Control bill, bool credit)
+        internal static void Head(Control bill, bool credit)
         {
             Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
             Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
@@ -351,6 +351,34 @@ namespace Fenlevio.Tests
             Assert.Equal("9999 Transaction declined: no card present", Text(pay, "lblStatus"));
             Assert.Contains("message: Transaction declined: no card present", Session.Messages());
             Session.Ui(() => { pay.Close(); pos.Close(); });
+        }
+
+        [Fact]
+        public void BarcodeInvoiceSavesACashBillOfTwoLinesAndNotAnEmptyOne()
+        {
+            Masters();
+            int counter = Counter("RETAILINVCE");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            var pos = (Form)Session.Open("Entry", "Sale Invoice", "Barcode Invoice");
+            Assert.IsType<Entry.PhPosBarcode>(pos);
+            var save = new KeyEventArgs(System.Windows.Forms.Keys.S | System.Windows.Forms.Keys.Alt);
+
+            // Alt+S on a bill without lines saves nothing.
+            Session.Answer(DialogResult.Yes);
+            Session.Call(pos, "PhPos_KeyUp", pos, save);
+            Assert.Equal(counter, Counter("RETAILINVCE"));
+
+            PosLine(pos, "PARACIP 500", "2");
+            PosLine(pos, "AZITHRAL 250", "1");
+            Assert.Equal("160", Text(pos, "txtTotAmt"));
+            Session.Answer(DialogResult.Yes);
+            Session.Call(pos, "PhPos_KeyUp", pos, save);
+
+            DataRow bill = Rows("select sysno, cacr, invamt, saletax from invmaster where waybilno = 'POS' and invno = @p0", "D1" + (counter + 1).ToString("000000")).Rows[0];
+            Assert.Equal(new object[] { 2, 160m, 17.14m }, new object[] { Convert.ToInt32(bill["cacr"]), Dec(bill["invamt"]), Dec(bill["saletax"]) });
+            Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Rows("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bill["sysno"]).Select().Select(r => Dec(r["qty"]).ToString("0") + " " + Dec(r["amt"]).ToString("0") + " " + Dec(r["taxsuf"]).ToString("0.00")));
+            Assert.Equal(new[] { para - 2, azi - 1 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+            Session.Close(pos);
         }
     }
 }
