@@ -380,5 +380,36 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { para - 2, azi - 1 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
             Session.Close(pos);
         }
+
+        [Fact]
+        public void PosChallanEntrySavesACashAndACreditChallanAndNotAnEmptyOne()
+        {
+            Masters();
+            int counter = Counter("SALECHALLAN");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            var pos = (Form)Session.Open("Entry", "Sale Invoice", "POS Challan Entry");
+            Assert.IsType<Entry.PhPosChallan>(pos);
+
+            // A challan without lines is not saved.
+            Session.Call(pos, "BtnCash_Click");
+            PosReceive(pos, 0);
+            Assert.Equal(counter, Counter("SALECHALLAN"));
+            PosLine(pos, "PARACIP 500", "2");
+            PosLine(pos, "AZITHRAL 250", "1");
+            Assert.Equal("160", Text(pos, "txtTotAmt"));
+            PosReceive(pos, 200);
+            PosLine(pos, "PARACIP 500", "1");
+            PosLine(pos, "AZITHRAL 250", "2");
+            Session.Call(pos, "BtnCrdt_Click");
+            Keys(pos, "txtParty_KeyPress", "txtParty", "RAMESH TRADERS\r");
+            PosReceive(pos, 0);
+
+            DataTable bills = Rows("select invno, vctype, cacr, fn_sysid, invamt from invmaster where invno in (@p0, @p1) and vctype = 2 order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
+            Assert.Equal(new[] { "2 0 160", "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 200" },
+                bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##")));
+            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+            Session.Ui(() => pos.Close());
+        }
     }
 }
