@@ -533,10 +533,11 @@ namespace Fenlevio.Entry
             }
             // Advances the counter that was just read. The select and the update are two separate
             // commands.
-            query = "update sysinfo set vchcounter = vchcounter + 1  where  brnid=@brnid and VchType=@VchType and acyear=@AcYear";
+            query = "update sysinfo set vchcounter = vchcounter + 1  where  brnid=@brnid and VchType=@VchType and vchname=@VchName and acyear=@AcYear";
             SqlCommand cmd = new SqlCommand(query, GlobalClassSqlSev.Sqlcon);
             cmd.Parameters.AddWithValue("@brnid", brnid);
             cmd.Parameters.AddWithValue("@VchType", VchType);
+            cmd.Parameters.AddWithValue("@VchName", VchName);
             cmd.Parameters.AddWithValue("@AcYear", AcYear);
             cmd.ExecuteNonQuery();
             return GetBill;
