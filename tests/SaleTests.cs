@@ -411,5 +411,37 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { para - 3, azi - 3 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
             Session.Ui(() => pos.Close());
         }
+
+        [Fact]
+        public void ChallanTransferMakesTheCustomersChallansOneBill()
+        {
+            Masters();
+            Control challan = Session.Open("Entry", "Sale Invoice", "Challan Entry");
+            Head(challan, true);
+            Line(challan, "PARACIP 500", "2");
+            Line(challan, "AZITHRAL 250", "1");
+            Assert.Empty(Click(challan, "btnsave_Click"));
+            Session.Close(challan);
+            string customer = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+            var lines = Rows("select invtran.sysrec from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 2 and invmaster.fn_sysid = @p0", customer).Select().Select(r => r[0].ToString()).ToList();
+            int counter = Counter("RETAILINVCE"), tax = Counter("TAX_INVOICE");
+            decimal para = Stock("PARACIP 500");
+
+            Control transfer = Session.Open("Entry", "Sale Invoice", "Challan Transfer");
+            Assert.IsType<Entry.Chl2SaleFarma>(transfer);
+            var list = (DataGridView)Session.Field(transfer, "DgvChallan");
+            int row = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["fn_sysid"].Value.ToString() == customer).Index);
+            Session.Ui(() => list.Rows[row].Cells["ColSelect"].Value = "1");
+            Session.Call(transfer, "DgvChallan_CellClick", list, new DataGridViewCellEventArgs(0, row));
+            Assert.Empty(Click(transfer, "btnGenerate_Click"));
+
+            // One bill of the retail invoice series holds the challans' lines; the challans are done; stock stays as the challans left it.
+            DataRow bill = Rows("select sysno, invamt from invmaster where vctype = 1 and fn_sysid = @p0 and invno = @p1", customer, "D1" + (counter + 1).ToString("000000")).Rows[0];
+            Assert.Equal(lines.OrderBy(x => x), Rows("select sysrec from invtran where sysno = @p0", bill["sysno"]).Select().Select(r => r[0].ToString()).OrderBy(x => x));
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from invmaster where vctype = 2 and fn_sysid = @p0", customer)));
+            Assert.Equal(new[] { counter + 1, tax }, new[] { Counter("RETAILINVCE"), Counter("TAX_INVOICE") });
+            Assert.Equal(para, Stock("PARACIP 500"));
+            Session.Close(transfer);
+        }
     }
 }
