@@ -118,7 +118,9 @@ namespace Fenlevio
 
         public static void showPrdTableBatch(DataGridViewX DgvPrd, DataGridViewX DgvBatch, PanelEx PanelPrd)
         {
-            // The batch list opens with the shared row index back at the first row.
+            // The batch list opens with the shared row index back at the first row. Its columns are
+            // looked up through the DataGridViewX, whose names match without regard to case (the
+            // bound table says PRate, MRP; the Windows grid matched them so, Mono's does not).
             SetRowIndex = 0;
             ((Control)DgvBatch).Height = ((Control)PanelPrd).Height;
             ((Control)PanelPrd).Visible = true;
@@ -129,13 +131,13 @@ namespace Fenlevio
 
 
 
-            ((DataGridView)DgvBatch).Columns["batchid"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["prate"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["stkrate"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["transrate"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["sysprd"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["rate1"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["rate2"].Visible = false;
+            DgvBatch.Columns["batchid"].Visible = false;
+            DgvBatch.Columns["prate"].Visible = false;
+            DgvBatch.Columns["stkrate"].Visible = false;
+            DgvBatch.Columns["transrate"].Visible = false;
+            DgvBatch.Columns["sysprd"].Visible = false;
+            DgvBatch.Columns["rate1"].Visible = false;
+            DgvBatch.Columns["rate2"].Visible = false;
 
             // PrjSetDt holds project settings as name/active rows. The barcode column shows when
             // SaleBarcode is active, or always during a purchase return.
@@ -143,16 +145,16 @@ namespace Fenlevio
             dv.RowFilter = "sname ='SaleBarcode' and active=1";
             if (dv.Count > 0 || PurRtnB == true)
             {
-                ((DataGridView)DgvBatch).Columns["barcode"].Visible = true;
-                ((DataGridView)DgvBatch).Columns["barcode"].ReadOnly = true;
+                DgvBatch.Columns["barcode"].Visible = true;
+                DgvBatch.Columns["barcode"].ReadOnly = true;
             }
             else
             {
-                ((DataGridView)DgvBatch).Columns["barcode"].Visible = false;
+                DgvBatch.Columns["barcode"].Visible = false;
             }
-            ((DataGridView)DgvBatch).Columns["retrate"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["SDisc"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["opstk"].Visible = false;
+            DgvBatch.Columns["retrate"].Visible = false;
+            DgvBatch.Columns["SDisc"].Visible = false;
+            DgvBatch.Columns["opstk"].Visible = false;
             DataView dv1 = new DataView(GlobalDataTable.PrjSetDt);
             // Here active is compared as the text '1', while the barcode check above compares it
             // as the number 1.
@@ -160,49 +162,49 @@ namespace Fenlevio
 
             if (dv1.Count > 0)
             {
-                ((DataGridView)DgvBatch).Columns["expmnth"].Visible = true;
-                ((DataGridView)DgvBatch).Columns["expmnth"].ReadOnly = true;
+                DgvBatch.Columns["expmnth"].Visible = true;
+                DgvBatch.Columns["expmnth"].ReadOnly = true;
             }
             else
             {
-                ((DataGridView)DgvBatch).Columns["expmnth"].Visible = false;
+                DgvBatch.Columns["expmnth"].Visible = false;
 
             }
-            ((DataGridView)DgvBatch).Columns["purdis"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["cldfstk"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["ClStk1"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["cldfstk1"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["size"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["LocBatchid"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["LocSysprd"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["bsysno"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["binvdt"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["binvno"].Visible = false;
-            ((DataGridView)DgvBatch).Columns["bfn_sysid"].Visible = false;
+            DgvBatch.Columns["purdis"].Visible = false;
+            DgvBatch.Columns["cldfstk"].Visible = false;
+            DgvBatch.Columns["ClStk1"].Visible = false;
+            DgvBatch.Columns["cldfstk1"].Visible = false;
+            DgvBatch.Columns["size"].Visible = false;
+            DgvBatch.Columns["LocBatchid"].Visible = false;
+            DgvBatch.Columns["LocSysprd"].Visible = false;
+            DgvBatch.Columns["bsysno"].Visible = false;
+            DgvBatch.Columns["binvdt"].Visible = false;
+            DgvBatch.Columns["binvno"].Visible = false;
+            DgvBatch.Columns["bfn_sysid"].Visible = false;
 
-            ((DataGridView)DgvBatch).Columns["mrp"].HeaderText = "MRP";
-            ((DataGridView)DgvBatch).Columns["retrate"].HeaderText = "Rate";
-            ((DataGridView)DgvBatch).Columns["batchno"].HeaderText = "Batch";
-            ((DataGridView)DgvBatch).Columns["ClStk"].HeaderText = "Stock";
-            ((DataGridView)DgvBatch).Columns["ClStk"].DefaultCellStyle.Format = "#######." + GlobalClass.QntyDecPp;
-            ((DataGridView)DgvBatch).Columns["expmnth"].HeaderText = "Expiry";
+            DgvBatch.Columns["mrp"].HeaderText = "MRP";
+            DgvBatch.Columns["retrate"].HeaderText = "Rate";
+            DgvBatch.Columns["batchno"].HeaderText = "Batch";
+            DgvBatch.Columns["ClStk"].HeaderText = "Stock";
+            DgvBatch.Columns["ClStk"].DefaultCellStyle.Format = "#######." + GlobalClass.QntyDecPp;
+            DgvBatch.Columns["expmnth"].HeaderText = "Expiry";
 
-            ((DataGridView)DgvBatch).Columns["mrp"].ReadOnly = true;
-            ((DataGridView)DgvBatch).Columns["retrate"].ReadOnly = true;
-            ((DataGridView)DgvBatch).Columns["batchno"].ReadOnly = true;
-            ((DataGridView)DgvBatch).Columns["ClStk"].ReadOnly = true;
+            DgvBatch.Columns["mrp"].ReadOnly = true;
+            DgvBatch.Columns["retrate"].ReadOnly = true;
+            DgvBatch.Columns["batchno"].ReadOnly = true;
+            DgvBatch.Columns["ClStk"].ReadOnly = true;
 
-            ((DataGridView)DgvBatch).Columns["mrp"].Width = 70;
-            ((DataGridView)DgvBatch).Columns["ClStk"].Width = 80;
-            ((DataGridView)DgvBatch).Columns["retrate"].Width = 70;
+            DgvBatch.Columns["mrp"].Width = 70;
+            DgvBatch.Columns["ClStk"].Width = 80;
+            DgvBatch.Columns["retrate"].Width = 70;
 
 
-            ((DataGridView)DgvBatch).Columns["expmnth"].Width = 100;
+            DgvBatch.Columns["expmnth"].Width = 100;
 
-            ((DataGridView)DgvBatch).Columns["batchno"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            ((DataGridView)DgvBatch).Columns["ClStk"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            ((DataGridView)DgvBatch).Columns["mrp"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-            ((DataGridView)DgvBatch).Columns["retrate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            DgvBatch.Columns["batchno"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            DgvBatch.Columns["ClStk"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            DgvBatch.Columns["mrp"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+            DgvBatch.Columns["retrate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             Font F = new Font("Arial", 9, FontStyle.Bold);
             ((DataGridView)DgvBatch).ColumnHeadersDefaultCellStyle.Font = F;
