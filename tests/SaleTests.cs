@@ -443,5 +443,20 @@ namespace Fenlevio.Tests
             Assert.Equal(para, Stock("PARACIP 500"));
             Session.Close(transfer);
         }
+
+        [Fact]
+        public void GoodsIssueListsTheBatchesTheLoginFetchedAndRefusesAnIssueWithoutGodowns()
+        {
+            Masters();
+            // The login fetches the branch's batches (GlobalClass.FetchBatch); Goods Issue lists them as it opens.
+            var program = typeof(Entry.GoodsIssue).Assembly;
+            Session.Ui(() => program.GetType("Fenlevio.GlobalClass").GetMethod("FetchBatch", Type.EmptyTypes).Invoke(null, null));
+            Control issue = Session.Open("Entry", "Sale Invoice", "Goods Issue");
+            Assert.DoesNotContain(Session.Messages(), m => m.StartsWith("error: "));
+            var batches = (DataGridView)Session.Field(issue, "DgvBatch");
+            Assert.Equal("MRP", Session.Ui(() => batches.Columns["MRP"].HeaderText + (batches.Columns["PRate"].Visible ? " prate shown" : "")));
+            Assert.Equal(new List<string> { "message: Godown From Should Not Be Blank" }, Click(issue, "BtnSaveNew_Click"));
+            Session.Close(issue);
+        }
     }
 }
