@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The Adminstration masters on the first start's company: each screen opened from the menu, two items saved
+    /// through its own save, one edited, one mistake its code checks, then the item where another screen uses it.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class MasterTests
+    {
+        private static int Count(string sql, params object[] values)
+        {
+            return Convert.ToInt32(Session.Scalar(sql, values));
+        }
+
+        /// <summary>Sets a control's value on the form thread: a list's SelectedValue, a number box's Value, else Text.</summary>
+        private static void Put(Control screen, string name, object value)
+        {
+            Session.Ui(() =>
+            {
+                object c = Session.Field(screen, name);
+                if (c is ListControl && !(value is string))
+                {
+                    ((ListControl)c).SelectedValue = value;
+                }
+                else if (c is CheckBox)
+                {
+                    ((CheckBox)c).Checked = (bool)value;
+                }
+                else if (!(value is string))
+                {
+                    c.GetType().GetProperty("Value").SetValue(c, value);
+                }
+                else
+                {
+                    ((Control)c).Text = (string)value;
+                }
+            });
+        }
+
+        /// <summary>Calls a handler and returns the message boxes and errors it gave.</summary>
+        private static List<string> Click(Control screen, string handler, params object[] args)
+        {
+            Session.Messages();
+            Session.Call(screen, handler, args);
+            return Session.Messages();
+        }
+
+        /// <summary>
+        /// The click on the list's first row (the screens' Find opens their list on it). The list is narrowed to the
+        /// row by the screen's own search first, as under Mono a list cannot move to a row it does not show, and the
+        /// test session does not always size the tab.
+        /// </summary>
+        private static DataGridViewCellEventArgs First(DataGridView grid, string column, string text)
+        {
+            Assert.Equal(text, Session.Ui(() => Convert.ToString(grid.Rows[0].Cells[column].Value).Trim()));
+            return new DataGridViewCellEventArgs(grid.Columns[column].Index, 0);
+        }
+
+        [Fact]
+        public void FinancialInformationSavesEditsAndChecksAccounts()
+        {
+            Control fin = Session.Open("Adminstration", "Financial Information");
+            Put(fin, "txtAcName", "HDFC BANK"); Put(fin, "cmbGrps", 1); Put(fin, "NumOpBal", 500.0);
+            Assert.Empty(Click(fin, "BtnSaveNew_Click"));
+            Put(fin, "txtAcName", "PURCHASE GST 12"); Put(fin, "cmbGrps", 11);
+            Assert.Empty(Click(fin, "BtnSaveNew_Click"));
+            Put(fin, "txtAcName", "hdfc bank"); Put(fin, "cmbGrps", 1);
+            Assert.Equal(new List<string> { "message: Name Already Exists~hdfc bank" }, Click(fin, "BtnSaveNew_Click"));
+            Put(fin, "txtAcName", "");
+            Assert.Equal(new List<string> { "message: Account Name Should not be blank" }, Click(fin, "BtnSaveNew_Click"));
+
+            // The list, then the edit of the bank's opening balance (Credit 750).
+            Put(fin, "txtSrchX", "HDFC");
+            Click(fin, "BtnFind_Click");
+            var grid = (DataGridView)Session.Field(fin, "DGV_FMast");
+            Click(fin, "DGV_FMast_CellDoubleClick", grid, First(grid, "fname", "HDFC BANK"));
+            Assert.Equal("HDFC BANK", Session.Ui(() => ((Control)Session.Field(fin, "txtAcName")).Text));
+            Put(fin, "CmbOpType", "Credit"); Put(fin, "NumOpBal", 750.0);
+            Assert.Empty(Click(fin, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select fmaster.fname, fmaster.grpid, fmtran.opbal from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('HDFC BANK', 'PURCHASE GST 12') order by fmaster.fname");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal(-750.0, Convert.ToDouble(rows.Rows[0]["opbal"]));
+            Assert.Equal(11, Convert.ToInt32(rows.Rows[1]["grpid"]));
+            Session.Close(fin);
+
+            // Bank Entry pays from the accounts of group BANK ACCOUNTS.
+            Control bank = Session.Open("Entry", "Bank Entry");
+            Assert.DoesNotContain("message: Banks not available", Session.Messages());
+            Assert.Equal("HDFC BANK", Session.Ui(() => ((ComboBox)Session.Field(bank, "cmbType")).Text));
+            Session.Close(bank);
+        }
+    }
+}
