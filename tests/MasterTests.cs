@@ -96,5 +96,32 @@ namespace Fenlevio.Tests
             Assert.Equal("HDFC BANK", Session.Ui(() => ((ComboBox)Session.Field(bank, "cmbType")).Text));
             Session.Close(bank);
         }
+
+        [Fact]
+        public void GroupInformationSavesRenamesAndChecksGroups()
+        {
+            Control grp = Session.Open("Adminstration", "Group Information");
+            Put(grp, "TxtGrpName", "SHOP EXPENSES"); Put(grp, "cmbGrpType", "EXPENCES");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "TxtGrpName", "STAFF LOANS");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "TxtGrpName", "Shop Expenses");
+            Assert.Equal(new List<string> { "message:  Group Name Already exist " }, Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "TxtGrpName", " ");
+            Assert.Equal(new List<string> { "message: Group name should not be blank." }, Click(grp, "BtnSaveNew_Click"));
+
+            Put(grp, "txtSrchX", "STAFF");
+            Click(grp, "BtnFind_Click");
+            var grid = (DataGridView)Session.Field(grp, "dgvGroup");
+            Click(grp, "dgvGroup_CellDoubleClick", grid, First(grid, "groupname", "STAFF LOANS"));
+            Put(grp, "TxtGrpName", "STAFF ADVANCES");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select groupname, grpid, actype from groupinfo where groupname in ('SHOP EXPENSES', 'STAFF LOANS', 'STAFF ADVANCES') order by grpid");
+            Assert.Equal(new[] { "SHOP EXPENSES", "STAFF ADVANCES" }, Array.ConvertAll(rows.Select(), r => r[0].ToString()));
+            Assert.Equal(new[] { 22, 23 }, Array.ConvertAll(rows.Select(), r => Convert.ToInt32(r[1])));
+            Assert.Equal(4, Convert.ToInt32(rows.Rows[0]["actype"]));
+            Session.Close(grp);
+        }
     }
 }
