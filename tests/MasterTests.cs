@@ -123,5 +123,45 @@ namespace Fenlevio.Tests
             Assert.Equal(4, Convert.ToInt32(rows.Rows[0]["actype"]));
             Session.Close(grp);
         }
+
+        [Fact]
+        public void PartyInformationSavesEditsAndChecksCustomersAndSuppliers()
+        {
+            Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+            Put(party, "TxtFname", "RAMESH STORES"); Put(party, "TxtTown", "PUNE"); Put(party, "cmbClsf", 14);
+            Assert.Empty(Click(party, "BtnSaveNew_Click"));
+            Put(party, "TxtFname", "MEDI DISTRIBUTORS"); Put(party, "TxtTown", "MUMBAI"); Put(party, "cmbClsf", 17); Put(party, "CmbOpType", "Credit"); Put(party, "dblOpBl", 1200.0);
+            Assert.Empty(Click(party, "BtnSaveNew_Click"));
+            Put(party, "TxtFname", "Ramesh Stores"); Put(party, "TxtTown", "PUNE");
+            Assert.Equal(new List<string> { "message: Party Name Already Exists" }, Click(party, "BtnSaveNew_Click"));
+            Assert.Equal(new List<string> { "message: Party Name should not be blank" }, Click(party, "BtnSaveNew_Click"));
+
+            Click(party, "BtnFind_Click");
+            Put(party, "txtFind", "RAMESH");
+            var grid = (DataGridView)Session.Field(party, "DGV_Party");
+            Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "RAMESH STORES"));
+            Put(party, "TxtTown", "NASHIK");
+            Assert.Empty(Click(party, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.grpid, fmtran.opbal from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('RAMESH STORES', 'MEDI DISTRIBUTORS') order by fmaster.fname");
+            Assert.Equal(new[] { "MEDI DISTRIBUTORS/MUMBAI/17", "RAMESH STORES/NASHIK/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
+            Assert.Equal(-1200.0, Convert.ToDouble(rows.Rows[0]["opbal"]));
+            Session.Close(party);
+
+            // Invoice Entry's party search lists the customer, Purchase's (as the supplier's name is typed) the supplier.
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Put(sale, "txtPartyName", "RAM");
+            Click(sale, "txtPartyName_Enter");
+            Assert.Equal("RAMESH STORES", Session.Ui(() => ((DataGridView)Session.Field(sale, "DgvParty")).Rows[0].Cells["Name"].Value));
+            Session.Close(sale);
+            Control purchase = Session.Open("Entry", "Purchase", "Invoice Entry");
+            var name = (Control)Session.Field(purchase, "txtPartyName");
+            foreach (char c in "MEDI")
+            {
+                Click(purchase, "txtPartyName_KeyPress", name, new KeyPressEventArgs(c));
+            }
+            Assert.Equal("MEDI DISTRIBUTORS", Session.Ui(() => ((DataGridView)Session.Field(purchase, "DgvParty")).Rows[0].Cells["Name"].Value));
+            Session.Close(purchase);
+        }
     }
 }
