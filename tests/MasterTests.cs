@@ -137,14 +137,14 @@ namespace Fenlevio.Tests
             Assert.Equal(new List<string> { "message: Party Name should not be blank" }, Click(party, "BtnSaveNew_Click"));
 
             Click(party, "BtnFind_Click");
-            Put(party, "txtFind", "RAMESH");
+            Put(party, "txtFind", "MEDI");
             var grid = (DataGridView)Session.Field(party, "DGV_Party");
-            Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "RAMESH STORES"));
-            Put(party, "TxtTown", "NASHIK");
+            Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "MEDI DISTRIBUTORS"));
+            Put(party, "TxtTown", "THANE");
             Assert.Empty(Click(party, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.grpid, fmtran.opbal from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('RAMESH STORES', 'MEDI DISTRIBUTORS') order by fmaster.fname");
-            Assert.Equal(new[] { "MEDI DISTRIBUTORS/MUMBAI/17", "RAMESH STORES/NASHIK/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
+            Assert.Equal(new[] { "MEDI DISTRIBUTORS/THANE/17", "RAMESH STORES/PUNE/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Assert.Equal(-1200.0, Convert.ToDouble(rows.Rows[0]["opbal"]));
             Session.Close(party);
 
@@ -162,6 +162,34 @@ namespace Fenlevio.Tests
             }
             Assert.Equal("MEDI DISTRIBUTORS", Session.Ui(() => ((DataGridView)Session.Field(purchase, "DgvParty")).Rows[0].Cells["Name"].Value));
             Session.Close(purchase);
+        }
+
+        [Fact]
+        public void MemberInformationSavesEditsAndChecksMembers()
+        {
+            // The default menu holds the entry when free goods issue is on; its command opens the screen.
+            Session.Call(Session.Menu, "MemberInformationClick");
+            Control member = Session.Ui(() => ((DevComponents.DotNetBar.TabControl)Session.Field(Session.Menu, "tabControl1")).SelectedTab.AttachedControl.Controls[0]);
+            Assert.IsType<Admin.PartyMember>(member);
+            Put(member, "TxtFname", "SUNITA PATIL"); Put(member, "TxtTown", "PUNE"); Put(member, "txtAge", 41);
+            Assert.Empty(Click(member, "BtnSaveNew_Click"));
+            Put(member, "TxtFname", "ANIL PATIL"); Put(member, "TxtTown", "PUNE");
+            Assert.Empty(Click(member, "BtnSaveNew_Click"));
+            Put(member, "TxtFname", "ANIL PATIL"); Put(member, "TxtTown", "PUNE");
+            Assert.Equal(new List<string> { "message: Party Name Already Exists" }, Click(member, "BtnSaveNew_Click"));
+            Assert.Equal(new List<string> { "message: Party Name should not be blank" }, Click(member, "BtnSaveNew_Click"));
+
+            Click(member, "BtnFind_Click");
+            Put(member, "txtFind", "SUNITA");
+            var grid = (DataGridView)Session.Field(member, "DGV_Party");
+            Click(member, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "SUNITA PATIL"));
+            Put(member, "TxtTown", "SATARA");
+            Assert.Empty(Click(member, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.fn_sysparent, fmaster.grpid from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname like '%PATIL' order by fmaster.fname");
+            Assert.Equal(new[] { "ANIL PATIL/PUNE/14", "SUNITA PATIL/SATARA/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[3]));
+            Assert.Equal(41, Convert.ToInt32(rows.Rows[1]["fn_sysparent"]));
+            Session.Close(member);
         }
     }
 }

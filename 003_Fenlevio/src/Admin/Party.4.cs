@@ -481,8 +481,8 @@ namespace Fenlevio.Admin
                 txtTel3.Text = dr[0]["Telno2"].ToString().Trim();
                 TxtMob1.Text = dr[0]["Mobile Number"].ToString().Trim();
                 TxtMob2.Text = dr[0]["mobile1"].ToString().Trim();
-                cmbClsf.SelectedValue = dr[0]["GroupId"].ToString().Trim();
-                cmbAreaId.SelectedValue = dr[0]["areaid"].ToString().Trim();
+                cmbClsf.SelectedValue = dr[0]["GroupId"];
+                cmbAreaId.SelectedValue = dr[0]["areaid"];
                 txtTin.Text = dr[0]["tin"].ToString().Trim();
                 txtSrin.Text = dr[0]["srin"].ToString().Trim();
                 txtGst.Text = dr[0]["gst"].ToString().Trim();

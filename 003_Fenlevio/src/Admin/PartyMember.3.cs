@@ -246,7 +246,7 @@ namespace Fenlevio.Admin
             bool tf = false;
             DataTable def2 = new DataTable();
             DGV_Party.DataSource = null;
-            string qry = "select  fmaster.fn_sysid,mobile1, rtrim(fname) as 'Name', rtrim(contact) as 'Contact',rtrim(town) as 'Town',rtrim(add1) add1 ,rtrim(add2) add2,state as 'State',fmaster.fn_sysparent,district ,rtrim(email) as 'Email',qbillsid As 'QbillsId',telno ,Telno1,Telno2,rtrim(mobile) 'Mobile Number',grpid as 'GroupId',fmaster.areaid,rtrim(Tin) Tin,srin,gst,pan,tds,servicetax,lic1,lic2,lic3,lic4,lic5,fmtran.disc_cnd_per,fmtran.freight_per,fmtran.freight_case,case when within_state=1 then 'Male' when within_state=2 then 'Female' else '' end 'within_state',fmtran.alowcr,fmtran.autoint,fmtran.showdue,fmtran.Opbal as 'OpBal',fmtran.Clbal as 'ClBal', convert(nvarchar(10), fmtran.Opdate,103) as OpDate,fmtran.active delflg from fmaster,fmtran where fmaster.brnid='" + GlobalClass.GlobalBrID + "'  and fmtran.acyear='" + GlobalClass.GlobalAcYear + "' and fmaster.grpid=14 and fmaster.sysid=''  and  fmaster.fn_sysid=fmtran.fn_sysid";
+            string qry = "select  fmaster.fn_sysid,mobile1, rtrim(fname) as 'Name', rtrim(contact) as 'Contact',rtrim(town) as 'Town',rtrim(add1) add1 ,rtrim(add2) add2,state as 'State',fmaster.fn_sysparent,district ,rtrim(email) as 'Email',qbillsid As 'FenlevioId',telno ,Telno1,Telno2,rtrim(mobile) 'Mobile Number',grpid as 'GroupId',fmaster.areaid,rtrim(Tin) Tin,srin,gst,pan,tds,servicetax,lic1,lic2,lic3,lic4,lic5,fmtran.disc_cnd_per,fmtran.freight_per,fmtran.freight_case,case when within_state=1 then 'Male' when within_state=2 then 'Female' else '' end 'within_state',fmtran.alowcr,fmtran.autoint,fmtran.showdue,fmtran.Opbal as 'OpBal',fmtran.Clbal as 'ClBal', convert(nvarchar(10), fmtran.Opdate,103) as OpDate,fmtran.active delflg from fmaster,fmtran where fmaster.brnid='" + GlobalClass.GlobalBrID + "'  and fmtran.acyear='" + GlobalClass.GlobalAcYear + "' and fmaster.grpid=14 and fmaster.sysid=''  and  fmaster.fn_sysid=fmtran.fn_sysid";
             SqlDataAdapter adt2 = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
             adt2.Fill(def2);
             dvParty = new DataView(def2);
@@ -275,7 +275,7 @@ namespace Fenlevio.Admin
                 DGV_Party.Columns["telno"].Visible = false;
                 DGV_Party.Columns["State"].Visible = false;
                 DGV_Party.Columns["district"].Visible = false;
-                DGV_Party.Columns["QbillsId"].Visible = false;
+                DGV_Party.Columns["FenlevioId"].Visible = false;
                 DGV_Party.Columns["Telno1"].Visible = false;
                 DGV_Party.Columns["GroupId"].Visible = false;
                 DGV_Party.Columns["areaid"].Visible = false;

@@ -524,8 +524,8 @@ namespace Fenlevio.Admin
                 txtTel3.Text = row1[0]["Telno2"].ToString().Trim();
                 TxtMob1.Text = row1[0]["Mobile Number"].ToString().Trim();
                 TxtMob2.Text = row1[0]["mobile1"].ToString().Trim();
-                cmbClsf.SelectedValue = row1[0]["GroupId"].ToString().Trim();
-                cmbAreaId.SelectedValue = row1[0]["areaid"].ToString().Trim();
+                cmbClsf.SelectedValue = row1[0]["GroupId"];
+                cmbAreaId.SelectedValue = row1[0]["areaid"];
                 txtTin.Text = row1[0]["tin"].ToString().Trim();
                 txtSrin.Text = row1[0]["srin"].ToString().Trim();
                 txtGst.Text = row1[0]["gst"].ToString().Trim();
