@@ -191,5 +191,34 @@ namespace Fenlevio.Tests
             Assert.Equal(41, Convert.ToInt32(rows.Rows[1]["fn_sysparent"]));
             Session.Close(member);
         }
+
+        [Fact]
+        public void UserInformationSavesEditsAndChecksUsers()
+        {
+            Control user = Session.Open("Adminstration", "User Information");
+            Put(user, "txtUName", "RAVI"); Put(user, "txtPwd", "r1"); Put(user, "txtRePwd", "r1"); Put(user, "cmbUtype", "Operator");
+            Assert.Empty(Click(user, "BtnSaveNew_Click"));
+            Put(user, "txtUName", "SEEMA"); Put(user, "txtPwd", "s1"); Put(user, "txtRePwd", "s1"); Put(user, "cmbUtype", "Accountant");
+            Assert.Empty(Click(user, "BtnSaveNew_Click"));
+            Put(user, "txtUName", "RAVI"); Put(user, "txtPwd", "x"); Put(user, "txtRePwd", "x");
+            Assert.Equal(new List<string> { "message: User Name Already Exists." }, Click(user, "BtnSaveNew_Click"));
+            Put(user, "txtUName", "GOPAL"); Put(user, "txtPwd", "g1"); Put(user, "txtRePwd", "g2");
+            Assert.Equal(new List<string> { "message: Confirm Passwrod Not Matched." }, Click(user, "BtnSaveNew_Click"));
+            Assert.Equal(new List<string> { "message: User Name Should Not Be Blank." }, Click(user, "BtnSaveNew_Click"));
+            Session.Close(user);
+
+            // Employee Information opens the same screen: its list, searched, then the edit of one user.
+            Control employee = Session.Open("Adminstration", "Employee Information");
+            Click(employee, "BtnFind_Click");
+            Put(employee, "txtSrchX", "SEEMA");
+            var grid = (DataGridView)Session.Field(employee, "dgvX1");
+            Click(employee, "dgvX1_CellDoubleClick", grid, First(grid, "Name", "SEEMA"));
+            Put(employee, "txtPwd", "s2"); Put(employee, "txtRePwd", "s2"); Put(employee, "cmbUtype", "Manager");
+            Assert.Empty(Click(employee, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select username, usrpassword, usrtype from userinfo where userid > 0 order by userid");
+            Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/4", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
+            Session.Close(employee);
+        }
     }
 }

@@ -1491,7 +1491,7 @@ namespace Fenlevio.Admin
 
         private void txtSrchX_TextChanged(object sender, EventArgs e)
         {
-            if (!dgvX1.Visible || !panel2.Visible)
+            if (dgvX1.Visible && panel2.Visible)
             {
                 DVUsers.RowFilter = "Name LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%' ";
                 dgvX1.DataSource = DVUsers;
