@@ -220,5 +220,37 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/4", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Session.Close(employee);
         }
+
+        [Fact]
+        public void SalesManInformationSavesEditsAndChecksSalesmen()
+        {
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            Put(sman, "txtSalesMan", "VIJAY"); Put(sman, "txtSmanCode", "V1"); Put(sman, "txtCrLimit", 5000.0);
+            Assert.Empty(Click(sman, "BtnSaveNew_Click"));
+            Put(sman, "txtSalesMan", "KIRAN"); Put(sman, "txtSmanCode", "K1");
+            Assert.Empty(Click(sman, "BtnSaveNew_Click"));
+            Put(sman, "txtSalesMan", "VIJAY");
+            Assert.Equal(new List<string> { "message: Name Already Exists  VIJAY" }, Click(sman, "BtnSaveNew_Click"));
+            Put(sman, "txtSalesMan", " ");
+            Assert.Equal(new List<string> { "message: SalesMan Name Should Not Be Blank." }, Click(sman, "BtnSaveNew_Click"));
+
+            Put(sman, "txtFind", "KIR");
+            Click(sman, "BtnFind_Click");
+            var grid = (DataGridView)Session.Field(sman, "DGVSalesMan");
+            Click(sman, "DGVSalesMan_CellDoubleClick", grid, First(grid, "salesman", "KIRAN"));
+            Put(sman, "txtSalesMan", "KIRAN JOSHI"); Put(sman, "txtCrLimit", 750.0);
+            Assert.Empty(Click(sman, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select salesman, smancode, crlimit from salesman where slmid > 0 order by slmid");
+            Assert.Equal(new[] { "VIJAY/V1/5000", "KIRAN JOSHI/K1/750" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2])));
+            Session.Close(sman);
+
+            // Invoice Entry's salesman list.
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Put(sale, "txtSalesMan", "KIR");
+            Click(sale, "txtSalesMan_Enter");
+            Assert.Equal("KIRAN JOSHI", Session.Ui(() => ((DataGridView)Session.Field(sale, "DgvSalesMan")).Rows[0].Cells["salesman"].Value));
+            Session.Close(sale);
+        }
     }
 }
