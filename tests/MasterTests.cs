@@ -252,5 +252,41 @@ namespace Fenlevio.Tests
             Assert.Equal("KIRAN JOSHI", Session.Ui(() => ((DataGridView)Session.Field(sale, "DgvSalesMan")).Rows[0].Cells["salesman"].Value));
             Session.Close(sale);
         }
+
+        [Fact]
+        public void DoctorInformationSavesEditsAndChecksDoctors()
+        {
+            Control doc = Session.Open("Adminstration", "Doctor Information");
+            Put(doc, "txtUName", "DR MEHTA"); Put(doc, "txtDoctTown", "PUNE"); Put(doc, "txtDoctAddr2", "REG 11");
+            Assert.Empty(Click(doc, "BtnSaveNew_Click"));
+            Put(doc, "txtUName", "DR DESAI"); Put(doc, "txtDoctTown", "PUNE");
+            Assert.Empty(Click(doc, "BtnSaveNew_Click"));
+            Put(doc, "txtUName", "DR MEHTA");
+            Assert.Equal(new List<string> { "message: Doctor Name Already Exists." }, Click(doc, "BtnSaveNew_Click"));
+            Put(doc, "txtUName", " ");
+            Assert.Equal(new List<string> { "message: Doctor Name Should Not Be Blank." }, Click(doc, "BtnSaveNew_Click"));
+
+            Click(doc, "BtnFind_Click");
+            Put(doc, "txtSrchX", "DESAI");
+            var grid = (DataGridView)Session.Field(doc, "dgvX1");
+            Click(doc, "dgvX1_CellDoubleClick", grid, First(grid, "Name", "DR DESAI"));
+            Assert.Equal("PUNE", Session.Ui(() => ((Control)Session.Field(doc, "txtDoctTown")).Text));
+            Put(doc, "txtDoctTown", "SATARA"); Put(doc, "txtDoctMob", "9800000001");
+            Assert.Empty(Click(doc, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select name, town, addr2, phno from docpec where docid > 0 order by docid");
+            Assert.Equal(new[] { "DR MEHTA/PUNE/REG 11/", "DR DESAI/SATARA//9800000001" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
+            Session.Close(doc);
+
+            // Pharma Single POS's doctor search, as the doctor's name is typed.
+            Control pos = Session.Open("Entry", "Sale Invoice", "Pharma Single POS");
+            var name = (Control)Session.Field(pos, "txtDoctorName");
+            foreach (char c in "DR D")
+            {
+                Click(pos, "txtDoctorName_KeyPress", name, new KeyPressEventArgs(c));
+            }
+            Assert.Equal("DR DESAI", Session.Ui(() => ((DataGridView)Session.Field(pos, "dgvDoctor")).Rows[0].Cells["Name"].Value));
+            Session.Close(pos);
+        }
     }
 }
