@@ -288,5 +288,30 @@ namespace Fenlevio.Tests
             Assert.Equal("DR DESAI", Session.Ui(() => ((DataGridView)Session.Field(pos, "dgvDoctor")).Rows[0].Cells["Name"].Value));
             Session.Close(pos);
         }
+
+        [Fact]
+        public void ProductCompaniesSavesEditsAndChecksManufacturers()
+        {
+            Control mfg = Session.Open("Adminstration", "Product Companies");
+            Put(mfg, "txtCompName", "CIPLA LTD"); Put(mfg, "txtCompShortName", "CIPLA"); Put(mfg, "cmbComptype", "Stockist");
+            Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
+            Put(mfg, "txtCompName", "SUN PHARMA"); Put(mfg, "txtCompShortName", "SUN");
+            Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
+            Put(mfg, "txtCompName", "CIPLA LTD");
+            Assert.Equal(new List<string> { "message: Company Name Already Exists." }, Click(mfg, "BtnSaveNew_Click"));
+            Put(mfg, "txtCompName", "");
+            Assert.Equal(new List<string> { "message: Company Name Should Not Be Blank." }, Click(mfg, "BtnSaveNew_Click"));
+
+            Click(mfg, "BtnFind_Click");
+            Put(mfg, "txtSrchX", "SUN");
+            var grid = (DataGridView)Session.Field(mfg, "dgvX1");
+            Click(mfg, "dgvX1_CellDoubleClick", grid, First(grid, "mfgname", "SUN PHARMA"));
+            Put(mfg, "txtCompName", "SUN PHARMA LTD"); Put(mfg, "cmbComptype", "C&F");
+            Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgid > 0 and mfgname <> '' order by mfgid");
+            Assert.Equal(new[] { "CIPLA LTD/CIPLA/1/0", "SUN PHARMA LTD/SUN/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
+            Session.Close(mfg);
+        }
     }
 }
