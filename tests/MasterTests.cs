@@ -18,13 +18,20 @@ namespace Fenlevio.Tests
             return Convert.ToInt32(Session.Scalar(sql, values));
         }
 
-        /// <summary>Sets a control's value on the form thread: a list's SelectedValue, a number box's Value, else Text.</summary>
+        /// <summary>
+        /// Sets a control's value on the form thread: a bound list's SelectedValue (an unbound list's SelectedIndex),
+        /// a check box's Checked, a number box's Value, else Text.
+        /// </summary>
         private static void Put(Control screen, string name, object value)
         {
             Session.Ui(() =>
             {
                 object c = Session.Field(screen, name);
-                if (c is ListControl && !(value is string))
+                if (c is ComboBox && ((ComboBox)c).DataSource == null && value is int)
+                {
+                    ((ComboBox)c).SelectedIndex = (int)value;
+                }
+                else if (c is ListControl && !(value is string))
                 {
                     ((ListControl)c).SelectedValue = value;
                 }
@@ -312,6 +319,32 @@ namespace Fenlevio.Tests
             DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgid > 0 and mfgname <> '' order by mfgid");
             Assert.Equal(new[] { "CIPLA LTD/CIPLA/1/0", "SUN PHARMA LTD/SUN/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
             Session.Close(mfg);
+        }
+
+        [Fact]
+        public void CategorySavesEditsAndChecksCategories()
+        {
+            Control cat = Session.Open("Adminstration", "Category");
+            Put(cat, "txtSubCategory", "TABLETS"); Put(cat, "cmbCatType", 1); Put(cat, "txtBillDesc", "TAB"); Put(cat, "dblDisc", 5.0);
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            Put(cat, "txtSubCategory", "SYRUPS"); Put(cat, "cmbCatType", 2); Put(cat, "cmbCategory", "TABLETS");
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            Put(cat, "txtSubCategory", "TABLETS");
+            Assert.Equal(new List<string> { "message: Company Name Already Exists." }, Click(cat, "BtnSaveNew_Click"));
+            Assert.Equal(new List<string> { "message: Category Name Should Not Be Blank." }, Click(cat, "BtnSaveNew_Click"));
+
+            // The edit keeps SYRUPS under TABLETS.
+            int tablets = Convert.ToInt32(Session.Scalar("select mfgid from mfgmast where mfgname = 'TABLETS'"));
+            Click(cat, "BtnFind_Click");
+            Put(cat, "txtFind", "SYRUP");
+            var grid = (DataGridView)Session.Field(cat, "DGVMfg");
+            Click(cat, "DGVMfg_CellDoubleClick", grid, First(grid, "MfgName", "SYRUPS"));
+            Put(cat, "txtBillDesc", "SYP");
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select mfgname, divid, cmptype, billdes, disper from mfgmast where mfgname in ('TABLETS', 'SYRUPS') order by mfgid");
+            Assert.Equal(new[] { "TABLETS/0/2/TAB/5", "SYRUPS/" + tablets + "/3/SYP/0" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
+            Session.Close(cat);
         }
     }
 }

@@ -351,7 +351,7 @@ namespace Fenlevio.Admin
             // Display returns the column as DiscPer. DataTable column lookup ignores case, so
             // "discper" finds it.
             dblDisc.Value = Convert.ToDouble(dvcat[Indx]["discper"].ToString());
-            cmbCategory.SelectedValue = Convert.ToInt32(dvcat[Indx]["divId"].ToString());
+            cmbCategory.SelectedValue = dvcat[Indx]["divId"].ToString();
             // flg must be 0 before Checkcatgory, or the snapshot of loaded values is never taken.
             flg = 0;
             Checkcatgory(dtlcat);
