@@ -346,5 +346,59 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "TABLETS/0/2/TAB/5", "SYRUPS/" + tablets + "/3/SYP/0" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
             Session.Close(cat);
         }
+
+        /// <summary>Saves a tax plan from Tax Information: its name, header and type, then a CGST and an SGST line of half the rate.</summary>
+        private static List<string> SaveTax(Control tax, string name, string type, double rate)
+        {
+            Click(tax, "Btn_Cancel_Click");
+            Put(tax, "txtTxNam", name); Put(tax, "txtTxHdr", name.Replace(" ", "")); Put(tax, "cmbTxType", type); Put(tax, "txtTaxRt", rate);
+            var lines = (DataGridView)Session.Field(tax, "dgvtaxinfo");
+            foreach (string order in new[] { "CGST", "SGST" })
+            {
+                Click(tax, "btnAddTax_Click");
+                Session.Ui(() =>
+                {
+                    DataGridViewRow line = lines.Rows[lines.Rows.Count - 1];
+                    line.Cells["TaxName"].Value = order + " " + rate / 2;
+                    line.Cells["taxrt"].Value = (rate / 2).ToString();
+                    line.Cells["txorder"].Value = order;
+                });
+            }
+            return Click(tax, "BtnSaveNew_Click");
+        }
+
+        [Fact]
+        public void TaxInformationSavesEditsAndChecksTaxPlans()
+        {
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            Assert.Empty(SaveTax(tax, "GST 12 PUR", "Purchase", 12));
+            Assert.Empty(SaveTax(tax, "GST 12 SAL", "Sales", 12));
+            Click(tax, "Btn_Cancel_Click");
+            Put(tax, "txtTxNam", "GST 12 SAL"); Put(tax, "txtTxHdr", "GST12SAL"); Put(tax, "cmbTxType", "Sales");
+            Assert.Equal(new List<string> { "message: Tax Already Exists" }, Click(tax, "BtnSaveNew_Click"));
+            Click(tax, "Btn_Cancel_Click");
+            Assert.Equal(new List<string> { "message: Tax Name Not Blank" }, Click(tax, "BtnSaveNew_Click"));
+
+            // The sale plan's lines become 9 % each (18 %).
+            Click(tax, "BtnFind_Click");
+            Put(tax, "txtFind", "GST 12 SAL");
+            var grid = (DataGridView)Session.Field(tax, "DGV_Tax");
+            Click(tax, "DGV_Tax_CellDoubleClick", grid, First(grid, "taxdesc", "GST 12 SAL"));
+            Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(tax, "dgvtaxinfo")).Rows.Count));
+            Put(tax, "txtTxNam", "GST 18 SAL"); Put(tax, "txtTaxRt", 18.0);
+            Session.Ui(() =>
+            {
+                foreach (DataGridViewRow line in ((DataGridView)Session.Field(tax, "dgvtaxinfo")).Rows)
+                {
+                    line.Cells["taxrt"].Value = "9";
+                }
+            });
+            Assert.Empty(Click(tax, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select taxmast.taxdesc, taxmast.taxtype, taxmast.taxrate, taxinfo.txorder, taxinfo.taxrt, fmaster.sysid from taxmast join taxinfo on taxinfo.taxid = taxmast.taxid join fmaster on fmaster.fn_sysid = taxinfo.txsysid where taxmast.taxid > 0 order by taxmast.taxid, taxinfo.txorder");
+            Assert.Equal(new[] { "GST 12 PUR/1/12/1/6/SALESTAX", "GST 12 PUR/1/12/2/6/SALESTAX", "GST 18 SAL/2/18/1/9/SALESTAX", "GST 18 SAL/2/18/2/9/SALESTAX" },
+                Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2]) + "/" + r[3] + "/" + Convert.ToDouble(r[4]) + "/" + r[5]));
+            Session.Close(tax);
+        }
     }
 }
