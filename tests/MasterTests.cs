@@ -400,5 +400,78 @@ namespace Fenlevio.Tests
                 Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2]) + "/" + r[3] + "/" + Convert.ToDouble(r[4]) + "/" + r[5]));
             Session.Close(tax);
         }
+
+        /// <summary>Saves an account of the group from Financial Information (a name already saved is refused there).</summary>
+        private static void Account(string name, int group)
+        {
+            Control fin = Session.Open("Adminstration", "Financial Information");
+            Put(fin, "txtAcName", name); Put(fin, "cmbGrps", group);
+            Click(fin, "BtnSaveNew_Click");
+            Session.Close(fin);
+        }
+
+        /// <summary>
+        /// The purchase and sales accounts and tax plans of a stock group, saved from their screens, then Stock Group
+        /// Information open with its lists read again.
+        /// </summary>
+        private static Control StockGroupWith(string purchase, string sales, string tax)
+        {
+            Account(purchase, 11);
+            Account(sales, 12);
+            Control taxes = Session.Open("Adminstration", "Tax Information");
+            SaveTax(taxes, tax + " PUR", "Purchase", 5);
+            SaveTax(taxes, tax + " SAL", "Sales", 5);
+            Session.Close(taxes);
+            return Session.Open("Adminstration", "Stock Group Information");
+        }
+
+        /// <summary>The texts of a list's items.</summary>
+        private static List<string> Items(Control screen, string list)
+        {
+            return Session.Ui(() =>
+            {
+                var box = (ComboBox)Session.Field(screen, list);
+                var texts = new List<string>();
+                foreach (object item in box.Items)
+                {
+                    texts.Add(box.GetItemText(item).Trim());
+                }
+                return texts;
+            });
+        }
+
+        [Fact]
+        public void StockGroupInformationSavesEditsAndChecksStockGroups()
+        {
+            Control grp = StockGroupWith("LOCAL PURCHASE 5", "LOCAL SALES 5", "GST 5");
+            // The lists offer the accounts of groups 11 and 12 and the purchase and sales tax plans.
+            Assert.Contains("LOCAL PURCHASE 5", Items(grp, "cmbPurAc"));
+            Assert.Contains("LOCAL SALES 5", Items(grp, "cmbSalesAc"));
+            Assert.Contains("GST 5 PUR", Items(grp, "cmbPurTax"));
+            Assert.Contains("GST 5 SAL", Items(grp, "cmbSaleTax"));
+            Assert.DoesNotContain("GST 5 SAL", Items(grp, "cmbPurTax"));
+
+            Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "TABLETS 5");
+            Put(grp, "cmbPurAc", "LOCAL PURCHASE 5"); Put(grp, "cmbSalesAc", "LOCAL SALES 5"); Put(grp, "cmbPurTax", "GST 5 PUR"); Put(grp, "cmbSaleTax", "GST 5 SAL");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "SYRUPS 5");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "syrups 5");
+            Assert.Equal(new List<string> { "message: Name Already Exists~syrups 5" }, Click(grp, "BtnSaveNew_Click"));
+            Put(grp, "txtGroupName", "");
+            Assert.Equal(new List<string> { "message: Header Name Should Not Blank" }, Click(grp, "BtnSaveNew_Click"));
+
+            Put(grp, "txtFind", "SYRUPS");
+            Click(grp, "BtnFind_Click");
+            var grid = (DataGridView)Session.Field(grp, "DGV_StkGrp");
+            Click(grp, "DGV_StkGrp_CellDoubleClick", grid, First(grid, "stkgrpname", "SYRUPS 5"));
+            Put(grp, "txtGroupName", "SYRUPS GST 5");
+            Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select stkgroup.grphdr, stkgroup.stkgrpname, p.fname, s.fname, pt.taxdesc, st.taxdesc from stkgroup join fmaster p on p.fn_sysid = stkgroup.psysid join fmaster s on s.fn_sysid = stkgroup.ssysid join taxmast pt on pt.taxid = stkgroup.ptaxid join taxmast st on st.taxid = stkgroup.staxid where stkgroup.stkgrpid > 0 and stkgroup.stkgrpname like '%5' order by stkgroup.stkgrpid");
+            Assert.Equal(new[] { "MEDICINE/TABLETS 5/LOCAL PURCHASE 5/LOCAL SALES 5/GST 5 PUR/GST 5 SAL", "MEDICINE/SYRUPS GST 5/LOCAL PURCHASE 5/LOCAL SALES 5/GST 5 PUR/GST 5 SAL" },
+                Array.ConvertAll(rows.Select(), r => string.Join("/", Array.ConvertAll(r.ItemArray, v => v.ToString().Trim()))));
+            Session.Close(grp);
+        }
     }
 }

@@ -332,5 +332,25 @@ namespace Fenlevio
                 }
             }
         }
+
+        /// <summary>
+        /// Selects the item of a list bound to a table whose value is the given id, whatever number type the
+        /// list's column and the id come in (a master's edit reads the id from one table and the list from
+        /// another). .NET's SelectedValue finds it through the DataView, which converts the id; Mono compares
+        /// the two values as they are, so an int id selects nothing in a list of bigint ids. No match clears
+        /// the selection, as SelectedValue does.
+        /// </summary>
+        public static void SelectValue(ComboBox box, object id)
+        {
+            for (int i = 0; i < box.Items.Count; i++)
+            {
+                if (Convert.ToString(((DataRowView)box.Items[i])[box.ValueMember]) == Convert.ToString(id))
+                {
+                    box.SelectedIndex = i;
+                    return;
+                }
+            }
+            box.SelectedIndex = -1;
+        }
     }
 }

@@ -227,17 +227,17 @@ namespace Fenlevio.Admin
 
 
                 DataTable ChkDtbl = new DataTable();
-                // Looks for the name within this branch before inserting; any returned row blocks
-                // the insert.
+                // Looks for the group name (GrpHdr holds it here, as the insert shows) within this
+                // branch before inserting; any returned row blocks the insert.
                 SqlDataAdapter ChkAdpt = new SqlDataAdapter("exec [ChkDuplStkGrp] @brnid,@name", GlobalClassSqlSev.Sqlcon);
                 ChkAdpt.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                ChkAdpt.SelectCommand.Parameters.AddWithValue("@name", StkGrpName);
+                ChkAdpt.SelectCommand.Parameters.AddWithValue("@name", GrpHdr);
                 ChkAdpt.Fill(ChkDtbl);
                 if (ChkDtbl.Rows.Count > 0)
                 {
                     // The entered values stay in place so the user can change the name and save
                     // again.
-                    MessageBox.Show("Name Already Exists~" + StkGrpName);
+                    MessageBox.Show("Name Already Exists~" + GrpHdr);
                 }
                 else
                 {
@@ -440,10 +440,10 @@ namespace Fenlevio.Admin
                 this.txtGrpHrdName.Text = dtTrx.Rows[0]["Group Header"].ToString();
                 this.txtGroupName.Text = dtTrx.Rows[0]["Group Name"].ToString();
                 
-                this.cmbPurAc.SelectedValue = dtTrx.Rows[0]["psysid"].ToString();
-                this.cmbSalesAc.SelectedValue = dtTrx.Rows[0]["ssysid"].ToString();
-                this.cmbPurTax.SelectedValue = dtTrx.Rows[0]["ptaxid"].ToString();
-                this.cmbSaleTax.SelectedValue = dtTrx.Rows[0]["staxid"].ToString();
+                GlobalClass.SelectValue(this.cmbPurAc, dtTrx.Rows[0]["psysid"]);
+                GlobalClass.SelectValue(this.cmbSalesAc, dtTrx.Rows[0]["ssysid"]);
+                GlobalClass.SelectValue(this.cmbPurTax, dtTrx.Rows[0]["ptaxid"]);
+                GlobalClass.SelectValue(this.cmbSaleTax, dtTrx.Rows[0]["staxid"]);
 
 
             }
