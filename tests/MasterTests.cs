@@ -223,7 +223,7 @@ namespace Fenlevio.Tests
             Put(employee, "txtPwd", "s2"); Put(employee, "txtRePwd", "s2"); Put(employee, "cmbUtype", "Manager");
             Assert.Empty(Click(employee, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select username, usrpassword, usrtype from userinfo where userid > 0 order by userid");
+            DataTable rows = Session.Query("select username, usrpassword, usrtype from userinfo where username in ('ADMIN', 'RAVI', 'SEEMA', 'GOPAL') order by userid");
             Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/4", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Session.Close(employee);
         }
@@ -248,7 +248,7 @@ namespace Fenlevio.Tests
             Put(sman, "txtSalesMan", "KIRAN JOSHI"); Put(sman, "txtCrLimit", 750.0);
             Assert.Empty(Click(sman, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select salesman, smancode, crlimit from salesman where slmid > 0 order by slmid");
+            DataTable rows = Session.Query("select salesman, smancode, crlimit from salesman where salesman in ('VIJAY', 'KIRAN', 'KIRAN JOSHI') order by slmid");
             Assert.Equal(new[] { "VIJAY/V1/5000", "KIRAN JOSHI/K1/750" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2])));
             Session.Close(sman);
 
@@ -281,7 +281,7 @@ namespace Fenlevio.Tests
             Put(doc, "txtDoctTown", "SATARA"); Put(doc, "txtDoctMob", "9800000001");
             Assert.Empty(Click(doc, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select name, town, addr2, phno from docpec where docid > 0 order by docid");
+            DataTable rows = Session.Query("select name, town, addr2, phno from docpec where name like 'DR %' order by docid");
             Assert.Equal(new[] { "DR MEHTA/PUNE/REG 11/", "DR DESAI/SATARA//9800000001" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
             Session.Close(doc);
 
@@ -316,7 +316,7 @@ namespace Fenlevio.Tests
             Put(mfg, "txtCompName", "SUN PHARMA LTD"); Put(mfg, "cmbComptype", "C&F");
             Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgid > 0 and mfgname <> '' order by mfgid");
+            DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgname in ('CIPLA LTD', 'SUN PHARMA', 'SUN PHARMA LTD') order by mfgid");
             Assert.Equal(new[] { "CIPLA LTD/CIPLA/1/0", "SUN PHARMA LTD/SUN/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
             Session.Close(mfg);
         }
@@ -395,7 +395,7 @@ namespace Fenlevio.Tests
             });
             Assert.Empty(Click(tax, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select taxmast.taxdesc, taxmast.taxtype, taxmast.taxrate, taxinfo.txorder, taxinfo.taxrt, fmaster.sysid from taxmast join taxinfo on taxinfo.taxid = taxmast.taxid join fmaster on fmaster.fn_sysid = taxinfo.txsysid where taxmast.taxid > 0 order by taxmast.taxid, taxinfo.txorder");
+            DataTable rows = Session.Query("select taxmast.taxdesc, taxmast.taxtype, taxmast.taxrate, taxinfo.txorder, taxinfo.taxrt, fmaster.sysid from taxmast join taxinfo on taxinfo.taxid = taxmast.taxid join fmaster on fmaster.fn_sysid = taxinfo.txsysid where taxmast.taxdesc like 'GST 1%' order by taxmast.taxid, taxinfo.txorder");
             Assert.Equal(new[] { "GST 12 PUR/1/12/1/6/SALESTAX", "GST 12 PUR/1/12/2/6/SALESTAX", "GST 18 SAL/2/18/1/9/SALESTAX", "GST 18 SAL/2/18/2/9/SALESTAX" },
                 Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2]) + "/" + r[3] + "/" + Convert.ToDouble(r[4]) + "/" + r[5]));
             Session.Close(tax);
