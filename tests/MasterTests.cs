@@ -473,5 +473,63 @@ namespace Fenlevio.Tests
                 Array.ConvertAll(rows.Select(), r => string.Join("/", Array.ConvertAll(r.ItemArray, v => v.ToString().Trim()))));
             Session.Close(grp);
         }
+
+        /// <summary>Fills Product Information's entry panel for a new product of the first start's manufacturer and group.</summary>
+        private static void Product(Control prd, string name, string pack, double mrp, double opening)
+        {
+            Put(prd, "txtPrd", name); Put(prd, "txtPack", pack); Put(prd, "CmbMFName", "PRD MAKER"); Put(prd, "CmbGrpName", "PRD GROUP");
+            Put(prd, "numPRate", mrp * 0.7); Put(prd, "numSaleRate", mrp * 0.9); Put(prd, "numMrp", mrp); Put(prd, "numOpStk", opening);
+        }
+
+        [Fact]
+        public void ProductInformationSavesProductsWithBatchAndOpeningStock()
+        {
+            // The manufacturer and stock group come from their screens.
+            Control mfg = Session.Open("Adminstration", "Product Companies");
+            Put(mfg, "txtCompName", "PRD MAKER");
+            Click(mfg, "BtnSaveNew_Click");
+            Session.Close(mfg);
+            Control grp = StockGroupWith("PRD PURCHASE", "PRD SALES", "PRD GST");
+            Put(grp, "txtGrpHrdName", "PRD"); Put(grp, "txtGroupName", "PRD GROUP");
+            Put(grp, "cmbPurAc", "PRD PURCHASE"); Put(grp, "cmbSalesAc", "PRD SALES"); Put(grp, "cmbPurTax", "PRD GST PUR"); Put(grp, "cmbSaleTax", "PRD GST SAL");
+            Click(grp, "BtnSaveNew_Click");
+            Session.Close(grp);
+
+            Control prd = Session.Open("Adminstration", "Product Information");
+            Assert.Contains("PRD MAKER", Items(prd, "CmbMFName"));
+            Assert.Contains("PRD GROUP", Items(prd, "CmbGrpName"));
+            // A product with one batch of 40 (Add New Batch), then one whose opening stock makes its default batch.
+            Product(prd, "PARACET 500", "10 TAB", 20, 40);
+            Click(prd, "toolStripMenuItem1_Click");
+            Session.Ui(() =>
+            {
+                DataGridViewRow batch = ((DataGridView)Session.Field(prd, "DGV_Prd")).Rows[0];
+                batch.Cells["ColBatNo"].Value = "B001";
+                batch.Cells["ColOpStk"].Value = 40;
+            });
+            Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+            Product(prd, "COUGH SYRUP", "100 ML", 80, 12);
+            Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+            Product(prd, "PARACET 500", "10 TAB", 20, 0);
+            Assert.Equal(new List<string> { "message: Product Already Exists" }, Click(prd, "BtnSaveNew_Click"));
+            Put(prd, "txtPrd", "");
+            Assert.Equal(new List<string> { "message: Product Name Should Not Be Blank" }, Click(prd, "BtnSaveNew_Click"));
+
+            // The list, then the edit of the syrup's MRP.
+            Click(prd, "BtnFind_Click");
+            Put(prd, "txtFind", "COUGH");
+            var grid = (DataGridView)Session.Field(prd, "DGV_Prd1");
+            DataGridViewCellEventArgs syrup = First(grid, "Product", "COUGH SYRUP");
+            Click(prd, "DGV_Prd1_CellClick", grid, syrup);
+            Click(prd, "DGV_Prd1_CellDoubleClick", grid, syrup);
+            Assert.Equal("COUGH SYRUP", Session.Ui(() => ((Control)Session.Field(prd, "txtPrd")).Text));
+            Put(prd, "numMrp", 85.0);
+            Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+
+            DataTable rows = Session.Query("select stockinfo.prdname, mfgmast.mfgname, stkgroup.stkgrpname, stockinfo.mrp, batchinfo.batchno, batchinfo.opstk, batchinfo.clstk from stockinfo join mfgmast on mfgmast.mfgid = stockinfo.mfgid join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid join batchinfo on batchinfo.sysprd = stockinfo.sysprd where stockinfo.prdname in ('PARACET 500', 'COUGH SYRUP') order by stockinfo.sysprd");
+            Assert.Equal(new[] { "PARACET 500/PRD MAKER/PRD GROUP/20/B001/40/40", "COUGH SYRUP/PRD MAKER/PRD GROUP/85//12/12" },
+                Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2] + "/" + Convert.ToDouble(r[3]) + "/" + r[4] + "/" + Convert.ToDouble(r[5]) + "/" + Convert.ToDouble(r[6])));
+            Session.Close(prd);
+        }
     }
 }

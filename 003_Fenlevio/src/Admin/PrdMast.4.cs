@@ -155,10 +155,10 @@ namespace Fenlevio.Admin
                     
                 }
                 numWeight.Value = 0;
-                // The group and manufacturer combos are selected by id as a string. An id that is
-                // not among their items leaves no matching selection.
-                CmbGrpName.SelectedValue= dt.Rows[0]["stkgrpid"].ToString();
-                CmbMFName.SelectedValue = dt.Rows[0]["mfgid"].ToString();
+                // The group and manufacturer combos are selected by id, whatever its number type. An
+                // id that is not among their items leaves no matching selection.
+                GlobalClass.SelectValue(CmbGrpName, dt.Rows[0]["stkgrpid"]);
+                GlobalClass.SelectValue(CmbMFName, dt.Rows[0]["mfgid"]);
                 // The flag columns are compared to the text "1". Any other value, including NULL,
                 // unchecks the box.
                 if (dt.Rows[0]["active"].ToString() == "1")
