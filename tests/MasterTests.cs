@@ -425,6 +425,19 @@ namespace Fenlevio.Tests
             return Session.Open("Adminstration", "Stock Group Information");
         }
 
+        /// <summary>The grid's row whose column holds the text (null when none does).</summary>
+        private static DataGridViewRow FindRow(DataGridView grid, string column, string text)
+        {
+            foreach (DataGridViewRow r in grid.Rows)
+            {
+                if (Convert.ToString(r.Cells[column].Value).Trim() == text)
+                {
+                    return r;
+                }
+            }
+            return null;
+        }
+
         /// <summary>The texts of a list's items.</summary>
         private static List<string> Items(Control screen, string list)
         {
@@ -530,6 +543,23 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "PARACET 500/PRD MAKER/PRD GROUP/20/B001/40/40", "COUGH SYRUP/PRD MAKER/PRD GROUP/85//12/12" },
                 Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2] + "/" + Convert.ToDouble(r[3]) + "/" + r[4] + "/" + Convert.ToDouble(r[5]) + "/" + Convert.ToDouble(r[6])));
             Session.Close(prd);
+
+            // Pharma Single POS's product list shows the product with its stock; picking it lists its batch with the opening stock.
+            Control pos = Session.Open("Entry", "Sale Invoice", "Pharma Single POS");
+            Session.Call(pos, "FetchPRD");
+            DataGridViewRow listed = Session.Ui(() => FindRow((DataGridView)Session.Field(pos, "DgvPrd"), "prdname", "PARACET 500"));
+            Assert.NotNull(listed);
+            Assert.Equal("PRD MAKER/PRD GROUP/40", Session.Ui(() => listed.Cells["mfgname"].Value + "/" + listed.Cells["stkgrpName"].Value + "/" + Convert.ToDouble(listed.Cells["clstk"].Value)));
+            // The pick, as Enter on the list's row does: its product id, then the batch.
+            Session.Ui(() =>
+            {
+                pos.GetType().GetField("SysprdL", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(pos, listed.Cells["sysprd"].Value.ToString());
+                ((Control)Session.Field(pos, "txtProduct")).Text = "PARACET 500";
+            });
+            Session.Call(pos, "dataclick");
+            DataGridViewRow batch = Session.Ui(() => ((DataGridView)Session.Field(pos, "DgvBatch")).Rows[0]);
+            Assert.Equal("B001/20/40", Session.Ui(() => batch.Cells["batchno"].Value + "/" + Convert.ToDouble(batch.Cells["MRP"].Value) + "/" + Convert.ToDouble(batch.Cells["ClStk"].Value)));
+            Session.Close(pos);
         }
     }
 }
