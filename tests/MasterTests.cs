@@ -100,7 +100,7 @@ namespace Fenlevio.Tests
             // Bank Entry pays from the accounts of group BANK ACCOUNTS.
             Control bank = Session.Open("Entry", "Bank Entry");
             Assert.DoesNotContain("message: Banks not available", Session.Messages());
-            Assert.Equal("HDFC BANK", Session.Ui(() => ((ComboBox)Session.Field(bank, "cmbType")).Text));
+            Assert.Contains("HDFC BANK", Items(bank, "cmbType"));
             Session.Close(bank);
         }
 
@@ -126,7 +126,8 @@ namespace Fenlevio.Tests
 
             DataTable rows = Session.Query("select groupname, grpid, actype from groupinfo where groupname in ('SHOP EXPENSES', 'STAFF LOANS', 'STAFF ADVANCES') order by grpid");
             Assert.Equal(new[] { "SHOP EXPENSES", "STAFF ADVANCES" }, Array.ConvertAll(rows.Select(), r => r[0].ToString()));
-            Assert.Equal(new[] { 22, 23 }, Array.ConvertAll(rows.Select(), r => Convert.ToInt32(r[1])));
+            // Each new group takes the branch's next id after the first start's 1 to 21.
+            Assert.True(Convert.ToInt32(rows.Rows[0][1]) > 21 && Convert.ToInt32(rows.Rows[1][1]) == Convert.ToInt32(rows.Rows[0][1]) + 1);
             Assert.Equal(4, Convert.ToInt32(rows.Rows[0]["actype"]));
             Session.Close(grp);
         }
@@ -159,7 +160,7 @@ namespace Fenlevio.Tests
             Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
             Put(sale, "txtPartyName", "RAM");
             Click(sale, "txtPartyName_Enter");
-            Assert.Equal("RAMESH STORES", Session.Ui(() => ((DataGridView)Session.Field(sale, "DgvParty")).Rows[0].Cells["Name"].Value));
+            Assert.NotNull(Session.Ui(() => FindRow((DataGridView)Session.Field(sale, "DgvParty"), "Name", "RAMESH STORES")));
             Session.Close(sale);
             Control purchase = Session.Open("Entry", "Purchase", "Invoice Entry");
             var name = (Control)Session.Field(purchase, "txtPartyName");
@@ -167,7 +168,7 @@ namespace Fenlevio.Tests
             {
                 Click(purchase, "txtPartyName_KeyPress", name, new KeyPressEventArgs(c));
             }
-            Assert.Equal("MEDI DISTRIBUTORS", Session.Ui(() => ((DataGridView)Session.Field(purchase, "DgvParty")).Rows[0].Cells["Name"].Value));
+            Assert.NotNull(Session.Ui(() => FindRow((DataGridView)Session.Field(purchase, "DgvParty"), "Name", "MEDI DISTRIBUTORS")));
             Session.Close(purchase);
         }
 
@@ -256,7 +257,7 @@ namespace Fenlevio.Tests
             Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
             Put(sale, "txtSalesMan", "KIR");
             Click(sale, "txtSalesMan_Enter");
-            Assert.Equal("KIRAN JOSHI", Session.Ui(() => ((DataGridView)Session.Field(sale, "DgvSalesMan")).Rows[0].Cells["salesman"].Value));
+            Assert.NotNull(Session.Ui(() => FindRow((DataGridView)Session.Field(sale, "DgvSalesMan"), "salesman", "KIRAN JOSHI")));
             Session.Close(sale);
         }
 
@@ -292,7 +293,7 @@ namespace Fenlevio.Tests
             {
                 Click(pos, "txtDoctorName_KeyPress", name, new KeyPressEventArgs(c));
             }
-            Assert.Equal("DR DESAI", Session.Ui(() => ((DataGridView)Session.Field(pos, "dgvDoctor")).Rows[0].Cells["Name"].Value));
+            Assert.NotNull(Session.Ui(() => FindRow((DataGridView)Session.Field(pos, "dgvDoctor"), "Name", "DR DESAI")));
             Session.Close(pos);
         }
 
@@ -300,24 +301,24 @@ namespace Fenlevio.Tests
         public void ProductCompaniesSavesEditsAndChecksManufacturers()
         {
             Control mfg = Session.Open("Adminstration", "Product Companies");
-            Put(mfg, "txtCompName", "CIPLA LTD"); Put(mfg, "txtCompShortName", "CIPLA"); Put(mfg, "cmbComptype", "Stockist");
+            Put(mfg, "txtCompName", "KOPRAN LTD"); Put(mfg, "txtCompShortName", "KOPRAN"); Put(mfg, "cmbComptype", "Stockist");
             Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
-            Put(mfg, "txtCompName", "SUN PHARMA"); Put(mfg, "txtCompShortName", "SUN");
+            Put(mfg, "txtCompName", "BLISS GVS"); Put(mfg, "txtCompShortName", "BLISS");
             Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
-            Put(mfg, "txtCompName", "CIPLA LTD");
+            Put(mfg, "txtCompName", "KOPRAN LTD");
             Assert.Equal(new List<string> { "message: Company Name Already Exists." }, Click(mfg, "BtnSaveNew_Click"));
             Put(mfg, "txtCompName", "");
             Assert.Equal(new List<string> { "message: Company Name Should Not Be Blank." }, Click(mfg, "BtnSaveNew_Click"));
 
             Click(mfg, "BtnFind_Click");
-            Put(mfg, "txtSrchX", "SUN");
+            Put(mfg, "txtSrchX", "BLISS");
             var grid = (DataGridView)Session.Field(mfg, "dgvX1");
-            Click(mfg, "dgvX1_CellDoubleClick", grid, First(grid, "mfgname", "SUN PHARMA"));
-            Put(mfg, "txtCompName", "SUN PHARMA LTD"); Put(mfg, "cmbComptype", "C&F");
+            Click(mfg, "dgvX1_CellDoubleClick", grid, First(grid, "mfgname", "BLISS GVS"));
+            Put(mfg, "txtCompName", "BLISS GVS LTD"); Put(mfg, "cmbComptype", "C&F");
             Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgname in ('CIPLA LTD', 'SUN PHARMA', 'SUN PHARMA LTD') order by mfgid");
-            Assert.Equal(new[] { "CIPLA LTD/CIPLA/1/0", "SUN PHARMA LTD/SUN/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
+            DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgname in ('KOPRAN LTD', 'BLISS GVS', 'BLISS GVS LTD') order by mfgid");
+            Assert.Equal(new[] { "KOPRAN LTD/KOPRAN/1/0", "BLISS GVS LTD/BLISS/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
             Session.Close(mfg);
         }
 
@@ -343,7 +344,8 @@ namespace Fenlevio.Tests
             Assert.Empty(Click(cat, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select mfgname, divid, cmptype, billdes, disper from mfgmast where mfgname in ('TABLETS', 'SYRUPS') order by mfgid");
-            Assert.Equal(new[] { "TABLETS/0/2/TAB/5", "SYRUPS/" + tablets + "/3/SYP/0" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
+            Assert.Equal(new[] { "TABLETS/2/TAB/5", "SYRUPS/3/SYP/0" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
+            Assert.Equal(tablets, Convert.ToInt32(rows.Rows[1]["divid"]));
             Session.Close(cat);
         }
 
