@@ -2492,6 +2492,14 @@ namespace Fenlevio.Entry
             panelTop2.Visible = true;
         }
 
+        // Enter in an edited cell ends the edit and DgvEntry_CellEndEdit picks the next cell, as on Windows
+        // (Mono's grid would also move a row down, to a row that handler may have removed).
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
+        {
+            if (keyData == System.Windows.Forms.Keys.Enter && DgvEntry.IsCurrentCellInEditMode) return DgvEntry.EndEdit();
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void JournalEntry_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if ((e.KeyCode == System.Windows.Forms.Keys.Escape))
@@ -2535,6 +2543,8 @@ namespace Fenlevio.Entry
 
             if (txtFname.Text != "")
             {
+                // The picked account fills a line of its own (Mono's grid keeps no values in the new row).
+                if (DgvEntry.CurrentRow.IsNewRow) DgvEntry.CurrentCell = DgvEntry.Rows[DgvEntry.Rows.Add()].Cells["ColPtyName"];
                 System.Data.DataRow[] dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GFn_SysId + "'");
                 DgvEntry.CurrentRow.Cells["ColFnSysId"].Value = dr[0]["fn_sysid"].ToString().Trim();
 
