@@ -480,7 +480,11 @@ namespace Fenlevio.Entry
            cmbType.DataSource = BankDt;
             cmbType.DisplayMember = "fName";
             cmbType.ValueMember = "fn_sysid";
-            CompDefSetting();
+            // As in Clear: with no cash or bank account for the year there is no default to pick.
+            if (cmbType.Items.Count > 0)
+            {
+                CompDefSetting();
+            }
         }        
     }
 }
