@@ -747,7 +747,7 @@ namespace Fenlevio.Admin
         {
             for (int i = 0; i < VchSeries.GetLength(0); i++)
             {
-                SqlCommand cmdVch = new SqlCommand("insert into sysinfo (brnid,vchtype,vchname,vchcounter,vchprefix,show,acyear,macabr,macname,macid) values (@BrnId,@VchType,@VchName,0,'',1,@AcYear,@MacAbr,@CName,@MachineId)", GlobalClassSqlSev.Sqlcon);
+                SqlCommand cmdVch = new SqlCommand("insert into sysinfo (brnid,vchtype,vchparent,vchname,vchcounter,vchprefix,show,acyear,macabr,macname,macid) values (@BrnId,@VchType,@VchType,@VchName,0,'',1,@AcYear,@MacAbr,@CName,@MachineId)", GlobalClassSqlSev.Sqlcon);
                 cmdVch.Parameters.AddWithValue("@BrnId", BrnId);
                 cmdVch.Parameters.AddWithValue("@VchType", VchSeries[i, 1]);
                 cmdVch.Parameters.AddWithValue("@VchName", VchSeries[i, 0]);
