@@ -204,18 +204,20 @@ GO
 
 -- Party abstract (Reports/PtyLeger with flag 7, Reports/BankStatement with flag 1): each account of
 -- the groups of that account type, with its balance before the range, debits and credits in it, and
--- the year's debits and credits (fdr, fcr).
+-- the year's debits and credits (fdr, fcr). As in all the ledgers here, an entry's debit is dramt and the cash
+-- paid to the account (cadr), its credit cramt and the cash received (cacr), and the account's fmtran row is found
+-- by id and year (the screens that make accounts write no fmtran.brnid).
 CREATE PROCEDURE prtyabst @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @actype int
 AS
 select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, groupinfo.actype, fmaster.fname, fmaster.town,
-       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
-       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
-       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
-       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
+       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
+       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
        lineinfo.linename, fmaster.telno,
-       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
-       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
-from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fmaster.brnid and fmtran.acyear = @acyear
+       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
+       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
+from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = @acyear
 join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
 where fmaster.brnid = @brnid and groupinfo.actype = @actype
@@ -422,13 +424,13 @@ GO
 CREATE PROCEDURE ProPtyLeger @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
 select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
-       fintran.remarks as Remarks, fintran.dramt as Debit, fintran.cramt as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+       fintran.remarks as Remarks, (fintran.dramt + fintran.cadr) as Debit, (fintran.cramt + fintran.cacr) as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
 from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
-join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 where fintran.fn_sysid = @fnsysid and fintran.brnid = @brnid and fintran.acyear = @acyear
   and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)
 order by fintran.fdate, fintran.slid
@@ -480,10 +482,10 @@ BEGIN
 DECLARE @opbal numeric(12,2);
 DECLARE @sign int;
 DECLARE @paid numeric(12,2);
-SET @opbal = isnull((select sum(opbal) from fmtran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear), 0);
-SET @sign = case when @opbal + isnull((select sum(dramt - cramt) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate)), 0) < 0 then -1 else 1 end;
+SET @opbal = isnull((select sum(opbal) from fmtran where fn_sysid = @fn_sysid and acyear = @acyear), 0);
+SET @sign = case when @opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate)), 0) < 0 then -1 else 1 end;
 SET @paid = case when @sign * @opbal < 0 then 0 - @sign * @opbal else 0 end
-    + isnull((select sum(@sign * (cramt - dramt)) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate) and @sign * (dramt - cramt) < 0), 0);
+    + isnull((select sum(@sign * ((cramt + cacr) - (dramt + cadr))) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate) and @sign * ((dramt + cadr) - (cramt + cacr)) < 0), 0);
 select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno, b.Slno, b.sysno, b.vctype, b.Invno, b.Date,
        convert(varchar(10), b.Date, 103) as fdate, b.pydis, b.invamt,
        case when b.cumdr - @paid < b.invamt then b.cumdr - @paid else b.invamt end as balamt, b.cumdr - @paid as cumbal,
@@ -492,12 +494,12 @@ from (select 0 as Slno, 0 as sysno, 0 as vctype, 'Opening' as Invno, convert(dat
              @sign * @opbal as invamt, @sign * @opbal as cumdr
       where @sign * @opbal > 0
       union all
-      select f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, @sign * (f.dramt - f.cramt),
+      select f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, @sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)),
              case when @sign * @opbal > 0 then @sign * @opbal else 0 end
-             + (select sum(@sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = @fn_sysid and g.brnid = @brnid and g.acyear = @acyear
-                and @sign * (g.dramt - g.cramt) > 0 and (g.fdate < f.fdate or (g.fdate = f.fdate and g.slid <= f.slid)))
+             + (select sum(@sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr))) from fintran g where g.fn_sysid = @fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                and @sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr)) > 0 and (g.fdate < f.fdate or (g.fdate = f.fdate and g.slid <= f.slid)))
       from fintran f
-      where f.fn_sysid = @fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @asondate) and @sign * (f.dramt - f.cramt) > 0) b
+      where f.fn_sysid = @fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @asondate) and @sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)) > 0) b
 join fmaster on fmaster.fn_sysid = @fn_sysid
 left join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
@@ -735,15 +737,15 @@ from (select p.*, r.Slno, r.sysno, r.vctype, r.Invno, r.Date, r.pydis,
              p.sign * case when r.kind = 0 then p.opbal else r.amt end as invamt,
              case when r.kind = 0 then p.sign * p.opbal
                   else case when p.sign * p.opbal > 0 then p.sign * p.opbal else 0 end
-                       + (select sum(p.sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = p.fn_sysid and g.brnid = @brnid and g.acyear = @acyear
-                          and p.sign * (g.dramt - g.cramt) > 0 and (g.fdate < r.Date or (g.fdate = r.Date and g.slid <= r.Slno))) end as cumdr
+                       + (select sum(p.sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr))) from fintran g where g.fn_sysid = p.fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                          and p.sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr)) > 0 and (g.fdate < r.Date or (g.fdate = r.Date and g.slid <= r.Slno))) end as cumdr
       from (select s.*, case when s.sign * s.opbal < 0 then 0 - s.sign * s.opbal else 0 end
-                        + isnull((select sum(s.sign * (f.cramt - f.dramt)) from fintran f where f.fn_sysid = s.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
-                                  and s.sign * (f.dramt - f.cramt) < 0), 0) as paid
-            from (select o.*, case when o.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = o.fn_sysid and f.brnid = @brnid and f.acyear = @acyear), 0) < 0
+                        + isnull((select sum(s.sign * ((f.cramt + f.cacr) - (f.dramt + f.cadr))) from fintran f where f.fn_sysid = s.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+                                  and s.sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)) < 0), 0) as paid
+            from (select o.*, case when o.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = o.fn_sysid and f.brnid = @brnid and f.acyear = @acyear), 0) < 0
                                    then -1 else 1 end as sign
                   from (select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno,
-                               isnull((select sum(fmtran.opbal) from fmtran where fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = @brnid and fmtran.acyear = @acyear), 0) as opbal
+                               isnull((select sum(fmtran.opbal) from fmtran where fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = @acyear), 0) as opbal
                         from fmaster join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
                         left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
                         where fmaster.brnid = @brnid and groupinfo.groupname = @grpname
@@ -752,7 +754,7 @@ from (select p.*, r.Slno, r.sysno, r.vctype, r.Invno, r.Date, r.pydis,
                    convert(datetime, cast(@acyear as varchar(4)) + '-04-01') as Date, 0 as pydis, 0 as amt
             from fmaster where fmaster.brnid = @brnid
             union all
-            select f.fn_sysid, 1, f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, f.dramt - f.cramt
+            select f.fn_sysid, 1, f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, (f.dramt + f.cadr) - (f.cramt + f.cacr)
             from fintran f where f.brnid = @brnid and f.acyear = @acyear) r on r.fn_sysid = p.fn_sysid) z
 where z.invamt > 0 and z.cumdr - z.paid > 0
 order by z.fname, z.fn_sysid, z.Date, z.Slno
@@ -765,15 +767,15 @@ GO
 CREATE PROCEDURE ProPtyLegerDtls @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
 select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
-       fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then fintran.dramt else 0 end as Debit,
-       case when isnull(d.ln, 1) = 1 then fintran.cramt else 0 end as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+       fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then (fintran.dramt + fintran.cadr) else 0 end as Debit,
+       case when isnull(d.ln, 1) = 1 then (fintran.cramt + fintran.cacr) else 0 end as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
        invmaster.invno as InvNo, d.prdname as PrdName, d.prdpack as PrdPack, d.batchno as BatchNo, d.qty as Qty, d.free as Free, d.rate as Rate, d.amt as Amt
 from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
-join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 left join invmaster on invmaster.sysno = fintran.sysno and invmaster.vctype = fintran.vctype and fintran.sysno <> 0
 left join (select invtran.sysno, row_number() over (partition by invtran.sysno order by invtran.slno, invtran.sysrec) as ln,
                   stockinfo.prdname, stockinfo.prdpack, invtran.batchno, invtran.qty, invtran.free,
