@@ -384,8 +384,27 @@ namespace SqlServerStandIn
                 }
             }
 
+            DateLiterals(t);
             StringPlus(t);
             return Join(t);
+        }
+
+        private static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm:ss" };
+
+        /// <summary>
+        /// SQL Server compares a date with a month-first string ('12/14/2026') by reading the string as a date; such a
+        /// literal after a comparison operator or in BETWEEN ... AND ... becomes the stored form (yyyy-MM-dd).
+        /// </summary>
+        private static void DateLiterals(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                DateTime d;
+                if (t[i].Kind != TK.String || !DateTime.TryParseExact(t[i].Text.Trim('\''), MonthFirst, Inv, DateTimeStyles.None, out d)) continue;
+                int p = Prev(t, i), q = p < 0 ? -1 : Prev(t, Prev(t, p));
+                bool compared = p >= 0 && (t[p].Is("=") || t[p].Is("<") || t[p].Is(">") || t[p].Is("<=") || t[p].Is(">=") || t[p].Is("<>") || t[p].Is("!=") || t[p].Is("BETWEEN"));
+                if (compared || (p >= 0 && t[p].Is("AND") && q >= 0 && t[q].Is("BETWEEN"))) t[i] = new Tok(TK.String, "'" + FormatDate(d, false) + "'");
+            }
         }
 
         private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
