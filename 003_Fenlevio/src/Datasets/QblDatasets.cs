@@ -16,7 +16,7 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "BarcodePrint", "slno", "barcode", "mfgname", "mrp", "prdname", "sysprd", "mfgid", "retrate", "batchno", "sys", "discount", "size", "company", "prdpack", "qty", "batchid", "unqbarcd", "prate", "sysno", "sysrec", "bfn_sysid", "NB", "mark", "stype");
             TypedTables.Add(this, "BillToBill", "AsOnDate:DateTime");
             TypedTables.Add(this, "CashBookDt");
-            TypedTables.Add(this, "CbookDt");
+            TypedTables.Add(this, "CbookDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
             TypedTables.Add(this, "GenLedg");
             TypedTables.Add(this, "OrderFind");
             TypedTables.Add(this, "PharmaOrd");
