@@ -420,10 +420,10 @@ GO
 
 -- Party ledger (Reports/GenLeger, PtyLeger, BankStatement): a party's entries of the range with its
 -- balance before the range (OBal), the running balance after each entry (Balance) and at the end of
--- the range (CBal).
+-- the range (CBal). The date is dd/mm/yyyy text, as the ledger grids show it (they format their cells as numbers).
 CREATE PROCEDURE ProPtyLeger @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
-select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
        fintran.remarks as Remarks, (fintran.dramt + fintran.cadr) as Debit, (fintran.cramt + fintran.cacr) as Credit, fintran.ide, fintran.trnsysid,
        fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
        fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
@@ -766,7 +766,7 @@ GO
 -- stand on its first line only, so the screen's running balance counts them once.
 CREATE PROCEDURE ProPtyLegerDtls @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
-select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
        fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then (fintran.dramt + fintran.cadr) else 0 end as Debit,
        case when isnull(d.ln, 1) = 1 then (fintran.cramt + fintran.cacr) else 0 end as Credit, fintran.ide, fintran.trnsysid,
        fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
