@@ -25,7 +25,8 @@ namespace Fenlevio.Tests
     /// then the forms Program.Main runs on a thread of their own: LoginFrm.Login on an empty database
     /// (DatabaseCreate, CompReg's Create), a wrong password, the right one, and MenuForm, which stays open.
     /// A timer on that thread reads and answers every message box (Answer sets the answers; otherwise the
-    /// box's last button: OK, No or Cancel) and keeps the texts for Messages. Tests open screens from the
+    /// box's last button: OK, No or Cancel) and keeps the texts for Messages; it closes each report window
+    /// and keeps its data for Reports. Tests open screens from the
     /// menu (Open), run code on the form thread (Ui, Call) and read the database (Query, Scalar).
     /// </summary>
     public static class Session
@@ -35,6 +36,7 @@ namespace Fenlevio.Tests
         private static readonly object gate = new object();
         private static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         private static readonly List<string> messages = new List<string>();
+        private static readonly List<DataTable> reports = new List<DataTable>();
         private static List<string> start;
         private static MenuForm menu;
         private static volatile int quiet;
@@ -101,7 +103,7 @@ namespace Fenlevio.Tests
                     {
                         start.Add("forms: " + (shown = now));
                     }
-                    if (AnswerMessageBox())
+                    if (AnswerMessageBox() || CloseReport())
                     {
                         return;
                     }
@@ -197,6 +199,37 @@ namespace Fenlevio.Tests
                 return true;
             }
             return false;
+        }
+
+        /// <summary>Keeps the data of the first report window open (GlobalClass.PrintPreview's ReportForm), closes it and returns true.</summary>
+        private static bool CloseReport()
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                var report = form is Reports.ReportForm && form.Visible ? ((Reports.ReportForm)form).crystalReportViewer1.ReportSource as CrystalDecisions.ReportSource.IReportSource : null;
+                if (report != null)
+                {
+                    lock (reports)
+                    {
+                        reports.Add(report.GetData());
+                    }
+                    Note("report: " + form.Text);
+                    form.Close();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The data of the report windows shown since the last call, in order (the timer closes each).</summary>
+        public static List<DataTable> Reports()
+        {
+            lock (reports)
+            {
+                var list = new List<DataTable>(reports);
+                reports.Clear();
+                return list;
+            }
         }
 
         /// <summary>The answers to give the next message boxes, in order (Yes to "Do you want to save?").</summary>
