@@ -15,9 +15,9 @@ namespace Fenlevio.Tests
         public void FirstStartMakesTheGroupsAndCashInHandThatPaymentEntryLists()
         {
             Session.Start();
-            DataTable groups = Session.Query("select groupinfo.grpid from groupinfo, company where groupinfo.brnid = company.brnid and company.company = @p0 order by groupinfo.grpid", Session.Company);
+            DataTable groups = Session.Query("select groupinfo.grpid from groupinfo, company where groupinfo.brnid = company.brnid and company.company = @p0 and groupinfo.grpid <= 21 order by groupinfo.grpid", Session.Company);
             Assert.Equal(new[] { 1, 5, 11, 12, 14, 17, 18, 21 }, Array.ConvertAll(groups.Select(), r => Convert.ToInt32(r[0])));
-            // Each system account has its own id and the year's fmtran row.
+            // (Group Information numbers the groups a user adds from 22 on.) Each system account has its own id and the year's fmtran row.
             Assert.Equal(2, Convert.ToInt32(Session.Scalar("select count(distinct fmaster.fn_sysid) from fmaster, fmtran, acyear where fmaster.sysid in ('CASHINHAND', 'SALESTAX') and fmaster.fn_sysid > 0 and fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = acyear.acyr and fmtran.brnid = acyear.brnid")));
 
             // The default menu spells it with two spaces.
