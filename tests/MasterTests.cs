@@ -13,11 +13,6 @@ namespace Fenlevio.Tests
     [Collection("Fenlevio")]
     public class MasterTests
     {
-        private static int Count(string sql, params object[] values)
-        {
-            return Convert.ToInt32(Session.Scalar(sql, values));
-        }
-
         /// <summary>
         /// Sets a control's value on the form thread: a bound list's SelectedValue (an unbound list's SelectedIndex),
         /// a check box's Checked, a number box's Value, else Text.
