@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -508,6 +509,73 @@ namespace DevComponents.Editors.DateTimeAdv
         {
             if (_buttons.ProcessKey(keyData)) return true;
             return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        // Mono's date picker adds each digit typed to the selected part's value and stays on that part, and a box
+        // focused by code has no part selected, so a date typed does not take. As the input does with AutoAdvance,
+        // focus selects the first part, and a day, month or year part takes the digits typed into it as a new
+        // number and hands on to the next part when full or at a separator once a digit is in.
+        private static readonly MethodInfo SelectedPartIndex = typeof(DateTimePicker).GetMethod("GetSelectedPartIndex", BindingFlags.Instance | BindingFlags.NonPublic);
+        private static readonly FieldInfo PartData = typeof(DateTimePicker).GetField("part_data", BindingFlags.Instance | BindingFlags.NonPublic);
+        private int _typedPart = -1;
+        private string _typed = "";
+
+        private int SelectedPart()
+        {
+            return AutoAdvance && SelectedPartIndex != null && PartData != null ? (int)SelectedPartIndex.Invoke(this, null) : -1;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            _typedPart = -1;
+            if (AutoAdvance && SelectedPartIndex != null && SelectedPart() < 0) OnKeyDown(new KeyEventArgs(Keys.Right));
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            _typedPart = -1;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            int index = SelectedPart();
+            object data = index < 0 ? null : ((Array)PartData.GetValue(this)).GetValue(index);
+            string part = data == null ? "" : (string)data.GetType().GetField("value", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(data);
+            bool separator = e.KeyChar == '/' || e.KeyChar == '-' || e.KeyChar == '.';
+            if (part.Length == 0 || "dMy".IndexOf(part[0]) < 0 || !(char.IsDigit(e.KeyChar) || separator))
+            {
+                base.OnKeyPress(e);
+                return;
+            }
+            e.Handled = true;
+            if (index != _typedPart)
+            {
+                _typedPart = index;
+                _typed = "";
+            }
+            bool full = separator && _typed.Length > 0;
+            if (char.IsDigit(e.KeyChar))
+            {
+                _typed += e.KeyChar;
+                int n = int.Parse(_typed), y = Value.Year, m = Value.Month, d = Value.Day;
+                int width = part[0] == 'y' && part.Length > 2 ? 4 : 2;
+                full = _typed.Length >= width || (part[0] == 'M' && n > 1) || (part[0] == 'd' && n > 3);
+                if (part[0] == 'd') d = n;
+                else if (part[0] == 'M') m = n;
+                else if (_typed.Length >= width) y = width == 2 ? 2000 + n : n;
+                if (y >= 1 && m >= 1 && m <= 12 && d >= 1 && d <= DateTime.DaysInMonth(y, m))
+                {
+                    DateTime typed = new DateTime(y, m, d, Value.Hour, Value.Minute, Value.Second);
+                    if (typed >= MinDate && typed <= MaxDate) Value = typed;
+                }
+            }
+            if (full)
+            {
+                _typedPart = -1;
+                OnKeyDown(new KeyEventArgs(Keys.Right));
+            }
         }
 
         public void BeginInit() { }
