@@ -105,6 +105,7 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void DispBatchPanel()
         {
+            this.panelBkp.Visible = false;
             this.BatchBarcode = true;
             this.txtBatchBarcode.Visible = true;
             this.panelBkp.Visible = true;
@@ -504,6 +505,7 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         public void PrdsTypeStkClick(object sender, EventArgs e)
         {
+            this.panelBkp.Visible = false;
             this.txtBatchBarcode.Visible = true;
             this.txtBatchBarcode.WatermarkText = "Ener Product Type";
             this.PrdTypClStk = true;

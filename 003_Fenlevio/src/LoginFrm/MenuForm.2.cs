@@ -334,7 +334,10 @@ namespace Fenlevio.LoginFrm
         private void CompanyWiseStkClick(object sender, EventArgs e)
         {
             // Each report click only sets its own flag and shows the shared options panel; the
-            // flag decides which report runs when the panel is confirmed.
+            // flag decides which report runs when the panel is confirmed. A panel left open by
+            // another report is hidden first, which clears that report's flag and title (Visible =
+            // true on a shown panel raises no VisibleChanged).
+            panelBkp.Visible = false;
             CompPurch = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -342,6 +345,7 @@ namespace Fenlevio.LoginFrm
 		
         private void DoctorSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             DoctorSale = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -349,6 +353,7 @@ namespace Fenlevio.LoginFrm
         
         private void InvoiceWiseSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             InvoiceSale = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -360,6 +365,7 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void ColStatementClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             ColStmt = true;
             panelBkp.Visible = true;
             palenRadio.Visible = false;
@@ -370,6 +376,7 @@ namespace Fenlevio.LoginFrm
         
         private void PaymentStatementClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             PaymentStmt = true;
             panelBkp.Visible = true;
             palenRadio.Visible = false;
@@ -380,6 +387,7 @@ namespace Fenlevio.LoginFrm
         
         private void PrescriptionRegisterClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             PrescriptionReg = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -412,6 +420,7 @@ namespace Fenlevio.LoginFrm
 
         private void TaxWiseSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             TaxSale = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -419,6 +428,7 @@ namespace Fenlevio.LoginFrm
         
         private void PrdWisePurClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             PrdPur = true;
             // Resets the supplier choice to "all" each time the panel opens, so a selection from a
             // previous report is not reused.
@@ -430,6 +440,7 @@ namespace Fenlevio.LoginFrm
         
         private void PrdWiseSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             PrdSale = true;
             radioAllSupplier.Checked = true;
             palenRadio.Visible = true;
@@ -439,6 +450,7 @@ namespace Fenlevio.LoginFrm
         
         private void InvoiceWisePurClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             InvoicePur = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -446,6 +458,7 @@ namespace Fenlevio.LoginFrm
         
         private void TaxWisePurClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             TaxPur = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -453,6 +466,7 @@ namespace Fenlevio.LoginFrm
 
         private void SupplierWisePurClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             SupplierPur = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -470,6 +484,7 @@ namespace Fenlevio.LoginFrm
 
         private void SupplierWiseSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             chkSaleManIndv.Visible = false;
             SupplierSale = true;
             panelBkp.Visible = true;
@@ -478,6 +493,7 @@ namespace Fenlevio.LoginFrm
         
         private void CompsSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             Compsale = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -485,6 +501,7 @@ namespace Fenlevio.LoginFrm
         
         private void SManSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             SmanSales = true;
             panelBkp.Visible = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
@@ -492,6 +509,7 @@ namespace Fenlevio.LoginFrm
         
         private void PartyClstkClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             radioAllSupplier.Checked = true;
             PartyWiseClstk = true;
             panelBkp.Visible = true;
@@ -500,6 +518,7 @@ namespace Fenlevio.LoginFrm
 
         private void IssueReportClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             IssueRtp = true;
             CustomerList();
             // The taller panel makes room for the customer grid loaded just before.
@@ -539,6 +558,7 @@ namespace Fenlevio.LoginFrm
 
         private void UserSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             UserSales = true;
             UsersData();
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 250);
@@ -548,6 +568,7 @@ namespace Fenlevio.LoginFrm
 
         private void ImportDataClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             ImptDat = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 200, 100);
             panelBkp.Visible = true;
@@ -558,6 +579,7 @@ namespace Fenlevio.LoginFrm
 
         private void ItemSalesReturnClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             ItemSalesReturn = true;
             ItemSalesRtn();
             GlobalClass.CtrlSizeLocation(panelBkp, 350, 75);
@@ -571,6 +593,7 @@ namespace Fenlevio.LoginFrm
 
         private void ProductsSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             ProductWiseSale = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
             panelBkp.Visible = true;
@@ -633,6 +656,7 @@ namespace Fenlevio.LoginFrm
 
         private void CompsStockStmtClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             CompWiseStk = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
             panelBkp.Visible = true;
@@ -640,6 +664,7 @@ namespace Fenlevio.LoginFrm
         
         private void GrpsStockStmtClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             GroupWiseStk = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
             panelBkp.Visible = true;
@@ -659,6 +684,7 @@ namespace Fenlevio.LoginFrm
 
         private void GrpsSaleClick(object sender, EventArgs e)
         {
+            panelBkp.Visible = false;
             GroupSales = true;
             GlobalClass.CtrlSizeLocation(panelBkp, 450, 100);
             panelBkp.Visible = true;
