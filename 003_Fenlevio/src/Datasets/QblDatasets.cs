@@ -22,7 +22,7 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "PharmaOrd");
             TypedTables.Add(this, "POS1");
             TypedTables.Add(this, "PosBillFind");
-            TypedTables.Add(this, "portable");
+            TypedTables.Add(this, "portable", "CompName", "CompTown", "FromDate", "ToDate");
             TypedTables.Add(this, "PrdBatch");
             TypedTables.Add(this, "PrdBatchDtl");
             TypedTables.Add(this, "PtyAbstDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime", "grpid:int", "areaid:int", "actype:int", "dr:decimal", "cr:decimal");

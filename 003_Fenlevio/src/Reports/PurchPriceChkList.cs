@@ -160,8 +160,9 @@ namespace Fenlevio.Reports
             // invdt and linvdt are returned as dd/mm/yyyy text (style 103) for display, while the
             // WHERE clause compares the stored invdt column. The grid and the report depend on
             // these column names, so any alias change must also be made in DgvSalesStyle and the
-            // .rpt.
-            strSql = "select brnid,name,town,prdname,prdpack,invno,convert(nvarchar(10),invdt,103) invdt,mrp,prate,qty,sysprd,fn_sysid,sprate,linvno,convert(nvarchar(10),linvdt,103) linvdt,lname,ltown,dfamt from PurCkLst where invdt >='" + frmdt + "' and invdt <='" + todt + "'";
+            // .rpt. A product's first purchase has no earlier supplier rate: its own rate stands
+            // there (difference 0), as the totals below read every row's sprate.
+            strSql = "select brnid,name,town,prdname,prdpack,invno,convert(nvarchar(10),invdt,103) invdt,mrp,prate,qty,sysprd,fn_sysid,isnull(sprate,prate) sprate,linvno,convert(nvarchar(10),linvdt,103) linvdt,lname,ltown,isnull(dfamt,0) dfamt from PurCkLst where invdt >='" + frmdt + "' and invdt <='" + todt + "'";
             if (strSql != "")
             {
                 SqlDataAdapter adap = new SqlDataAdapter(strSql, GlobalClassSqlSev.Sqlcon);
