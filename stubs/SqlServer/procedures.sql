@@ -154,8 +154,9 @@ select sysno, invno, invdt from invmaster where brnid = @brnid and acyear = @acy
 GO
 
 -- Reports. Dates come as text (month first or yyyy-MM-dd) and are read with CONVERT; sales are
--- vctype 1, 2 and 16, purchases 5, stock adjustments 13; an invtran line with stype 1 or 4 issues
--- stock, any other receives it (as the stock statements' own queries count them). A date range
+-- vctype 1, 2 and 16, purchases 5, stock adjustments 13; an invtran line with stype 1 to 5 issues
+-- salable stock, 6 to 10 receives it, and the defective types (11 on) leave it alone (as the program's
+-- invtran trigger moves batchinfo.clstk, and as its own queries count stype <= 5). A date range
 -- without a year falls in the accounting year that starts on 1 April.
 
 -- Pending Orders (Reports/PendingOrder): order lines not yet fully supplied.
@@ -257,8 +258,8 @@ where x.bqty > 0
 order by stockinfo.prdname
 GO
 
--- Stock Statement (Reports/RpInvStkStm): each product's opening, receipts, issues and closing in
--- the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
+-- Stock Statement (Reports/RpInvStkStm): each product's opening, receipts and issues (quantity and
+-- free) and closing in the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
 CREATE PROCEDURE cmpstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
 AS
 BEGIN
@@ -266,8 +267,10 @@ DECLARE @yr int;
 SET @yr = case when month(convert(datetime, @fdt)) >= 4 then year(convert(datetime, @fdt)) else year(convert(datetime, @fdt)) - 1 end;
 select mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
-       sum(isnull((select sum(v.rqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as rqty,
-       sum(isnull((select sum(v.iqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as iqty,
+       sum(isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 6 and 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as rqty,
+       sum(isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 6 and 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as rfree,
+       sum(isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as iqty,
+       sum(isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as ifree,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt <= convert(datetime, @tdt)), 0)) as clbal
 from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
 join mfgmast on mfgmast.mfgid = stockinfo.mfgid
@@ -304,10 +307,10 @@ from (
 select stockinfo.sysprd, prdcat.pckid as Pckid, prdcat.catname, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.box,
        stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
-       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rqty,
-       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rfree,
-       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as iqty,
-       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as ifree,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 6 and 9 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 6 and 9 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rfree,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as iqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as ifree,
        isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as stkadj,
        sum(batchinfo.cldfstk) as stkdef, sum(batchinfo.clfrstk) as stkfrm,
        isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as godsisu,
@@ -456,8 +459,8 @@ CREATE PROCEDURE PrdAnlys @sysprd bigint, @fromdt varchar(20), @todt varchar(20)
 AS
 select row_number() over (order by invmaster.invdt, invtran.sysrec) as rno, invtran.sysrec, invmaster.invdt as rcvdt, invmaster.invno, invmaster.name, invmaster.town,
        stockinfo.unitid as Unitid, invtran.batchno, invtran.mrp,
-       case when invtran.stype in (1,4) then 0 else invtran.qty end as rqty, case when invtran.stype in (1,4) then 0 else invtran.free end as rfree,
-       case when invtran.stype in (1,4) then invtran.qty else 0 end as iqty, case when invtran.stype in (1,4) then invtran.free else 0 end as iFree,
+       case when invtran.stype between 6 and 10 then invtran.qty else 0 end as rqty, case when invtran.stype between 6 and 10 then invtran.free else 0 end as rfree,
+       case when invtran.stype between 1 and 5 then invtran.qty else 0 end as iqty, case when invtran.stype between 1 and 5 then invtran.free else 0 end as iFree,
        isnull((select sum(b.opstk) from batchinfo b where b.sysprd = @sysprd and b.acyear = invmaster.acyear), 0)
          + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = @sysprd and v.acyear = invmaster.acyear and (v.rcvdt < invmaster.invdt or (v.rcvdt = invmaster.invdt and v.sysno <= invmaster.sysno))), 0) as clbal,
        stktype.stkrem
