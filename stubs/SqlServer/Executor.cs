@@ -664,7 +664,7 @@ namespace SqlServerStandIn
                 if (k.Kind != TK.Word || !k.Text.StartsWith("@") || k.Text.StartsWith("@@") || !seen.Add(k.Text)) continue;
                 object v;
                 if (!scope.Vars.TryGetValue(k.Text, out v)) throw new SqlError(137, "Must declare the scalar variable \"" + k.Text + "\".");
-                cmd.Parameters.Add(new SQLiteParameter(k.Text, v ?? DBNull.Value));
+                cmd.Parameters.Add(new SQLiteParameter(k.Text, TSql.ComparedDate(t, k.Text, v) ?? DBNull.Value));
             }
         }
 

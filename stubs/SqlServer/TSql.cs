@@ -456,6 +456,24 @@ namespace SqlServerStandIn
             }
         }
 
+        /// <summary>
+        /// A month-first date string given to a parameter that the statement compares the same way (invdt >= @frmdt,
+        /// BETWEEN @a AND @b) is bound in the stored form too, as SQL Server reads an nvarchar compared with a date as a date.
+        /// </summary>
+        public static object ComparedDate(List<Tok> t, string name, object value)
+        {
+            DateTime d;
+            if (!(value is string) || !DateTime.TryParseExact(((string)value).Trim(), MonthFirst, Inv, DateTimeStyles.None, out d)) return value;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Text != name) continue;
+                int p = Prev(t, i), q = p < 0 ? -1 : Prev(t, Prev(t, p));
+                bool compared = p >= 0 && (t[p].Is("=") || t[p].Is("<") || t[p].Is(">") || t[p].Is("<=") || t[p].Is(">=") || t[p].Is("<>") || t[p].Is("!=") || t[p].Is("BETWEEN"));
+                if (compared || (p >= 0 && t[p].Is("AND") && q >= 0 && t[q].Is("BETWEEN"))) return FormatDate(d, false);
+            }
+            return value;
+        }
+
         private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             ",", ";", "=", "<", ">", "<=", ">=", "<>", "!=", "!<", "!>",
