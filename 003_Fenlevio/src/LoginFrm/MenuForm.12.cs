@@ -264,8 +264,9 @@ namespace Fenlevio.LoginFrm
             string dataqry = "";
             if (radioAllSupplier.Checked == true)
             {
+                // The returned lines (stype 8) of sale bills and of the Returns Entry's bills (vctype 3).
                 dataqry = "select INVNO, INVDT, TRANNAME, MFGNAME, PRDNAME,PRDPACK,dbo.q2l(qty,invtran.unitid,3) qty,STOCKINFO.UNITID,invmaster.name,invmaster.town,invmaster.fn_sysid,invtran.expmnth,invtran.batchno, INVTRAN.prate,INVTRAN.retrate,amt,stkgroup.stkgrpname,invtran.taxsuf+invtran.saltax+invtran.othtax as taxamnt,invtran.disamnt+invtran.spldisamt as DisAmnt from company, invmaster, INVTRAN,BATCHINFO,STOCKINFO,MFGMAST,stkgroup where company.brnid = invmaster.brnid and INVTRAN.SYSNO = INVMASTER.SYSNO AND BATCHINFO.BATCHID = INVTRAN.BATCHID AND STOCKINFO.SYSPRD = BATCHINFO.SYSPRD AND MFGMAST.MFGID = STOCKINFO.MFGID and stockinfo.stkgrpid=stkgroup.stkgrpid and " +
-                          "Invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invmaster.vctype=1 and invtran.stype=8" +
+                          "Invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invmaster.vctype in (1,3) and invtran.stype=8" +
                           " and invmaster.acyear='" + GlobalClass.GlobalAcYear + "'" +
                           " and invdt>='" + Fdate + "' and invdt <='" + Tdate + "' order by prdname,prdpack,invdt";
             }
