@@ -172,30 +172,30 @@ namespace Fenlevio.Reports
             if (((DataGridView)DGV_StkInv).Rows.Count > 0)
             {
                 ((DataGridView)DGV_StkInv).ColumnHeadersVisible = true;
-                ((DataGridView)DGV_StkInv).Columns["InvAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                ((DataGridView)DGV_StkInv).Columns["frmdt"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["todt"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["sysno"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["vctype"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["BillDtMDY"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["RcvDtMDY"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["CompName"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["CompTown"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["FromDate"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["ToDate"].Visible = false;
-                ((DataGridView)DGV_StkInv).Columns["Name"].Width = 150;
-                ((DataGridView)DGV_StkInv).Columns["Date"].Width = 78;
-                ((DataGridView)DGV_StkInv).Columns["RcvDate"].Width = 80;
-                ((DataGridView)DGV_StkInv).Columns["Invno"].Width = 90;
-                ((DataGridView)DGV_StkInv).Columns["InvAmt"].Width = 85;
-                ((DataGridView)DGV_StkInv).Columns["Type"].Width = 72;
-                ((DataGridView)DGV_StkInv).Columns["Town"].Width = 150;
-                ((DataGridView)DGV_StkInv).Columns["Sys"].HeaderText = "SystemNo";
-                ((DataGridView)DGV_StkInv).Columns["Invno"].HeaderText = "BillNo";
-                ((DataGridView)DGV_StkInv).Columns["InvAmt"].HeaderText = "Amount";
-                ((DataGridView)DGV_StkInv).Columns["InvAmt"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                DGV_StkInv.Columns["InvAmt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                DGV_StkInv.Columns["frmdt"].Visible = false;
+                DGV_StkInv.Columns["todt"].Visible = false;
+                DGV_StkInv.Columns["sysno"].Visible = false;
+                DGV_StkInv.Columns["vctype"].Visible = false;
+                DGV_StkInv.Columns["BillDtMDY"].Visible = false;
+                DGV_StkInv.Columns["RcvDtMDY"].Visible = false;
+                DGV_StkInv.Columns["CompName"].Visible = false;
+                DGV_StkInv.Columns["CompTown"].Visible = false;
+                DGV_StkInv.Columns["FromDate"].Visible = false;
+                DGV_StkInv.Columns["ToDate"].Visible = false;
+                DGV_StkInv.Columns["Name"].Width = 150;
+                DGV_StkInv.Columns["Date"].Width = 78;
+                DGV_StkInv.Columns["RcvDate"].Width = 80;
+                DGV_StkInv.Columns["Invno"].Width = 90;
+                DGV_StkInv.Columns["InvAmt"].Width = 85;
+                DGV_StkInv.Columns["Type"].Width = 72;
+                DGV_StkInv.Columns["Town"].Width = 150;
+                DGV_StkInv.Columns["Sys"].HeaderText = "SystemNo";
+                DGV_StkInv.Columns["Invno"].HeaderText = "BillNo";
+                DGV_StkInv.Columns["InvAmt"].HeaderText = "Amount";
+                DGV_StkInv.Columns["InvAmt"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                
-                ((DataGridView)DGV_StkInv).Columns["Sys"].DisplayIndex = 0;
+                DGV_StkInv.Columns["Sys"].DisplayIndex = 0;
             }
             else
             {

@@ -331,69 +331,69 @@ namespace Fenlevio.Reports
                 // the table.
                 if (this.chkcash.Checked)
                 {
-                    ((DataGridView)this.DgvSales).Columns["Cash"].Visible = true;
+                    this.DgvSales.Columns["Cash"].Visible = true;
                     ((Control)this.txtCashTot).Visible = true;
                 }
                 else
                 {
-                    ((DataGridView)this.DgvSales).Columns["Cash"].Visible = false;
+                    this.DgvSales.Columns["Cash"].Visible = false;
                     ((Control)this.txtCashTot).Visible = false;
                 }
                 if (this.chkcrd.Checked)
                 {
-                    ((DataGridView)this.DgvSales).Columns["Credit"].Visible = true;
+                    this.DgvSales.Columns["Credit"].Visible = true;
                     ((Control)this.txtCrTot).Visible = true;
                 }
                 else
                 {
-                    ((DataGridView)this.DgvSales).Columns["Credit"].Visible = false;
+                    this.DgvSales.Columns["Credit"].Visible = false;
                     ((Control)this.txtCrTot).Visible = false;
                 }
                 if (this.chkcard.Checked)
                 {
-                    ((DataGridView)this.DgvSales).Columns["Card"].Visible = true;
+                    this.DgvSales.Columns["Card"].Visible = true;
                     ((Control)this.txtCardTot).Visible = true;
                 }
                 else
                 {
-                    ((DataGridView)this.DgvSales).Columns["Card"].Visible = false;
+                    this.DgvSales.Columns["Card"].Visible = false;
                     ((Control)this.txtCardTot).Visible = false;
                 }
-                ((DataGridView)this.DgvSales).Columns["Cash"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                ((DataGridView)this.DgvSales).Columns["Credit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                ((DataGridView)this.DgvSales).Columns["Card"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                ((DataGridView)this.DgvSales).Columns["invamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
-                ((DataGridView)this.DgvSales).Columns["invamt"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                ((DataGridView)this.DgvSales).Columns["frmdt"].Visible = false;
-                ((DataGridView)this.DgvSales).Columns["sysno"].Visible = false;
-                ((DataGridView)this.DgvSales).Columns["todt"].Visible = false;
-                ((DataGridView)this.DgvSales).Columns["vctype"].Visible = false;
-                ((DataGridView)this.DgvSales).Columns["flag"].Visible = false;
+                this.DgvSales.Columns["Cash"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                this.DgvSales.Columns["Credit"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                this.DgvSales.Columns["Card"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                this.DgvSales.Columns["invamt"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                this.DgvSales.Columns["invamt"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                this.DgvSales.Columns["frmdt"].Visible = false;
+                this.DgvSales.Columns["sysno"].Visible = false;
+                this.DgvSales.Columns["todt"].Visible = false;
+                this.DgvSales.Columns["vctype"].Visible = false;
+                this.DgvSales.Columns["flag"].Visible = false;
                 // BillDtMDY is checked for first because it is not produced by this query.
                 if (((DataGridView)this.DgvSales).Columns.Contains("BillDtMDY"))
-                    ((DataGridView)this.DgvSales).Columns["BillDtMDY"].Visible = false;
-                ((DataGridView)this.DgvSales).Columns["invamt"].HeaderText = "Amount";
-                ((DataGridView)this.DgvSales).Columns["Date"].Width = 72;
-                ((DataGridView)this.DgvSales).Columns["Invoice No"].Width = 80;
-                ((DataGridView)this.DgvSales).Columns["Cash"].Width = 75;
-                ((DataGridView)this.DgvSales).Columns["Credit"].Width = 75;
-                ((DataGridView)this.DgvSales).Columns["Card"].Width = 75;
-                ((DataGridView)this.DgvSales).Columns["Name"].Width = 200;
-                ((DataGridView)this.DgvSales).Columns["Town"].Width = 100;
+                    this.DgvSales.Columns["BillDtMDY"].Visible = false;
+                this.DgvSales.Columns["invamt"].HeaderText = "Amount";
+                this.DgvSales.Columns["Date"].Width = 72;
+                this.DgvSales.Columns["Invoice No"].Width = 80;
+                this.DgvSales.Columns["Cash"].Width = 75;
+                this.DgvSales.Columns["Credit"].Width = 75;
+                this.DgvSales.Columns["Card"].Width = 75;
+                this.DgvSales.Columns["Name"].Width = 200;
+                this.DgvSales.Columns["Town"].Width = 100;
                 ((DataGridView)this.DgvSales).AllowUserToAddRows = false;
                 // Pharmacy mode relabels addr1, orderno and rem as patient, URN and the
                 // invoice/ward field. Other shops hide these columns.
                 if (GlobalClass.AlowFarma)
                 {
-                    ((DataGridView)this.DgvSales).Columns["Addr1"].HeaderText = "Patient";
-                    ((DataGridView)this.DgvSales).Columns["Orderno"].HeaderText = "URN";
-                    ((DataGridView)this.DgvSales).Columns["Contact"].HeaderText = "Inv/Word";
+                    this.DgvSales.Columns["Addr1"].HeaderText = "Patient";
+                    this.DgvSales.Columns["Orderno"].HeaderText = "URN";
+                    this.DgvSales.Columns["Contact"].HeaderText = "Inv/Word";
                 }
                 else
                 {
-                    ((DataGridView)this.DgvSales).Columns["Addr1"].Visible = false;
-                    ((DataGridView)this.DgvSales).Columns["Orderno"].Visible = false;
-                    ((DataGridView)this.DgvSales).Columns["Contact"].Visible = false;
+                    this.DgvSales.Columns["Addr1"].Visible = false;
+                    this.DgvSales.Columns["Orderno"].Visible = false;
+                    this.DgvSales.Columns["Contact"].Visible = false;
                 }
                 // Set only when rows exist, so an empty result keeps the previous count.
                 this.GlobalTotRow = this.dtInv.Rows.Count;
