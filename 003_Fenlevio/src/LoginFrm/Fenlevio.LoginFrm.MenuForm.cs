@@ -479,6 +479,8 @@ namespace Fenlevio.LoginFrm
                 this.IssueRtp = false;
                 this.txtBatchBarcode.Visible = false;
                 this.chkSaleManIndv.Visible = false;
+                // A box ticked by one report's panel (Invoice Wise Sale ticks it) is not left ticked, hidden, for the next.
+                this.chkSaleManIndv.Checked = false;
             }
             else
             {
