@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
@@ -169,6 +170,147 @@ namespace Fenlevio.Tests
 
             string message = Session.Messages().Find(m => m.StartsWith("message: "));
             Assert.StartsWith("message: Error in  ---> System.Net.WebException", message);
+        }
+    
+        private static bool made;
+
+        /// <summary>Sets a control on the form thread: a list's SelectedValue (not a string), a number box's Value, else Text.</summary>
+        private static void Put(object screen, string name, object value)
+        {
+            Session.Ui(() =>
+            {
+                object c = Session.Field(screen, name);
+                if (c is ListControl && !(value is string)) ((ListControl)c).SelectedValue = value;
+                else if (!(value is string)) c.GetType().GetProperty("Value").SetValue(c, value);
+                else ((Control)c).Text = (string)value;
+            });
+        }
+
+        /// <summary>Sends the characters to the screen's key handler of the control, as typing there does.</summary>
+        private static void Type(object screen, string control, string text)
+        {
+            foreach (char c in text)
+            {
+                Session.Call(screen, control + "_KeyPress", Session.Field(screen, control), new KeyPressEventArgs(c));
+            }
+        }
+
+        /// <summary>
+        /// The masters the utility jobs' products stand on, made once through the Adminstration screens: the accounts
+        /// UT SALES and UT PURCHASE, a sales and a purchase plan UT GST 5 (CGST 2.5 + SGST 2.5), the stock group UT GOODS
+        /// and the manufacturer UT LABS.
+        /// </summary>
+        private static void Masters()
+        {
+            if (made) return;
+            made = true;
+            Session.Start();
+            Control fin = Session.Open("Adminstration", "Financial Information");
+            Put(fin, "txtAcName", "UT SALES"); Put(fin, "cmbGrps", 12); Session.Call(fin, "BtnSaveNew_Click");
+            Put(fin, "txtAcName", "UT PURCHASE"); Put(fin, "cmbGrps", 11); Session.Call(fin, "BtnSaveNew_Click");
+            Session.Close(fin);
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            foreach (string type in new[] { "Sales", "Purchase" })
+            {
+                Put(tax, "txtTxNam", "UT GST 5 " + type); Put(tax, "txtTxHdr", "GST 5"); Put(tax, "cmbTxType", type); Put(tax, "txtTaxRt", 5.0);
+                Session.Ui(() =>
+                {
+                    var g = (DataGridView)Session.Field(tax, "dgvtaxinfo");
+                    g.Rows.Add(2);
+                    g.Rows[0].Cells["taxname"].Value = "CGST 2.5"; g.Rows[0].Cells["taxrt"].Value = "2.5"; g.Rows[0].Cells["txorder"].Value = "CGST";
+                    g.Rows[1].Cells["taxname"].Value = "SGST 2.5"; g.Rows[1].Cells["taxrt"].Value = "2.5"; g.Rows[1].Cells["txorder"].Value = "SGST";
+                });
+                Session.Call(tax, "BtnSaveNew_Click");
+                Session.Call(tax, "ClearData");
+            }
+            Session.Close(tax);
+            Control grp = Session.Open("Adminstration", "Stock Group Information");
+            Put(grp, "txtGrpHrdName", "UT GOODS"); Put(grp, "txtGroupName", "UT GOODS");
+            Put(grp, "cmbPurTax", "UT GST 5 Purchase"); Put(grp, "cmbSaleTax", "UT GST 5 Sales"); Put(grp, "cmbPurAc", "UT PURCHASE"); Put(grp, "cmbSalesAc", "UT SALES");
+            Session.Call(grp, "BtnSaveNew_Click");
+            Session.Close(grp);
+            Control mfg = Session.Open("Adminstration", "Product Companies");
+            Put(mfg, "txtCompName", "UT LABS");
+            Session.Call(mfg, "BtnSaveNew_Click");
+            Session.Close(mfg);
+            Assert.Equal("", Errors());
+        }
+
+        /// <summary>A product saved by Product Information, with its HSN code and opening stock; returns its sysprd.</summary>
+        private static long Product(string name, string hsn, double stock)
+        {
+            Masters();
+            Control prd = Session.Open("Adminstration", "Product Information");
+            Put(prd, "txtPrd", name); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", hsn);
+            Put(prd, "CmbMFName", "UT LABS"); Put(prd, "CmbGrpName", "UT GOODS");
+            Put(prd, "numPRate", 8.0); Put(prd, "numSaleRate", 10.0); Put(prd, "numMrp", 10.0); Put(prd, "numOpStk", stock);
+            Session.Call(prd, "BtnSaveNew_Click");
+            Session.Close(prd);
+            Assert.Equal("", Errors());
+            return Convert.ToInt64(Session.Scalar("select sysprd from stockinfo where prdname = @p0", name));
+        }
+
+        [Fact]
+        public void ProductsMergePutsTheDuplicatesBatchesUnderTheMainProduct()
+        {
+            long main = Product("ZINCO 50", "3004", 20), dupl = Product("ZINCO 50 MG", "3004", 30);
+            const string stock = "select sum(clstk) from batchinfo where sysprd = @p0";
+            Control merge = Session.Open("Utility", "Products Merge");
+
+            // The main product, picked again as a duplicate, is left out: with no duplicate, Merge asks nothing.
+            Session.Call(merge, "txtPrdSrch_Enter");
+            Type(merge, "txtPrdSrch", "ZINCO 50\r");
+            Session.Call(merge, "btnMerge_Click");
+            Assert.Empty(Session.Messages());
+            Assert.Equal(30m, Convert.ToDecimal(Session.Scalar(stock, dupl)));
+
+            Session.Call(merge, "txtPrdSrchDupl_Enter");
+            Type(merge, "txtPrdSrchDupl", "ZINCO 50 M\r");
+            Session.Answer(DialogResult.Yes);
+            Session.Call(merge, "btnMerge_Click");
+
+            Assert.Equal("message: Do you want to merge following products\n\nZINCO 50 MG\n     With\nZINCO 50", Session.Messages().Find(m => m.StartsWith("message: ")));
+            Assert.Equal(50m, Convert.ToDecimal(Session.Scalar(stock, main)));
+            Assert.Equal(DBNull.Value, Session.Scalar(stock, dupl));
+            // The duplicate is no longer found.
+            Type(merge, "txtPrdSrch", "ZINCO 50 M");
+            Assert.False(Session.Ui(() => ((Control)Session.Field(merge, "dgvSrchPrd")).Visible));
+            Session.Close(merge);
+        }
+    
+        [Fact]
+        public void HsnCodeMergeReplacesTheTickedCodesOnProductsAndBatches()
+        {
+            long xylo = Product("XYLO DROPS", "30049099", 5);
+            Control hsn = Session.Open("Report", "Inventroy\\Stores", "Hsn Code Merge");
+            var grid = (DataGridView)Session.Field(hsn, "dgvHsn");
+            Session.Ui(() =>
+            {
+                foreach (DataGridViewRow row in grid.Rows)
+                {
+                    row.Cells["ColSelect"].Value = Convert.ToString(row.Cells["HSNCode"].Value) == "30049099";
+                }
+            });
+
+            // The code to merge into is asked for.
+            Session.Call(hsn, "btnMerge_Click");
+            Assert.Equal(new[] { "message: HSN Code Should Not Be Blank." }, Session.Messages().ToArray());
+            Assert.Equal("30049099", Session.Scalar("select hsncode from stockinfo where sysprd = @p0", xylo));
+
+            Put(hsn, "txtNewHsn", "3004");
+            Session.Call(hsn, "btnMerge_Click");
+
+            Assert.Equal("", Errors());
+            Assert.Equal("3004", Session.Scalar("select hsncode from stockinfo where sysprd = @p0", xylo));
+            Assert.Equal("3004", Session.Scalar("select hsncode from batchinfo where sysprd = @p0", xylo));
+            // The list shows the codes left.
+            Assert.DoesNotContain("30049099", Session.Ui(() =>
+            {
+                var codes = new System.Collections.Generic.List<string>();
+                foreach (DataGridViewRow row in grid.Rows) codes.Add(Convert.ToString(row.Cells["HSNCode"].Value));
+                return codes;
+            }));
+            Session.Close(hsn);
         }
     }
 }
