@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -130,6 +131,8 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
             Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
 
+            // Other tests of the session may save purchases too: the bill's number follows the series' counter as it stands.
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'PURCHASEINV'"));
             Header(pur, "B-101");
             Line(pur, "P", "10");
             Line(pur, "A", "5");
@@ -137,15 +140,17 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, invmaster.sys, invmaster.invno, invmaster.invamt, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5");
+            DataTable bill = Session.Query("select invmaster.sysno, invmaster.sys, invmaster.invno, invmaster.invamt, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5 and invmaster.invno = 'B-101'");
             Assert.Single(bill.Rows);
-            Assert.Equal(new object[] { "000001", "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
+            Assert.Equal(new object[] { (counter + 1).ToString("000000"), "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.prate, batchinfo.bsysno from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|10|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
 
             // Find lists the bill; opened, its first line takes 12 and is saved again.
             Session.Call(pur, "BtnFind_Click");
-            Session.Call(pur, "DGV_Invoice_CellDoubleClick", Session.Field(pur, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
+            var found = (DataGridView)Session.Field(pur, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == "B-101").Index);
+            Session.Call(pur, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(pur, "txtPartyName")).Text));
             var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "12"; });
