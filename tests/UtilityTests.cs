@@ -312,5 +312,88 @@ namespace Fenlevio.Tests
             }));
             Session.Close(hsn);
         }
+    
+        /// <summary>A purchase line as typed: the product's first letter in the product cell, the product picked by name, the quantity.</summary>
+        private static void PurchaseLine(Control screen, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(screen, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+            Session.Ui(() =>
+            {
+                foreach (DataGridViewRow r in list.Rows)
+                {
+                    if (Convert.ToString(r.Cells["Product"].Value) == product) { list.CurrentCell = r.Cells["Product"]; r.Selected = true; }
+                }
+            });
+            Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Call(screen, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+        }
+
+        /// <summary>A purchase bill saved by Entry > Purchase > Invoice Entry from the supplier ZED DISTRIBUTORS (made in its party panel once).</summary>
+        private static void Purchase(string billNo, params string[] productsAndQuantities)
+        {
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            if (Session.Scalar("select fn_sysid from fmaster where fname = 'ZED DISTRIBUTORS'") == null)
+            {
+                Session.Call(pur, "btnNewParty_Click");
+                Put(pur, "txtSuplName", "ZED DISTRIBUTORS"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "2 MILL ROAD");
+                Session.Call(pur, "btnNewParty_Click");
+            }
+            Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('Z'));
+            Session.Call(pur, "DgvParty_CellDoubleClick", Session.Field(pur, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
+            Put(pur, "txtBillNo", billNo);
+            Session.Call(pur, "txtBillNo_KeyPress", Session.Field(pur, "txtBillNo"), new KeyPressEventArgs('\r'));
+            Session.Call(pur, "txtReceDt_KeyPress", Session.Field(pur, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Session.Call(pur, "cmbcrd_KeyPress", Session.Field(pur, "cmbcrd"), new KeyPressEventArgs('\r'));
+            for (int i = 0; i < productsAndQuantities.Length; i += 2)
+            {
+                PurchaseLine(pur, productsAndQuantities[i], productsAndQuantities[i + 1]);
+            }
+            Put(pur, "txttot", Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pur, "txtsubtotal")).Value));
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", Errors());
+        }
+
+        [Fact]
+        public void PurchaseToSaleTurnsAPurchaseIntoARetailInvoiceWhileItsStockLasts()
+        {
+            long q10 = Product("QUINO 10", "3004", 0), q20 = Product("QUINO 20", "3004", 0);
+            Purchase("ZB-1", "QUINO 10", "10", "QUINO 20", "6");
+            object purchase = Session.Scalar("select sysno from invmaster where vctype = 5 and invno = 'ZB-1'");
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            const string sales = "select count(*) from invmaster where vctype = 1 and name = 'ZED DISTRIBUTORS'";
+            int before = Convert.ToInt32(Session.Scalar(sales));
+
+            Control p2s = Session.Open("Utility", "Purchase To Sale");
+            Session.Call(p2s, "BtnFind_Click");
+            var bills = (DataGridView)Session.Field(p2s, "DGV_Invoice");
+            int row = Session.Ui(() =>
+            {
+                foreach (DataGridViewRow r in bills.Rows) if (r.Cells["sysno"].Value.ToString() == purchase.ToString()) return r.Index;
+                return -1;
+            });
+            Session.Call(p2s, "DGV_Invoice_CellDoubleClick", bills, new DataGridViewCellEventArgs(0, row));
+            Session.Call(p2s, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            string invno = "D1" + (counter + 1).ToString("000000");
+            DataTable sale = Session.Query("select invtran.batchid, batchinfo.sysprd, invtran.qty, invtran.amt from invmaster join invtran on invtran.sysno = invmaster.sysno join batchinfo on batchinfo.batchid = invtran.batchid where invmaster.vctype = 1 and invmaster.invno = @p0 order by invtran.slno", invno);
+            Assert.Equal(new[] { q10 + "|10|100", q20 + "|6|60" }, Array.ConvertAll(sale.Select(), r => r["sysprd"] + "|" + Convert.ToDecimal(r["qty"]).ToString("0") + "|" + Convert.ToDecimal(r["amt"]).ToString("0")));
+            Assert.Equal(0m, Convert.ToDecimal(Session.Scalar("select sum(clstk) from batchinfo where sysprd in (@p0, @p1)", q10, q20)));
+
+            // Sold out: the same purchase again makes no bill.
+            Session.Call(p2s, "BtnFind_Click");
+            Session.Call(p2s, "DGV_Invoice_CellDoubleClick", bills, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(p2s, "DGV_Purchase")).Rows.Count));
+            Session.Call(p2s, "BtnSaveNew_Click");
+            Assert.Equal(before + 1, Convert.ToInt32(Session.Scalar(sales)));
+            Session.Close(p2s);
+        }
     }
 }
