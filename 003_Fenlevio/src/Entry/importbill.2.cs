@@ -298,7 +298,7 @@ namespace Fenlevio.Entry
                 dgvPrdFetch.Columns["pname"].HeaderText = "Supplier Products";
                 dgvPrdFetch.Columns["pname"].Width = 150;
                 dgvPrdFetch.Columns["ppack"].Width = 50;
-                dgvPrdFetch.Columns["slno"].Width = 40;
+                dgvPrdFetch.Columns["clmSlno"].Width = 40;
                 dgvPrdFetch.Columns["ClmUnit"].Width = 30;
                 dgvPrdFetch.Columns["ppack"].HeaderText = "Pack";
                 dgvPrdFetch.Columns["mfgname"].Visible = false;

@@ -60,7 +60,9 @@ namespace Fenlevio.Entry
         {
             DataTable TblSrc = new DataTable();
             string[] ColSel = new string[] { "invno", "invdt", "invamt", "compname", "comptown" };
-            if (File.Exists(InvoiceFilePath))
+            // The full path: under Mono a drive path such as C:\Galnovo\... is relative, and File.Exists
+            // then looks for it without the mapping that the read below gets.
+            if (File.Exists(Path.GetFullPath(InvoiceFilePath)))
             {
                 DtAll = GlobalClass.CSVFileToDt(InvoiceFilePath);
                 DvDtAll = new DataView(DtAll);
