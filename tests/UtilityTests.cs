@@ -334,8 +334,8 @@ namespace Fenlevio.Tests
             Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
         }
 
-        /// <summary>A purchase bill saved by Entry > Purchase > Invoice Entry from the supplier ZED DISTRIBUTORS (made in its party panel once).</summary>
-        private static void Purchase(string billNo, params string[] productsAndQuantities)
+        /// <summary>Opens Entry > Purchase > Invoice Entry, where the supplier ZED DISTRIBUTORS is made once in the bill's party panel.</summary>
+        private static Control Supplier()
         {
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
             if (Session.Scalar("select fn_sysid from fmaster where fname = 'ZED DISTRIBUTORS'") == null)
@@ -344,6 +344,13 @@ namespace Fenlevio.Tests
                 Put(pur, "txtSuplName", "ZED DISTRIBUTORS"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "2 MILL ROAD");
                 Session.Call(pur, "btnNewParty_Click");
             }
+            return pur;
+        }
+
+        /// <summary>A purchase bill saved by Entry > Purchase > Invoice Entry from the supplier ZED DISTRIBUTORS (made in its party panel once).</summary>
+        private static void Purchase(string billNo, params string[] productsAndQuantities)
+        {
+            Control pur = Supplier();
             Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('Z'));
             Session.Call(pur, "DgvParty_CellDoubleClick", Session.Field(pur, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
             Put(pur, "txtBillNo", billNo);
@@ -394,6 +401,66 @@ namespace Fenlevio.Tests
             Session.Call(p2s, "BtnSaveNew_Click");
             Assert.Equal(before + 1, Convert.ToInt32(Session.Scalar(sales)));
             Session.Close(p2s);
+        }
+    
+        /// <summary>The message boxes shown by the screen's handler.</summary>
+        private static string[] Click(object screen, string handler)
+        {
+            Session.Messages();
+            Session.Call(screen, handler);
+            return Session.Messages().ToArray();
+        }
+
+        [Fact]
+        public void ImportBillSavesTheFilesBillAsAPurchaseOnceItsSupplierAndProductsAreMatched()
+        {
+            Product("VITAMIN C 500", "3004", 0);
+            Session.Close(Supplier());
+            // The file the screen reads, C:\Galnovo\Download\invoice.csv: under Mono, C:/Galnovo/Download below the working folder.
+            Directory.CreateDirectory("C:/Galnovo/Download");
+            File.WriteAllText("C:/Galnovo/Download/invoice.csv", "invno,invdt,invamt,compname,comptown,toid,pname,ppack,mfgname,batch_no,expmnth,mrp,prate,rate,qty,free,disrt,disamnt,vatamt,vatrt,vaton,prdamt,stype,Hsncode\n"
+                + "INV-77," + DateTime.Now.ToString("dd/MM/yyyy") + ",84.00,ZENITH PHARMA,MUMBAI,0,VIT C 500MG,15 TAB,ZENITH,B77,12/28,12,8,8,10,0,0,0,0,0,0,84.00,6,3004\n");
+            try
+            {
+                Control imp = Session.Open("Utility", "Import Bill");
+                var bills = (DataGridView)Session.Field(imp, "dgvCust");
+                var lines = (DataGridView)Session.Field(imp, "dgvPrdFetch");
+                Assert.Equal("INV-77", Session.Ui(() => bills.Rows[0].Cells["invno"].Value));
+                Session.Call(imp, "dgvCust_CellClick", bills, new DataGridViewCellEventArgs(0, 0));
+                Session.Ui(() => bills.Rows[0].Cells["ColChkBills"].Value = "1");
+                Assert.Equal(new[] { "message: Select Supplier Name" }, Click(imp, "btnsave_Click"));
+
+                // The file's supplier is one of ours, picked from the list typing its first letter opens.
+                Session.Ui(() => bills.CurrentCell = bills.Rows[0].Cells["clmSuplName"]);
+                Session.Call(imp, "dgvCust_KeyPress", bills, new KeyPressEventArgs('Z'));
+                Session.Call(imp, "dgvSelectSupl_KeyDown", Session.Field(imp, "dgvSelectSupl"), new KeyEventArgs(Keys.Enter));
+                Assert.Equal(new[] { "message: Products matching not completed" }, Click(imp, "btnsave_Click"));
+
+                // Its product is one of ours, picked from the list of our products that share a word with it.
+                Session.Ui(() => lines.CurrentCell = lines.Rows[0].Cells["pname"]);
+                Session.Call(imp, "dgvPrdFetch_KeyPress", lines, new KeyPressEventArgs('V'));
+                Session.Call(imp, "dgvprd_KeyDown", Session.Field(imp, "dgvprd"), new KeyEventArgs(Keys.Enter));
+                Assert.Empty(Click(imp, "btnsave_Click"));
+
+                DataTable bill = Session.Query("select invmaster.vctype, invmaster.invamt, fmaster.fname, stockinfo.prdname, invtran.batchno, invtran.qty, batchinfo.clstk from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid join invtran on invtran.sysno = invmaster.sysno join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invmaster.invno = 'INV-77'");
+                Assert.Equal("5|84|ZED DISTRIBUTORS|VITAMIN C 500|B77|10|10", string.Join("|", Array.ConvertAll(bill.Rows[0].ItemArray, v => v is decimal ? ((decimal)v).ToString("0.##") : v.ToString())));
+                Session.Close(imp);
+
+                // Opened again, the bill comes with the supplier and product learnt; it is not saved twice.
+                imp = Session.Open("Utility", "Import Bill");
+                bills = (DataGridView)Session.Field(imp, "dgvCust");
+                Assert.Equal("ZED DISTRIBUTORS", Session.Ui(() => bills.Rows[0].Cells["clmSuplName"].Value));
+                Session.Call(imp, "dgvCust_CellClick", bills, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("VITAMIN C 500", Session.Ui(() => ((DataGridView)Session.Field(imp, "dgvPrdFetch")).Rows[0].Cells["clmprd"].Value));
+                Session.Ui(() => bills.Rows[0].Cells["ColChkBills"].Value = "1");
+                Assert.Equal(new[] { "message: Billno already entered" }, Click(imp, "btnsave_Click"));
+                Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from invmaster where invno = 'INV-77'")));
+                Session.Close(imp);
+            }
+            finally
+            {
+                Directory.Delete("C:", true);
+            }
         }
     }
 }
