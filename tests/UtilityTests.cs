@@ -367,16 +367,9 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
         }
 
-        [Fact]
-        public void PurchaseToSaleTurnsAPurchaseIntoARetailInvoiceWhileItsStockLasts()
+        /// <summary>Utility > Purchase To Sale: the purchase found and opened, then Save; returns the screen.</summary>
+        private static Control TransferToSale(object purchase)
         {
-            long q10 = Product("QUINO 10", "3004", 0), q20 = Product("QUINO 20", "3004", 0);
-            Purchase("ZB-1", "QUINO 10", "10", "QUINO 20", "6");
-            object purchase = Session.Scalar("select sysno from invmaster where vctype = 5 and invno = 'ZB-1'");
-            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
-            const string sales = "select count(*) from invmaster where vctype = 1 and name = 'ZED DISTRIBUTORS'";
-            int before = Convert.ToInt32(Session.Scalar(sales));
-
             Control p2s = Session.Open("Utility", "Purchase To Sale");
             Session.Call(p2s, "BtnFind_Click");
             var bills = (DataGridView)Session.Field(p2s, "DGV_Invoice");
@@ -387,6 +380,32 @@ namespace Fenlevio.Tests
             });
             Session.Call(p2s, "DGV_Invoice_CellDoubleClick", bills, new DataGridViewCellEventArgs(0, row));
             Session.Call(p2s, "BtnSaveNew_Click");
+            return p2s;
+        }
+
+        /// <summary>A retail invoice of the product (made with no stock), bought in the purchase and turned into a sale; returns its sysno.</summary>
+        private static object SaleBill(string product, string purchaseNo, string qty)
+        {
+            Product(product, "3004", 0);
+            Purchase(purchaseNo, product, qty);
+            object purchase = Session.Scalar("select sysno from invmaster where vctype = 5 and invno = @p0", purchaseNo);
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            Session.Close(TransferToSale(purchase));
+            Assert.Equal("", Errors());
+            return Session.Scalar("select sysno from invmaster where vctype = 1 and invno = @p0", "D1" + (counter + 1).ToString("000000"));
+        }
+
+        [Fact]
+        public void PurchaseToSaleTurnsAPurchaseIntoARetailInvoiceWhileItsStockLasts()
+        {
+            long q10 = Product("QUINO 10", "3004", 0), q20 = Product("QUINO 20", "3004", 0);
+            Purchase("ZB-1", "QUINO 10", "10", "QUINO 20", "6");
+            object purchase = Session.Scalar("select sysno from invmaster where vctype = 5 and invno = 'ZB-1'");
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            const string sales = "select count(*) from invmaster where vctype = 1 and name = 'ZED DISTRIBUTORS'";
+            int before = Convert.ToInt32(Session.Scalar(sales));
+
+            Control p2s = TransferToSale(purchase);
 
             Assert.Equal("", Errors());
             string invno = "D1" + (counter + 1).ToString("000000");
@@ -395,8 +414,8 @@ namespace Fenlevio.Tests
             Assert.Equal(0m, Convert.ToDecimal(Session.Scalar("select sum(clstk) from batchinfo where sysprd in (@p0, @p1)", q10, q20)));
 
             // Sold out: the same purchase again makes no bill.
-            Session.Call(p2s, "BtnFind_Click");
-            Session.Call(p2s, "DGV_Invoice_CellDoubleClick", bills, new DataGridViewCellEventArgs(0, row));
+            Session.Close(p2s);
+            p2s = TransferToSale(purchase);
             Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(p2s, "DGV_Purchase")).Rows.Count));
             Session.Call(p2s, "BtnSaveNew_Click");
             Assert.Equal(before + 1, Convert.ToInt32(Session.Scalar(sales)));
@@ -461,6 +480,54 @@ namespace Fenlevio.Tests
             {
                 Directory.Delete("C:", true);
             }
+        }
+    
+        /// <summary>The index of the grid's row whose sysno column holds the value.</summary>
+        private static int RowOf(DataGridView grid, object sysno)
+        {
+            return Session.Ui(() =>
+            {
+                foreach (DataGridViewRow r in grid.Rows) if (Convert.ToString(r.Cells["sysno"].Value) == sysno.ToString()) return r.Index;
+                return -1;
+            });
+        }
+
+        [Fact]
+        public void CounterCheckMarksTheTickedBillsChecked()
+        {
+            object sale = SaleBill("OFLOX 200", "ZB-3", "3");
+            const string check = "select cntchk from invmaster where sysno = @p0";
+            Control cc = Session.Open("Utility", "Counter Check");
+            var bills = (DataGridView)Session.Field(cc, "DgvSales");
+            Assert.NotEqual(-1, RowOf(bills, sale));
+
+            // Nothing ticked: OK marks nothing.
+            Session.Call(cc, "btnOk_Click");
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar(check, sale)));
+
+            Session.Ui(() => bills.Rows[RowOf(bills, sale)].Cells["ColChk"].Value = "1");
+            Session.Call(cc, "btnOk_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar(check, sale)));
+
+            // The bill's status button takes the mark off again.
+            Session.Ui(() => bills.CurrentCell = bills.Rows[RowOf(bills, sale)].Cells["ColStatus"]);
+            Session.Call(cc, "DgvSales_CellContentClick", bills, new DataGridViewCellEventArgs(bills.Columns["ColStatus"].Index, RowOf(bills, sale)));
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar(check, sale)));
+            Session.Close(cc);
+        }
+
+        [Fact]
+        public void LogAuditReportListsAndDeletesTheLogOfARange()
+        {
+            Session.Start();
+            Control log = Session.Open("Utility", "Log Audit Report");
+            Assert.Equal(0, Session.Ui(() => ((DataGridView)Session.Field(log, "dgvprdDtls")).Rows.Count));
+            Session.Answer(DialogResult.Yes);
+            Session.Call(log, "btnDelete_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from logtable")));
+            Session.Close(log);
         }
     }
 }
