@@ -529,5 +529,37 @@ namespace Fenlevio.Tests
             Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from logtable")));
             Session.Close(log);
         }
+    
+        [Fact]
+        public void UnitDifferenceGivesBillLinesTheUnitTheirProductHasNow()
+        {
+            long keto = Product("KETO 10", "3004", 0);
+            Purchase("ZB-4", "KETO 10", "3");
+            const string line = "select invtran.unitid, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid where batchinfo.sysprd = @p0";
+            // Product Information: the product's unit becomes 10 after the bill.
+            Control prd = Session.Open("Adminstration", "Product Information");
+            Session.Call(prd, "BtnFind_Click");
+            Put(prd, "txtFind", "KETO");
+            var list = (DataGridView)Session.Field(prd, "DGV_Prd1");
+            var at = Session.Ui(() =>
+            {
+                foreach (DataGridViewRow r in list.Rows) if (Convert.ToString(r.Cells["Product"].Value) == "KETO 10") return new DataGridViewCellEventArgs(list.Columns["Product"].Index, r.Index);
+                return null;
+            });
+            Session.Call(prd, "DGV_Prd1_CellClick", list, at);
+            Session.Call(prd, "DGV_Prd1_CellDoubleClick", list, at);
+            Put(prd, "txtUnit", "10");
+            Session.Call(prd, "BtnSaveNew_Click");
+            Session.Close(prd);
+            Assert.Equal("1|3", string.Join("|", Array.ConvertAll(Session.Query(line, keto).Rows[0].ItemArray, v => Convert.ToDecimal(v).ToString("0"))));
+
+            Control du = Session.Open("Report", "Inventroy\\Stores", "Unit Difference");
+
+            Assert.Equal("", Errors());
+            Assert.Equal("10|3", string.Join("|", Array.ConvertAll(Session.Query(line, keto).Rows[0].ItemArray, v => Convert.ToDecimal(v).ToString("0"))));
+            // No line is left with another unit than its product's.
+            Assert.Equal(0, Session.Ui(() => ((DataGridView)Session.Field(du, "dgvprdDtls")).Rows.Count));
+            Session.Close(du);
+        }
     }
 }
