@@ -561,5 +561,36 @@ namespace Fenlevio.Tests
             Assert.Equal(0, Session.Ui(() => ((DataGridView)Session.Field(du, "dgvprdDtls")).Rows.Count));
             Session.Close(du);
         }
+    
+        [Fact]
+        public void MenuSettingGivesAnotherUserTheDefaultMenu()
+        {
+            Session.Start();
+            Control user = Session.Open("Adminstration", "User Information");
+            Put(user, "txtUName", "UT CLERK"); Put(user, "txtPwd", "c1"); Put(user, "txtRePwd", "c1"); Put(user, "cmbUtype", "Operator");
+            Session.Call(user, "BtnSaveNew_Click");
+            Session.Close(user);
+            object clerk = Session.Scalar("select userid from userinfo where username = 'UT CLERK'");
+            const string menu = "select menuparent, menutxt, menucmnd from usrmenu where usrid = @p0 order by slid";
+            Assert.Empty(Session.Query(menu, clerk).Rows);
+
+            Control setup = Session.Open("File", "Setup");
+            try
+            {
+                Put(setup, "comUsrs", Convert.ToInt32(clerk));
+                // Asked first: No adds nothing.
+                Session.Call(setup, "label4_Click");
+                Assert.Empty(Session.Query(menu, clerk).Rows);
+                Session.Answer(DialogResult.Yes);
+                Session.Call(setup, "label4_Click");
+            }
+            finally
+            {
+                Session.Close(setup);
+            }
+
+            Assert.Equal("", Errors());
+            Assert.Equal(Rows(Session.Query(menu, Session.Scalar("select userid from userinfo where username = @p0", Session.User))), Rows(Session.Query(menu, clerk)));
+        }
     }
 }
