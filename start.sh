@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts Fenlevio as its users start it, on this machine: builds what is missing, writes the registry
-# settings that point the program at 127.0.0.1, starts the SQL Server stand-in (Retailer, the default)
-# and runs the program under Mono (under Xvfb when no display is set). The stand-in stops when the
-# program exits.
+# settings that point the program at 127.0.0.1, starts the SQL Server stand-in (for sqlite, the online
+# server, with the config host stand-in on the proxy port 18089 that Fenlevio.exe.config names) and runs
+# the program under Mono (under Xvfb when no display is set). The stand-ins stop when the program exits.
 #   bash start.sh            the SQL Server business type (Comptype Retailer)
 #   bash start.sh sqlite     the SQLite business type (Comptype GarmentOnline, file Fenlevio.qb)
 # Settings: FENLEVIO_PORT (14330), FENLEVIO_DATA (~/fenlevio-sql), FENLEVIO_DB (Fins).
@@ -16,6 +16,7 @@ db="${FENLEVIO_DB:-Fins}"
 bin="bin${BUILD_SLOT:+.$BUILD_SLOT}/Debug/net48"   # BUILD_SLOT as in Directory.Build.props
 exe="003_Fenlevio/$bin/Fenlevio.exe"
 sql="stubs/SqlServer/$bin/SqlServer.exe"
+confighost="stubs/ConfigHost/$bin/ConfigHost.exe"
 
 dotnet build -nologo -v q 003_Fenlevio/Fenlevio.csproj >/dev/null
 dotnet build -nologo -v q stubs/SqlServer/SqlServer.csproj >/dev/null
@@ -46,16 +47,21 @@ setting "$section" MySqlServer 127.0.0.1   # GlobalClass.conMySql: the online My
 export MONO_IOMAP=all
 run() { if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi; }
 
-if [ "$mode" = sqlite ]; then
-  setting "$section" Comptype GarmentOnline
-  run
-  exit
-fi
-
-setting "$section" Comptype Retailer
 mkdir -p "$data"
 mono "$sql" --port "$port" --data "$data" &
 server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
 for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
+
+if [ "$mode" = sqlite ]; then
+  # The online server's database (finsdb) is in the same stand-in; the config host hands out its address.
+  setting "$section" Comptype GarmentOnline
+  dotnet build -nologo -v q stubs/ConfigHost/ConfigHost.csproj >/dev/null
+  mono "$confighost" --fenlevio "$exe" --sql "127.0.0.1,$port" &
+  host=$!
+  trap 'kill $server $host 2>/dev/null || true' EXIT
+  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/18089) 2>/dev/null && break; sleep 0.2; done
+else
+  setting "$section" Comptype Retailer
+fi
 run

@@ -1,0 +1,176 @@
+// Stand-in for the config host the program names (http://www.config-host.example), an outside server.
+// The program's web requests reach it through the proxy that Fenlevio.exe.config names (127.0.0.1:18089).
+// A GET of the host's root answers 200 (GlobalClass.IsConnected); a GET of /dbcon.txt serves the online server's
+// connection string, encrypted at start with the program's own GlobalClass.EncryptString (taken from Fenlevio.exe),
+// which GlobalClassSqlSev.OpenSqlCon decrypts. The online server is the SQL Server stand-in; its database (the
+// catalog "talsano" that OpenSqlCon turns into "finsdb") gets at start, when it has no Company table, the schema the
+// program builds for SQL Server (Program.DatabaseCreate). Any other host or path gets 404.
+//   mono ConfigHost.exe --fenlevio <Fenlevio.exe> --sql 127.0.0.1,14330 [--port 18089] [--user sa] [--password sa]
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+
+namespace ConfigHostStandIn
+{
+    public class ConfigHost
+    {
+        public const int DefaultPort = 18089;
+        public const string Host = "www.config-host.example";
+
+        private readonly TcpListener listener;
+        private readonly byte[] dbcon;
+        public int Port { get; private set; }
+
+        /// <summary>Builds the online database when it is new, then listens on 127.0.0.1 (port 0: a free one).</summary>
+        public ConfigHost(int port, Assembly fenlevio, string sqlServer, string user, string password)
+        {
+            string online = "Data Source=" + sqlServer + ";Initial Catalog=talsano;User ID=" + user + ";Password=" + password;
+            MethodInfo encrypt = fenlevio.GetType("Fenlevio.GlobalClass").GetMethod("EncryptString", new[] { typeof(string) });
+            dbcon = Encoding.UTF8.GetBytes((string)encrypt.Invoke(null, new object[] { online }));
+            BuildOnlineDatabase(fenlevio, online.Replace("talsano", "finsdb"));
+
+            listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Thread thread = new Thread(AcceptLoop);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public void Stop()
+        {
+            listener.Stop();
+        }
+
+        // Program.DatabaseCreate builds the schema on GlobalClassSqlSev.Sqlcon when the file it is given is missing;
+        // for any file but the program's own Fenlevio.qb it then closes the connection and opens no form.
+        private static void BuildOnlineDatabase(Assembly fenlevio, string connectionString)
+        {
+            using (SqlConnection c = new SqlConnection(connectionString))
+            {
+                c.Open();
+                SqlCommand cmd = new SqlCommand("select count(*) from sysobjects where name = @name", c);
+                cmd.Parameters.AddWithValue("@name", "Company");
+                if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
+                {
+                    return;
+                }
+            }
+            SqlConnection con = new SqlConnection(connectionString);
+            con.Open();
+            fenlevio.GetType("Fenlevio.GlobalClassSqlSev").GetField("Sqlcon").SetValue(null, con);
+            string missing = Path.Combine(Path.GetTempPath(), "ConfigHost-" + Guid.NewGuid().ToString("N") + ".qb");
+            fenlevio.GetType("Fenlevio.Program").GetMethod("DatabaseCreate").Invoke(null, new object[] { missing });
+        }
+
+        private void AcceptLoop()
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    ThreadPool.QueueUserWorkItem(_ => Handle(client));
+                }
+            }
+            catch (SocketException) { }
+            catch (ObjectDisposedException) { }
+        }
+
+        private void Handle(TcpClient client)
+        {
+            try
+            {
+                using (client)
+                using (NetworkStream stream = client.GetStream())
+                {
+                    stream.ReadTimeout = 10000;
+                    string[] head = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
+                    string[] requestLine = head[0].Split(' ');
+                    string target = requestLine.Length > 1 ? requestLine[1] : "/";
+                    string host = "", path = target.Split('?')[0];
+                    // Through a proxy the request line holds the whole url; else the Host header names the host.
+                    if (target.StartsWith("http", StringComparison.OrdinalIgnoreCase))
+                    {
+                        Uri uri = new Uri(target);
+                        host = uri.Host;
+                        path = uri.AbsolutePath;
+                    }
+                    foreach (string line in head)
+                    {
+                        if (host == "" && line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
+                        {
+                            host = line.Substring(5).Trim().Split(':')[0];
+                        }
+                    }
+                    bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase);
+                    if (ours && path == "/dbcon.txt")
+                        Respond(stream, "200 OK", dbcon);
+                    else if (ours && path == "/")
+                        Respond(stream, "200 OK", Encoding.ASCII.GetBytes(Host));
+                    else
+                        Respond(stream, "404 Not Found", Encoding.ASCII.GetBytes("not found"));
+                    Console.WriteLine("ConfigHost: " + head[0]);
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("ConfigHost: " + ex.Message);
+            }
+        }
+
+        private static string ReadHead(NetworkStream stream)
+        {
+            StringBuilder head = new StringBuilder();
+            while (!head.ToString().EndsWith("\r\n\r\n"))
+            {
+                int b = stream.ReadByte();
+                if (b < 0) break;
+                head.Append((char)b);
+            }
+            return head.ToString().TrimEnd();
+        }
+
+        private static void Respond(NetworkStream stream, string status, byte[] body)
+        {
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+            stream.Write(head, 0, head.Length);
+            stream.Write(body, 0, body.Length);
+        }
+    }
+
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            int port = ConfigHost.DefaultPort;
+            string fenlevio = null, sql = null, user = "sa", password = "sa";
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                switch (args[i])
+                {
+                    case "--port": port = int.Parse(args[i + 1]); break;
+                    case "--fenlevio": fenlevio = args[i + 1]; break;
+                    case "--sql": sql = args[i + 1]; break;
+                    case "--user": user = args[i + 1]; break;
+                    case "--password": password = args[i + 1]; break;
+                    default: fenlevio = null; i = args.Length; break;
+                }
+            }
+            if (fenlevio == null || sql == null)
+            {
+                Console.Error.WriteLine("usage: ConfigHost.exe --fenlevio <Fenlevio.exe> --sql <host,port> [--port N] [--user U] [--password P]");
+                return 2;
+            }
+            ConfigHost host = new ConfigHost(port, Assembly.LoadFrom(fenlevio), sql, user, password);
+            Console.WriteLine("ConfigHost: " + ConfigHost.Host + " on 127.0.0.1:" + host.Port + ", online server " + sql);
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}
