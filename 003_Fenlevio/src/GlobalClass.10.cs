@@ -213,7 +213,7 @@ namespace Fenlevio
 
         public static string TableFilds(string TableName)
         {
-            Finisar.SQLite.SQLiteConnection conn = GlobalClassSqliteCon.SqliteConStrLoc(ActualPathForApp("Qbills.qb"));
+            Finisar.SQLite.SQLiteConnection conn = GlobalClassSqliteCon.SqliteConStrLoc(ActualPathForApp("Fenlevio.qb"));
             if (conn.State.ToString() == "Closed")
             {
                 conn.Open();

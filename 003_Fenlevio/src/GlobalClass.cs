@@ -704,13 +704,13 @@ namespace Fenlevio
         public static void BackupDbBeforeUpload()
         {
             DirectoryInfo dii = new DirectoryInfo(ActualPathForBackUpFile(""));
-            // With the default setting the database is qbills.qb in the application folder.
+            // With the default setting the database is Fenlevio.qb in the application folder.
             // Otherwise the setting holds a full path, and an empty one skips the backup.
             if (GetSetting("CompSet", "WorkingPath", "Qbills.qb") == "Qbills.qb")
             {
                 string bckname = CurrentBackupDateTime();
                 Directory.CreateDirectory(ActualPathForBackUpFile(bckname));
-                File.Copy(ActualPathForApp("qbills.qb"), ActualPathForBackUpFile(bckname + @"\Qbills"));
+                File.Copy(ActualPathForApp("Fenlevio.qb"), ActualPathForBackUpFile(bckname + @"\Qbills"));
                 FileInfo fin = new FileInfo(ActualPathForBackUpFile(bckname + @"\Qbills"));
                 Compress(fin);
                 File.Delete(ActualPathForBackUpFile(bckname + @"\Qbills"));

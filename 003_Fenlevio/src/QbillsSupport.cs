@@ -13,7 +13,7 @@ using CrystalDecisions.CrystalReports.Engine;
 namespace Fenlevio
 {
     /// <summary>
-    /// Hands out SQLite connections to the app's database file "Qbills.qb", or to a caller-given
+    /// Hands out SQLite connections to the app's database file "Fenlevio.qb", or to a caller-given
     /// path; New=True creates the file, New=False expects it to exist.
     /// </summary>
     class GlobalClassSqliteCon
@@ -42,10 +42,10 @@ namespace Fenlevio
         /// Initialisers run on first use of the class, so GlobalClass.ActualPathForApp must be
         /// usable by then.
         /// </summary>
-        private static SQLiteConnection conLocTrue = new SQLiteConnection("Data Source= '" + GlobalClass.ActualPathForApp("Qbills.qb") + "';Version=3;New=True;Compress=True;");
-        private static SQLiteConnection conLocFalse = new SQLiteConnection("Data Source='" + GlobalClass.ActualPathForApp("Qbills.qb") + "';Version=3;New=False;Compress=True;");
-        private static SQLiteConnection con = new SQLiteConnection("Data Source=" + GlobalClass.ActualPathForApp("Qbills.qb") + ";Version=3;New=False;Compress=False;");
-        private static SQLiteConnection con1 = new SQLiteConnection("Data Source=" + GlobalClass.ActualPathForApp("Qbills.qb") + ";Version=3;New=True;Compress=False;");
+        private static SQLiteConnection conLocTrue = new SQLiteConnection("Data Source= '" + GlobalClass.ActualPathForApp("Fenlevio.qb") + "';Version=3;New=True;Compress=True;");
+        private static SQLiteConnection conLocFalse = new SQLiteConnection("Data Source='" + GlobalClass.ActualPathForApp("Fenlevio.qb") + "';Version=3;New=False;Compress=True;");
+        private static SQLiteConnection con = new SQLiteConnection("Data Source=" + GlobalClass.ActualPathForApp("Fenlevio.qb") + ";Version=3;New=False;Compress=False;");
+        private static SQLiteConnection con1 = new SQLiteConnection("Data Source=" + GlobalClass.ActualPathForApp("Fenlevio.qb") + ";Version=3;New=True;Compress=False;");
 
         /// <summary>
         /// Returns the same shared instance on every call; one caller closing or disposing it

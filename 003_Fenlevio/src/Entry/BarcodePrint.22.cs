@@ -137,7 +137,7 @@ namespace Fenlevio.Entry
                 // discount edit writes locally only for GarmentOnline.
                 if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
                 {
-                    sqlConnection = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Qbills.qb"));
+                    sqlConnection = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Fenlevio.qb"));
                     if (sqlConnection.State.ToString() == "Closed")
                     {
                         sqlConnection.Open();

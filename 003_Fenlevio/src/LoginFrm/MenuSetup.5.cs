@@ -575,8 +575,8 @@ namespace Fenlevio.LoginFrm
 
         private bool DisplaySqlite()
         {
-            // This always opens the local Qbills.qb file, not the connection used for menus.
-            SQLiteConnection connection = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Qbills.qb"));
+            // This always opens the local Fenlevio.qb file, not the connection used for menus.
+            SQLiteConnection connection = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Fenlevio.qb"));
             if (connection.State.ToString() == "Closed")
             {
                 connection.Open();
