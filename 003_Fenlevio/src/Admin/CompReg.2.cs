@@ -742,7 +742,7 @@ namespace Fenlevio.Admin
             { "LC_RETAILINVCE", "16" }, { "LC_TAX_INVOICE", "16" }, { "RETAILCHPOS", "31" }, { "ORDER", "25" }, { "GOODS ISSUE", "27" },
             { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
             { "BANKENTRY", "8" }, { "COLLECTION", "9" }, { "PAYMENTENTRY", "19" }, { "LBRBILL", "23" } };
-        private void NewVchSeries(string BrnId, string AcYear, string MacAbr, string CName, string MachineIde)
+        internal static void NewVchSeries(string BrnId, string AcYear, string MacAbr, string CName, string MachineIde)
         {
             for (int i = 0; i < VchSeries.GetLength(0); i++)
             {

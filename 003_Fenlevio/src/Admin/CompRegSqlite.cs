@@ -310,7 +310,7 @@ namespace Fenlevio.Admin
             {
                 GlobalClassSqlSev.OpenSqlCon();
                 MacAddr = GlobalClass.GetMACAddress();
-                SqlCommand cmd1 = new SqlCommand("insert into company(company,comptown,signname,signpasswrd,signemail,signques,signans,sbtype) values(@company,@comptown,@signname,@signpasswrd,@signemail,@signques,@signans,@sbtype)", GlobalClassSqlSev.Sqlcon);
+                SqlCommand cmd1 = new SqlCommand("insert into company(company,comptown,signname,signpasswrd,signemail,signques,signans,sbtype) values(@company,@comptown,@signname,@signpasswrd,@signemail,@signques,@signans,@sbtype);select scope_identity()", GlobalClassSqlSev.Sqlcon);
                 cmd1.Parameters.AddWithValue("@company", txtComp.Text.Trim());
                 cmd1.Parameters.AddWithValue("@comptown", txtTown.Text.Trim());
                 cmd1.Parameters.AddWithValue("@signname", txtUsrId.Text.Trim());
@@ -319,7 +319,7 @@ namespace Fenlevio.Admin
                 cmd1.Parameters.AddWithValue("@signques", cmbQues.SelectedIndex.ToString());
                 cmd1.Parameters.AddWithValue("@signans", txtAnswar.Text.Trim());
                 cmd1.Parameters.AddWithValue("@sbtype", Convert.ToInt32(cmbInvType.SelectedIndex + 1).ToString());
-                cmd1.ExecuteNonQuery();
+                NewCompOnline(Convert.ToInt32(cmd1.ExecuteScalar()), MacAddr);
             }
             if (CmpExist == true)
             {
@@ -331,7 +331,11 @@ namespace Fenlevio.Admin
             string MsgA = "";
             DataTable dt1 = new DataTable();
             string[] Cols1 = { "TableName", "MSG", "RtnMessage" };
-            dt1 = GlobalClass.ReadFile(GlobalClass.ActualPathForCsvFile("RtnCompanyFile.txt"), "~", Cols1);
+            // The answer file of the web registration (NewCompany); the registration above on the online server writes none.
+            if (System.IO.File.Exists(GlobalClass.ActualPathForCsvFile("RtnCompanyFile.txt")))
+            {
+                dt1 = GlobalClass.ReadFile(GlobalClass.ActualPathForCsvFile("RtnCompanyFile.txt"), "~", Cols1);
+            }
             for (int i = 0; i < dt1.Rows.Count; i++)  // For Already Registered
             {
                 MsgA = dt1.Rows[i].ItemArray[2].ToString();

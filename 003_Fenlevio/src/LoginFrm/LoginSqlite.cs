@@ -28,7 +28,7 @@ namespace Fenlevio.LoginFrm
         private DevComponents.DotNetBar.ButtonX btnLogin;
         private DevComponents.DotNetBar.ButtonX btnCancel;
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbAcYr;
-        private static SQLiteConnection conLoc = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Qbills.qb"));        
+        private static SQLiteConnection conLoc = GlobalClassSqliteCon.SqliteConStrLoc(GlobalClass.ActualPathForApp("Fenlevio.qb"));        
         private static System.Data.OleDb.OleDbConnection OleCon => GlobalClassOledbCon.Olecon;
         private DevComponents.DotNetBar.LabelX labelX4;
         private System.Windows.Forms.TextBox txtCmpName;
@@ -206,7 +206,7 @@ namespace Fenlevio.LoginFrm
             SQLiteDataAdapter da = new SQLiteDataAdapter();
 
             BtnDisable();
-            da = new SQLiteDataAdapter("select company ,compadd, compadd1, compadd2, comptown, comppin,compstate,compdist,compemail,complicno,complicno1,complicno2,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,signname,signpasswrd,signemail,signques,signans,compid,brnid,machid,sbtype,'2019' amcacyear,nmdec,qbillsid from company where company='" + txtCmpName.Text.Trim().Replace("'", "''") + "'", con);
+            da = new SQLiteDataAdapter("select company ,compadd, compadd1, compadd2, comptown, comppin,compstate,compdist,compemail,complicno,complicno1,complicno2,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,signname,signpasswrd,signemail,signques,signans,compid,brnid,machid,sbtype,'2019' amcacyear,nmdec,FenlevioId qbillsid from company where company='" + txtCmpName.Text.Trim().Replace("'", "''") + "'", con);
             da.Fill(GlobalDataTable.company);
             if (GlobalDataTable.company.Rows.Count > 0)
             {
