@@ -24,6 +24,9 @@ namespace Fenlevio.Tests
     /// on a free port, the settings a start script writes (HOME is a temporary folder, see Tests.csproj),
     /// then the forms Program.Main runs on a thread of their own: LoginFrm.Login on an empty database
     /// (DatabaseCreate, CompReg's Create), a wrong password, the right one, and MenuForm, which stays open.
+    /// Comptype GarmentOnline (the SQLite type, in an AppDomain of its own, see SqliteTypeTests) starts the config
+    /// host stand-in too, and runs DatabaseCreateSqlite on a new Fenlevio.qb (CompRegSqlite's Create and Download),
+    /// then LoginSqlite.
     /// A timer on that thread reads and answers every message box (Answer sets the answers; otherwise the
     /// box's last button: OK, No or Cancel) and keeps the texts for Messages. Tests open screens from the
     /// menu (Open), run code on the form thread (Ui, Call) and read the database (Query, Scalar).
@@ -38,6 +41,9 @@ namespace Fenlevio.Tests
         private static List<string> start;
         private static MenuForm menu;
         private static volatile int quiet;
+
+        /// <summary>The business type the session starts (set before the first Start; the program's settings are static).</summary>
+        public static string Comptype = "Retailer";
 
         /// <summary>The stand-in's connection string (database Fins).</summary>
         public static string ConnectionString { get; private set; }
@@ -71,9 +77,19 @@ namespace Fenlevio.Tests
             var server = new TdsServer(0, data, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "procedures.sql"));
             server.Start();
             ConnectionString = "Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
+            // A fresh company: the local file both types keep beside the program goes first.
+            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
+            if (Comptype == "GarmentOnline")
+            {
+                // The config host the web requests reach through the proxy, and the online server's database.
+                var host = new ConfigHostStandIn.ConfigHost(0, typeof(MenuForm).Assembly, "127.0.0.1," + server.Port, "sa", "pw");
+                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + host.Port);
+                ConnectionString = ConnectionString.Replace("Fins", "finsdb");
+            }
             using (var section = Application.UserAppDataRegistry.CreateSubKey("section"))
             {
-                section.SetValue("Comptype", "Retailer");
+                section.SetValue("Comptype", Comptype);
+                section.SetValue("MySqlServer", "127.0.0.1");
                 section.SetValue("Network", "client");
                 section.SetValue("SrvName", "127.0.0.1," + server.Port);
                 section.SetValue("DBName", "Fins");
@@ -120,17 +136,18 @@ namespace Fenlevio.Tests
                             menu = (MenuForm)form;
                             ready.Set();
                         }
-                        else if (form is CompReg && !registered)
+                        else if ((form is CompReg || form is CompRegSqlite) && !registered)
                         {
                             registered = true;
-                            start.Add("CompReg");
+                            start.Add(form.GetType().Name);
                             Set(form, "txtComp", Company); Set(form, "txtTown", "PUNE"); Set(form, "txtUsrId", User);
                             Set(form, "txtPwd", Password); Set(form, "txtRepwd", Password); Set(form, "txtEmail", "shop@example.com");
                             Set(form, "txtAnswar", "BLUE"); Set(form, "txtCName", "DESK1"); Set(form, "txtMacAbr", "D1");
                             ((ComboBox)Field(form, "cmbQues")).SelectedIndex = 1;
-                            form.BeginInvoke(new Action(() => Handle(form, "btncreate_Click", ready)));
+                            // The SQLite type's registration downloads the new company's rows into Fenlevio.qb next.
+                            form.BeginInvoke(new Action(() => Handle(form, form is CompReg ? "btncreate_Click" : "btncreate_Click,btnDwnLoad_Click", ready)));
                         }
-                        else if (form is LoginFrm.Login && registered && logins < 2 && !clicking)
+                        else if ((form is LoginFrm.Login || form is LoginSqlite) && registered && logins < 2 && !clicking)
                         {
                             // A wrong password first, then the one registered.
                             string password = logins++ == 0 ? "wrong" : Password;
@@ -142,7 +159,17 @@ namespace Fenlevio.Tests
                     }
                 };
                 timer.Start();
-                Application.Run(new LoginFrm.Login());
+                if (Comptype == "GarmentOnline")
+                {
+                    // As Program.Main runs this type (Program and GlobalClass are internal).
+                    Assembly program = typeof(MenuForm).Assembly;
+                    object file = program.GetType("Fenlevio.GlobalClass").GetMethod("ActualPathForApp", new[] { typeof(string) }).Invoke(null, new object[] { "Fenlevio.qb" });
+                    program.GetType("Fenlevio.Program").GetMethod("DatabaseCreateSqlite").Invoke(null, new[] { file });
+                }
+                else
+                {
+                    Application.Run(new LoginFrm.Login());
+                }
                 ready.Set();
             });
             thread.IsBackground = true;
@@ -376,12 +403,15 @@ namespace Fenlevio.Tests
             return result;
         }
 
-        /// <summary>Runs a click handler during the first start; an error it throws is noted and ends the wait.</summary>
-        private static void Handle(Form form, string handler, ManualResetEvent ready)
+        /// <summary>Runs click handlers (comma-separated) during the first start; an error one throws is noted and ends the wait.</summary>
+        private static void Handle(Form form, string handlers, ManualResetEvent ready)
         {
             try
             {
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                foreach (string handler in handlers.Split(','))
+                {
+                    form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                }
             }
             catch (TargetInvocationException e)
             {
