@@ -82,6 +82,7 @@ namespace ConfigHostStandIn
             catch (ObjectDisposedException) { }
         }
 
+        // Answers the requests of one connection until the client closes it (a client may keep it open for the next).
         private void Handle(TcpClient client)
         {
             try
@@ -89,34 +90,41 @@ namespace ConfigHostStandIn
                 using (client)
                 using (NetworkStream stream = client.GetStream())
                 {
-                    stream.ReadTimeout = 10000;
-                    string[] head = ReadHead(stream).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                    string[] requestLine = head[0].Split(' ');
-                    string target = requestLine.Length > 1 ? requestLine[1] : "/";
-                    string host = "", path = target.Split('?')[0];
-                    // Through a proxy the request line holds the whole url; else the Host header names the host.
-                    if (target.StartsWith("http", StringComparison.OrdinalIgnoreCase))
+                    string request;
+                    while ((request = ReadHead(stream)) != "")
                     {
-                        Uri uri = new Uri(target);
-                        host = uri.Host;
-                        path = uri.AbsolutePath;
-                    }
-                    foreach (string line in head)
-                    {
-                        if (host == "" && line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
+                        string[] head = request.Split(new[] { "\r\n" }, StringSplitOptions.None);
+                        string[] requestLine = head[0].Split(' ');
+                        string target = requestLine.Length > 1 ? requestLine[1] : "/";
+                        string host = "", path = target.Split('?')[0];
+                        // Through a proxy the request line holds the whole url; else the Host header names the host.
+                        if (target.StartsWith("http", StringComparison.OrdinalIgnoreCase))
                         {
-                            host = line.Substring(5).Trim().Split(':')[0];
+                            Uri uri = new Uri(target);
+                            host = uri.Host;
+                            path = uri.AbsolutePath;
                         }
+                        foreach (string line in head)
+                        {
+                            if (host == "" && line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
+                            {
+                                host = line.Substring(5).Trim().Split(':')[0];
+                            }
+                        }
+                        bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase);
+                        if (ours && path == "/dbcon.txt")
+                            Respond(stream, "200 OK", dbcon);
+                        else if (ours && path == "/")
+                            Respond(stream, "200 OK", Encoding.ASCII.GetBytes(Host));
+                        else
+                            Respond(stream, "404 Not Found", Encoding.ASCII.GetBytes("not found"));
+                        Console.WriteLine("ConfigHost: " + head[0]);
                     }
-                    bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase);
-                    if (ours && path == "/dbcon.txt")
-                        Respond(stream, "200 OK", dbcon);
-                    else if (ours && path == "/")
-                        Respond(stream, "200 OK", Encoding.ASCII.GetBytes(Host));
-                    else
-                        Respond(stream, "404 Not Found", Encoding.ASCII.GetBytes("not found"));
-                    Console.WriteLine("ConfigHost: " + head[0]);
                 }
+            }
+            catch (IOException)
+            {
+                // the client went away
             }
             catch (Exception ex)
             {
@@ -138,7 +146,7 @@ namespace ConfigHostStandIn
 
         private static void Respond(NetworkStream stream, string status, byte[] body)
         {
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\n\r\n");
             stream.Write(head, 0, head.Length);
             stream.Write(body, 0, body.Length);
         }
