@@ -770,7 +770,7 @@ namespace Fenlevio.Admin
         // The system accounts the screens read by sysid (sysid, fname, grpid): cash in hand (Payment,
         // Receipt, Cash Book, the POS screens) and the ledger Tax Information posts tax lines to.
         static readonly object[,] SysAccounts = { { "CASHINHAND", "CASH IN HAND", 5 }, { "SALESTAX", "SALES TAX", 21 } };
-        private void NewAccounts(int BrnId, string AcYear)
+        internal static void NewAccounts(int BrnId, string AcYear)
         {
             for (int i = 0; i < SysGroups.GetLength(0); i++)
             {

@@ -30,7 +30,8 @@ namespace Fenlevio.Admin
         /// The rest of a new company's registration on the online server, as CompReg's Create makes it there: the
         /// company row takes its identity as branch id and the registering machine; the machine (Mac) and its
         /// accounting year; the user id and password given become the company's first user, an Admin (as the
-        /// SQL Server login adds it); the year's voucher series; the user's default menu (MenuSetup's, which also
+        /// SQL Server login adds it); the year's voucher series and the account groups and system accounts; the user's
+        /// default menu (MenuSetup's, which also
         /// copies it into Fenlevio.qb). The Download tab then copies the company's rows into Fenlevio.qb.
         /// </summary>
         private void NewCompOnline(int BrnId, string MacAddr)
@@ -50,6 +51,7 @@ namespace Fenlevio.Admin
             cmd.Parameters.AddWithValue("@Password", txtPwd.Text.Trim());
             object UsrId = cmd.ExecuteScalar();
             CompReg.NewVchSeries(BrnId.ToString(), txtAcYear.Text.Trim(), txtMacAbr.Text.Trim(), txtCName.Text.Trim(), MacAddr);
+            CompReg.NewAccounts(BrnId, txtAcYear.Text.Trim());
             GlobalClass.GlobalBrID = BrnId;
             if (GlobalClassSqliteCon.SqliteConStr().State == System.Data.ConnectionState.Closed)
             {
