@@ -250,7 +250,7 @@ namespace Fenlevio.LoginFrm
             string[] column = new string[] { "fn_sysid", "acyear", "opbal", "clbal", "intper", "deper", "depamt", "active", "show", "bilcnt", "crlimit", "crdays", "brnid" };
             string sqlselqry = "select  fmtran.fn_sysid,fmtran.acyear,fmtran.opbal,fmtran.clbal,fmtran.intper,fmtran.deper,fmtran.depamt,fmtran.active,fmtran.show,fmtran.bilcnt,fmtran.crlimit,fmtran.crdays,fmaster.brnid " +
                " from fmaster,fmtran " +
-               " where brnid in (" + GlobalClass.Brnids + ") and fmaster.fn_sysid = fmtran.fn_sysid ";
+               " where fmaster.brnid in (" + GlobalClass.Brnids + ") and fmaster.fn_sysid = fmtran.fn_sysid ";
             DataTable loadata = new DataTable();
             SqlDataAdapter sda_s = new SqlDataAdapter(sqlselqry, GlobalClassSqlSev.Sqlcon);
             sda_s.Fill(loadata);
