@@ -82,7 +82,8 @@ namespace ConfigHostStandIn
             catch (ObjectDisposedException) { }
         }
 
-        // Answers the requests of one connection until the client closes it (a client may keep it open for the next).
+        // Answers one request and closes the connection (told so in Connection and, for a client behind a proxy,
+        // Proxy-Connection: a connection left open would stay taken when the client does not dispose a 404 response).
         private void Handle(TcpClient client)
         {
             try
@@ -90,8 +91,8 @@ namespace ConfigHostStandIn
                 using (client)
                 using (NetworkStream stream = client.GetStream())
                 {
-                    string request;
-                    while ((request = ReadHead(stream)) != "")
+                    string request = ReadHead(stream);
+                    if (request != "")
                     {
                         string[] head = request.Split(new[] { "\r\n" }, StringSplitOptions.None);
                         string[] requestLine = head[0].Split(' ');
@@ -146,7 +147,7 @@ namespace ConfigHostStandIn
 
         private static void Respond(NetworkStream stream, string status, byte[] body)
         {
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\n\r\n");
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
             stream.Write(body, 0, body.Length);
         }
