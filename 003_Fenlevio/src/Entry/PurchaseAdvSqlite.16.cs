@@ -38,6 +38,15 @@ namespace Fenlevio.Entry
                     }
                     if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[RIndex].Cells["ColumnPrdName"])
                     {
+                        // Typing into the grid's new-row placeholder makes it a line of the bill;
+                        // under Mono it stays a placeholder and the picked product's values are
+                        // lost, so the line gets a row of its own at its place (DGV_PurchaseAddRow,
+                        // which nothing called).
+                        if (DGV_Purchase.Rows[RIndex].IsNewRow)
+                        {
+                            DGV_PurchaseAddRow();
+                            DGV_Purchase.CurrentCell = DGV_Purchase.Rows[RIndex].Cells["ColumnPrdName"];
+                        }
                         if (DGV_Purchase.Rows[RIndex].Cells["ColumnPrdName"].Selected)
                         {
                             DGV_Purchase.Enabled = false;

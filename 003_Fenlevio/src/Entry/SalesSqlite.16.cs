@@ -423,13 +423,6 @@ namespace Fenlevio.Entry
             PanelStkDtlB.Visible = true;
             DGVSaleInv.Focus();
             rowindx = DGVSaleInv.Rows.Count - 1;
-            // Under Mono the grid's new-row placeholder does not become a row when the first product
-            // is picked into it, so the bill's first line gets a row of its own, as UtilityBills'
-            // SaleInvGridFocus adds it.
-            if (DGVSaleInv.Rows.Count == 1 && DGVSaleInv.Rows[rowindx].IsNewRow)
-            {
-                rowindx = DGVSaleInv.Rows.Add(1);
-            }
             colindx = DGVSaleInv.Columns["ColPrdName"].Index;
             DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells[colindx];
             gbstr = "";

@@ -207,6 +207,14 @@ namespace Fenlevio.Entry
                 // disables the invoice grid while a product is picked.
                 if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColPrdName"])
                 {
+                    // Typing into the grid's new-row placeholder makes it a line of the bill; under
+                    // Mono it stays a placeholder and the picked product's values are lost, so the
+                    // line gets a row of its own at its place.
+                    if (DGVSaleInv.Rows[rowindx].IsNewRow)
+                    {
+                        DGVSaleInv.Rows.Add(1);
+                        DGVSaleInv.CurrentCell = DGVSaleInv.Rows[rowindx].Cells["ColPrdName"];
+                    }
                     DGVSaleInv.CurrentRow.DefaultCellStyle.BackColor = Color.Linen;
                     if (DGVSaleInv.Rows.Count > 0 && DGVSaleInv.CurrentRow.Cells["ColPrdName"].Selected)
                     {
