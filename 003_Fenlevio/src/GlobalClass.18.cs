@@ -308,7 +308,7 @@ namespace Fenlevio
                 }
             }
 
-            return retPath + "BackUp\\" + FileName;
+            return retPath + "Backup\\" + FileName;
         }
 
         public static string ActualPathForSoft(string FileName)
@@ -380,7 +380,7 @@ namespace Fenlevio
                     retPath += aDir + "\\";
                 }
             }
-            return retPath + @"BackUp\Restore\" + FileName;
+            return retPath + @"Backup\Restore\" + FileName;
         }
    
         public static string ActualPathForApp(string FileName)
