@@ -28,7 +28,8 @@ namespace Fenlevio.Tests
     /// host stand-in too, and runs DatabaseCreateSqlite on a new Fenlevio.qb (CompRegSqlite's Create and Download),
     /// then LoginSqlite.
     /// A timer on that thread reads and answers every message box (Answer sets the answers; otherwise the
-    /// box's last button: OK, No or Cancel) and keeps the texts for Messages. Tests open screens from the
+    /// box's last button: OK, No or Cancel) and keeps the texts for Messages; it closes each report window
+    /// and keeps its data for Reports. Tests open screens from the
     /// menu (Open), run code on the form thread (Ui, Call) and read the database (Query, Scalar).
     /// </summary>
     public static class Session
@@ -38,6 +39,7 @@ namespace Fenlevio.Tests
         private static readonly object gate = new object();
         private static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         private static readonly List<string> messages = new List<string>();
+        private static readonly List<DataTable> reports = new List<DataTable>();
         private static List<string> start;
         private static MenuForm menu;
         private static volatile int quiet;
@@ -96,6 +98,9 @@ namespace Fenlevio.Tests
                 section.SetValue("SrvUsrName", "sa");
                 section.SetValue("SrvUsrPwd", "pw");
             }
+            // Program.Main's CreateFolder: the key it opens, and the program's folders beside the running exe (the test host).
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Control Panel\International").Dispose();
+            typeof(MenuForm).Assembly.GetType("Fenlevio.Program").GetMethod("CreateFolder", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
@@ -112,7 +117,7 @@ namespace Fenlevio.Tests
                     {
                         start.Add("forms: " + (shown = now));
                     }
-                    if (AnswerMessageBox())
+                    if (AnswerMessageBox() || CloseReport())
                     {
                         return;
                     }
@@ -219,6 +224,37 @@ namespace Fenlevio.Tests
                 return true;
             }
             return false;
+        }
+
+        /// <summary>Keeps the data of the first report window open (GlobalClass.PrintPreview's ReportForm), closes it and returns true.</summary>
+        private static bool CloseReport()
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                var report = form is Reports.ReportForm && form.Visible ? ((Reports.ReportForm)form).crystalReportViewer1.ReportSource as CrystalDecisions.ReportSource.IReportSource : null;
+                if (report != null)
+                {
+                    lock (reports)
+                    {
+                        reports.Add(report.GetData());
+                    }
+                    Note("report: " + form.Text);
+                    form.Close();
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>The data of the report windows shown since the last call, in order (the timer closes each).</summary>
+        public static List<DataTable> Reports()
+        {
+            lock (reports)
+            {
+                var list = new List<DataTable>(reports);
+                reports.Clear();
+                return list;
+            }
         }
 
         /// <summary>The answers to give the next message boxes, in order (Yes to "Do you want to save?").</summary>

@@ -366,9 +366,9 @@ namespace Fenlevio.Admin
 
         private void cmbAreaId_KeyUp(object sender, KeyEventArgs e)
         {
-            // KeyValue for a letter key is its upper-case code, so 'N' and 'E' match Ctrl+N and
+            // KeyCode for a letter key is its upper-case code, so 'N' and 'E' match Ctrl+N and
             // Ctrl+E whether or not Shift is held.
-            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'N')
+            if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'N')
             {
                 AreaEditFlg = false;
                 panelAreaTop.Visible = true;
@@ -379,7 +379,7 @@ namespace Fenlevio.Admin
                 tabControlPanel1.Enabled = false;
                 PanelButton.Enabled = false;
             }
-            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyValue) == 'E')
+            else if (e.Modifiers == Keys.Control && Convert.ToChar(e.KeyCode) == 'E')
             {
                 DataTable DtArea = new DataTable();
                 SqlDataAdapter adpArea = new SqlDataAdapter("select linename,lineid from lineinfo where brnid=@brnid and lineid=@lineid", GlobalClassSqlSev.Sqlcon);
@@ -481,8 +481,8 @@ namespace Fenlevio.Admin
                 txtTel3.Text = dr[0]["Telno2"].ToString().Trim();
                 TxtMob1.Text = dr[0]["Mobile Number"].ToString().Trim();
                 TxtMob2.Text = dr[0]["mobile1"].ToString().Trim();
-                cmbClsf.SelectedValue = dr[0]["GroupId"].ToString().Trim();
-                cmbAreaId.SelectedValue = dr[0]["areaid"].ToString().Trim();
+                cmbClsf.SelectedValue = dr[0]["GroupId"];
+                cmbAreaId.SelectedValue = dr[0]["areaid"];
                 txtTin.Text = dr[0]["tin"].ToString().Trim();
                 txtSrin.Text = dr[0]["srin"].ToString().Trim();
                 txtGst.Text = dr[0]["gst"].ToString().Trim();
