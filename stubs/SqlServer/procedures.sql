@@ -1338,3 +1338,43 @@ where b.brnid = @brid and b.acyear = @prev and (b.clstk <> 0 or b.clfrstk <> 0 o
                   and n.size = b.size and n.expmnth = b.expmnth and n.mrp = b.mrp and n.prate = b.prate and n.retrate = b.retrate)
 END
 GO
+
+-- Issue 29: the online server of the SQLite type
+-- Purchase lines of the SQLite type's purchase screen (Entry/PurchaseAdvSqlite, Save): the bill @sysno is in
+-- invmaster and its lines wait in syncinvtran. Line by line (lowest slno first, then the procedure again for the
+-- rest), each becomes an invtran line of its batch: the product's batch of that batch number in the bill's branch
+-- and year, made when there is none (with the line's rates, HSN code and stock group, and the bill as the purchase it
+-- came in by). One line an insert, as the invtran trigger (Program.DatabaseCreate) takes one line's stock and tax at
+-- a time. The line then leaves syncinvtran. The screens download the batches (MenuSetup).
+CREATE PROCEDURE syncInvDtls1 @sysno bigint
+AS
+BEGIN
+DECLARE @brnid int;
+DECLARE @acyear int;
+DECLARE @slno int;
+SET @brnid = (select brnid from invmaster where sysno = @sysno);
+SET @acyear = (select acyear from invmaster where sysno = @sysno);
+SET @slno = (select min(slno) from syncinvtran where sysno = @sysno);
+IF @slno is not null
+BEGIN
+    insert into batchinfo (sysprd, brnid, acyear, batchno, expmnth, mrp, prate, stkrate, transrate, retrate, rate1, rate2, rate3, saldis,
+                           opstk, clstk, hsncode, stkgrpid, prdbarcd, bsysno, binvno, binvdt, bfn_sysid)
+    select s.sysprd, @brnid, @acyear, s.batchno, s.expmnth, s.mrp, s.prate, s.stkrate, s.trnrate, s.retrate, s.rate1, s.rate2, s.rate3, s.saldis,
+           0, 0, s.hsncode, s.stkgrpid, s.prdbarcd, @sysno, m.invno, m.invdt, m.fn_sysid
+    from syncinvtran s join invmaster m on m.sysno = s.sysno
+    where s.sysno = @sysno and s.slno = @slno
+      and not exists (select 1 from batchinfo b where b.sysprd = s.sysprd and b.batchno = s.batchno and b.brnid = @brnid and b.acyear = @acyear);
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, trnrate, retrate, rate1, rate2, rate3, unitid, tqty, qty, free,
+                         exdty, edcess, saltax, taxsuf, othtax, entrytax, rq, disper, disamnt, sqper, sqamt, spldisamt, amt, taxid, stype, chlno,
+                         chladjsysid, remarks, fn_sysid, txbfdis, slmid, RateVar, ActualRt, usrid, usrdt, Brnid, GodwnId, hsncode, prdbarcd, stkgrpid)
+    select s.sysno, s.slno, b.batchid, s.batchno, s.expmnth, s.mrp, s.prate, s.stkrate, s.trnrate, s.retrate, s.rate1, s.rate2, s.rate3, s.unitid,
+           s.tqty, s.qty, s.free, s.exdty, s.edcess, s.saltax, s.taxsuf, s.othtax, s.entrytax, s.rq, s.disper, s.disamnt, s.sqper, s.sqamt,
+           s.spldisamt, s.amt, s.taxid, s.stype, s.chlno, s.chladjsysid, s.remarks, s.fn_sysid, s.txbfdis, s.slmid, s.RateVar, s.ActualRt, s.usrid,
+           getdate(), @brnid, s.GodwnId, s.hsncode, s.prdbarcd, s.stkgrpid
+    from syncinvtran s join batchinfo b on b.sysprd = s.sysprd and b.batchno = s.batchno and b.brnid = @brnid and b.acyear = @acyear
+    where s.sysno = @sysno and s.slno = @slno;
+    delete from syncinvtran where sysno = @sysno and slno = @slno;
+    EXEC syncInvDtls1 @sysno
+END
+END
+GO
