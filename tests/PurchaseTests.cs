@@ -177,6 +177,37 @@ namespace Fenlevio.Tests
             Session.Close(rtn);
         }
 
+        [Fact]
+        public void ChallanEntrySavesAChallanOfTwoLinesAndFindsItForAnEdit()
+        {
+            Masters();
+            Control chl = Session.Open("Entry", "Purchase", "Challan Entry");
+            Session.Call(chl, "BtnSaveNew_Click");
+            Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
+
+            Header(chl, "C-1");
+            Line(chl, "P", "4");
+            Line(chl, "A", "3");
+            Session.Call(chl, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 11");
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|4", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+
+            Session.Call(chl, "BtnFind_Click");
+            Session.Call(chl, "DGV_Invoice_CellDoubleClick", Session.Field(chl, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
+            var grid = (DataGridView)Session.Field(chl, "DGV_Purchase");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "6"; });
+            Session.Call(chl, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, 0));
+            Session.Call(chl, "BtnSaveNew_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+            Session.Close(chl);
+        }
+
         private static string[] Rows(DataTable t, string format)
         {
             var rows = new List<string>();

@@ -52,6 +52,8 @@ namespace Fenlevio.Entry
             // The result is filtered again by sysprd. If the query returns nothing, foundRows is
             // empty and every foundRows[0] below throws.
             foundRows = dtFilterPrd.Select("sysprd ='" + sysprd + "'");
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
 
             DGV_Pur.Rows[rowndx].Cells["ColumnHSNCode"].Value = foundRows[0]["HSNCode"].ToString();
 
