@@ -779,7 +779,7 @@ namespace Fenlevio
             cmd.Parameters.Add(Field1);
             cmd.ExecuteNonQuery();
 
-            cmd.CommandText = "CREATE TABLE Taxinfo (ide int IDENTITY, taxid bigint default 0,frmdt datetime DEFAULT '" + GlobalClass.YYYY_MM_DD(DateTime.Now) + "',todt datetime DEFAULT '" + GlobalClass.YYYY_MM_DD(DateTime.Now) + "',taxname char (20) DEFAULT '',taxrt numeric(9, 0) default 0,taxcalcrt numeric(9, 0) default 0,txonrt tinyint default 0,txonqty tinyint default 0,txsysid bigint default 0,txform tinyint default 0,txaftdisc tinyint default 0,txorder tinyint default 0,fc numeric(9, 0) default 0,\tfwc numeric(9, 0) default 0,ff numeric(9, 0) default 0,Updt datetime DEFAULT '" + GlobalClass.YYYY_MM_DD(DateTime.Now) + "',brnid  bigint default 0)";
+            cmd.CommandText = "CREATE TABLE Taxinfo (ide int IDENTITY, taxid bigint default 0,frmdt datetime DEFAULT '" + GlobalClass.YYYY_MM_DD(DateTime.Now) + "',todt datetime DEFAULT '1900-01-01',taxname char (20) DEFAULT '',taxrt numeric(9, 0) default 0,taxcalcrt numeric(9, 0) default 0,txonrt tinyint default 0,txonqty tinyint default 0,txsysid bigint default 0,txform tinyint default 0,txaftdisc tinyint default 0,txorder tinyint default 0,fc numeric(9, 0) default 0,\tfwc numeric(9, 0) default 0,ff numeric(9, 0) default 0,Updt datetime DEFAULT '" + GlobalClass.YYYY_MM_DD(DateTime.Now) + "',brnid  bigint default 0)";
             Field1 = cmd.CreateParameter();
             cmd.Parameters.Add(Field1);
             cmd.ExecuteNonQuery();
@@ -1142,6 +1142,7 @@ namespace Fenlevio
                     + "; create view genledg as select convert(varchar(10), fintran.fdate, 103) as Date, fintran.fdate as cdate, fintran.voucherNo as VoucherNo, fintran.remarks as Remarks, fintran.dramt as dr, fintran.cramt as cr, isnull(fmtran.opbal, 0) as opbal, isnull(fmtran.opbal, 0) + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fintran.fn_sysid and f.brnid = fintran.brnid and f.acyear = fintran.acyear and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.ide <= fintran.ide))), 0) as amt, fintran.vctype, fmaster.fname as Name, fintran.ide, fintran.trnsysid, fintran.fn_sysid, fintran.brnid, fintran.acyear from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid left join fmtran on fmtran.fn_sysid = fintran.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear"
                     + "; create view saletran as select batchinfo.sysprd as SysPrd, stockinfo.prdpack as PrdPack, invtran.prate as PRate, invtran.retrate as Rate, invtran.rate1 as WRate, invtran.trnrate as TRate, invtran.mrp as Mrp, invtran.qty + invtran.free as qty, invmaster.vctype as vchtype, invmaster.brnid as Brid from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd";
                 cmd.ExecuteNonQuery();
+                new SqlCommand(Entry.Defective.InvTranTrigger, GlobalClassSqlSev.Sqlcon, _SQLiteTransaction).ExecuteNonQuery(); // the invtran trigger: each bill line's tax, amount and stock
                 _SQLiteTransaction.Commit();
                 // Only the main Fenlevio.qb path launches a form. For other paths the shared server
                 // connection is closed, on both the create branch and the existing-file branch.
