@@ -130,6 +130,7 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
             Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
 
+            decimal[] stock = Stock();
             Header(pur, "B-101");
             Line(pur, "P", "10");
             Line(pur, "A", "5");
@@ -142,6 +143,7 @@ namespace Fenlevio.Tests
             Assert.Equal(new object[] { "000001", "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.prate, batchinfo.bsysno from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|10|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+            Assert.Equal(Stock(stock, 5, 10), Stock());
 
             // Find lists the bill; opened, its first line takes 12 and is saved again.
             Session.Call(pur, "BtnFind_Click");
@@ -154,6 +156,7 @@ namespace Fenlevio.Tests
 
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|12|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+            Assert.Equal(Stock(stock, 5, 12), Stock());
             Session.Close(pur);
         }
 
@@ -162,7 +165,10 @@ namespace Fenlevio.Tests
         {
             Masters();
             Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            decimal[] stock = Stock();
             Header(rtn, "R-1");
+            // Lines returned as a purchase return (stktype 4, out of the closing stock), not as defective (12, the default).
+            Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
             Line(rtn, "P", "2");
             Line(rtn, "A", "1");
             Session.Call(rtn, "BtnSaveNew_Click");
@@ -171,9 +177,9 @@ namespace Fenlevio.Tests
             DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10");
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
-            // Each line goes out of stock as a return (stktype 12).
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
-            Assert.Equal(new[] { "PARACETAMOL|2|12", "AMOXYCILLIN|1|12" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
             Session.Close(rtn);
         }
 
@@ -185,6 +191,7 @@ namespace Fenlevio.Tests
             Session.Call(chl, "BtnSaveNew_Click");
             Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
 
+            decimal[] stock = Stock();
             Header(chl, "C-1");
             Line(chl, "P", "4");
             Line(chl, "A", "3");
@@ -196,6 +203,7 @@ namespace Fenlevio.Tests
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|4", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+            Assert.Equal(Stock(stock, 3, 4), Stock());
 
             Session.Call(chl, "BtnFind_Click");
             Session.Call(chl, "DGV_Invoice_CellDoubleClick", Session.Field(chl, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
@@ -206,6 +214,14 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
             Session.Close(chl);
+        }
+
+        /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>
+        private static decimal[] Stock(decimal[] since = null, decimal amoxycillin = 0, decimal paracetamol = 0)
+        {
+            if (since != null) return new[] { since[0] + amoxycillin, since[1] + paracetamol };
+            DataTable t = Session.Query("select clstk from stockinfo where prdname in ('AMOXYCILLIN', 'PARACETAMOL') order by prdname");
+            return new[] { Convert.ToDecimal(t.Rows[0][0]), Convert.ToDecimal(t.Rows[1][0]) };
         }
 
         private static string[] Rows(DataTable t, string format)
