@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: runs a batch. It splits the batch into statements, handles the
 // ones that are about the session rather than data (USE, CREATE DATABASE, BEGIN/COMMIT/ROLLBACK
 // TRAN, SET options, DECLARE/SET of variables, SELECT @v = ... and UPDATE ... SET @v = ..., IF ...
-// ELSE, BEGIN ... END, EXEC of a procedure, CREATE/ALTER TRIGGER, PRINT, RETURN, RAISERROR) and sends
+// ELSE, WHILE, BEGIN ... END, EXEC of a procedure, CREATE/ALTER PROCEDURE and TRIGGER, PRINT, RETURN, RAISERROR) and sends
 // every other statement, rewritten by TSql, to SQLite, then runs the triggers of the table an INSERT,
 // UPDATE or DELETE wrote (Triggers); results go back as COLMETADATA/ROW/DONE tokens.
 using System;
@@ -181,7 +181,7 @@ namespace SqlServerStandIn
         private static readonly HashSet<string> StatementStarts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             "SELECT", "INSERT", "UPDATE", "DELETE", "BEGIN", "EXEC", "EXECUTE", "SET", "RETURN", "PRINT", "RAISERROR",
-            "DECLARE", "CREATE", "DROP", "ALTER", "IF", "TRUNCATE", "USE", "COMMIT", "ROLLBACK", "SAVE", "WITH",
+            "DECLARE", "CREATE", "DROP", "ALTER", "IF", "TRUNCATE", "USE", "COMMIT", "ROLLBACK", "SAVE", "WITH", "WHILE",
         };
 
         /// <summary>
@@ -226,6 +226,12 @@ namespace SqlServerStandIn
                     return e < 0 ? t.Count : StatementEnd(t, e);
                 }
                 return end;
+            }
+            if (k.Is("WHILE"))
+            {
+                // WHILE condition statement
+                int body = BranchStart(t, s);
+                return body < 0 ? t.Count : StatementEnd(t, body);
             }
             int second = TSql.Next(t, s);
             if ((k.Is("CREATE") || k.Is("ALTER")) && second >= 0
@@ -414,13 +420,14 @@ namespace SqlServerStandIn
                     }
                     if (w1 == "PROC" || w1 == "PROCEDURE")
                     {
-                        session.Server.Procedures.Load(TSql.Join(t));
+                        session.Server.Procedures.Define(TSql.Join(t), false);
                         Done(scope, 0, 0, 0);
                         return;
                     }
                     if (w1 == "TRIGGER" && TriggerText.IsTsql(t)) { session.Triggers.Define(TSql.Join(t), false); Done(scope, 0, 0, 0); return; }
                     break;
                 case "ALTER":
+                    if (w1 == "PROC" || w1 == "PROCEDURE") { session.Server.Procedures.Define(TSql.Join(t), true); Done(scope, 0, 0, 0); return; }
                     if (w1 == "TRIGGER" && TriggerText.IsTsql(t)) { session.Triggers.Define(TSql.Join(t), true); Done(scope, 0, 0, 0); return; }
                     break;
                 case "SELECT":
@@ -466,6 +473,19 @@ namespace SqlServerStandIn
                 case "IF":
                     RunIf(t, scope);
                     return;
+                case "WHILE":
+                    {
+                        // the statement runs again while the condition holds
+                        int at = TSql.Next(t, -1), body = BranchStart(t, at);
+                        if (body < 0) throw new SqlError(102, "Incorrect syntax near the end of the WHILE statement.");
+                        List<Tok> cond = t.GetRange(at + 1, body - at - 1), stmt = Trim(t.GetRange(body, t.Count - body));
+                        for (object c = Evaluate(cond, scope, true); c != null && Convert.ToInt64(c, Inv) != 0; c = Evaluate(cond, scope, true))
+                        {
+                            RunStatement(stmt, scope);
+                            if (scope.Returned) return;
+                        }
+                        return;
+                    }
                 case "EXEC":
                 case "EXECUTE":
                     RunExec(t, scope);

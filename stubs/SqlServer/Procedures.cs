@@ -32,13 +32,34 @@ namespace SqlServerStandIn
             lock (procs) return procs.TryGetValue(name, out p) ? p : null;
         }
 
-        /// <summary>Reads CREATE PROCEDURE texts; a later one of the same name replaces the earlier.</summary>
+        /// <summary>The procedures' names (sysobjects lists them with type P).</summary>
+        public List<string> Names()
+        {
+            lock (procs) return procs.Keys.ToList();
+        }
+
+        /// <summary>
+        /// A client's CREATE or ALTER PROCEDURE: as in SQL Server, CREATE of a name that exists and ALTER of one
+        /// that does not fail. The procedure serves every database while the stand-in runs.
+        /// </summary>
+        public void Define(string text, bool alter)
+        {
+            List<Tok> t = TSql.Lex(text);
+            int i = TSql.Next(t, TSql.Next(t, -1));
+            string name = t[TSql.Next(t, i)].Text;
+            for (int n = TSql.Next(t, TSql.Next(t, i)); n >= 0 && t[n].Is("."); n = TSql.Next(t, TSql.Next(t, n))) name = t[TSql.Next(t, n)].Text;
+            if (alter && Find(name) == null) throw new SqlError(208, "Invalid object name '" + name + "'.");
+            if (!alter && Find(name) != null) throw new SqlError(2714, "There is already an object named '" + name + "' in the database.");
+            Load(text);
+        }
+
+        /// <summary>Reads CREATE (or ALTER) PROCEDURE texts; a later one of the same name replaces the earlier.</summary>
         public void Load(string text)
         {
             foreach (List<Tok> stmt in Executor.Split(TSql.Lex(text)))
             {
                 int i = TSql.Next(stmt, -1);
-                if (i < 0 || !stmt[i].Is("CREATE")) continue;
+                if (i < 0 || !(stmt[i].Is("CREATE") || stmt[i].Is("ALTER"))) continue;
                 i = TSql.Next(stmt, TSql.Next(stmt, i));
                 var p = new Procedure { Name = stmt[i].Text };
                 int n = TSql.Next(stmt, i);

@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: T-SQL to SQLite. The program's statements are mostly plain SQL;
 // what SQLite lacks is rewritten here (TOP, [names], dbo., N'..', string +, CONVERT/CAST to dates,
-// DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases, index options,
-// #temp tables, IDENTITY columns, UPDATE ... SET t.col) or added as functions on each connection
+// DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases/sys.master_files, index options,
+// #temp tables, IDENTITY columns, UPDATE ... SET t.col, UPDATE t ... FROM t, x) or added as functions on each connection
 // (GETDATE, SYSDATETIME, LEN, YEAR, MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT,
 // RIGHT, SPACE, REPLICATE, STR, and the database's user functions in UserFunctions).
 using System;
@@ -310,7 +310,8 @@ namespace SqlServerStandIn
                         t.RemoveAt(i); i--; break;
                     case "SYSOBJECTS":
                         if (nx >= 0 && t[nx].Is(".")) break;
-                        k.Text = "(select name collate nocase as name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master) as sysobjects";
+                        k.Text = "(select name collate nocase as name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master"
+                            + string.Concat(session.Server.Procedures.Names().Select(p => " union all select '" + p.Replace("'", "''") + "', 'P', 'P', 0")) + ") as sysobjects";
                         break;
                     case "SYSINDEXES":
                         if (nx >= 0 && t[nx].Is(".")) break;
@@ -318,12 +319,14 @@ namespace SqlServerStandIn
                         break;
                     case "SYS":
                         {
+                            // sys.databases and sys.master_files (a file of each database, its size in 8 KB pages)
                             int n2 = nx >= 0 ? Next(t, nx) : -1;
-                            if (nx >= 0 && t[nx].Is(".") && n2 >= 0 && t[n2].Is("databases"))
+                            if (nx >= 0 && t[nx].Is(".") && n2 >= 0 && (t[n2].Is("databases") || t[n2].Is("master_files")))
                             {
+                                string view = "sys_" + t[n2].Text.ToLowerInvariant();
                                 t.RemoveRange(i + 1, n2 - i);
                                 int after = Next(t, i);
-                                k.Text = after >= 0 && t[after].Is(".") ? "sys_databases" : "(" + DatabaseList(session) + ") as sys_databases";
+                                k.Text = after >= 0 && t[after].Is(".") ? view : "(" + DatabaseList(session, view == "sys_master_files") + ") as " + view;
                             }
                             break;
                         }
@@ -433,8 +436,83 @@ namespace SqlServerStandIn
                 }
             }
 
+            if (first >= 0 && t[first].Is("UPDATE")) TargetInFrom(t);
             StringPlus(t);
             return Join(t);
+        }
+
+        private class FromItem
+        {
+            public int Join = -1, Comma = -1, Start, End, On = -1;
+            public bool Inner = true;
+        }
+
+        /// <summary>
+        /// UPDATE t SET ... FROM t, x WHERE ... (or FROM x a ... with UPDATE a): SQL Server reads the FROM's t (or the
+        /// FROM's table whose alias the UPDATE names) as the target itself, SQLite's UPDATE ... FROM as a second copy
+        /// of the table. The target leaves the FROM (an inner JOIN's ON condition joins the WHERE) and its alias goes
+        /// to the UPDATE.
+        /// </summary>
+        private static void TargetInFrom(List<Tok> t)
+        {
+            int setAt, from;
+            if (SetItems(t, out setAt, out from) == null || from >= t.Count || !t[from].Is("FROM")) return;
+            int name = Next(t, Next(t, -1));
+            if (Next(t, name) != setAt || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
+            // the FROM's items at its own level, to WHERE (or what else ends the clause)
+            var items = new List<FromItem> { new FromItem { Start = from + 1 } };
+            int end = from + 1;
+            bool joinWords = false;
+            for (; end < t.Count; end++)
+            {
+                Tok k = t[end];
+                FromItem cur = items[items.Count - 1];
+                if (k.Kind == TK.Space) continue;
+                bool joinWord = k.Is("INNER") || k.Is("LEFT") || k.Is("RIGHT") || k.Is("FULL") || k.Is("CROSS") || k.Is("OUTER") || k.Is("JOIN");
+                if (!joinWord) joinWords = false;
+                if (k.Is("(")) { end = Close(t, end); continue; }
+                if (k.Is(")") || k.Is(";") || k.Is("WHERE") || k.Is("GROUP") || k.Is("ORDER") || k.Is("HAVING") || k.Is("OPTION") || k.Is("UNION")) break;
+                if (k.Is(",")) { cur.End = end; items.Add(new FromItem { Comma = end, Start = end + 1 }); continue; }
+                if (k.Is("ON") && cur.On < 0) { cur.On = end; continue; }
+                if (!joinWord) continue;
+                if (!joinWords) { cur.End = end; cur = new FromItem { Join = end }; items.Add(cur); joinWords = true; }
+                cur.Inner &= k.Is("INNER") || k.Is("JOIN");
+                cur.Start = end + 1;
+            }
+            items[items.Count - 1].End = end;
+            for (int n = 0; n < items.Count; n++)
+            {
+                FromItem it = items[n];
+                int table = Next(t, it.Start - 1), alias = table < 0 ? -1 : Next(t, table);
+                if (table < 0 || table >= it.End || (t[table].Kind != TK.Word && t[table].Kind != TK.Quoted)) continue;
+                if (alias >= 0 && alias < it.End && t[alias].Is("AS")) alias = Next(t, alias);
+                if (alias >= it.End || alias == it.On || (alias >= 0 && t[alias].Kind != TK.Word && t[alias].Kind != TK.Quoted)) alias = -1;
+                string target = t[name].Text;
+                Tok tableName = new Tok(t[table].Kind, t[table].Text);
+                bool byName = alias < 0 && string.Equals(t[table].Text, target, StringComparison.OrdinalIgnoreCase);
+                if (!byName && (alias < 0 || !string.Equals(t[alias].Text, target, StringComparison.OrdinalIgnoreCase))) continue;
+                // what goes: the item with the comma or JOIN before it, or (the first) with what joins the next to it
+                FromItem next = n + 1 < items.Count ? items[n + 1] : null;
+                FromItem joined = n > 0 ? it : next;
+                if (joined != null && joined.Join >= 0 && !joined.Inner) return;
+                int cutFrom = n > 0 ? (it.Join >= 0 ? it.Join : it.Comma) : next == null ? from : it.Start;
+                int cutTo = n > 0 || next == null ? it.End : next.Start;
+                var on = new List<Tok>();
+                if (joined != null && joined.Join >= 0 && joined.On >= 0) on = t.GetRange(joined.On + 1, joined.End - joined.On - 1);
+                if (on.Count > 0)
+                {
+                    var cond = new List<Tok> { new Tok(TK.Space, " "), new Tok(TK.Symbol, "(") };
+                    cond.AddRange(on);
+                    cond.Add(new Tok(TK.Symbol, ")"));
+                    if (end < t.Count && t[end].Is("WHERE")) { cond.Add(new Tok(TK.Space, " AND ")); t.InsertRange(end + 1, cond); }
+                    else { cond.Insert(0, new Tok(TK.Space, " WHERE")); cond.Add(new Tok(TK.Space, " ")); t.InsertRange(end, cond); }
+                    if (n == 0) t.RemoveRange(next.On, next.End - next.On);
+                }
+                t.RemoveRange(cutFrom, cutTo - cutFrom);
+                t.Insert(cutFrom, new Tok(TK.Space, " "));
+                if (!byName) t.InsertRange(name, new[] { tableName, new Tok(TK.Space, " AS ") });
+                return;
+            }
         }
 
         private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -524,15 +602,22 @@ namespace SqlServerStandIn
             return edge;
         }
 
-        private static string DatabaseList(Session session)
+        private static string DatabaseList(Session session, bool files)
         {
-            var parts = new List<string> { "select 'master' as name, 1 as database_id" };
+            var parts = new List<string> { files ? "select 1 as database_id, 1 as file_id, 'master' as name, 0 as type, 0 as size, '' as physical_name" : "select 'master' as name, 1 as database_id" };
             int id = 5;
             foreach (string f in Directory.GetFiles(session.Server.DataFolder, "*.db").OrderBy(x => x))
             {
-                string name = Path.GetFileNameWithoutExtension(f);
+                string name = Path.GetFileNameWithoutExtension(f).Replace("'", "''");
                 if (name.Equals("master", StringComparison.OrdinalIgnoreCase)) continue;
-                parts.Add("select '" + name.Replace("'", "''") + "', " + id++);
+                if (!files) parts.Add("select '" + name + "', " + id);
+                else
+                {
+                    // the data file, and the write-ahead log as the log file (type 1) while it stands
+                    parts.Add("select " + id + ", 1, '" + name + "', 0, " + (new FileInfo(f).Length + 8191) / 8192 + ", '" + f.Replace("'", "''") + "'");
+                    if (File.Exists(f + "-wal")) parts.Add("select " + id + ", 2, '" + name + "_log', 1, " + (new FileInfo(f + "-wal").Length + 8191) / 8192 + ", '" + f.Replace("'", "''") + "-wal'");
+                }
+                id++;
             }
             return string.Join(" union all ", parts);
         }
