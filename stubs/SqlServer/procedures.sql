@@ -973,9 +973,11 @@ GO
 
 -- Stock set from the product list (Admin/PrdMastBBank, Save): the product's closing stock of the
 -- year becomes @clstk and its free stock @clfrstk. The difference to the stock its batches of the
--- year hold goes onto batch @batchid (when 0, the product's latest batch of the year, made when it
--- has none), recorded as a stock adjustment (voucher type 13, a stype 10 line of the difference in
--- unit @unitid, dated today) as the Stock Adjustment screen records one.
+-- year hold (in loose units, as dbo.q2l reads a quantity of unit @unitid) goes onto batch @batchid
+-- (when 0, the product's latest batch of the year, made when it has none) as a stock adjustment
+-- (voucher type 13, a stype 10 line of the difference, dated today) as the Stock Adjustment screen
+-- records one: the invtran trigger moves the batch's and the product's closing stock by the line.
+-- The free stock, which the trigger does not keep, is set here.
 CREATE PROCEDURE ProStkAdj @sysprd bigint, @batchid bigint, @clstk numeric(13,5), @clfrstk numeric(13,5), @mode int, @brnid int, @acyear int,
     @usrid int, @unitid int
 AS
@@ -984,6 +986,8 @@ DECLARE @bid bigint;
 DECLARE @diff numeric(13,5);
 DECLARE @frdiff numeric(13,5);
 DECLARE @sysno bigint;
+DECLARE @nmdec int;
+SET @nmdec = isnull((select max(nmdec) from company where brnid = @brnid), 3);
 SET @bid = case when @batchid > 0 then @batchid
                 else isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0) end;
 IF @bid = 0
@@ -992,45 +996,55 @@ BEGIN
     select sysprd, @brnid, @acyear, '', mrp, prate, stkrate, retrate, saldis, purdis, getdate() from stockinfo where sysprd = @sysprd;
     SET @bid = isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0)
 END
-SET @diff = @clstk - isnull((select sum(clstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
+SET @diff = dbo.l2q(dbo.q2l(@clstk, @unitid, @nmdec)
+    - isnull((select sum(dbo.q2l(clstk, @unitid, @nmdec)) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0), @unitid, @nmdec);
 SET @frdiff = @clfrstk - isnull((select sum(clfrstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
 IF @diff <> 0 AND @bid > 0
 BEGIN
     insert into invmaster (vctype, acyear, usrid, brnid, invdt, rcvdt, duedt, chdt, usrdt)
     values (13, @acyear, @usrid, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), getdate());
     SET @sysno = scope_identity();
-    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, usrid, brnid, unitid, usrdt)
-    select @sysno, 1, batchid, batchno, expmnth, mrp, retrate, prate, @diff, 10, @usrid, @brnid, @unitid, getdate() from batchinfo where batchid = @bid
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, usrid, brnid, unitid, hsncode, usrdt)
+    select @sysno, 1, batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate, batchinfo.prate, @diff, 10, @usrid, @brnid, @unitid,
+           isnull(stockinfo.hsncode, ''), getdate()
+    from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.batchid = @bid
 END
-update batchinfo set clstk = clstk + @diff, clfrstk = clfrstk + @frdiff, usrdt = getdate() where batchid = @bid;
-update stockinfo set clstk = @clstk, clfrstk = @clfrstk where sysprd = @sysprd
+update batchinfo set clfrstk = clfrstk + @frdiff, usrdt = getdate() where batchid = @bid;
+update stockinfo set clfrstk = @clfrstk where sysprd = @sysprd
 END
 GO
 
 -- Short expiry to defective (Entry/ShortExp, All to Defective): the batches ticked in reptrn that are
 -- of the branch and year, in stock and expire (expmnth MM/YY) within @months months go to defective
--- stock (cldfstk) whole; their stock leaves through one stock adjustment (voucher type 13, dated
--- today) with a stype 10 line of minus the stock for each, so updstk, which the screen runs next,
--- finds it gone.
+-- stock whole, through one stock voucher (voucher type 13, dated today) with a line of type 3
+-- (salable to defective) of the batch's closing stock for each, as the screen's Transfer to
+-- Defective writes them; the invtran trigger moves each line's stock from clstk to cldfstk. The
+-- trigger reads one line a statement, so each line is its own insert.
 CREATE PROCEDURE exp2def @brnid int, @acyear int, @months int
 AS
 BEGIN
 DECLARE @sysno bigint;
-IF EXISTS (select 1 from batchinfo where batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0 and expmnth like '__/__'
-           and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months)
+DECLARE @bid bigint;
+DECLARE @slno int;
+SET @bid = (select min(batchid) from batchinfo where batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0 and expmnth like '__/__'
+            and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months);
+IF @bid is not null
 BEGIN
     insert into invmaster (vctype, acyear, brnid, invdt, rcvdt, duedt, chdt, rem, usrdt)
     values (13, @acyear, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), 'Short expiry to defective', getdate());
     SET @sysno = scope_identity();
-    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, brnid, unitid, usrdt)
-    select @sysno, row_number() over (order by batchinfo.batchid), batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate,
-           batchinfo.prate, 0 - batchinfo.clstk, 10, @brnid, isnull(stockinfo.unitid, 1), getdate()
-    from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd
-    where batchinfo.batchid in (select sysid from reptrn) and batchinfo.brnid = @brnid and batchinfo.acyear = @acyear and batchinfo.clstk > 0
-      and batchinfo.expmnth like '__/__'
-      and (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batchinfo.expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months;
-    update batchinfo set cldfstk = cldfstk + clstk, clstk = 0
-    where batchid in (select batchid from invtran where sysno = @sysno)
+    SET @slno = 0;
+    WHILE @bid is not null
+    BEGIN
+        SET @slno = @slno + 1;
+        insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, brnid, unitid, hsncode, usrdt)
+        select @sysno, @slno, batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate, batchinfo.prate, batchinfo.clstk, 3, @brnid,
+               isnull(stockinfo.unitid, 1), isnull(stockinfo.hsncode, ''), getdate()
+        from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.batchid = @bid;
+        SET @bid = (select min(batchid) from batchinfo where batchid > @bid and batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0
+                    and expmnth like '__/__'
+                    and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months)
+    END
 END
 END
 GO
@@ -1226,49 +1240,6 @@ where invmaster.brnid = @brnid and invmaster.acyear = @acyear
   and ((cast(@flg as int) = 1 and invmaster.vctype = 5 and invmaster.rcvdt >= convert(datetime, @fdt) and invmaster.rcvdt <= convert(datetime, @tdt))
     or (cast(@flg as int) <> 1 and invmaster.vctype in (1,16) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)))
 order by case when cast(@flg as int) = 1 then invmaster.rcvdt else invmaster.invdt end, invmaster.invno
-GO
-
--- Tax header merge (Admin/TaxMast): within a branch, the tax plans of one header and type are merged
--- into the one of the highest taxid: the stock groups' purchase and sale taxes and the tax of the
--- bill lines and tax rows dated from 1 July 2017 move to it, and the others are marked taxtype 0 (the
--- screen then deletes them). The screen itself creates this procedure with the same statements.
-CREATE PROCEDURE MrgTaxHrd
-AS
-BEGIN
-update StkGroup set ptaxid = ntxqry.ntaxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where StkGroup.Ptaxid = ntxqry.taxid;
-update StkGroup set Staxid = ntxqry.ntaxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where StkGroup.Staxid = ntxqry.taxid;
-update Invtran set taxid = iqry.ntaxid from
- (select invtqry.*, ntaxid from
- (select Invtran.sysrec, taxid from invmaster, Invtran where invdt >= '2017-07-01' and Invtran.sysno = Invmaster.sysno) invtqry,
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where invtqry.taxid = ntxqry.taxid) iqry
- where Invtran.sysrec = iqry.sysrec;
-update Invtaxinfo set taxid = iqry.ntaxid from
- (select invtqry.*, ntaxid from
- (select Invtaxinfo.sysno, taxid from invmaster, Invtaxinfo where invdt >= '2017-07-01' and Invtaxinfo.sysno = Invmaster.sysno) invtqry,
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where invtqry.taxid = ntxqry.taxid) iqry
- where Invtaxinfo.sysno = iqry.sysno;
-update taxmast set taxtype = 0 from
- (select taxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where ntaxid <> taxid) txqry
- where taxmast.taxid = txqry.taxid
-END
 GO
 
 -- Purchase bill margin (Entry/Purchase, PurchaseRtn, PurchaseToSale's Analysis): each line of the bill
