@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: T-SQL to SQLite. The program's statements are mostly plain SQL;
 // what SQLite lacks is rewritten here (TOP, [names], dbo., N'..', string +, CONVERT/CAST to dates,
 // DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases/sys.master_files, index options,
-// #temp tables, IDENTITY columns, UPDATE ... SET t.col, UPDATE t ... FROM t, x) or added as functions on each connection
+// #temp tables, IDENTITY columns, UPDATE ... SET t.col, UPDATE t ... FROM t, x, DELETE t FROM x) or added as functions on each connection
 // (GETDATE, SYSDATETIME, LEN, YEAR, MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT,
 // RIGHT, SPACE, REPLICATE, STR, and the database's user functions in UserFunctions).
 using System;
@@ -437,33 +437,24 @@ namespace SqlServerStandIn
             }
 
             if (first >= 0 && t[first].Is("UPDATE")) TargetInFrom(t);
+            if (first >= 0 && t[first].Is("DELETE")) DeleteFrom(t);
             StringPlus(t);
             return Join(t);
         }
 
+        /// <summary>An item of a FROM clause: [Start, End), the comma or JOIN words before it, its ON, its table and alias.</summary>
         private class FromItem
         {
-            public int Join = -1, Comma = -1, Start, End, On = -1;
+            public int Join = -1, Comma = -1, Start, End, On = -1, Table = -1, Alias = -1;
             public bool Inner = true;
         }
 
-        /// <summary>
-        /// UPDATE t SET ... FROM t, x WHERE ... (or FROM x a ... with UPDATE a): SQL Server reads the FROM's t (or the
-        /// FROM's table whose alias the UPDATE names) as the target itself, SQLite's UPDATE ... FROM as a second copy
-        /// of the table. The target leaves the FROM (an inner JOIN's ON condition joins the WHERE) and its alias goes
-        /// to the UPDATE.
-        /// </summary>
-        private static void TargetInFrom(List<Tok> t)
+        /// <summary>The items of the FROM clause at from, at its own level; end is where the clause ends (WHERE, GROUP, ...).</summary>
+        private static List<FromItem> FromItems(List<Tok> t, int from, out int end)
         {
-            int setAt, from;
-            if (SetItems(t, out setAt, out from) == null || from >= t.Count || !t[from].Is("FROM")) return;
-            int name = Next(t, Next(t, -1));
-            if (Next(t, name) != setAt || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
-            // the FROM's items at its own level, to WHERE (or what else ends the clause)
             var items = new List<FromItem> { new FromItem { Start = from + 1 } };
-            int end = from + 1;
             bool joinWords = false;
-            for (; end < t.Count; end++)
+            for (end = from + 1; end < t.Count; end++)
             {
                 Tok k = t[end];
                 FromItem cur = items[items.Count - 1];
@@ -480,39 +471,85 @@ namespace SqlServerStandIn
                 cur.Start = end + 1;
             }
             items[items.Count - 1].End = end;
-            for (int n = 0; n < items.Count; n++)
+            foreach (FromItem it in items)
             {
-                FromItem it = items[n];
                 int table = Next(t, it.Start - 1), alias = table < 0 ? -1 : Next(t, table);
                 if (table < 0 || table >= it.End || (t[table].Kind != TK.Word && t[table].Kind != TK.Quoted)) continue;
                 if (alias >= 0 && alias < it.End && t[alias].Is("AS")) alias = Next(t, alias);
                 if (alias >= it.End || alias == it.On || (alias >= 0 && t[alias].Kind != TK.Word && t[alias].Kind != TK.Quoted)) alias = -1;
-                string target = t[name].Text;
-                Tok tableName = new Tok(t[table].Kind, t[table].Text);
-                bool byName = alias < 0 && string.Equals(t[table].Text, target, StringComparison.OrdinalIgnoreCase);
-                if (!byName && (alias < 0 || !string.Equals(t[alias].Text, target, StringComparison.OrdinalIgnoreCase))) continue;
-                // what goes: the item with the comma or JOIN before it, or (the first) with what joins the next to it
-                FromItem next = n + 1 < items.Count ? items[n + 1] : null;
-                FromItem joined = n > 0 ? it : next;
-                if (joined != null && joined.Join >= 0 && !joined.Inner) return;
-                int cutFrom = n > 0 ? (it.Join >= 0 ? it.Join : it.Comma) : next == null ? from : it.Start;
-                int cutTo = n > 0 || next == null ? it.End : next.Start;
-                var on = new List<Tok>();
-                if (joined != null && joined.Join >= 0 && joined.On >= 0) on = t.GetRange(joined.On + 1, joined.End - joined.On - 1);
-                if (on.Count > 0)
-                {
-                    var cond = new List<Tok> { new Tok(TK.Space, " "), new Tok(TK.Symbol, "(") };
-                    cond.AddRange(on);
-                    cond.Add(new Tok(TK.Symbol, ")"));
-                    if (end < t.Count && t[end].Is("WHERE")) { cond.Add(new Tok(TK.Space, " AND ")); t.InsertRange(end + 1, cond); }
-                    else { cond.Insert(0, new Tok(TK.Space, " WHERE")); cond.Add(new Tok(TK.Space, " ")); t.InsertRange(end, cond); }
-                    if (n == 0) t.RemoveRange(next.On, next.End - next.On);
-                }
-                t.RemoveRange(cutFrom, cutTo - cutFrom);
-                t.Insert(cutFrom, new Tok(TK.Space, " "));
-                if (!byName) t.InsertRange(name, new[] { tableName, new Tok(TK.Space, " AS ") });
-                return;
+                it.Table = table;
+                it.Alias = alias;
             }
+            return items;
+        }
+
+        /// <summary>Whether the item is the statement's target: the table of that name without an alias, or the alias.</summary>
+        private static bool IsTarget(List<Tok> t, FromItem it, string target)
+        {
+            if (it.Table < 0) return false;
+            return string.Equals(t[it.Alias < 0 ? it.Table : it.Alias].Text, target, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// UPDATE t SET ... FROM t, x WHERE ... (or FROM x a ... with UPDATE a): SQL Server reads the FROM's t (or the
+        /// FROM's table whose alias the UPDATE names) as the target itself, SQLite's UPDATE ... FROM as a second copy
+        /// of the table. The target leaves the FROM (an inner JOIN's ON condition joins the WHERE) and its alias goes
+        /// to the UPDATE.
+        /// </summary>
+        private static void TargetInFrom(List<Tok> t)
+        {
+            int setAt, from, end;
+            if (SetItems(t, out setAt, out from) == null || from >= t.Count || !t[from].Is("FROM")) return;
+            int name = Next(t, Next(t, -1));
+            if (Next(t, name) != setAt || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
+            List<FromItem> items = FromItems(t, from, out end);
+            int n = items.FindIndex(x => IsTarget(t, x, t[name].Text));
+            if (n < 0) return;
+            FromItem it = items[n];
+            Tok table = new Tok(t[it.Table].Kind, t[it.Table].Text);
+            bool aliased = it.Alias >= 0;
+            // what goes: the item with the comma or JOIN before it, or (the first) with what joins the next to it
+            FromItem next = n + 1 < items.Count ? items[n + 1] : null;
+            FromItem joined = n > 0 ? it : next;
+            if (joined != null && joined.Join >= 0 && !joined.Inner) return;
+            int cutFrom = n > 0 ? (it.Join >= 0 ? it.Join : it.Comma) : next == null ? from : it.Start;
+            int cutTo = n > 0 || next == null ? it.End : next.Start;
+            if (joined != null && joined.Join >= 0 && joined.On >= 0)
+            {
+                var cond = new List<Tok> { new Tok(TK.Space, " "), new Tok(TK.Symbol, "(") };
+                cond.AddRange(t.GetRange(joined.On + 1, joined.End - joined.On - 1));
+                cond.Add(new Tok(TK.Symbol, ")"));
+                if (end < t.Count && t[end].Is("WHERE")) { cond.Add(new Tok(TK.Space, " AND ")); t.InsertRange(end + 1, cond); }
+                else { cond.Insert(0, new Tok(TK.Space, " WHERE")); cond.Add(new Tok(TK.Space, " ")); t.InsertRange(end, cond); }
+                if (n == 0) t.RemoveRange(next.On, next.End - next.On);
+            }
+            t.RemoveRange(cutFrom, cutTo - cutFrom);
+            t.Insert(cutFrom, new Tok(TK.Space, " "));
+            if (aliased) t.InsertRange(name, new[] { table, new Tok(TK.Space, " AS ") });
+        }
+
+        /// <summary>
+        /// DELETE [FROM] t FROM x, y WHERE ...: T-SQL deletes the rows of t that the FROM finds (t being the FROM's table
+        /// of that name, or its alias, else joined to the FROM); SQLite takes them by rowid:
+        /// DELETE FROM t WHERE rowid IN (SELECT t.rowid FROM [t,] x, y WHERE ...).
+        /// </summary>
+        private static void DeleteFrom(List<Tok> t)
+        {
+            int name = Next(t, Next(t, -1));
+            if (name >= 0 && t[name].Is("FROM")) name = Next(t, name);
+            int from = name < 0 ? -1 : Next(t, name);
+            if (from < 0 || !t[from].Is("FROM") || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
+            int end;
+            string target = t[name].Text;
+            FromItem it = FromItems(t, from, out end).Find(x => IsTarget(t, x, target));
+            Tok table = it == null ? new Tok(t[name].Kind, target) : new Tok(t[it.Table].Kind, t[it.Table].Text);
+            var q = new List<Tok> { new Tok(TK.Word, "DELETE FROM "), table, new Tok(TK.Space, " WHERE rowid IN (SELECT "), new Tok(t[name].Kind, target),
+                new Tok(TK.Symbol, "."), new Tok(TK.Word, "rowid"), new Tok(TK.Space, " FROM ") };
+            if (it == null) { q.Add(table); q.Add(new Tok(TK.Symbol, ",")); }
+            q.AddRange(t.GetRange(from + 1, t.Count - from - 1));
+            q.Add(new Tok(TK.Symbol, ")"));
+            t.Clear();
+            t.AddRange(q);
         }
 
         private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
