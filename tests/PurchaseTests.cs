@@ -18,7 +18,7 @@ namespace Fenlevio.Tests
         private static bool masters;
 
         /// <summary>Sets a control on the form thread: a list's SelectedValue (not a string), a number box's Value, else Text.</summary>
-        private static void Put(object screen, string name, object value)
+        internal static void Put(object screen, string name, object value)
         {
             Session.Ui(() =>
             {
@@ -29,7 +29,7 @@ namespace Fenlevio.Tests
             });
         }
 
-        private static string Errors()
+        internal static string Errors()
         {
             return string.Join(" | ", Session.Messages().FindAll(m => m.StartsWith("error: ")));
         }
@@ -38,7 +38,7 @@ namespace Fenlevio.Tests
         /// The purchase and sales accounts, a purchase and a sales tax of CGST 6 + SGST 6 and the stock group MEDICINE, made once
         /// through Financial Information, Tax Information and Stock Group Information; then the supplier and two products.
         /// </summary>
-        private static void Masters()
+        internal static void Masters()
         {
             lock (made)
             {
@@ -84,7 +84,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>Picks the supplier from the party list (its first letter typed in the party box) and types the bill number.</summary>
-        private static void Header(Control screen, string billNo)
+        internal static void Header(Control screen, string billNo)
         {
             Session.Call(screen, "txtPartyName_KeyPress", Session.Field(screen, "txtPartyName"), new KeyPressEventArgs('A'));
             Session.Call(screen, "DgvParty_CellDoubleClick", Session.Field(screen, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
@@ -107,7 +107,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>Types the product's first letter in the grid's product cell, takes the first product listed and types the quantity.</summary>
-        private static void Line(Control screen, string letter, string qty)
+        internal static void Line(Control screen, string letter, string qty)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
