@@ -154,8 +154,9 @@ select sysno, invno, invdt from invmaster where brnid = @brnid and acyear = @acy
 GO
 
 -- Reports. Dates come as text (month first or yyyy-MM-dd) and are read with CONVERT; sales are
--- vctype 1, 2 and 16, purchases 5, stock adjustments 13; an invtran line with stype 1 or 4 issues
--- stock, any other receives it (as the stock statements' own queries count them). A date range
+-- vctype 1, 2 and 16, purchases 5, stock adjustments 13; an invtran line with stype 1 to 5 issues
+-- salable stock, 6 to 10 receives it, and the defective types (11 on) leave it alone (as the program's
+-- invtran trigger moves batchinfo.clstk, and as its own queries count stype <= 5). A date range
 -- without a year falls in the accounting year that starts on 1 April.
 
 -- Pending Orders (Reports/PendingOrder): order lines not yet fully supplied.
@@ -204,18 +205,20 @@ GO
 
 -- Party abstract (Reports/PtyLeger with flag 7, Reports/BankStatement with flag 1): each account of
 -- the groups of that account type, with its balance before the range, debits and credits in it, and
--- the year's debits and credits (fdr, fcr).
+-- the year's debits and credits (fdr, fcr). As in all the ledgers here, an entry's debit is dramt and the cash
+-- paid to the account (cadr), its credit cramt and the cash received (cacr), and the account's fmtran row is found
+-- by id and year (the screens that make accounts write no fmtran.brnid).
 CREATE PROCEDURE prtyabst @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @actype int
 AS
 select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, groupinfo.actype, fmaster.fname, fmaster.town,
-       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
-       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
-       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
-       fmtran.opbal + isnull((select sum(dramt - cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
+       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
+       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
        lineinfo.linename, fmaster.telno,
-       isnull((select sum(dramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
-       isnull((select sum(cramt) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
-from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fmaster.brnid and fmtran.acyear = @acyear
+       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
+       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
+from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = @acyear
 join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
 where fmaster.brnid = @brnid and groupinfo.actype = @actype
@@ -257,8 +260,8 @@ where x.bqty > 0
 order by stockinfo.prdname
 GO
 
--- Stock Statement (Reports/RpInvStkStm): each product's opening, receipts, issues and closing in
--- the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
+-- Stock Statement (Reports/RpInvStkStm): each product's opening, receipts and issues (quantity and
+-- free) and closing in the range, for the companies ticked in reptrn under @rnd (all when none is ticked).
 CREATE PROCEDURE cmpstkstm @brnid int, @fdt varchar(20), @tdt varchar(20), @rnd varchar(20)
 AS
 BEGIN
@@ -266,8 +269,10 @@ DECLARE @yr int;
 SET @yr = case when month(convert(datetime, @fdt)) >= 4 then year(convert(datetime, @fdt)) else year(convert(datetime, @fdt)) - 1 end;
 select mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.sysprd,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
-       sum(isnull((select sum(v.rqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as rqty,
-       sum(isnull((select sum(v.iqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt >= convert(datetime, @fdt) and v.rcvdt <= convert(datetime, @tdt)), 0)) as iqty,
+       sum(isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 6 and 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as rqty,
+       sum(isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 6 and 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as rfree,
+       sum(isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as iqty,
+       sum(isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno where invtran.batchid = batchinfo.batchid and invmaster.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0)) as ifree,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt <= convert(datetime, @tdt)), 0)) as clbal
 from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd
 join mfgmast on mfgmast.mfgid = stockinfo.mfgid
@@ -304,10 +309,10 @@ from (
 select stockinfo.sysprd, prdcat.pckid as Pckid, prdcat.catname, mfgmast.mfgname, stockinfo.prdname, stockinfo.prdpack, stockinfo.unitid, stockinfo.box,
        stockinfo.stkrate, stockinfo.prate, stockinfo.retrate, stockinfo.mrp,
        sum(batchinfo.opstk + isnull((select sum(v.trnqty) from VStkStm v where v.batchid = batchinfo.batchid and v.acyear = @yr and v.rcvdt < convert(datetime, @fdt)), 0)) as opbal,
-       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rqty,
-       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype not in (1,4,10) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rfree,
-       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as iqty,
-       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype in (1,4) and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as ifree,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 6 and 9 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 6 and 9 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as rfree,
+       isnull((select sum(invtran.qty) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as iqty,
+       isnull((select sum(invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype between 1 and 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as ifree,
        isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 10 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as stkadj,
        sum(batchinfo.cldfstk) as stkdef, sum(batchinfo.clfrstk) as stkfrm,
        isnull((select sum(invtran.qty + invtran.free) from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo b on b.batchid = invtran.batchid where b.sysprd = stockinfo.sysprd and b.acyear = @yr and invtran.stype = 5 and invmaster.invdt >= convert(datetime, @fdt) and invmaster.invdt <= convert(datetime, @tdt)), 0) as godsisu,
@@ -418,17 +423,17 @@ GO
 
 -- Party ledger (Reports/GenLeger, PtyLeger, BankStatement): a party's entries of the range with its
 -- balance before the range (OBal), the running balance after each entry (Balance) and at the end of
--- the range (CBal).
+-- the range (CBal). The date is dd/mm/yyyy text, as the ledger grids show it (they format their cells as numbers).
 CREATE PROCEDURE ProPtyLeger @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
-select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
-       fintran.remarks as Remarks, fintran.dramt as Debit, fintran.cramt as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
+       fintran.remarks as Remarks, (fintran.dramt + fintran.cadr) as Debit, (fintran.cramt + fintran.cacr) as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
 from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
-join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 where fintran.fn_sysid = @fnsysid and fintran.brnid = @brnid and fintran.acyear = @acyear
   and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)
 order by fintran.fdate, fintran.slid
@@ -456,8 +461,8 @@ CREATE PROCEDURE PrdAnlys @sysprd bigint, @fromdt varchar(20), @todt varchar(20)
 AS
 select row_number() over (order by invmaster.invdt, invtran.sysrec) as rno, invtran.sysrec, invmaster.invdt as rcvdt, invmaster.invno, invmaster.name, invmaster.town,
        stockinfo.unitid as Unitid, invtran.batchno, invtran.mrp,
-       case when invtran.stype in (1,4) then 0 else invtran.qty end as rqty, case when invtran.stype in (1,4) then 0 else invtran.free end as rfree,
-       case when invtran.stype in (1,4) then invtran.qty else 0 end as iqty, case when invtran.stype in (1,4) then invtran.free else 0 end as iFree,
+       case when invtran.stype between 6 and 10 then invtran.qty else 0 end as rqty, case when invtran.stype between 6 and 10 then invtran.free else 0 end as rfree,
+       case when invtran.stype between 1 and 5 then invtran.qty else 0 end as iqty, case when invtran.stype between 1 and 5 then invtran.free else 0 end as iFree,
        isnull((select sum(b.opstk) from batchinfo b where b.sysprd = @sysprd and b.acyear = invmaster.acyear), 0)
          + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = @sysprd and v.acyear = invmaster.acyear and (v.rcvdt < invmaster.invdt or (v.rcvdt = invmaster.invdt and v.sysno <= invmaster.sysno))), 0) as clbal,
        stktype.stkrem
@@ -480,10 +485,10 @@ BEGIN
 DECLARE @opbal numeric(12,2);
 DECLARE @sign int;
 DECLARE @paid numeric(12,2);
-SET @opbal = isnull((select sum(opbal) from fmtran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear), 0);
-SET @sign = case when @opbal + isnull((select sum(dramt - cramt) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate)), 0) < 0 then -1 else 1 end;
+SET @opbal = isnull((select sum(opbal) from fmtran where fn_sysid = @fn_sysid and acyear = @acyear), 0);
+SET @sign = case when @opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate)), 0) < 0 then -1 else 1 end;
 SET @paid = case when @sign * @opbal < 0 then 0 - @sign * @opbal else 0 end
-    + isnull((select sum(@sign * (cramt - dramt)) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate) and @sign * (dramt - cramt) < 0), 0);
+    + isnull((select sum(@sign * ((cramt + cacr) - (dramt + cadr))) from fintran where fn_sysid = @fn_sysid and brnid = @brnid and acyear = @acyear and fdate <= convert(datetime, @asondate) and @sign * ((dramt + cadr) - (cramt + cacr)) < 0), 0);
 select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno, b.Slno, b.sysno, b.vctype, b.Invno, b.Date,
        convert(varchar(10), b.Date, 103) as fdate, b.pydis, b.invamt,
        case when b.cumdr - @paid < b.invamt then b.cumdr - @paid else b.invamt end as balamt, b.cumdr - @paid as cumbal,
@@ -492,12 +497,12 @@ from (select 0 as Slno, 0 as sysno, 0 as vctype, 'Opening' as Invno, convert(dat
              @sign * @opbal as invamt, @sign * @opbal as cumdr
       where @sign * @opbal > 0
       union all
-      select f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, @sign * (f.dramt - f.cramt),
+      select f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, @sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)),
              case when @sign * @opbal > 0 then @sign * @opbal else 0 end
-             + (select sum(@sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = @fn_sysid and g.brnid = @brnid and g.acyear = @acyear
-                and @sign * (g.dramt - g.cramt) > 0 and (g.fdate < f.fdate or (g.fdate = f.fdate and g.slid <= f.slid)))
+             + (select sum(@sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr))) from fintran g where g.fn_sysid = @fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                and @sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr)) > 0 and (g.fdate < f.fdate or (g.fdate = f.fdate and g.slid <= f.slid)))
       from fintran f
-      where f.fn_sysid = @fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @asondate) and @sign * (f.dramt - f.cramt) > 0) b
+      where f.fn_sysid = @fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @asondate) and @sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)) > 0) b
 join fmaster on fmaster.fn_sysid = @fn_sysid
 left join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
@@ -735,15 +740,15 @@ from (select p.*, r.Slno, r.sysno, r.vctype, r.Invno, r.Date, r.pydis,
              p.sign * case when r.kind = 0 then p.opbal else r.amt end as invamt,
              case when r.kind = 0 then p.sign * p.opbal
                   else case when p.sign * p.opbal > 0 then p.sign * p.opbal else 0 end
-                       + (select sum(p.sign * (g.dramt - g.cramt)) from fintran g where g.fn_sysid = p.fn_sysid and g.brnid = @brnid and g.acyear = @acyear
-                          and p.sign * (g.dramt - g.cramt) > 0 and (g.fdate < r.Date or (g.fdate = r.Date and g.slid <= r.Slno))) end as cumdr
+                       + (select sum(p.sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr))) from fintran g where g.fn_sysid = p.fn_sysid and g.brnid = @brnid and g.acyear = @acyear
+                          and p.sign * ((g.dramt + g.cadr) - (g.cramt + g.cacr)) > 0 and (g.fdate < r.Date or (g.fdate = r.Date and g.slid <= r.Slno))) end as cumdr
       from (select s.*, case when s.sign * s.opbal < 0 then 0 - s.sign * s.opbal else 0 end
-                        + isnull((select sum(s.sign * (f.cramt - f.dramt)) from fintran f where f.fn_sysid = s.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
-                                  and s.sign * (f.dramt - f.cramt) < 0), 0) as paid
-            from (select o.*, case when o.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = o.fn_sysid and f.brnid = @brnid and f.acyear = @acyear), 0) < 0
+                        + isnull((select sum(s.sign * ((f.cramt + f.cacr) - (f.dramt + f.cadr))) from fintran f where f.fn_sysid = s.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+                                  and s.sign * ((f.dramt + f.cadr) - (f.cramt + f.cacr)) < 0), 0) as paid
+            from (select o.*, case when o.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = o.fn_sysid and f.brnid = @brnid and f.acyear = @acyear), 0) < 0
                                    then -1 else 1 end as sign
                   from (select fmaster.fn_sysid, fmaster.fname, fmaster.town, groupinfo.groupname, lineinfo.linename, fmaster.telno,
-                               isnull((select sum(fmtran.opbal) from fmtran where fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = @brnid and fmtran.acyear = @acyear), 0) as opbal
+                               isnull((select sum(fmtran.opbal) from fmtran where fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = @acyear), 0) as opbal
                         from fmaster join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
                         left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
                         where fmaster.brnid = @brnid and groupinfo.groupname = @grpname
@@ -752,7 +757,7 @@ from (select p.*, r.Slno, r.sysno, r.vctype, r.Invno, r.Date, r.pydis,
                    convert(datetime, cast(@acyear as varchar(4)) + '-04-01') as Date, 0 as pydis, 0 as amt
             from fmaster where fmaster.brnid = @brnid
             union all
-            select f.fn_sysid, 1, f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, f.dramt - f.cramt
+            select f.fn_sysid, 1, f.slid, f.sysno, f.vctype, f.voucherNo, f.fdate, f.pydis, (f.dramt + f.cadr) - (f.cramt + f.cacr)
             from fintran f where f.brnid = @brnid and f.acyear = @acyear) r on r.fn_sysid = p.fn_sysid) z
 where z.invamt > 0 and z.cumdr - z.paid > 0
 order by z.fname, z.fn_sysid, z.Date, z.Slno
@@ -764,16 +769,16 @@ GO
 -- stand on its first line only, so the screen's running balance counts them once.
 CREATE PROCEDURE ProPtyLegerDtls @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @fnsysid bigint
 AS
-select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, fintran.fdate as Date, fintran.sys as Sys, fintran.vctype as Vctype, fintran.stype as Stype,
-       fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then fintran.dramt else 0 end as Debit,
-       case when isnull(d.ln, 1) = 1 then fintran.cramt else 0 end as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
+       fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then (fintran.dramt + fintran.cadr) else 0 end as Debit,
+       case when isnull(d.ln, 1) = 1 then (fintran.cramt + fintran.cacr) else 0 end as Credit, fintran.ide, fintran.trnsysid,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum(f.dramt - f.cramt) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
        invmaster.invno as InvNo, d.prdname as PrdName, d.prdpack as PrdPack, d.batchno as BatchNo, d.qty as Qty, d.free as Free, d.rate as Rate, d.amt as Amt
 from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
-join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.brnid = fintran.brnid and fmtran.acyear = fintran.acyear
+join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 left join invmaster on invmaster.sysno = fintran.sysno and invmaster.vctype = fintran.vctype and fintran.sysno <> 0
 left join (select invtran.sysno, row_number() over (partition by invtran.sysno order by invtran.slno, invtran.sysrec) as ln,
                   stockinfo.prdname, stockinfo.prdpack, invtran.batchno, invtran.qty, invtran.free,
@@ -973,9 +978,11 @@ GO
 
 -- Stock set from the product list (Admin/PrdMastBBank, Save): the product's closing stock of the
 -- year becomes @clstk and its free stock @clfrstk. The difference to the stock its batches of the
--- year hold goes onto batch @batchid (when 0, the product's latest batch of the year, made when it
--- has none), recorded as a stock adjustment (voucher type 13, a stype 10 line of the difference in
--- unit @unitid, dated today) as the Stock Adjustment screen records one.
+-- year hold (in loose units, as dbo.q2l reads a quantity of unit @unitid) goes onto batch @batchid
+-- (when 0, the product's latest batch of the year, made when it has none) as a stock adjustment
+-- (voucher type 13, a stype 10 line of the difference, dated today) as the Stock Adjustment screen
+-- records one: the invtran trigger moves the batch's and the product's closing stock by the line.
+-- The free stock, which the trigger does not keep, is set here.
 CREATE PROCEDURE ProStkAdj @sysprd bigint, @batchid bigint, @clstk numeric(13,5), @clfrstk numeric(13,5), @mode int, @brnid int, @acyear int,
     @usrid int, @unitid int
 AS
@@ -984,6 +991,8 @@ DECLARE @bid bigint;
 DECLARE @diff numeric(13,5);
 DECLARE @frdiff numeric(13,5);
 DECLARE @sysno bigint;
+DECLARE @nmdec int;
+SET @nmdec = isnull((select max(nmdec) from company where brnid = @brnid), 3);
 SET @bid = case when @batchid > 0 then @batchid
                 else isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0) end;
 IF @bid = 0
@@ -992,45 +1001,55 @@ BEGIN
     select sysprd, @brnid, @acyear, '', mrp, prate, stkrate, retrate, saldis, purdis, getdate() from stockinfo where sysprd = @sysprd;
     SET @bid = isnull((select max(batchid) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0)
 END
-SET @diff = @clstk - isnull((select sum(clstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
+SET @diff = dbo.l2q(dbo.q2l(@clstk, @unitid, @nmdec)
+    - isnull((select sum(dbo.q2l(clstk, @unitid, @nmdec)) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0), @unitid, @nmdec);
 SET @frdiff = @clfrstk - isnull((select sum(clfrstk) from batchinfo where sysprd = @sysprd and brnid = @brnid and acyear = @acyear), 0);
 IF @diff <> 0 AND @bid > 0
 BEGIN
     insert into invmaster (vctype, acyear, usrid, brnid, invdt, rcvdt, duedt, chdt, usrdt)
     values (13, @acyear, @usrid, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), getdate());
     SET @sysno = scope_identity();
-    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, usrid, brnid, unitid, usrdt)
-    select @sysno, 1, batchid, batchno, expmnth, mrp, retrate, prate, @diff, 10, @usrid, @brnid, @unitid, getdate() from batchinfo where batchid = @bid
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, usrid, brnid, unitid, hsncode, usrdt)
+    select @sysno, 1, batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate, batchinfo.prate, @diff, 10, @usrid, @brnid, @unitid,
+           isnull(stockinfo.hsncode, ''), getdate()
+    from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.batchid = @bid
 END
-update batchinfo set clstk = clstk + @diff, clfrstk = clfrstk + @frdiff, usrdt = getdate() where batchid = @bid;
-update stockinfo set clstk = @clstk, clfrstk = @clfrstk where sysprd = @sysprd
+update batchinfo set clfrstk = clfrstk + @frdiff, usrdt = getdate() where batchid = @bid;
+update stockinfo set clfrstk = @clfrstk where sysprd = @sysprd
 END
 GO
 
 -- Short expiry to defective (Entry/ShortExp, All to Defective): the batches ticked in reptrn that are
 -- of the branch and year, in stock and expire (expmnth MM/YY) within @months months go to defective
--- stock (cldfstk) whole; their stock leaves through one stock adjustment (voucher type 13, dated
--- today) with a stype 10 line of minus the stock for each, so updstk, which the screen runs next,
--- finds it gone.
+-- stock whole, through one stock voucher (voucher type 13, dated today) with a line of type 3
+-- (salable to defective) of the batch's closing stock for each, as the screen's Transfer to
+-- Defective writes them; the invtran trigger moves each line's stock from clstk to cldfstk. The
+-- trigger reads one line a statement, so each line is its own insert.
 CREATE PROCEDURE exp2def @brnid int, @acyear int, @months int
 AS
 BEGIN
 DECLARE @sysno bigint;
-IF EXISTS (select 1 from batchinfo where batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0 and expmnth like '__/__'
-           and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months)
+DECLARE @bid bigint;
+DECLARE @slno int;
+SET @bid = (select min(batchid) from batchinfo where batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0 and expmnth like '__/__'
+            and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months);
+IF @bid is not null
 BEGIN
     insert into invmaster (vctype, acyear, brnid, invdt, rcvdt, duedt, chdt, rem, usrdt)
     values (13, @acyear, @brnid, convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), convert(date, getdate()), 'Short expiry to defective', getdate());
     SET @sysno = scope_identity();
-    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, brnid, unitid, usrdt)
-    select @sysno, row_number() over (order by batchinfo.batchid), batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate,
-           batchinfo.prate, 0 - batchinfo.clstk, 10, @brnid, isnull(stockinfo.unitid, 1), getdate()
-    from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd
-    where batchinfo.batchid in (select sysid from reptrn) and batchinfo.brnid = @brnid and batchinfo.acyear = @acyear and batchinfo.clstk > 0
-      and batchinfo.expmnth like '__/__'
-      and (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batchinfo.expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months;
-    update batchinfo set cldfstk = cldfstk + clstk, clstk = 0
-    where batchid in (select batchid from invtran where sysno = @sysno)
+    SET @slno = 0;
+    WHILE @bid is not null
+    BEGIN
+        SET @slno = @slno + 1;
+        insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, retrate, prate, qty, stype, brnid, unitid, hsncode, usrdt)
+        select @sysno, @slno, batchinfo.batchid, batchinfo.batchno, batchinfo.expmnth, batchinfo.mrp, batchinfo.retrate, batchinfo.prate, batchinfo.clstk, 3, @brnid,
+               isnull(stockinfo.unitid, 1), isnull(stockinfo.hsncode, ''), getdate()
+        from batchinfo left join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.batchid = @bid;
+        SET @bid = (select min(batchid) from batchinfo where batchid > @bid and batchid in (select sysid from reptrn) and brnid = @brnid and acyear = @acyear and clstk > 0
+                    and expmnth like '__/__'
+                    and (2000 + cast(right(expmnth, 2) as int)) * 12 + cast(left(expmnth, 2) as int) <= year(getdate()) * 12 + month(getdate()) + @months)
+    END
 END
 END
 GO
@@ -1228,49 +1247,6 @@ where invmaster.brnid = @brnid and invmaster.acyear = @acyear
 order by case when cast(@flg as int) = 1 then invmaster.rcvdt else invmaster.invdt end, invmaster.invno
 GO
 
--- Tax header merge (Admin/TaxMast): within a branch, the tax plans of one header and type are merged
--- into the one of the highest taxid: the stock groups' purchase and sale taxes and the tax of the
--- bill lines and tax rows dated from 1 July 2017 move to it, and the others are marked taxtype 0 (the
--- screen then deletes them). The screen itself creates this procedure with the same statements.
-CREATE PROCEDURE MrgTaxHrd
-AS
-BEGIN
-update StkGroup set ptaxid = ntxqry.ntaxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where StkGroup.Ptaxid = ntxqry.taxid;
-update StkGroup set Staxid = ntxqry.ntaxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where StkGroup.Staxid = ntxqry.taxid;
-update Invtran set taxid = iqry.ntaxid from
- (select invtqry.*, ntaxid from
- (select Invtran.sysrec, taxid from invmaster, Invtran where invdt >= '2017-07-01' and Invtran.sysno = Invmaster.sysno) invtqry,
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where invtqry.taxid = ntxqry.taxid) iqry
- where Invtran.sysrec = iqry.sysrec;
-update Invtaxinfo set taxid = iqry.ntaxid from
- (select invtqry.*, ntaxid from
- (select Invtaxinfo.sysno, taxid from invmaster, Invtaxinfo where invdt >= '2017-07-01' and Invtaxinfo.sysno = Invmaster.sysno) invtqry,
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where invtqry.taxid = ntxqry.taxid) iqry
- where Invtaxinfo.sysno = iqry.sysno;
-update taxmast set taxtype = 0 from
- (select taxid from
- (select x.ntaxid, taxmast.* from taxmast,
- (select MAX(taxid) ntaxid, brnid, taxhdr taxdesc, taxhdr, taxtype from taxmast where taxtype > 0 group by brnid, taxhdr, taxtype) x
- where taxmast.taxhdr = x.taxhdr and taxmast.taxtype = x.taxtype and taxmast.brnid = x.brnid) ntxqry
- where ntaxid <> taxid) txqry
- where taxmast.taxid = txqry.taxid
-END
-GO
-
 -- Purchase bill margin (Entry/Purchase, PurchaseRtn, PurchaseToSale's Analysis): each line of the bill
 -- with what a unit cost (its amount with tax, after discounts, over the quantity with the free goods:
 -- cost) and its margin against the MRP and against the batch's sale rate, in amount and percent.
@@ -1334,5 +1310,45 @@ from batchinfo b
 where b.brnid = @brid and b.acyear = @prev and (b.clstk <> 0 or b.clfrstk <> 0 or b.cldfstk <> 0)
   and not exists (select 1 from batchinfo n where n.brnid = b.brnid and n.acyear = cast(@acyr as int) and n.sysprd = b.sysprd and n.batchno = b.batchno
                   and n.size = b.size and n.expmnth = b.expmnth and n.mrp = b.mrp and n.prate = b.prate and n.retrate = b.retrate)
+END
+GO
+
+-- Issue 29: the online server of the SQLite type
+-- Purchase lines of the SQLite type's purchase screen (Entry/PurchaseAdvSqlite, Save): the bill @sysno is in
+-- invmaster and its lines wait in syncinvtran. Line by line (lowest slno first, then the procedure again for the
+-- rest), each becomes an invtran line of its batch: the product's batch of that batch number in the bill's branch
+-- and year, made when there is none (with the line's rates, HSN code and stock group, and the bill as the purchase it
+-- came in by). One line an insert, as the invtran trigger (Program.DatabaseCreate) takes one line's stock and tax at
+-- a time. The line then leaves syncinvtran. The screens download the batches (MenuSetup).
+CREATE PROCEDURE syncInvDtls1 @sysno bigint
+AS
+BEGIN
+DECLARE @brnid int;
+DECLARE @acyear int;
+DECLARE @slno int;
+SET @brnid = (select brnid from invmaster where sysno = @sysno);
+SET @acyear = (select acyear from invmaster where sysno = @sysno);
+SET @slno = (select min(slno) from syncinvtran where sysno = @sysno);
+IF @slno is not null
+BEGIN
+    insert into batchinfo (sysprd, brnid, acyear, batchno, expmnth, mrp, prate, stkrate, transrate, retrate, rate1, rate2, rate3, saldis,
+                           opstk, clstk, hsncode, stkgrpid, prdbarcd, bsysno, binvno, binvdt, bfn_sysid)
+    select s.sysprd, @brnid, @acyear, s.batchno, s.expmnth, s.mrp, s.prate, s.stkrate, s.trnrate, s.retrate, s.rate1, s.rate2, s.rate3, s.saldis,
+           0, 0, s.hsncode, s.stkgrpid, s.prdbarcd, @sysno, m.invno, m.invdt, m.fn_sysid
+    from syncinvtran s join invmaster m on m.sysno = s.sysno
+    where s.sysno = @sysno and s.slno = @slno
+      and not exists (select 1 from batchinfo b where b.sysprd = s.sysprd and b.batchno = s.batchno and b.brnid = @brnid and b.acyear = @acyear);
+    insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, trnrate, retrate, rate1, rate2, rate3, unitid, tqty, qty, free,
+                         exdty, edcess, saltax, taxsuf, othtax, entrytax, rq, disper, disamnt, sqper, sqamt, spldisamt, amt, taxid, stype, chlno,
+                         chladjsysid, remarks, fn_sysid, txbfdis, slmid, RateVar, ActualRt, usrid, usrdt, Brnid, GodwnId, hsncode, prdbarcd, stkgrpid)
+    select s.sysno, s.slno, b.batchid, s.batchno, s.expmnth, s.mrp, s.prate, s.stkrate, s.trnrate, s.retrate, s.rate1, s.rate2, s.rate3, s.unitid,
+           s.tqty, s.qty, s.free, s.exdty, s.edcess, s.saltax, s.taxsuf, s.othtax, s.entrytax, s.rq, s.disper, s.disamnt, s.sqper, s.sqamt,
+           s.spldisamt, s.amt, s.taxid, s.stype, s.chlno, s.chladjsysid, s.remarks, s.fn_sysid, s.txbfdis, s.slmid, s.RateVar, s.ActualRt, s.usrid,
+           getdate(), @brnid, s.GodwnId, s.hsncode, s.prdbarcd, s.stkgrpid
+    from syncinvtran s join batchinfo b on b.sysprd = s.sysprd and b.batchno = s.batchno and b.brnid = @brnid and b.acyear = @acyear
+    where s.sysno = @sysno and s.slno = @slno;
+    delete from syncinvtran where sysno = @sysno and slno = @slno;
+    EXEC syncInvDtls1 @sysno
+END
 END
 GO

@@ -16,13 +16,13 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "BarcodePrint", "slno", "barcode", "mfgname", "mrp", "prdname", "sysprd", "mfgid", "retrate", "batchno", "sys", "discount", "size", "company", "prdpack", "qty", "batchid", "unqbarcd", "prate", "sysno", "sysrec", "bfn_sysid", "NB", "mark", "stype");
             TypedTables.Add(this, "BillToBill", "AsOnDate:DateTime");
             TypedTables.Add(this, "CashBookDt");
-            TypedTables.Add(this, "CbookDt");
+            TypedTables.Add(this, "CbookDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime");
             TypedTables.Add(this, "GenLedg");
             TypedTables.Add(this, "OrderFind");
             TypedTables.Add(this, "PharmaOrd");
             TypedTables.Add(this, "POS1");
             TypedTables.Add(this, "PosBillFind");
-            TypedTables.Add(this, "portable");
+            TypedTables.Add(this, "portable", "CompName", "CompTown", "FromDate", "ToDate");
             TypedTables.Add(this, "PrdBatch");
             TypedTables.Add(this, "PrdBatchDtl");
             TypedTables.Add(this, "PtyAbstDt", "CompName", "CompTown", "FromDate:DateTime", "ToDate:DateTime", "grpid:int", "areaid:int", "actype:int", "dr:decimal", "cr:decimal");

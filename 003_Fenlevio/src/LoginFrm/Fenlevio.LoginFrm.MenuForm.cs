@@ -105,6 +105,7 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void DispBatchPanel()
         {
+            this.panelBkp.Visible = false;
             this.BatchBarcode = true;
             this.txtBatchBarcode.Visible = true;
             this.panelBkp.Visible = true;
@@ -478,6 +479,8 @@ namespace Fenlevio.LoginFrm
                 this.IssueRtp = false;
                 this.txtBatchBarcode.Visible = false;
                 this.chkSaleManIndv.Visible = false;
+                // A box ticked by one report's panel (Invoice Wise Sale ticks it) is not left ticked, hidden, for the next.
+                this.chkSaleManIndv.Checked = false;
             }
             else
             {
@@ -504,6 +507,7 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         public void PrdsTypeStkClick(object sender, EventArgs e)
         {
+            this.panelBkp.Visible = false;
             this.txtBatchBarcode.Visible = true;
             this.txtBatchBarcode.WatermarkText = "Ener Product Type";
             this.PrdTypClStk = true;
