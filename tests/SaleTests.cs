@@ -325,7 +325,7 @@ namespace Fenlevio.Tests
             PosReceive(pos, 0);
 
             // Both take the next numbers of the retail invoice series, as POS bills, at rates that include tax.
-            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, saletax from invmaster where waybilno = 'POS' and invno in (@p0, @p1) order by invno",
+            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, saletax from invmaster where vctype = 1 and waybilno = 'POS' and invno in (@p0, @p1) order by invno",
                 "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
             Assert.Equal(new[] { "2 0 160 17.14", "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 200 21.43" },
                 bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + Dec(r["saletax"]).ToString("0.##")));
@@ -374,7 +374,7 @@ namespace Fenlevio.Tests
             Session.Answer(DialogResult.Yes);
             Session.Call(pos, "PhPos_KeyUp", pos, save);
 
-            DataRow bill = Rows("select sysno, cacr, invamt, saletax from invmaster where waybilno = 'POS' and invno = @p0", "D1" + (counter + 1).ToString("000000")).Rows[0];
+            DataRow bill = Rows("select sysno, cacr, invamt, saletax from invmaster where vctype = 1 and waybilno = 'POS' and invno = @p0", "D1" + (counter + 1).ToString("000000")).Rows[0];
             Assert.Equal(new object[] { 2, 160m, 17.14m }, new object[] { Convert.ToInt32(bill["cacr"]), Dec(bill["invamt"]), Dec(bill["saletax"]) });
             Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Rows("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bill["sysno"]).Select().Select(r => Dec(r["qty"]).ToString("0") + " " + Dec(r["amt"]).ToString("0") + " " + Dec(r["taxsuf"]).ToString("0.00")));
             Assert.Equal(new[] { para - 2, azi - 1 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
