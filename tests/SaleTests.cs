@@ -169,6 +169,11 @@ namespace Fenlevio.Tests
         {
             var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
             int rows = Session.Ui(() => grid.Rows.Count);
+            if (bill is Entry.PharmaPos)
+            {
+                // The cashier clicks the empty line's product cell.
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColPrdName"]);
+            }
             Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
             Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1) + "\r");
             int row = Session.Ui(() => grid.CurrentCell.RowIndex);
@@ -177,6 +182,15 @@ namespace Fenlevio.Tests
                 int col = Session.Ui(() => grid.Columns[cell.Item1].Index);
                 Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = cell.Item2; });
                 Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+            }
+            if (bill is Entry.PharmaPos)
+            {
+                // Pharma POS opens the next line when the amount's cell is left: the grid's Enter moves down to it.
+                int amount = Session.Ui(() => grid.Columns["ColAmount"].Index);
+                Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells[amount]);
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(amount, row));
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColPrdName"]);
+                return;
             }
             for (int k = 0; k < 12 && Session.Ui(() => grid.Rows.Count) == rows; k++)
             {
@@ -192,6 +206,11 @@ namespace Fenlevio.Tests
             if (credit)
             {
                 Party(bill, "RAMESH TRADERS");
+                return;
+            }
+            if (bill is Entry.PharmaPos)
+            {
+                // Pharma POS takes a cash bill without a name.
                 return;
             }
             Put(bill, "txtcash", "WALK IN");
@@ -457,6 +476,34 @@ namespace Fenlevio.Tests
             Assert.Equal("MRP", Session.Ui(() => batches.Columns["MRP"].HeaderText + (batches.Columns["PRate"].Visible ? " prate shown" : "")));
             Assert.Equal(new List<string> { "message: Godown From Should Not Be Blank" }, Click(issue, "BtnSaveNew_Click"));
             Session.Close(issue);
+        }
+
+        [Fact]
+        public void PharmaSinglePosSavesACreditAndACashBillAndRefusesCreditWithoutAParty()
+        {
+            Masters();
+            int counter = Counter("RETAILINVCE");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            Control bill = Session.Open("Entry", "Sale Invoice", "Pharma Single POS");
+            Assert.IsType<Entry.PharmaPos>(bill);
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+            Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
+
+            foreach (bool credit in new[] { true, false })
+            {
+                Head(bill, credit);
+                Line(bill, "PARACIP 500", "2");
+                Line(bill, "AZITHRAL 250", "1");
+                Assert.Equal("160", Text(bill, "txtsubtotal"));
+                Assert.Empty(Click(bill, "btnsave_Click"));
+            }
+            // The cash bill is booked to CASH IN HAND.
+            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, waybilno from invmaster where vctype = 1 and invno in (@p0, @p1) order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
+            Assert.Equal(new[] { "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 160 PPOS", "2 " + Session.Scalar("select fn_sysid from fmaster where sysid = 'CASHINHAND'") + " 160 PPOS" },
+                bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + r["waybilno"]));
+            Assert.Equal(new[] { para - 4, azi - 2 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+            Session.Close(bill);
         }
     }
 }
