@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,10 +27,36 @@ namespace Fenlevio.Tests
             this.domain = domain;
         }
 
-        /// <summary>The AppDomain the SQLite type's session runs in, for the whole class.</summary>
+        /// <summary>
+        /// The AppDomain the SQLite type's session runs in, for the whole class. The program's settings (the registry
+        /// under HOME) and its Fenlevio.qb are the process's, not the domain's: what the Retailer session keeps there,
+        /// when it started first, is put aside and put back when the class is done.
+        /// </summary>
         public class Domain : IDisposable
         {
-            private readonly AppDomain appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
+            private static readonly string File = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb");
+            private readonly Dictionary<string, Dictionary<string, object>> settings = new Dictionary<string, Dictionary<string, object>>();
+            private readonly AppDomain appDomain;
+
+            public Domain()
+            {
+                using (Microsoft.Win32.RegistryKey root = Application.UserAppDataRegistry)
+                {
+                    foreach (string name in root.GetSubKeyNames())
+                    {
+                        using (Microsoft.Win32.RegistryKey key = root.OpenSubKey(name))
+                        {
+                            settings[name] = key.GetValueNames().ToDictionary(v => v, v => key.GetValue(v));
+                        }
+                    }
+                }
+                // Moved, not copied: a connection the Retailer session holds open stays on the file.
+                if (System.IO.File.Exists(File))
+                {
+                    System.IO.File.Move(File, File + ".retailer");
+                }
+                appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
+            }
 
             /// <summary>Runs the static method of SqliteTypeTests in the domain; its failure comes back as text.</summary>
             public void Check(string method)
@@ -40,7 +68,32 @@ namespace Fenlevio.Tests
 
             public void Dispose()
             {
-                File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
+                System.IO.File.Delete(File);
+                if (System.IO.File.Exists(File + ".retailer"))
+                {
+                    System.IO.File.Move(File + ".retailer", File);
+                }
+                using (Microsoft.Win32.RegistryKey root = Application.UserAppDataRegistry)
+                {
+                    foreach (string name in root.GetSubKeyNames().Where(n => !settings.ContainsKey(n)))
+                    {
+                        root.DeleteSubKeyTree(name);
+                    }
+                    foreach (KeyValuePair<string, Dictionary<string, object>> saved in settings)
+                    {
+                        using (Microsoft.Win32.RegistryKey key = root.CreateSubKey(saved.Key))
+                        {
+                            foreach (string value in key.GetValueNames().Where(v => !saved.Value.ContainsKey(v)))
+                            {
+                                key.DeleteValue(value);
+                            }
+                            foreach (KeyValuePair<string, object> value in saved.Value)
+                            {
+                                key.SetValue(value.Key, value.Value);
+                            }
+                        }
+                    }
+                }
             }
         }
 
