@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -130,6 +131,9 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
             Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
 
+            // Other tests of the session may save purchases too: the bill's number follows the series' counter as it stands.
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'PURCHASEINV'"));
+            decimal[] stock = Stock();
             Header(pur, "B-101");
             Line(pur, "P", "10");
             Line(pur, "A", "5");
@@ -137,15 +141,18 @@ namespace Fenlevio.Tests
             Session.Call(pur, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, invmaster.sys, invmaster.invno, invmaster.invamt, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5");
+            DataTable bill = Session.Query("select invmaster.sysno, invmaster.sys, invmaster.invno, invmaster.invamt, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5 and invmaster.invno = 'B-101'");
             Assert.Single(bill.Rows);
-            Assert.Equal(new object[] { "000001", "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
+            Assert.Equal(new object[] { (counter + 1).ToString("000000"), "B-101", 168m, "ACME PHARMA" }, new[] { bill.Rows[0]["sys"], bill.Rows[0]["invno"], Convert.ToDecimal(bill.Rows[0]["invamt"]), bill.Rows[0]["fname"] });
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.prate, batchinfo.bsysno from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|10|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+            Assert.Equal(Stock(stock, 5, 10), Stock());
 
             // Find lists the bill; opened, its first line takes 12 and is saved again.
             Session.Call(pur, "BtnFind_Click");
-            Session.Call(pur, "DGV_Invoice_CellDoubleClick", Session.Field(pur, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
+            var found = (DataGridView)Session.Field(pur, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == "B-101").Index);
+            Session.Call(pur, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(pur, "txtPartyName")).Text));
             var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "12"; });
@@ -154,6 +161,7 @@ namespace Fenlevio.Tests
 
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|12|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
+            Assert.Equal(Stock(stock, 5, 12), Stock());
             Session.Close(pur);
         }
 
@@ -162,7 +170,10 @@ namespace Fenlevio.Tests
         {
             Masters();
             Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            decimal[] stock = Stock();
             Header(rtn, "R-1");
+            // Lines returned as a purchase return (stktype 4, out of the closing stock), not as defective (12, the default).
+            Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
             Line(rtn, "P", "2");
             Line(rtn, "A", "1");
             Session.Call(rtn, "BtnSaveNew_Click");
@@ -171,10 +182,51 @@ namespace Fenlevio.Tests
             DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10");
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
-            // Each line goes out of stock as a return (stktype 12).
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
-            Assert.Equal(new[] { "PARACETAMOL|2|12", "AMOXYCILLIN|1|12" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
             Session.Close(rtn);
+        }
+
+        [Fact]
+        public void ChallanEntrySavesAChallanOfTwoLinesAndFindsItForAnEdit()
+        {
+            Masters();
+            Control chl = Session.Open("Entry", "Purchase", "Challan Entry");
+            Session.Call(chl, "BtnSaveNew_Click");
+            Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
+
+            decimal[] stock = Stock();
+            Header(chl, "C-1");
+            Line(chl, "P", "4");
+            Line(chl, "A", "3");
+            Session.Call(chl, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 11");
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|4", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+            Assert.Equal(Stock(stock, 3, 4), Stock());
+
+            Session.Call(chl, "BtnFind_Click");
+            Session.Call(chl, "DGV_Invoice_CellDoubleClick", Session.Field(chl, "DGV_Invoice"), new DataGridViewCellEventArgs(0, 0));
+            var grid = (DataGridView)Session.Field(chl, "DGV_Purchase");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "6"; });
+            Session.Call(chl, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, 0));
+            Session.Call(chl, "BtnSaveNew_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+            Session.Close(chl);
+        }
+
+        /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>
+        private static decimal[] Stock(decimal[] since = null, decimal amoxycillin = 0, decimal paracetamol = 0)
+        {
+            if (since != null) return new[] { since[0] + amoxycillin, since[1] + paracetamol };
+            DataTable t = Session.Query("select clstk from stockinfo where prdname in ('AMOXYCILLIN', 'PARACETAMOL') order by prdname");
+            return new[] { Convert.ToDecimal(t.Rows[0][0]), Convert.ToDecimal(t.Rows[1][0]) };
         }
 
         private static string[] Rows(DataTable t, string format)
