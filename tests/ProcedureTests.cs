@@ -26,8 +26,8 @@ namespace Fenlevio.Tests
                     PurchaseTests.Masters();
                     Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
                     PurchaseTests.Header(pur, "P-22");
-                    PurchaseTests.Line(pur, "P", "6");
-                    PurchaseTests.Line(pur, "A", "4");
+                    PurchaseTests.Line(pur, "PARACETAMOL", "6");
+                    PurchaseTests.Line(pur, "AMOXYCILLIN", "4");
                     PurchaseTests.Put(pur, "txttot", 112.0);
                     Session.Call(pur, "BtnSaveNew_Click");
                     Assert.Equal("", PurchaseTests.Errors());

@@ -67,6 +67,7 @@ namespace Fenlevio.Tests
                 }
                 Control grp = Session.Open("Adminstration", "Stock Group Information");
                 Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "MEDICINE");
+                Put(grp, "cmbPurAc", "PURCHASE GST"); Put(grp, "cmbSalesAc", "SALES GST"); Put(grp, "cmbPurTax", "PURCHASE GST 12"); Put(grp, "cmbSaleTax", "SALES GST 12");
                 Session.Call(grp, "BtnSaveNew_Click");
                 Session.Close(grp);
                 // The supplier, the manufacturers and the products from Invoice Entry's own panels (the products by Ctrl+N).
@@ -107,14 +108,18 @@ namespace Fenlevio.Tests
             Session.Call(screen, "btnSavePrd_Click");
         }
 
-        /// <summary>Types the product's first letter in the grid's product cell, takes the first product listed and types the quantity.</summary>
-        internal static void Line(Control screen, string letter, string qty)
+        /// <summary>Types the product's first letter in the grid's product cell, takes the product listed under that name and types the quantity.</summary>
+        internal static void Line(Control screen, string product, string qty)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
-            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(letter[0]));
-            Session.Ui(() => { list.CurrentCell = list.Rows[0].Cells["Product"]; list.Rows[0].Selected = true; });
+            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == product);
+                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+            });
             Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
             Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
             Session.Call(screen, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
@@ -135,8 +140,8 @@ namespace Fenlevio.Tests
             int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'PURCHASEINV'"));
             decimal[] stock = Stock();
             Header(pur, "B-101");
-            Line(pur, "P", "10");
-            Line(pur, "A", "5");
+            Line(pur, "PARACETAMOL", "10");
+            Line(pur, "AMOXYCILLIN", "5");
             Put(pur, "txttot", 168.0);
             Session.Call(pur, "BtnSaveNew_Click");
 
@@ -174,8 +179,8 @@ namespace Fenlevio.Tests
             Header(rtn, "R-1");
             // Lines returned as a purchase return (stktype 4, out of the closing stock), not as defective (12, the default).
             Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
-            Line(rtn, "P", "2");
-            Line(rtn, "A", "1");
+            Line(rtn, "PARACETAMOL", "2");
+            Line(rtn, "AMOXYCILLIN", "1");
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
@@ -198,8 +203,8 @@ namespace Fenlevio.Tests
 
             decimal[] stock = Stock();
             Header(chl, "C-1");
-            Line(chl, "P", "4");
-            Line(chl, "A", "3");
+            Line(chl, "PARACETAMOL", "4");
+            Line(chl, "AMOXYCILLIN", "3");
             Session.Call(chl, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
