@@ -8,7 +8,10 @@ namespace Fenlevio.Tests
     /// <summary>
     /// The stored procedures of the order, GST and tax screens (stubs/SqlServer/procedures.sql, and MrgTaxHrd, which Tax
     /// Information creates itself), run by those screens on rows the program's own saves wrote: the masters and a
-    /// purchase bill of PurchaseTests' supplier and products (P-22: PARACETAMOL 6 and AMOXYCILLIN 4 at 10, GST 12 %).
+    /// purchase bill of PurchaseTests' supplier and products (P-22: PARACETAMOL 6 and AMOXYCILLIN 4 at 10, GST 12 %), and
+    /// a sale bill of SaleTests' customer and product. The sale tax update (GstSaleTaxUpdSingle) is SaleTests', the
+    /// ledger with details and the bill to bill statement (ProPtyLegerDtls, b2brep) AccountTests', the new year
+    /// (newyr) GstProcedureTests'.
     /// </summary>
     [Collection("Fenlevio")]
     public class ProcedureTests
@@ -63,9 +66,13 @@ namespace Fenlevio.Tests
             Session.Close(order);
         }
 
-        /// <summary>GST Check List (GstCLst) lists the purchase bill with its value and the tax of its lines.</summary>
+        /// <summary>
+        /// The GST summaries: GST Check List (GstCLst) lists the purchase bill with its value and the tax of its lines, and
+        /// GST 3B's cells of taxable outward supplies (GST3B, with the arguments its screen gives; the screen then opens
+        /// the maker's GSTR-3B workbook, which is not had here) grow by a sale bill's taxable value, CGST and SGST.
+        /// </summary>
         [Fact]
-        public void GstCheckListListsThePurchaseBillWithItsTax()
+        public void GstSummariesShowThePurchaseBillAndTheSaleBillsTax()
         {
             PurchaseBill();
             Control list = Session.Open("Report", "Statutory Reports", "GST Check List");
@@ -74,6 +81,53 @@ namespace Fenlevio.Tests
             DataRow r = Row((DataTable)Session.Field(list, "dtInv"), "invno", "P-22");
             Assert.Equal(new object[] { "ACME PHARMA", 112m, 12m }, new object[] { r["Name"], Convert.ToDecimal(r["invamt"]), Convert.ToDecimal(r["txamt"]) });
             Session.Close(list);
+
+            SaleTests.Masters();
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            object branch = Session.Scalar("select brnid from company where company = @p0", Session.Company);
+            Func<string[], decimal[]> cells = names =>
+            {
+                DataRow row = Session.Query("exec GST3B @p0, @p1, @p2", branch.ToString(), today, today).Rows[0];
+                return Array.ConvertAll(names, n => Convert.ToDecimal(row[n]));
+            };
+            string[] outward = { "N17", "AA17", "AE17", "H65", "H66" };
+            decimal[] before = cells(outward);
+            // 5 at 40 with 12 % in the rate: 178.58 and 10.71 + 10.71 of tax.
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "PARACIP 500", "5");
+            Session.Call(bill, "btnsave_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Session.Close(bill);
+            decimal[] after = cells(outward);
+            Assert.Equal(new[] { 178.58m, 10.71m, 10.71m, 10.71m, 10.71m }, Array.ConvertAll(new[] { 0, 1, 2, 3, 4 }, i => after[i] - before[i]));
+        }
+
+        /// <summary>
+        /// Party Information's Activate All (an UPDATE whose FROM names its own table, which SQL Server reads as the
+        /// table itself) makes a party deactivated from its list active again.
+        /// </summary>
+        [Fact]
+        public void ActivateAllActivatesADeactivatedParty()
+        {
+            PurchaseTests.Masters();
+            Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+            Session.Call(party, "BtnFind_Click");
+            var grid = (DataGridView)Session.Field(party, "DGV_Party");
+            Session.Ui(() =>
+            {
+                foreach (DataGridViewRow r in grid.Rows)
+                {
+                    if (Convert.ToString(r.Cells["Name"].Value) == "ACME PHARMA") grid.CurrentCell = r.Cells["Name"];
+                }
+            });
+            const string active = "select fmtran.active from fmtran join fmaster on fmaster.fn_sysid = fmtran.fn_sysid where fmaster.fname = 'ACME PHARMA'";
+            Session.Call(party, "toolStripMenuItem3_Click");
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar(active)));
+            Session.Call(party, "allPartyActivateToolStripMenuItem_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar(active)));
+            Session.Close(party);
         }
 
         /// <summary>
