@@ -99,8 +99,26 @@ namespace Fenlevio.Entry
         /// Clear runs before the colours and grid setup so the date limits and the emptied grid are
         /// in place before the columns are configured.
         /// </summary>
+        /// <summary>
+        /// The supplier pick reads GlobalDataTable.FMasterPurchase and the product pick GlobalDataTable.TaxDt, which only
+        /// the SQLite login fills: on the SQL Server type they are taken here, as that login takes them.
+        /// </summary>
+        private void FillSupplierAndTaxTables()
+        {
+            SqlDataAdapter da = new SqlDataAdapter("select distinct fmaster.fn_sysid,fmaster.fname as 'Name',fmaster.town as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.discntper,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid = @brnid and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18,14) order by fmaster.fname asc", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            GlobalDataTable.FMasterPurchase.Rows.Clear();
+            da.Fill(GlobalDataTable.FMasterPurchase);
+            da = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxmast.taxrate,taxinfo.taxrt,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.Brnid = @brnid", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            GlobalDataTable.TaxDt.Rows.Clear();
+            da.Fill(GlobalDataTable.TaxDt);
+        }
+
         private void PurOrder_Load(object sender, EventArgs e)
         {
+            FillSupplierAndTaxTables();
             Clear();
             // Every panel and grid takes the same colour from the "ColorR", "ColorG" and "ColorB"
             // settings. Each falls back to 139, 181 or 214 when unset. Each value must parse as an

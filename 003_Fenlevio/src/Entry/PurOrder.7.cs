@@ -65,6 +65,13 @@ namespace Fenlevio.Entry
                     if (DGV_Prd.CurrentRow.Selected && txt_prdName.Text != "" || txt_prdName.Text == "")
                     {
                         int i = DGV_Prd.CurrentRow.Index;
+                        // Mono keeps no value written to the grid's new-row placeholder: the line is made a row of its own first.
+                        if (DGV_PurOrd.CurrentRow.IsNewRow)
+                        {
+                            DGV_PurOrd.CurrentCell = null;
+                            DGV_PurOrd.AllowUserToAddRows = false;
+                            DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[DGV_PurOrd.Rows.Add()].Cells["ColumnPrdName"];
+                        }
                         DGV_PurOrd.CurrentRow.Cells["ColumnSysprd"].Value = DGV_Prd.Rows[i].Cells["sysprd"].Value.ToString();
                         DGV_PurOrd.CurrentRow.Cells["ColumnPrdName"].Value = DGV_Prd.Rows[i].Cells["Product"].Value.ToString();
                         DGV_PurOrd.CurrentRow.Cells["ColPrdPack"].Value = DGV_Prd.Rows[i].Cells["Packing"].Value.ToString();
