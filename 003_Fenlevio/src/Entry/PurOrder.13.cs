@@ -347,7 +347,7 @@ namespace Fenlevio.Entry
 
             // The same filtered rows fill both dtLocalInv and the OrderFind table bound to the
             // find grid; both are cleared first so a repeat search does not append duplicates.
-            qry = "select ordid,OrdNo,convert(nvarchar(10),OrdDt,103) as OrdDt,convert(nvarchar(10),OrdDt,102) as OrdDt1,Name,Town,round(OrdAmt,2) as OrdAmt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,ltincl,sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,fn_sysid,slm_id from OrderMast where OrdDt >= '" + date1 + "' and OrdDt <='" + date2 + "' and (sysno is null or sysno='')  and brnid='" + GlobalClass.GlobalBrID + "' and vctype=5 order by OrdId desc";
+            qry = "select ordid,LocIde,OrdNo,convert(nvarchar(10),OrdDt,103) as OrdDt,convert(nvarchar(10),OrdDt,102) as OrdDt1,Name,Town,round(OrdAmt,2) as OrdAmt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,ltincl,sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,fn_sysid,slm_id from OrderMast where OrdDt >= '" + date1 + "' and OrdDt <='" + date2 + "' and (sysno is null or sysno='')  and brnid='" + GlobalClass.GlobalBrID + "' and vctype=5 order by OrdId desc";
             SqlDataAdapter da = new SqlDataAdapter();
             da = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
             dtLocalInv.Rows.Clear();

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The purchase orders on PurchaseTests' masters (supplier ACME PHARMA, products PARACETAMOL and AMOXYCILLIN): Order
+    /// Entry's own order, found again and edited, and the orders Order Generation and Order Generation Company/Party propose
+    /// from the stock and save, as far as Pending Orders shows them.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class PurchaseOrderTests
+    {
+        private const string Lines = "select stockinfo.prdname, ordertran.qty from ordertran join stockinfo on stockinfo.sysprd = ordertran.sysprd where ordertran.ordid = @p0 order by ordertran.slno";
+
+        /// <summary>Types the product's first two letters in the order grid's product cell, takes the first product listed, types the quantity and ends the line.</summary>
+        private static void Line(Control screen, string letter, string qty)
+        {
+            var grid = (DataGridView)Session.Field(screen, "DGV_PurOrd");
+            var list = (DataGridView)Session.Field(screen, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs(letter[0]));
+            // The first letter opens the full list; the next, typed in its search box, narrows it.
+            Session.Call(screen, "txt_prdName_KeyPress", Session.Field(screen, "txt_prdName"), new KeyPressEventArgs(letter[1]));
+            Session.Ui(() => { list.CurrentCell = list.Rows[0].Cells["Product"]; list.Rows[0].Selected = true; });
+            Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Call(screen, "DGV_PurOrd_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>The ids of ACME PHARMA's purchase orders.</summary>
+        private static long[] Ids()
+        {
+            return Session.Query("select ordid from ordermast where vctype = 5 and name = 'ACME PHARMA'").Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray();
+        }
+
+        private static string[] Rows(DataTable t)
+        {
+            return t.Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##")).ToArray();
+        }
+
+        [Fact]
+        public void OrderEntrySavesAnOrderOfTwoLinesAndFindsItForAnEdit()
+        {
+            PurchaseTests.Masters();
+            Control ord = Session.Open("Entry", "Purchase", "Order Entry");
+            Session.Call(ord, "BtnSaveNew_Click");
+            Assert.Contains("message: Party Name Should Not Be Blank", Session.Messages());
+
+            Session.Call(ord, "txtPartyName_KeyPress_1", Session.Field(ord, "txtPartyName"), new KeyPressEventArgs('A'));
+            Session.Call(ord, "DgvParty_CellDoubleClick", Session.Field(ord, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
+            Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Line(ord, "PA", "7");
+            Line(ord, "AM", "3");
+            PurchaseTests.Put(ord, "txttot", 100.0);
+            long[] before = Ids();
+            Session.Call(ord, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            long id = Ids().Except(before).Single();
+            DataTable head = Session.Query("select name, ordamt from ordermast where ordid = @p0", id);
+            Assert.Equal(new object[] { "ACME PHARMA", 100m }, new[] { head.Rows[0]["name"], Convert.ToDecimal(head.Rows[0]["ordamt"]) });
+            Assert.Equal(new[] { "PARACETAMOL|7", "AMOXYCILLIN|3" }, Rows(Session.Query(Lines, id)));
+
+            // Find lists the order; opened, its first line takes 9 and is saved again.
+            Session.Call(ord, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(ord, "DGV_PurOrdF");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt64(r.Cells["OrdId"].Value) == id).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["OrdNo"]);
+            Session.Call(ord, "DGV_PurOrdF_CellDoubleClick", found, new DataGridViewCellEventArgs(found.Columns["OrdNo"].Index, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(ord, "txtPartyName")).Text));
+            var grid = (DataGridView)Session.Field(ord, "DGV_PurOrd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "9"; });
+            Session.Call(ord, "DGV_PurOrd_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, 0));
+            Session.Call(ord, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(new[] { "PARACETAMOL|9", "AMOXYCILLIN|3" }, Rows(Session.Query(Lines, id)));
+            Session.Close(ord);
+        }
+    }
+}
