@@ -14,6 +14,36 @@ namespace Fenlevio.Tests
     [Collection("Fenlevio")]
     public class PurchaseOrderTests
     {
+        private static readonly object made = new object();
+        private static bool sold;
+
+        /// <summary>
+        /// ORDGEN TAB (SaleTests' maker and group), made in Product Information with an opening stock of 2, all sold today on
+        /// one credit bill: Order Generation's OrdReq asks 3 of it (2 sold in 3 months, 99 days ahead at 1 % more, none left).
+        /// </summary>
+        private static void SoldOut()
+        {
+            lock (made)
+            {
+                if (sold) return;
+                PurchaseTests.Masters();
+                SaleTests.Masters();
+                Control prd = Session.Open("Adminstration", "Product Information");
+                PurchaseTests.Put(prd, "txtPrd", "ORDGEN TAB"); PurchaseTests.Put(prd, "txtPack", "10 TAB"); PurchaseTests.Put(prd, "txtHSNCode", "3004");
+                PurchaseTests.Put(prd, "CmbMFName", "SL PHARMA"); PurchaseTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+                PurchaseTests.Put(prd, "numPRate", 5.0); PurchaseTests.Put(prd, "numSaleRate", 8.0); PurchaseTests.Put(prd, "numMrp", 8.0); PurchaseTests.Put(prd, "numOpStk", 2.0);
+                Session.Call(prd, "BtnSaveNew_Click");
+                Session.Close(prd);
+                Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+                SaleTests.Head(bill, true);
+                SaleTests.Line(bill, "ORDGEN TAB", "2");
+                Session.Call(bill, "btnsave_Click");
+                Session.Close(bill);
+                Assert.Equal("", PurchaseTests.Errors());
+                sold = true;
+            }
+        }
+
         private const string Lines = "select stockinfo.prdname, ordertran.qty from ordertran join stockinfo on stockinfo.sysprd = ordertran.sysprd where ordertran.ordid = @p0 order by ordertran.slno";
 
         /// <summary>Types the product's first two letters in the order grid's product cell, takes the first product listed, types the quantity and ends the line.</summary>
@@ -31,6 +61,13 @@ namespace Fenlevio.Tests
             Session.Call(screen, "DGV_PurOrd_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
             Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
             Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs('\r'));
+        }
+
+        /// <summary>Picks ACME PHARMA in the screen's supplier list.</summary>
+        private static void Supplier(Control screen)
+        {
+            var list = (ComboBox)Session.Field(screen, "CmbFName");
+            Session.Ui(() => list.SelectedIndex = list.FindStringExact("ACME PHARMA"));
         }
 
         /// <summary>The ids of ACME PHARMA's purchase orders.</summary>
@@ -80,6 +117,32 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(new[] { "PARACETAMOL|9", "AMOXYCILLIN|3" }, Rows(Session.Query(Lines, id)));
             Session.Close(ord);
+        }
+
+        [Fact]
+        public void OrderGenerationProposesWhatIsSoldOutAndSavesTheOrderForTheSupplier()
+        {
+            SoldOut();
+            Control gen = Session.Open("Entry", "Purchase", "Order Generation");
+            // Nothing generated: the save writes no order.
+            long[] before = Ids();
+            Session.Call(gen, "btnSave_Click");
+            Assert.Equal(before, Ids());
+
+            PurchaseTests.Put(gen, "txtDays", 99.0);
+            Session.Call(gen, "btnGen_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            DataRow proposed = ((DataTable)Session.Field(gen, "dtOrdGen")).Select("prdname = 'ORDGEN TAB'").Single();
+            Assert.Equal(3m, Convert.ToDecimal(proposed["ordqty"]));
+
+            // The proposals ticked (OrdQty) are saved as one order of the supplier picked.
+            Session.Ui(() => ((CheckBox)Session.Field(gen, "chkOrd")).Checked = true);
+            Supplier(gen);
+            Session.Call(gen, "btnSave_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            long id = Ids().Except(before).Single();
+            Assert.Contains("ORDGEN TAB|3", Rows(Session.Query(Lines, id)));
+            Session.Close(gen);
         }
     }
 }
