@@ -135,12 +135,22 @@ namespace Fenlevio.Tests
             DataRow proposed = ((DataTable)Session.Field(gen, "dtOrdGen")).Select("prdname = 'ORDGEN TAB'").Single();
             Assert.Equal(3m, Convert.ToDecimal(proposed["ordqty"]));
 
-            // The proposals ticked (OrdQty) are saved as one order of the supplier picked.
+            // Unticked, the quantities typed in P.Qty are saved as the supplier's order.
+            Supplier(gen);
+            var grid = (DataGridView)Session.Field(gen, "DgvOrd");
+            Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ClmName"].Value.ToString() == "ORDGEN TAB").Cells["ColPrintQnty"].Value = "4");
+            Session.Call(gen, "btnSave_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            long typed = Ids().Except(before).Single();
+            Assert.Equal(new[] { "ORDGEN TAB|4" }, Rows(Session.Query(Lines, typed)));
+
+            // Ticked (OrdQty), the proposals are saved.
+            Session.Call(gen, "btnGen_Click");
             Session.Ui(() => ((CheckBox)Session.Field(gen, "chkOrd")).Checked = true);
             Supplier(gen);
             Session.Call(gen, "btnSave_Click");
             Assert.Equal("", PurchaseTests.Errors());
-            long id = Ids().Except(before).Single();
+            long id = Ids().Except(before).Except(new[] { typed }).Single();
             Assert.Contains("ORDGEN TAB|3", Rows(Session.Query(Lines, id)));
             Session.Close(gen);
         }
