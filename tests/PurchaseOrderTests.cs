@@ -70,6 +70,23 @@ namespace Fenlevio.Tests
             Session.Ui(() => list.SelectedIndex = list.FindStringExact("ACME PHARMA"));
         }
 
+        /// <summary>
+        /// The screen's Days, Months, Formula and ticks as it opened: the returned action puts them back and has the screen
+        /// store them again (its UpdateDefaultSetting, config PurOrdGenDfltSet), as its Generate and Save store what they used.
+        /// </summary>
+        private static Action Defaults(Control screen)
+        {
+            string[] inputs = { "txtDays", "txtMonth", "txtFrml" }, ticks = { "chkSch", "chkRnd", "chkOrd" };
+            object[] values = Session.Ui(() => inputs.Select(n => Session.Field(screen, n).GetType().GetProperty("Value").GetValue(Session.Field(screen, n))).ToArray());
+            bool[] ticked = Session.Ui(() => ticks.Select(n => ((CheckBox)Session.Field(screen, n)).Checked).ToArray());
+            return () =>
+            {
+                for (int i = 0; i < inputs.Length; i++) PurchaseTests.Put(screen, inputs[i], values[i]);
+                Session.Ui(() => { for (int i = 0; i < ticks.Length; i++) ((CheckBox)Session.Field(screen, ticks[i])).Checked = ticked[i]; });
+                Session.Call(screen, "UpdateDefaultSetting");
+            };
+        }
+
         /// <summary>The ids of ACME PHARMA's purchase orders.</summary>
         private static long[] Ids()
         {
@@ -124,6 +141,7 @@ namespace Fenlevio.Tests
         {
             SoldOut();
             Control gen = Session.Open("Entry", "Purchase", "Order Generation");
+            Action putBack = Defaults(gen);
             // Nothing generated: the save writes no order.
             long[] before = Ids();
             Session.Call(gen, "btnSave_Click");
@@ -152,6 +170,36 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             long id = Ids().Except(before).Except(new[] { typed }).Single();
             Assert.Contains("ORDGEN TAB|3", Rows(Session.Query(Lines, id)));
+            putBack();
+            Session.Close(gen);
+        }
+
+        [Fact]
+        public void OrderGenerationCompanyListsTheTickedCompanysProductsAndSavesTheirOrder()
+        {
+            SoldOut();
+            Control gen = Session.Open("Entry", "Purchase", "Order Generation Company/Party");
+            Action putBack = Defaults(gen);
+            long[] before = Ids();
+            Session.Call(gen, "btnSave_Click");
+            Assert.Equal(before, Ids());
+
+            // SL PHARMA ticked: only its products are listed.
+            var makers = (DataGridView)Session.Field(gen, "dgvMfg");
+            Session.Ui(() => makers.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["mfgname"].Value.ToString() == "SL PHARMA").Cells["ColChk"].Value = "1");
+            PurchaseTests.Put(gen, "txtDays", 99.0);
+            Session.Ui(() => ((CheckBox)Session.Field(gen, "chkOrd")).Checked = true);
+            Session.Call(gen, "btnGen_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            var rows = ((DataTable)Session.Field(gen, "dtOrdGen")).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "SL PHARMA" }, rows.Select(r => r["mfgname"].ToString()).Distinct());
+            Assert.Equal(3m, Convert.ToDecimal(rows.Single(r => r["prdname"].ToString() == "ORDGEN TAB")["ordqty"]));
+
+            Supplier(gen);
+            Session.Call(gen, "btnSave_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Contains("ORDGEN TAB|3", Rows(Session.Query(Lines, Ids().Except(before).Single())));
+            putBack();
             Session.Close(gen);
         }
     }

@@ -697,7 +697,7 @@ from (select b.*, case when @show = 0 and b.schqty > 0 then b.ordqty / b.schqty 
                                    from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo on batchinfo.batchid = invtran.batchid
                                    where invmaster.brnid = @brnid and invmaster.invdt <= convert(datetime, @tdt)
                                    group by batchinfo.sysprd) t on t.sysprd = stockinfo.sysprd
-                        where stockinfo.brnid = @brnid
+                        where stockinfo.brnid = @brnid and (not exists (select 1 from reptrn where reptrn.sysrep = @rndnum) or stockinfo.mfgid in (select reptrn.sysid from reptrn where reptrn.sysrep = @rndnum))
                           and (not exists (select 1 from reptrn where sysrep = @rndnum) or stockinfo.mfgid in (select sysid from reptrn where sysrep = @rndnum))) s
                   left join fmaster on fmaster.fn_sysid = s.fn_sysid) a) b) c
 order by c.mfgname, c.prdname, c.prdpack

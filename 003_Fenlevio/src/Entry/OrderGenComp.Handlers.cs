@@ -466,9 +466,9 @@ namespace Fenlevio.Entry
                         amt = frate * qty;
                     }
 
-                    strSql = "insert into OrderTran (sysprd,qty,retrate,Usrid,mrp,OrdId,slno,free,brnid,usrdt,remarks,unitid,POSysrec,ordamt) values ('" + sysprd +
+                    strSql = "insert into OrderTran (sysprd,qty,retrate,Usrid,mrp,OrdId,slno,free,brnid,usrdt,remarks,unitid,POSysrec) values ('" + sysprd +
                     "','" + qty + "','" + frate + "'," + GlobalClass.GlobalUserID + "," + frate + ",'" + OrdIdGlobal + "'" +
-                    "," + slno + "," + free + "," + GlobalClass.GlobalBrID + ",getdate(),'','" + unitid +"','" + POSysrec + "','" + amt +  "')";
+                    "," + slno + "," + free + "," + GlobalClass.GlobalBrID + ",getdate(),'','" + unitid +"','" + POSysrec + "')";
                     strgen = strSql;
                     mycmdupdlg.CommandText = strgen;
                     mycmdupdlg.ExecuteNonQuery();
