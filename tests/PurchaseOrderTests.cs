@@ -134,6 +134,14 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(new[] { "PARACETAMOL|9", "AMOXYCILLIN|3" }, Rows(Session.Query(Lines, id)));
             Session.Close(ord);
+
+            // Pending Orders (this month to today) shows the order's lines, none supplied yet.
+            Control pending = Session.Open("Report", "Pending Orders");
+            Assert.Equal("", PurchaseTests.Errors());
+            var shown = ((DataView)Session.Field(pending, "dv")).ToTable().Rows.Cast<DataRow>().Where(r => r["Name"].ToString() == "ACME PHARMA").Select(r => r["PrdName"] + "|" + Convert.ToDecimal(r["difqty"]).ToString("0.##"));
+            Assert.Contains("PARACETAMOL|9", shown);
+            Assert.Contains("AMOXYCILLIN|3", shown);
+            Session.Close(pending);
         }
 
         [Fact]

@@ -159,13 +159,15 @@ GO
 -- invtran trigger moves batchinfo.clstk, and as its own queries count stype <= 5). A date range
 -- without a year falls in the accounting year that starts on 1 April.
 
--- Pending Orders (Reports/PendingOrder): order lines not yet fully supplied.
+-- Pending Orders (Reports/PendingOrder): order lines not yet fully supplied. A line belongs to its order by
+-- OrdId; a sale order's line names its batch, a purchase order's line (Order Entry, Order Generation) its product.
 CREATE PROCEDURE PendOrds @brnid int, @fdt varchar(20), @tdt varchar(20)
 AS
 select convert(varchar(10), ordermast.orddt, 103) as OrdDt, stockinfo.prdname as PrdName, stockinfo.prdpack as PrdPack,
        ordermast.name as Name, ordermast.town as Town, ordertran.qty as oqty, ordertran.sqty as sqty, ordertran.qty - ordertran.sqty as difqty
-from ordermast join ordertran on ordertran.sysno = ordermast.sysno
-join batchinfo on batchinfo.batchid = ordertran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
+from ordermast join ordertran on ordertran.ordid = ordermast.ordid
+left join batchinfo on batchinfo.batchid = ordertran.batchid
+join stockinfo on stockinfo.sysprd = case when ordertran.sysprd > 0 then ordertran.sysprd else batchinfo.sysprd end
 where ordermast.brnid = @brnid and ordermast.orddt >= convert(datetime, @fdt) and ordermast.orddt <= convert(datetime, @tdt)
   and ordertran.qty > ordertran.sqty
 order by ordermast.orddt, stockinfo.prdname
