@@ -179,7 +179,7 @@ namespace Fenlevio.Tests
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10");
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.invno = 'R-1'");
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
@@ -219,6 +219,39 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
             Session.Close(chl);
+        }
+
+        [Fact]
+        public void ReturnsAllPartySavesAReturnOfTwoLinesAndFindsIt()
+        {
+            Masters();
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            // A supplier without a name: refused.
+            Session.Call(rtn, "btnNewParty_Click");
+            Session.Call(rtn, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+
+            decimal[] stock = Stock();
+            Header(rtn, "RA-1");
+            Line(rtn, "P", "2");
+            Line(rtn, "A", "1");
+            Session.Call(rtn, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.invno = 'RA-1'");
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
+
+            Session.Call(rtn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(rtn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == "RA-1").Index);
+            Session.Call(rtn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(rtn, "txtPartyName")).Text));
+            Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(rtn, "DGV_Purchase")).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColumnPrdName"].Value != null)));
+            Session.Close(rtn);
         }
 
         /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>

@@ -51,6 +51,8 @@ namespace Fenlevio.Entry
             SqlDataAdapter adapter = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clstk,vStDtl.clfrstk, unitid,'0' as opstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clstk,clfrstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = '" + GlobalClass.GlobalBrID + "' and sysprd=@sysprd) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = '" + GlobalClass.GlobalAcYear + "' and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clstk,vStDtl.clfrstk, unitid", GlobalClassSqlSev.Sqlcon);
             adapter.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd ?? "");
             adapter.Fill(this.dtFilterPrd);
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
             // A null ColMatch is set to empty first so the test below only needs to check the
             // quantity.
             if (DGV_Pur.Rows[rowndx].Cells["ColMatch"].Value == null)
@@ -403,7 +405,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveUpdateData(string locide)
         {
-            string invno = this.txtSys.Text.Trim();
+            string invno = this.txtBillNo.Text.Trim();
             string idts = GlobalClass.YYYY_MM_DD(this.txtBillDt);
             string str3 = GlobalClass.YYYY_MM_DD(DateTime.Now);
             string usrdt = GlobalClass.YYYY_MM_DD(this.Dt_InputC);

@@ -288,7 +288,8 @@ namespace Fenlevio.Entry
             // below are only looked up once data is bound, and an unknown name would throw.
             if (this.DGV_Prd.Rows.Count > 0)
             {
-                DataGridViewColumnCollection columns = this.DGV_Prd.Columns;
+                // The grid's own collection, which finds a column by name without regard to case ("purdis" for PurDis).
+                var columns = this.DGV_Prd.Columns;
                 // The header font is set on the owning grid, reached through the Columns
                 // collection by the Owner extension below, so it applies to every column header.
                 columns.Owner().ColumnHeadersDefaultCellStyle.Font = new System.Drawing.Font("Arial", 9f, FontStyle.Bold);
