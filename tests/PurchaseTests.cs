@@ -254,6 +254,47 @@ namespace Fenlevio.Tests
             Session.Close(rtn);
         }
 
+        [Fact]
+        public void StockAdjustmentSetsABatchsStockUpAndDownAndShowsItAgain()
+        {
+            Masters();
+            Control sa = Session.Open("Entry", "Stock Adjustment");
+            var prd = (DataGridView)Session.Field(sa, "DgvPrd");
+            var bat = (DataGridView)Session.Field(sa, "DgvBatch");
+            Session.Call(sa, "txtProduct_KeyPress", Session.Field(sa, "txtProduct"), new KeyPressEventArgs('A'));
+            Session.Call(sa, "txtProduct_KeyPress", Session.Field(sa, "txtProduct"), new KeyPressEventArgs('M'));
+            Assert.Equal("AMOXYCILLIN", Session.Ui(() => prd.CurrentRow.Cells["prdname"].Value.ToString()));
+            Session.Call(sa, "DgvPrd_CellClick", prd, new DataGridViewCellEventArgs(0, Session.Ui(() => prd.CurrentRow.Index)));
+
+            object batch = Session.Ui(() => bat.Rows[0].Cells["Colbatchid"].Value);
+            const string batchStock = "select clstk from batchinfo where batchid = @p0";
+            decimal before = Convert.ToDecimal(Session.Scalar(batchStock, batch));
+            decimal[] stock = Stock();
+            foreach (decimal change in new[] { 5m, -2m })
+            {
+                Session.Ui(() => { bat.CurrentCell = bat.Rows[0].Cells["ColClstk"]; bat.CurrentCell.Value = (Convert.ToDecimal(bat.CurrentCell.Value) + change).ToString(); });
+                Session.Call(sa, "btnsave_Click");
+                Assert.Equal("", Errors());
+                Assert.Equal(change, Convert.ToDecimal(Session.Scalar("select qty from invtran where batchid = @p0 and stype = 10 order by sysrec desc", batch)));
+            }
+            Assert.Equal(before + 3, Convert.ToDecimal(Session.Scalar(batchStock, batch)));
+            Assert.Equal(Stock(stock, 3), Stock());
+            // The save lists the product's batches again, with the stock as it now stands.
+            Assert.Equal(before + 3, Session.Ui(() => Convert.ToDecimal(bat.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Colbatchid"].Value.Equals(batch)).Cells["ColClstk"].Value)));
+            Session.Close(sa);
+        }
+
+        [Fact]
+        public void BarcodeAdjustmentRefusesABarcodeNoBatchHolds()
+        {
+            Masters();
+            Control ba = Session.Open("Entry", "Barcode Adjustment");
+            Put(ba, "txtBarCD", "NO-SUCH-CODE");
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            Assert.Contains("message: Barcode Not Found", Session.Messages());
+            Session.Close(ba);
+        }
+
         /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>
         private static decimal[] Stock(decimal[] since = null, decimal amoxycillin = 0, decimal paracetamol = 0)
         {
