@@ -295,6 +295,31 @@ namespace Fenlevio.Tests
             Session.Close(ba);
         }
 
+        [Fact]
+        public void BarcodePrintListsABillsLinesAndPrintsTheirLabels()
+        {
+            Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            Header(pur, "BP-1");
+            Line(pur, "A", "2");
+            Session.Call(pur, "BtnSaveNew_Click");
+            Assert.Equal("", Errors());
+            Session.Close(pur);
+
+            Control bp = Session.Open("Entry", "Barcode Print");
+            Session.Call(bp, "cmb_PurSys_Enter");
+            Session.Ui(() => ((ComboBox)Session.Field(bp, "cmb_PurSys")).SelectedValue = Session.Scalar("select sysno from invmaster where invno = 'BP-1'"));
+            Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
+            var lines = (DataGridView)Session.Field(bp, "DGV_InvDetails");
+            Assert.Equal("AMOXYCILLIN|2", Session.Ui(() => lines.Rows[0].Cells["ColumnPrdName1"].Value + "|" + lines.Rows[0].Cells["ColumnReQnty1"].Value));
+            string spool = System.IO.Path.Combine(Application.StartupPath, "TSCLib.prn");
+            System.IO.File.Delete(spool);
+            Session.Call(bp, "btnPrint_Click");
+            Assert.Equal("", Errors());
+            Assert.Contains("printlabel 1,1", System.IO.File.ReadAllText(spool));
+            Session.Close(bp);
+        }
+
         /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>
         private static decimal[] Stock(decimal[] since = null, decimal amoxycillin = 0, decimal paracetamol = 0)
         {

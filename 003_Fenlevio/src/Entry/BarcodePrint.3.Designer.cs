@@ -651,7 +651,7 @@ namespace Fenlevio.Entry
             this.ColSlno.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.ColSlno.FillWeight = 40F;
             this.ColSlno.HeaderText = "Slno";
-            this.ColSlno.MinimumWidth = 40;
+            this.ColSlno.MinimumWidth = 30;
             this.ColSlno.Name = "ColSlno";
             this.ColSlno.ReadOnly = true;
             this.ColSlno.Width = 40;
