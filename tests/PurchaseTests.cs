@@ -176,10 +176,11 @@ namespace Fenlevio.Tests
             Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
             Line(rtn, "P", "2");
             Line(rtn, "A", "1");
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.invno = 'R-1'");
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0", sys);
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
@@ -235,10 +236,12 @@ namespace Fenlevio.Tests
             Header(rtn, "RA-1");
             Line(rtn, "P", "2");
             Line(rtn, "A", "1");
+            // The return takes the system number the screen shows as its number too (the update writes it into invno).
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.invno = 'RA-1'");
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
@@ -247,7 +250,7 @@ namespace Fenlevio.Tests
 
             Session.Call(rtn, "BtnFind_Click");
             var found = (DataGridView)Session.Field(rtn, "DGV_Invoice");
-            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == "RA-1").Index);
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
             Session.Call(rtn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(rtn, "txtPartyName")).Text));
             Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(rtn, "DGV_Purchase")).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColumnPrdName"].Value != null)));
@@ -293,6 +296,40 @@ namespace Fenlevio.Tests
             Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
             Assert.Contains("message: Barcode Not Found", Session.Messages());
             Session.Close(ba);
+        }
+
+        [Fact]
+        public void DebitNoteSavesAReturnOfTwoLinesAndFindsIt()
+        {
+            Masters();
+            Control dn = Session.Open("Entry", "Purchase", "Debit Note");
+            // The party list and the line grid are not hidden behind the party or find panels.
+            Assert.False(Session.Ui(() => ((Control)Session.Field(dn, "PanelParty")).Visible || ((Control)Session.Field(dn, "PanelFind")).Visible));
+            Session.Call(dn, "btnNewParty_Click");
+            Session.Call(dn, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+
+            decimal[] stock = Stock();
+            Header(dn, "DN-1");
+            Line(dn, "P", "2");
+            Line(dn, "A", "1");
+            string sys = Session.Ui(() => ((Control)Session.Field(dn, "txtSys")).Text);
+            Session.Call(dn, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
+
+            Session.Call(dn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(dn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
+            Session.Call(dn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(dn, "txtPartyName")).Text));
+            Session.Close(dn);
         }
 
         [Fact]

@@ -123,6 +123,8 @@ namespace Fenlevio.Entry
             da.SelectCommand.Parameters.AddWithValue("@sysprd", Convert.ToString(sysprd));
             da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             da.Fill(dtFilterPrd);
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
 
             // A null ColMatch is replaced by "" so the ToString comparison below never runs on
             // null.

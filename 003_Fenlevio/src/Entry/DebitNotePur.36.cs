@@ -105,15 +105,27 @@ namespace Fenlevio.Entry
             this.ColDel.HeaderText = "Delete";
             this.ColDel.Text = "Delete";
             this.DGV_Invoice.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colInvChk, this.ColDel });
+            this.DGV_Invoice.AllowUserToAddRows = false;
             this.DGV_Invoice.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelEx4.Controls.Add(this.DGV_Invoice);
             this.panelEx4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupPanel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.PanelFind.Controls.Add(this.panelEx4);
             this.PanelFind.Controls.Add(this.groupPanel1);
+            this.PanelFind.Visible = false;
             this.DGV_Purchase.SelectionChanged += new System.EventHandler(this.DGV_Purchase_SelectionChanged);
             this.PanelFind.VisibleChanged += new System.EventHandler(this.PanelFind_VisibleChanged);
             this.PanelParty.VisibleChanged += new System.EventHandler(this.PanelParty_VisibleChanged);
+            // The party list and the new-party panel, laid out as in PurchaseReturn: PanelParty holds them and
+            // stays hidden until the party box lists or a party is made.
+            this.PanelPart.Controls.AddRange(new System.Windows.Forms.Control[] { this.txtOtherLic, this.txtSrin, this.txtTin, this.dblDisc, this.txtPhNo, this.txtTwnCty, this.txtAddrr2, this.txtAddrr1, this.txtSuplName });
+            this.PanelPart.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PanelPart.Visible = false;
+            this.DgvParty.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.PanelParty.Controls.AddRange(new System.Windows.Forms.Control[] { this.PanelPart, this.DgvParty, this.PanelPButton });
+            this.PanelParty.Location = new System.Drawing.Point(3, 26);
+            this.PanelParty.Size = new System.Drawing.Size(339, 23);
+            this.PanelParty.Visible = false;
             this.cmbTransAc.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbTransAc_KeyPress);
             this.groupPanel1.DoubleClick += new System.EventHandler(this.groupPanel1_DoubleClick);
             this.labelPurAmt.DoubleClick += new System.EventHandler(this.labelPurAmt_DoubleClick);

@@ -405,7 +405,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveUpdateData(string locide)
         {
-            string invno = this.txtBillNo.Text.Trim();
+            string invno = this.txtSys.Text.Trim();
             string idts = GlobalClass.YYYY_MM_DD(this.txtBillDt);
             string str3 = GlobalClass.YYYY_MM_DD(DateTime.Now);
             string usrdt = GlobalClass.YYYY_MM_DD(this.Dt_InputC);
