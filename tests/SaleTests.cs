@@ -20,7 +20,7 @@ namespace Fenlevio.Tests
         private static bool made;
 
         /// <summary>Sets a control's value on the form thread: a list's SelectedValue (non-text), a number box's Value, else Text.</summary>
-        private static void Put(object screen, string name, object value)
+        internal static void Put(object screen, string name, object value)
         {
             Session.Ui(() =>
             {
@@ -41,13 +41,13 @@ namespace Fenlevio.Tests
             });
         }
 
-        private static string Text(object screen, string name)
+        internal static string Text(object screen, string name)
         {
             return Session.Ui(() => ((Control)Session.Field(screen, name)).Text);
         }
 
         /// <summary>Calls the handler and returns the message boxes and errors it gave.</summary>
-        private static List<string> Click(object screen, string handler, params object[] args)
+        internal static List<string> Click(object screen, string handler, params object[] args)
         {
             Session.Messages();
             Session.Call(screen, handler, args);
@@ -55,7 +55,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>Sends the characters to a key handler of the screen, as typing in its control does.</summary>
-        private static void Keys(object screen, string handler, string control, string text)
+        internal static void Keys(object screen, string handler, string control, string text)
         {
             var m = screen.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
             Session.Ui(() =>
@@ -142,7 +142,7 @@ namespace Fenlevio.Tests
             Session.Close(setup);
         }
 
-        private static int Counter(string series)
+        internal static int Counter(string series)
         {
             return Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = @p0", series));
         }

@@ -231,6 +231,14 @@ namespace Fenlevio.Entry
         {
             txtRemks.Text = ""; lblRack.Text = ""; lblMfg.Text = ""; lblTaxP.Text = ""; txtPrdRemrk.Text = "";
             lblStock.Text = ""; lblTaxPB.Text = ""; lblStockB.Text = "";
+            // Only the SQLite login fills the product list; on SQL Server it is read here from the same view.
+            if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
+            {
+                GlobalDataTable.stkprddt.Rows.Clear();
+                System.Data.SqlClient.SqlDataAdapter prdAdp = new System.Data.SqlClient.SqlDataAdapter("select prdname,prdpack,unqbarcd,staxid,mfgname,sysprd,txbfdis,saldis,Brnid,ssysid,MRP,retrate,stkrate,trnrate,rate1,rate2,PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid,LocSysprd,PrdSumry from viewprdlst where Brnid = @brnid", GlobalClassSqlSev.Sqlcon);
+                prdAdp.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                prdAdp.Fill(GlobalDataTable.stkprddt);
+            }
             DataView DataDV = new DataView(GlobalDataTable.stkprddt);
             DataDV.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "'";
             // Sorting is set only when the filtered view has rows.

@@ -17,6 +17,13 @@ namespace Fenlevio.Entry
                 colindx = DGVOrdInv.Columns["ColPrdName"].Index;
             }
 
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGVOrdInv.CurrentRow.IsNewRow)
+            {
+                int row = DGVOrdInv.CurrentRow.Index;
+                DGVOrdInv.Rows.Insert(row, 1);
+                DGVOrdInv.CurrentCell = DGVOrdInv.Rows[row].Cells["ColPrdName"];
+            }
             if (txtProduct.Text != "")
             {
                 // Product Name only selected
@@ -306,7 +313,8 @@ namespace Fenlevio.Entry
             csDt = new DataTable();
             bool flg = false;
             string query="";
-            DataRow[] drd = QblDs.Tables["OrderFind"].Select("LocIde <> '0'");
+            // The find table takes its columns from the query that fills it: before the first find it has no LocIde.
+            DataRow[] drd = QblDs.Tables["OrderFind"].Columns.Contains("LocIde") ? QblDs.Tables["OrderFind"].Select("LocIde <> '0'") : new DataRow[0];
             foreach (DataRow dr in drd)
             {
                 dr.Delete();

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The sale screens SaleTests does not drive (Order Entry, Goods Issue, ...), on its masters. The masters are made
+    /// after the login, so what the login loads (batches, customers, taxes) is loaded again as a new login would.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class SaleMoreTests
+    {
+        private static void Login()
+        {
+            SaleTests.Masters();
+            var program = typeof(Entry.OrderAdv).Assembly.GetType("Fenlevio.GlobalClass");
+            foreach (string m in new[] { "FetchBatch", "fetchfname", "TaxInfo" })
+            {
+                Session.Ui(() => program.GetMethod(m, Type.EmptyTypes).Invoke(null, null));
+            }
+        }
+
+        /// <summary>Chooses the rate the sale screens price by (File > Setup, Sale On) and returns the one chosen before.</summary>
+        private static string SaleOn(string rate)
+        {
+            Control setup = Session.Open("File", "Setup");
+            string before = SaleTests.Text(setup, "cmbSaleOn");
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbSaleOn")).SelectedItem = rate == "" ? null : rate);
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
+            return before;
+        }
+
+        [Fact]
+        public void OrderEntrySavesAnOrderOfTwoLinesFindsAndOpensItAndRefusesOneWithoutAParty()
+        {
+            Login();
+            string saleOn = SaleOn("Retail Rate");
+            try
+            {
+                int counter = SaleTests.Counter("ORDER");
+                decimal para = SaleTests.Stock("PARACIP 500");
+                Control ord = Session.Open("Entry", "Sale Invoice", "Order Entry");
+                Assert.IsType<Entry.OrderAdv>(ord);
+                Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(ord, "btnsave_Click"));
+
+                SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+                string no = "D1" + (counter + 1).ToString("000000");
+                Assert.Equal(no, SaleTests.Text(ord, "txtbill"));
+                var grid = (DataGridView)Session.Field(ord, "DGVOrdInv");
+                foreach (var line in new[] { Tuple.Create("PARACIP 500", "5"), Tuple.Create("AZITHRAL 250", "3") })
+                {
+                    // The product's first letters in its cell, the rest in the picker and Enter, the quantity, then Enter to the next line.
+                    SaleTests.Keys(ord, "DGVOrdInv_KeyPress", "DGVOrdInv", line.Item1.Substring(0, 1));
+                    SaleTests.Keys(ord, "txtProduct_KeyPress", "txtProduct", line.Item1.Substring(1) + "\r");
+                    int row = Session.Ui(() => grid.CurrentCell.RowIndex), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+                    Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = line.Item2; });
+                    Session.Call(ord, "DGVOrdInv_CellLeave", grid, new DataGridViewCellEventArgs(col, row));
+                    for (int k = 0; k < 12 && Session.Ui(() => grid.CurrentCell.RowIndex) == row; k++)
+                    {
+                        SaleTests.Keys(ord, "DGVOrdInv_KeyPress", "DGVOrdInv", "\r");
+                    }
+                }
+                Assert.Equal("440", SaleTests.Text(ord, "txtsubtotal"));
+                Session.Ui(() => ((Control)Session.Field(ord, "btnsave")).Focus());
+                Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
+
+                DataRow m = Session.Query("select locide, name, fn_sysid, ordamt from ordermast where ordno = @p0 and vctype = 1", no).Rows[0];
+                Assert.Equal(new object[] { "RAMESH TRADERS", Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString(), 440m },
+                    new object[] { m["name"], m["fn_sysid"].ToString(), Convert.ToDecimal(m["ordamt"]) });
+                Assert.Equal(new[] { "5 40 200", "3 80 240" }, Session.Query("select qty, retrate, amt from ordertran where ordid = @p0 order by slno", m["locide"]).Select()
+                    .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["retrate"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
+                Assert.Equal(counter + 1, SaleTests.Counter("ORDER"));
+                // An order takes no stock.
+                Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
+
+                // Find lists it; a double click opens its lines again.
+                SaleTests.Click(ord, "btnFind_Click");
+                var found = (DataGridView)Session.Field(ord, "DgvOrdFind");
+                int at = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrdNo"].Value.ToString() == no).Index);
+                Session.Ui(() => found.CurrentCell = found.Rows[at].Cells["OrdNo"]);
+                Session.Call(ord, "DgvOrdFind_CellDoubleClick", found, new DataGridViewCellEventArgs(found.Columns["OrdNo"].Index, at));
+                Assert.Equal(new[] { "PARACIP 500 5", "AZITHRAL 250 3" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .Select(r => r.Cells["ColPrdName"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToList()));
+                Session.Close(ord);
+            }
+            finally
+            {
+                SaleOn(saleOn);
+            }
+        }
+    }
+}
