@@ -93,5 +93,27 @@ namespace Fenlevio.Tests
                 SaleOn(saleOn);
             }
         }
+        [Fact]
+        public void PharmaMultyPosOpensABillWindowThatSavesACreditAndACashBill()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("RETAILINVCE");
+            decimal azi = SaleTests.Stock("AZITHRAL 250");
+            // The entry opens a window of its own (PharmaMultyClick), not a tab: several bills can stand open side by side.
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "Pharma Multy POS"));
+            var bill = Session.OpenForms().OfType<Entry.PharmaPos>().Last();
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+            Assert.Contains("message: Party Name Not Selected.", SaleTests.Click(bill, "btnsave_Click"));
+            foreach (bool credit in new[] { true, false })
+            {
+                SaleTests.Head(bill, credit);
+                SaleTests.Line(bill, "AZITHRAL 250", "1");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            }
+            Assert.Equal(new[] { "1 RAMESH TRADERS 80", "2 CASH IN HAND 80" }, Session.Query("select cacr, fmaster.fname, invamt from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where vctype = 1 and invno in (@p0, @p1) order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000")).Select().Select(r => r["cacr"] + " " + r["fname"] + " " + Convert.ToDecimal(r["invamt"]).ToString("0")));
+            Assert.Equal(azi - 2, SaleTests.Stock("AZITHRAL 250"));
+            Session.Ui(() => bill.Close());
+        }
     }
 }
