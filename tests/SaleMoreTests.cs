@@ -115,5 +115,36 @@ namespace Fenlevio.Tests
             Assert.Equal(azi - 2, SaleTests.Stock("AZITHRAL 250"));
             Session.Ui(() => bill.Close());
         }
+        [Fact]
+        public void RcmPurchaseSavesTheCustomersReturnOfTwoLinesWithTheirTax()
+        {
+            SaleTests.Masters();
+            string customer = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+            var before = Session.Query("select sysno from invmaster where vctype = 19").Select().Select(r => r[0].ToString()).ToList();
+            decimal para = SaleTests.Stock("PARACIP 500");
+            Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
+            Assert.IsType<Entry.RcmSalesRtn>(rcm);
+            Session.Call(rcm, "txtPartyName_KeyPress", Session.Field(rcm, "txtPartyName"), new KeyPressEventArgs('R'));
+            var parties = (DataGridView)Session.Field(rcm, "DgvParty");
+            Session.Call(rcm, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["fn_sysid"].Value.ToString() == customer).Index)));
+            PurchaseTests.Put(rcm, "txtBillNo", "SLR-1");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+            {
+                Session.Call(rcm, box + "_KeyPress", Session.Field(rcm, box), new KeyPressEventArgs('\r'));
+            }
+            PurchaseTests.Line(rcm, "P", "2");
+            PurchaseTests.Line(rcm, "A", "1");
+            Assert.Equal("134.4", SaleTests.Text(rcm, "txtsubtotal"));
+            Session.Call(rcm, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+
+            // At purchase rates 30 and 60 with 6% + 6% on top; the goods come back as defective receipts (stktype 11), not to the salable stock.
+            DataRow m = Session.Query("select sysno, name, invamt from invmaster where vctype = 19 and fn_sysid = @p0", customer).Select().Single(r => !before.Contains(r["sysno"].ToString()));
+            Assert.Equal(new object[] { "RAMESH TRADERS", 134.4m }, new object[] { m["name"], Convert.ToDecimal(m["invamt"]) });
+            Assert.Equal(new[] { "2 11 67.20 3.60 3.60", "1 11 67.20 3.60 3.60" }, Session.Query("select qty, stype, amt, taxsuf, saltax from invtran where sysno = @p0 order by slno", m["sysno"]).Select()
+                .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + r["stype"] + " " + string.Join(" ", new[] { "amt", "taxsuf", "saltax" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.00")))));
+            Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
+            Session.Close(rcm);
+        }
     }
 }

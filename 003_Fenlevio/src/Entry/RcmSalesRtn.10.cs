@@ -33,6 +33,8 @@ namespace Fenlevio.Entry
             daPrdName.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd ?? "");
 
             daPrdName.Fill(dtFilterPrd);
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
 
             // A null match cell is normalised to "" first, so the check below only needs to test
             // the text.
