@@ -24,12 +24,17 @@ namespace Fenlevio.Tests
             }
         }
 
-        /// <summary>Chooses the rate the sale screens price by (File > Setup, Sale On) and returns the one chosen before.</summary>
+        /// <summary>
+        /// Chooses the rate the sale screens price by (File > Setup, Sale On) and returns the one chosen before. The screen shows
+        /// the settings the login read, so the POS rate in force is chosen again with it.
+        /// </summary>
         private static string SaleOn(string rate)
         {
+            var program = typeof(Entry.OrderAdv).Assembly.GetType("Fenlevio.GlobalClass");
+            string before = (string)program.GetField("SALEON").GetValue(null), pos = (string)program.GetField("POSON").GetValue(null);
             Control setup = Session.Open("File", "Setup");
-            string before = SaleTests.Text(setup, "cmbSaleOn");
             Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbSaleOn")).SelectedItem = rate == "" ? null : rate);
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = pos == "" ? null : pos);
             Session.Call(setup, "btnSave_Click");
             Session.Close(setup);
             return before;
@@ -132,8 +137,8 @@ namespace Fenlevio.Tests
             {
                 Session.Call(rcm, box + "_KeyPress", Session.Field(rcm, box), new KeyPressEventArgs('\r'));
             }
-            PurchaseTests.Line(rcm, "P", "2");
-            PurchaseTests.Line(rcm, "A", "1");
+            PurchaseTests.Line(rcm, "PARACIP 500", "2");
+            PurchaseTests.Line(rcm, "AZITHRAL 250", "1");
             Assert.Equal("134.4", SaleTests.Text(rcm, "txtsubtotal"));
             Session.Call(rcm, "BtnSaveNew_Click");
             Assert.Equal("", PurchaseTests.Errors());
