@@ -169,6 +169,11 @@ namespace Fenlevio.Tests
         {
             var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
             int rows = Session.Ui(() => grid.Rows.Count);
+            if (bill is Entry.PharmaPos)
+            {
+                // The cashier clicks the empty line's product cell.
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColPrdName"]);
+            }
             Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
             Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1) + "\r");
             int row = Session.Ui(() => grid.CurrentCell.RowIndex);
@@ -177,6 +182,15 @@ namespace Fenlevio.Tests
                 int col = Session.Ui(() => grid.Columns[cell.Item1].Index);
                 Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = cell.Item2; });
                 Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+            }
+            if (bill is Entry.PharmaPos)
+            {
+                // Pharma POS opens the next line when the amount's cell is left: the grid's Enter moves down to it.
+                int amount = Session.Ui(() => grid.Columns["ColAmount"].Index);
+                Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells[amount]);
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(amount, row));
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColPrdName"]);
+                return;
             }
             for (int k = 0; k < 12 && Session.Ui(() => grid.Rows.Count) == rows; k++)
             {
@@ -192,6 +206,11 @@ namespace Fenlevio.Tests
             if (credit)
             {
                 Party(bill, "RAMESH TRADERS");
+                return;
+            }
+            if (bill is Entry.PharmaPos)
+            {
+                // Pharma POS takes a cash bill without a name.
                 return;
             }
             Put(bill, "txtcash", "WALK IN");
@@ -325,7 +344,7 @@ namespace Fenlevio.Tests
             PosReceive(pos, 0);
 
             // Both take the next numbers of the retail invoice series, as POS bills, at rates that include tax.
-            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, saletax from invmaster where waybilno = 'POS' and invno in (@p0, @p1) order by invno",
+            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, saletax from invmaster where vctype = 1 and waybilno = 'POS' and invno in (@p0, @p1) order by invno",
                 "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
             Assert.Equal(new[] { "2 0 160 17.14", "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 200 21.43" },
                 bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + Dec(r["saletax"]).ToString("0.##")));
@@ -374,7 +393,7 @@ namespace Fenlevio.Tests
             Session.Answer(DialogResult.Yes);
             Session.Call(pos, "PhPos_KeyUp", pos, save);
 
-            DataRow bill = Rows("select sysno, cacr, invamt, saletax from invmaster where waybilno = 'POS' and invno = @p0", "D1" + (counter + 1).ToString("000000")).Rows[0];
+            DataRow bill = Rows("select sysno, cacr, invamt, saletax from invmaster where vctype = 1 and waybilno = 'POS' and invno = @p0", "D1" + (counter + 1).ToString("000000")).Rows[0];
             Assert.Equal(new object[] { 2, 160m, 17.14m }, new object[] { Convert.ToInt32(bill["cacr"]), Dec(bill["invamt"]), Dec(bill["saletax"]) });
             Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Rows("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bill["sysno"]).Select().Select(r => Dec(r["qty"]).ToString("0") + " " + Dec(r["amt"]).ToString("0") + " " + Dec(r["taxsuf"]).ToString("0.00")));
             Assert.Equal(new[] { para - 2, azi - 1 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
@@ -442,6 +461,49 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { counter + 1, tax }, new[] { Counter("RETAILINVCE"), Counter("TAX_INVOICE") });
             Assert.Equal(para, Stock("PARACIP 500"));
             Session.Close(transfer);
+        }
+
+        [Fact]
+        public void GoodsIssueListsTheBatchesTheLoginFetchedAndRefusesAnIssueWithoutGodowns()
+        {
+            Masters();
+            // The login fetches the branch's batches (GlobalClass.FetchBatch); Goods Issue lists them as it opens.
+            var program = typeof(Entry.GoodsIssue).Assembly;
+            Session.Ui(() => program.GetType("Fenlevio.GlobalClass").GetMethod("FetchBatch", Type.EmptyTypes).Invoke(null, null));
+            Control issue = Session.Open("Entry", "Sale Invoice", "Goods Issue");
+            Assert.DoesNotContain(Session.Messages(), m => m.StartsWith("error: "));
+            var batches = (DataGridView)Session.Field(issue, "DgvBatch");
+            Assert.Equal("MRP", Session.Ui(() => batches.Columns["MRP"].HeaderText + (batches.Columns["PRate"].Visible ? " prate shown" : "")));
+            Assert.Equal(new List<string> { "message: Godown From Should Not Be Blank" }, Click(issue, "BtnSaveNew_Click"));
+            Session.Close(issue);
+        }
+
+        [Fact]
+        public void PharmaSinglePosSavesACreditAndACashBillAndRefusesCreditWithoutAParty()
+        {
+            Masters();
+            int counter = Counter("RETAILINVCE");
+            decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
+            Control bill = Session.Open("Entry", "Sale Invoice", "Pharma Single POS");
+            Assert.IsType<Entry.PharmaPos>(bill);
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+            Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
+
+            foreach (bool credit in new[] { true, false })
+            {
+                Head(bill, credit);
+                Line(bill, "PARACIP 500", "2");
+                Line(bill, "AZITHRAL 250", "1");
+                Assert.Equal("160", Text(bill, "txtsubtotal"));
+                Assert.Empty(Click(bill, "btnsave_Click"));
+            }
+            // The cash bill is booked to CASH IN HAND.
+            DataTable bills = Rows("select invno, cacr, fn_sysid, invamt, waybilno from invmaster where vctype = 1 and invno in (@p0, @p1) order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000"));
+            Assert.Equal(new[] { "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 160 PPOS", "2 " + Session.Scalar("select fn_sysid from fmaster where sysid = 'CASHINHAND'") + " 160 PPOS" },
+                bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + r["waybilno"]));
+            Assert.Equal(new[] { para - 4, azi - 2 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+            Session.Close(bill);
         }
     }
 }
