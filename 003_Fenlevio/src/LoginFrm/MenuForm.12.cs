@@ -90,7 +90,8 @@ namespace Fenlevio.LoginFrm
 
             string Ids = "";
             
-            for (int I = 0; I < DGVusr.Rows.Count; I++)
+            // The list holds suppliers only when Selective Supplier is chosen; else it may hold another report's ticked rows.
+            for (int I = 0; radioSelectSupplier.Checked && I < DGVusr.Rows.Count; I++)
             {
                 if (DGVusr.Rows[I].Cells["ColSelectP"].Value != null && DGVusr.Rows[I].Cells["ColSelectP"].Value.ToString() == "1")
                 {

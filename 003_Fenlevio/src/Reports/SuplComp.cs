@@ -69,6 +69,8 @@ namespace Fenlevio.Reports
             // changing the global table.
             dvSupl = new DataView(GlobalDataTable.FMasterPurchase);
 
+            // The companies are read anew: the list kept at login lacks those added since.
+            GlobalClass.AddManufacturers();
             this.dgvLeftComp.DataSource = GlobalDataTable.Manufacture;
             dvComp = new DataView(GlobalDataTable.Manufacture);
 
