@@ -11,8 +11,9 @@ namespace Fenlevio.Tests
     /// The Report menu's Purchase, Sales and Statutory reports on bills the screens saved today, once a session: on
     /// SaleTests' taxes and accounts, a stock group, a company, a supplier, a customer and two products of their own
     /// (names with RPT), made in Adminstration; a purchase RPT-P1 (XRPT ALPHA 10 at 10, ZRPT BETA 6 at 30, plus 12% GST)
-    /// in Purchase > Invoice Entry; in Sale Invoice a credit bill to RPT CUSTOMER (XRPT ALPHA 4, ZRPT BETA 2), a cash
-    /// bill (XRPT ALPHA 3) and a return of ZRPT BETA 1. Rows are found by those names and bill numbers.
+    /// in Purchase > Invoice Entry; in Sale Invoice a credit bill to RPT CUSTOMER with the doctor DR RPT (XRPT ALPHA 4 and
+    /// ZRPT BETA 2 at 20 and 50, 12% GST included), a cash bill (XRPT ALPHA 3) and a return of ZRPT BETA 1. Rows are
+    /// found by those names and bill numbers.
     /// </summary>
     [Collection("Fenlevio")]
     public class ReportTests
@@ -89,6 +90,8 @@ namespace Fenlevio.Tests
                 Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
                 Session.Call(bill, "cmbcrd_KeyPress", Session.Field(bill, "cmbcrd"), new KeyPressEventArgs('\r'));
                 SaleTests.Party(bill, "RPT CUSTOMER");
+                // The prescribing doctor, typed on the bill.
+                if (entry == "Invoice Entry") Put(bill, "txttras", "DR RPT");
             }
             else
             {
@@ -134,10 +137,11 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>Opens a report of the menu's date panel, runs it for the range and returns the data of the previews it showed.</summary>
-        private static List<DataTable> Panel(DateTime from, DateTime to, string group, string report)
+        private static List<DataTable> Panel(DateTime from, DateTime to, string group, string report, Action before = null)
         {
             Assert.Null(Session.Open("Report", group, report));
             Put(Session.Menu, "MskFDt", from); Put(Session.Menu, "MskTDt", to);
+            if (before != null) Session.Ui(before);
             Session.Reports();
             Session.Call(Session.Menu, "btnPreview_Click");
             Session.Call(Session.Menu, "btnCancel_Click");
@@ -257,6 +261,11 @@ namespace Fenlevio.Tests
             Assert.Equal(mine, Rows(Panel(Today, Today, "Sales", "Company Wise Sale").Single(), "PrdName", SaleLine));
             Assert.Equal(new[] { "ZRPT BETA|1|50|-50|-5.36" }, Rows(Panel(Today, Today, "Sales", "Sales Return").Single(), "PRDNAME", SaleLine));
             Assert.Empty(Panel(Today.AddDays(-1), Today.AddDays(-1), "Sales", "Sales Return").SelectMany(t => Rows(t, "PRDNAME", SaleLine)));
+            // Doctor Sales gives the lines of the bill with a doctor's name; Prescription Register with With Prescription unticked, those of the bills without.
+            string[] doctor = { "PRDNAME", "qty", "amt", "TRANNAME" };
+            Assert.Equal(new[] { "XRPT ALPHA|4|80|DR RPT", "ZRPT BETA|2|100|DR RPT" }, Panel(Today, Today, "Sales", "Doctor Sales").Take(1).SelectMany(t => Rows(t, "PRDNAME", doctor)));
+            Action untick = () => ((CheckBox)Session.Field(Session.Menu, "chkSaleManIndv")).Checked = false;
+            Assert.Equal(new[] { "XRPT ALPHA|3|60|" }, Panel(Today, Today, "Sales", "Prescription Register", untick).SelectMany(t => Rows(t, "PRDNAME", doctor)));
             // Groups Wise Sale sums the group's lines (its print needs a layout file the program downloads).
             Panel(Today, Today, "Sales", "Groups Wise Sale");
             var groups = Session.Ui(() => ((DataSet)Session.Field(Session.Menu, "QblDs")).Tables["StkGrpSumry"].Copy());
