@@ -70,8 +70,8 @@ namespace Fenlevio.Tests
             Session.Call(pur, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, row));
             Put(pur, "txtBillNo", "RPT-P1");
             foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" }) Session.Call(pur, box + "_KeyPress", Session.Field(pur, box), new KeyPressEventArgs('\r'));
-            PurchaseTests.Line(pur, "X", "10");
-            PurchaseTests.Line(pur, "Z", "6");
+            PurchaseTests.Line(pur, "XRPT ALPHA", "10");
+            PurchaseTests.Line(pur, "ZRPT BETA", "6");
             Put(pur, "txttot", 313.6);
             Save(pur, "BtnSaveNew_Click");
             Session.Close(pur);
