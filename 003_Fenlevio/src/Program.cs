@@ -1152,11 +1152,24 @@ namespace Fenlevio
                 string clbal = "update fmtran set clbal = opbal + (select total(f.dramt + f.cadr - f.cramt - f.cacr) from fintran f where f.fn_sysid = fmtran.fn_sysid and f.acyear = fmtran.acyear) where fn_sysid in ";
                 cmd.CommandText = "create trigger FinTranIns after insert on fintran begin " + contra + clbal + "(new.fn_sysid, new.bankid)" + cash + " end";
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "create trigger FinTranUpd after update on fintran begin delete from fintran where new.trnsysid = 0 and trnsysid = old.ide; " + contra + clbal + "(old.fn_sysid, new.fn_sysid, old.bankid, new.bankid)" + cash + " end";
+                cmd.CommandText = "create trigger FinTranUpd after update on fintran begin delete from fintran where new.trnsysid = 0 and stype = 1 and trnsysid = old.ide; " + contra + clbal + "(old.fn_sysid, new.fn_sysid, old.bankid, new.bankid)" + cash + " end";
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "create trigger FinTranDel after delete on fintran begin delete from fintran where old.trnsysid = 0 and trnsysid = old.ide; " + clbal + "(old.fn_sysid, old.bankid)" + cash + " end";
+                cmd.CommandText = "create trigger FinTranDel after delete on fintran begin delete from fintran where old.trnsysid = 0 and stype = 1 and trnsysid = old.ide; " + clbal + "(old.fn_sysid, old.bankid)" + cash + " end";
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "create trigger FmTranOpbal after update of opbal on fmtran begin " + clbal + "(new.fn_sysid)" + cash + " end";
+                cmd.ExecuteNonQuery();
+                // A sale, purchase or return bill of a party on credit (cacr 1) or in cash (2) is posted to the party's ledger as the
+                // server did (the previous balance, the ledgers and Bill to Bill read the bills from fintran, by sysno): a sale or
+                // purchase return is its debit, a purchase or sales return its credit, and a cash bill is settled in the same row.
+                string bill = "insert into fintran (sysno, fdate, bildt, duedt, vctype, fn_sysid, voucherNo, acyear, brnid, usrid, dramt, cramt, cadr, cacr) select new.sysno, new.invdt, new.invdt, new.invdt, new.vctype, new.fn_sysid, new.invno, new.acyear, new.brnid, new.usrid,"
+                    + " case when new.vctype in (1, 16, 10) then new.invamt else 0 end, case when new.vctype in (3, 5) then new.invamt else 0 end, case when new.cacr = 2 and new.vctype in (3, 5) then new.invamt else 0 end,"
+                    + " case when new.cacr = 2 and new.vctype in (1, 16, 10) then new.invamt else 0 end where new.vctype in (1, 3, 5, 10, 16) and new.cacr in (1, 2) and new.fn_sysid <> 0 and new.invamt <> 0;";
+                string unpost = "delete from fintran where sysno = old.sysno and vctype = old.vctype and old.vctype in (1, 3, 5, 10, 16);";
+                cmd.CommandText = "create trigger InvMasterPost after insert on invmaster begin " + bill + " end";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "create trigger InvMasterRepost after update of invdt, vctype, fn_sysid, invno, acyear, brnid, usrid, invamt, cacr on invmaster begin " + unpost + bill + " end";
+                cmd.ExecuteNonQuery();
+                cmd.CommandText = "create trigger InvMasterUnpost after delete on invmaster begin " + unpost + " end";
                 cmd.ExecuteNonQuery();
                 new SqlCommand(Entry.Defective.InvTranTrigger, GlobalClassSqlSev.Sqlcon, _SQLiteTransaction).ExecuteNonQuery(); // the invtran trigger: each bill line's tax, amount and stock
                 _SQLiteTransaction.Commit();
