@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,11 +9,12 @@ namespace Fenlevio.Tests
 {
     /// <summary>
     /// The books the account tests read, made once through the screens: a bank account (opening 1000 Dr) and an
-    /// expense account in Financial Information, a customer (opening 500 Dr) and a supplier (opening 800 Cr) in Party
-    /// Information, then one voucher of each kind, all dated today: a cash payment of 250 to the expenses (Cash Entry),
-    /// a journal of the expenses 300 Dr and the bank 300 Cr, a bank deposit of 150 from the customer (Bank Entry),
-    /// a cash receipt of 300 from the customer (Receipt Entry) and a payment of 300 to the supplier through the bank
-    /// (Payment Entry).
+    /// expense account in Financial Information, a customer (opening 100 Dr) and a supplier in Party Information, a
+    /// credit sale bill of 440 to the customer (SaleTests' products) and a credit purchase bill of 112 from the supplier
+    /// (PurchaseTests' products), then one voucher of each kind, all dated today: a cash payment of 250 to the expenses
+    /// (Cash Entry), a journal of the expenses 300 Dr and the bank 300 Cr, a bank deposit of 150 from the customer
+    /// (Bank Entry), a cash receipt of 300 from the customer (Receipt Entry) and a payment of 100 to the supplier through
+    /// the bank (Payment Entry).
     /// </summary>
     public class AccountBooks
     {
@@ -23,8 +25,50 @@ namespace Fenlevio.Tests
             Session.Start();
             Account(Bank, "BANK ACCOUNTS", 1000);
             Account(Expenses, "PURCHASE ACCOUNTS", 0);
-            Party(Customer, "SUNDRY DEBITOR", "Debit", 500);
-            Party(Supplier, "SUNDRY CREDITOR", "Credit", 800);
+            Party(Customer, "SUNDRY DEBITOR", "Debit", 100);
+            Party(Supplier, "SUNDRY CREDITOR", "Credit", 0);
+
+            SaleTests.Masters();
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 0);
+            Session.Call(sale, "cmbcrd_KeyPress", Session.Field(sale, "cmbcrd"), new KeyPressEventArgs('\r'));
+            SaleTests.Party(sale, "LEDGER C");
+            SaleTests.Line(sale, "PARACIP 500", "5");
+            SaleTests.Line(sale, "AZITHRAL 250", "3");
+            Session.Call(sale, "btnsave_Click");
+            Session.Close(sale);
+
+            PurchaseTests.Masters();
+            Control purchase = Session.Open("Entry", "Purchase", "Invoice Entry");
+            foreach (char c in "LEDGER S")
+            {
+                Session.Call(purchase, "txtPartyName_KeyPress", Session.Field(purchase, "txtPartyName"), new KeyPressEventArgs(c));
+            }
+            Session.Call(purchase, "DgvParty_CellDoubleClick", Session.Field(purchase, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
+            PurchaseTests.Put(purchase, "txtBillNo", "L-1");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+            {
+                Session.Call(purchase, box + "_KeyPress", Session.Field(purchase, box), new KeyPressEventArgs('\r'));
+            }
+            // PurchaseTests' line, its product taken from the list by name (other tests' products start with P too).
+            var lines = (DataGridView)Session.Field(purchase, "DGV_Purchase");
+            var products = (DataGridView)Session.Field(purchase, "DGV_Prd");
+            Session.Ui(() => { lines.CurrentCell = lines.Rows[lines.Rows.Count - 1].Cells["ColumnPrdName"]; lines.CurrentCell.Selected = true; });
+            Session.Call(purchase, "DGV_Purchase_KeyPress", lines, new KeyPressEventArgs('P'));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = products.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "PARACETAMOL");
+                products.CurrentCell = row.Cells["Product"];
+                row.Selected = true;
+            });
+            Session.Call(purchase, "DGV_Prd_KeyPress", products, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { lines.CurrentCell = lines.CurrentRow.Cells["ColumnQnty"]; lines.CurrentCell.Value = "10"; });
+            Session.Call(purchase, "DGV_Purchase_CellEndEdit", lines, new DataGridViewCellEventArgs(lines.Columns["ColumnQnty"].Index, lines.CurrentRow.Index));
+            Session.Ui(() => lines.CurrentCell = lines.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(purchase, "DGV_Purchase_KeyDown", lines, new KeyEventArgs(Keys.Return));
+            PurchaseTests.Put(purchase, "txttot", 112.0);
+            Session.Call(purchase, "BtnSaveNew_Click");
+            Session.Close(purchase);
 
             Control cash = Session.Open("Entry", "Cash Entry");
             Pick(cash, "LEDGER E");
@@ -70,7 +114,7 @@ namespace Fenlevio.Tests
             Control payment = Session.Open("Entry", "Payment  Entry");
             Session.Ui(() => ((ComboBox)Session.Field(payment, "cmbType")).Text = Bank);
             Pick(payment, "LEDGER S");
-            Amount(payment, "dblPayment", 300);
+            Amount(payment, "dblPayment", 100);
             Session.Call(payment, "BtnSaveNew_Click");
             Session.Close(payment);
             Messages = Session.Messages();
@@ -82,6 +126,12 @@ namespace Fenlevio.Tests
         public static long Id(string name)
         {
             return Convert.ToInt64(Session.Scalar("select fn_sysid from fmaster where fname = @p0", name));
+        }
+
+        /// <summary>The number of the customer's sale bill.</summary>
+        public static string SaleBill()
+        {
+            return Convert.ToString(Session.Scalar("select invno from invmaster where vctype = 1 and fn_sysid = @p0", Id(Customer)));
         }
 
         /// <summary>An account's entries of the year, in order: vctype, debit (dramt + cadr), credit (cramt + cacr), stype.</summary>
@@ -214,7 +264,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void BankEntryPostsTheDepositAndTheBanksSideAndRefusesAnEntryWithoutAnAccount()
         {
-            Assert.Equal("8 0.00 150.00 0", AccountBooks.Entries(AccountBooks.Customer)[0]);
+            Assert.Equal("8 0.00 150.00 0", AccountBooks.Entries(AccountBooks.Customer)[1]);
             // The bank's side, which the screen renames to the account's name and town.
             Assert.Equal("8 150.00 0.00 1", AccountBooks.Entries(AccountBooks.Bank)[1]);
             Assert.Equal("LEDGER CUSTOMER, PUNE, ", Convert.ToString(Session.Scalar("select remarks from fintran where vctype = 8 and fn_sysid = @p0", AccountBooks.Id(AccountBooks.Bank))));
@@ -227,22 +277,25 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
-        public void ReceiptEntryPostsTheCashReceivedAndRefusesAReceiptWithoutAnAmount()
+        public void ReceiptEntryTakesTheCashAgainstTheSaleBillAndRefusesAReceiptWithoutAnAmount()
         {
-            Assert.Equal("9 0.00 300.00 0", AccountBooks.Entries(AccountBooks.Customer)[1]);
+            // The credit sale bill stands on the customer's ledger (by its sysno), then the deposit and the receipt.
+            Assert.Equal(new[] { "1 440.00 0.00 0", "8 0.00 150.00 0", "9 0.00 300.00 0" }, AccountBooks.Entries(AccountBooks.Customer));
 
+            // Picking the customer shows what is left of the bill: the opening 100 and 350 of the bill's 440 are paid.
             Control receipt = Session.Open("Entry", "Receipt Entry");
             AccountBooks.Pick(receipt, "LEDGER C");
+            Assert.Equal(new[] { AccountBooks.SaleBill() + " | 440 | 90" }, Rows(receipt, "dgvXFind", "Invno", "invamt", "balamt"));
             int before = Count(9);
             Assert.Contains("message: Enter Reciept Amount Or Payment Amount", Save(receipt, "BtnSaveNew_Click"));
             Assert.Equal(before, Count(9));
         }
 
         [Fact]
-        public void PaymentEntryPostsThePaymentAndTheBanksSideAndRefusesAPaymentWithoutAParty()
+        public void PaymentEntryPaysTheSupplierThroughTheBankAndRefusesAPaymentWithoutAParty()
         {
-            Assert.Equal(new[] { "19 300.00 0.00 0" }, AccountBooks.Entries(AccountBooks.Supplier));
-            Assert.Equal("19 0.00 300.00 1", AccountBooks.Entries(AccountBooks.Bank)[2]);
+            Assert.Equal(new[] { "5 0.00 112.00 0", "19 100.00 0.00 0" }, AccountBooks.Entries(AccountBooks.Supplier));
+            Assert.Equal("19 0.00 100.00 1", AccountBooks.Entries(AccountBooks.Bank)[2]);
 
             Control payment = Session.Open("Entry", "Payment  Entry");
             AccountBooks.Amount(payment, "dblPayment", 10);
@@ -275,7 +328,7 @@ namespace Fenlevio.Tests
             int bank = Rows(ledger, "DGV_PtyLed", "Name").IndexOf(AccountBooks.Bank);
             Session.Ui(() => accounts.CurrentCell = accounts.Rows[bank].Cells["Name"]);
             Session.Call(ledger, "DGV_PtyLed_CellDoubleClick", accounts, new DataGridViewCellEventArgs(0, bank));
-            Assert.Equal(new[] { "0 | 300 | 700.00 DB", "150 | 0 | 850.00 DB", "0 | 300 | 550.00 DB" }, Rows(ledger, "dgvXFind", "Debit", "Credit", "ClmBalance"));
+            Assert.Equal(new[] { "0 | 300 | 700.00 DB", "150 | 0 | 850.00 DB", "0 | 100 | 750.00 DB" }, Rows(ledger, "dgvXFind", "Debit", "Credit", "ClmBalance"));
         }
 
         [Fact]
@@ -283,11 +336,11 @@ namespace Fenlevio.Tests
         {
             Control book = Session.Open("Report", "Bank Pass-Book");
             var banks = (DataGridView)Session.Field(book, "DGV_PtyLed");
-            Assert.Equal(new[] { "LEDGER BANK | 150 | 600" }, Ours(Rows(book, "DGV_PtyLed", "fname", "dr", "cr")));
+            Assert.Equal(new[] { "LEDGER BANK | 150 | 400" }, Ours(Rows(book, "DGV_PtyLed", "fname", "dr", "cr")));
             int bank = Rows(book, "DGV_PtyLed", "fname").IndexOf(AccountBooks.Bank);
             Session.Ui(() => banks.CurrentCell = banks.Rows[bank].Cells["fname"]);
             Session.Call(book, "DGV_PtyLed_CellDoubleClick", banks, new DataGridViewCellEventArgs(0, bank));
-            Assert.Equal(new[] { "0 | 300 | 700.00 DB", "150 | 0 | 850.00 DB", "0 | 300 | 550.00 DB" }, Rows(book, "dgvXFind", "Debit", "Credit", "ColBal"));
+            Assert.Equal(new[] { "0 | 300 | 700.00 DB", "150 | 0 | 850.00 DB", "0 | 100 | 750.00 DB" }, Rows(book, "dgvXFind", "Debit", "Credit", "ColBal"));
         }
 
         [Fact]
@@ -302,21 +355,28 @@ namespace Fenlevio.Tests
             List<DataTable> reports = Session.Reports();
             Assert.Equal(2, reports.Count);
             Assert.Equal(new[] { "BANKENTRY | LEDGER CUSTOMER | 0.00 | 150.00", "COLLECTION | LEDGER CUSTOMER | 300.00 | 0.00" }, Ours(Rows(reports[0], "VchName", "fname", "cacr", "cramt")));
-            Assert.Equal(new[] { "PAYMENTENTRY | LEDGER SUPPLIER | 0.00 | 300.00" }, Ours(Rows(reports[1], "VchName", "fname", "cacr", "cramt")));
+            Assert.Equal(new[] { "PAYMENTENTRY | LEDGER SUPPLIER | 0.00 | 100.00" }, Ours(Rows(reports[1], "VchName", "fname", "cacr", "cramt")));
         }
 
         [Fact]
-        public void LedgerAndLedgerWithDetailsShowTheCustomersRunningBalance()
+        public void LedgerAndLedgerWithDetailsShowTheCustomersBillsAndRunningBalance()
         {
-            foreach (string screen in new[] { "Ledger", "Ledger With Details" })
+            var details = new Dictionary<string, string[]>
             {
-                Control ledger = Session.Open("Report", "Customer\\Supplier", screen);
+                { "Ledger", new[] { "440 | 0 | 540.00 DB", "0 | 150 | 390.00 DB", "0 | 300 | 90.00 DB" } },
+                // The bill once for each of its lines, its amount on the first.
+                { "Ledger With Details", new[] { "440 | 0 | 540.00 DB | PARACIP 500", "0 | 0 | 540.00 DB | AZITHRAL 250", "0 | 150 | 390.00 DB | ", "0 | 300 | 90.00 DB | " } },
+            };
+            foreach (var screen in details)
+            {
+                Control ledger = Session.Open("Report", "Customer\\Supplier", screen.Key);
                 var parties = (DataGridView)Session.Field(ledger, "DGV_PtyLed");
-                Assert.Equal(new[] { "LEDGER CUSTOMER | 50.00 DB", "LEDGER SUPPLIER | 500.00 CR" }, Ours(Rows(ledger, "DGV_PtyLed", "fname", "ClmBal")));
+                Assert.Equal(new[] { "LEDGER CUSTOMER | 90.00 DB", "LEDGER SUPPLIER | 12.00 CR" }, Ours(Rows(ledger, "DGV_PtyLed", "fname", "ClmBal")));
                 int customer = Rows(ledger, "DGV_PtyLed", "fname").IndexOf(AccountBooks.Customer);
                 Session.Ui(() => parties.CurrentCell = parties.Rows[customer].Cells["fname"]);
                 Session.Call(ledger, "DGV_PtyLed_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, customer));
-                Assert.Equal(new[] { "0 | 150 | 350.00 DB", "0 | 300 | 50.00 DB" }, Rows(ledger, "dgvXFind", "Debit", "Credit", "ClmBalance"));
+                string[] cells = screen.Key == "Ledger" ? new[] { "Debit", "Credit", "ClmBalance" } : new[] { "Debit", "Credit", "ClmBalance", "PrdName" };
+                Assert.Equal(screen.Value, Rows(ledger, "dgvXFind", cells));
             }
         }
 
@@ -327,14 +387,14 @@ namespace Fenlevio.Tests
             Session.Ui(() => ((ComboBox)Session.Field(statement, "CmbLineName")).Text = AccountBooks.Line);
             Session.Call(statement, "btnPreview_Click");
             DataTable bills = ((DataView)Session.Field(statement, "dvB2B")).ToTable();
-            Assert.Equal(new[] { "LEDGER CUSTOMER | Opening | 500.00 | 50.00" }, Rows(bills, "fname", "Invno", "invamt", "balamt"));
+            Assert.Equal(new[] { "LEDGER CUSTOMER | " + AccountBooks.SaleBill() + " | 440.00 | 90.00" }, Rows(bills, "fname", "Invno", "invamt", "balamt"));
         }
 
         [Fact]
         public void TrialBalanceShowsEachAccountsClosingBalanceAndItsEntries()
         {
             Control trial = Session.Open("Report", "Trial Balance");
-            Assert.Equal(new[] { "LEDGER BANK | 550.00 DB", "LEDGER CUSTOMER | 50.00 DB", "LEDGER EXPENSES | 550.00 DB", "LEDGER SUPPLIER | 500.00 CR" }, Ours(Rows(trial, "DGV_TDtls", "Name", "ColClBal")));
+            Assert.Equal(new[] { "LEDGER BANK | 750.00 DB", "LEDGER CUSTOMER | 90.00 DB", "LEDGER EXPENSES | 550.00 DB", "LEDGER SUPPLIER | 12.00 CR" }, Ours(Rows(trial, "DGV_TDtls", "Name", "ColClBal")));
             Session.Call(trial, "DisplyDetails", AccountBooks.Id(AccountBooks.Expenses).ToString());
             Assert.Equal(new[] { "250 | 0 | 250", "300 | 0 | 550" }, Rows(trial, "DGV_TDtls", "Debit", "Credit", "Balance"));
         }
