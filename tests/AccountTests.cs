@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,22 +49,7 @@ namespace Fenlevio.Tests
             {
                 Session.Call(purchase, box + "_KeyPress", Session.Field(purchase, box), new KeyPressEventArgs('\r'));
             }
-            // PurchaseTests' line, its product taken from the list by name (other tests' products start with P too).
-            var lines = (DataGridView)Session.Field(purchase, "DGV_Purchase");
-            var products = (DataGridView)Session.Field(purchase, "DGV_Prd");
-            Session.Ui(() => { lines.CurrentCell = lines.Rows[lines.Rows.Count - 1].Cells["ColumnPrdName"]; lines.CurrentCell.Selected = true; });
-            Session.Call(purchase, "DGV_Purchase_KeyPress", lines, new KeyPressEventArgs('P'));
-            Session.Ui(() =>
-            {
-                DataGridViewRow row = products.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "PARACETAMOL");
-                products.CurrentCell = row.Cells["Product"];
-                row.Selected = true;
-            });
-            Session.Call(purchase, "DGV_Prd_KeyPress", products, new KeyPressEventArgs('\r'));
-            Session.Ui(() => { lines.CurrentCell = lines.CurrentRow.Cells["ColumnQnty"]; lines.CurrentCell.Value = "10"; });
-            Session.Call(purchase, "DGV_Purchase_CellEndEdit", lines, new DataGridViewCellEventArgs(lines.Columns["ColumnQnty"].Index, lines.CurrentRow.Index));
-            Session.Ui(() => lines.CurrentCell = lines.CurrentRow.Cells["ColumnTotal"]);
-            Session.Call(purchase, "DGV_Purchase_KeyDown", lines, new KeyEventArgs(Keys.Return));
+            PurchaseTests.Line(purchase, "PARACETAMOL", "10");
             PurchaseTests.Put(purchase, "txttot", 112.0);
             Session.Call(purchase, "BtnSaveNew_Click");
             Session.Close(purchase);
