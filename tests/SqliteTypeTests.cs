@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,7 +15,11 @@ namespace Fenlevio.Tests
     /// the config host stand-in, CompRegSqlite's Create and Download, LoginSqlite, the menu), in an AppDomain of its
     /// own, as the program's settings are static and the Retailer session runs in this one. Each test runs its check
     /// there; the checks read the online server (Session.Query) and the local file Fenlevio.qb (Local). When the class
-    /// is done its Fenlevio.qb goes, so that a Retailer first start after it finds none.
+    /// is done its Fenlevio.qb goes, so that a Retailer first start after it finds none, and the settings and the file
+    /// of a Retailer session that ran before it come back (see Domain).
+    /// The jobs build on each other (masters on the online server, their download, a purchase, a sale, the register,
+    /// the upload): each step runs once in the domain, after the steps it needs, whichever test asks first, and
+    /// keeps what the tests check that a later step changes.
     /// </summary>
     [Collection("Fenlevio")]
     public class SqliteTypeTests : IClassFixture<SqliteTypeTests.Domain>
@@ -25,10 +31,36 @@ namespace Fenlevio.Tests
             this.domain = domain;
         }
 
-        /// <summary>The AppDomain the SQLite type's session runs in, for the whole class.</summary>
+        /// <summary>
+        /// The AppDomain the SQLite type's session runs in, for the whole class. The program's settings (the registry
+        /// under HOME) and its Fenlevio.qb are the process's, not the domain's: what the Retailer session keeps there,
+        /// when it started first, is put aside and put back when the class is done.
+        /// </summary>
         public class Domain : IDisposable
         {
-            private readonly AppDomain appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
+            private static readonly string File = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb");
+            private readonly Dictionary<string, Dictionary<string, object>> settings = new Dictionary<string, Dictionary<string, object>>();
+            private readonly AppDomain appDomain;
+
+            public Domain()
+            {
+                using (Microsoft.Win32.RegistryKey root = Application.UserAppDataRegistry)
+                {
+                    foreach (string name in root.GetSubKeyNames())
+                    {
+                        using (Microsoft.Win32.RegistryKey key = root.OpenSubKey(name))
+                        {
+                            settings[name] = key.GetValueNames().ToDictionary(v => v, v => key.GetValue(v));
+                        }
+                    }
+                }
+                // Moved, not copied: a connection the Retailer session holds open stays on the file.
+                if (System.IO.File.Exists(File))
+                {
+                    System.IO.File.Move(File, File + ".retailer");
+                }
+                appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
+            }
 
             /// <summary>Runs the static method of SqliteTypeTests in the domain; its failure comes back as text.</summary>
             public void Check(string method)
@@ -40,7 +72,32 @@ namespace Fenlevio.Tests
 
             public void Dispose()
             {
-                File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
+                System.IO.File.Delete(File);
+                if (System.IO.File.Exists(File + ".retailer"))
+                {
+                    System.IO.File.Move(File + ".retailer", File);
+                }
+                using (Microsoft.Win32.RegistryKey root = Application.UserAppDataRegistry)
+                {
+                    foreach (string name in root.GetSubKeyNames().Where(n => !settings.ContainsKey(n)))
+                    {
+                        root.DeleteSubKeyTree(name);
+                    }
+                    foreach (KeyValuePair<string, Dictionary<string, object>> saved in settings)
+                    {
+                        using (Microsoft.Win32.RegistryKey key = root.CreateSubKey(saved.Key))
+                        {
+                            foreach (string value in key.GetValueNames().Where(v => !saved.Value.ContainsKey(v)))
+                            {
+                                key.DeleteValue(value);
+                            }
+                            foreach (KeyValuePair<string, object> value in saved.Value)
+                            {
+                                key.SetValue(value.Key, value.Value);
+                            }
+                        }
+                    }
+                }
             }
         }
 
@@ -73,6 +130,331 @@ namespace Fenlevio.Tests
             }
         }
 
+        /// <summary>The rows of a table as "a,b,c" texts.</summary>
+        private static List<string> Rows(DataTable table)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray.Select(v => v is decimal || v is double ? Convert.ToDouble(v).ToString() : Convert.ToString(v).Trim()))).ToList();
+        }
+
+        /// <summary>Sets a control's value on the form thread: a bound list's SelectedValue, a number box's Value, else Text.</summary>
+        private static void Put(object screen, string name, object value)
+        {
+            Session.Ui(() =>
+            {
+                object c = Session.Field(screen, name);
+                if (value is string)
+                {
+                    ((Control)c).Text = (string)value;
+                }
+                else if (c is ListControl)
+                {
+                    ((ListControl)c).SelectedValue = value;
+                }
+                else
+                {
+                    PropertyInfo p = c.GetType().GetProperty("Value");
+                    p.SetValue(c, Convert.ChangeType(value, p.PropertyType));
+                }
+            });
+        }
+
+        /// <summary>Calls a handler and returns the message boxes and errors it gave.</summary>
+        private static List<string> Click(object screen, string handler, params object[] args)
+        {
+            Session.Messages();
+            Session.Call(screen, handler, args);
+            return Session.Messages();
+        }
+
+        /// <summary>Types the text into the control as its KeyPress handler reads it, a key at a time.</summary>
+        private static void Keys(object screen, string handler, string control, string text)
+        {
+            MethodInfo m = screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            Session.Ui(() =>
+            {
+                foreach (char key in text)
+                {
+                    m.Invoke(screen, new object[] { Session.Field(screen, control), new KeyPressEventArgs(key) });
+                }
+            });
+            Session.Settle();
+        }
+
+        /// <summary>Sets a grid cell as the user leaves it: the cell made current, its value, then the grid's CellEndEdit.</summary>
+        private static void Cell(object screen, DataGridView grid, string handler, int row, string column, string value)
+        {
+            int col = Session.Ui(() => grid.Columns[column].Index);
+            Session.Ui(() =>
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[col];
+                if (value != null)
+                {
+                    grid.Rows[row].Cells[col].Value = value;
+                }
+            });
+            Session.Call(screen, handler, grid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        /// <summary>
+        /// Runs the File > Setup screen's action posted to the form thread, as a user's click arrives, and waits until its
+        /// progress window has gone (Setup's analysis tab and its downloads hung when run inside Session.Ui's Invoke).
+        /// </summary>
+        private static void Posted(Action action)
+        {
+            Session.Messages();
+            Session.Menu.BeginInvoke(action);
+            Thread.Sleep(1000);
+            Session.Settle();
+        }
+
+        /// <summary>File > Setup's analysis tab: the Update Missing button of each named row (a download from the online server).</summary>
+        private static Control Download(params string[] names)
+        {
+            Control setup = Session.Open("File", "Setup");
+            Session.Ui(() =>
+            {
+                foreach (string box in new[] { "chkSysinfo", "chkTaxMast", "chkTaxInfo" })
+                {
+                    ((CheckBox)Session.Field(setup, box)).Checked = true;
+                }
+            });
+            Posted(() => ((DevComponents.DotNetBar.TabControl)Session.Field(setup, "tabControl1")).SelectedTab = (DevComponents.DotNetBar.TabItem)Session.Field(setup, "tabAnalysis"));
+            var grid = (DataGridView)Session.Field(setup, "dgvPrdCompCount");
+            MethodInfo click = setup.GetType().GetMethod("dgvPrdCompCount_CellClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (string name in names)
+            {
+                int row = Session.Ui(() =>
+                {
+                    DataGridViewRow r = grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells["Name"].Value.ToString() == name);
+                    grid.CurrentCell = r.Cells["BtnUpdateMissing"];
+                    return r.Index;
+                });
+                Posted(() => click.Invoke(setup, new object[] { grid, new DataGridViewCellEventArgs(0, row) }));
+                downloads.AddRange(Session.Messages().Select(m => name + ": " + m));
+            }
+            return setup;
+        }
+
+        /// <summary>The program's reload of its lists after a login (LoginSqlite.CallFetchDataTable), as a new login gives.</summary>
+        private static void Reload()
+        {
+            Session.Call(Session.OpenForms().First(f => f is LoginFrm.LoginSqlite), "CallFetchDataTable");
+        }
+
+        private static readonly HashSet<string> done = new HashSet<string>();
+        private static readonly List<string> downloads = new List<string>();
+        private static List<string> purchaseMessages, purchaseBatches, localBatches, saleMessages, uploadMessages, registerRows, uploadRows, saleBill;
+        private static string registerTotal, uploadTotal;
+
+        /// <summary>Runs the step once in the domain.</summary>
+        private static void Once(string step, Action action)
+        {
+            if (done.Add(step))
+            {
+                action();
+            }
+        }
+
+        /// <summary>
+        /// The masters on the online server through the Adminstration screens: sales and purchase accounts, GST 12 tax
+        /// plans, the stock group MEDICINE, the maker ACME PHARMA, two products with opening stock and a supplier.
+        /// </summary>
+        private static void Masters()
+        {
+            Once("Masters", () =>
+            {
+                Session.Start();
+                Control fin = Session.Open("Adminstration", "Financial Information");
+                Put(fin, "txtAcName", "SALES SL12"); Put(fin, "cmbGrps", 12); Click(fin, "BtnSaveNew_Click");
+                Put(fin, "txtAcName", "PURCHASE SL12"); Put(fin, "cmbGrps", 11); Click(fin, "BtnSaveNew_Click");
+                Session.Close(fin);
+                Control tax = Session.Open("Adminstration", "Tax Information");
+                foreach (string type in new[] { "Sales", "Purchase" })
+                {
+                    Put(tax, "txtTxNam", "GST 12 " + type); Put(tax, "txtTxHdr", "GST 12"); Put(tax, "cmbTxType", type); Put(tax, "txtTaxRt", 12.0);
+                    var lines = (DataGridView)Session.Field(tax, "dgvtaxinfo");
+                    foreach (string order in new[] { "CGST", "SGST" })
+                    {
+                        Click(tax, "btnAddTax_Click");
+                        Session.Ui(() =>
+                        {
+                            DataGridViewRow line = lines.Rows[lines.Rows.Count - 1];
+                            line.Cells["TaxName"].Value = order + " 6";
+                            line.Cells["taxrt"].Value = "6";
+                            line.Cells["txorder"].Value = order;
+                        });
+                    }
+                    Click(tax, "BtnSaveNew_Click");
+                    Click(tax, "Btn_Cancel_Click");
+                }
+                Session.Close(tax);
+                Control grp = Session.Open("Adminstration", "Stock Group Information");
+                Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "MEDICINE");
+                Put(grp, "cmbPurTax", "GST 12 Purchase"); Put(grp, "cmbSaleTax", "GST 12 Sales"); Put(grp, "cmbPurAc", "PURCHASE SL12"); Put(grp, "cmbSalesAc", "SALES SL12");
+                Click(grp, "BtnSaveNew_Click");
+                Session.Close(grp);
+                Control maker = Session.Open("Adminstration", "Product Companies");
+                Put(maker, "txtCompName", "ACME PHARMA"); Click(maker, "BtnSaveNew_Click");
+                Session.Close(maker);
+                Control prd = Session.Open("Adminstration", "Product Information");
+                foreach (object[] p in new[] { new object[] { "PARACIP 500", "10 TAB", 30.0, 40.0, 50.0 }, new object[] { "AZITHRAL 250", "6 TAB", 60.0, 80.0, 100.0 } })
+                {
+                    Put(prd, "txtPrd", p[0]); Put(prd, "txtPack", p[1]); Put(prd, "txtHSNCode", "3004");
+                    Put(prd, "CmbMFName", "ACME PHARMA"); Put(prd, "CmbGrpName", "MEDICINE");
+                    Put(prd, "numPRate", p[2]); Put(prd, "numSaleRate", p[3]); Put(prd, "numMrp", p[3]); Put(prd, "numOpStk", p[4]);
+                    Click(prd, "BtnSaveNew_Click");
+                }
+                Session.Close(prd);
+                Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+                Put(party, "TxtFname", "RAMESH TRADERS"); Put(party, "TxtTown", "PUNE"); Put(party, "cmbClsf", 14); Put(party, "txtTin", "27AAAPL1234C1Z5");
+                Click(party, "BtnSaveNew_Click");
+                Session.Close(party);
+            });
+        }
+
+        /// <summary>
+        /// File > Setup: the masters downloaded into Fenlevio.qb, and the bill setup's OfflinePurchase on (the sale and
+        /// purchase screens of this type); then the lists reloaded.
+        /// </summary>
+        private static void Downloaded()
+        {
+            Masters();
+            Once("Downloaded", () =>
+            {
+                Control setup = Download("Products", "Batches", "Company", "Groups", "Groupinfo", "Party", "PartyAccount", "TaxMast", "TaxInfo", "Sysinfo");
+                Session.Call(setup, "btnBillSetup_Click");
+                Session.Ui(() =>
+                {
+                    foreach (DataGridViewRow r in ((DataGridView)Session.Field(setup, "DGVSaleBillD")).Rows)
+                    {
+                        if (r.Cells["Colsname"].Value.ToString() == "OfflinePurchase")
+                        {
+                            r.Cells["ColActive"].Value = 1;
+                        }
+                    }
+                });
+                Click(setup, "btnSBSave_Click");
+                Session.Close(setup);
+                Reload();
+            });
+        }
+
+        /// <summary>
+        /// Entry > Purchase > Invoice Entry (PurchaseAdvSqlite): the supplier's bill SUP-101 of two lines, PARACIP 500 batch
+        /// B1 20 and AZITHRAL 250 batch B2 10, saved on the online server; then File > Setup downloads the products and
+        /// batches, the sale rate is the retail rate, and the lists are reloaded.
+        /// </summary>
+        private static void Purchased()
+        {
+            Downloaded();
+            Once("Purchased", () =>
+            {
+                Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+                Assert.IsType<Entry.PurchaseAdvSqlite>(pur);
+                var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+                Keys(pur, "txtPartyName_KeyPress", "txtPartyName", "RAMESH\r");
+                Put(pur, "txtBillNo", "SUP-101");
+                foreach (string box in new[] { "txtBillNo", "txtBillDt", "txtReceDt" })
+                {
+                    Keys(pur, box + "_KeyPress", box, "\r");
+                }
+                foreach (string[] line in new[] { new[] { "PARACIP 500", "B1", "20" }, new[] { "AZITHRAL 250", "B2", "10" } })
+                {
+                    Keys(pur, "DGV_Purchase_KeyPress", "DGV_Purchase", line[0].Substring(0, 1));
+                    Keys(pur, "txt_prdName_KeyPress", "txt_prdName", line[0].Substring(1) + "\r");
+                    int row = Session.Ui(() => grid.CurrentCell.RowIndex);
+                    Cell(pur, grid, "DGV_Purchase_CellEndEdit", row, "ColumnType", line[1]);
+                    Cell(pur, grid, "DGV_Purchase_CellEndEdit", row, "ColumnQnty", line[2]);
+                    Cell(pur, grid, "DGV_Purchase_CellEndEdit", row, "ColumnTotal", null);
+                }
+                // The bill's total as the supplier's bill gives it (the screen checks the lines against it).
+                Put(pur, "txttot", 960.0);
+                purchaseMessages = Click(pur, "BtnSaveNew_Click");
+                Session.Close(pur);
+                purchaseBatches = Rows(Session.Query("select batchno, clstk from batchinfo where batchno in ('B1', 'B2') order by batchno"));
+                Control setup = Download("Products", "Batches");
+                localBatches = Rows(Local("select batchno, clstk from batchinfo where batchno in ('B1', 'B2') order by batchno"));
+                Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbSaleOn")).Text = "Retail Rate");
+                Click(setup, "btnSave_Click");
+                Session.Close(setup);
+                Reload();
+            });
+        }
+
+        /// <summary>
+        /// Entry > Sale Invoice > Invoice Entry (SalesSqlite): a cash bill to WALK IN of PARACIP 500 5 and AZITHRAL 250 3,
+        /// saved in Fenlevio.qb.
+        /// </summary>
+        private static void Sold()
+        {
+            Purchased();
+            Once("Sold", () =>
+            {
+                Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+                Assert.IsType<Entry.SalesSqlite>(sale);
+                var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
+                Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 1);
+                Keys(sale, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                Put(sale, "txtcash", "WALK IN");
+                foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtSalesMan" })
+                {
+                    Keys(sale, box + "_KeyPress", box, "\r");
+                }
+                foreach (string[] line in new[] { new[] { "PARACIP 500", "5" }, new[] { "AZITHRAL 250", "3" } })
+                {
+                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", line[0].Substring(0, 1));
+                    Keys(sale, "txtProduct_KeyPress", "txtProduct", line[0].Substring(1) + "\r");
+                    int row = Session.Ui(() => grid.CurrentCell.RowIndex);
+                    Cell(sale, grid, "DGVSaleInv_CellEndEdit", row, "ColQnty", line[1]);
+                    Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
+                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+                }
+                // Enter past the last line: the bill's totals.
+                Session.Ui(() => grid.Refresh());
+                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+                saleMessages = Click(sale, "btnsave_Click");
+                Session.Close(sale);
+                saleBill = Rows(Local("select invno, name, round(invamt, 2), cacr, vctype, status from invmaster"));
+            });
+        }
+
+        /// <summary>Report > Sales > Daily Register (SaleRegisterSqlite): the day's cash and credit bills from Fenlevio.qb.</summary>
+        private static void Registered()
+        {
+            Sold();
+            Once("Registered", () =>
+            {
+                Control reg = Session.Open("Report", "Sales", "Daily Register");
+                Assert.IsType<Reports.SaleRegisterSqlite>(reg);
+                Session.Ui(() =>
+                {
+                    ((CheckBox)Session.Field(reg, "chkcash")).Checked = true;
+                    ((CheckBox)Session.Field(reg, "chkcrd")).Checked = true;
+                });
+                Click(reg, "btnOk_Click");
+                registerRows = Session.Ui(() => ((DataGridView)Session.Field(reg, "DgvSales")).Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Invoice No"].Value + "," + r.Cells["Name"].Value + "," + Convert.ToDouble(r.Cells["Cash"].Value) + "," + Convert.ToDouble(r.Cells["Credit"].Value)).ToList());
+                registerTotal = Session.Ui(() => ((Control)Session.Field(reg, "txtCashTot")).Text);
+                Session.Close(reg);
+            });
+        }
+
+        /// <summary>Utility > Upload (UpldSalesData): the listed bills sent to the online server, answered Yes.</summary>
+        private static void Uploaded()
+        {
+            Registered();
+            Once("Uploaded", () =>
+            {
+                Session.Open("Utility", "Upload");
+                Form upload = Session.OpenForms().First(f => f is Admin.UpldSalesData);
+                uploadRows = Session.Ui(() => ((DataGridView)Session.Field(upload, "dgvFind")).Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["BillNo"].Value + "," + Convert.ToDouble(r.Cells["Amount"].Value)).ToList());
+                uploadTotal = Session.Ui(() => ((Control)Session.Field(upload, "lblMsg")).Text);
+                Session.Answer(DialogResult.Yes);
+                uploadMessages = Click(upload, "btnUpload_Click");
+            });
+        }
+
         [Fact]
         public void RegistersOnTheOnlineServerAndInTheLocalFileThenLogsIn()
         {
@@ -86,6 +468,94 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "CompRegSqlite", "Login wrong", "Login secret1", "MenuForm" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
             Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from company, mac, acyear, userinfo where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and userinfo.brnid = company.brnid and company.brnid > 0")));
             Assert.Equal(1, Local("select * from company, mac, acyear, userinfo where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and userinfo.brnid = company.brnid").Rows.Count);
+        }
+
+        [Fact]
+        public void SetupDownloadsTheMastersIntoTheLocalFile()
+        {
+            domain.Check(nameof(DownloadsTheMasters));
+        }
+
+        private static void DownloadsTheMasters()
+        {
+            Downloaded();
+
+            Assert.Empty(downloads.FindAll(m => m.Contains("error: ")));
+            Assert.Equal(new[] { "AZITHRAL 250,6 TAB,MEDICINE,ACME PHARMA", "PARACIP 500,10 TAB,MEDICINE,ACME PHARMA" },
+                Rows(Local("select prdname, prdpack, stkgrpname, mfgname from stockinfo, stkgroup, mfgmast where stockinfo.stkgrpid = stkgroup.stkgrpid and stockinfo.mfgid = mfgmast.mfgid order by prdname")));
+            Assert.Equal(new[] { "AZITHRAL 250,100", "PARACIP 500,50" }, Rows(Local("select prdname, batchinfo.clstk from batchinfo, stockinfo where batchinfo.sysprd = stockinfo.sysprd order by prdname")));
+            Assert.Equal(new[] { "GST 12 Purchase,6,6", "GST 12 Sales,6,6" }, Rows(Local("select taxdesc, min(taxrt), max(taxrt) from taxmast, taxinfo where taxmast.taxid = taxinfo.taxid and taxdesc like 'GST 12%' group by taxdesc order by taxdesc")));
+            Assert.Single(Local("select * from fmaster where fname in ('RAMESH TRADERS')").Rows);
+        }
+
+        [Fact]
+        public void PurchaseSavesTheSuppliersBillOnTheOnlineServer()
+        {
+            domain.Check(nameof(SavesThePurchase));
+        }
+
+        private static void SavesThePurchase()
+        {
+            Purchased();
+
+            Assert.Empty(purchaseMessages.FindAll(m => m.StartsWith("error: ")));
+            Assert.Equal(new[] { "SUP-101,RAMESH TRADERS,960,5" }, Rows(Session.Query("select invno, name, invamt, vctype from invmaster where vctype = 5")));
+            Assert.Equal(new[] { "PARACIP 500,B1,20", "AZITHRAL 250,B2,10" },
+                Rows(Session.Query("select prdname, b.batchno, qty from invmaster m join invtran t on t.sysno = m.sysno join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd where m.invno = 'SUP-101' order by t.slno")));
+            // The bill's new batches and their stock (before the sale); downloaded after the save, in Fenlevio.qb for the sale.
+            Assert.Equal(new[] { "B1,20", "B2,10" }, purchaseBatches);
+            Assert.Equal(new[] { "B1,20", "B2,10" }, localBatches);
+        }
+
+        [Fact]
+        public void SaleSavesTheBillInTheLocalFile()
+        {
+            domain.Check(nameof(SavesTheSale));
+        }
+
+        private static void SavesTheSale()
+        {
+            Sold();
+
+            Assert.Empty(saleMessages.FindAll(m => m.StartsWith("error: ")));
+            // Cash (cacr 2), a sale (vctype 1), not uploaded yet (status 0); the bill number is the machine's D1 and its count.
+            Assert.Equal(new[] { "D1000001,WALK IN,440,2,1,0" }, saleBill);
+            Assert.Equal(new[] { "B1,5,200", "B2,3,240" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000001' order by t.slno")));
+        }
+
+        [Fact]
+        public void DailyRegisterShowsTheSale()
+        {
+            domain.Check(nameof(ShowsTheSale));
+        }
+
+        private static void ShowsTheSale()
+        {
+            Registered();
+
+            Assert.Equal(new[] { "D1000001,WALK IN,440,0" }, registerRows);
+            Assert.Equal(440, Convert.ToDouble(registerTotal));
+        }
+
+        [Fact]
+        public void UploadSendsTheDaysBillsToTheOnlineServer()
+        {
+            domain.Check(nameof(SendsTheBills));
+        }
+
+        private static void SendsTheBills()
+        {
+            Uploaded();
+
+            Assert.Equal(new[] { "D1000001,440" }, uploadRows);
+            Assert.Equal("Total Row(s) : 1, Amount : 440", uploadTotal);
+            Assert.Equal(new[] { "message: Do you want to upload data ?" }, uploadMessages);
+            Assert.Equal(new[] { "D1000001,WALK IN,440,2,1" }, Rows(Session.Query("select invno, name, invamt, cacr, vctype from invmaster where vctype = 1")));
+            // The lines on the online batches: their stock falls by the sale (the invtran trigger).
+            Assert.Equal(new[] { "B1,5,200,15", "B2,3,240,7" },
+                Rows(Session.Query("select b.batchno, qty, amt, b.clstk from invmaster m join invtran t on t.sysno = m.sysno join batchinfo b on b.batchid = t.batchid where m.invno = 'D1000001' order by t.slno")));
+            // Sent: status 1, no longer listed for upload.
+            Assert.Equal(new[] { "D1000001,1" }, Rows(Local("select invno, status from invmaster")));
         }
     }
 }
