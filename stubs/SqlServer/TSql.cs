@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: T-SQL to SQLite. The program's statements are mostly plain SQL;
 // what SQLite lacks is rewritten here (TOP, [names], dbo., N'..', string +, CONVERT/CAST to dates,
-// DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases, index options,
-// #temp tables, IDENTITY columns, UPDATE ... SET t.col) or added as functions on each connection
+// DATEADD-style date parts, SCOPE_IDENTITY, sysobjects/sysindexes/sys.databases/sys.master_files, index options,
+// #temp tables, IDENTITY columns, UPDATE ... SET t.col, UPDATE t ... FROM t, x, DELETE t FROM x) or added as functions on each connection
 // (GETDATE, SYSDATETIME, LEN, YEAR, MONTH, DAY, DATEADD, DATEDIFF, DATEPART, CONVERT, CHARINDEX, LEFT,
 // RIGHT, SPACE, REPLICATE, STR, and the database's user functions in UserFunctions).
 using System;
@@ -310,7 +310,8 @@ namespace SqlServerStandIn
                         t.RemoveAt(i); i--; break;
                     case "SYSOBJECTS":
                         if (nx >= 0 && t[nx].Is(".")) break;
-                        k.Text = "(select name collate nocase as name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master) as sysobjects";
+                        k.Text = "(select name collate nocase as name, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as xtype, case type when 'table' then 'U' when 'view' then 'V' when 'trigger' then 'TR' else 'IX' end as type, 0 as id from sqlite_master"
+                            + string.Concat(session.Server.Procedures.Names().Select(p => " union all select '" + p.Replace("'", "''") + "', 'P', 'P', 0")) + ") as sysobjects";
                         break;
                     case "SYSINDEXES":
                         if (nx >= 0 && t[nx].Is(".")) break;
@@ -318,12 +319,14 @@ namespace SqlServerStandIn
                         break;
                     case "SYS":
                         {
+                            // sys.databases and sys.master_files (a file of each database, its size in 8 KB pages)
                             int n2 = nx >= 0 ? Next(t, nx) : -1;
-                            if (nx >= 0 && t[nx].Is(".") && n2 >= 0 && t[n2].Is("databases"))
+                            if (nx >= 0 && t[nx].Is(".") && n2 >= 0 && (t[n2].Is("databases") || t[n2].Is("master_files")))
                             {
+                                string view = "sys_" + t[n2].Text.ToLowerInvariant();
                                 t.RemoveRange(i + 1, n2 - i);
                                 int after = Next(t, i);
-                                k.Text = after >= 0 && t[after].Is(".") ? "sys_databases" : "(" + DatabaseList(session) + ") as sys_databases";
+                                k.Text = after >= 0 && t[after].Is(".") ? view : "(" + DatabaseList(session, view == "sys_master_files") + ") as " + view;
                             }
                             break;
                         }
@@ -433,9 +436,121 @@ namespace SqlServerStandIn
                 }
             }
 
+            if (first >= 0 && t[first].Is("UPDATE")) TargetInFrom(t);
+            if (first >= 0 && t[first].Is("DELETE")) DeleteFrom(t);
             DateLiterals(t);
             StringPlus(t);
             return Join(t);
+        }
+
+        /// <summary>An item of a FROM clause: [Start, End), the comma or JOIN words before it, its ON, its table and alias.</summary>
+        private class FromItem
+        {
+            public int Join = -1, Comma = -1, Start, End, On = -1, Table = -1, Alias = -1;
+            public bool Inner = true;
+        }
+
+        /// <summary>The items of the FROM clause at from, at its own level; end is where the clause ends (WHERE, GROUP, ...).</summary>
+        private static List<FromItem> FromItems(List<Tok> t, int from, out int end)
+        {
+            var items = new List<FromItem> { new FromItem { Start = from + 1 } };
+            bool joinWords = false;
+            for (end = from + 1; end < t.Count; end++)
+            {
+                Tok k = t[end];
+                FromItem cur = items[items.Count - 1];
+                if (k.Kind == TK.Space) continue;
+                bool joinWord = k.Is("INNER") || k.Is("LEFT") || k.Is("RIGHT") || k.Is("FULL") || k.Is("CROSS") || k.Is("OUTER") || k.Is("JOIN");
+                if (!joinWord) joinWords = false;
+                if (k.Is("(")) { end = Close(t, end); continue; }
+                if (k.Is(")") || k.Is(";") || k.Is("WHERE") || k.Is("GROUP") || k.Is("ORDER") || k.Is("HAVING") || k.Is("OPTION") || k.Is("UNION")) break;
+                if (k.Is(",")) { cur.End = end; items.Add(new FromItem { Comma = end, Start = end + 1 }); continue; }
+                if (k.Is("ON") && cur.On < 0) { cur.On = end; continue; }
+                if (!joinWord) continue;
+                if (!joinWords) { cur.End = end; cur = new FromItem { Join = end }; items.Add(cur); joinWords = true; }
+                cur.Inner &= k.Is("INNER") || k.Is("JOIN");
+                cur.Start = end + 1;
+            }
+            items[items.Count - 1].End = end;
+            foreach (FromItem it in items)
+            {
+                int table = Next(t, it.Start - 1), alias = table < 0 ? -1 : Next(t, table);
+                if (table < 0 || table >= it.End || (t[table].Kind != TK.Word && t[table].Kind != TK.Quoted)) continue;
+                if (alias >= 0 && alias < it.End && t[alias].Is("AS")) alias = Next(t, alias);
+                if (alias >= it.End || alias == it.On || (alias >= 0 && t[alias].Kind != TK.Word && t[alias].Kind != TK.Quoted)) alias = -1;
+                it.Table = table;
+                it.Alias = alias;
+            }
+            return items;
+        }
+
+        /// <summary>Whether the item is the statement's target: the table of that name without an alias, or the alias.</summary>
+        private static bool IsTarget(List<Tok> t, FromItem it, string target)
+        {
+            if (it.Table < 0) return false;
+            return string.Equals(t[it.Alias < 0 ? it.Table : it.Alias].Text, target, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// UPDATE t SET ... FROM t, x WHERE ... (or FROM x a ... with UPDATE a): SQL Server reads the FROM's t (or the
+        /// FROM's table whose alias the UPDATE names) as the target itself, SQLite's UPDATE ... FROM as a second copy
+        /// of the table. The target leaves the FROM (an inner JOIN's ON condition joins the WHERE) and its alias goes
+        /// to the UPDATE.
+        /// </summary>
+        private static void TargetInFrom(List<Tok> t)
+        {
+            int setAt, from, end;
+            if (SetItems(t, out setAt, out from) == null || from >= t.Count || !t[from].Is("FROM")) return;
+            int name = Next(t, Next(t, -1));
+            if (Next(t, name) != setAt || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
+            List<FromItem> items = FromItems(t, from, out end);
+            int n = items.FindIndex(x => IsTarget(t, x, t[name].Text));
+            if (n < 0) return;
+            FromItem it = items[n];
+            Tok table = new Tok(t[it.Table].Kind, t[it.Table].Text);
+            bool aliased = it.Alias >= 0;
+            // what goes: the item with the comma or JOIN before it, or (the first) with what joins the next to it
+            FromItem next = n + 1 < items.Count ? items[n + 1] : null;
+            FromItem joined = n > 0 ? it : next;
+            if (joined != null && joined.Join >= 0 && !joined.Inner) return;
+            int cutFrom = n > 0 ? (it.Join >= 0 ? it.Join : it.Comma) : next == null ? from : it.Start;
+            int cutTo = n > 0 || next == null ? it.End : next.Start;
+            if (joined != null && joined.Join >= 0 && joined.On >= 0)
+            {
+                var cond = new List<Tok> { new Tok(TK.Space, " "), new Tok(TK.Symbol, "(") };
+                cond.AddRange(t.GetRange(joined.On + 1, joined.End - joined.On - 1));
+                cond.Add(new Tok(TK.Symbol, ")"));
+                if (end < t.Count && t[end].Is("WHERE")) { cond.Add(new Tok(TK.Space, " AND ")); t.InsertRange(end + 1, cond); }
+                else { cond.Insert(0, new Tok(TK.Space, " WHERE")); cond.Add(new Tok(TK.Space, " ")); t.InsertRange(end, cond); }
+                if (n == 0) t.RemoveRange(next.On, next.End - next.On);
+            }
+            t.RemoveRange(cutFrom, cutTo - cutFrom);
+            t.Insert(cutFrom, new Tok(TK.Space, " "));
+            if (aliased) t.InsertRange(name, new[] { table, new Tok(TK.Space, " AS ") });
+        }
+
+        /// <summary>
+        /// DELETE [FROM] t FROM x, y WHERE ...: T-SQL deletes the rows of t that the FROM finds (t being the FROM's table
+        /// of that name, or its alias, else joined to the FROM); SQLite takes them by rowid:
+        /// DELETE FROM t WHERE rowid IN (SELECT t.rowid FROM [t,] x, y WHERE ...).
+        /// </summary>
+        private static void DeleteFrom(List<Tok> t)
+        {
+            int name = Next(t, Next(t, -1));
+            if (name >= 0 && t[name].Is("FROM")) name = Next(t, name);
+            int from = name < 0 ? -1 : Next(t, name);
+            if (from < 0 || !t[from].Is("FROM") || (t[name].Kind != TK.Word && t[name].Kind != TK.Quoted)) return;
+            int end;
+            string target = t[name].Text;
+            FromItem it = FromItems(t, from, out end).Find(x => IsTarget(t, x, target));
+            Tok table = it == null ? new Tok(t[name].Kind, target) : new Tok(t[it.Table].Kind, t[it.Table].Text);
+            var q = new List<Tok> { new Tok(TK.Word, "DELETE FROM "), table, new Tok(TK.Space, " WHERE rowid IN (SELECT "), new Tok(t[name].Kind, target),
+                new Tok(TK.Symbol, "."), new Tok(TK.Word, "rowid"), new Tok(TK.Space, " FROM ") };
+            if (it == null) { q.Add(table); q.Add(new Tok(TK.Symbol, ",")); }
+            q.AddRange(t.GetRange(from + 1, t.Count - from - 1));
+            q.Add(new Tok(TK.Symbol, ")"));
+            t.Clear();
+            t.AddRange(q);
         }
 
         private static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm:ss" };
@@ -454,6 +569,24 @@ namespace SqlServerStandIn
                 bool compared = p >= 0 && (t[p].Is("=") || t[p].Is("<") || t[p].Is(">") || t[p].Is("<=") || t[p].Is(">=") || t[p].Is("<>") || t[p].Is("!=") || t[p].Is("BETWEEN"));
                 if (compared || (p >= 0 && t[p].Is("AND") && q >= 0 && t[q].Is("BETWEEN"))) t[i] = new Tok(TK.String, "'" + FormatDate(d, false) + "'");
             }
+        }
+
+        /// <summary>
+        /// A month-first date string given to a parameter that the statement compares the same way (invdt >= @frmdt,
+        /// BETWEEN @a AND @b) is bound in the stored form too, as SQL Server reads an nvarchar compared with a date as a date.
+        /// </summary>
+        public static object ComparedDate(List<Tok> t, string name, object value)
+        {
+            DateTime d;
+            if (!(value is string) || !DateTime.TryParseExact(((string)value).Trim(), MonthFirst, Inv, DateTimeStyles.None, out d)) return value;
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (t[i].Text != name) continue;
+                int p = Prev(t, i), q = p < 0 ? -1 : Prev(t, Prev(t, p));
+                bool compared = p >= 0 && (t[p].Is("=") || t[p].Is("<") || t[p].Is(">") || t[p].Is("<=") || t[p].Is(">=") || t[p].Is("<>") || t[p].Is("!=") || t[p].Is("BETWEEN"));
+                if (compared || (p >= 0 && t[p].Is("AND") && q >= 0 && t[q].Is("BETWEEN"))) return FormatDate(d, false);
+            }
+            return value;
         }
 
         private static readonly HashSet<string> Breakers = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -543,15 +676,22 @@ namespace SqlServerStandIn
             return edge;
         }
 
-        private static string DatabaseList(Session session)
+        private static string DatabaseList(Session session, bool files)
         {
-            var parts = new List<string> { "select 'master' as name, 1 as database_id" };
+            var parts = new List<string> { files ? "select 1 as database_id, 1 as file_id, 'master' as name, 0 as type, 0 as size, '' as physical_name" : "select 'master' as name, 1 as database_id" };
             int id = 5;
             foreach (string f in Directory.GetFiles(session.Server.DataFolder, "*.db").OrderBy(x => x))
             {
-                string name = Path.GetFileNameWithoutExtension(f);
+                string name = Path.GetFileNameWithoutExtension(f).Replace("'", "''");
                 if (name.Equals("master", StringComparison.OrdinalIgnoreCase)) continue;
-                parts.Add("select '" + name.Replace("'", "''") + "', " + id++);
+                if (!files) parts.Add("select '" + name + "', " + id);
+                else
+                {
+                    // the data file, and the write-ahead log as the log file (type 1) while it stands
+                    parts.Add("select " + id + ", 1, '" + name + "', 0, " + (new FileInfo(f).Length + 8191) / 8192 + ", '" + f.Replace("'", "''") + "'");
+                    if (File.Exists(f + "-wal")) parts.Add("select " + id + ", 2, '" + name + "_log', 1, " + (new FileInfo(f + "-wal").Length + 8191) / 8192 + ", '" + f.Replace("'", "''") + "-wal'");
+                }
+                id++;
             }
             return string.Join(" union all ", parts);
         }
