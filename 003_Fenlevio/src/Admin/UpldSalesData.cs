@@ -167,11 +167,7 @@ namespace Fenlevio.Admin
                 // alias.
                 this.dgvFind.Columns["INVDATE1"].Visible = false;
                 this.dgvFind.Columns["InvDate"].HeaderText = "Date";
-                // The query selects no addr2, and PosBillFind takes its columns from the query.
-                if (this.dgvFind.Columns.Contains("Addr2"))
-                {
-                    this.dgvFind.Columns["Addr2"].Visible = false;
-                }
+                this.dgvFind.Columns["Addr2"].Visible = false;
                 this.dgvFind.Columns["UserName"].Visible = false;
                 this.dgvFind.Columns["sysno"].Visible = false;
                 this.dgvFind.Columns["discper"].Visible = false;

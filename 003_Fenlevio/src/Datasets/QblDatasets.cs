@@ -21,7 +21,7 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "OrderFind");
             TypedTables.Add(this, "PharmaOrd");
             TypedTables.Add(this, "POS1");
-            TypedTables.Add(this, "PosBillFind");
+            TypedTables.Add(this, "PosBillFind", "Addr2");
             TypedTables.Add(this, "portable", "CompName", "CompTown", "FromDate", "ToDate");
             TypedTables.Add(this, "PrdBatch");
             TypedTables.Add(this, "PrdBatchDtl");

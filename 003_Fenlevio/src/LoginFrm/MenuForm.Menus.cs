@@ -304,9 +304,8 @@ namespace Fenlevio.LoginFrm
 
         private void UploadClick(object sender, EventArgs e)
         {
-            // The upload window lists the local bills of GlobalClass.SaleType and sends the sale
-            // bills (vctype 1); each sale screen resets SaleType to 0 once it has read it, so it is
-            // set here as SalesSqlite's own Upload menu sets it.
+            // The upload window lists and sends the local bills of vctype GlobalClass.SaleType: the
+            // sale bills, as the Daily Register's (SaleRegisterSqlite) Upload Sales Data sets it.
             GlobalClass.SaleType = 1;
             Admin.UpldSalesData frm = new Admin.UpldSalesData();
             frm.Show();
