@@ -304,6 +304,9 @@ namespace Fenlevio.LoginFrm
 
         private void UploadClick(object sender, EventArgs e)
         {
+            // The upload window lists and sends the local bills of vctype GlobalClass.SaleType: the
+            // sale bills, as the Daily Register's (SaleRegisterSqlite) Upload Sales Data sets it.
+            GlobalClass.SaleType = 1;
             Admin.UpldSalesData frm = new Admin.UpldSalesData();
             frm.Show();
         }
