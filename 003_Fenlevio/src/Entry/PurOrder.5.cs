@@ -96,10 +96,6 @@ namespace Fenlevio.Entry
 
         #region BackColor-Visibility
         /// <summary>
-        /// Clear runs before the colours and grid setup so the date limits and the emptied grid are
-        /// in place before the columns are configured.
-        /// </summary>
-        /// <summary>
         /// The supplier pick reads GlobalDataTable.FMasterPurchase and the product pick GlobalDataTable.TaxDt, which only
         /// the SQLite login fills: on the SQL Server type they are taken here, as that login takes them.
         /// </summary>
@@ -116,6 +112,10 @@ namespace Fenlevio.Entry
             da.Fill(GlobalDataTable.TaxDt);
         }
 
+        /// <summary>
+        /// Clear runs before the colours and grid setup so the date limits and the emptied grid are
+        /// in place before the columns are configured.
+        /// </summary>
         private void PurOrder_Load(object sender, EventArgs e)
         {
             FillSupplierAndTaxTables();
