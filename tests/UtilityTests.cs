@@ -196,7 +196,8 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// The masters the utility jobs' products stand on, made once through the Adminstration screens: the accounts
+        /// The masters the utility jobs' products stand on, made once through the Adminstration screens (after
+        /// PurchaseTests' own): the accounts
         /// UT SALES and UT PURCHASE, a sales and a purchase plan UT GST 5 (CGST 2.5 + SGST 2.5), the stock group UT GOODS
         /// and the manufacturer UT LABS.
         /// </summary>
@@ -204,7 +205,8 @@ namespace Fenlevio.Tests
         {
             if (made) return;
             made = true;
-            Session.Start();
+            // The purchase side's masters first: its new-product panel takes the first stock group there is.
+            PurchaseTests.Masters();
             Control fin = Session.Open("Adminstration", "Financial Information");
             Put(fin, "txtAcName", "UT SALES"); Put(fin, "cmbGrps", 12); Session.Call(fin, "BtnSaveNew_Click");
             Put(fin, "txtAcName", "UT PURCHASE"); Put(fin, "cmbGrps", 11); Session.Call(fin, "BtnSaveNew_Click");
@@ -495,9 +497,25 @@ namespace Fenlevio.Tests
         [Fact]
         public void CounterCheckMarksTheTickedBillsChecked()
         {
-            object sale = SaleBill("OFLOX 200", "ZB-3", "3");
+            // A cash bill of Entry > Sale Invoice > Invoice Entry, as SaleTests enters one.
+            Masters();
+            SaleTests.Masters();
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            Control entry = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(entry, false);
+            SaleTests.Line(entry, "PARACIP 500", "1");
+            Session.Call(entry, "btnsave_Click");
+            Session.Close(entry);
+            object sale = Session.Scalar("select sysno from invmaster where vctype = 1 and invno = @p0", "D1" + (counter + 1).ToString("000000"));
             const string check = "select cntchk from invmaster where sysno = @p0";
             Control cc = Session.Open("Utility", "Counter Check");
+            // The day's bills (the list may open on another day: the first of the year after a screen has set SendVcType).
+            Session.Ui(() =>
+            {
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(cc, "MskFDt")).Value = DateTime.Today;
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(cc, "MskTDt")).Value = DateTime.Today;
+            });
+            Session.Call(cc, "MskTDt_ButtonCustomClick");
             var bills = (DataGridView)Session.Field(cc, "DgvSales");
             Assert.NotEqual(-1, RowOf(bills, sale));
 
@@ -591,6 +609,37 @@ namespace Fenlevio.Tests
 
             Assert.Equal("", Errors());
             Assert.Equal(Rows(Session.Query(menu, Session.Scalar("select userid from userinfo where username = @p0", Session.User))), Rows(Session.Query(menu, clerk)));
+        }
+        [Fact]
+        public void DateChangeGivesASaleBillANewDateWithinTheYear()
+        {
+            object sale = SaleBill("RANI 150", "ZB-2", "4");
+            string invno = Session.Scalar("select invno from invmaster where sysno = @p0", sale).ToString();
+            Control dc = Session.Open("Utility", "Date Change");
+            var newDate = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(dc, "MskNewDt");
+            // The first day of the accounting year, the earliest date it takes.
+            DateTime day = Session.Ui(() => newDate.MinDate);
+
+            // A purchase's bill number finds no sale: Save changes nothing.
+            const string purchase = "select invdt from invmaster where vctype = 5 and invno = 'ZB-2'";
+            object bought = Session.Scalar(purchase);
+            Put(dc, "txtInvNo", "ZB-2");
+            Session.Call(dc, "txtInvNo_KeyPress", Session.Field(dc, "txtInvNo"), new KeyPressEventArgs('\r'));
+            Session.Ui(() => newDate.Value = day);
+            Session.Call(dc, "btnSave_Click");
+            Assert.Equal(bought, Session.Scalar(purchase));
+
+            Put(dc, "txtInvNo", invno);
+            Session.Call(dc, "txtInvNo_KeyPress", Session.Field(dc, "txtInvNo"), new KeyPressEventArgs('\r'));
+            Assert.Equal(DateTime.Today, Session.Ui(() => ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(dc, "MskOldDt")).Value.Date));
+            Session.Ui(() => newDate.Value = day);
+            Session.Call(dc, "btnSave_Click");
+
+            Assert.Equal("", Errors());
+            Assert.Equal(day, Convert.ToDateTime(Session.Scalar("select invdt from invmaster where sysno = @p0", sale)).Date);
+            Assert.Equal(day, Convert.ToDateTime(Session.Scalar("select rcvdt from invmaster where sysno = @p0", sale)).Date);
+            Assert.Equal("Updated successfully", Session.Ui(() => ((Control)Session.Field(dc, "panelEx1")).Text));
+            Session.Close(dc);
         }
     }
 }
