@@ -67,6 +67,7 @@ namespace Fenlevio.Tests
                 }
                 Control grp = Session.Open("Adminstration", "Stock Group Information");
                 Put(grp, "txtGrpHrdName", "MEDICINE"); Put(grp, "txtGroupName", "MEDICINE");
+                Put(grp, "cmbPurAc", "PURCHASE GST"); Put(grp, "cmbSalesAc", "SALES GST"); Put(grp, "cmbPurTax", "PURCHASE GST 12"); Put(grp, "cmbSaleTax", "SALES GST 12");
                 Session.Call(grp, "BtnSaveNew_Click");
                 Session.Close(grp);
                 // The supplier, the manufacturers and the products from Invoice Entry's own panels (the products by Ctrl+N).
@@ -107,14 +108,18 @@ namespace Fenlevio.Tests
             Session.Call(screen, "btnSavePrd_Click");
         }
 
-        /// <summary>Types the product's first letter in the grid's product cell, takes the first product listed and types the quantity.</summary>
-        internal static void Line(Control screen, string letter, string qty)
+        /// <summary>Types the product's first letter in the grid's product cell, takes the product listed under that name and types the quantity.</summary>
+        internal static void Line(Control screen, string product, string qty)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
-            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(letter[0]));
-            Session.Ui(() => { list.CurrentCell = list.Rows[0].Cells["Product"]; list.Rows[0].Selected = true; });
+            Session.Call(screen, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == product);
+                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+            });
             Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
             Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
             Session.Call(screen, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
@@ -135,8 +140,8 @@ namespace Fenlevio.Tests
             int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'PURCHASEINV'"));
             decimal[] stock = Stock();
             Header(pur, "B-101");
-            Line(pur, "P", "10");
-            Line(pur, "A", "5");
+            Line(pur, "PARACETAMOL", "10");
+            Line(pur, "AMOXYCILLIN", "5");
             Put(pur, "txttot", 168.0);
             Session.Call(pur, "BtnSaveNew_Click");
 
@@ -174,12 +179,13 @@ namespace Fenlevio.Tests
             Header(rtn, "R-1");
             // Lines returned as a purchase return (stktype 4, out of the closing stock), not as defective (12, the default).
             Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
-            Line(rtn, "P", "2");
-            Line(rtn, "A", "1");
+            Line(rtn, "PARACETAMOL", "2");
+            Line(rtn, "AMOXYCILLIN", "1");
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10");
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0", sys);
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
@@ -198,8 +204,8 @@ namespace Fenlevio.Tests
 
             decimal[] stock = Stock();
             Header(chl, "C-1");
-            Line(chl, "P", "4");
-            Line(chl, "A", "3");
+            Line(chl, "PARACETAMOL", "4");
+            Line(chl, "AMOXYCILLIN", "3");
             Session.Call(chl, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
@@ -219,6 +225,146 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
             Session.Close(chl);
+        }
+
+        [Fact]
+        public void ReturnsAllPartySavesAReturnOfTwoLinesAndFindsIt()
+        {
+            Masters();
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            // A supplier without a name: refused.
+            Session.Call(rtn, "btnNewParty_Click");
+            Session.Call(rtn, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+
+            decimal[] stock = Stock();
+            Header(rtn, "RA-1");
+            Line(rtn, "PARACETAMOL", "2");
+            Line(rtn, "AMOXYCILLIN", "1");
+            // The return takes the system number the screen shows as its number too (the update writes it into invno).
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
+
+            Session.Call(rtn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(rtn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
+            Session.Call(rtn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(rtn, "txtPartyName")).Text));
+            Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(rtn, "DGV_Purchase")).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColumnPrdName"].Value != null)));
+            Session.Close(rtn);
+        }
+
+        [Fact]
+        public void StockAdjustmentSetsABatchsStockUpAndDownAndShowsItAgain()
+        {
+            Masters();
+            Control sa = Session.Open("Entry", "Stock Adjustment");
+            var prd = (DataGridView)Session.Field(sa, "DgvPrd");
+            var bat = (DataGridView)Session.Field(sa, "DgvBatch");
+            Session.Call(sa, "txtProduct_KeyPress", Session.Field(sa, "txtProduct"), new KeyPressEventArgs('A'));
+            Session.Call(sa, "txtProduct_KeyPress", Session.Field(sa, "txtProduct"), new KeyPressEventArgs('M'));
+            int found = Session.Ui(() =>
+            {
+                DataGridViewRow row = prd.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["prdname"].Value) == "AMOXYCILLIN");
+                prd.CurrentCell = row.Cells["prdname"];
+                return row.Index;
+            });
+            Session.Call(sa, "DgvPrd_CellClick", prd, new DataGridViewCellEventArgs(0, found));
+
+            object batch = Session.Ui(() => bat.Rows[0].Cells["Colbatchid"].Value);
+            const string batchStock = "select clstk from batchinfo where batchid = @p0";
+            decimal before = Convert.ToDecimal(Session.Scalar(batchStock, batch));
+            decimal[] stock = Stock();
+            foreach (decimal change in new[] { 5m, -2m })
+            {
+                Session.Ui(() => { bat.CurrentCell = bat.Rows[0].Cells["ColClstk"]; bat.CurrentCell.Value = (Convert.ToDecimal(bat.CurrentCell.Value) + change).ToString(); });
+                Session.Call(sa, "btnsave_Click");
+                Assert.Equal("", Errors());
+                Assert.Equal(change, Convert.ToDecimal(Session.Scalar("select qty from invtran where batchid = @p0 and stype = 10 order by sysrec desc", batch)));
+            }
+            Assert.Equal(before + 3, Convert.ToDecimal(Session.Scalar(batchStock, batch)));
+            Assert.Equal(Stock(stock, 3), Stock());
+            // The save lists the product's batches again, with the stock as it now stands.
+            Assert.Equal(before + 3, Session.Ui(() => Convert.ToDecimal(bat.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Colbatchid"].Value.Equals(batch)).Cells["ColClstk"].Value)));
+            Session.Close(sa);
+        }
+
+        [Fact]
+        public void BarcodeAdjustmentRefusesABarcodeNoBatchHolds()
+        {
+            Masters();
+            Control ba = Session.Open("Entry", "Barcode Adjustment");
+            Put(ba, "txtBarCD", "NO-SUCH-CODE");
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            Assert.Contains("message: Barcode Not Found", Session.Messages());
+            Session.Close(ba);
+        }
+
+        [Fact]
+        public void DebitNoteSavesAReturnOfTwoLinesAndFindsIt()
+        {
+            Masters();
+            Control dn = Session.Open("Entry", "Purchase", "Debit Note");
+            // The party list and the line grid are not hidden behind the party or find panels.
+            Assert.False(Session.Ui(() => ((Control)Session.Field(dn, "PanelParty")).Visible || ((Control)Session.Field(dn, "PanelFind")).Visible));
+            Session.Call(dn, "btnNewParty_Click");
+            Session.Call(dn, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+
+            decimal[] stock = Stock();
+            Header(dn, "DN-1");
+            Line(dn, "PARACETAMOL", "2");
+            Line(dn, "AMOXYCILLIN", "1");
+            string sys = Session.Ui(() => ((Control)Session.Field(dn, "txtSys")).Text);
+            Session.Call(dn, "BtnSaveNew_Click");
+
+            Assert.Equal("", Errors());
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 5 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
+            Assert.Single(bill.Rows);
+            Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
+            Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
+            Assert.Equal(Stock(stock, -1, -2), Stock());
+
+            Session.Call(dn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(dn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
+            Session.Call(dn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(dn, "txtPartyName")).Text));
+            Session.Close(dn);
+        }
+
+        [Fact]
+        public void BarcodePrintListsABillsLinesAndPrintsTheirLabels()
+        {
+            Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            Header(pur, "BP-1");
+            Line(pur, "AMOXYCILLIN", "2");
+            Session.Call(pur, "BtnSaveNew_Click");
+            Assert.Equal("", Errors());
+            Session.Close(pur);
+
+            Control bp = Session.Open("Entry", "Barcode Print");
+            Session.Call(bp, "cmb_PurSys_Enter");
+            Session.Ui(() => ((ComboBox)Session.Field(bp, "cmb_PurSys")).SelectedValue = Session.Scalar("select sysno from invmaster where invno = 'BP-1'"));
+            Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
+            var lines = (DataGridView)Session.Field(bp, "DGV_InvDetails");
+            Assert.Equal("AMOXYCILLIN|2", Session.Ui(() => lines.Rows[0].Cells["ColumnPrdName1"].Value + "|" + lines.Rows[0].Cells["ColumnReQnty1"].Value));
+            string spool = System.IO.Path.Combine(Application.StartupPath, "TSCLib.prn");
+            System.IO.File.Delete(spool);
+            Session.Call(bp, "btnPrint_Click");
+            Assert.Equal("", Errors());
+            Assert.Contains("printlabel 1,1", System.IO.File.ReadAllText(spool));
+            Session.Close(bp);
         }
 
         /// <summary>The closing stock of AMOXYCILLIN and PARACETAMOL, in that order, plus the changes expected since then.</summary>
