@@ -196,8 +196,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// The masters the utility jobs' products stand on, made once through the Adminstration screens (after
-        /// PurchaseTests' own): the accounts
+        /// The masters the utility jobs' products stand on, made once through the Adminstration screens: the accounts
         /// UT SALES and UT PURCHASE, a sales and a purchase plan UT GST 5 (CGST 2.5 + SGST 2.5), the stock group UT GOODS
         /// and the manufacturer UT LABS.
         /// </summary>
@@ -205,8 +204,7 @@ namespace Fenlevio.Tests
         {
             if (made) return;
             made = true;
-            // The purchase side's masters first: its new-product panel takes the first stock group there is.
-            PurchaseTests.Masters();
+            Session.Start();
             Control fin = Session.Open("Adminstration", "Financial Information");
             Put(fin, "txtAcName", "UT SALES"); Put(fin, "cmbGrps", 12); Session.Call(fin, "BtnSaveNew_Click");
             Put(fin, "txtAcName", "UT PURCHASE"); Put(fin, "cmbGrps", 11); Session.Call(fin, "BtnSaveNew_Click");
@@ -497,16 +495,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void CounterCheckMarksTheTickedBillsChecked()
         {
-            // A cash bill of Entry > Sale Invoice > Invoice Entry, as SaleTests enters one.
-            Masters();
-            SaleTests.Masters();
-            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
-            Control entry = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-            SaleTests.Head(entry, false);
-            SaleTests.Line(entry, "PARACIP 500", "1");
-            Session.Call(entry, "btnsave_Click");
-            Session.Close(entry);
-            object sale = Session.Scalar("select sysno from invmaster where vctype = 1 and invno = @p0", "D1" + (counter + 1).ToString("000000"));
+            object sale = SaleBill("OFLOX 200", "ZB-3", "3");
             const string check = "select cntchk from invmaster where sysno = @p0";
             Control cc = Session.Open("Utility", "Counter Check");
             // The day's bills (the list may open on another day: the first of the year after a screen has set SendVcType).
@@ -610,6 +599,7 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal(Rows(Session.Query(menu, Session.Scalar("select userid from userinfo where username = @p0", Session.User))), Rows(Session.Query(menu, clerk)));
         }
+
         [Fact]
         public void DateChangeGivesASaleBillANewDateWithinTheYear()
         {
