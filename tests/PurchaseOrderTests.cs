@@ -46,15 +46,15 @@ namespace Fenlevio.Tests
 
         private const string Lines = "select stockinfo.prdname, ordertran.qty from ordertran join stockinfo on stockinfo.sysprd = ordertran.sysprd where ordertran.ordid = @p0 order by ordertran.slno";
 
-        /// <summary>Types the product's first two letters in the order grid's product cell, takes the first product listed, types the quantity and ends the line.</summary>
-        private static void Line(Control screen, string letter, string qty)
+        /// <summary>Types the product's name in the order grid's product cell, takes the first product listed, types the quantity and ends the line.</summary>
+        private static void Line(Control screen, string product, string qty)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_PurOrd");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
-            Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs(letter[0]));
-            // The first letter opens the full list; the next, typed in its search box, narrows it.
-            Session.Call(screen, "txt_prdName_KeyPress", Session.Field(screen, "txt_prdName"), new KeyPressEventArgs(letter[1]));
+            Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs(product[0]));
+            // The first letter opens the full list; the rest, typed in its search box, narrow it.
+            foreach (char c in product.Substring(1)) Session.Call(screen, "txt_prdName_KeyPress", Session.Field(screen, "txt_prdName"), new KeyPressEventArgs(c));
             Session.Ui(() => { list.CurrentCell = list.Rows[0].Cells["Product"]; list.Rows[0].Selected = true; });
             Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
             Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
@@ -109,8 +109,8 @@ namespace Fenlevio.Tests
             Session.Call(ord, "txtPartyName_KeyPress_1", Session.Field(ord, "txtPartyName"), new KeyPressEventArgs('A'));
             Session.Call(ord, "DgvParty_CellDoubleClick", Session.Field(ord, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
             Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
-            Line(ord, "PA", "7");
-            Line(ord, "AM", "3");
+            Line(ord, "PARACETAMOL", "7");
+            Line(ord, "AMOXYCILLIN", "3");
             PurchaseTests.Put(ord, "txttot", 100.0);
             long[] before = Ids();
             Session.Call(ord, "BtnSaveNew_Click");
