@@ -239,7 +239,8 @@ namespace Fenlevio.Tests
                         reports.Add(report.GetData());
                     }
                     Note("report: " + form.Text);
-                    form.Close();
+                    // A report shown from a worker thread (a screen's loading thread) is closed on its own thread.
+                    if (form.InvokeRequired) form.BeginInvoke(new Action(form.Close)); else form.Close();
                     return true;
                 }
             }

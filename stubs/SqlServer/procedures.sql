@@ -456,7 +456,8 @@ order by (2000 + cast(right(batchinfo.expmnth, 2) as int)) * 12 + cast(left(batc
 GO
 
 -- Product analysis (Reports/StockAdjReport): a product's bill lines of the range, received and issued
--- quantity and free, and the product's stock of that year after each bill (clbal).
+-- quantity and free, and the product's stock of that year after each bill (clbal); with the line's expiry,
+-- amount, bill and total quantity, which Inventory/PrdAnalysis's grid names.
 CREATE PROCEDURE PrdAnlys @sysprd bigint, @fromdt varchar(20), @todt varchar(20)
 AS
 select row_number() over (order by invmaster.invdt, invtran.sysrec) as rno, invtran.sysrec, invmaster.invdt as rcvdt, invmaster.invno, invmaster.name, invmaster.town,
@@ -465,7 +466,7 @@ select row_number() over (order by invmaster.invdt, invtran.sysrec) as rno, invt
        case when invtran.stype between 1 and 5 then invtran.qty else 0 end as iqty, case when invtran.stype between 1 and 5 then invtran.free else 0 end as iFree,
        isnull((select sum(b.opstk) from batchinfo b where b.sysprd = @sysprd and b.acyear = invmaster.acyear), 0)
          + isnull((select sum(v.trnqty) from VStkStm v where v.sysprd = @sysprd and v.acyear = invmaster.acyear and (v.rcvdt < invmaster.invdt or (v.rcvdt = invmaster.invdt and v.sysno <= invmaster.sysno))), 0) as clbal,
-       stktype.stkrem
+       stktype.stkrem, invtran.expmnth, invtran.amt, invtran.sysno, invtran.tqty
 from invtran join invmaster on invmaster.sysno = invtran.sysno
 join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd
 left join stktype on stktype.stktype = invtran.stype
