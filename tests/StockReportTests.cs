@@ -149,8 +149,10 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(Session.Reports().Single(), "prdname", "clstk"));
             // Zero Stocks: the products sold in the range that have none left.
             Assert.Equal(new[] { "STK ZERO|0|2" }, Rows(Screen(Menu("Zero Stocks"), Today, Today, "MskTDt_ButtonCustomClick", "btn_PrPreview_Click"), "prdname", "clstk", "sqty"));
-            var price = (DataGridView)Session.Field(Session.Open("Report", "Master", "Price"), "DGV_Price");
+            Control prices = Session.Open("Report", "Master", "Price");
+            var price = (DataGridView)Session.Field(prices, "DGV_Price");
             Assert.Equal(new[] { "STK ALPHA|10|20|46", "STK BETA|30|50|30", "STK ZERO|5|8|0" }, Session.Ui(() => Rows(((DataView)price.DataSource ?? ((DataTable)price.DataSource).DefaultView).ToTable(), "Product", "PurRate", "SaleRate", "Stock")));
+            Session.Close(prices);
         }
 
         [Fact]
