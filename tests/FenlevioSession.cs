@@ -353,6 +353,31 @@ namespace Fenlevio.Tests
             return screen;
         }
 
+        /// <summary>
+        /// Opens the screen MenuForm.AddTabPage opens for the case text (a screen no menu entry of the session shows),
+        /// as Open does, and returns the control its new tab holds (null when none).
+        /// </summary>
+        public static Control OpenTab(string text)
+        {
+            Messages();
+            Control screen = Ui(() =>
+            {
+                var tabs = (DevComponents.DotNetBar.TabControl)Field(Menu, "tabControl1");
+                for (int i = tabs.Tabs.Count - 1; i >= 0; i--)
+                {
+                    if (tabs.Tabs[i].Text == text)
+                    {
+                        tabs.Tabs.RemoveAt(i);
+                    }
+                }
+                int before = tabs.Tabs.Count;
+                Menu.AddTabPage(text);
+                return tabs.Tabs.Count > before && tabs.SelectedTab.AttachedControl.Controls.Count > 0 ? tabs.SelectedTab.AttachedControl.Controls[0] : null;
+            });
+            Settle();
+            return screen;
+        }
+
         private static IList<MenuItem> Items(Menu.MenuItemCollection collection)
         {
             var list = new List<MenuItem>();

@@ -1,0 +1,69 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The bill screens the Retailer menu does not show, opened where the program opens them (MenuForm.AddTabPage's
+    /// case texts), on SaleTests' masters.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class OffMenuBillTests
+    {
+        private static DataRow Bill(string invno, int vctype)
+        {
+            return Session.Query("select sysno, cacr, name, invamt from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
+        }
+
+        /// <summary>A labour line as typed: particulars, quantity and rate, then Enter on the amount for the next line.</summary>
+        private static void Labour(Control bill, string work, string qty, string rate)
+        {
+            var grid = (DataGridView)Session.Field(bill, "dgvLabour");
+            // Typing in the grid's new line makes it a line of its own.
+            int row = Session.Ui(() => grid.CurrentRow.IsNewRow ? grid.Rows.Add() : grid.CurrentCell.RowIndex);
+            foreach (var c in new[] { Tuple.Create("ColParticulars", work), Tuple.Create("ColRate", rate), Tuple.Create("ColQnty", qty) })
+            {
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[c.Item1]; grid.CurrentCell.Value = c.Item2; });
+                Session.Call(bill, "dgvLabour_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
+            }
+            // The quantity's cell moves on to the amount, where Enter opens the next line.
+            SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
+        }
+
+        /// <summary>
+        /// A cash labour bill of two lines in the LBRBILL series (vctype 23). The party list of a credit bill
+        /// (GlobalDataTable.FMastersale) is filled only by the SQLite login, so on the SQL Server type a credit bill finds
+        /// no customer and is refused.
+        /// </summary>
+        [Fact]
+        public void LabourBillSavesACashBillOfTwoLines()
+        {
+            SaleTests.Masters();
+            Control bill = Session.OpenTab("Labour Bill");
+            Assert.IsType<Entry.LabourBill>(bill);
+            Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 1);
+            SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+            SaleTests.Put(bill, "txtcash", "SL LABOUR CASH");
+            string no = SaleTests.Text(bill, "txtbill");
+            int counter = SaleTests.Counter("LBRBILL");
+            SaleTests.Keys(bill, "txtJobDt_KeyPress", "txtJobDt", "\r");
+            Labour(bill, "SL WIRING", "2", "150");
+            Labour(bill, "SL FITTING", "3", "40");
+            SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
+            Assert.Equal("420", SaleTests.Text(bill, "txttot"));
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Assert.Equal(counter + 1, SaleTests.Counter("LBRBILL"));
+            DataRow m = Bill(no, 23);
+            Assert.Equal(new object[] { 2, "SL LABOUR CASH", 420m }, new object[] { Convert.ToInt32(m["cacr"]), m["name"], Convert.ToDecimal(m["invamt"]) });
+            // The lines stand under the bill's number (datafetch reads them so).
+            Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
+                .Select(r => r["remarks"] + " " + Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
+            Session.Close(bill);
+        }
+    }
+}
