@@ -192,7 +192,8 @@ namespace Fenlevio.Tests
             lock (messages)
             {
                 messages.Add(text);
-                if (menu == null)
+                // The first start ends once the menu is ready ("MenuForm").
+                if (menu == null && !start.Contains("MenuForm"))
                 {
                     start.Add(text);
                 }

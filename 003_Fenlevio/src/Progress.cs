@@ -43,18 +43,40 @@ namespace Fenlevio
         /// The screens' loading threads close or hide the dialog when their data is in. Under Mono
         /// the screen's Invoke can run that on the loading thread before ShowDialog has made the
         /// window, where Form.Close would dispose the form (ShowDialog then fails) and Hide would do
-        /// nothing (ShowDialog then waits for ever); such a close is kept for SetVisibleCore.
+        /// nothing (ShowDialog then waits for ever); such a close is kept for SetVisibleCore or OnShown.
         /// </summary>
         private bool KeepEarlyClose()
         {
             lock (closeGate)
             {
-                if (IsHandleCreated || IsDisposed)
+                if (shown || IsDisposed)
                 {
                     return false;
                 }
                 closeAsked = true;
                 return true;
+            }
+        }
+
+        private bool shown;
+
+        /// <summary>
+        /// A close that came while ShowDialog was still making the window (its handle made, not yet shown) is kept too, and
+        /// ends the dialog here, once it shows.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            bool close;
+            lock (closeGate)
+            {
+                shown = true;
+                close = closeAsked;
+                closeAsked = false;
+            }
+            if (close)
+            {
+                if (Modal) DialogResult = DialogResult.Cancel; else base.Close();
             }
         }
 
