@@ -95,7 +95,7 @@ namespace Fenlevio.Entry
 
             }
             AllCompany();
-            AllSupl();
+            AllSupl(CmbFName);
             clear();
         }
 
@@ -107,7 +107,8 @@ namespace Fenlevio.Entry
             }
         }
 
-        void AllSupl()
+        /// <summary>Fills a supplier combo (Order Generation's too).</summary>
+        internal static void AllSupl(ComboBox CmbFName)
         {
             // Only parties in group 17 for the current branch are listed, sorted by name. The
             // value taken from the combo is fn_sysid, not the name.

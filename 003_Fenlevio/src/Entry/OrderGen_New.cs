@@ -62,22 +62,11 @@ namespace Fenlevio.Entry
             this.panelPrdSrchTop.Style.BackColor1.Color = System.Drawing.Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            AllSupl();
+            // The suppliers, whose fn_sysid the saves take, as Order Generation Company/Party lists them.
+            OrderGenComp.AllSupl(CmbFName);
             clear();
             this.ShowClmSetting();
 
-        }
-
-        /// <summary>The suppliers (group 17) of the branch in CmbFName, whose fn_sysid the saves take, as Order Generation Company/Party lists them.</summary>
-        void AllSupl()
-        {
-            SqlDataAdapter da = new SqlDataAdapter("select fname,town,fn_sysid from fmaster where grpid=17 and brnid =@brnid order by fname", GlobalClassSqlSev.Sqlcon);
-            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-            DataTable dt = new DataTable();
-            da.Fill(dt);
-            CmbFName.DataSource = dt;
-            CmbFName.ValueMember = "fn_sysid";
-            CmbFName.DisplayMember = "fname";
         }
 
         /// <summary>
