@@ -40,7 +40,7 @@ namespace Fenlevio.Tests
             return before;
         }
 
-        [Fact(Skip = "passes alone and with SaleTests and PurchaseTests; in the whole suite OrderAdv.dataclick ends in an IndexOutOfRangeException on the batch lookup, not yet explained")]
+        [Fact]
         public void OrderEntrySavesAnOrderOfTwoLinesFindsAndOpensItAndRefusesOneWithoutAParty()
         {
             Login();

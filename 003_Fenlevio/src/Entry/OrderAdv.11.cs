@@ -12,13 +12,13 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Fills row RwIndx of DGVOrdInv from the single BatchInfoDt row whose batchid matches,
         /// then picks the selling rate by GlobalClass.SALEON and shades the row by StypeG. batchid
-        /// is put into the Select filter unquoted, so it must be text the filter can compare as a
-        /// value. At least one row must match, because an empty result makes FBatch[0] throw
-        /// IndexOutOfRangeException before any cell is written.
+        /// is quoted in the Select filter, as the screen's other lookups quote it: the list a new
+        /// company's login makes holds it as text. At least one row must match, because an empty
+        /// result makes FBatch[0] throw IndexOutOfRangeException before any cell is written.
         /// </summary>
         private void GetDataFromBatchInfo(string batchid, string LocBatchIdG, int RwIndx)
         {
-            DataRow[] FBatch = GlobalDataTable.BatchInfoDt.Select("batchid =" + batchid);
+            DataRow[] FBatch = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchid + "'");
             DGVOrdInv.Rows[RwIndx].Cells["ColStkRate"].Value = FBatch[0]["stkrate"].ToString();
             DGVOrdInv.Rows[RwIndx].Cells["ColTrnRate"].Value = FBatch[0]["transrate"].ToString();
             DGVOrdInv.Rows[RwIndx].Cells["ColPrate"].Value = FBatch[0]["prate"].ToString();

@@ -92,7 +92,7 @@ namespace Fenlevio.Entry
                     batchidGlobal = DgvBatch.Rows[0].Cells["batchid"].Value.ToString();
                     LocBatchidGlobal = DgvBatch.Rows[0].Cells["LocBatchid"].Value.ToString();
 
-                    DataRow[] drd = GlobalDataTable.BatchInfoDt.Select("batchid=" + batchidGlobal);
+                    DataRow[] drd = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchidGlobal + "'");
                     batchidGlobal = drd[0]["batchid"].ToString();
                     GetDataFromBatchInfo(batchidGlobal, LocBatchidGlobal, DGVOrdInv.CurrentRow.Index);
                     PanelStkDtlB.Visible = true;
@@ -127,7 +127,7 @@ namespace Fenlevio.Entry
                             LocBatchidGlobal = DgvBatch.Rows[DgvBatch.Rows.Count - 1].Cells["LocBatchid"].Value.ToString();
                         }
 
-                        DataRow[] drd = GlobalDataTable.BatchInfoDt.Select("batchid=" + batchidGlobal);
+                        DataRow[] drd = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchidGlobal + "'");
                         batchidGlobal = drd[0]["batchid"].ToString();
                         GetDataFromBatchInfo(batchidGlobal, LocBatchidGlobal, DGVOrdInv.CurrentRow.Index);
                         PanelStkDtlB.Visible = true;
