@@ -16,7 +16,7 @@ namespace Fenlevio.Tests
     {
         private static DataRow Bill(string invno, int vctype)
         {
-            return Session.Query("select sysno, cacr, name, invamt from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
+            return Session.Query("select sysno, cacr, name, invamt, fn_sysid from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
         }
 
         /// <summary>A labour line as typed: particulars, quantity and rate, then Enter on the amount for the next line.</summary>
@@ -35,35 +35,49 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// A cash labour bill of two lines in the LBRBILL series (vctype 23). The party list of a credit bill
-        /// (GlobalDataTable.FMastersale) is filled only by the SQLite login, so on the SQL Server type a credit bill finds
-        /// no customer and is refused.
+        /// A cash and a credit labour bill of two lines in the LBRBILL series (vctype 23). The credit bill's customer is made
+        /// in Party Information after the login: the party box reads the customers (GlobalDataTable.FMastersale) again.
         /// </summary>
         [Fact]
-        public void LabourBillSavesACashBillOfTwoLines()
+        public void LabourBillSavesACashAndACreditBillOfTwoLines()
         {
             SaleTests.Masters();
-            Control bill = Session.OpenTab("Labour Bill");
-            Assert.IsType<Entry.LabourBill>(bill);
-            Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
-            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 1);
-            SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
-            SaleTests.Put(bill, "txtcash", "SL LABOUR CASH");
-            string no = SaleTests.Text(bill, "txtbill");
-            int counter = SaleTests.Counter("LBRBILL");
-            SaleTests.Keys(bill, "txtJobDt_KeyPress", "txtJobDt", "\r");
-            Labour(bill, "SL WIRING", "2", "150");
-            Labour(bill, "SL FITTING", "3", "40");
-            SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
-            Assert.Equal("420", SaleTests.Text(bill, "txttot"));
-            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
-            Assert.Equal(counter + 1, SaleTests.Counter("LBRBILL"));
-            DataRow m = Bill(no, 23);
-            Assert.Equal(new object[] { 2, "SL LABOUR CASH", 420m }, new object[] { Convert.ToInt32(m["cacr"]), m["name"], Convert.ToDecimal(m["invamt"]) });
-            // The lines stand under the bill's number (datafetch reads them so).
-            Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
-                .Select(r => r["remarks"] + " " + Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
-            Session.Close(bill);
+            foreach (bool credit in new[] { false, true })
+            {
+                // Each bill on the screen as it opens: under Mono the grid of a cleared bill gets no new line (its editing row is lost).
+                Control bill = Session.OpenTab("Labour Bill");
+                Assert.IsType<Entry.LabourBill>(bill);
+                Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
+                Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+                SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                if (credit)
+                {
+                    SaleTests.Keys(bill, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+                }
+                else
+                {
+                    SaleTests.Put(bill, "txtcash", "SL LABOUR CASH");
+                }
+                string no = SaleTests.Text(bill, "txtbill");
+                int counter = SaleTests.Counter("LBRBILL");
+                SaleTests.Keys(bill, "txtJobDt_KeyPress", "txtJobDt", "\r");
+                Labour(bill, "SL WIRING", "2", "150");
+                Labour(bill, "SL FITTING", "3", "40");
+                SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
+                Assert.Equal("420", SaleTests.Text(bill, "txttot"));
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                Assert.Equal(counter + 1, SaleTests.Counter("LBRBILL"));
+                DataRow m = Bill(no, 23);
+                Assert.Equal(new object[] { credit ? 1 : 2, credit ? "RAMESH TRADERS" : "SL LABOUR CASH", 420m }, new object[] { Convert.ToInt32(m["cacr"]), m["name"], Convert.ToDecimal(m["invamt"]) });
+                if (credit)
+                {
+                    Assert.Equal(Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString(), m["fn_sysid"].ToString());
+                }
+                // The lines stand under the bill's number (datafetch reads them so).
+                Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
+                    .Select(r => r["remarks"] + " " + Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
+                Session.Close(bill);
+            }
         }
     }
 }

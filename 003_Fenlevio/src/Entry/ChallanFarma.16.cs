@@ -292,7 +292,7 @@ namespace Fenlevio.Entry
 
         private void txtPartyName_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-
+            Fenlevio.GlobalClass.fetchfname();
             Fenlevio.GlobalClass.LockCharacter(e); //To lock special character in textbox
             PanelParty.Visible = true;
             PanelParty.BringToFront();

@@ -582,6 +582,7 @@ namespace Fenlevio.Entry
 
         private void txtSPartyName_KeyPress(object sender, KeyPressEventArgs e)
         {
+            l1.fetchfname();
             PanelSParty.BringToFront();
             // '[', ']' and '%' are swallowed because they carry meaning in a DataView LIKE filter.
             if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')

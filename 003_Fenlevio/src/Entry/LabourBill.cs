@@ -400,6 +400,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtPartyName_KeyPress(object sender, KeyPressEventArgs c)
         {
+            // The customers made since the login join the list, as the RCM screen's party box reads it again.
+            GlobalClass.fetchfname();
 
             if (c.KeyChar != 13)
             {

@@ -462,6 +462,7 @@ namespace Fenlevio.Entry
 
         private void txtSPartyName_KeyPress(object sender, KeyPressEventArgs e)
         {
+            l1.fetchfname();
             PanelSParty.BringToFront();
             // [, ] and % are swallowed because they are wildcard or escape characters in a
             // DataView LIKE filter.

@@ -464,6 +464,7 @@ namespace Fenlevio.LoginFrm
         }
         private void txtPartyName_KeyPress(object sender, KeyPressEventArgs e)
         {
+            GlobalClass.fetchfname();
             PanelParty.Visible = true;
             PanelParty.BringToFront();
 
