@@ -98,6 +98,38 @@ namespace Fenlevio.Tests
                 SaleOn(saleOn);
             }
         }
+
+        /// <summary>
+        /// Cr/Dr Note-Sales Returns (UtilityBills as SaleType 3): goods a customer bought come back in the SALESRETURN series,
+        /// as lines of stype 8 with their tax below zero; the stock goes up and the customer's ledger (fintran) is credited.
+        /// </summary>
+        [Fact]
+        public void CrDrNoteSalesReturnsTakesTwoLinesBackWithTheirTaxAndCreditsTheCustomer()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("SALESRETURN");
+            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            Control note = Session.Open("Entry", "Sale Invoice", "Cr/Dr Note-Sales Returns");
+            Assert.IsType<Entry.UtilityBills>(note);
+            SaleTests.Head(note, true);
+            string no = "D1" + (counter + 1).ToString("000000");
+            Assert.Equal(no, SaleTests.Text(note, "txtbill"));
+            SaleTests.Line(note, "PARACIP 500", "2");
+            SaleTests.Line(note, "AZITHRAL 250", "1");
+            Assert.Empty(SaleTests.Click(note, "btnsave_Click"));
+            Session.Close(note);
+
+            DataRow m = Session.Query("select sysno, cacr, fn_sysid, invamt from invmaster where vctype = 3 and invno = @p0", no).Rows[0];
+            string customer = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+            Assert.Equal(new object[] { 1, customer, -160m }, new object[] { Convert.ToInt32(m["cacr"]), m["fn_sysid"].ToString(), Convert.ToDecimal(m["invamt"]) });
+            Assert.Equal(new[] { "8 2 -80 -4.29 -4.29", "8 1 -80 -4.29 -4.29" }, Session.Query("select stype, qty, amt, taxsuf, saltax from invtran where sysno = @p0 order by slno", m["sysno"]).Select()
+                .Select(r => r["stype"] + " " + string.Join(" ", new[] { "qty", "amt", "taxsuf", "saltax" }.Select(c => Convert.ToDecimal(r[c]).ToString("0.##")))));
+            Assert.Equal(new[] { para + 2, azi + 1 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
+            // The customer's ledger row of the return: a credit of its amount.
+            Assert.Equal(new[] { "0 160" }, Session.Query("select dramt - cadr, cramt - cacr from fintran where sysno = @p0 and vctype = 3 and fn_sysid = @p1", m["sysno"], customer).Select()
+                .Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + " " + Convert.ToDecimal(r[1]).ToString("0.##")));
+        }
+
         [Fact]
         public void PharmaMultyPosOpensABillWindowThatSavesACreditAndACashBill()
         {
