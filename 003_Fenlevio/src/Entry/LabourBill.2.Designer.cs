@@ -598,6 +598,7 @@ namespace Fenlevio.Entry
             this.cmbcrd.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
             this.cmbcrd.WatermarkText = "Sale Type";
             this.cmbcrd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbcrd_KeyPress);
+            this.cmbcrd.SelectedIndexChanged += new System.EventHandler(this.cmbcrd_SelectedIndexChanged);
             // 
             // contxMnuStrpDefault1
             // 
