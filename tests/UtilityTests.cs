@@ -492,7 +492,7 @@ namespace Fenlevio.Tests
             });
         }
 
-        [Fact(Skip = "Counter Check passes its dates as month/day/year text (@frmdt); SQL Server turns them into dates against rcvdt, the SQL Server stand-in compares them as text, so the list stays empty")]
+        [Fact]
         public void CounterCheckMarksTheTickedBillsChecked()
         {
             object sale = SaleBill("OFLOX 200", "ZB-3", "3");
@@ -522,6 +522,47 @@ namespace Fenlevio.Tests
             Session.Call(cc, "DgvSales_CellContentClick", bills, new DataGridViewCellEventArgs(bills.Columns["ColStatus"].Index, RowOf(bills, sale)));
             Assert.Equal(0, Convert.ToInt32(Session.Scalar(check, sale)));
             Session.Close(cc);
+        }
+
+        [Fact]
+        public void AutoInvoicesMakeCashBillsFromTheStockUntilTheDaysSalesReachTheTarget()
+        {
+            Product("AMOXY 250", "3004", 0);
+            Purchase("ZB-5", "AMOXY 250", "20");
+            const string daySales = "select isnull(sum(invamt), 0) from invmaster where vctype = 1 and invdt >= @p0 and invdt < @p1";
+            string today = DateTime.Today.ToString("yyyy-MM-dd"), tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            decimal sales = Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow));
+            object last = Session.Scalar("select max(sysno) from invmaster");
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            DataTable stock = Session.Query("select batchid, clstk from batchinfo where clstk >= 1");
+
+            Control auto = Session.Open("Utility", "Auto Invoices");
+            Session.Ui(() =>
+            {
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(auto, "MskFDt")).Value = DateTime.Today;
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(auto, "MskTDt")).Value = DateTime.Today;
+            });
+            Put(auto, "txtTonInvamt", (double)sales + 25); Put(auto, "txtPerInvamt", 10.0); Put(auto, "txtPerDiscPer", 0.0);
+            Session.Call(auto, "btnGenerate_Click");
+            Session.Close(auto);
+            Assert.Equal("", Errors());
+
+            // Cash bills of the day, numbered on in the RETAILINVCE series, until the day's sales reach the target.
+            DataTable bills = Session.Query("select invno, cacr, invamt, (select sum(amt) from invtran where invtran.sysno = invmaster.sysno) as lines from invmaster where vctype = 1 and sysno > @p0 order by sysno", last);
+            Assert.NotEqual(0, bills.Rows.Count);
+            for (int i = 0; i < bills.Rows.Count; i++)
+            {
+                Assert.Equal("D1" + (counter + i + 1).ToString("000000") + "|2", bills.Rows[i]["invno"] + "|" + bills.Rows[i]["cacr"]);
+                Assert.Equal(Convert.ToDecimal(bills.Rows[i]["lines"]), Convert.ToDecimal(bills.Rows[i]["invamt"]));
+            }
+            Assert.InRange(Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow)) - sales, 25m, 25m + Convert.ToDecimal(Session.Scalar("select max(retrate) from batchinfo")));
+            Assert.Equal(counter + bills.Rows.Count, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'")));
+            // Each line's batch gave its quantity.
+            foreach (DataRow b in stock.Rows)
+            {
+                object sold = Session.Scalar("select isnull(sum(invtran.qty), 0) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 1 and invmaster.sysno > @p0 and invtran.batchid = @p1", last, b["batchid"]);
+                Assert.Equal(Convert.ToDecimal(b["clstk"]) - Convert.ToDecimal(sold), Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", b["batchid"])));
+            }
         }
 
         [Fact]

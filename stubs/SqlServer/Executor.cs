@@ -286,7 +286,9 @@ namespace SqlServerStandIn
                         set = true;
                         break;
                     case "INSERT": case "UPDATE": case "DELETE":
-                        goesOn = prev == "ON";
+                        // WITH cte AS (...) INSERT|UPDATE|DELETE ...: the statement goes on as that one
+                        goesOn = prev == "ON" || (first == "WITH" && !select);
+                        if (first == "WITH" && !select) first = x.Text.ToUpperInvariant();
                         break;
                     case "EXEC": case "EXECUTE":
                         goesOn = first == "INSERT" && !values && !select;
@@ -692,6 +694,13 @@ namespace SqlServerStandIn
         private void Query(List<Tok> t, Scope scope, string verb)
         {
             string sql = TSql.Rewrite(t, session);
+            for (int i = 0, depth = 0; verb == "WITH" && i < t.Count; i++)
+            {
+                // WITH cte AS (...) then the statement that reads it
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && (t[i].Is("INSERT") || t[i].Is("UPDATE") || t[i].Is("DELETE") || t[i].Is("SELECT"))) verb = t[i].Text.ToUpperInvariant();
+            }
             if (session.FmtOnly && verb != "SELECT" && verb != "WITH") { Done(scope, 0, 0, 0); return; }
             bool fire = (verb == "INSERT" || verb == "UPDATE" || verb == "DELETE") && session.Triggers.Prepare();
             // the statement and its triggers stand or fall together

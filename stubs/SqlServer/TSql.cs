@@ -208,7 +208,8 @@ namespace SqlServerStandIn
         /// <summary>Rewrites one statement's tokens into SQLite text.</summary>
         public static string Rewrite(List<Tok> input, Session session)
         {
-            var t = new List<Tok>(input);
+            // a copy of each token: the rewrite changes tokens in place, and a WHILE body runs its tokens again
+            var t = input.Select(x => new Tok(x.Kind, x.Text)).ToList();
             bool createTable = false;
             int first = Next(t, -1);
             if (first >= 0 && t[first].Is("UPDATE")) StripSetQualifiers(t);
@@ -232,7 +233,7 @@ namespace SqlServerStandIn
                 if (k.Kind != TK.Word && k.Kind != TK.Quoted) continue;
                 int nx = Next(t, i);
                 string up = k.Text.ToUpperInvariant();
-                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH" && up != "TOP";
+                bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH" && up != "TOP" && !(up == "IDENTITY" && createTable);
 
                 // dbo.name and [dbo].name lose the schema.
                 if (up == "DBO" && nx >= 0 && t[nx].Is("."))
@@ -438,6 +439,7 @@ namespace SqlServerStandIn
 
             if (first >= 0 && t[first].Is("UPDATE")) TargetInFrom(t);
             if (first >= 0 && t[first].Is("DELETE")) DeleteFrom(t);
+            StoredDates(t, session);
             DateLiterals(t);
             StringPlus(t);
             return Join(t);
@@ -553,7 +555,129 @@ namespace SqlServerStandIn
             t.AddRange(q);
         }
 
-        private static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm:ss" };
+        private static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm:ss", "yyyy-M-d", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm",
+            "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy/M/d" };
+
+        /// <summary>
+        /// SQL Server keeps a datetime column's value as a date: a string that an INSERT or UPDATE writes there is read
+        /// as a date (us_english: month first, or ISO) and kept as one, which this stand-in keeps in the stored form
+        /// (yyyy-MM-dd[ HH:mm:ss]) that it compares and orders. Each value going to a column declared date, datetime,
+        /// smalldatetime or datetime2 passes through tsql_storedate (an INSERT's VALUES items, an INSERT ... SELECT's
+        /// rows through a CTE of their own, an UPDATE's SET items); other columns and statements stay as they are.
+        /// </summary>
+        private static void StoredDates(List<Tok> t, Session session)
+        {
+            int first = Next(t, -1), verb = first, depth = 0;
+            if (session == null || session.Connection == null || first < 0) return;
+            for (int i = first; t[first].Is("WITH") && i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && (t[i].Is("INSERT") || t[i].Is("UPDATE") || t[i].Is("DELETE") || t[i].Is("SELECT"))) { verb = i; break; }
+            }
+            var wrap = new List<int[]>(); // [first, last] token of each value that goes to a date column
+            if (t[verb].Is("UPDATE") && verb == first)
+            {
+                int setAt, end, tb = Next(t, verb);
+                if (SetItems(t, out setAt, out end) == null) return;
+                HashSet<string> dates = DateColumns(session, t[tb].Text, null);
+                int start = -1;
+                for (int i = setAt; i <= end; i++)
+                {
+                    if (i < end && t[i].Is("(")) depth++;
+                    else if (i < end && t[i].Is(")")) depth--;
+                    if (i < end && (depth != 0 || !(t[i].Is("SET") || t[i].Is(",")))) continue;
+                    if (start >= 0) wrap.Add(new[] { start, Prev(t, i) });
+                    int col = i < end ? Next(t, i) : -1, eq = col < 0 ? -1 : Next(t, col);
+                    start = eq >= 0 && t[eq].Is("=") && dates.Contains(t[col].Text) ? Next(t, eq) : -1;
+                }
+            }
+            else if (t[verb].Is("INSERT"))
+            {
+                int tb = Next(t, verb);
+                if (tb >= 0 && t[tb].Is("INTO")) tb = Next(t, tb);
+                while (tb >= 0 && Next(t, tb) >= 0 && t[Next(t, tb)].Is(".")) tb = Next(t, Next(t, tb));
+                if (tb < 0 || (t[tb].Kind != TK.Word && t[tb].Kind != TK.Quoted)) return;
+                int src = Next(t, tb);
+                var cols = new List<string>();
+                if (src >= 0 && t[src].Is("("))
+                {
+                    int close = Close(t, src);
+                    foreach (List<Tok> c in SplitTop(t, src + 1, close)) cols.Add(c.Last(x => x.Kind == TK.Word || x.Kind == TK.Quoted).Text);
+                    src = Next(t, close);
+                }
+                HashSet<string> dates = DateColumns(session, t[tb].Text, cols.Count == 0 ? cols : null);
+                if (dates.Count == 0 || src < 0) return;
+                if (t[src].Is("VALUES"))
+                {
+                    for (int g = Next(t, src); g >= 0 && t[g].Is("("); g = Next(t, Next(t, Close(t, g))))
+                    {
+                        int close = Close(t, g), at = g + 1;
+                        var items = SplitTop(t, g + 1, close);
+                        // no column list: an IDENTITY column is not given (SQL Server leaves it out)
+                        List<string> names = cols.Count == items.Count + 1 && cols.Count > 0 && !dates.Contains(cols[0]) ? cols.GetRange(1, items.Count) : cols;
+                        for (int n = 0; n < items.Count; at += items[n].Count + 1, n++)
+                        {
+                            int a = Next(t, at - 1), b = Prev(t, at + items[n].Count);
+                            if (n < names.Count && dates.Contains(names[n]) && a <= b) wrap.Add(new[] { a, b });
+                        }
+                        if (Next(t, close) < 0 || !t[Next(t, close)].Is(",")) break;
+                    }
+                }
+                else if (t[src].Is("SELECT") && cols.Count > 0)
+                {
+                    // WITH [ctes,] tsql_rows(c1, ...) AS (select ...) INSERT INTO t (cols) SELECT c1, tsql_storedate(c2), ... FROM tsql_rows
+                    var q = new List<Tok>();
+                    if (verb != first) { q.AddRange(t.GetRange(0, Prev(t, verb) + 1)); q.Add(new Tok(TK.Symbol, ",")); }
+                    else q.Add(new Tok(TK.Word, "WITH"));
+                    q.Add(new Tok(TK.Space, " tsql_rows(" + string.Join(", ", cols.Select((c, n) => "c" + n)) + ") AS ("));
+                    q.AddRange(t.GetRange(src, t.Count - src));
+                    q.Add(new Tok(TK.Space, ") "));
+                    q.AddRange(t.GetRange(verb, src - verb));
+                    q.Add(new Tok(TK.Space, " SELECT " + string.Join(", ", cols.Select((c, n) => dates.Contains(c) ? "tsql_storedate(c" + n + ")" : "c" + n)) + " FROM tsql_rows"));
+                    t.Clear();
+                    t.AddRange(q);
+                }
+            }
+            foreach (int[] w in wrap.OrderByDescending(x => x[0]))
+            {
+                t.Insert(w[1] + 1, new Tok(TK.Symbol, ")"));
+                t.Insert(w[0], new Tok(TK.Word, "tsql_storedate("));
+            }
+        }
+
+        /// <summary>The items between from and to (exclusive), split at commas outside parentheses.</summary>
+        private static List<List<Tok>> SplitTop(List<Tok> t, int from, int to)
+        {
+            var items = new List<List<Tok>> { new List<Tok>() };
+            int depth = 0;
+            for (int i = from; i < to; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                if (depth == 0 && t[i].Is(",")) items.Add(new List<Tok>());
+                else items[items.Count - 1].Add(t[i]);
+            }
+            return items;
+        }
+
+        /// <summary>A table's columns declared date, datetime, smalldatetime or datetime2 (all its columns, in order, go to all when given).</summary>
+        private static HashSet<string> DateColumns(Session session, string table, List<string> all)
+        {
+            var dates = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            using (var cmd = new SQLiteCommand("select name, lower(type) from pragma_table_info(@t)", session.Connection))
+            {
+                cmd.Parameters.AddWithValue("@t", table);
+                using (SQLiteDataReader rd = cmd.ExecuteReader())
+                    while (rd.Read())
+                    {
+                        string type = rd.IsDBNull(1) ? "" : rd.GetString(1);
+                        if (all != null) all.Add(rd.GetString(0));
+                        if (type == "date" || type.StartsWith("datetime") || type == "smalldatetime") dates.Add(rd.GetString(0));
+                    }
+            }
+            return dates;
+        }
 
         /// <summary>
         /// SQL Server compares a date with a month-first string ('12/14/2026') by reading the string as a date; such a
@@ -700,6 +824,12 @@ namespace SqlServerStandIn
 
         public static void RegisterFunctions(SQLiteConnection conn)
         {
+            Bind(conn, "tsql_storedate", 1, a =>
+            {
+                string v = a[0] as string;
+                DateTime? d = v == null || v.Trim().Length == 0 ? null : ParseDate(v);
+                return d == null ? a[0] : FormatDate(d.Value, false);
+            });
             Bind(conn, "getdate", 0, a => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv));
             Bind(conn, "len", 1, a => a[0] == null || a[0] is DBNull ? null : (object)(long)Str(a[0]).TrimEnd(' ').Length);
             Bind(conn, "year", 1, a => DatePart("yy", a[0]));

@@ -818,6 +818,8 @@ SET @pfx = isnull((select top 1 rtrim(vchprefix) + rtrim(macabr) from sysinfo wh
                    and vchname = case when @vctype = 16 then 'LC_RETAILINVCE' else 'RETAILINVCE' end order by macabr), '');
 IF @need > 0 AND @peramt > 0
 BEGIN
+DROP TABLE IF EXISTS #autolots;
+CREATE TABLE #autolots (ln int identity(1, 1), batchid bigint, n int, nrate numeric(15, 5), k int, qty numeric(15, 5), slno int);
 WITH v AS (select b.batchid, b.retrate * (100 - @disper) / 100.0 as nrate, floor(b.clstk) as stk, ceiling(@peramt / (b.retrate * (100 - @disper) / 100.0)) as u
            from batchinfo b where b.brnid = @brnid and b.acyear = @acyear and b.clstk >= 1 and b.retrate > 0 and @disper < 100),
      c AS (select v.batchid, 1 as n from v union all select c.batchid, c.n + 1 from c join v on v.batchid = c.batchid where c.n * v.u < v.stk),
@@ -826,35 +828,38 @@ WITH v AS (select b.batchid, b.retrate * (100 - @disper) / 100.0 as nrate, floor
      x AS (select l.batchid, l.n, l.nrate, floor(l.before / @peramt) + 1 as k,
                   case when l.before + l.q * l.nrate <= @need then l.q else ceiling((@need - l.before) / l.nrate) end as qty
            from l where l.before < @need)
+insert into #autolots (batchid, n, nrate, k, qty, slno)
+select x.batchid, x.n, x.nrate, x.k, x.qty, row_number() over (partition by x.k order by x.n, x.batchid) from x order by x.k, x.n, x.batchid;
 insert into invmaster (sys, invno, invdt, rcvdt, duedt, chdt, vctype, invtype, invform, ltincl, cacr, name, acyear, brnid, macabr, discper, usrdt)
 select distinct @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6), @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6),
        convert(datetime, @invdt), convert(datetime, @invdt), convert(datetime, @invdt), convert(datetime, @invdt), @vctype, 2, 1, 1, 2, 'CASH',
        @acyear, @brnid, (select top 1 macabr from sysinfo where brnid = @brnid and acyear = @acyear order by macabr), @disper, getdate()
-from x;
-WITH v AS (select b.batchid, b.retrate * (100 - @disper) / 100.0 as nrate, floor(b.clstk) as stk, ceiling(@peramt / (b.retrate * (100 - @disper) / 100.0)) as u
-           from batchinfo b where b.brnid = @brnid and b.acyear = @acyear and b.clstk >= 1 and b.retrate > 0 and @disper < 100),
-     c AS (select v.batchid, 1 as n from v union all select c.batchid, c.n + 1 from c join v on v.batchid = c.batchid where c.n * v.u < v.stk),
-     w AS (select c.batchid, c.n, v.nrate, case when v.stk - (c.n - 1) * v.u < v.u then v.stk - (c.n - 1) * v.u else v.u end as q from c join v on v.batchid = c.batchid),
-     l AS (select w.*, sum(w.q * w.nrate) over (order by w.n, w.batchid) - w.q * w.nrate as before from w),
-     x AS (select l.batchid, l.n, l.nrate, floor(l.before / @peramt) + 1 as k,
-                  case when l.before + l.q * l.nrate <= @need then l.q else ceiling((@need - l.before) / l.nrate) end as qty
-           from l where l.before < @need)
+from #autolots x;
+-- each line its own insert, as the invtran trigger reads one line a statement
+DECLARE @ln int;
+SET @ln = (select min(ln) from #autolots);
+WHILE @ln is not null
+BEGIN
 insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, retrate, unitid, qty, free, rq, disper, disamnt, amt, taxid, stype,
                      taxsuf, saltax, othtax, edcess, brnid, usrdt)
 select y.sysno, y.slno, y.batchid, y.batchno, y.expmnth, y.mrp, y.prate, y.stkrate, y.retrate, y.unitid, y.qty, 0, y.rq, @disper, y.rq - y.amt, y.amt, y.taxid, 1,
        round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r1 / 100.0, 2), round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r2 / 100.0, 2), 0,
        round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r4 / 100.0, 2), @brnid, getdate()
-from (select invmaster.sysno, row_number() over (partition by invmaster.sysno order by x.n, x.batchid) as slno, x.batchid, b.batchno, b.expmnth, b.mrp, b.prate,
+from (select invmaster.sysno, x.slno, x.batchid, b.batchno, b.expmnth, b.mrp, b.prate,
              b.stkrate, b.retrate, isnull(stockinfo.unitid, 1) as unitid, x.qty, round(x.qty * b.retrate, 2) as rq, round(x.qty * x.nrate, 2) as amt,
              isnull(stkgroup.staxid, 0) as taxid,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 1 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r1,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 2 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r2,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 4 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r4
-      from x join batchinfo b on b.batchid = x.batchid
+      from #autolots x join batchinfo b on b.batchid = x.batchid
       join invmaster on invmaster.invno = @pfx + right('000000' + convert(varchar(10), @cnt + x.k), 6) and invmaster.sysno > @first
                     and invmaster.brnid = @brnid and invmaster.acyear = @acyear and invmaster.vctype = @vctype
       left join stockinfo on stockinfo.sysprd = b.sysprd
-      left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid) y;
+      left join stkgroup on stkgroup.stkgrpid = stockinfo.stkgrpid
+      where x.ln = @ln) y;
+SET @ln = (select min(ln) from #autolots where ln > @ln)
+END
+DROP TABLE #autolots;
 update invmaster set invamt = isnull((select sum(amt) from invtran where invtran.sysno = invmaster.sysno), 0),
        saletax = isnull((select sum(taxsuf + saltax + edcess) from invtran where invtran.sysno = invmaster.sysno), 0)
 where sysno > @first and brnid = @brnid and acyear = @acyear and vctype = @vctype;
