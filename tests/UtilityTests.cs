@@ -102,6 +102,54 @@ namespace Fenlevio.Tests
             }
         }
     
+        [Fact]
+        public void RestoreFinanceCopiesBackTheVouchersOfABackupRestoredUnderAnotherName()
+        {
+            Masters();
+            Control cash = Session.Open("Entry", "Cash Entry");
+            AccountBooks.Pick(cash, "UT PURCHASE");
+            Session.Set(cash, "txtVchNo", "RF1"); Session.Set(cash, "txtremarks", "UT RESTORE");
+            AccountBooks.Amount(cash, "dblPayment", 70);
+            Session.Call(cash, "BtnSaveNew_Click");
+            Session.Close(cash);
+            object ide = Session.Scalar("select ide from fintran where vctype = 6 and remarks = 'UT RESTORE'");
+
+            // Utility > Backup, its file restored under another name (as the server's administrator restores it).
+            object paths = Session.Scalar("select paths from prjset where sname = 'BackupLocalDb'");
+            string folder = Path.Combine(Path.GetTempPath(), "fenlevio-restore-" + Guid.NewGuid().ToString("N").Substring(0, 8)) + "/";
+            string db = "FinsRf" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DefaultSetting("BackupLocalDb", folder + "," + folder + "b/");
+            try
+            {
+                Session.Open("Utility", "Backup");
+                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0]);
+            }
+            finally
+            {
+                DefaultSetting("BackupLocalDb", Convert.ToString(paths));
+                Directory.Delete(folder, true);
+            }
+
+            // The voucher deleted in Cash Entry (opened by its ide, as the books open it), then listed and restored.
+            cash.GetType().Assembly.GetType("Fenlevio.GlobalClass").GetField("SendIde").SetValue(null, Convert.ToInt32(ide));
+            cash = Session.Open("Entry", "Cash Entry");
+            Session.Answer(DialogResult.Yes);
+            Session.Call(cash, "brnDelete_Click");
+            Session.Close(cash);
+            Assert.Null(Session.Scalar("select ide from fintran where ide = @p0", ide));
+            Control restore = Session.Open("Utility", "Restore Finance");
+            Put(restore, "txtRestoreDb", db);
+            Session.Call(restore, "MskTDt_ButtonCustomClick");
+            var list = (DataGridView)Session.Field(restore, "Dgv_Restore");
+            Func<bool> listed = () => Session.Ui(() => { foreach (DataGridViewRow r in list.Rows) if (Convert.ToString(r.Cells["ide"].Value) == Convert.ToString(ide)) return true; return false; });
+            Assert.True(listed());
+            Session.Call(restore, "btnRestore_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal("RF1 UT RESTORE 70", Convert.ToString(Session.Scalar("select voucherno + ' ' + remarks + ' ' + convert(varchar(20), convert(int, cadr + dramt)) from fintran where ide = @p0", ide)));
+            Assert.False(listed());
+            Session.Close(restore);
+        }
+
         /// <summary>Answers the next colour dialog with the colour (its own OK button), from a thread of its own.</summary>
         private static void PickColour(Color colour)
         {

@@ -529,6 +529,36 @@ namespace SqlServerStandIn
                         Done(scope, 0, 0, 0);
                         return;
                     }
+                case "RESTORE":
+                    {
+                        // RESTORE DATABASE name FROM DISK = 'path' [WITH REPLACE, ...]: the database's file becomes a copy of
+                        // what BACKUP DATABASE wrote there; an existing database is replaced only WITH REPLACE.
+                        int disk = t.FindIndex(x => x.Is("DISK"));
+                        int with = t.FindIndex(x => x.Is("WITH"));
+                        if (w1 != "DATABASE" || disk < 0) break;
+                        int eq = TSql.Next(t, disk);
+                        string path = Convert.ToString(Evaluate(t.GetRange(eq + 1, (with < 0 ? t.Count : with) - eq - 1), scope), Inv);
+                        string db = Name(t, 2);
+                        if (db.StartsWith("@")) db = Convert.ToString(Evaluate(t.GetRange(TSql.Next(t, TSql.Next(t, TSql.Next(t, -1))), 1), scope), Inv);
+                        string file = session.PathOf(db);
+                        if (db.Equals(session.Database, StringComparison.OrdinalIgnoreCase))
+                            throw new SqlError(3101, "Exclusive access could not be obtained because the database is in use.");
+                        if (System.IO.File.Exists(file) && (with < 0 || !t.Skip(with).Any(x => x.Is("REPLACE"))))
+                            throw new SqlError(3154, "The backup set holds a backup of a database other than the existing '" + db + "' database.");
+                        try
+                        {
+                            using (var src = new SQLiteConnection("Data Source=" + path + ";Version=3;FailIfMissing=True;Read Only=True"))
+                            using (var dst = new SQLiteConnection("Data Source=" + file + ";Version=3"))
+                            {
+                                src.Open(); dst.Open();
+                                src.BackupDatabase(dst, "main", "main", -1, null, 0);
+                            }
+                            SQLiteConnection.ClearAllPools();
+                        }
+                        catch (Exception ex) { throw new SqlError(3201, "Cannot open backup device '" + path + "'. " + ex.Message); }
+                        Done(scope, 0, 0, 0);
+                        return;
+                    }
                 case "RAISERROR":
                     {
                         int open = TSql.Next(t, TSql.Next(t, -1));

@@ -83,6 +83,27 @@ namespace SqlServerStandIn
             Database = database;
         }
 
+        /// <summary>
+        /// Another database named in a statement ([db].dbo.table): its file is attached to this connection under its
+        /// name (once), so SQLite reads db.table there; false when the database has no file.
+        /// </summary>
+        public bool Attach(string database)
+        {
+            using (var list = new SQLiteCommand("select 1 from pragma_database_list where name = @n collate nocase", Connection))
+            {
+                list.Parameters.AddWithValue("@n", database);
+                if (list.ExecuteScalar() != null) return true;
+            }
+            string path = PathOf(database);
+            if (!File.Exists(path)) return false;
+            using (var attach = new SQLiteCommand("ATTACH DATABASE @p AS " + TriggerText.Quote(database), Connection))
+            {
+                attach.Parameters.AddWithValue("@p", path);
+                attach.ExecuteNonQuery();
+            }
+            return true;
+        }
+
         public void Close()
         {
             if (Connection != null) Connection.Close();

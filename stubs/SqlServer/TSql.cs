@@ -235,9 +235,18 @@ namespace SqlServerStandIn
                 string up = k.Text.ToUpperInvariant();
                 bool call = nx >= 0 && t[nx].Is("(") && k.Kind == TK.Word && up != "WITH" && up != "TOP" && !(up == "IDENTITY" && createTable);
 
-                // dbo.name and [dbo].name lose the schema.
+                // dbo.name and [dbo].name lose the schema; db.dbo.name names the table of another database (attached
+                // under its name) or of this one.
                 if (up == "DBO" && nx >= 0 && t[nx].Is("."))
                 {
+                    int dot = Prev(t, i), db = dot < 0 ? -1 : Prev(t, dot);
+                    if (db >= 0 && t[dot].Is(".") && (t[db].Kind == TK.Word || t[db].Kind == TK.Quoted) && session != null)
+                    {
+                        if (string.Equals(t[db].Text, session.Database, StringComparison.OrdinalIgnoreCase)) { t.RemoveRange(db, nx - db + 1); i = db - 1; continue; }
+                        if (!session.Attach(t[db].Text))
+                            throw new SqlError(208, "Invalid object name '" + t[db].Text + ".dbo." + (Next(t, nx) < 0 ? "" : t[Next(t, nx)].Text) + "'.");
+                        t[db] = new Tok(TK.Quoted, t[db].Text);
+                    }
                     t.RemoveRange(i, nx - i + 1);
                     i--;
                     continue;
