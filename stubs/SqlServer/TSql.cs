@@ -564,7 +564,8 @@ namespace SqlServerStandIn
             t.AddRange(q);
         }
 
-        private static readonly string[] MonthFirst = { "M/d/yyyy", "M/d/yyyy H:mm:ss", "yyyy-M-d", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm",
+        // the date strings read as dates where compared: month first (us_english) and ISO
+        private static readonly string[] ComparedForms = { "M/d/yyyy", "M/d/yyyy H:mm:ss", "yyyy-M-d", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm",
             "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy/M/d" };
 
         /// <summary>
@@ -689,15 +690,16 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// SQL Server compares a date with a month-first string ('12/14/2026') by reading the string as a date; such a
-        /// literal after a comparison operator or in BETWEEN ... AND ... becomes the stored form (yyyy-MM-dd).
+        /// SQL Server compares a date with a month-first or ISO string ('12/14/2026', '2026-12-14 00:00:00') by reading the
+        /// string as a date; such a literal after a comparison operator or in BETWEEN ... AND ... becomes the stored form
+        /// (yyyy-MM-dd[ HH:mm:ss]).
         /// </summary>
         private static void DateLiterals(List<Tok> t)
         {
             for (int i = 0; i < t.Count; i++)
             {
                 DateTime d;
-                if (t[i].Kind != TK.String || !DateTime.TryParseExact(t[i].Text.Trim('\''), MonthFirst, Inv, DateTimeStyles.None, out d)) continue;
+                if (t[i].Kind != TK.String || !DateTime.TryParseExact(t[i].Text.Trim('\''), ComparedForms, Inv, DateTimeStyles.None, out d)) continue;
                 int p = Prev(t, i), q = p < 0 ? -1 : Prev(t, Prev(t, p));
                 bool compared = p >= 0 && (t[p].Is("=") || t[p].Is("<") || t[p].Is(">") || t[p].Is("<=") || t[p].Is(">=") || t[p].Is("<>") || t[p].Is("!=") || t[p].Is("BETWEEN"));
                 if (compared || (p >= 0 && t[p].Is("AND") && q >= 0 && t[q].Is("BETWEEN"))) t[i] = new Tok(TK.String, "'" + FormatDate(d, false) + "'");
@@ -705,13 +707,13 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// A month-first date string given to a parameter that the statement compares the same way (invdt >= @frmdt,
+        /// A month-first or ISO date string given to a parameter that the statement compares the same way (invdt >= @frmdt,
         /// BETWEEN @a AND @b) is bound in the stored form too, as SQL Server reads an nvarchar compared with a date as a date.
         /// </summary>
         public static object ComparedDate(List<Tok> t, string name, object value)
         {
             DateTime d;
-            if (!(value is string) || !DateTime.TryParseExact(((string)value).Trim(), MonthFirst, Inv, DateTimeStyles.None, out d)) return value;
+            if (!(value is string) || !DateTime.TryParseExact(((string)value).Trim(), ComparedForms, Inv, DateTimeStyles.None, out d)) return value;
             for (int i = 0; i < t.Count; i++)
             {
                 if (t[i].Text != name) continue;
