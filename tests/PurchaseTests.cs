@@ -246,9 +246,11 @@ namespace Fenlevio.Tests
             Session.Call(rtn, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname, invmaster.invamt, (select sum(amt) from invtran where invtran.sysno = invmaster.sysno) lines from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0 and invmaster.invno = @p0", sys);
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
+            // The bill's amount is its lines' (2 x 10 and 1 x 10, each with CGST 6 + SGST 6).
+            Assert.Equal(new[] { 33.6m, 33.6m }, new[] { Convert.ToDecimal(bill.Rows[0]["invamt"]), Convert.ToDecimal(bill.Rows[0]["lines"]) });
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
             Assert.Equal(Stock(stock, -1, -2), Stock());

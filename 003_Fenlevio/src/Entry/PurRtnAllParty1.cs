@@ -428,7 +428,9 @@ namespace Fenlevio.Entry
                     {
 
                         DGV_Purchase.AllowUserToAddRows = true;
-                        DGV_Purchase.CurrentCell = DGV_Purchase.CurrentRow.Cells["ColumnPrdName"];
+                        // PurRtnRow tags (and recalculates) the current row: the new row, not the line just
+                        // ended, whose amounts its save read back and the bill total holds.
+                        DGV_Purchase.CurrentCell = DGV_Purchase.Rows[DGV_Purchase.Rows.Count - 1].Cells["ColumnPrdName"];
                         notlastColumn = true;
                         PurRtnRow();
                     }
