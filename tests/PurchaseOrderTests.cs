@@ -145,6 +145,30 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void OrderEntryTakesASupplierMadeInItsPanelOrOneTypedWithoutAnAddress()
+        {
+            PurchaseTests.Masters();
+            Control ord = Session.Open("Entry", "Purchase", "Order Entry");
+            // A supplier made in the screen's New Party panel is picked for the order.
+            Session.Call(ord, "btnNewParty_Click");
+            PurchaseTests.Put(ord, "txtSuplName", "J6 PANEL SUPPLIER"); PurchaseTests.Put(ord, "txtTwnCty", "NASIK"); PurchaseTests.Put(ord, "txtAddrr1", "2 HILL ROAD");
+            Session.Call(ord, "btnNewParty_Click");
+            Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Line(ord, "PARACETAMOL", "2");
+            Session.Call(ord, "BtnSaveNew_Click");
+            // A supplier's name typed, none picked: no address to split, the order is saved under that name.
+            PurchaseTests.Put(ord, "txtPartyName", "J6 TYPED SUPPLIER");
+            PurchaseTests.Put(ord, "txtBillNo", "J6-1");
+            Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Line(ord, "AMOXYCILLIN", "1");
+            Session.Call(ord, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            DataTable saved = Session.Query("select ordermast.name, ordermast.addr1, ordermast.town, fmaster.grpid from ordermast left join fmaster on fmaster.fn_sysid = ordermast.fn_sysid and fmaster.fname = ordermast.name where ordermast.name like 'J6 % SUPPLIER' order by ordermast.ordid");
+            Assert.Equal(new[] { "J6 PANEL SUPPLIER|2 HILL ROAD|NASIK|17", "J6 TYPED SUPPLIER|||" }, saved.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+            Session.Close(ord);
+        }
+
+        [Fact]
         public void OrderGenerationProposesWhatIsSoldOutAndSavesTheOrderForTheSupplier()
         {
             SoldOut();

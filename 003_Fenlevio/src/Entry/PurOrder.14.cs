@@ -125,21 +125,26 @@ namespace Fenlevio.Entry
 
                 string fields = "";
                 string vaValues = "";
+                // The supplier's fmaster values (a sundry creditor, group 17), as NewParty inserts or sets them.
+                Func<string, string> q = v => v.Replace("'", "''");
+                string data = "";
 
                 // An insert sets the account year and marks the supplier active and shown. An
                 // update only sets show.
                 if (FlgParty == 1)
                 {
+                    data = "'" + q(supname) + "','" + q(suplIe1) + "','" + q(suplIe2) + "','" + q(town) + "','" + q(tin) + "','" + q(srin) + "','" + q(othLic) + "','" + q(tel) + "','17','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "'";
                     fields = "acyear,active,show";
                     vaValues = "'" + GlobalClass.GlobalAcYear + "','1','1'";
                 }
                 if (FlgParty == 0)
                 {
+                    data = "fname='" + q(supname) + "',add1='" + q(suplIe1) + "',add2='" + q(suplIe2) + "',town='" + q(town) + "',tin='" + q(tin) + "',srin='" + q(srin) + "',lic1='" + q(othLic) + "',telno='" + q(tel) + "'";
                     fields = "Fields";
                     vaValues = "show='1'";
                 }
 
-                string retorned = GlobalClass.NewParty("", fields, vaValues, supname, Fn_sysid, CreatedOn, town, FlgParty, disc);
+                string retorned = GlobalClass.NewParty(data, fields, vaValues, supname, Fn_sysid, CreatedOn, town, FlgParty, disc);
                 // When the name is already taken, the existing supplier's id comes back through
                 // GlobalClass.GId. It is adopted and then cleared so a later call can't reuse it.
                 if (retorned == "Party Name Already Exists")

@@ -36,10 +36,9 @@ namespace Fenlevio.Entry
             int tbid = Fn_sysid;
             string strmob = mobile;
             string[] txtadd = null;
-            // The address is split on '/'. It needs at least two parts, or txtadd[1] throws
-            // IndexOutOfRangeException. For "Shop 4/Main Road", addr1 is "Shop 4" and addr2 is
-            // "Main Road".
-            txtadd = txtAddress.Text.Split('/');
+            // The address is split on '/'. For "Shop 4/Main Road", addr1 is "Shop 4" and addr2 is
+            // "Main Road"; an address without '/' (no supplier picked) gives an empty addr2.
+            txtadd = (txtAddress.Text + "/").Split('/');
             var v1 = txtadd[0];
             var v2 = txtadd[1];
             string[] txttown = null;
@@ -48,9 +47,9 @@ namespace Fenlevio.Entry
             txttown = txtTownCity.Text.Split('/');
             var v3 = txttown[0];
             string[] txtline = null;
-            // The TIN line needs at least three '/'-separated parts, because index 2 is read. For
-            // "T1/P1/L1", tin is "T1", licno is "L1", and the middle part is not stored.
-            txtline = txtTinPanLi.Text.Split('/');
+            // For "T1/P1/L1", tin is "T1", licno is "L1", and the middle part is not stored; missing
+            // parts are empty.
+            txtline = (txtTinPanLi.Text + "//").Split('/');
             var v4 = txtline[0];
             var v5 = txtline[2];
             string strsq = "";
