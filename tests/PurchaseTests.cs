@@ -152,6 +152,8 @@ namespace Fenlevio.Tests
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.prate, batchinfo.bsysno from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|10|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
             Assert.Equal(Stock(stock, 5, 10), Stock());
+            // The bill is posted to the supplier's ledger: a purchase on credit is its credit.
+            Assert.Equal("0|168", Posting(bill.Rows[0]["sysno"], 5));
 
             // Find lists the bill; opened, its first line takes 12 and is saved again.
             Session.Call(pur, "BtnFind_Click");
@@ -175,6 +177,10 @@ namespace Fenlevio.Tests
         {
             Masters();
             Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            // A supplier without a name: refused.
+            Session.Call(rtn, "btnNewParty_Click");
+            Session.Call(rtn, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
             decimal[] stock = Stock();
             Header(rtn, "R-1");
             // Lines returned as a purchase return (stktype 4, out of the closing stock), not as defective (12, the default).
@@ -191,6 +197,14 @@ namespace Fenlevio.Tests
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
             Assert.Equal(Stock(stock, -1, -2), Stock());
+
+            // Find lists the return and opens it again.
+            Session.Call(rtn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(rtn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys).Index);
+            Session.Call(rtn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(rtn, "txtPartyName")).Text));
+            Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(rtn, "DGV_Purchase")).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["ColumnPrdName"].Value != null)));
             Session.Close(rtn);
         }
 
@@ -209,7 +223,7 @@ namespace Fenlevio.Tests
             Session.Call(chl, "BtnSaveNew_Click");
 
             Assert.Equal("", Errors());
-            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 11");
+            DataTable bill = Session.Query("select invmaster.sysno, fmaster.fname from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid where invmaster.vctype = 11 and invmaster.invno = 'C-1'");
             Assert.Single(bill.Rows);
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             const string lines = "select stockinfo.prdname, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
@@ -251,6 +265,8 @@ namespace Fenlevio.Tests
             Assert.Equal("ACME PHARMA", bill.Rows[0]["fname"]);
             // The bill's amount is its lines' (2 x 10 and 1 x 10, each with CGST 6 + SGST 6).
             Assert.Equal(new[] { 33.6m, 33.6m }, new[] { Convert.ToDecimal(bill.Rows[0]["invamt"]), Convert.ToDecimal(bill.Rows[0]["lines"]) });
+            // Posted to the supplier's ledger: a return on credit is its debit.
+            Assert.Equal("33.6|0", Posting(bill.Rows[0]["sysno"], 10));
             const string lines = "select stockinfo.prdname, invtran.qty, invtran.stype from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = @p0 order by invtran.slno";
             Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
             Assert.Equal(Stock(stock, -1, -2), Stock());
@@ -375,6 +391,13 @@ namespace Fenlevio.Tests
             if (since != null) return new[] { since[0] + amoxycillin, since[1] + paracetamol };
             DataTable t = Session.Query("select clstk from stockinfo where prdname in ('AMOXYCILLIN', 'PARACETAMOL') order by prdname");
             return new[] { Convert.ToDecimal(t.Rows[0][0]), Convert.ToDecimal(t.Rows[1][0]) };
+        }
+
+        /// <summary>The debit and credit of the bill's posting to ACME PHARMA (its fintran row).</summary>
+        private static string Posting(object sysno, int vctype)
+        {
+            DataRow r = Session.Query("select fintran.dramt, fintran.cramt from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid where fintran.sysno = @p0 and fintran.vctype = @p1 and fmaster.fname = 'ACME PHARMA'", sysno, vctype).Rows.Cast<DataRow>().Single();
+            return Convert.ToDecimal(r[0]).ToString("0.##") + "|" + Convert.ToDecimal(r[1]).ToString("0.##");
         }
 
         private static string[] Rows(DataTable t, string format)
