@@ -384,7 +384,7 @@ namespace Fenlevio.Admin
                         srchstr1 = gbstr.Substring(length, gbstr.Length - length).Replace(",", "");
                         // The comma search runs only when the name part has a space. The text
                         // before the space must start the name, and the text from the space up to
-                        // the comma must appear anywhere in it. Only the unfiltered case is
+                        // the comma must appear anywhere in it, or the pack must start with the text after the comma. Only the unfiltered case is
                         // queried here.
                         if (srchstr.IndexOf(" ") != -1)
                         {
@@ -394,7 +394,7 @@ namespace Fenlevio.Admin
                             if (cmbMfgName.Text.Trim() == "-- All Manufacture --" && cmbStkGrp.Text.Trim() == "-- All Stock Group --")
                             {
                                 dtStkPrd = new DataTable();
-                                dadebit = new SqlDataAdapter("select prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid,PrdSumry,delflg from viewprdlst where prdname like @prdstart and prdname like @prdpart or prdpack like @prdpack) and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
+                                dadebit = new SqlDataAdapter("select prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid,PrdSumry,delflg from viewprdlst where prdname like @prdstart and (prdname like @prdpart or prdpack like @prdpack) and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
                                 dadebit.SelectCommand.Parameters.AddWithValue("@prdstart", srchstr.Substring(0, FirstPos1) + "%");
                                 dadebit.SelectCommand.Parameters.AddWithValue("@prdpart", "%" + s + "%");
                                 dadebit.SelectCommand.Parameters.AddWithValue("@prdpack", srchstr1.Trim() + "%");
