@@ -102,6 +102,54 @@ namespace Fenlevio.Tests
             }
         }
     
+        [Fact]
+        public void RestoreFinanceCopiesBackTheVouchersOfABackupRestoredUnderAnotherName()
+        {
+            Masters();
+            Control cash = Session.Open("Entry", "Cash Entry");
+            AccountBooks.Pick(cash, "UT PURCHASE");
+            Session.Set(cash, "txtVchNo", "RF1"); Session.Set(cash, "txtremarks", "UT RESTORE");
+            AccountBooks.Amount(cash, "dblPayment", 70);
+            Session.Call(cash, "BtnSaveNew_Click");
+            Session.Close(cash);
+            object ide = Session.Scalar("select ide from fintran where vctype = 6 and remarks = 'UT RESTORE'");
+
+            // Utility > Backup, its file restored under another name (as the server's administrator restores it).
+            object paths = Session.Scalar("select paths from prjset where sname = 'BackupLocalDb'");
+            string folder = Path.Combine(Path.GetTempPath(), "fenlevio-restore-" + Guid.NewGuid().ToString("N").Substring(0, 8)) + "/";
+            string db = "FinsRf" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            DefaultSetting("BackupLocalDb", folder + "," + folder + "b/");
+            try
+            {
+                Session.Open("Utility", "Backup");
+                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0]);
+            }
+            finally
+            {
+                DefaultSetting("BackupLocalDb", Convert.ToString(paths));
+                Directory.Delete(folder, true);
+            }
+
+            // The voucher deleted in Cash Entry (opened by its ide, as the books open it), then listed and restored.
+            cash.GetType().Assembly.GetType("Fenlevio.GlobalClass").GetField("SendIde").SetValue(null, Convert.ToInt32(ide));
+            cash = Session.Open("Entry", "Cash Entry");
+            Session.Answer(DialogResult.Yes);
+            Session.Call(cash, "brnDelete_Click");
+            Session.Close(cash);
+            Assert.Null(Session.Scalar("select ide from fintran where ide = @p0", ide));
+            Control restore = Session.Open("Utility", "Restore Finance");
+            Put(restore, "txtRestoreDb", db);
+            Session.Call(restore, "MskTDt_ButtonCustomClick");
+            var list = (DataGridView)Session.Field(restore, "Dgv_Restore");
+            Func<bool> listed = () => Session.Ui(() => { foreach (DataGridViewRow r in list.Rows) if (Convert.ToString(r.Cells["ide"].Value) == Convert.ToString(ide)) return true; return false; });
+            Assert.True(listed());
+            Session.Call(restore, "btnRestore_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal("RF1 UT RESTORE 70", Convert.ToString(Session.Scalar("select voucherno + ' ' + remarks + ' ' + convert(varchar(20), convert(int, cadr + dramt)) from fintran where ide = @p0", ide)));
+            Assert.False(listed());
+            Session.Close(restore);
+        }
+
         /// <summary>Answers the next colour dialog with the colour (its own OK button), from a thread of its own.</summary>
         private static void PickColour(Color colour)
         {
@@ -492,7 +540,7 @@ namespace Fenlevio.Tests
             });
         }
 
-        [Fact(Skip = "Counter Check passes its dates as month/day/year text (@frmdt); SQL Server turns them into dates against rcvdt, the SQL Server stand-in compares them as text, so the list stays empty")]
+        [Fact]
         public void CounterCheckMarksTheTickedBillsChecked()
         {
             object sale = SaleBill("OFLOX 200", "ZB-3", "3");
@@ -522,6 +570,47 @@ namespace Fenlevio.Tests
             Session.Call(cc, "DgvSales_CellContentClick", bills, new DataGridViewCellEventArgs(bills.Columns["ColStatus"].Index, RowOf(bills, sale)));
             Assert.Equal(0, Convert.ToInt32(Session.Scalar(check, sale)));
             Session.Close(cc);
+        }
+
+        [Fact]
+        public void AutoInvoicesMakeCashBillsFromTheStockUntilTheDaysSalesReachTheTarget()
+        {
+            Product("AMOXY 250", "3004", 0);
+            Purchase("ZB-5", "AMOXY 250", "20");
+            const string daySales = "select isnull(sum(invamt), 0) from invmaster where vctype = 1 and invdt >= @p0 and invdt < @p1";
+            string today = DateTime.Today.ToString("yyyy-MM-dd"), tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd");
+            decimal sales = Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow));
+            object last = Session.Scalar("select max(sysno) from invmaster");
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
+            DataTable stock = Session.Query("select batchid, clstk from batchinfo where clstk >= 1");
+
+            Control auto = Session.Open("Utility", "Auto Invoices");
+            Session.Ui(() =>
+            {
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(auto, "MskFDt")).Value = DateTime.Today;
+                ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(auto, "MskTDt")).Value = DateTime.Today;
+            });
+            Put(auto, "txtTonInvamt", (double)sales + 25); Put(auto, "txtPerInvamt", 10.0); Put(auto, "txtPerDiscPer", 0.0);
+            Session.Call(auto, "btnGenerate_Click");
+            Session.Close(auto);
+            Assert.Equal("", Errors());
+
+            // Cash bills of the day, numbered on in the RETAILINVCE series, until the day's sales reach the target.
+            DataTable bills = Session.Query("select invno, cacr, invamt, (select sum(amt) from invtran where invtran.sysno = invmaster.sysno) as lines from invmaster where vctype = 1 and sysno > @p0 order by sysno", last);
+            Assert.NotEqual(0, bills.Rows.Count);
+            for (int i = 0; i < bills.Rows.Count; i++)
+            {
+                Assert.Equal("D1" + (counter + i + 1).ToString("000000") + "|2", bills.Rows[i]["invno"] + "|" + bills.Rows[i]["cacr"]);
+                Assert.Equal(Convert.ToDecimal(bills.Rows[i]["lines"]), Convert.ToDecimal(bills.Rows[i]["invamt"]));
+            }
+            Assert.InRange(Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow)) - sales, 25m, 25m + Convert.ToDecimal(Session.Scalar("select max(retrate) from batchinfo")));
+            Assert.Equal(counter + bills.Rows.Count, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'")));
+            // Each line's batch gave its quantity.
+            foreach (DataRow b in stock.Rows)
+            {
+                object sold = Session.Scalar("select isnull(sum(invtran.qty), 0) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 1 and invmaster.sysno > @p0 and invtran.batchid = @p1", last, b["batchid"]);
+                Assert.Equal(Convert.ToDecimal(b["clstk"]) - Convert.ToDecimal(sold), Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", b["batchid"])));
+            }
         }
 
         [Fact]
