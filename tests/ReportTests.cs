@@ -282,6 +282,14 @@ namespace Fenlevio.Tests
             {
                 Control register = Screen("Sales", report, "MskTDt_ButtonCustomClick");
                 Assert.Equal(both.OrderBy(x => x), Rows(Grid(register, "DgvSales"), "Invoice No", new[] { "Invoice No", "Cash", "Credit" }, bills));
+                if (report == "Daily Register")
+                {
+                    // Date Wise: the bills in three previews (by bill, date and month), with the screen's amounts.
+                    Session.Call(register, "btnDateWise_Click");
+                    List<DataTable> previews = Session.Reports();
+                    Assert.Equal(3, previews.Count);
+                    Assert.All(previews, t => Assert.Equal(both.OrderBy(x => x), Rows(t, "invno", new[] { "invno", "Cash", "Credit" }, bills)));
+                }
                 Session.Close(register);
             }
             Control discount = Screen("Sales", "Sales Discount", "MskTDt_ButtonCustomClick", "btn_Print_Click");
@@ -293,6 +301,21 @@ namespace Fenlevio.Tests
             Session.Close(profit);
             Control gst = Screen("Statutory Reports", "GST Sales ( GSTR-1 )", "btnShow_Click", "btn_Print_Click");
             Assert.Equal(new[] { bills[0] + "|12|160.7|9.65|9.65|180", bills[1] + "|12|53.58|3.21|3.21|60" }.OrderBy(x => x), Rows(Session.Reports().Single(), "InvNo", new[] { "InvNo", "Rate", "Taxable", "CGST", "SGST", "InvAmt" }, bills));
+            Session.Close(gst);
+        }
+
+        [Fact]
+        public void GstPurchaseShowsThePurchaseBillsTax()
+        {
+            Bills();
+            Control gst = Session.Open("Report", "Statutory Reports", "GST Purchase ( GSTR-2 )");
+            string[] columns = { "InvNo", "Name", "Gstin", "Rate", "Taxable", "CGST", "SGST", "InvAmt" };
+            foreach (var range in new[] { Tuple.Create(Today, "RPT-P1|RPT SUPPLIER|27AAAPL1234C1Z5|12|280|16.8|16.8|313.6"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                Put(gst, "txtFrmDt", range.Item1); Put(gst, "txtToDt", range.Item1);
+                Session.Call(gst, "txtToDt_ButtonCustom2Click");
+                Assert.Equal(range.Item2 == "" ? new string[0] : new[] { range.Item2 }, Rows(Grid(gst, "DGV_Purch"), "InvNo", columns, "RPT-P1"));
+            }
             Session.Close(gst);
         }
     }

@@ -38,6 +38,7 @@ namespace Fenlevio.GST
             this.tabControlPanel1 = new DevComponents.DotNetBar.TabControlPanel();
             this.panelful = new DevComponents.DotNetBar.PanelEx();
             this.panelTop = new DevComponents.DotNetBar.PanelEx();
+            this.DGV_Purch = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.txtToDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.txtFrmDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
@@ -60,6 +61,7 @@ namespace Fenlevio.GST
             this.tabControlPanel1.SuspendLayout();
             this.panelful.SuspendLayout();
             this.panelTop.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Purch)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtToDt)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFrmDt)).BeginInit();
             this.tabControlPanel4.SuspendLayout();
@@ -161,6 +163,7 @@ namespace Fenlevio.GST
             // 
             this.panelful.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelful.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelful.Controls.Add(this.DGV_Purch);
             this.panelful.Controls.Add(this.panelTop);
             this.panelful.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelful.Location = new System.Drawing.Point(1, 1);
@@ -174,6 +177,17 @@ namespace Fenlevio.GST
             this.panelful.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.panelful.Style.GradientAngle = 90;
             this.panelful.TabIndex = 1;
+            // 
+            // DGV_Purch
+            // 
+            this.DGV_Purch.AllowUserToAddRows = false;
+            this.DGV_Purch.AllowUserToDeleteRows = false;
+            this.DGV_Purch.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.DGV_Purch.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DGV_Purch.Name = "DGV_Purch";
+            this.DGV_Purch.ReadOnly = true;
+            this.DGV_Purch.RowHeadersVisible = false;
+            this.DGV_Purch.TabIndex = 6;
             // 
             // panelTop
             // 
@@ -268,6 +282,7 @@ namespace Fenlevio.GST
             this.txtToDt.MonthCalendar.TodayButtonVisible = true;
             this.txtToDt.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
             this.txtToDt.Name = "txtToDt";
+            this.txtToDt.ButtonCustom2Click += new System.EventHandler(this.txtToDt_ButtonCustom2Click);
             this.txtToDt.Size = new System.Drawing.Size(155, 21);
             this.txtToDt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.txtToDt.TabIndex = 61;
@@ -707,6 +722,7 @@ namespace Fenlevio.GST
             this.tabControlPanel1.ResumeLayout(false);
             this.panelful.ResumeLayout(false);
             this.panelTop.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DGV_Purch)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtToDt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtFrmDt)).EndInit();
             this.tabControlPanel4.ResumeLayout(false);
@@ -731,6 +747,7 @@ namespace Fenlevio.GST
         private DevComponents.DotNetBar.TabControlPanel tabControlPanel1;
         private DevComponents.DotNetBar.PanelEx panelful;
         private DevComponents.DotNetBar.PanelEx panelTop;
+        private DevComponents.DotNetBar.Controls.DataGridViewX DGV_Purch;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput txtToDt;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput txtFrmDt;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
+using System.Data.SqlClient;
 using Fenlevio;
 
 namespace Fenlevio.GST
@@ -36,6 +37,27 @@ namespace Fenlevio.GST
                 txtFrmDtHsn.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
                 txtToDtHsn.Value = System.DateTime.Now;
             }
+        }
+
+        /// <summary>
+        /// Show Report: the purchase bills received in the range, one row per bill and tax, with the
+        /// supplier's GSTIN, the taxable value and the taxes of the bill's lines (as the bill's own
+        /// tax summary reads them from invtran), in the columns of the sales return (GSTSales).
+        /// </summary>
+        private void txtToDt_ButtonCustom2Click(object sender, EventArgs e)
+        {
+            string qry = "select Convert(nvarchar(10),invmaster.rcvdt,103) as Date,invmaster.invno as InvNo,Convert(nvarchar(10),invmaster.invdt,103) as InvDate,invmaster.name as Name,invmaster.tin as Gstin,rtrim(taxmast.taxdesc) as Tax,taxmast.taxrate as Rate,"
+                + "sum(invtran.amt-(invtran.taxsuf+invtran.saltax+invtran.othtax+invtran.edcess)) as Taxable,sum(invtran.taxsuf) as CGST,sum(invtran.saltax) as SGST,sum(invtran.othtax) as IGST,sum(invtran.edcess) as Cess,invmaster.invamt as InvAmt "
+                + "from invmaster,invtran,taxmast where invmaster.brnid=@brnid and invmaster.vctype=5 and invmaster.rcvdt>=@fdt and invmaster.rcvdt<=@tdt and invtran.sysno=invmaster.sysno and taxmast.taxid=invtran.taxid "
+                + "group by invmaster.sysno,invmaster.rcvdt,invmaster.invno,invmaster.invdt,invmaster.name,invmaster.tin,taxmast.taxdesc,taxmast.taxrate,invmaster.invamt order by invmaster.rcvdt,invmaster.invno,taxmast.taxrate";
+            SqlDataAdapter da = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            da.SelectCommand.Parameters.AddWithValue("@fdt", GlobalClass.YYYY_MM_DD(txtFrmDt));
+            da.SelectCommand.Parameters.AddWithValue("@tdt", GlobalClass.YYYY_MM_DD(txtToDt));
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            dv = new DataView(dt);
+            DGV_Purch.DataSource = dv;
         }
         private delegate void MyDelegate();
     }
