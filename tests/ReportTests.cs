@@ -49,7 +49,7 @@ namespace Fenlevio.Tests
             Control prd = Session.Open("Adminstration", "Product Information");
             foreach (var p in new[] { new object[] { "XRPT ALPHA", 10.0, 20.0 }, new object[] { "ZRPT BETA", 30.0, 50.0 } })
             {
-                Put(prd, "txtPrd", (string)p[0]); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", "3004");
+                Put(prd, "txtPrd", (string)p[0]); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", "30041790");
                 Put(prd, "CmbMFName", "RPT PHARMA"); Put(prd, "CmbGrpName", "RPT GROUP");
                 Put(prd, "numPRate", p[1]); Put(prd, "numSaleRate", p[2]); Put(prd, "numMrp", p[2]);
                 Save(prd, "BtnSaveNew_Click");
@@ -315,7 +315,16 @@ namespace Fenlevio.Tests
                 Put(gst, "txtFrmDt", range.Item1); Put(gst, "txtToDt", range.Item1);
                 Session.Call(gst, "txtToDt_ButtonCustom2Click");
                 Assert.Equal(range.Item2 == "" ? new string[0] : new[] { range.Item2 }, Rows(Grid(gst, "DGV_Purch"), "InvNo", columns, "RPT-P1"));
+                // The HSN Report tab: the purchases by the products' HSN code.
+                Put(gst, "txtFrmDtHsn", range.Item1); Put(gst, "txtToDtHsn", range.Item1);
+                Session.Call(gst, "txtToDtHsn_ButtonCustom2Click");
+                DataTable hsn = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(gst, "CrptViewHSN")).ReportSource).GetData());
+                Assert.Equal(range.Item2 == "" ? new string[0] : new[] { "30041790|16|280|16.8|16.8|313.6" }, Rows(hsn, "HsnCode", new[] { "HsnCode", "Qty", "Taxable", "CGST", "SGST", "Amount" }, "30041790"));
             }
+            // Blank Hsn Products lists the products without a code: not ours.
+            Session.Call(gst, "btnBlankHsnPrd_Click");
+            DataTable blank = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(gst, "CrptViewHSN")).ReportSource).GetData());
+            Assert.Empty(Rows(blank, "Product", new[] { "Product" }));
             Session.Close(gst);
         }
     }

@@ -488,6 +488,7 @@ namespace Fenlevio.GST
             this.btnBlankHsnPrd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnBlankHsnPrd.Location = new System.Drawing.Point(587, 0);
             this.btnBlankHsnPrd.Name = "btnBlankHsnPrd";
+            this.btnBlankHsnPrd.Click += new System.EventHandler(this.btnBlankHsnPrd_Click);
             this.btnBlankHsnPrd.Size = new System.Drawing.Size(151, 21);
             this.btnBlankHsnPrd.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
             this.btnBlankHsnPrd.TabIndex = 10037;
@@ -565,6 +566,7 @@ namespace Fenlevio.GST
             this.txtToDtHsn.MonthCalendar.TodayButtonVisible = true;
             this.txtToDtHsn.MonthCalendar.WeeklyMarkedDays = new System.DayOfWeek[0];
             this.txtToDtHsn.Name = "txtToDtHsn";
+            this.txtToDtHsn.ButtonCustom2Click += new System.EventHandler(this.txtToDtHsn_ButtonCustom2Click);
             this.txtToDtHsn.Size = new System.Drawing.Size(155, 21);
             this.txtToDtHsn.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.txtToDtHsn.TabIndex = 10033;

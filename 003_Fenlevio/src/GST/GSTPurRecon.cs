@@ -59,6 +59,41 @@ namespace Fenlevio.GST
             dv = new DataView(dt);
             DGV_Purch.DataSource = dv;
         }
+
+        /// <summary>
+        /// HSN Report's Show Report: the purchases received in the range summed by the products' HSN code
+        /// (quantity, taxable value, taxes and amount of the lines), shown in the tab's report viewer.
+        /// </summary>
+        private void txtToDtHsn_ButtonCustom2Click(object sender, EventArgs e)
+        {
+            string qry = "select isnull(stockinfo.hsncode,'') as HsnCode,sum(invtran.qty) as Qty,sum(invtran.amt-(invtran.taxsuf+invtran.saltax+invtran.othtax+invtran.edcess)) as Taxable,sum(invtran.taxsuf) as CGST,sum(invtran.saltax) as SGST,sum(invtran.othtax) as IGST,sum(invtran.edcess) as Cess,sum(invtran.amt) as Amount "
+                + "from invmaster,invtran,batchinfo,stockinfo where invmaster.brnid=@brnid and invmaster.vctype=5 and invmaster.rcvdt>=@fdt and invmaster.rcvdt<=@tdt and invtran.sysno=invmaster.sysno and batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd "
+                + "group by stockinfo.hsncode order by stockinfo.hsncode";
+            HsnReport(qry, GlobalClass.YYYY_MM_DD(txtFrmDtHsn), GlobalClass.YYYY_MM_DD(txtToDtHsn));
+        }
+
+        /// <summary>Blank Hsn Products: the branch's products that have no HSN code, in the report viewer.</summary>
+        private void btnBlankHsnPrd_Click(object sender, EventArgs e)
+        {
+            HsnReport("select prdname as Product,prdpack as Pack,isnull(hsncode,'') as HsnCode from stockinfo where brnid=@brnid and isnull(hsncode,'')='' order by prdname", "", "");
+        }
+
+        private void HsnReport(string qry, string fdt, string tdt)
+        {
+            SqlDataAdapter da = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            if (fdt != "")
+            {
+                da.SelectCommand.Parameters.AddWithValue("@fdt", fdt);
+                da.SelectCommand.Parameters.AddWithValue("@tdt", tdt);
+            }
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            CrystalDecisions.CrystalReports.Engine.ReportDocument rd = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+            rd.SetDataSource(dt);
+            CrptViewHSN.ReportSource = rd;
+            CrptViewHSN.Refresh();
+        }
         private delegate void MyDelegate();
     }
 }
