@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The Report menu's stock, master and summary reports on stock made once through the screens: STK ALPHA (opening 40,
+    /// purchase rate 10, rate 20), STK BETA (opening 25, purchase rate 30, rate 50) and STK ZERO (opening 2) in Product
+    /// Information, a purchase two days back (STK ALPHA 10, STK BETA 6, 313.60 with 12% GST; no other test bills that day),
+    /// credit sales today (STK ALPHA 4, STK BETA 2, STK ZERO 2, each a bill) and a return today (STK BETA 1).
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class StockReportTests
+    {
+        private static readonly DateTime Today = DateTime.Today, Before = DateTime.Today.AddDays(-2);
+        private static bool made;
+
+        private static void Stock()
+        {
+            if (made) return;
+            made = true;
+            PurchaseTests.Masters();
+            SaleTests.Masters();
+            Control prd = Session.Open("Adminstration", "Product Information");
+            foreach (var p in new[] { new object[] { "STK ALPHA", 10.0, 20.0, 40.0 }, new object[] { "STK BETA", 30.0, 50.0, 25.0 }, new object[] { "STK ZERO", 5.0, 8.0, 2.0 } })
+            {
+                PurchaseTests.Put(prd, "txtPrd", (string)p[0]); PurchaseTests.Put(prd, "txtPack", "10 TAB"); PurchaseTests.Put(prd, "txtHSNCode", "3004");
+                PurchaseTests.Put(prd, "CmbMFName", "SL PHARMA"); PurchaseTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+                PurchaseTests.Put(prd, "numPRate", p[1]); PurchaseTests.Put(prd, "numSaleRate", p[2]); PurchaseTests.Put(prd, "numMrp", p[2]); PurchaseTests.Put(prd, "numOpStk", p[3]);
+                Session.Call(prd, "BtnSaveNew_Click");
+            }
+            Session.Close(prd);
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('A'));
+            Session.Call(pur, "DgvParty_CellDoubleClick", Session.Field(pur, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
+            PurchaseTests.Put(pur, "txtBillNo", "STK-1");
+            Session.Call(pur, "txtBillNo_KeyPress", Session.Field(pur, "txtBillNo"), new KeyPressEventArgs('\r'));
+            PurchaseTests.Put(pur, "txtBillDt", Before); PurchaseTests.Put(pur, "txtReceDt", Before);
+            Session.Call(pur, "txtReceDt_KeyPress", Session.Field(pur, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Session.Call(pur, "cmbcrd_KeyPress", Session.Field(pur, "cmbcrd"), new KeyPressEventArgs('\r'));
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(pur, "DGV_Prd");
+            foreach (var l in new[] { Tuple.Create("STK ALPHA", "10"), Tuple.Create("STK BETA", "6") })
+            {
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+                Session.Call(pur, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('S'));
+                Session.Ui(() => { var r = list.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["Product"].Value).Trim() == l.Item1); list.CurrentCell = r.Cells["Product"]; r.Selected = true; });
+                Session.Call(pur, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+                Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = l.Item2; });
+                Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+                Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+                Session.Call(pur, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            }
+            PurchaseTests.Put(pur, "txttot", 313.6);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            foreach (var b in new[] { Tuple.Create("Invoice Entry", "STK ALPHA", "4"), Tuple.Create("Invoice Entry", "STK BETA", "2"), Tuple.Create("Invoice Entry", "STK ZERO", "2"), Tuple.Create("Returns Entry", "STK BETA", "1") })
+            {
+                Control bill = Session.Open("Entry", "Sale Invoice", b.Item1);
+                SaleTests.Head(bill, true);
+                SaleTests.Line(bill, b.Item2, b.Item3);
+                Session.Messages();
+                Session.Call(bill, "btnsave_Click");
+                Assert.Empty(Session.Messages());
+                Session.Close(bill);
+            }
+        }
+
+        private static readonly string[] Stores = { "Report", "Inventroy\\Stores" };
+
+        private static string[] Menu(string entry)
+        {
+            return Stores.Concat(new[] { entry }).ToArray();
+        }
+
+        /// <summary>Opens a report screen from the menu, sets its range when it has one, runs its handlers and returns the data of the preview shown last.</summary>
+        private static DataTable Screen(string[] path, DateTime from, DateTime to, params string[] handlers)
+        {
+            Control screen = Session.Open(path);
+            if (screen.GetType().GetField("MskFDt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic) != null)
+            {
+                PurchaseTests.Put(screen, "MskFDt", from); PurchaseTests.Put(screen, "MskTDt", to);
+            }
+            Session.Reports();
+            foreach (string h in handlers)
+            {
+                Session.Call(screen, h);
+            }
+            Session.Close(screen);
+            Assert.Equal("", PurchaseTests.Errors());
+            return Session.Reports().LastOrDefault() ?? new DataTable();
+        }
+
+        /// <summary>Runs a report of the menu's date panel (Preview) and returns the data its preview shows.</summary>
+        private static DataTable Panel(string[] path)
+        {
+            Assert.Null(Session.Open(path));
+            PurchaseTests.Put(Session.Menu, "MskFDt", Before); PurchaseTests.Put(Session.Menu, "MskTDt", Today);
+            Session.Reports();
+            Session.Call(Session.Menu, "btnPreview_Click");
+            Session.Call(Session.Menu, "btnCancel_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            return Session.Reports().LastOrDefault() ?? new DataTable();
+        }
+
+        /// <summary>The rows of this class's products as "column|column|..." (numbers without trailing zeros), summed by the first column's value.</summary>
+        private static string[] Rows(DataTable t, string name, params string[] columns)
+        {
+            return t.Select().Where(r => Convert.ToString(r[name]).StartsWith("STK ")).GroupBy(r => Convert.ToString(r[name]))
+                .Select(g => g.Key + "|" + string.Join("|", columns.Select(c => g.Sum(r => Convert.ToDecimal(r[c])).ToString("0.##"))))
+                .OrderBy(x => x).ToArray();
+        }
+
+        [Fact]
+        public void StockStatementsGiveOpeningReceiptsIssuesAndClosingOfTheRange()
+        {
+            Stock();
+            string[] stm = Menu("Stock Statement");
+            Assert.Equal(new[] { "STK ALPHA|40|10|4|46", "STK BETA|25|7|2|30", "STK ZERO|2|0|2|0" }, Rows(Screen(stm, Before, Today, "btnShow_Click", "btn_Print_Click"), "prdname", "opbal", "rqty", "iqty", "clbal"));
+            Assert.Equal(new[] { "STK ALPHA|50|0|4|46", "STK BETA|31|1|2|30", "STK ZERO|2|0|2|0" }, Rows(Screen(stm, Today, Today, "btnShow_Click", "btn_Print_Click"), "prdname", "opbal", "rqty", "iqty", "clbal"));
+            // Category Stock Statement (Catstkstm) values the closing stock at the purchase rate.
+            Assert.Equal(new[] { "STK ALPHA|50|4|46|460", "STK BETA|31|2|30|900", "STK ZERO|2|2|0|0" }, Rows(Screen(Menu("Category Stock Statement"), Today, Today, "btn_genrat_Click", "btn_PrPreview_Click"), "prdname", "opbal", "iqty", "clbal", "puramt"));
+        }
+
+        [Fact]
+        public void ClosingStockReportsShowTheStockLeftAtItsRates()
+        {
+            Stock();
+            string[] both = { "STK ALPHA|46|460", "STK BETA|30|900" };
+            Assert.Equal(both, Rows(Panel(Menu("Company Wise Stock Statement")), "prdname", "clstk", "stkamt"));
+            Assert.Equal(both, Rows(Screen(Menu("Product Wise Closing Stock"), Before, Today, "btn_PrPreview_Click"), "Prdname", "clstk", "clamt"));
+            DataTable party = Panel(Menu("Party Wise Closing Stock"));
+            Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(party, "prdname", "clstk"));
+            Assert.All(party.Select().Where(r => ((string)r["prdname"]).StartsWith("STK ")), r => Assert.Equal("ACME PHARMA", r["fname"]));
+            Assert.Equal(new[] { "STK ALPHA|46|20", "STK BETA|30|50", "STK ZERO|0|8" }, Rows(Screen(Menu("Batch/Barcode Closing Stock"), Before, Today, "MskTDt_ButtonCustomClick", "btnPrint_Click"), "prdname", "clstk", "mrp"));
+            Assert.Equal(new[] { "STK ALPHA|46|920", "STK BETA|30|1500", "STK ZERO|0|0" }, Rows(Screen(Menu("Product Summary"), Before, Today, "MskTDt_ButtonCustomClick", "btn_PrPreview_Click"), "prdname", "clstk", "TMrp"));
+            // Stock Hold lists the batches held at least the days asked (0: all in stock).
+            Control hold = Session.Open(Menu("Stock Hold"));
+            PurchaseTests.Put(hold, "txtD1", 0m);
+            Session.Call(hold, "btnGnrt_Click");
+            Session.Reports();
+            Session.Call(hold, "btn_PrPreview_Click");
+            Session.Close(hold);
+            Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(Session.Reports().Single(), "prdname", "clstk"));
+            // Zero Stocks: the products sold in the range that have none left.
+            Assert.Equal(new[] { "STK ZERO|0|2" }, Rows(Screen(Menu("Zero Stocks"), Today, Today, "MskTDt_ButtonCustomClick", "btn_PrPreview_Click"), "prdname", "clstk", "sqty"));
+            Control prices = Session.Open("Report", "Master", "Price");
+            var price = (DataGridView)Session.Field(prices, "DGV_Price");
+            Assert.Equal(new[] { "STK ALPHA|10|20|46", "STK BETA|30|50|30", "STK ZERO|5|8|0" }, Session.Ui(() => Rows(((DataView)price.DataSource ?? ((DataTable)price.DataSource).DefaultView).ToTable(), "Product", "PurRate", "SaleRate", "Stock")));
+            Session.Close(prices);
+        }
+
+        [Fact]
+        public void ProductAnalysisListsTheProductsBillsWithTheStockAfterEach()
+        {
+            Stock();
+            Control screen = Session.Open(Menu("Product Analysis"));
+            PurchaseTests.Put(screen, "MskFDt", Before); PurchaseTests.Put(screen, "MskTDt", Today);
+            foreach (char c in "STK ALPHA\r")
+            {
+                Session.Call(screen, "txtPrdSrch_KeyPress", Session.Field(screen, "txtPrdSrch"), new KeyPressEventArgs(c));
+            }
+            Session.Reports();
+            Session.Call(screen, "btn_PrPreview_Click");
+            Session.Close(screen);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(new[] { "STK ALPHA|10|0|50", "STK ALPHA|0|4|46" }, Session.Reports().Single().Select().Select(r => string.Join("|", r["PrdName"], Convert.ToDecimal(r["rqty"]).ToString("0.##"), Convert.ToDecimal(r["iqty"]).ToString("0.##"), Convert.ToDecimal(r["clbal"]).ToString("0.##"))));
+        }
+
+        [Fact]
+        public void SummariesTotalTheDaysBills()
+        {
+            Stock();
+            DataTable day = Screen(new[] { "Report", "Daily Summary" }, Before, Before, "MskTDt_ButtonCustomClick", "btnPrint_Click");
+            Assert.Equal(new[] { "Purchase Credit|1|313.6" }, day.Select().Select(r => r["TranType"] + "|" + r["NoOfTran"] + "|" + Convert.ToDecimal(r["TranAmount"]).ToString("0.##")));
+            DataTable both = Screen(Menu("Purchase Sale Summary"), Before, Before, "MskTDt_ButtonCustomClick", "btnInvTranDtls_Click");
+            Assert.Equal(new[] { "Purchase|Credit|1|313.6" }, both.Select().Select(r => r["TranType"] + "|" + r["Type"] + "|" + r["TotalBills"] + "|" + Convert.ToDecimal(r["Amount"]).ToString("0.##")));
+            Control chart = Session.Open("Report", "Summary Chart");
+            PurchaseTests.Put(chart, "MskFDt", Before); PurchaseTests.Put(chart, "MskTDt", Before);
+            Session.Call(chart, "MskTDt_ButtonCustomClick");
+            DataTable sums = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(chart, "crystalReportViewer1")).ReportSource).GetData());
+            Session.Close(chart);
+            Assert.Equal(313.6m, Convert.ToDecimal(sums.Select().Single(r => (string)r["Type"] == "3.Purchase")["Amount"]));
+        }
+    }
+}
