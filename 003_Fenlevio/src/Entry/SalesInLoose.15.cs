@@ -502,9 +502,15 @@ namespace Fenlevio.Entry
         /// Every cell edit adds up amount, tax and margin over all rows again, so the totals always
         /// follow the grid. Convert.ToDecimal turns a null cell into 0.
         /// </summary>
+        // Set while TaxCalcTot writes the lines' amounts: Mono raises CellValueChanged for every value set, even an
+        // equal one (.NET only for a changed one), so those writes would call TaxCalcTot again without end.
+        private bool taxCalcBusy;
+
         private void DGVSaleInv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            TaxCalcTot();
+            if (taxCalcBusy) return;
+            taxCalcBusy = true;
+            try { TaxCalcTot(); } finally { taxCalcBusy = false; }
             txtsubtotal.Value = 0;
             decimal colSubTotal = 0;
             decimal Tax = 0;
