@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The other bill screens, each opened where the program opens it, on SaleTests' masters.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class OtherBillTests
+    {
+        /// <summary>Sets a flag of the program's (internal) GlobalClass, as the login sets it from its setting, and returns its old value.</summary>
+        private static bool Flag(string name, bool value)
+        {
+            var f = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass").GetField(name);
+            bool old = (bool)f.GetValue(null);
+            f.SetValue(null, value);
+            return old;
+        }
+
+        private static DataRow Bill(string invno, int vctype)
+        {
+            return Session.Query("select sysno, cacr, name, invamt from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
+        }
+
+        private static string Lines(object sysno)
+        {
+            return string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from invtran where sysno = @p0 order by slno", sysno).Select()
+                .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+        }
+
+        /// <summary>
+        /// Local Sale Invoice opens Sales In Loose when the project setting LocalSalesInLoose is on (the login reads it
+        /// into GlobalClass.LocalSalesInLoose): a cash and a credit bill of two lines in the local sale series (vctype 16),
+        /// with their tax and stock; Find opens the credit bill again.
+        /// </summary>
+        [Fact]
+        public void SalesInLooseSavesACashAndACreditBillAndFindsIt()
+        {
+            SaleTests.Masters();
+            bool old = Flag("LocalSalesInLoose", true);
+            Control bill;
+            try
+            {
+                bill = Session.Open("Entry", "Sale Invoice", "Local Sale Invoice");
+            }
+            finally
+            {
+                Flag("LocalSalesInLoose", old);
+            }
+            Assert.IsType<Entry.SalesInLoose>(bill);
+            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            string[] no = new string[2];
+            foreach (bool credit in new[] { false, true })
+            {
+                SaleTests.Head(bill, credit);
+                no[credit ? 1 : 0] = SaleTests.Text(bill, "txtbill");
+                SaleTests.Line(bill, "PARACIP 500", credit ? "1" : "2");
+                SaleTests.Line(bill, "AZITHRAL 250", credit ? "2" : "1");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            }
+            // Rates include tax: 2 x 40 and 1 x 80, each holding 6% + 6% of 112%.
+            DataRow cash = Bill(no[0], 16), cr = Bill(no[1], 16);
+            Assert.Equal(new object[] { 2, "WALK IN", 160m, 1, "RAMESH TRADERS", 200m }, new object[] { Convert.ToInt32(cash["cacr"]), cash["name"], Convert.ToDecimal(cash["invamt"]), Convert.ToInt32(cr["cacr"]), cr["name"], Convert.ToDecimal(cr["invamt"]) });
+            Assert.Equal("2 80 4.29 4.29, 1 80 4.29 4.29", Lines(cash["sysno"]));
+            Assert.Equal(new[] { 142.84m, 8.58m, 8.58m }, Session.Query("select prdvalue, cgst, sgst from invtaxinfo where sysno = @p0", cash["sysno"]).Rows[0].ItemArray.Select(Convert.ToDecimal));
+            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
+            Assert.Equal(200m, Convert.ToDecimal(Session.Scalar("select dramt from fintran where sysno = @p0 and fn_sysid = (select fn_sysid from fmaster where fname = 'RAMESH TRADERS')", cr["sysno"])));
+
+            SaleTests.Click(bill, "btnFind_Click");
+            var list = (DataGridView)Session.Field(bill, "dgvsale");
+            int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == no[1]).Index);
+            // The double click on the bill's number makes it the list's current cell.
+            Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["invno"]);
+            Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["invno"].Index, at)));
+            Assert.Equal("RAMESH TRADERS", SaleTests.Text(bill, "txtPartyName"));
+            Session.Close(bill);
+        }
+    }
+}
