@@ -310,7 +310,8 @@ namespace Fenlevio.Entry
             {
                 d2 = (num20 - d - d3) * num26 / 100m;
             }
-            num23 = num20 / num * num5;
+            // The taxable value is the rate per unit times the quantity, as taxcal takes it (num20 is that already).
+            num23 = num4 / num * num5;
             num23 -= d3 + d + d2;
             // ColTxRt holds one half of the tax, and doubling it gives the combined CGST+SGST
             // rate. For example, 9 becomes 18. Each half is then taken as combined/2 below.
