@@ -80,5 +80,89 @@ namespace Fenlevio.Tests
             Assert.Equal("RAMESH TRADERS", SaleTests.Text(bill, "txtPartyName"));
             Session.Close(bill);
         }
+
+        /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
+        private static string SaleOn(string rate)
+        {
+            var program = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass");
+            string before = (string)program.GetField("SALEON").GetValue(null), pos = (string)program.GetField("POSON").GetValue(null);
+            Control setup = Session.Open("File", "Setup");
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbSaleOn")).SelectedItem = rate == "" ? null : rate);
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = pos == "" ? null : pos);
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
+            return before;
+        }
+
+        /// <summary>
+        /// A line of the POS-like screens (UtilityInv, DoctPres): a click on the empty line's product cell, the product's first
+        /// letters and Enter, the quantity, then Enter on the amount, which opens the product list for the next line and moves
+        /// down to the empty line.
+        /// </summary>
+        private static void PosLine(Control bill, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            int row = Session.Ui(() => grid.Rows.Count - 1), prd = Session.Ui(() => grid.Columns["ColPrdName"].Index);
+            Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells[prd]);
+            Session.Call(bill, "DGVSaleInv_CellClick", grid, new DataGridViewCellEventArgs(prd, row));
+            SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
+            SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1) + "\r");
+            row = Session.Ui(() => grid.CurrentCell.RowIndex);
+            foreach (string c in new[] { "ColQnty", "ColAmount" })
+            {
+                int col = Session.Ui(() => grid.Columns[c].Index);
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; if (c == "ColQnty") grid.Rows[row].Cells[col].Value = qty; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+            }
+            Session.Ui(() => grid.CurrentCell = grid.Rows[row + 1].Cells["ColAmount"]);
+        }
+
+        /// <summary>
+        /// Utility > Utility opens the utility (proforma) invoice in a window of its own. Its product pick fills the line's
+        /// tax; Save keeps a cash and a credit invoice of two lines in OrderMast/OrderTran, priced at the rate chosen as Sale
+        /// On, with their tax, and moves no stock.
+        /// </summary>
+        [Fact]
+        public void UtilityInvoiceSavesACashAndACreditInvoiceOfTwoLines()
+        {
+            SaleTests.Masters();
+            string saleOn = SaleOn("Retail Rate");
+            Assert.Null(Session.Open("Utility", "Utility"));
+            var bill = Session.Ui(() => Session.OpenForms().OfType<Entry.UtilityInv>().Last());
+            try
+            {
+                decimal para = SaleTests.Stock("PARACIP 500");
+                var saved = new List<string>();
+                foreach (bool credit in new[] { false, true })
+                {
+                    Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+                    SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                    if (credit)
+                    {
+                        SaleTests.Party(bill, "RAMESH TRADERS");
+                    }
+                    PosLine(bill, "PARACIP 500", credit ? "1" : "2");
+                    PosLine(bill, "AZITHRAL 250", "1");
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    object id = Session.Field(bill, "OrdIdGlobal");
+                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
+                    string lines = string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from ordertran where sysno = @p0 order by slno", id).Select()
+                        .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+                    saved.Add(Convert.ToInt32(m["cacr"]) + " " + m["name"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
+                    Session.Answer(DialogResult.Yes);
+                    Assert.Equal(new List<string> { "message: Do you want to clear all items ?" }, SaleTests.Click(bill, "btnClear_Click"));
+                }
+                // Rates include tax: each line's value holds 6% + 6% of 112%.
+                string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+                Assert.Equal(new[] { "2  160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "1 RAMESH TRADERS 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);
+                Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
+            }
+            finally
+            {
+                Session.Ui(() => bill.Close());
+                SaleOn(saleOn);
+            }
+        }
+
     }
 }
