@@ -17,6 +17,13 @@ namespace Fenlevio.Entry
                 DGVSaleInv.AllowUserToAddRows = true;
                 DGVSaleInv.CurrentCell = DGVSaleInv.Rows[0].Cells["ColPrdName"]; colindx = DGVSaleInv.Columns["ColPrdName"].Index;
             }
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+            if (DGVSaleInv.CurrentRow.IsNewRow)
+            {
+                int row = DGVSaleInv.CurrentRow.Index;
+                DGVSaleInv.Rows.Insert(row, 1);
+                DGVSaleInv.CurrentCell = DGVSaleInv.Rows[row].Cells["ColPrdName"];
+            }
             if (txtProduct.Text != "")
                 GetDataFromStockInfo(SysprdL, DGVSaleInv.CurrentRow.Index);
             // A batch is already chosen. Load its details, then move focus to the first cell that

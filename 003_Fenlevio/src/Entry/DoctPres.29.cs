@@ -949,6 +949,7 @@ namespace Fenlevio.Entry
             this.InitializeComponentPart2();
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
             this.InitializeComponentPart6();
             this.InitializeComponentPart7();
             this.ResumeLayout(false);

@@ -480,15 +480,15 @@ namespace Fenlevio.Entry
             {
                 decimal cgstamount;
                 cgstamount = (TRtAmt - (DiscAmt + SDiscAmt + BDiscAmt)) * (TxRt / 100);
-                this.DGVSaleInv.Rows[rowindx].Cells["ColCgst"].Value = cgstamount.ToString();
-                this.DGVSaleInv.Rows[rowindx].Cells["ColSgst"].Value = cgstamount.ToString();
-                this.DGVSaleInv.Rows[rowindx].Cells["ColAmount"].Value = ((TRtAmt - (DiscAmt + SDiscAmt + BDiscAmt)) + (cgstamount *2)).ToString();
+                this.DGVSaleInv.Rows[rowndx].Cells["ColCgst"].Value = cgstamount.ToString();
+                this.DGVSaleInv.Rows[rowndx].Cells["ColSgst"].Value = cgstamount.ToString();
+                this.DGVSaleInv.Rows[rowndx].Cells["ColAmount"].Value = ((TRtAmt - (DiscAmt + SDiscAmt + BDiscAmt)) + (cgstamount *2)).ToString();
             }
 
             decimal TVal = 0, tcalc = 0, Tvalue = 0;
-            if (DGVSaleInv.Rows[rowindx].Cells["ColTxRt"].Value != null)
+            if (DGVSaleInv.Rows[rowndx].Cells["ColTxRt"].Value != null)
             {
-                TVal = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColTxRt"].Value);
+                TVal = Convert.ToDecimal(DGVSaleInv.Rows[rowndx].Cells["ColTxRt"].Value);
 
             }
             // For the first sale mode, ColAmount is treated as tax-inclusive and backed out. For
@@ -496,10 +496,10 @@ namespace Fenlevio.Entry
             // the mode 2 values written above.
             if (cmbsale.SelectedIndex == 0)
             {
-                 tcalc = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColAmount"].Value) * 100 / (100 + TVal);
+                 tcalc = Convert.ToDecimal(DGVSaleInv.Rows[rowndx].Cells["ColAmount"].Value) * 100 / (100 + TVal);
                  Tvalue = tcalc * (TVal / 100);
-                DGVSaleInv.Rows[rowindx].Cells["ColCgst"].Value =Tvalue.ToString();
-                DGVSaleInv.Rows[rowindx].Cells["ColSgst"].Value =Tvalue.ToString();
+                DGVSaleInv.Rows[rowndx].Cells["ColCgst"].Value =Tvalue.ToString();
+                DGVSaleInv.Rows[rowndx].Cells["ColSgst"].Value =Tvalue.ToString();
             }
         }
     }
