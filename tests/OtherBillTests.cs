@@ -164,5 +164,53 @@ namespace Fenlevio.Tests
             }
         }
 
+        /// <summary>
+        /// Report > Sales > Doctor Prescription, on a pharmacy company (the login reads AllowPharmacy into AlowFarma, and the
+        /// menu then adds the DOCTPRESC series): a cash and a credit prescription of two lines, kept in OrderMast (vctype 2)
+        /// and OrderTran under the DOCTPRESC series' numbers.
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionSavesACashAndACreditPrescriptionOfTwoLines()
+        {
+            SaleTests.Masters();
+            string saleOn = SaleOn("Retail Rate");
+            bool farma = Flag("AlowFarma", true);
+            try
+            {
+                Session.Call(Session.Menu, "AddSysinfoData");
+                int counter = SaleTests.Counter("DOCTPRESC");
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                Assert.IsType<Entry.DoctPres>(bill);
+                var saved = new List<string>();
+                foreach (bool credit in new[] { false, true })
+                {
+                    Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+                    SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                    if (credit)
+                    {
+                        SaleTests.Party(bill, "RAMESH TRADERS");
+                    }
+                    PosLine(bill, "PARACIP 500", credit ? "1" : "2");
+                    PosLine(bill, "AZITHRAL 250", "1");
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    object id = Session.Field(bill, "OrdIdGlobal");
+                    DataRow m = Session.Query("select ordno, vctype, cacr, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
+                    string lines = string.Join(", ", Session.Query("select qty, amt from ordertran where sysno = @p0 order by slno", id).Select()
+                        .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+                    saved.Add(m["ordno"] + " " + m["vctype"] + " " + m["cacr"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
+                    Session.Answer(DialogResult.Yes);
+                    SaleTests.Click(bill, "btnClear_Click");
+                }
+                string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+                Assert.Equal(new[] { "DP-" + (counter + 1).ToString("000000") + " 2 2 160 0: 2 80, 1 80", "DP-" + (counter + 2).ToString("000000") + " 2 1 120 " + party + ": 1 40, 1 80" }, saved);
+                Assert.Equal(counter + 2, SaleTests.Counter("DOCTPRESC"));
+                Session.Close(bill);
+            }
+            finally
+            {
+                Flag("AlowFarma", farma);
+                SaleOn(saleOn);
+            }
+        }
     }
 }
