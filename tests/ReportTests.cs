@@ -49,7 +49,7 @@ namespace Fenlevio.Tests
             Control prd = Session.Open("Adminstration", "Product Information");
             foreach (var p in new[] { new object[] { "XRPT ALPHA", 10.0, 20.0 }, new object[] { "ZRPT BETA", 30.0, 50.0 } })
             {
-                Put(prd, "txtPrd", (string)p[0]); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", "3004");
+                Put(prd, "txtPrd", (string)p[0]); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", "30041790");
                 Put(prd, "CmbMFName", "RPT PHARMA"); Put(prd, "CmbGrpName", "RPT GROUP");
                 Put(prd, "numPRate", p[1]); Put(prd, "numSaleRate", p[2]); Put(prd, "numMrp", p[2]);
                 Save(prd, "BtnSaveNew_Click");
@@ -282,6 +282,14 @@ namespace Fenlevio.Tests
             {
                 Control register = Screen("Sales", report, "MskTDt_ButtonCustomClick");
                 Assert.Equal(both.OrderBy(x => x), Rows(Grid(register, "DgvSales"), "Invoice No", new[] { "Invoice No", "Cash", "Credit" }, bills));
+                if (report == "Daily Register")
+                {
+                    // Date Wise: the bills in three previews (by bill, date and month), with the screen's amounts.
+                    Session.Call(register, "btnDateWise_Click");
+                    List<DataTable> previews = Session.Reports();
+                    Assert.Equal(3, previews.Count);
+                    Assert.All(previews, t => Assert.Equal(both.OrderBy(x => x), Rows(t, "invno", new[] { "invno", "Cash", "Credit" }, bills)));
+                }
                 Session.Close(register);
             }
             Control discount = Screen("Sales", "Sales Discount", "MskTDt_ButtonCustomClick", "btn_Print_Click");
@@ -293,6 +301,30 @@ namespace Fenlevio.Tests
             Session.Close(profit);
             Control gst = Screen("Statutory Reports", "GST Sales ( GSTR-1 )", "btnShow_Click", "btn_Print_Click");
             Assert.Equal(new[] { bills[0] + "|12|160.7|9.65|9.65|180", bills[1] + "|12|53.58|3.21|3.21|60" }.OrderBy(x => x), Rows(Session.Reports().Single(), "InvNo", new[] { "InvNo", "Rate", "Taxable", "CGST", "SGST", "InvAmt" }, bills));
+            Session.Close(gst);
+        }
+
+        [Fact]
+        public void GstPurchaseShowsThePurchaseBillsTax()
+        {
+            Bills();
+            Control gst = Session.Open("Report", "Statutory Reports", "GST Purchase ( GSTR-2 )");
+            string[] columns = { "InvNo", "Name", "Gstin", "Rate", "Taxable", "CGST", "SGST", "InvAmt" };
+            foreach (var range in new[] { Tuple.Create(Today, "RPT-P1|RPT SUPPLIER|27AAAPL1234C1Z5|12|280|16.8|16.8|313.6"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                Put(gst, "txtFrmDt", range.Item1); Put(gst, "txtToDt", range.Item1);
+                Session.Call(gst, "txtToDt_ButtonCustom2Click");
+                Assert.Equal(range.Item2 == "" ? new string[0] : new[] { range.Item2 }, Rows(Grid(gst, "DGV_Purch"), "InvNo", columns, "RPT-P1"));
+                // The HSN Report tab: the purchases by the products' HSN code.
+                Put(gst, "txtFrmDtHsn", range.Item1); Put(gst, "txtToDtHsn", range.Item1);
+                Session.Call(gst, "txtToDtHsn_ButtonCustom2Click");
+                DataTable hsn = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(gst, "CrptViewHSN")).ReportSource).GetData());
+                Assert.Equal(range.Item2 == "" ? new string[0] : new[] { "30041790|16|280|16.8|16.8|313.6" }, Rows(hsn, "HsnCode", new[] { "HsnCode", "Qty", "Taxable", "CGST", "SGST", "Amount" }, "30041790"));
+            }
+            // Blank Hsn Products lists the products without a code: not ours.
+            Session.Call(gst, "btnBlankHsnPrd_Click");
+            DataTable blank = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(gst, "CrptViewHSN")).ReportSource).GetData());
+            Assert.Empty(Rows(blank, "Product", new[] { "Product" }));
             Session.Close(gst);
         }
     }

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The other bill screens, each opened where the program opens it, on SaleTests' masters.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class OtherBillTests
+    {
+        /// <summary>Sets a flag of the program's (internal) GlobalClass, as the login sets it from its setting, and returns its old value.</summary>
+        private static bool Flag(string name, bool value)
+        {
+            var f = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass").GetField(name);
+            bool old = (bool)f.GetValue(null);
+            f.SetValue(null, value);
+            return old;
+        }
+
+        private static DataRow Bill(string invno, int vctype)
+        {
+            return Session.Query("select sysno, cacr, name, invamt from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
+        }
+
+        private static string Lines(object sysno)
+        {
+            return string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from invtran where sysno = @p0 order by slno", sysno).Select()
+                .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+        }
+
+        /// <summary>
+        /// Local Sale Invoice opens Sales In Loose when the project setting LocalSalesInLoose is on (the login reads it
+        /// into GlobalClass.LocalSalesInLoose): a cash and a credit bill of two lines in the local sale series (vctype 16),
+        /// with their tax and stock; Find opens the credit bill again.
+        /// </summary>
+        [Fact]
+        public void SalesInLooseSavesACashAndACreditBillAndFindsIt()
+        {
+            SaleTests.Masters();
+            bool old = Flag("LocalSalesInLoose", true);
+            Control bill;
+            try
+            {
+                bill = Session.Open("Entry", "Sale Invoice", "Local Sale Invoice");
+            }
+            finally
+            {
+                Flag("LocalSalesInLoose", old);
+            }
+            Assert.IsType<Entry.SalesInLoose>(bill);
+            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            string[] no = new string[2];
+            foreach (bool credit in new[] { false, true })
+            {
+                SaleTests.Head(bill, credit);
+                no[credit ? 1 : 0] = SaleTests.Text(bill, "txtbill");
+                SaleTests.Line(bill, "PARACIP 500", credit ? "1" : "2");
+                SaleTests.Line(bill, "AZITHRAL 250", credit ? "2" : "1");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            }
+            // Rates include tax: 2 x 40 and 1 x 80, each holding 6% + 6% of 112%.
+            DataRow cash = Bill(no[0], 16), cr = Bill(no[1], 16);
+            Assert.Equal(new object[] { 2, "WALK IN", 160m, 1, "RAMESH TRADERS", 200m }, new object[] { Convert.ToInt32(cash["cacr"]), cash["name"], Convert.ToDecimal(cash["invamt"]), Convert.ToInt32(cr["cacr"]), cr["name"], Convert.ToDecimal(cr["invamt"]) });
+            Assert.Equal("2 80 4.29 4.29, 1 80 4.29 4.29", Lines(cash["sysno"]));
+            Assert.Equal(new[] { 142.84m, 8.58m, 8.58m }, Session.Query("select prdvalue, cgst, sgst from invtaxinfo where sysno = @p0", cash["sysno"]).Rows[0].ItemArray.Select(Convert.ToDecimal));
+            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
+            Assert.Equal(200m, Convert.ToDecimal(Session.Scalar("select dramt from fintran where sysno = @p0 and fn_sysid = (select fn_sysid from fmaster where fname = 'RAMESH TRADERS')", cr["sysno"])));
+
+            SaleTests.Click(bill, "btnFind_Click");
+            var list = (DataGridView)Session.Field(bill, "dgvsale");
+            int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == no[1]).Index);
+            // The double click on the bill's number makes it the list's current cell.
+            Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["invno"]);
+            Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["invno"].Index, at)));
+            Assert.Equal("RAMESH TRADERS", SaleTests.Text(bill, "txtPartyName"));
+            Session.Close(bill);
+        }
+
+        /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
+        private static string SaleOn(string rate)
+        {
+            var program = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass");
+            string before = (string)program.GetField("SALEON").GetValue(null), pos = (string)program.GetField("POSON").GetValue(null);
+            Control setup = Session.Open("File", "Setup");
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbSaleOn")).SelectedItem = rate == "" ? null : rate);
+            Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = pos == "" ? null : pos);
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
+            return before;
+        }
+
+        /// <summary>
+        /// A line of the POS-like screens (UtilityInv, DoctPres): a click on the empty line's product cell, the product's first
+        /// letters and Enter, the quantity, then Enter on the amount, which opens the product list for the next line and moves
+        /// down to the empty line.
+        /// </summary>
+        private static void PosLine(Control bill, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            int row = Session.Ui(() => grid.Rows.Count - 1), prd = Session.Ui(() => grid.Columns["ColPrdName"].Index);
+            Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells[prd]);
+            Session.Call(bill, "DGVSaleInv_CellClick", grid, new DataGridViewCellEventArgs(prd, row));
+            SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
+            SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1) + "\r");
+            row = Session.Ui(() => grid.CurrentCell.RowIndex);
+            foreach (string c in new[] { "ColQnty", "ColAmount" })
+            {
+                int col = Session.Ui(() => grid.Columns[c].Index);
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; if (c == "ColQnty") grid.Rows[row].Cells[col].Value = qty; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+            }
+            Session.Ui(() => grid.CurrentCell = grid.Rows[row + 1].Cells["ColAmount"]);
+        }
+
+        /// <summary>
+        /// Utility > Utility opens the utility (proforma) invoice in a window of its own. Its product pick fills the line's
+        /// tax; Save keeps a cash and a credit invoice of two lines in OrderMast/OrderTran, priced at the rate chosen as Sale
+        /// On, with their tax, and moves no stock.
+        /// </summary>
+        [Fact]
+        public void UtilityInvoiceSavesACashAndACreditInvoiceOfTwoLines()
+        {
+            SaleTests.Masters();
+            string saleOn = SaleOn("Retail Rate");
+            Assert.Null(Session.Open("Utility", "Utility"));
+            var bill = Session.Ui(() => Session.OpenForms().OfType<Entry.UtilityInv>().Last());
+            try
+            {
+                decimal para = SaleTests.Stock("PARACIP 500");
+                var saved = new List<string>();
+                foreach (bool credit in new[] { false, true })
+                {
+                    Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+                    SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                    if (credit)
+                    {
+                        SaleTests.Party(bill, "RAMESH TRADERS");
+                    }
+                    PosLine(bill, "PARACIP 500", credit ? "1" : "2");
+                    PosLine(bill, "AZITHRAL 250", "1");
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    object id = Session.Field(bill, "OrdIdGlobal");
+                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
+                    string lines = string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from ordertran where sysno = @p0 order by slno", id).Select()
+                        .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+                    saved.Add(Convert.ToInt32(m["cacr"]) + " " + m["name"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
+                    Session.Answer(DialogResult.Yes);
+                    Assert.Equal(new List<string> { "message: Do you want to clear all items ?" }, SaleTests.Click(bill, "btnClear_Click"));
+                }
+                // Rates include tax: each line's value holds 6% + 6% of 112%.
+                string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+                Assert.Equal(new[] { "2  160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "1 RAMESH TRADERS 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);
+                Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
+            }
+            finally
+            {
+                Session.Ui(() => bill.Close());
+                SaleOn(saleOn);
+            }
+        }
+
+        /// <summary>
+        /// Report > Sales > Doctor Prescription, on a pharmacy company (the login reads AllowPharmacy into AlowFarma, and the
+        /// menu then adds the DOCTPRESC series): a cash and a credit prescription of two lines, kept in OrderMast (vctype 2)
+        /// and OrderTran under the DOCTPRESC series' numbers.
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionSavesACashAndACreditPrescriptionOfTwoLines()
+        {
+            SaleTests.Masters();
+            string saleOn = SaleOn("Retail Rate");
+            bool farma = Flag("AlowFarma", true);
+            try
+            {
+                Session.Call(Session.Menu, "AddSysinfoData");
+                int counter = SaleTests.Counter("DOCTPRESC");
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                Assert.IsType<Entry.DoctPres>(bill);
+                var saved = new List<string>();
+                foreach (bool credit in new[] { false, true })
+                {
+                    Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
+                    SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                    if (credit)
+                    {
+                        SaleTests.Party(bill, "RAMESH TRADERS");
+                    }
+                    PosLine(bill, "PARACIP 500", credit ? "1" : "2");
+                    PosLine(bill, "AZITHRAL 250", "1");
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    object id = Session.Field(bill, "OrdIdGlobal");
+                    DataRow m = Session.Query("select ordno, vctype, cacr, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
+                    string lines = string.Join(", ", Session.Query("select qty, amt from ordertran where sysno = @p0 order by slno", id).Select()
+                        .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+                    saved.Add(m["ordno"] + " " + m["vctype"] + " " + m["cacr"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
+                    Session.Answer(DialogResult.Yes);
+                    SaleTests.Click(bill, "btnClear_Click");
+                }
+                string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+                Assert.Equal(new[] { "DP-" + (counter + 1).ToString("000000") + " 2 2 160 0: 2 80, 1 80", "DP-" + (counter + 2).ToString("000000") + " 2 1 120 " + party + ": 1 40, 1 80" }, saved);
+                Assert.Equal(counter + 2, SaleTests.Counter("DOCTPRESC"));
+                Session.Close(bill);
+            }
+            finally
+            {
+                Flag("AlowFarma", farma);
+                SaleOn(saleOn);
+            }
+        }
+    }
+}
