@@ -1172,6 +1172,7 @@ namespace Fenlevio
                 cmd.CommandText = "create trigger InvMasterUnpost after delete on invmaster begin " + unpost + " end";
                 cmd.ExecuteNonQuery();
                 new SqlCommand(Entry.Defective.InvTranTrigger, GlobalClassSqlSev.Sqlcon, _SQLiteTransaction).ExecuteNonQuery(); // the invtran trigger: each bill line's tax, amount and stock
+                new SqlCommand(Admin.StockAdjustment.TrigBatch, GlobalClassSqlSev.Sqlcon, _SQLiteTransaction).ExecuteNonQuery(); // the batch trigger: each new batch's barcode
                 _SQLiteTransaction.Commit();
                 // Only the main Fenlevio.qb path launches a form. For other paths the shared server
                 // connection is closed, on both the create branch and the existing-file branch.

@@ -605,7 +605,9 @@ namespace SqlServerStandIn
 
         /// <summary>
         /// SQL Server's + joins strings. Where a chain of + has a string operand (a literal, a string
-        /// function, a CONVERT/CAST to a character type), its + become SQLite's ||.
+        /// function, a CONVERT/CAST to a character type), its + become SQLite's ||. The chain is read
+        /// left to right: up to its last -, *, / or % it gives a number (left(@y,4)-2010+65), so only
+        /// the part after that counts.
         /// </summary>
         private static void StringPlus(List<Tok> t)
         {
@@ -615,6 +617,11 @@ namespace SqlServerStandIn
                 int lo = ChainEdge(t, i, -1), hi = ChainEdge(t, i, +1);
                 bool stringy = false;
                 var plus = new List<int>();
+                for (int j = lo; j <= hi; j++)
+                {
+                    if (t[j].Is("(")) j = Close(t, j);
+                    else if (t[j].Is("-") || t[j].Is("*") || t[j].Is("/") || t[j].Is("%")) lo = j + 1;
+                }
                 for (int j = lo; j <= hi; j++)
                 {
                     if (t[j].Is("(")) { int c = Close(t, j); if (IsStringy(t, j, c)) stringy = true; j = c; continue; }

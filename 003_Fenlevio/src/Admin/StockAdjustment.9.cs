@@ -11,6 +11,89 @@ namespace Fenlevio.Admin
     public partial class StockAdjustment : Form
     {
         /// <summary>
+        /// The batch trigger (each new batch's barcode from the BARCODE series, its expiry date), as the
+        /// batch delete puts it back; Program.DatabaseCreate creates it from this text on a new company.
+        /// </summary>
+        internal static readonly string TrigBatch = "create TRIGGER [dbo].[TrigBatch] on [dbo].[Batchinfo] FOR  INSERT, UPDATE, DELETE \n                        AS  \n" +
+"	declare @brnid int, @acyr int, @barcnt int, @macabr varchar(2),@BRCD VARCHAR(11),@batchid int, @barcd varchar(11), \n" +
+"	@Action varchar(1), @lgrmrk varchar(5000), @usrid int,@macid int,@vctype int,@sysno int,@sessnid int, \n" +
+"	@batchno varchar(50), @expmnth varchar(25), @mrp numeric(10,2), @prate numeric(10,2),@retrate numeric(10,2),  \n" +
+"	@opstk numeric(13,5),@size varchar(100), @brack varchar(20),@saldis numeric(5,2), @purdis  numeric(6,2),  \n" +
+"	@mfrmnth varchar(5), @schqty tinyint,@schfree tinyint, @sysprd bigint, \n" +
+"	@dbatchno varchar(50), @dexpmnth varchar(25), @dmrp numeric(10,2), @dprate numeric(10,2),@dretrate numeric(10,2),  \n" +
+"	@dopstk numeric(13,5),@dsize varchar(100), @dbrack varchar(20),@dsaldis numeric(5,2), @dpurdis  numeric(6,2),  \n" +
+"	@dmfrmnth varchar(5), @dschqty tinyint,@dschfree tinyint, @dfname varchar(100) \n" +
+" BEGIN \n" +
+"	set @usrid = 1 \n" +
+"	set @macid = 1 \n" +
+"	set @vctype = 0 \n" +
+"	set @sysno = 0 \n" +
+"	set @sessnid = 0 \n" +
+"	select @dbatchno = i.batchno, \n" +
+"	@dexpmnth = i.expmnth, @dmrp = i.mrp, @dprate = i.prate, @dretrate = i.retrate,@dopstk = i.opstk, \n" +
+"	@dsize = i.size, @dbrack = i.BRack, @dsaldis = i.saldis, @dpurdis = i.purdis, @dmfrmnth = i.mfrmnth, \n" +
+"	@dschqty = i.schqty, @dschfree = i.schfree FROM deleted i \n" +
+"		select @brnid = i.brnid, @batchid=i.batchid,@acyr = i.acyear, @barcd = i.barcode, @batchno = i.batchno, \n" +
+"	@expmnth = i.expmnth, @mrp = i.mrp, @prate = i.prate, @retrate = i.retrate,@opstk = i.opstk, \n" +
+" 	@size = i.size, @brack = i.BRack, @saldis = i.saldis, @purdis = i.purdis, @mfrmnth = i.mfrmnth, \n" +
+"	@schqty = i.schqty, @schfree = i.schfree, @sysprd = i.sysprd FROM inserted i \n" +
+" 	select   @barcnt = vchCounter,  @macabr = macabr from sysinfo where brnid = @brnid and acyear = @acyr and vchName = 'BARCODE' order by vchCounter asc \n" +
+"	select @BRCD = char(left(@acyr,4)-2010+65)+@macabr+replace(str(@barcnt+1,6),' ','0') \n" +
+"    SET @Action = (CASE WHEN EXISTS(SELECT * FROM INSERTED) \n" +
+"                         AND EXISTS(SELECT * FROM DELETED) \n" +
+"                        THEN 'U'  -- Set Action to Updated. \n" +
+"                        WHEN EXISTS(SELECT * FROM INSERTED) \n" +
+"                        THEN 'I'  -- Set Action to Insert. \n" +
+"                        WHEN EXISTS(SELECT * FROM DELETED) \n" +
+"                        THEN 'D'  -- Set Action to Deleted. \n" +
+"                        ELSE NULL -- Skip. It may have been a failed delete.    \n" +
+"                    END) \n" +
+"	 if @action ='D' \n" +
+"		begin \n" +
+"		 SET NOCOUNT ON; \n" +
+"		 EXECUTE  \n" +
+"		 MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' \t \n" +
+"	    end \n" +
+" if (@barcd = '' OR @barcd is null) and @action in ('U','I') \n" +
+" 	begin \n" +
+"		update batchinfo set barcode=@BRCD where batchid=@batchid  \n" +
+"		update sysinfo set vchCounter=vchCounter+1 where brnid=@brnid and acyear = @acyr and vchName = 'BARCODE' and macabr=@macabr  \n" +
+"	end \n" +
+"	update batchinfo set expdt = case when convert(int,LEFT(expmnth,2)) between 1 and 12 \n" +
+"		and convert(int,right(expmnth,2))  <= (year(getdate())-2000+40)  and LEN(rtrim(expmnth)) =5  \n" +
+"		and expmnth not like '% %'  and expdt = '1900-01-01' then  convert(smalldatetime,LEFT(expmnth,2)+'-01-20'+RIGHT(expmnth,2)) \n" +
+"		else '1900-01-01' end where brnid = @Brnid and acyear=@acyr and batchid = @batchid  \n" +
+"	select @dfname = RTRIM(prdname)+' '+RTRIM(prdpack) from stockInfo where sysprd = @sysprd \n" +
+"	if @Action ='U'  \n" +
+"	begin \n" +
+"		set @lgrmrk = rtrim(@dfname)+' - Batch No ('+RTRIM(@dbatchno)+'): ' \n" +
+"		if @batchno <> @dbatchno \n" +
+"			set @lgrmrk = @lgrmrk +' Batch No Changed to '+rtrim(@batchno) \n" +
+"		if @expmnth <> @dexpmnth \n" +
+"			set @lgrmrk = @lgrmrk +' Exp.Dt Changed from '+rtrim(@dexpmnth)+' to '+rtrim(@expmnth) \n" +
+"		if @mrp <> @dmrp \n" +
+"			set @lgrmrk = @lgrmrk +' MRP Changed from '+ltrim(str(@dmrp))+' to '+ltrim(str(@mrp)) \n" +
+"		if @prate <> @dprate \n" +
+"			set @lgrmrk = @lgrmrk +' Pur.Rate Changed from '+ltrim(str(@dprate))+' to '+ltrim(str(@prate)) \n" +
+"		if @retrate <> @dretrate \n" +
+"			set @lgrmrk = @lgrmrk +' Rate Changed from '+ltrim(str(@dretrate))+' to '+ltrim(str(@retrate)) \n" +
+"		if @opstk <> @dopstk \n" +
+"			set @lgrmrk = @lgrmrk +' Opening Stock Changed from '+ltrim(str(@dopstk))+' to '+ltrim(str(@opstk)) \n" +
+"	end \n" +
+"	if @brnid = 0 \n" +
+"		set @lgrmrk = rtrim(@dfname) +' : Deleted Batch'+rtrim(@dbatchno) \n" +
+"	if LEN(rtrim(@lgrmrk))>50  \n" +
+"	begin \n" +
+"		declare @rcnt int		 \n" +
+"		select @rcnt = COUNT(*)  from LogTable where Sessnid = @sessnid \n" +
+"		--if @rcnt = 0  \n" +
+"	-- insert into LogTable (Brnid,UsrId,MachId,VcType,LogRmk,sysno,Sessnid,logdt) values (@brnid,@usrid,@macid,@vctype,@lgrmrk,@sysno,@sessnid,getdate())  \n" +
+"		--else \n" +
+" --update LogTable set LogRmk =@lgrmrk where sessnid = @sessnid \n" +
+"	end \n" +
+" END;";
+
+        /// <summary>
         /// Deletes the selected batch only after its stock rows are moved to another batch, and it
         /// rebuilds the batch triggers around that work. The triggers are dropped first so that the
         /// moves and the delete do not fire them.
@@ -102,84 +185,7 @@ namespace Fenlevio.Admin
                         // TrigBatch is recreated on both the normal path and in the catch block.
                         // This means the trigger is rebuilt whether the delete ran, was skipped,
                         // or threw partway through.
-                        SqlCommand trigcmd = new SqlCommand("create TRIGGER [dbo].[TrigBatch] on [dbo].[Batchinfo] FOR  INSERT, UPDATE, DELETE \n                        AS  \n" +
-"	declare @brnid int, @acyr int, @barcnt int, @macabr varchar(2),@BRCD VARCHAR(11),@batchid int, @barcd varchar(11), \n" +
-"	@Action varchar(1), @lgrmrk varchar(5000), @usrid int,@macid int,@vctype int,@sysno int,@sessnid int, \n" +
-"	@batchno varchar(50), @expmnth varchar(25), @mrp numeric(10,2), @prate numeric(10,2),@retrate numeric(10,2),  \n" +
-"	@opstk numeric(13,5),@size varchar(100), @brack varchar(20),@saldis numeric(5,2), @purdis  numeric(6,2),  \n" +
-"	@mfrmnth varchar(5), @schqty tinyint,@schfree tinyint, @sysprd bigint, \n" +
-"	@dbatchno varchar(50), @dexpmnth varchar(25), @dmrp numeric(10,2), @dprate numeric(10,2),@dretrate numeric(10,2),  \n" +
-"	@dopstk numeric(13,5),@dsize varchar(100), @dbrack varchar(20),@dsaldis numeric(5,2), @dpurdis  numeric(6,2),  \n" +
-"	@dmfrmnth varchar(5), @dschqty tinyint,@dschfree tinyint, @dfname varchar(100) \n" +
-" BEGIN \n" +
-"	set @usrid = 1 \n" +
-"	set @macid = 1 \n" +
-"	set @vctype = 0 \n" +
-"	set @sysno = 0 \n" +
-"	set @sessnid = 0 \n" +
-"	select @dbatchno = i.batchno, \n" +
-"	@dexpmnth = i.expmnth, @dmrp = i.mrp, @dprate = i.prate, @dretrate = i.retrate,@dopstk = i.opstk, \n" +
-"	@dsize = i.size, @dbrack = i.BRack, @dsaldis = i.saldis, @dpurdis = i.purdis, @dmfrmnth = i.mfrmnth, \n" +
-"	@dschqty = i.schqty, @dschfree = i.schfree FROM deleted i \n" +
-"		select @brnid = i.brnid, @batchid=i.batchid,@acyr = i.acyear, @barcd = i.barcode, @batchno = i.batchno, \n" +
-"	@expmnth = i.expmnth, @mrp = i.mrp, @prate = i.prate, @retrate = i.retrate,@opstk = i.opstk, \n" +
-" 	@size = i.size, @brack = i.BRack, @saldis = i.saldis, @purdis = i.purdis, @mfrmnth = i.mfrmnth, \n" +
-"	@schqty = i.schqty, @schfree = i.schfree, @sysprd = i.sysprd FROM inserted i \n" +
-" 	select   @barcnt = vchCounter,  @macabr = macabr from sysinfo where brnid = @brnid and acyear = @acyr and vchName = 'BARCODE' order by vchCounter asc \n" +
-"	select @BRCD = char(left(@acyr,4)-2010+65)+@macabr+replace(str(@barcnt+1,6),' ','0') \n" +
-"    SET @Action = (CASE WHEN EXISTS(SELECT * FROM INSERTED) \n" +
-"                         AND EXISTS(SELECT * FROM DELETED) \n" +
-"                        THEN 'U'  -- Set Action to Updated. \n" +
-"                        WHEN EXISTS(SELECT * FROM INSERTED) \n" +
-"                        THEN 'I'  -- Set Action to Insert. \n" +
-"                        WHEN EXISTS(SELECT * FROM DELETED) \n" +
-"                        THEN 'D'  -- Set Action to Deleted. \n" +
-"                        ELSE NULL -- Skip. It may have been a failed delete.    \n" +
-"                    END) \n" +
-"	 if @action ='D' \n" +
-"		begin \n" +
-"		 SET NOCOUNT ON; \n" +
-"		 EXECUTE  \n" +
-"		 MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' \t \n" +
-"	    end \n" +
-" if (@barcd = '' OR @barcd is null) and @action in ('U','I') \n" +
-" 	begin \n" +
-"		update batchinfo set barcode=@BRCD where batchid=@batchid  \n" +
-"		update sysinfo set vchCounter=vchCounter+1 where brnid=@brnid and acyear = @acyr and vchName = 'BARCODE' and macabr=@macabr  \n" +
-"	end \n" +
-"	update batchinfo set expdt = case when convert(int,LEFT(expmnth,2)) between 1 and 12 \n" +
-"		and convert(int,right(expmnth,2))  <= (year(getdate())-2000+40)  and LEN(rtrim(expmnth)) =5  \n" +
-"		and expmnth not like '% %'  and expdt = '1900-01-01' then  convert(smalldatetime,LEFT(expmnth,2)+'-01-20'+RIGHT(expmnth,2)) \n" +
-"		else '1900-01-01' end where brnid = @Brnid and acyear=@acyr and batchid = @batchid  \n" +
-"	select @dfname = RTRIM(prdname)+' '+RTRIM(prdpack) from stockInfo where sysprd = @sysprd \n" +
-"	if @Action ='U'  \n" +
-"	begin \n" +
-"		set @lgrmrk = rtrim(@dfname)+' - Batch No ('+RTRIM(@dbatchno)+'): ' \n" +
-"		if @batchno <> @dbatchno \n" +
-"			set @lgrmrk = @lgrmrk +' Batch No Changed to '+rtrim(@batchno) \n" +
-"		if @expmnth <> @dexpmnth \n" +
-"			set @lgrmrk = @lgrmrk +' Exp.Dt Changed from '+rtrim(@dexpmnth)+' to '+rtrim(@expmnth) \n" +
-"		if @mrp <> @dmrp \n" +
-"			set @lgrmrk = @lgrmrk +' MRP Changed from '+ltrim(str(@dmrp))+' to '+ltrim(str(@mrp)) \n" +
-"		if @prate <> @dprate \n" +
-"			set @lgrmrk = @lgrmrk +' Pur.Rate Changed from '+ltrim(str(@dprate))+' to '+ltrim(str(@prate)) \n" +
-"		if @retrate <> @dretrate \n" +
-"			set @lgrmrk = @lgrmrk +' Rate Changed from '+ltrim(str(@dretrate))+' to '+ltrim(str(@retrate)) \n" +
-"		if @opstk <> @dopstk \n" +
-"			set @lgrmrk = @lgrmrk +' Opening Stock Changed from '+ltrim(str(@dopstk))+' to '+ltrim(str(@opstk)) \n" +
-"	end \n" +
-"	if @brnid = 0 \n" +
-"		set @lgrmrk = rtrim(@dfname) +' : Deleted Batch'+rtrim(@dbatchno) \n" +
-"	if LEN(rtrim(@lgrmrk))>50  \n" +
-"	begin \n" +
-"		declare @rcnt int		 \n" +
-"		select @rcnt = COUNT(*)  from LogTable where Sessnid = @sessnid \n" +
-"		--if @rcnt = 0  \n" +
-"	-- insert into LogTable (Brnid,UsrId,MachId,VcType,LogRmk,sysno,Sessnid,logdt) values (@brnid,@usrid,@macid,@vctype,@lgrmrk,@sysno,@sessnid,getdate())  \n" +
-"		--else \n" +
-" --update LogTable set LogRmk =@lgrmrk where sessnid = @sessnid \n" +
-"	end \n" +
-" END;", GlobalClassSqlSev.Sqlcon);
+                        SqlCommand trigcmd = new SqlCommand(TrigBatch, GlobalClassSqlSev.Sqlcon);
                         // Same long timeout as the drop, for the create.
                         trigcmd.CommandTimeout = 6000;
                         GlobalClass.GlobalQry = trigcmd.CommandText;
@@ -187,88 +193,10 @@ namespace Fenlevio.Admin
                     }
                     catch
                     {
-                        // Same trigger body as the try block. Both copies must be kept identical,
-                        // or the trigger will differ depending on whether an error occurred. Any
+                        // Same trigger text as the try block. Any
                         // exception from the try block is swallowed here, and the user is not
                         // told.
-                        SqlCommand trigcmd = new SqlCommand("create TRIGGER [dbo].[TrigBatch] on [dbo].[Batchinfo] FOR  INSERT, UPDATE, DELETE \n                        AS  \n" +
-"	declare @brnid int, @acyr int, @barcnt int, @macabr varchar(2),@BRCD VARCHAR(11),@batchid int, @barcd varchar(11), \n" +
-"	@Action varchar(1), @lgrmrk varchar(5000), @usrid int,@macid int,@vctype int,@sysno int,@sessnid int, \n" +
-"	@batchno varchar(50), @expmnth varchar(25), @mrp numeric(10,2), @prate numeric(10,2),@retrate numeric(10,2),  \n" +
-"	@opstk numeric(13,5),@size varchar(100), @brack varchar(20),@saldis numeric(5,2), @purdis  numeric(6,2),  \n" +
-"	@mfrmnth varchar(5), @schqty tinyint,@schfree tinyint, @sysprd bigint, \n" +
-"	@dbatchno varchar(50), @dexpmnth varchar(25), @dmrp numeric(10,2), @dprate numeric(10,2),@dretrate numeric(10,2),  \n" +
-"	@dopstk numeric(13,5),@dsize varchar(100), @dbrack varchar(20),@dsaldis numeric(5,2), @dpurdis  numeric(6,2),  \n" +
-"	@dmfrmnth varchar(5), @dschqty tinyint,@dschfree tinyint, @dfname varchar(100) \n" +
-" BEGIN \n" +
-"	set @usrid = 1 \n" +
-"	set @macid = 1 \n" +
-"	set @vctype = 0 \n" +
-"	set @sysno = 0 \n" +
-"	set @sessnid = 0 \n" +
-"	select @dbatchno = i.batchno, \n" +
-"	@dexpmnth = i.expmnth, @dmrp = i.mrp, @dprate = i.prate, @dretrate = i.retrate,@dopstk = i.opstk, \n" +
-"	@dsize = i.size, @dbrack = i.BRack, @dsaldis = i.saldis, @dpurdis = i.purdis, @dmfrmnth = i.mfrmnth, \n" +
-"	@dschqty = i.schqty, @dschfree = i.schfree FROM deleted i \n" +
-"		select @brnid = i.brnid, @batchid=i.batchid,@acyr = i.acyear, @barcd = i.barcode, @batchno = i.batchno, \n" +
-"	@expmnth = i.expmnth, @mrp = i.mrp, @prate = i.prate, @retrate = i.retrate,@opstk = i.opstk, \n" +
-" 	@size = i.size, @brack = i.BRack, @saldis = i.saldis, @purdis = i.purdis, @mfrmnth = i.mfrmnth, \n" +
-"	@schqty = i.schqty, @schfree = i.schfree, @sysprd = i.sysprd FROM inserted i \n" +
-" 	select   @barcnt = vchCounter,  @macabr = macabr from sysinfo where brnid = @brnid and acyear = @acyr and vchName = 'BARCODE' order by vchCounter asc \n" +
-"	select @BRCD = char(left(@acyr,4)-2010+65)+@macabr+replace(str(@barcnt+1,6),' ','0') \n" +
-"    SET @Action = (CASE WHEN EXISTS(SELECT * FROM INSERTED) \n" +
-"                         AND EXISTS(SELECT * FROM DELETED) \n" +
-"                        THEN 'U'  -- Set Action to Updated. \n" +
-"                        WHEN EXISTS(SELECT * FROM INSERTED) \n" +
-"                        THEN 'I'  -- Set Action to Insert. \n" +
-"                        WHEN EXISTS(SELECT * FROM DELETED) \n" +
-"                        THEN 'D'  -- Set Action to Deleted. \n" +
-"                        ELSE NULL -- Skip. It may have been a failed delete.    \n" +
-"                    END) \n" +
-"	 if @action ='D' \n" +
-"		begin \n" +
-"		 SET NOCOUNT ON; \n" +
-"		 EXECUTE  \n" +
-"		 MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' \t \n" +
-"	    end \n" +
-" if (@barcd = '' OR @barcd is null) and @action in ('U','I') \n" +
-" 	begin \n" +
-"		update batchinfo set barcode=@BRCD where batchid=@batchid  \n" +
-"		update sysinfo set vchCounter=vchCounter+1 where brnid=@brnid and acyear = @acyr and vchName = 'BARCODE' and macabr=@macabr  \n" +
-"	end \n" +
-"	update batchinfo set expdt = case when convert(int,LEFT(expmnth,2)) between 1 and 12 \n" +
-"		and convert(int,right(expmnth,2))  <= (year(getdate())-2000+40)  and LEN(rtrim(expmnth)) =5  \n" +
-"		and expmnth not like '% %'  and expdt = '1900-01-01' then  convert(smalldatetime,LEFT(expmnth,2)+'-01-20'+RIGHT(expmnth,2)) \n" +
-"		else '1900-01-01' end where brnid = @Brnid and acyear=@acyr and batchid = @batchid  \n" +
-"	select @dfname = RTRIM(prdname)+' '+RTRIM(prdpack) from stockInfo where sysprd = @sysprd \n" +
-"	if @Action ='U'  \n" +
-"	begin \n" +
-"		set @lgrmrk = rtrim(@dfname)+' - Batch No ('+RTRIM(@dbatchno)+'): ' \n" +
-"		if @batchno <> @dbatchno \n" +
-"			set @lgrmrk = @lgrmrk +' Batch No Changed to '+rtrim(@batchno) \n" +
-"		if @expmnth <> @dexpmnth \n" +
-"			set @lgrmrk = @lgrmrk +' Exp.Dt Changed from '+rtrim(@dexpmnth)+' to '+rtrim(@expmnth) \n" +
-"		if @mrp <> @dmrp \n" +
-"			set @lgrmrk = @lgrmrk +' MRP Changed from '+ltrim(str(@dmrp))+' to '+ltrim(str(@mrp)) \n" +
-"		if @prate <> @dprate \n" +
-"			set @lgrmrk = @lgrmrk +' Pur.Rate Changed from '+ltrim(str(@dprate))+' to '+ltrim(str(@prate)) \n" +
-"		if @retrate <> @dretrate \n" +
-"			set @lgrmrk = @lgrmrk +' Rate Changed from '+ltrim(str(@dretrate))+' to '+ltrim(str(@retrate)) \n" +
-"		if @opstk <> @dopstk \n" +
-"			set @lgrmrk = @lgrmrk +' Opening Stock Changed from '+ltrim(str(@dopstk))+' to '+ltrim(str(@opstk)) \n" +
-"	end \n" +
-"	if @brnid = 0 \n" +
-"		set @lgrmrk = rtrim(@dfname) +' : Deleted Batch'+rtrim(@dbatchno) \n" +
-"	if LEN(rtrim(@lgrmrk))>50  \n" +
-"	begin \n" +
-"		declare @rcnt int		 \n" +
-"		select @rcnt = COUNT(*)  from LogTable where Sessnid = @sessnid \n" +
-"		--if @rcnt = 0  \n" +
-"	-- insert into LogTable (Brnid,UsrId,MachId,VcType,LogRmk,sysno,Sessnid,logdt) values (@brnid,@usrid,@macid,@vctype,@lgrmrk,@sysno,@sessnid,getdate())  \n" +
-"		--else \n" +
-" --update LogTable set LogRmk =@lgrmrk where sessnid = @sessnid \n" +
-"	end \n" +
-" END;", GlobalClassSqlSev.Sqlcon);
+                        SqlCommand trigcmd = new SqlCommand(TrigBatch, GlobalClassSqlSev.Sqlcon);
                         trigcmd.CommandTimeout = 6000;
                         GlobalClass.GlobalQry = trigcmd.CommandText;
                         trigcmd.ExecuteNonQuery();

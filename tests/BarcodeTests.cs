@@ -1,0 +1,55 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// Batch barcodes on the session's fresh company: the batch trigger TrigBatch (made at the first start) gives each
+    /// batch a purchase makes a barcode of the BARCODE series; then the screens that pick a batch by its barcode.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class BarcodeTests
+    {
+        /// <summary>A purchase bill of one line of a new batch (bill and batch number billNo) saved in Invoice Entry; returns the batch's id.</summary>
+        private static object Purchase(string billNo, string product, string qty)
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, billNo);
+            // As PurchaseTests.Line, with the batch number typed before the line is written.
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(pur, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(pur, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == product);
+                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+            });
+            Session.Call(pur, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.CurrentRow.Cells["ColumnType"].Value = billNo; grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(pur, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            return Session.Scalar("select invtran.batchid from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 5 and invmaster.invno = @p0", billNo);
+        }
+
+        [Fact]
+        public void APurchasesBatchGetsTheNextBarcodeOfTheSeries()
+        {
+            PurchaseTests.Masters();
+            int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'BARCODE'"));
+            object batch = Purchase("BC-1", "PARACETAMOL", "4");
+            DataRow b = Session.Query("select barcode, acyear from batchinfo where batchid = @p0", batch).Rows[0];
+            string abr = Convert.ToString(Session.Scalar("select macabr from sysinfo where vchname = 'BARCODE'"));
+            Assert.Equal((char)(Convert.ToInt32(b["acyear"].ToString().Substring(0, 4)) - 2010 + 65) + abr + (counter + 1).ToString("000000"), b["barcode"]);
+            Assert.Equal(counter + 1, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'BARCODE'")));
+        }
+    }
+}
