@@ -51,5 +51,24 @@ namespace Fenlevio.Tests
             Assert.Equal((char)(Convert.ToInt32(b["acyear"].ToString().Substring(0, 4)) - 2010 + 65) + abr + (counter + 1).ToString("000000"), b["barcode"]);
             Assert.Equal(counter + 1, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'BARCODE'")));
         }
+
+        [Fact]
+        public void BarcodeAdjustmentAddsStockToTheBatchOfABarcode()
+        {
+            object batch = Purchase("BA-1", "AMOXYCILLIN", "5");
+            string code = Convert.ToString(Session.Scalar("select barcode from batchinfo where batchid = @p0", batch));
+            Control ba = Session.Open("Entry", "Barcode Adjustment");
+            Session.Ui(() => ((Control)Session.Field(ba, "txtBarCD")).Text = code);
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            var grid = (DataGridView)Session.Field(ba, "DGV_InvTrn");
+            Assert.Equal("AMOXYCILLIN", Session.Ui(() => grid.Rows[0].Cells["ColumnPrdName2"].Value));
+            Session.Ui(() => grid.Rows[0].Cells["ColumnQnty2"].Value = "3");
+            Session.Call(ba, "btnSavePr_Click");
+            Session.Close(ba);
+            Assert.Equal("", PurchaseTests.Errors());
+            DataTable line = Session.Query("select invtran.qty, invtran.stype from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch);
+            Assert.Equal("3 10", Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0") + " " + line.Rows[0]["stype"]);
+            Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
+        }
     }
 }
