@@ -70,5 +70,30 @@ namespace Fenlevio.Tests
             Assert.Equal("3 10", Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0") + " " + line.Rows[0]["stype"]);
             Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
         }
+
+        [Fact]
+        public void SalesmanStockSavesTheBatchOfABarcodeUnderTheSalesman()
+        {
+            object batch = Purchase("SS-1", "PARACETAMOL", "6");
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            PurchaseTests.Put(sman, "txtSalesMan", "BARCODE SMAN"); PurchaseTests.Put(sman, "txtSmanCode", "BS1");
+            Session.Call(sman, "BtnSaveNew_Click");
+            Session.Close(sman);
+            object slmid = Session.Scalar("select slmid from salesman where salesman = 'BARCODE SMAN'");
+
+            Control ss = Session.Open("Entry", "Salesman Stock");
+            Session.Ui(() => ((ComboBox)Session.Field(ss, "cmbCategory")).SelectedValue = slmid);
+            for (int scan = 0; scan < 2; scan++)
+            {
+                Session.Ui(() => ((Control)Session.Field(ss, "txtBarCD")).Text = Convert.ToString(Session.Scalar("select barcode from batchinfo where batchid = @p0", batch)));
+                Session.Call(ss, "txtBarCD_KeyPress", Session.Field(ss, "txtBarCD"), new KeyPressEventArgs('\r'));
+            }
+            Session.Call(ss, "btnSavePr_Click");
+            Session.Close(ss);
+            Assert.Equal("", PurchaseTests.Errors());
+            DataTable line = Session.Query("select invtran.qty, invtran.slmid from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch);
+            Assert.Equal("2 " + slmid, Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0") + " " + line.Rows[0]["slmid"]);
+            Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
+        }
     }
 }
