@@ -95,5 +95,49 @@ namespace Fenlevio.Tests
             Assert.Equal("2 " + slmid, Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0") + " " + line.Rows[0]["slmid"]);
             Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
         }
+
+        [Fact]
+        public void GoodsIssueIssuesTheBatchOfABarcodeBetweenTwoGodowns()
+        {
+            object batch = Purchase("GI-1", "PARACETAMOL", "5");
+            string code = Convert.ToString(Session.Scalar("select barcode from batchinfo where batchid = @p0", batch));
+            string[] godowns = { "BC STORE A", "BC STORE B" };
+            Control info = Session.Open("Adminstration", "Godown Information");
+            foreach (string g in godowns) { PurchaseTests.Put(info, "txtName", g); Session.Call(info, "btnSave_Click"); }
+            Session.Close(info);
+            object from = Session.Scalar("select godwnid from godown where godwnname = @p0", godowns[0]), to = Session.Scalar("select godwnid from godown where godwnname = @p0", godowns[1]);
+            try
+            {
+                // The login fetches the products and batches (GlobalClass.FetchPRD1, FetchBatch), as at the next start.
+                foreach (string fetch in new[] { "FetchPRD1", "FetchBatch" })
+                    Session.Ui(() => typeof(Entry.GoodsIssue).Assembly.GetType("Fenlevio.GlobalClass").GetMethod(fetch, Type.EmptyTypes).Invoke(null, null));
+                Control issue = Session.Open("Entry", "Sale Invoice", "Goods Issue");
+                foreach (var pick in new[] { Tuple.Create("cmbGodwnFrom", godowns[0]), Tuple.Create("cmbGodwnTo", godowns[1]) })
+                    Session.Ui(() => { var c = (ComboBox)Session.Field(issue, pick.Item1); c.SelectedIndex = c.FindStringExact(pick.Item2); });
+                var grid = (DataGridView)Session.Field(issue, "DGV_GodsIss");
+                // Enter on the issue date opens the line.
+                Session.Call(issue, "txtIssueDt_KeyPress", Session.Field(issue, "txtIssueDt"), new KeyPressEventArgs('\r'));
+                Session.Ui(() => grid.CurrentCell.Selected = true);
+                // The barcode typed on the line's product cell, then in the batch search box, and taken with Enter.
+                Session.Call(issue, "DGV_GodsIss_KeyPress", grid, new KeyPressEventArgs(code[0]));
+                object box = Session.Field(issue, "txt_prdName");
+                foreach (char c in code.Substring(1)) Session.Call(issue, "txt_prdName_KeyPress", box, new KeyPressEventArgs(c));
+                Session.Call(issue, "txt_prdName_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Session.Call(issue, "txt_prdName_KeyPress", box, new KeyPressEventArgs('\r'));
+                Session.Ui(() => grid.Rows[0].Cells["ColumnQnty"].Value = "2");
+                Session.Call(issue, "BtnSaveNew_Click");
+                Session.Close(issue);
+                Assert.Equal("", PurchaseTests.Errors());
+                DataTable line = Session.Query("select issuemast.issfrom, issuemast.issto, issuetran.qty from issuetran join issuemast on issuemast.issidl = issuetran.issid where issuetran.batchid = @p0", batch);
+                Assert.Equal(from + " " + to + " 2", line.Rows[0]["issfrom"] + " " + line.Rows[0]["issto"] + " " + Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0"));
+            }
+            finally
+            {
+                // Other tests of the session see no godown (SaleTests' Goods Issue test refuses an issue without one).
+                Session.Query("delete from godown where godwnname in (@p0, @p1)", godowns[0], godowns[1]);
+                var list = (DataTable)typeof(Entry.GoodsIssue).Assembly.GetType("Fenlevio.GlobalDataTable").GetField("GoDownDt").GetValue(null);
+                Session.Ui(() => { foreach (DataRow r in list.Select("godwnname in ('BC STORE A', 'BC STORE B')")) list.Rows.Remove(r); });
+            }
+        }
     }
 }

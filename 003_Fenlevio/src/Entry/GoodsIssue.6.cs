@@ -208,6 +208,8 @@ namespace Fenlevio.Entry
                 if (e.KeyChar == 13)
                 {
                     gbstr = this.txt_prdName.Text.Trim();
+                    // The pick fills a line of its own (Mono's grid keeps no values in the new row).
+                    if (DGV_GodsIss.CurrentRow != null && DGV_GodsIss.CurrentRow.IsNewRow) { RIndex = DGV_GodsIss.Rows.Add(); DGV_GodsIss.CurrentCell = DGV_GodsIss.Rows[RIndex].Cells["ColumnPrdName"]; }
                    
                     if (PanelPrd.Visible) { DGV_Prd_KeyPress(sender, e); }
                     
