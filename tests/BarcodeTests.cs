@@ -124,7 +124,8 @@ namespace Fenlevio.Tests
                 foreach (char c in code.Substring(1)) Session.Call(issue, "txt_prdName_KeyPress", box, new KeyPressEventArgs(c));
                 Session.Call(issue, "txt_prdName_KeyDown", box, new KeyEventArgs(Keys.Return));
                 Session.Call(issue, "txt_prdName_KeyPress", box, new KeyPressEventArgs('\r'));
-                Session.Ui(() => grid.Rows[0].Cells["ColumnQnty"].Value = "2");
+                // (The grid may hold lines an unsaved issue left in its backup file; the quantity goes on the barcode's line.)
+                Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["ColumnBatchId"].Value) == batch.ToString()).Cells["ColumnQnty"].Value = "2");
                 Session.Call(issue, "BtnSaveNew_Click");
                 Session.Close(issue);
                 Assert.Equal("", PurchaseTests.Errors());

@@ -66,8 +66,11 @@ namespace Fenlevio.Tests
             finally
             {
                 // The other tests of the session work in the one year the first start made.
-                Session.Query("delete from acyear where brnid = @p0 and acyr = @p1; delete from sysinfo where brnid = @p0 and acyear = @p1;" +
+                // The batch trigger refuses a batch delete (its mail call): it is dropped for the delete, as File > Setup's year
+                // delete does, and made again.
+                Session.Query("drop trigger TrigBatch; delete from acyear where brnid = @p0 and acyr = @p1; delete from sysinfo where brnid = @p0 and acyear = @p1;" +
                     " delete from fmtran where acyear = @p1; delete from distran where acyear = @p1; delete from batchinfo where acyear = @p1", brnid, next);
+                Session.Query((string)typeof(Admin.StockAdjustment).GetField("TrigBatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null));
             }
         }
     }
