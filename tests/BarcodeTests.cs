@@ -96,7 +96,7 @@ namespace Fenlevio.Tests
             Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
         }
 
-        [Fact(Skip = "passes alone (the BarcodeTests class), but after the whole suite's other tests the batch picked by its barcode fills no batch on the line (the product only); cause not found")]
+        [Fact]
         public void GoodsIssueIssuesTheBatchOfABarcodeBetweenTwoGodowns()
         {
             object batch = Purchase("GI-1", "PARACETAMOL", "5");

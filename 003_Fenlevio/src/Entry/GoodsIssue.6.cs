@@ -290,8 +290,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Fills the current issue line from the batch row whose batchid matches. The id is placed
-        /// unquoted in the filter, so it must be numeric.
+        /// Fills the current issue line from the batch row whose batchid matches. The id is quoted
+        /// in the filter, as the list a new company's login makes holds it as text.
         /// </summary>
         private void GetDataFromBatchInfo(string batchidGlobal)
         {
@@ -299,7 +299,7 @@ namespace Fenlevio.Entry
             {
                 if (DgvBatch.CurrentRow.Selected)
                 {
-                    DataRow[] dr = GlobalDataTable.BatchInfoDt.Select("batchid =" + batchidGlobal);
+                    DataRow[] dr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchidGlobal + "'");
 
                     DGV_GodsIss.CurrentRow.Cells["ColumnStkRate"].Value = dr[0]["stkrate"].ToString();
                     DGV_GodsIss.CurrentRow.Cells["ColumnTrRate"].Value = dr[0]["transrate"].ToString();
