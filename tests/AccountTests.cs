@@ -348,7 +348,7 @@ namespace Fenlevio.Tests
                 Control ledger = Session.Open("Report", "Customer\\Supplier", screen.Key);
                 var parties = (DataGridView)Session.Field(ledger, "DGV_PtyLed");
                 // The grid writes its balances as it paints; under Xvfb late in a session a window may not paint before this reads it.
-                Session.Call(ledger, "DGV_PtyLed_RowPostPaint");
+                Session.Call(ledger, "DGV_PtyLed_RowPostPaint", parties, null);
                 Assert.Equal(new[] { "LEDGER CUSTOMER | 90.00 DB", "LEDGER SUPPLIER | 12.00 CR" }, Ours(Rows(ledger, "DGV_PtyLed", "fname", "ClmBal")));
                 int customer = Rows(ledger, "DGV_PtyLed", "fname").IndexOf(AccountBooks.Customer);
                 Session.Ui(() => parties.CurrentCell = parties.Rows[customer].Cells["fname"]);
