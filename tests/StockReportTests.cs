@@ -143,5 +143,53 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(new[] { "STK ALPHA|10|0|50", "STK ALPHA|0|4|46" }, Session.Reports().Single().Select().Select(r => string.Join("|", r["PrdName"], Convert.ToDecimal(r["rqty"]).ToString("0.##"), Convert.ToDecimal(r["iqty"]).ToString("0.##"), Convert.ToDecimal(r["clbal"]).ToString("0.##"))));
         }
+
+        [Fact]
+        public void ClosingStockReportsShowABatchsBillsByBarcodeOrTypeAGroupsProductsAndEachProductsStock()
+        {
+            Stock();
+            // A purchase line of type K5-TYPE (the grid's Type column, saved as the batch number); its batch gets a barcode.
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "K5-1");
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(pur, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(pur, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('P'));
+            Session.Ui(() => { var r = list.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["Product"].Value) == "PARACETAMOL"); list.CurrentCell = r.Cells["Product"]; r.Selected = true; });
+            Session.Call(pur, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.CurrentRow.Cells["ColumnType"].Value = "K5-TYPE"; grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = "7"; });
+            Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(pur, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            string code = Convert.ToString(Session.Scalar("select barcode from batchinfo where batchno = @p0", "K5-TYPE"));
+            foreach (var r in new[] { Tuple.Create("Batch/Barcode Analysis", code), Tuple.Create("Product Type Closing Stock", "K5-TYPE") })
+            {
+                Assert.Null(Session.Open(Menu(r.Item1)));
+                PurchaseTests.Put(Session.Menu, "txtBatchBarcode", r.Item2);
+                PurchaseTests.Put(Session.Menu, "MskFDt", Before); PurchaseTests.Put(Session.Menu, "MskTDt", Today);
+                Session.Reports();
+                Session.Call(Session.Menu, "btnPreview_Click");
+                Session.Call(Session.Menu, "btnCancel_Click");
+                Assert.Equal("", PurchaseTests.Errors());
+                Assert.Equal(new[] { "K5-TYPE|K5-1|7|Purchase" }, Session.Reports().Single().Select().Select(x => x["batchno"] + "|" + x["invno"] + "|" + Convert.ToDecimal(x["qty"]).ToString("0.##") + "|" + x["Type"]));
+            }
+            // Stock Hold Value ordered by company lists the products of the group ticked (valued at the purchase rate).
+            Control hold = Session.Open(Menu("Stock Hold Value"));
+            PurchaseTests.Put(hold, "MskFDt", Before); PurchaseTests.Put(hold, "MskTDt", Today);
+            var grps = (DataGridView)Session.Field(hold, "DgvGrps");
+            Session.Ui(() => { grps.Rows.Cast<DataGridViewRow>().First(g => Convert.ToString(g.Cells["GRP1"].Value) == "SL MEDICINE").Cells["ColSelectGrps"].Value = "1"; ((ComboBox)Session.Field(hold, "cmbOrds")).SelectedIndex = 1; });
+            Session.Call(hold, "purchaseToolStripMenuItem_Click");
+            Session.Reports();
+            Session.Call(hold, "btn_Preview_Click");
+            Session.Close(hold);
+            Assert.Equal(new[] { "STK ALPHA|10|4", "STK BETA|7|2", "STK ZERO|0|2" }, Rows(Session.Reports().Single(), "PrdName", "RQty", "ISqty"));
+            // Rack Wise Closing Stock gives each product's opening and closing stock of the year.
+            Session.Reports();
+            Assert.Null(Session.Open(Menu("Rack Wise Closing Stock")));
+            Assert.Equal(new[] { "STK ALPHA|40|46", "STK BETA|25|30", "STK ZERO|2|0" }, Rows(Session.Reports().Single(), "Product", "opstk", "clstk"));
+        }
     }
 }

@@ -120,7 +120,7 @@ namespace Fenlevio.LoginFrm
                 "round(vstkdtl.stkrate,2) as 'Stock Rate',round(vstkdtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,"+
                 "round(vstkdtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,"+
                 "vstkdtl.rate1 as 'Rate1',vstkdtl.rate2 as 'Rate2',round(vstkdtl.purdis,2) as PurDis,vstkdtl.brnid,mfgname,Rack,"+
-                "vstkdtl.clfrstk, unitid,'0' as opstk,'0' as clstk from vstkdtl left join batchinfo on batchinfo.acyear = '"+GlobalClass.GlobalAcYear+"' "+
+                "vstkdtl.clfrstk, unitid,sum(case when batchinfo.opstk is null then 0 else batchinfo.opstk end) as opstk,sum(case when batchinfo.clstk is null then 0 else batchinfo.clstk end) as clstk from vstkdtl left join batchinfo on batchinfo.acyear = '"+GlobalClass.GlobalAcYear+"' "+
                 "and vstkdtl.sysprd = batchinfo.sysprd where vstkdtl.brnid='" + GlobalClass.GlobalBrID + "' "+
                 "group by vstkdtl.sysprd,vstkdtl.prdname, vstkdtl.prdpack, vstkdtl.unqbarcd, vstkdtl.prate, vstkdtl.retrate, "+ 
                 "vstkdtl.mrp, vstkdtl.stkrate,vstkdtl.trnrate, ptaxid, taxdesc, psysid,vstkdtl.saldis,SlRtOn,StkRtOn,TrnRtOn,"+ 
