@@ -120,7 +120,7 @@ namespace Fenlevio.Tests
         /// <summary>
         /// Utility > Utility opens the utility (proforma) invoice in a window of its own. Its product pick fills the line's
         /// tax; Save keeps a cash and a credit invoice of two lines in OrderMast/OrderTran, priced at the rate chosen as Sale
-        /// On, with their tax, and moves no stock.
+        /// On, with their tax, and moves no stock; each takes the next number of the RETAILINVCE series.
         /// </summary>
         [Fact]
         public void UtilityInvoiceSavesACashAndACreditInvoiceOfTwoLines()
@@ -132,7 +132,9 @@ namespace Fenlevio.Tests
             try
             {
                 decimal para = SaleTests.Stock("PARACIP 500");
+                int counter = SaleTests.Counter("RETAILINVCE");
                 var saved = new List<string>();
+                var numbers = new List<int>();
                 foreach (bool credit in new[] { false, true })
                 {
                     Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
@@ -143,9 +145,12 @@ namespace Fenlevio.Tests
                     }
                     PosLine(bill, "PARACIP 500", credit ? "1" : "2");
                     PosLine(bill, "AZITHRAL 250", "1");
+                    string shown = SaleTests.Text(bill, "txtBillNo");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
-                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
+                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid, ordno from ordermast where ordid = @p0", id).Rows[0];
+                    Assert.Equal(shown, m["ordno"].ToString());
+                    numbers.Add(int.Parse(shown.Substring(shown.Length - 6)));
                     string lines = string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from ordertran where sysno = @p0 order by slno", id).Select()
                         .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
                     saved.Add(Convert.ToInt32(m["cacr"]) + " " + m["name"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
@@ -156,6 +161,8 @@ namespace Fenlevio.Tests
                 string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
                 Assert.Equal(new[] { "2  160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "1 RAMESH TRADERS 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);
                 Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
+                Assert.Equal(new[] { counter + 1, counter + 2 }, numbers);
+                Assert.Equal(counter + 2, SaleTests.Counter("RETAILINVCE"));
             }
             finally
             {
@@ -167,7 +174,7 @@ namespace Fenlevio.Tests
         /// <summary>
         /// Report > Sales > Doctor Prescription, on a pharmacy company (the login reads AllowPharmacy into AlowFarma, and the
         /// menu then adds the DOCTPRESC series): a cash and a credit prescription of two lines, kept in OrderMast (vctype 2)
-        /// and OrderTran under the DOCTPRESC series' numbers.
+        /// and OrderTran under the DOCTPRESC series' numbers, with the tax their tax-inclusive amounts hold.
         /// </summary>
         [Fact]
         public void DoctorPrescriptionSavesACashAndACreditPrescriptionOfTwoLines()
@@ -195,14 +202,14 @@ namespace Fenlevio.Tests
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
                     DataRow m = Session.Query("select ordno, vctype, cacr, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
-                    string lines = string.Join(", ", Session.Query("select qty, amt from ordertran where sysno = @p0 order by slno", id).Select()
+                    string lines = string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from ordertran where sysno = @p0 order by slno", id).Select()
                         .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
                     saved.Add(m["ordno"] + " " + m["vctype"] + " " + m["cacr"] + " " + Convert.ToDecimal(m["ordamt"]).ToString("0") + " " + m["fn_sysid"] + ": " + lines);
                     Session.Answer(DialogResult.Yes);
                     SaleTests.Click(bill, "btnClear_Click");
                 }
                 string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
-                Assert.Equal(new[] { "DP-" + (counter + 1).ToString("000000") + " 2 2 160 0: 2 80, 1 80", "DP-" + (counter + 2).ToString("000000") + " 2 1 120 " + party + ": 1 40, 1 80" }, saved);
+                Assert.Equal(new[] { "DP-" + (counter + 1).ToString("000000") + " 2 2 160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "DP-" + (counter + 2).ToString("000000") + " 2 1 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);
                 Assert.Equal(counter + 2, SaleTests.Counter("DOCTPRESC"));
                 Session.Close(bill);
             }

@@ -427,9 +427,9 @@ namespace Fenlevio.Entry
             {
                 if (TxRt != 0)
                 {
-                    // For inclusive rates this reduces to TxRt/(100+TxRt). For example, 112 at 12%
-                    // gives 12.
-                    Uamt = ((TxAmt / unit) * ((100 / ((100 + TxRt) / TxRt)) / 100));
+                    // TxRt is the CGST half of the rate, so the amount holds twice it: one half's
+                    // share is TxRt/(100+2*TxRt). For example, 112 at 12% (TxRt 6) gives 6.
+                    Uamt = ((TxAmt / unit) * ((100 / ((100 + TxRt * 2) / TxRt)) / 100));
                 }
             }
             else
@@ -491,12 +491,12 @@ namespace Fenlevio.Entry
                 TVal = Convert.ToDecimal(DGVSaleInv.Rows[rowndx].Cells["ColTxRt"].Value);
 
             }
-            // For the first sale mode, ColAmount is treated as tax-inclusive and backed out. For
-            // example, 105 at 5% gives a base of 100 and CGST and SGST of 5 each. This replaces
-            // the mode 2 values written above.
+            // For the first sale mode, ColAmount is treated as tax-inclusive and backed out at the
+            // whole rate (twice the CGST half in ColTxRt). For example, 112 at 12% gives a base of
+            // 100 and CGST and SGST of 6 each. This replaces the mode 2 values written above.
             if (cmbsale.SelectedIndex == 0)
             {
-                 tcalc = Convert.ToDecimal(DGVSaleInv.Rows[rowndx].Cells["ColAmount"].Value) * 100 / (100 + TVal);
+                 tcalc = Convert.ToDecimal(DGVSaleInv.Rows[rowndx].Cells["ColAmount"].Value) * 100 / (100 + TVal * 2);
                  Tvalue = tcalc * (TVal / 100);
                 DGVSaleInv.Rows[rowndx].Cells["ColCgst"].Value =Tvalue.ToString();
                 DGVSaleInv.Rows[rowndx].Cells["ColSgst"].Value =Tvalue.ToString();

@@ -438,6 +438,7 @@ namespace Fenlevio.Entry
                     Rcmd.CommandText = ce;
                     Rcmd.Connection = GlobalClassSqlSev.Sqlcon;
                     OrdIdGlobal = Rcmd.ExecuteScalar().ToString();
+                    UpdateBillCounter();
                 }
             }
             else
