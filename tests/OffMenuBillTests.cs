@@ -37,16 +37,16 @@ namespace Fenlevio.Tests
         /// <summary>
         /// A cash and a credit labour bill of two lines in the LBRBILL series (vctype 23). The credit bill's customer is made
         /// in Party Information after the login: the party box reads the customers (GlobalDataTable.FMastersale) again.
+        /// Both are saved on one open screen, as its save clears it for the next bill.
         /// </summary>
         [Fact]
         public void LabourBillSavesACashAndACreditBillOfTwoLines()
         {
             SaleTests.Masters();
+            Control bill = Session.OpenTab("Labour Bill");
+            Assert.IsType<Entry.LabourBill>(bill);
             foreach (bool credit in new[] { false, true })
             {
-                // Each bill on the screen as it opens: under Mono the grid of a cleared bill gets no new line (its editing row is lost).
-                Control bill = Session.OpenTab("Labour Bill");
-                Assert.IsType<Entry.LabourBill>(bill);
                 Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
                 Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = credit ? 0 : 1);
                 SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
@@ -76,8 +76,8 @@ namespace Fenlevio.Tests
                 // The lines stand under the bill's number (datafetch reads them so).
                 Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
                     .Select(r => r["remarks"] + " " + Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
-                Session.Close(bill);
             }
+            Session.Close(bill);
         }
     }
 }

@@ -124,6 +124,21 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override DataGridViewColumnCollection CreateColumnsInstance() { return new NamedColumnCollection(this); }
 
+        /// <summary>
+        /// Whether the grid offers its new line. Turned off while the current cell stands on the new line, the
+        /// line's editing is cancelled first, while the grid still has it, as Windows Forms does (Mono's grid
+        /// cancels it after, finds no new line then, and so never offers one again, even when turned back on).
+        /// </summary>
+        public new bool AllowUserToAddRows
+        {
+            get { return base.AllowUserToAddRows; }
+            set
+            {
+                if (!value && base.AllowUserToAddRows && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex) CancelEdit();
+                base.AllowUserToAddRows = value;
+            }
+        }
+
         private IBindingList boundList;
 
         /// <summary>
