@@ -373,16 +373,16 @@ namespace Fenlevio.Entry
                     // unlike the Select filter above. The query uses the shared connection
                     // GlobalClassSqlSev.Sqlcon, and SqlDataAdapter.Fill opens and closes it if it
                     // is not already open.
-                    SqlDataAdapter txad = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
+                    SqlDataAdapter txad = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
                     txad.SelectCommand.Parameters.AddWithValue("@taxid", slctdrow[0]["staxid"].ToString());
                     txad.Fill(txdt);
                     // When the tax id has no taxinfo row, the tax cells are left as they were. A
                     // reused grid row can therefore keep tax values from an earlier item.
                     if (txdt.Rows.Count > 0)
                     {
-                        // Only the first joined row is used if the tax id has several taxinfo
-                        // rows.
-                        DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = txdt.Rows[0]["taxrt"].ToString();
+                        // The line's rate is the tax's whole rate (CGST and SGST together), as the
+                        // POS screen reads it; the other flags come from the first joined row.
+                        DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = txdt.Rows[0]["taxrate"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxOnQty"].Value = txdt.Rows[0]["txonqty"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxOnRt"].Value = txdt.Rows[0]["txonrt"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxAftDis"].Value = txdt.Rows[0]["txaftdisc"].ToString();

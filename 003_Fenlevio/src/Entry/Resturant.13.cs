@@ -534,12 +534,12 @@ namespace Fenlevio.Entry
             {
                 if (MessageBox.Show(" Do You Want to Save ?", "message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    // The card update and the tax thread start before SavePos and run alongside
-                    // it, so their order with the save is not fixed.
+                    // The card update starts on its own thread before SavePos. addInvTax runs
+                    // first on this thread, as the Enter button has it: it fills strBrnids, the
+                    // branches SaveDataWithMultiComp saves a bill for.
                     Thread myThread = new Thread(SaveCardMembAmt);
                     myThread.Start();
-                    System.Threading.Thread ThrSave = new System.Threading.Thread(addInvTax);
-                    ThrSave.Start();
+                    addInvTax();
                     SavePos();
                 }
                 else

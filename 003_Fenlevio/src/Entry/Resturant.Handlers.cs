@@ -186,21 +186,9 @@ namespace Fenlevio.Entry
             }
             if (e.KeyChar == '\r')
             {
-                bool abc = CheckBarCode(txtBarcdPrd.Text);
-                if (abc)
-                {
-                    Enterfnc(SysprdGlobal);
-                }
-                else
-                {
-                    MessageBox.Show("Barcode Not Found");
-                    txtBarcdPrd.Focus();
-
-                    focpos = 0;
-                    cnt = 0;
-
-                    txtBarcdPrd.Text = "";
-                }
+                // Enterfnc looks the product or scanned code up among the batches itself, as the
+                // POS screens do; with no match it says so and adds nothing.
+                Enterfnc(SysprdGlobal);
                 // A product that goes in with a zero sale rate sends the cashier to enter a rate.
                 if (DGV_Sale.Rows.Count > 0 && DGV_Sale.Rows[DGV_Sale.CurrentRow.Index].Cells["ColRate"].Value != null && Convert.ToDecimal(DGV_Sale.Rows[DGV_Sale.CurrentRow.Index].Cells["ColRate"].Value) == 0)
                 {
@@ -573,44 +561,6 @@ namespace Fenlevio.Entry
             InvType = 2;
             string vchno = GetBillNo(InvType);
             return vchno;
-        }
-
-        private bool CheckBarCode(string search)
-        {
-            bool ret = false;
-            int count = 0;
-            DataRow[] result2 = null;
-            // Doubling single quotes keeps the search text inside a quoted literal in the
-            // DataTable Select expression.
-            string safe = (search ?? "").Replace("'", "''");
-            // An exact product name match is tried first. Barcodes in ProductSale, both barcode
-            // and prdbarcd, are tried only when no name matches.
-            DataRow[] result = GlobalDataTable.stkprddt.Select("prdname ='" + safe + "'");
-            foreach (DataRow dr in result)
-            {
-                count = 1;
-                ret = true;
-            }
-            if (count == 0)
-            {
-
-                if (GlobalDataTable.ProductSale.Rows.Count > 0)
-                {
-                    result2 = GlobalDataTable.ProductSale.Select("barcode ='" + safe + "' or prdbarcd ='" + safe + "' ");
-                    foreach (DataRow dr in result2)
-                    {
-                        count = 1;
-                        ret = true;
-                    }
-                }
-            }
-
-            if (count == 0)
-            {
-
-                ret = false;
-            }
-            return ret;
         }
 
         private string InList(string prefix, string ids, List<SqlParameter> prms)

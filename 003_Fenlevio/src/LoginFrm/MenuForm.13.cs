@@ -190,6 +190,8 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void linkKOT_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // Each screen bills in the sale series (vctype 1), as the menu's other POS openers set it.
+            GlobalClass.SaleType = 1;
             if (GlobalClass.ShowKot)
             {
                 Fenlevio.Entry.Resturant rt = new Fenlevio.Entry.Resturant();

@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>The restaurant screen (Entry.Resturant), opened from the menu's KOT link, on SaleTests' masters.</summary>
+    [Collection("Fenlevio")]
+    public class RestaurantTests
+    {
+        /// <summary>Sets the project setting's Active in File > Setup's Default Setting and saves it, as the user does; returns the one before.</summary>
+        private static string Setting(string name, string active)
+        {
+            Control setup = Session.Open("File", "Setup");
+            Session.Call(setup, "btnBillSetup_Click");
+            var grid = (DataGridView)Session.Field(setup, "DGVSaleBillD");
+            string before = Session.Ui(() =>
+            {
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Colsname"].Value) == name);
+                string old = Convert.ToString(row.Cells["ColActive"].Value);
+                row.Cells["ColActive"].Value = active;
+                return old;
+            });
+            Session.Call(setup, "btnSBSave_Click");
+            Session.Close(setup);
+            return before;
+        }
+
+        /// <summary>
+        /// ShowKot switched on in Menu Setting shows the KOT link, which opens the restaurant screen: a cash bill and a credit
+        /// bill to the customer, two lines each, in the retail invoice series, with their tax, stock and the customer's posting.
+        /// </summary>
+        [Fact]
+        public void KotLinkOpensTheRestaurantScreenWhichSavesACashAndACreditBill()
+        {
+            SaleTests.Masters();
+            string old = Setting("ShowKot", "1");
+            Entry.Resturant rt;
+            try
+            {
+                Session.Call(Session.Menu, "linkKOT_LinkClicked", null, null);
+                rt = Session.OpenForms().OfType<Entry.Resturant>().Last();
+            }
+            finally
+            {
+                Setting("ShowKot", old);
+            }
+            // The link shows after the next login, which also loads the customers (GlobalDataTable.FMastersale) the screen lists.
+            typeof(Entry.Resturant).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("fetchfname").Invoke(null, null);
+            int counter = SaleTests.Counter("RETAILINVCE");
+            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            // The bill's preview (its menu's Bill Preview) in place of the printer.
+            Session.Call(rt, "billPreviewToolStripMenuItem_Click");
+            Session.Reports();
+            foreach (bool credit in new[] { false, true })
+            {
+                PosLine(rt, "PARACIP 500", credit ? "1" : "2");
+                PosLine(rt, "AZITHRAL 250", credit ? "2" : "1");
+                Session.Call(rt, credit ? "BtnCrdt_Click" : "BtnCash_Click");
+                if (credit)
+                {
+                    SaleTests.Keys(rt, "txtParty_KeyPress", "txtParty", "RAMESH TRADERS\r");
+                }
+                else
+                {
+                    Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(rt, "txtReceiveAmt")).Value = 200);
+                }
+                Session.Answer(DialogResult.Yes);
+                Assert.Empty(Enter(rt));
+            }
+            Session.Call(rt, "billPreviewToolStripMenuItem_Click");
+            string[] no = { "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000") };
+            Assert.Equal(no, Session.Reports().Select(t => t.Rows[0]["invno"].ToString()));
+            DataTable bills = Session.Query("select sysno, cacr, fn_sysid, invamt, saletax from invmaster where vctype = 1 and invno in (@p0, @p1) order by invno", no[0], no[1]);
+            object party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'");
+            Assert.Equal(new[] { "2 0 160 17.14", "1 " + party + " 200 21.43" },
+                bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Convert.ToDecimal(r["invamt"]).ToString("0.##") + " " + Convert.ToDecimal(r["saletax"]).ToString("0.##")));
+            Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Session.Query("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bills.Rows[0]["sysno"]).Select()
+                .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0") + " " + Convert.ToDecimal(r["taxsuf"]).ToString("0.00")));
+            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
+            Assert.Equal(200m, Convert.ToDecimal(Session.Scalar("select dramt from fintran where sysno = @p0 and fn_sysid = @p1", bills.Rows[1]["sysno"], party)));
+            Session.Ui(() => rt.Close());
+        }
+
+        private static System.Collections.Generic.List<string> Enter(Form rt)
+        {
+            Session.Messages();
+            SaleTests.Keys(rt, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+            return Session.Messages().Where(m => !m.Contains("Do You Want to Save") && !m.StartsWith("report:")).ToList();
+        }
+
+        /// <summary>A line: the product's name typed in the scan box and Enter, then its quantity in the line's cell.</summary>
+        private static void PosLine(Form rt, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(rt, "DGV_Sale");
+            SaleTests.Keys(rt, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
+            Session.Call(rt, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+        }
+    }
+}
