@@ -20,6 +20,7 @@ namespace Fenlevio.Tests
             {
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Colsname"].Value) == name);
                 string old = Convert.ToString(row.Cells["ColActive"].Value);
+                // What the check box's TrueValue/FalseValue give ("1"/"0"), which the login's PrjSettingCall reads.
                 row.Cells["ColActive"].Value = active;
                 return old;
             });
@@ -29,8 +30,9 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// ShowKot switched on in Menu Setting shows the KOT link, which opens the restaurant screen: a cash bill and a credit
-        /// bill to the customer, two lines each, in the retail invoice series, with their tax, stock and the customer's posting.
+        /// ShowKot switched on in Menu Setting shows the KOT link, which opens the restaurant screen: a cash bill on a table and a
+        /// credit bill to the customer, two lines each, in the retail invoice series, with their tax, stock and the customer's
+        /// posting, not an empty one; Find lists the table's bill and a line changed there saves over it.
         /// </summary>
         [Fact]
         public void KotLinkOpensTheRestaurantScreenWhichSavesACashAndACreditBill()
@@ -49,11 +51,29 @@ namespace Fenlevio.Tests
             }
             // The link shows after the next login, which also loads the customers (GlobalDataTable.FMastersale) the screen lists.
             typeof(Entry.Resturant).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("fetchfname").Invoke(null, null);
-            int counter = SaleTests.Counter("RETAILINVCE");
-            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
             // The bill's preview (its menu's Bill Preview) in place of the printer.
             Session.Call(rt, "billPreviewToolStripMenuItem_Click");
             Session.Reports();
+            try
+            {
+                Bills(rt);
+            }
+            finally
+            {
+                Session.Call(rt, "billPreviewToolStripMenuItem_Click");
+                Session.Ui(() => rt.Close());
+            }
+        }
+
+        private static void Bills(Entry.Resturant rt)
+        {
+            int counter = SaleTests.Counter("RETAILINVCE");
+            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            // A bill without lines is not saved.
+            Session.Call(rt, "BtnCash_Click");
+            Session.Answer(DialogResult.Yes);
+            Assert.Empty(Enter(rt));
+            Assert.Equal(counter, SaleTests.Counter("RETAILINVCE"));
             foreach (bool credit in new[] { false, true })
             {
                 PosLine(rt, "PARACIP 500", credit ? "1" : "2");
@@ -65,12 +85,12 @@ namespace Fenlevio.Tests
                 }
                 else
                 {
+                    SaleTests.Put(rt, "txtPosCustName", "T7");
                     Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(rt, "txtReceiveAmt")).Value = 200);
                 }
                 Session.Answer(DialogResult.Yes);
                 Assert.Empty(Enter(rt));
             }
-            Session.Call(rt, "billPreviewToolStripMenuItem_Click");
             string[] no = { "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000") };
             Assert.Equal(no, Session.Reports().Select(t => t.Rows[0]["invno"].ToString()));
             DataTable bills = Session.Query("select sysno, cacr, fn_sysid, invamt, saletax from invmaster where vctype = 1 and invno in (@p0, @p1) order by invno", no[0], no[1]);
@@ -81,7 +101,24 @@ namespace Fenlevio.Tests
                 .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0") + " " + Convert.ToDecimal(r["taxsuf"]).ToString("0.00")));
             Assert.Equal(new[] { para - 3, azi - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
             Assert.Equal(200m, Convert.ToDecimal(Session.Scalar("select dramt from fintran where sysno = @p0 and fn_sysid = @p1", bills.Rows[1]["sysno"], party)));
-            Session.Ui(() => rt.Close());
+
+            // Find lists the bills with their tables; entering the cash bill's row loads it, and a line changed saves over it.
+            Session.Call(rt, "Findtab_Click");
+            var find = (DataGridView)Session.Field(rt, "DGV_Find");
+            Session.Ui(() => find.CurrentCell = find.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == no[0]).Cells["BillNo"]);
+            Session.Settle();
+            Assert.Equal("T7", SaleTests.Text(rt, "txtPosCustName"));
+            var grid = (DataGridView)Session.Field(rt, "DGV_Sale");
+            int qty = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[qty]; grid.Rows[0].Cells[qty].Value = "3"; });
+            Session.Call(rt, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(qty, 0));
+            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(rt, "txtReceiveAmt")).Value = 200);
+            Session.Answer(DialogResult.Yes);
+            Assert.Empty(Enter(rt));
+            Assert.Equal(new object[] { 200m, "T7" }, Session.Query("select invamt, addr1 from invmaster where sysno = @p0", bills.Rows[0]["sysno"]).Rows[0].ItemArray.Select((v, k) => k == 0 ? (object)Convert.ToDecimal(v) : v));
+            Assert.Equal(new[] { "3 120", "1 80" }, Session.Query("select qty, amt from invtran where sysno = @p0 order by slno", bills.Rows[0]["sysno"]).Select()
+                .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
+            Assert.Equal(para - 4, SaleTests.Stock("PARACIP 500"));
         }
 
         private static System.Collections.Generic.List<string> Enter(Form rt)
