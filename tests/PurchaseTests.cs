@@ -127,6 +127,14 @@ namespace Fenlevio.Tests
             Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
         }
 
+        /// <summary>Enter on the blank line after the last one ends the lines: the screen sums their taxes into its tax grid, which the save writes as the bill's tax rows.</summary>
+        internal static void EndLines(Control screen)
+        {
+            var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
+            Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]);
+            Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+        }
+
         [Fact]
         public void InvoiceEntrySavesABillOfTwoLinesAndFindsItForAnEdit()
         {
@@ -142,6 +150,7 @@ namespace Fenlevio.Tests
             Header(pur, "B-101");
             Line(pur, "PARACETAMOL", "10");
             Line(pur, "AMOXYCILLIN", "5");
+            EndLines(pur);
             Put(pur, "txttot", 168.0);
             Session.Call(pur, "BtnSaveNew_Click");
 
@@ -154,6 +163,8 @@ namespace Fenlevio.Tests
             Assert.Equal(Stock(stock, 5, 10), Stock());
             // The bill is posted to the supplier's ledger: a purchase on credit is its credit.
             Assert.Equal("0|168", Posting(bill.Rows[0]["sysno"], 5));
+            // Its tax rows (the VAT/GST purchase registers' source): value, tax, CGST and SGST of its one tax.
+            Assert.Equal(new[] { "150|18|9|9" }, Rows(Session.Query("select prdvalue, taxamt, cgst, sgst from invtaxinfo where sysno = @p0", bill.Rows[0]["sysno"]), "{0:0.##}|{1:0.##}|{2:0.##}|{3:0.##}"));
 
             // Find lists the bill; opened, its first line takes 12 and is saved again.
             Session.Call(pur, "BtnFind_Click");

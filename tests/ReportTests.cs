@@ -72,6 +72,7 @@ namespace Fenlevio.Tests
             foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" }) Session.Call(pur, box + "_KeyPress", Session.Field(pur, box), new KeyPressEventArgs('\r'));
             PurchaseTests.Line(pur, "XRPT ALPHA", "10");
             PurchaseTests.Line(pur, "ZRPT BETA", "6");
+            PurchaseTests.EndLines(pur);
             Put(pur, "txttot", 313.6);
             Save(pur, "BtnSaveNew_Click");
             Session.Close(pur);
@@ -242,8 +243,20 @@ namespace Fenlevio.Tests
             // The GST check list's purchase side: the bill with its 12% tax.
             Control gst = Session.Open("Report", "Statutory Reports", "GST Check List");
             Session.Call(gst, "btnRefresh_Click");
-            Assert.Equal(new[] { "RPT-P1|313.6|33.6" }, Rows(Grid(gst, "DGV_InvoicePurch"), "invno", new[] { "invno", "invamt", "txamt" }, "RPT-P1"));
+            // The tax of its lines and of its tax rows; the bill clicked, its tax rows.
+            DataTable purchases = Grid(gst, "DGV_InvoicePurch");
+            Assert.Equal(new[] { "RPT-P1|313.6|33.6|33.6" }, Rows(purchases, "invno", new[] { "invno", "invamt", "txamt", "gst_amt" }, "RPT-P1"));
+            int bill = purchases.Rows.IndexOf(purchases.Select("invno = 'RPT-P1'").Single());
+            Session.Call(gst, "DGV_InvoicePurch_CellClick", Session.Field(gst, "DGV_InvoicePurch"), new DataGridViewCellEventArgs(0, bill));
+            Assert.Equal(new[] { "280|16.8|16.8" }, Rows(Grid(gst, "DGV_InvTaxPurch"), "ColTaxType", new[] { "ColPrdVal", "ColCgst", "ColSgst" }, "GST 12"));
             Session.Close(gst);
+            // The VAT/GST purchase register (no menu entry opens it; MenuForm opens its tab): the bill by its tax.
+            Control vat = Session.OpenTab("Purshase VAT Report");
+            Put(vat, "txtFrmDt", Today); Put(vat, "txtToDt", Today);
+            Session.Call(vat, "txtToDt_ButtonCustom2Click");
+            DataTable register = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(vat, "crystalReportViewer1")).ReportSource).GetData());
+            Assert.Equal(new[] { "RPT-P1|RPT SUPPLIER|12|280|16.8|16.8|313.6" }, Rows(register, "invno", new[] { "invno", "name", "taxrate", "prdvalue", "cgst", "sgst", "billamt" }, "RPT-P1"));
+            Session.Close(vat);
         }
 
         [Fact]
