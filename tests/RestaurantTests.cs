@@ -19,9 +19,15 @@ namespace Fenlevio.Tests
             string before = Session.Ui(() =>
             {
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Colsname"].Value) == name);
-                string old = Convert.ToString(row.Cells["ColActive"].Value);
-                // What the check box's TrueValue/FalseValue give ("1"/"0"), which the login's PrjSettingCall reads.
-                row.Cells["ColActive"].Value = active;
+                DataGridViewCell cell = row.Cells["ColActive"];
+                string old = Convert.ToString(cell.Value);
+                if ((old == "1") != (active == "1"))
+                {
+                    // The user's click on the check box, then leaving the cell: the cell stores its TrueValue/FalseValue ("1"/"0").
+                    grid.CurrentCell = cell;
+                    typeof(DataGridViewCell).GetMethod("OnContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cell, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
+                    grid.EndEdit();
+                }
                 return old;
             });
             Session.Call(setup, "btnSBSave_Click");
