@@ -154,12 +154,13 @@ namespace DevComponents.DotNetBar.Controls
         /// <summary>
         /// Typing in the new line makes it a line of its own, below which the grid offers a fresh new line, as Windows
         /// Forms does at the first keystroke (Mono's grid does so only once the line's edit has ended, after CellEndEdit,
-        /// so that a handler turning AllowUserToAddRows off there removed the typed line).
+        /// so that a handler turning AllowUserToAddRows off there removed the typed line). A bound grid's new line is a
+        /// row of its list already (Mono's grid adds it to the list as the line is entered).
         /// </summary>
         private void EditingTextChanged(object sender, EventArgs e)
         {
             DataGridViewCell cell = CurrentCell;
-            if (cell == null || !IsCurrentCellInEditMode || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
+            if (cell == null || DataSource != null || !IsCurrentCellInEditMode || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
                 || string.Equals(((Control)sender).Text, Convert.ToString(cell.FormattedValue))) return;
             monoNewRowEditing.SetValue(this, false);
             monoEditingRow.SetValue(this, null);
