@@ -124,6 +124,15 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override DataGridViewColumnCollection CreateColumnsInstance() { return new NamedColumnCollection(this); }
 
+        /// <summary>A check box column's cells keep its TrueValue/FalseValue as their value (see <see cref="ValueCheckBoxCell"/>).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            var t = e.Column.CellTemplate as DataGridViewCheckBoxCell;
+            if (t != null && t.GetType() == typeof(DataGridViewCheckBoxCell))
+                e.Column.CellTemplate = new ValueCheckBoxCell { TrueValue = t.TrueValue, FalseValue = t.FalseValue, IndeterminateValue = t.IndeterminateValue, ThreeState = t.ThreeState, Style = t.Style, ValueType = t.ValueType };
+            base.OnColumnAdded(e);
+        }
+
         /// <summary>
         /// Whether the grid offers its new line. Turned off while the current cell stands on the new line, the
         /// line's editing is cancelled first, while the grid still has it, as Windows Forms does (Mono's grid
@@ -137,48 +146,6 @@ namespace DevComponents.DotNetBar.Controls
                 if (!value && base.AllowUserToAddRows && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex) CancelEdit();
                 base.AllowUserToAddRows = value;
             }
-        }
-
-        // Mono's grid keeps the line being typed as its new line until the line's edit ends; these are its own members.
-        private static readonly System.Reflection.FieldInfo monoEditingRow = typeof(DataGridView).GetField("editing_row", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        private static readonly System.Reflection.FieldInfo monoNewRowEditing = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-        private static readonly System.Reflection.MethodInfo monoPrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-
-        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
-        {
-            base.OnEditingControlShowing(e);
-            e.Control.TextChanged -= EditingTextChanged;
-            e.Control.TextChanged += EditingTextChanged;
-        }
-
-        /// <summary>
-        /// Typing in the new line makes it a line of its own, below which the grid offers a fresh new line, as Windows
-        /// Forms does at the first keystroke (Mono's grid does so only once the line's edit has ended, after CellEndEdit,
-        /// so that a handler turning AllowUserToAddRows off there removed the typed line).
-        /// </summary>
-        private void EditingTextChanged(object sender, EventArgs e)
-        {
-            DataGridViewCell cell = CurrentCell;
-            if (cell == null || !IsCurrentCellInEditMode || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
-                || string.Equals(((Control)sender).Text, Convert.ToString(cell.FormattedValue))) return;
-            monoNewRowEditing.SetValue(this, false);
-            monoEditingRow.SetValue(this, null);
-            monoPrepareEditingRow.Invoke(this, new object[] { true, false });
-        }
-
-        /// <summary>
-        /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
-        /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
-        /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
-        /// </summary>
-        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
-        {
-            if (e.KeyData == Keys.Enter && IsCurrentCellInEditMode)
-            {
-                DataGridViewCell cell = CurrentCell;
-                if (!EndEdit() || CurrentCell != cell) return true;
-            }
-            return base.ProcessDataGridViewKey(e);
         }
 
         private IBindingList boundList;
@@ -495,6 +462,67 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+    }
+
+    /// <summary>
+    /// A check box cell of a column with TrueValue and FalseValue: a tick stores TrueValue or FalseValue as the cell's
+    /// value and a value equal to TrueValue shows ticked, as in Windows Forms (Mono's cell stores true/false and shows
+    /// only a true value ticked).
+    /// </summary>
+    public class ValueCheckBoxCell : DataGridViewCheckBoxCell
+    {
+        private bool Mapped { get { return TrueValue != null && FalseValue != null && !ThreeState; } }
+
+        private bool Ticked
+        {
+            get
+            {
+                object v = EditingCellValueChanged ? EditingCellFormattedValue : Value;
+                return v is bool ? (bool)v : v != null && v.ToString() == TrueValue.ToString();
+            }
+        }
+
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            if (Mapped && value is bool) value = (bool)value ? TrueValue : FalseValue;
+            return base.SetValue(rowIndex, value);
+        }
+
+        public override void PrepareEditingCellForEdit(bool selectAll)
+        {
+            if (Mapped) EditingCellFormattedValue = Ticked; else base.PrepareEditingCellForEdit(selectAll);
+        }
+
+        protected override void OnContentClick(DataGridViewCellEventArgs e)
+        {
+            if (Mapped) Toggle(); else base.OnContentClick(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
+        {
+            if (Mapped && e.KeyData == Keys.Space) Toggle(); else base.OnKeyUp(e, rowIndex);
+        }
+
+        private void Toggle()
+        {
+            if (ReadOnly) return;
+            if (!IsInEditMode) DataGridView.BeginEdit(false);
+            EditingCellFormattedValue = !Ticked;
+            EditingCellValueChanged = true;
+            DataGridView.InvalidateCell(this);
+        }
+
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            if (!Mapped)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+                return;
+            }
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+            if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2), Ticked ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+        }
     }
 
     /// <summary>A grid column of check boxes.</summary>
