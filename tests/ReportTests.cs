@@ -243,11 +243,11 @@ namespace Fenlevio.Tests
             // The GST check list's purchase side: the bill with its 12% tax.
             Control gst = Session.Open("Report", "Statutory Reports", "GST Check List");
             Session.Call(gst, "btnRefresh_Click");
-            // The tax of its lines and of its tax rows; the bill clicked, its tax rows.
+            // The tax of its lines and of its tax rows; the bill entered (a click on its row), its tax rows.
             DataTable purchases = Grid(gst, "DGV_InvoicePurch");
             Assert.Equal(new[] { "RPT-P1|313.6|33.6|33.6" }, Rows(purchases, "invno", new[] { "invno", "invamt", "txamt", "gst_amt" }, "RPT-P1"));
             int bill = purchases.Rows.IndexOf(purchases.Select("invno = 'RPT-P1'").Single());
-            Session.Call(gst, "DGV_InvoicePurch_CellClick", Session.Field(gst, "DGV_InvoicePurch"), new DataGridViewCellEventArgs(0, bill));
+            Session.Call(gst, "DGV_InvoicePurch_CellEnter", Session.Field(gst, "DGV_InvoicePurch"), new DataGridViewCellEventArgs(0, bill));
             Assert.Equal(new[] { "280|16.8|16.8" }, Rows(Grid(gst, "DGV_InvTaxPurch"), "ColTaxType", new[] { "ColPrdVal", "ColCgst", "ColSgst" }, "GST 12"));
             Session.Close(gst);
             // The VAT/GST purchase register (no menu entry opens it; MenuForm opens its tab): the bill by its tax.
