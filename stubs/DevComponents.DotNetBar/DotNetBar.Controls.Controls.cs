@@ -124,6 +124,15 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override DataGridViewColumnCollection CreateColumnsInstance() { return new NamedColumnCollection(this); }
 
+        /// <summary>A check box column's cells keep its TrueValue/FalseValue as their value (see <see cref="ValueCheckBoxCell"/>).</summary>
+        protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+        {
+            var t = e.Column.CellTemplate as DataGridViewCheckBoxCell;
+            if (t != null && t.GetType() == typeof(DataGridViewCheckBoxCell))
+                e.Column.CellTemplate = new ValueCheckBoxCell { TrueValue = t.TrueValue, FalseValue = t.FalseValue, IndeterminateValue = t.IndeterminateValue, ThreeState = t.ThreeState, Style = t.Style, ValueType = t.ValueType };
+            base.OnColumnAdded(e);
+        }
+
         /// <summary>
         /// Whether the grid offers its new line. Turned off while the current cell stands on the new line, the
         /// line's editing is cancelled first, while the grid still has it, as Windows Forms does (Mono's grid
@@ -496,6 +505,67 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eButtonColor ColorTable { get; set; }
         public eDotNetBarStyle Style { get; set; }
+    }
+
+    /// <summary>
+    /// A check box cell of a column with TrueValue and FalseValue: a tick stores TrueValue or FalseValue as the cell's
+    /// value and a value equal to TrueValue shows ticked, as in Windows Forms (Mono's cell stores true/false and shows
+    /// only a true value ticked).
+    /// </summary>
+    public class ValueCheckBoxCell : DataGridViewCheckBoxCell
+    {
+        private bool Mapped { get { return TrueValue != null && FalseValue != null && !ThreeState; } }
+
+        private bool Ticked
+        {
+            get
+            {
+                object v = EditingCellValueChanged ? EditingCellFormattedValue : Value;
+                return v is bool ? (bool)v : v != null && v.ToString() == TrueValue.ToString();
+            }
+        }
+
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            if (Mapped && value is bool) value = (bool)value ? TrueValue : FalseValue;
+            return base.SetValue(rowIndex, value);
+        }
+
+        public override void PrepareEditingCellForEdit(bool selectAll)
+        {
+            if (Mapped) EditingCellFormattedValue = Ticked; else base.PrepareEditingCellForEdit(selectAll);
+        }
+
+        protected override void OnContentClick(DataGridViewCellEventArgs e)
+        {
+            if (Mapped) Toggle(); else base.OnContentClick(e);
+        }
+
+        protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
+        {
+            if (Mapped && e.KeyData == Keys.Space) Toggle(); else base.OnKeyUp(e, rowIndex);
+        }
+
+        private void Toggle()
+        {
+            if (ReadOnly) return;
+            if (!IsInEditMode) DataGridView.BeginEdit(false);
+            EditingCellFormattedValue = !Ticked;
+            EditingCellValueChanged = true;
+            DataGridView.InvalidateCell(this);
+        }
+
+        protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
+        {
+            if (!Mapped)
+            {
+                base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+                return;
+            }
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts & ~DataGridViewPaintParts.ContentForeground);
+            if ((paintParts & DataGridViewPaintParts.ContentForeground) != 0)
+                CheckBoxRenderer.DrawCheckBox(graphics, new Point(cellBounds.X + (cellBounds.Width - 13) / 2, cellBounds.Y + (cellBounds.Height - 13) / 2), Ticked ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+        }
     }
 
     /// <summary>A grid column of check boxes.</summary>
