@@ -96,13 +96,16 @@ namespace Fenlevio.Tests
             return Session.Reports().LastOrDefault() ?? new DataTable();
         }
 
-        /// <summary>Runs a report of the menu's date panel (Preview) and returns the data its preview shows.</summary>
-        private static DataTable Panel(string[] path)
+        /// <summary>
+        /// Runs a report of the menu's date panel (Preview, or the method its Preview starts on a thread of its own) and
+        /// returns the data its preview shows.
+        /// </summary>
+        private static DataTable Panel(string[] path, string preview = "btnPreview_Click")
         {
             Assert.Null(Session.Open(path));
             PurchaseTests.Put(Session.Menu, "MskFDt", Before); PurchaseTests.Put(Session.Menu, "MskTDt", Today);
             Session.Reports();
-            Session.Call(Session.Menu, "btnPreview_Click");
+            Session.Call(Session.Menu, preview);
             Session.Call(Session.Menu, "btnCancel_Click");
             Assert.Equal("", PurchaseTests.Errors());
             return Session.Reports().LastOrDefault() ?? new DataTable();
@@ -128,6 +131,37 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void ClosingStockReportsShowTheStockLeftAtItsRates()
+        {
+            Stock();
+            string[] both = { "STK ALPHA|46|460", "STK BETA|30|900" };
+            // These two previews open on the thread Preview starts (CompWiseStocks, PartyWiseClosingStk): under Mono a window
+            // drawn on a second thread while the form thread draws corrupts libgdiplus's shared Pango font map (the heap
+            // corruption later tests saw), so the test runs that method on the form thread.
+            Assert.Equal(both, Rows(Panel(Menu("Company Wise Stock Statement"), "CompWiseStocks"), "prdname", "clstk", "stkamt"));
+            Assert.Equal(both, Rows(Screen(Menu("Product Wise Closing Stock"), Before, Today, "btn_PrPreview_Click"), "Prdname", "clstk", "clamt"));
+            DataTable party = Panel(Menu("Party Wise Closing Stock"), "PartyWiseClosingStk");
+            Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(party, "prdname", "clstk"));
+            Assert.All(party.Select().Where(r => ((string)r["prdname"]).StartsWith("STK ")), r => Assert.Equal("ACME PHARMA", r["fname"]));
+            Assert.Equal(new[] { "STK ALPHA|46|20", "STK BETA|30|50", "STK ZERO|0|8" }, Rows(Screen(Menu("Batch/Barcode Closing Stock"), Before, Today, "MskTDt_ButtonCustomClick", "btnPrint_Click"), "prdname", "clstk", "mrp"));
+            Assert.Equal(new[] { "STK ALPHA|46|920", "STK BETA|30|1500", "STK ZERO|0|0" }, Rows(Screen(Menu("Product Summary"), Before, Today, "MskTDt_ButtonCustomClick", "btn_PrPreview_Click"), "prdname", "clstk", "TMrp"));
+            // Stock Hold lists the batches held at least the days asked (0: all in stock).
+            Control hold = Session.Open(Menu("Stock Hold"));
+            PurchaseTests.Put(hold, "txtD1", 0m);
+            Session.Call(hold, "btnGnrt_Click");
+            Session.Reports();
+            Session.Call(hold, "btn_PrPreview_Click");
+            Session.Close(hold);
+            Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(Session.Reports().Single(), "prdname", "clstk"));
+            // Zero Stocks: the products sold in the range that have none left.
+            Assert.Equal(new[] { "STK ZERO|0|2" }, Rows(Screen(Menu("Zero Stocks"), Today, Today, "MskTDt_ButtonCustomClick", "btn_PrPreview_Click"), "prdname", "clstk", "sqty"));
+            Control prices = Session.Open("Report", "Master", "Price");
+            var price = (DataGridView)Session.Field(prices, "DGV_Price");
+            Assert.Equal(new[] { "STK ALPHA|10|20|46", "STK BETA|30|50|30", "STK ZERO|5|8|0" }, Session.Ui(() => Rows(((DataView)price.DataSource ?? ((DataTable)price.DataSource).DefaultView).ToTable(), "Product", "PurRate", "SaleRate", "Stock")));
+            Session.Close(prices);
+        }
+
+        [Fact]
         public void ProductAnalysisListsTheProductsBillsWithTheStockAfterEach()
         {
             Stock();
@@ -142,6 +176,22 @@ namespace Fenlevio.Tests
             Session.Close(screen);
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(new[] { "STK ALPHA|10|0|50", "STK ALPHA|0|4|46" }, Session.Reports().Single().Select().Select(r => string.Join("|", r["PrdName"], Convert.ToDecimal(r["rqty"]).ToString("0.##"), Convert.ToDecimal(r["iqty"]).ToString("0.##"), Convert.ToDecimal(r["clbal"]).ToString("0.##"))));
+        }
+
+        [Fact]
+        public void SummariesTotalTheDaysBills()
+        {
+            Stock();
+            DataTable day = Screen(new[] { "Report", "Daily Summary" }, Before, Before, "MskTDt_ButtonCustomClick", "btnPrint_Click");
+            Assert.Equal(new[] { "Purchase Credit|1|313.6" }, day.Select().Select(r => r["TranType"] + "|" + r["NoOfTran"] + "|" + Convert.ToDecimal(r["TranAmount"]).ToString("0.##")));
+            DataTable both = Screen(Menu("Purchase Sale Summary"), Before, Before, "MskTDt_ButtonCustomClick", "btnInvTranDtls_Click");
+            Assert.Equal(new[] { "Purchase|Credit|1|313.6" }, both.Select().Select(r => r["TranType"] + "|" + r["Type"] + "|" + r["TotalBills"] + "|" + Convert.ToDecimal(r["Amount"]).ToString("0.##")));
+            Control chart = Session.Open("Report", "Summary Chart");
+            PurchaseTests.Put(chart, "MskFDt", Before); PurchaseTests.Put(chart, "MskTDt", Before);
+            Session.Call(chart, "MskTDt_ButtonCustomClick");
+            DataTable sums = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(chart, "crystalReportViewer1")).ReportSource).GetData());
+            Session.Close(chart);
+            Assert.Equal(313.6m, Convert.ToDecimal(sums.Select().Single(r => (string)r["Type"] == "3.Purchase")["Amount"]));
         }
     }
 }
