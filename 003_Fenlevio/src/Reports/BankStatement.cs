@@ -87,7 +87,8 @@ namespace Fenlevio.Reports
         {
             this.Invoke(new MyDelegate(PrgBarUpdFinsCaption));
 
-            DGV_PtyLed.DataSource = null;
+            // The grid belongs to the form thread: it is unbound there, through Invoke, as GrideStyle1 binds it there.
+            this.Invoke(new MyDelegate(() => DGV_PtyLed.DataSource = null));
             // The table is cleared first because FindDataServerF fills QblDs.Tables["PtyAbstDt"],
             // and leftover rows would show twice.
             QblDs.Tables["PtyAbstDt"].Rows.Clear();

@@ -105,7 +105,8 @@ namespace Fenlevio.Reports
             GlobalClassSqlSev.OpenSqlCon();
             this.Invoke(new MyDelegate(PrgBarUpdFinsCaption));
 
-            DGV_PtyLed.DataSource = null;
+            // The grid belongs to the form thread: it is unbound there, through Invoke, as GrideStyle1 binds it there.
+            this.Invoke(new MyDelegate(() => DGV_PtyLed.DataSource = null));
             QblDs.Tables["PtyAbstDt"].Rows.Clear();
             string st = "";
             // The setting chooses the source. The first form runs the prtyabst procedure over the
