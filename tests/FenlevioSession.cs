@@ -42,6 +42,12 @@ namespace Fenlevio.Tests
         private static readonly List<DataTable> reports = new List<DataTable>();
         private static List<string> start;
         private static MenuForm menu;
+        /// <summary>
+        /// A control made on the form thread, whose window is never made again, that Ui invokes through: the menu's
+        /// window may be remade (Mono takes the thread that makes a control's window for the thread its Invoke runs on),
+        /// and a call that found it remade ran on the test's own thread, drawing beside the form thread.
+        /// </summary>
+        private static Control invoker;
         private static volatile int quiet;
 
         /// <summary>The business type the session starts (set before the first Start; the program's settings are static).</summary>
@@ -109,6 +115,8 @@ namespace Fenlevio.Tests
                 bool registered = false, clicking = false;
                 int logins = 0;
                 string shown = "";
+                invoker = new Control();
+                invoker.CreateControl();
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
@@ -285,10 +293,10 @@ namespace Fenlevio.Tests
         /// <summary>Runs f on the form thread and returns its value; an error it throws is thrown here.</summary>
         public static T Ui<T>(Func<T> f)
         {
-            MenuForm m = Menu;
+            Start();
             T result = default(T);
             Exception error = null;
-            m.Invoke(new Action(() =>
+            invoker.Invoke(new Action(() =>
             {
                 try
                 {

@@ -221,7 +221,8 @@ namespace Fenlevio.Tests
                 PurchaseTests.Put(Session.Menu, "txtBatchBarcode", r.Item2);
                 PurchaseTests.Put(Session.Menu, "MskFDt", Before); PurchaseTests.Put(Session.Menu, "MskTDt", Today);
                 Session.Reports();
-                Session.Call(Session.Menu, "btnPreview_Click");
+                // Product Type Closing Stock's Preview shows its preview on a thread of its own (PrdsTypeAnalysis): run on the form thread, as Panel does.
+                Session.Call(Session.Menu, r.Item1 == "Product Type Closing Stock" ? "PrdsTypeAnalysis" : "btnPreview_Click");
                 Session.Call(Session.Menu, "btnCancel_Click");
                 Assert.Equal("", PurchaseTests.Errors());
                 Assert.Equal(new[] { "K5-TYPE|K5-1|7|Purchase" }, Session.Reports().Single().Select().Select(x => x["batchno"] + "|" + x["invno"] + "|" + Convert.ToDecimal(x["qty"]).ToString("0.##") + "|" + x["Type"]));
@@ -238,7 +239,8 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "STK ALPHA|10|4", "STK BETA|7|2", "STK ZERO|0|2" }, Rows(Session.Reports().Single(), "PrdName", "RQty", "ISqty"));
             // Rack Wise Closing Stock gives each product's opening and closing stock of the year.
             Session.Reports();
-            Assert.Null(Session.Open(Menu("Rack Wise Closing Stock")));
+            // Its menu entry shows the preview on a thread of its own (RacksClosingStk): run on the form thread, as Panel does.
+            Session.Call(Session.Menu, "RacksClosingStk");
             Assert.Equal(new[] { "STK ALPHA|40|46", "STK BETA|25|30", "STK ZERO|2|0" }, Rows(Session.Reports().Single(), "Product", "opstk", "clstk"));
         }
     }
