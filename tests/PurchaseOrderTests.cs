@@ -141,6 +141,11 @@ namespace Fenlevio.Tests
             var shown = ((DataView)Session.Field(pending, "dv")).ToTable().Rows.Cast<DataRow>().Where(r => r["Name"].ToString() == "ACME PHARMA").Select(r => r["PrdName"] + "|" + Convert.ToDecimal(r["difqty"]).ToString("0.##"));
             Assert.Contains("PARACETAMOL|9", shown);
             Assert.Contains("AMOXYCILLIN|3", shown);
+            // A right click on Print makes it Print Preview, which shows the same lines.
+            Session.Call(pending, "btnPrint_MouseDown", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Session.Reports();
+            Session.Call(pending, "btnPrint_Click");
+            Assert.Equal(shown, Session.Reports().Single().Select().Where(r => r["Name"].ToString() == "ACME PHARMA").Select(r => r["PrdName"] + "|" + Convert.ToDecimal(r["difqty"]).ToString("0.##")));
             Session.Close(pending);
         }
 

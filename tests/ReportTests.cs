@@ -137,14 +137,18 @@ namespace Fenlevio.Tests
             });
         }
 
-        /// <summary>Opens a report of the menu's date panel, runs it for the range and returns the data of the previews it showed.</summary>
-        private static List<DataTable> Panel(DateTime from, DateTime to, string group, string report, Action before = null)
+        /// <summary>
+        /// Opens a report of the menu's date panel, runs it for the range and returns the data of the previews it showed.
+        /// A report whose Preview starts a thread that shows its preview or message is given that method (preview), run on
+        /// the form thread: under Mono a window drawn on a second thread beside the form thread corrupts libgdiplus.
+        /// </summary>
+        private static List<DataTable> Panel(DateTime from, DateTime to, string group, string report, Action before = null, string preview = "btnPreview_Click")
         {
             Assert.Null(Session.Open("Report", group, report));
             Put(Session.Menu, "MskFDt", from); Put(Session.Menu, "MskTDt", to);
             if (before != null) Session.Ui(before);
             Session.Reports();
-            Session.Call(Session.Menu, "btnPreview_Click");
+            Session.Call(Session.Menu, preview);
             Session.Call(Session.Menu, "btnCancel_Click");
             return Session.Reports();
         }
@@ -280,7 +284,7 @@ namespace Fenlevio.Tests
             Action untick = () => ((CheckBox)Session.Field(Session.Menu, "chkSaleManIndv")).Checked = false;
             Assert.Equal(new[] { "XRPT ALPHA|3|60|" }, Panel(Today, Today, "Sales", "Prescription Register", untick).SelectMany(t => Rows(t, "PRDNAME", doctor)));
             // Groups Wise Sale sums the group's lines (its print needs a layout file the program downloads).
-            Panel(Today, Today, "Sales", "Groups Wise Sale");
+            Panel(Today, Today, "Sales", "Groups Wise Sale", null, "DispGroupSales");
             var groups = Session.Ui(() => ((DataSet)Session.Field(Session.Menu, "QblDs")).Tables["StkGrpSumry"].Copy());
             Assert.Equal(new[] { "RPT GROUP|9|3|240" }, Rows(groups, "stkgrpname", new[] { "stkgrpname", "qty", "notrns", "Amount" }));
         }

@@ -236,7 +236,8 @@ namespace Fenlevio.Tests
             Session.Reports();
             Session.Call(hold, "btn_Preview_Click");
             Session.Close(hold);
-            Assert.Equal(new[] { "STK ALPHA|10|4", "STK BETA|7|2", "STK ZERO|0|2" }, Rows(Session.Reports().Single(), "PrdName", "RQty", "ISqty"));
+            // Its opening is the batches' opening stock, counted once however many bill lines a batch has.
+            Assert.Equal(new[] { "STK ALPHA|10|4|40|46", "STK BETA|7|2|25|30", "STK ZERO|0|2|2|0" }, Rows(Session.Reports().Single(), "PrdName", "RQty", "ISqty", "opstk", "CLSTK"));
             // Rack Wise Closing Stock gives each product's opening and closing stock of the year.
             Session.Reports();
             // Its menu entry shows the preview on a thread of its own (RacksClosingStk): run on the form thread, as Panel does.
