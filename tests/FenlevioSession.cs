@@ -136,9 +136,11 @@ namespace Fenlevio.Tests
                         {
                             continue;
                         }
-                        if (form is MenuForm && menu == null && quiet >= 3)
+                        if (form is MenuForm && menu == null && quiet >= 3 && Shown(form))
                         {
-                            // The menu loads behind progress windows; it is ready once none has shown for three ticks.
+                            // The menu loads behind progress windows; it is ready once its Load has ended (it has shown) and
+                            // none has shown for three ticks. Its Load's daily backup and indexing each wait in a progress
+                            // dialog, and the timer ticks in the first while the second is still to come.
                             var menus = new List<string>();
                             for (int i = 0; form.Menu != null && i < form.Menu.MenuItems.Count; i++)
                             {
@@ -193,6 +195,13 @@ namespace Fenlevio.Tests
             {
                 messages.Clear();
             }
+        }
+
+        /// <summary>Whether the form has raised Shown, which follows its Load (Mono's Form keeps it in shown_raised).</summary>
+        private static bool Shown(Form form)
+        {
+            FieldInfo shown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+            return shown == null || (bool)shown.GetValue(form);
         }
 
         private static void Note(string text)
