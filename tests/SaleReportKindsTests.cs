@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The Sales reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests'
+    /// masters: Salesman Wise Sale on an Invoice Entry bill with the salesman SKR SALESMAN picked. Rows are found by
+    /// those names and the bills' numbers.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class SaleReportKindsTests
+    {
+        private static readonly DateTime Today = DateTime.Today;
+
+        /// <summary>Runs a report of the menu's date panel for the range and returns the data of the previews it showed.</summary>
+        private static List<DataTable> Panel(DateTime from, DateTime to, string report, Action before = null)
+        {
+            Assert.Null(Session.Open("Report", "Sales", report));
+            PurchaseTests.Put(Session.Menu, "MskFDt", from); PurchaseTests.Put(Session.Menu, "MskTDt", to);
+            if (before != null) Session.Ui(before);
+            Session.Reports();
+            Session.Call(Session.Menu, "btnPreview_Click");
+            Session.Call(Session.Menu, "btnCancel_Click");
+            return Session.Reports();
+        }
+
+        /// <summary>A POS line: the product's name typed in the scan box and Enter, then its quantity in the line's cell.</summary>
+        private static void PosLine(Form pos, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            SaleTests.Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
+            Session.Call(pos, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        [Fact]
+        public void SalesmanWiseSaleSumsTheBillsOfTheSalesmanPickedOnInvoiceEntry()
+        {
+            SaleTests.Masters();
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            SaleTests.Put(sman, "txtSalesMan", "SKR SALESMAN"); SaleTests.Put(sman, "txtSmanCode", "SKR");
+            Assert.Empty(SaleTests.Click(sman, "BtnSaveNew_Click"));
+            Session.Close(sman);
+            string slmid = Session.Scalar("select slmid from salesman where salesman = 'SKR SALESMAN'").ToString();
+
+            // A POS cash bill with the salesman picked by his first letters in the salesman box (Enter takes him).
+            int counter = SaleTests.Counter("RETAILINVCE");
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.Keys(pos, "txtSMan_KeyPress", "txtSMan", "SKR\r");
+            PosLine(pos, "PARACIP 500", "2");
+            PosLine(pos, "AZITHRAL 250", "1");
+            Session.Call(pos, "BtnCash_Click");
+            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
+            Session.Answer(DialogResult.Yes);
+            SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+            Session.Ui(() => pos.Close());
+            string no = "D1" + (counter + 1).ToString("000000");
+            Assert.Equal(new object[] { slmid, 160m }, Session.Query("select slm_id, invamt from invmaster where vctype = 1 and invno = @p0", no).Rows[0].ItemArray
+                .Select((v, i) => i == 0 ? (object)v.ToString() : Convert.ToDecimal(v)));
+
+            Action all = () => ((CheckBox)Session.Field(Session.Menu, "chkSaleManIndv")).Checked = false;
+            Func<DataTable, IEnumerable<string>> mine = t => t.Select().Where(r => r["SalesMan"].ToString().Trim() == "SKR SALESMAN")
+                .Select(r => r["SmanCode"].ToString().Trim() + " " + Convert.ToDecimal(r["SaleAmt"]).ToString("0.##"));
+            Assert.Equal(new[] { "SKR 160" }, Panel(Today, Today, "Salesman Wise Sale", all).SelectMany(mine));
+            Assert.Empty(Panel(Today.AddDays(-1), Today.AddDays(-1), "Salesman Wise Sale", all).SelectMany(mine));
+        }
+    }
+}
