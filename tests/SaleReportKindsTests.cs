@@ -9,8 +9,8 @@ namespace Fenlevio.Tests
 {
     /// <summary>
     /// The Sales reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests'
-    /// masters: Salesman Wise Sale on an Invoice Entry bill with the salesman SKR SALESMAN picked. Rows are found by
-    /// those names and the bills' numbers.
+    /// masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
+    /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY. Rows are found by those names and the bills' numbers.
     /// </summary>
     [Collection("Fenlevio")]
     public class SaleReportKindsTests
@@ -70,6 +70,53 @@ namespace Fenlevio.Tests
                 .Select(r => r["SmanCode"].ToString().Trim() + " " + Convert.ToDecimal(r["SaleAmt"]).ToString("0.##"));
             Assert.Equal(new[] { "SKR 160" }, Panel(Today, Today, "Salesman Wise Sale", all).SelectMany(mine));
             Assert.Empty(Panel(Today.AddDays(-1), Today.AddDays(-1), "Salesman Wise Sale", all).SelectMany(mine));
+        }
+
+        [Fact]
+        public void CategorySalesTotalsTheBillsOfABatchGivenACategoryInBarcodeAdjustment()
+        {
+            SaleTests.Masters();
+            Control cat = Session.Open("Adminstration", "Product Category");
+            SaleTests.Put(cat, "txtName", "SKR CATEGORY");
+            Assert.Empty(SaleTests.Click(cat, "btnSave_Click"));
+            Session.Close(cat);
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", "SKRCAT TAB"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+            SaleTests.Put(prd, "numPRate", 5.0); SaleTests.Put(prd, "numSaleRate", 10.0); SaleTests.Put(prd, "numMrp", 10.0); SaleTests.Put(prd, "numOpStk", 20.0);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+
+            // The batch found by its barcode, then Add To Category with the category chosen.
+            DataRow batch = Session.Query("select batchinfo.batchid, batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = 'SKRCAT TAB'").Rows[0];
+            Control ba = Session.Open("Entry", "Barcode Adjustment");
+            SaleTests.Put(ba, "txtBarCD", batch["barcode"].ToString());
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            object category = Session.Scalar("select pckid from prdcat where catname = 'SKR CATEGORY'");
+            Session.Ui(() => ((ComboBox)Session.Field(ba, "cmbCategory")).SelectedValue = category);
+            Assert.Empty(SaleTests.Click(ba, "btnAddToCat_Click"));
+            Session.Close(ba);
+            Assert.Equal(category.ToString(), Session.Scalar("select catid from batchinfo where batchid = @p0", batch["batchid"]).ToString());
+
+            foreach (string qty in new[] { "3", "2" })
+            {
+                Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+                SaleTests.Head(bill, false);
+                SaleTests.Line(bill, "SKRCAT TAB", qty);
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                Session.Close(bill);
+            }
+
+            Control report = Session.Open("Report", "Sales", "Category Sales");
+            foreach (var range in new[] { Tuple.Create(Today, "SKR CATEGORY 2 5 50"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                PurchaseTests.Put(report, "MskFDt", range.Item1); PurchaseTests.Put(report, "MskTDt", range.Item1);
+                Session.Call(report, "btnShow_Click");
+                Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DGV_Sale")).Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["Category"].Value) == "SKR CATEGORY")
+                    .Select(r => r.Cells["Category"].Value + " " + r.Cells["Bills"].Value + " " + Convert.ToDecimal(r.Cells["Qty"].Value).ToString("0.##") + " " + Convert.ToDecimal(r.Cells["Amount"].Value).ToString("0.##")).ToList())));
+            }
+            Session.Close(report);
         }
     }
 }
