@@ -10,7 +10,8 @@ namespace Fenlevio.Tests
     /// <summary>
     /// The Sales reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests'
     /// masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
-    /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY. Rows are found by those names and the bills' numbers.
+    /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY; Mismatch Bills on an Invoice Entry bill with a
+    /// debit note amount. Rows are found by those names and the bills' numbers.
     /// </summary>
     [Collection("Fenlevio")]
     public class SaleReportKindsTests
@@ -115,6 +116,32 @@ namespace Fenlevio.Tests
                 Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DGV_Sale")).Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToString(r.Cells["Category"].Value) == "SKR CATEGORY")
                     .Select(r => r.Cells["Category"].Value + " " + r.Cells["Bills"].Value + " " + Convert.ToDecimal(r.Cells["Qty"].Value).ToString("0.##") + " " + Convert.ToDecimal(r.Cells["Amount"].Value).ToString("0.##")).ToList())));
+            }
+            Session.Close(report);
+        }
+
+        [Fact]
+        public void MismatchBillsListsABillWhoseAmountADebitNoteMadeDifferFromItsLines()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("RETAILINVCE");
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "PARACIP 500", "2");
+            SaleTests.Put(bill, "txtDrAmt", 12.0);
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Session.Close(bill);
+            string no = "D1" + (counter + 1).ToString("000000");
+            Assert.Equal("92 12", string.Join(" ", Session.Query("select invamt, dramt from invmaster where vctype = 1 and invno = @p0", no).Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+
+            Control report = Session.Open("Report", "Sales", "Mismatch Bills");
+            foreach (var range in new[] { Tuple.Create(Today, no + " 92 80 12 12"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                PurchaseTests.Put(report, "MskFDt", range.Item1); PurchaseTests.Put(report, "MskTDt", range.Item1);
+                Session.Call(report, "MskTDt_ButtonCustomClick");
+                Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DgvSales")).Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["invno"].Value).Trim() == no)
+                    .Select(r => no + " " + string.Join(" ", new[] { "invamt", "bamt", "dramt", "dfamt" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0.##")))).ToList())));
             }
             Session.Close(report);
         }
