@@ -8,10 +8,11 @@ using Xunit;
 namespace Fenlevio.Tests
 {
     /// <summary>
-    /// The Sales reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests'
-    /// masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
+    /// The reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests' (and
+    /// PurchaseTests') masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
     /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY; Mismatch Bills on an Invoice Entry bill with a
-    /// debit note amount. Rows are found by those names and the bills' numbers.
+    /// debit note amount; MRP Change Products on a purchase of SKRMRP TAB that took its batch at MRP 20 and gave it 25.
+    /// Rows are found by those names and the bills' numbers.
     /// </summary>
     [Collection("Fenlevio")]
     public class SaleReportKindsTests
@@ -142,6 +143,77 @@ namespace Fenlevio.Tests
                 Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DgvSales")).Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToString(r.Cells["invno"].Value).Trim() == no)
                     .Select(r => no + " " + string.Join(" ", new[] { "invamt", "bamt", "dramt", "dfamt" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0.##")))).ToList())));
+            }
+            Session.Close(report);
+        }
+
+        /// <summary>A purchase of one line in Purchase > Invoice Entry: a new batch (its number typed), or the batch picked from the product's list with a new MRP.</summary>
+        private static void Purchase(string billNo, string qty, string batchNo, string mrp)
+        {
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, billNo);
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(pur, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(pur, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('S'));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "SKRMRP TAB");
+                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+            });
+            Session.Call(pur, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            if (mrp != null)
+            {
+                var batches = (DataGridView)Session.Field(pur, "DgvBatch");
+                // A double click on the line's batch cell lists the product's batches: a click on one, then a double click takes it into the line.
+                Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnType"]);
+                Session.Call(pur, "DGV_Purchase_CellDoubleClick", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnType"].Index, grid.CurrentRow.Index));
+                int at = Session.Ui(() =>
+                {
+                    DataGridViewRow row = batches.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["batchno"].Value) == batchNo);
+                    batches.CurrentCell = row.Cells["batchno"]; row.Selected = true;
+                    return row.Index;
+                });
+                Session.Call(pur, "DgvBatch_CellClick", batches, new DataGridViewCellEventArgs(0, at));
+                Session.Call(pur, "DgvBatch_CellDoubleClick", batches, new DataGridViewCellEventArgs(0, at));
+                Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnMRP"]; grid.CurrentCell.Value = mrp; });
+                Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnMRP"].Index, grid.CurrentRow.Index));
+            }
+            else
+            {
+                Session.Ui(() => grid.CurrentRow.Cells["ColumnType"].Value = batchNo);
+            }
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Call(pur, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
+            Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+            Session.Call(pur, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            Session.Messages();
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+        }
+
+        [Fact]
+        public void MrpChangeProductsListsAPurchaseLineThatGaveABatchANewMrp()
+        {
+            PurchaseTests.Masters();
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", "SKRMRP TAB"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "CIPLA"); SaleTests.Put(prd, "CmbGrpName", "MEDICINE");
+            SaleTests.Put(prd, "numPRate", 10.0); SaleTests.Put(prd, "numSaleRate", 20.0); SaleTests.Put(prd, "numMrp", 20.0); SaleTests.Put(prd, "numOpStk", 5.0);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+            Purchase("SKRM-1", "6", "SKRM-1", null);
+            Purchase("SKRM-2", "4", "SKRM-1", "25");
+
+            Control report = Session.Open("Report", "Purchase", "MRP Change Products");
+            foreach (var range in new[] { Tuple.Create(Today, "SKRM-2 SKRMRP TAB 20 25"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                PurchaseTests.Put(report, "MskFDt", range.Item1); PurchaseTests.Put(report, "MskTDt", range.Item1);
+                Session.Call(report, "MskTDt_ButtonCustomClick");
+                Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DGVMrp")).Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["prdname"].Value).Trim() == "SKRMRP TAB")
+                    .Select(r => Convert.ToString(r.Cells["invno"].Value).Trim() + " SKRMRP TAB " + Convert.ToDecimal(r.Cells["rate3"].Value).ToString("0.##") + " " + Convert.ToDecimal(r.Cells["mrp"].Value).ToString("0.##")).ToList())));
             }
             Session.Close(report);
         }
