@@ -12,6 +12,7 @@ namespace Fenlevio.Tests
     /// PurchaseTests') masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
     /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY; Mismatch Bills on an Invoice Entry bill with a
     /// debit note amount; MRP Change Products on a purchase of SKRMRP TAB that took its batch at MRP 20 and gave it 25.
+    /// Membership Sale on a POS bill of the card member SKR MEMBER (AllowPosMembership switched on in File > Setup for it).
     /// Rows are found by those names and the bills' numbers.
     /// </summary>
     [Collection("Fenlevio")]
@@ -214,6 +215,73 @@ namespace Fenlevio.Tests
                 Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DGVMrp")).Rows.Cast<DataGridViewRow>()
                     .Where(r => Convert.ToString(r.Cells["prdname"].Value).Trim() == "SKRMRP TAB")
                     .Select(r => Convert.ToString(r.Cells["invno"].Value).Trim() + " SKRMRP TAB " + Convert.ToDecimal(r.Cells["rate3"].Value).ToString("0.##") + " " + Convert.ToDecimal(r.Cells["mrp"].Value).ToString("0.##")).ToList())));
+            }
+            Session.Close(report);
+        }
+
+        /// <summary>Sets the project setting's Active in File > Setup's Default Setting and saves it, as RestaurantTests does; returns the one before.</summary>
+        private static string Setting(string name, string active)
+        {
+            Control setup = Session.Open("File", "Setup");
+            Session.Call(setup, "btnBillSetup_Click");
+            var grid = (DataGridView)Session.Field(setup, "DGVSaleBillD");
+            string before = Session.Ui(() =>
+            {
+                DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Colsname"].Value) == name).Cells["ColActive"];
+                string old = Convert.ToString(cell.Value);
+                if ((old == "1") != (active == "1"))
+                {
+                    grid.CurrentCell = cell;
+                    typeof(DataGridViewCell).GetMethod("OnContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cell, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
+                    grid.EndEdit();
+                }
+                return old;
+            });
+            Session.Call(setup, "btnSBSave_Click");
+            Session.Close(setup);
+            return before;
+        }
+
+        [Fact]
+        public void MembershipSaleListsThePosBillOfACardMember()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("RETAILINVCE");
+            string old = Setting("AllowPosMembership", "1");
+            try
+            {
+                Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+                var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+                // A card number no member holds opens a new member's details: his name, then Save; then the card number finds him.
+                var search = Session.Field(pos, "txtCardNoSrch");
+                SaleTests.Put(pos, "txtCardNoSrch", "SKR-CARD-1");
+                Session.Call(pos, "txtCardNoSrch_KeyPress", search, new KeyPressEventArgs('\r'));
+                SaleTests.Put(pos, "txtCadName", "SKR MEMBER");
+                Assert.Empty(SaleTests.Click(pos, "btnMembSave_Click"));
+                SaleTests.Put(pos, "txtCardNoSrch", "SKR-CARD-1");
+                Session.Call(pos, "txtCardNoSrch_KeyPress", search, new KeyPressEventArgs('\r'));
+                PosLine(pos, "PARACIP 500", "2");
+                PosLine(pos, "AZITHRAL 250", "1");
+                Session.Call(pos, "BtnCash_Click");
+                Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
+                Session.Answer(DialogResult.Yes);
+                SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+                Session.Ui(() => pos.Close());
+            }
+            finally
+            {
+                Setting("AllowPosMembership", old);
+            }
+            string no = "D1" + (counter + 1).ToString("000000");
+
+            Control report = Session.Open("Report", "Sales", "Membership Sale");
+            foreach (var range in new[] { Tuple.Create(Today, no + " SKR MEMBER SKR-CARD-1 160"), Tuple.Create(Today.AddDays(-1), "") })
+            {
+                PurchaseTests.Put(report, "MskFDt", range.Item1); PurchaseTests.Put(report, "MskTDt", range.Item1);
+                Session.Call(report, "MskTDt_ButtonCustomClick");
+                Assert.Equal(range.Item2, string.Join(",", Session.Ui(() => ((DataGridView)Session.Field(report, "DgvSales")).Rows.Cast<DataGridViewRow>()
+                    .Where(r => Convert.ToString(r.Cells["CardNo"].Value).Trim() == "SKR-CARD-1")
+                    .Select(r => r.Cells["Invoice No"].Value + " " + r.Cells["Name"].Value + " " + r.Cells["CardNo"].Value + " " + Convert.ToDecimal(r.Cells["Cash"].Value).ToString("0.##")).ToList())));
             }
             Session.Close(report);
         }
