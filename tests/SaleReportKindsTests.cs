@@ -9,16 +9,37 @@ namespace Fenlevio.Tests
 {
     /// <summary>
     /// The reports that ask for what a plain bill lacks, on bills that hold it, made in the screens on SaleTests' (and
-    /// PurchaseTests') masters: Salesman Wise Sale on a POS bill with the salesman SKR SALESMAN picked; Category Sales on two bills of
-    /// SKRCAT TAB, whose batch Barcode Adjustment put in SKR CATEGORY; Mismatch Bills on an Invoice Entry bill with a
-    /// debit note amount; MRP Change Products on a purchase of SKRMRP TAB that took its batch at MRP 20 and gave it 25.
-    /// Membership Sale on a POS bill of the card member SKR MEMBER (AllowPosMembership switched on in File > Setup for it).
-    /// Rows are found by those names and the bills' numbers.
+    /// PurchaseTests') masters and products of this class's own: Salesman Wise Sale on a POS bill with the salesman SKR
+    /// SALESMAN picked; Membership Sale on a POS bill of the card member SKR MEMBER (AllowPosMembership switched on in
+    /// File > Setup for it); Category Sales on two bills of SKRCAT TAB, whose batch Barcode Adjustment put in SKR
+    /// CATEGORY; Mismatch Bills on an Invoice Entry bill with a debit note amount; MRP Change Products on a purchase of
+    /// SKRMRP TAB that took its batch at MRP 20 and gave it 25. Rows are found by those names and the bills' numbers.
     /// </summary>
     [Collection("Fenlevio")]
     public class SaleReportKindsTests
     {
         private static readonly DateTime Today = DateTime.Today;
+        private static bool made;
+
+        /// <summary>A product made in Adminstration > Product Information, at the rate (its MRP too), with opening stock.</summary>
+        private static void Product(string name, string maker, string group, double rate, double stock)
+        {
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", maker); SaleTests.Put(prd, "CmbGrpName", group);
+            SaleTests.Put(prd, "numPRate", rate / 2); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", stock);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+        }
+
+        /// <summary>SaleTests' masters and this class's own product SKR ONE (rate 40, 100 in stock), so other tests' sales leave its stock be.</summary>
+        private static void Masters()
+        {
+            SaleTests.Masters();
+            if (made) return;
+            made = true;
+            Product("SKR ONE", "SL PHARMA", "SL MEDICINE", 40.0, 100.0);
+        }
 
         /// <summary>Runs a report of the menu's date panel for the range and returns the data of the previews it showed.</summary>
         private static List<DataTable> Panel(DateTime from, DateTime to, string report, Action before = null)
@@ -43,9 +64,9 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
-        public void SalesmanWiseSaleSumsTheBillsOfTheSalesmanPickedOnInvoiceEntry()
+        public void SalesmanWiseSaleSumsAPosBillUnderTheSalesmanPickedOnIt()
         {
-            SaleTests.Masters();
+            Masters();
             Control sman = Session.Open("Adminstration", "Sales Man Information");
             SaleTests.Put(sman, "txtSalesMan", "SKR SALESMAN"); SaleTests.Put(sman, "txtSmanCode", "SKR");
             Assert.Empty(SaleTests.Click(sman, "BtnSaveNew_Click"));
@@ -57,8 +78,7 @@ namespace Fenlevio.Tests
             Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
             var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
             SaleTests.Keys(pos, "txtSMan_KeyPress", "txtSMan", "SKR\r");
-            PosLine(pos, "PARACIP 500", "2");
-            PosLine(pos, "AZITHRAL 250", "1");
+            PosLine(pos, "SKR ONE", "4");
             Session.Call(pos, "BtnCash_Click");
             Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
             Session.Answer(DialogResult.Yes);
@@ -83,12 +103,7 @@ namespace Fenlevio.Tests
             SaleTests.Put(cat, "txtName", "SKR CATEGORY");
             Assert.Empty(SaleTests.Click(cat, "btnSave_Click"));
             Session.Close(cat);
-            Control prd = Session.Open("Adminstration", "Product Information");
-            SaleTests.Put(prd, "txtPrd", "SKRCAT TAB"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
-            SaleTests.Put(prd, "numPRate", 5.0); SaleTests.Put(prd, "numSaleRate", 10.0); SaleTests.Put(prd, "numMrp", 10.0); SaleTests.Put(prd, "numOpStk", 20.0);
-            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-            Session.Close(prd);
+            Product("SKRCAT TAB", "SL PHARMA", "SL MEDICINE", 10.0, 20.0);
 
             // The batch found by its barcode, then Add To Category with the category chosen.
             DataRow batch = Session.Query("select batchinfo.batchid, batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = 'SKRCAT TAB'").Rows[0];
@@ -125,11 +140,11 @@ namespace Fenlevio.Tests
         [Fact]
         public void MismatchBillsListsABillWhoseAmountADebitNoteMadeDifferFromItsLines()
         {
-            SaleTests.Masters();
+            Masters();
             int counter = SaleTests.Counter("RETAILINVCE");
             Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
             SaleTests.Head(bill, true);
-            SaleTests.Line(bill, "PARACIP 500", "2");
+            SaleTests.Line(bill, "SKR ONE", "2");
             SaleTests.Put(bill, "txtDrAmt", 12.0);
             Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
             Session.Close(bill);
@@ -198,12 +213,7 @@ namespace Fenlevio.Tests
         public void MrpChangeProductsListsAPurchaseLineThatGaveABatchANewMrp()
         {
             PurchaseTests.Masters();
-            Control prd = Session.Open("Adminstration", "Product Information");
-            SaleTests.Put(prd, "txtPrd", "SKRMRP TAB"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "CIPLA"); SaleTests.Put(prd, "CmbGrpName", "MEDICINE");
-            SaleTests.Put(prd, "numPRate", 10.0); SaleTests.Put(prd, "numSaleRate", 20.0); SaleTests.Put(prd, "numMrp", 20.0); SaleTests.Put(prd, "numOpStk", 5.0);
-            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-            Session.Close(prd);
+            Product("SKRMRP TAB", "CIPLA", "MEDICINE", 20.0, 5.0);
             Purchase("SKRM-1", "6", "SKRM-1", null);
             Purchase("SKRM-2", "4", "SKRM-1", "25");
 
@@ -245,7 +255,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void MembershipSaleListsThePosBillOfACardMember()
         {
-            SaleTests.Masters();
+            Masters();
             int counter = SaleTests.Counter("RETAILINVCE");
             string old = Setting("AllowPosMembership", "1");
             try
@@ -260,8 +270,7 @@ namespace Fenlevio.Tests
                 Assert.Empty(SaleTests.Click(pos, "btnMembSave_Click"));
                 SaleTests.Put(pos, "txtCardNoSrch", "SKR-CARD-1");
                 Session.Call(pos, "txtCardNoSrch_KeyPress", search, new KeyPressEventArgs('\r'));
-                PosLine(pos, "PARACIP 500", "2");
-                PosLine(pos, "AZITHRAL 250", "1");
+                PosLine(pos, "SKR ONE", "4");
                 Session.Call(pos, "BtnCash_Click");
                 Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
                 Session.Answer(DialogResult.Yes);
