@@ -19,18 +19,18 @@ namespace Fenlevio.Tests
             return Session.Query("select sysno, cacr, name, invamt, fn_sysid from invmaster where invno = @p0 and vctype = @p1", invno, vctype).Rows[0];
         }
 
-        /// <summary>A labour line as typed: particulars, quantity and rate, then Enter on the amount for the next line.</summary>
+        /// <summary>
+        /// A labour line typed as a user types it: particulars, rate and quantity each in the cell's editor, then Enter (the
+        /// grid's own key handling: the screen's CellEndEdit moves on to the next cell), then Enter on the amount for the next line.
+        /// </summary>
         private static void Labour(Control bill, string work, string qty, string rate)
         {
             var grid = (DataGridView)Session.Field(bill, "dgvLabour");
-            // Typing in the grid's new line makes it a line of its own.
-            int row = Session.Ui(() => grid.CurrentRow.IsNewRow ? grid.Rows.Add() : grid.CurrentCell.RowIndex);
-            foreach (var c in new[] { Tuple.Create("ColParticulars", work), Tuple.Create("ColRate", rate), Tuple.Create("ColQnty", qty) })
+            foreach (string text in new[] { work, rate, qty })
             {
-                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[c.Item1]; grid.CurrentCell.Value = c.Item2; });
-                Session.Call(bill, "dgvLabour_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row));
+                Session.Ui(() => { grid.BeginEdit(true); grid.EditingControl.Text = text; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
             }
-            // The quantity's cell moves on to the amount, where Enter opens the next line.
             SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
         }
 

@@ -148,6 +148,49 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
+        // Mono's grid keeps the line being typed as its new line until the line's edit ends; these are its own members.
+        private static readonly System.Reflection.FieldInfo monoEditingRow = typeof(DataGridView).GetField("editing_row", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        private static readonly System.Reflection.FieldInfo monoNewRowEditing = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        private static readonly System.Reflection.MethodInfo monoPrepareEditingRow = typeof(DataGridView).GetMethod("PrepareEditingRow", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            e.Control.TextChanged -= EditingTextChanged;
+            e.Control.TextChanged += EditingTextChanged;
+        }
+
+        /// <summary>
+        /// Typing in the new line makes it a line of its own, below which the grid offers a fresh new line, as Windows
+        /// Forms does at the first keystroke (Mono's grid does so only once the line's edit has ended, after CellEndEdit,
+        /// so that a handler turning AllowUserToAddRows off there removed the typed line). A bound grid's new line is a
+        /// row of its list already (Mono's grid adds it to the list as the line is entered).
+        /// </summary>
+        private void EditingTextChanged(object sender, EventArgs e)
+        {
+            DataGridViewCell cell = CurrentCell;
+            if (cell == null || DataSource != null || !IsCurrentCellInEditMode || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
+                || string.Equals(((Control)sender).Text, Convert.ToString(cell.FormattedValue))) return;
+            monoNewRowEditing.SetValue(this, false);
+            monoEditingRow.SetValue(this, null);
+            monoPrepareEditingRow.Invoke(this, new object[] { true, false });
+        }
+
+        /// <summary>
+        /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
+        /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
+        /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
+        /// </summary>
+        protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.Enter && IsCurrentCellInEditMode)
+            {
+                DataGridViewCell cell = CurrentCell;
+                if (!EndEdit() || CurrentCell != cell) return true;
+            }
+            return base.ProcessDataGridViewKey(e);
+        }
+
         private IBindingList boundList;
 
         /// <summary>
