@@ -412,9 +412,9 @@ namespace Fenlevio.Entry
                 DataTable dtStx = new DataTable();
                 if ((Sqlbtits.Length > 0))
                 {
-                    // The query joins taxmast to taxinfo on taxid. If several taxinfo rows exist,
-                    // only the first returned row is used below.
-                    SqlDataAdapter Sqltax = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
+                    // The query joins taxmast to taxinfo on taxid. The rate is the tax's whole rate
+                    // (taxmast.taxrate, as PhPos reads it); the other settings come from the first row.
+                    SqlDataAdapter Sqltax = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
                     Sqltax.SelectCommand.Parameters.AddWithValue("@taxid", Sqlbtits[0]["staxid"].ToString());
                     Sqltax.Fill(dtStx);
                 }
@@ -423,7 +423,7 @@ namespace Fenlevio.Entry
                 // after-discount cells keep whatever values they held before.
                 if ((dtStx.Rows.Count > 0))
                 {
-                    DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = dtStx.Rows[0]["taxrt"].ToString();
+                    DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = dtStx.Rows[0]["taxrate"].ToString();
                     DGV_Sale.Rows[RwIndx].Cells["ColTxOnQty"].Value = dtStx.Rows[0]["txonqty"].ToString();
                     DGV_Sale.Rows[RwIndx].Cells["ColTxOnRt"].Value = dtStx.Rows[0]["txonrt"].ToString();
                     DGV_Sale.Rows[RwIndx].Cells["ColTxAftDis"].Value = dtStx.Rows[0]["txaftdisc"].ToString();

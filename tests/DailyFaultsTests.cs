@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// Faults of jobs run every day, each through its screens on SaleTests' masters (the 12% GST plan of CGST 6 and SGST 6,
+    /// group SL MEDICINE, maker SL PHARMA, POS On Retail Rate), with products of their own made in Product Information.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class DailyFaultsTests
+    {
+        /// <summary>A product of SL MEDICINE made in Product Information, with its opening stock on one batch.</summary>
+        private static void Product(string name, double rate, double stock)
+        {
+            SaleTests.Masters();
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+            SaleTests.Put(prd, "numPRate", rate / 2); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", stock);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+        }
+
+        /// <summary>A POS line (PhPos and its kin): the name in the scan box and Enter, then the quantity in the line's cell.</summary>
+        private static void PosLine(Form pos, string product, string qty)
+        {
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            SaleTests.Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
+            Session.Call(pos, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
+        }
+
+        /// <summary>The amount received and Enter, answering Yes to "Do You Want to Save ?".</summary>
+        private static void PosReceive(Form pos, double amount)
+        {
+            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = amount);
+            Session.Answer(DialogResult.Yes);
+            SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+        }
+
+        [Fact]
+        public void PosFindOpensABillOnAProductInformationBatchWithItsLine()
+        {
+            Product("DF FIND TAB", 50, 20);
+            string no = "D1" + (SaleTests.Counter("RETAILINVCE") + 1).ToString("000000");
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            PosLine(pos, "DF FIND TAB", "2");
+            Session.Call(pos, "BtnCash_Click");
+            PosReceive(pos, 100);
+            Assert.Equal(100m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 1 and invno = @p0", no)));
+
+            // Find lists today's bills; entering the bill's row shows it again with its line.
+            Session.Call(pos, "Findtab_Click", pos, EventArgs.Empty);
+            var found = (DataGridView)Session.Field(pos, "DGV_Find");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == no).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
+            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            Session.Ui(() => pos.Close());
+        }
+
+        [Fact]
+        public void PosChallanTaxesALineAtItsTaxsWholeRate()
+        {
+            Product("DF CHALLAN TAB", 112, 20);
+            int counter = SaleTests.Counter("SALECHALLAN");
+            var pos = (Form)Session.Open("Entry", "Sale Invoice", "POS Challan Entry");
+            Session.Call(pos, "BtnCash_Click");
+            PosLine(pos, "DF CHALLAN TAB", "1");
+            // 112 includes the 12% GST (CGST 6 + SGST 6): 12 of tax, not the 6% of the tax's first part.
+            Assert.Equal(12.0, Session.Ui(() => Math.Round(((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtTotalTax")).Value, 2)));
+            PosReceive(pos, 112);
+            Session.Ui(() => pos.Close());
+            Assert.Equal(112m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 2 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
+        }
+    }
+}
