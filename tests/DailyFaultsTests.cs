@@ -18,11 +18,16 @@ namespace Fenlevio.Tests
         {
             SaleTests.Masters();
             Control prd = Session.Open("Adminstration", "Product Information");
+            Product(prd, name, rate, stock);
+            Session.Close(prd);
+        }
+
+        private static void Product(Control prd, string name, double rate, double stock)
+        {
             SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
             SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
             SaleTests.Put(prd, "numPRate", rate / 2); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", stock);
             Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-            Session.Close(prd);
         }
 
         /// <summary>A POS line (PhPos and its kin): the name in the scan box and Enter, then the quantity in the line's cell.</summary>
@@ -80,6 +85,63 @@ namespace Fenlevio.Tests
             PosReceive(pos, 112);
             Session.Ui(() => pos.Close());
             Assert.Equal(112m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 2 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
+        }
+
+        /// <summary>
+        /// The company's first login found no batch, so the session's batch list is the blank one (GlobalDataTable.BlankDatatable);
+        /// a purchase return's product pick fills it with the product's batches (GlobalClass.FetchBatch). Customer Reminder's batch
+        /// pick looks the batch up there by its id (unquoted, a number) and writes it on the line. The product's two batches,
+        /// made in Product Information's batch grid, take ids either side of a power of ten (9 and 10, 99 and 100, ...).
+        /// </summary>
+        [Fact]
+        public void CustomerReminderTakesTheBatchPickedFromTheSessionsBatchList()
+        {
+            SaleTests.Masters();
+            Func<int> last = () => Convert.ToInt32(Session.Scalar("select max(batchid) from batchinfo"));
+            int ten = 10;
+            while (ten < last() + 2) ten *= 10;
+            Control prd = Session.Open("Adminstration", "Product Information");
+            for (int n = 0; last() < ten - 2; n++) Product(prd, "DF FILL TAB " + n, 10, 1);
+            SaleTests.Put(prd, "txtPrd", "DF REMIND TAB"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+            SaleTests.Put(prd, "numPRate", 15.0); SaleTests.Put(prd, "numSaleRate", 30.0); SaleTests.Put(prd, "numMrp", 30.0); SaleTests.Put(prd, "numOpStk", 10.0);
+            var rows = (DataGridView)Session.Field(prd, "DGV_Prd");
+            foreach (string no in new[] { "DFA", "DFB" })
+            {
+                Session.Call(prd, "toolStripMenuItem1_Click");
+                Session.Ui(() => { rows.CurrentRow.Cells["ColBatNo"].Value = no; rows.CurrentRow.Cells["ColOpStk"].Value = 5; });
+            }
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+            string sysprd = Session.Scalar("select sysprd from stockinfo where prdname = 'DF REMIND TAB'").ToString();
+            Assert.Equal(new[] { (ten - 1) + " DFA", ten + " DFB" }, Session.Query("select batchid, batchno from batchinfo where sysprd = @p0 order by batchid", sysprd).Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+
+            PurchaseTests.Masters();
+            Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            PurchaseTests.Header(rtn, "DF-R1");
+            var line = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            var prds = (DataGridView)Session.Field(rtn, "DGV_Prd");
+            Session.Ui(() => { line.CurrentCell = line.Rows[line.Rows.Count - 1].Cells["ColumnPrdName"]; line.CurrentCell.Selected = true; });
+            Session.Call(rtn, "DGV_Purchase_KeyPress", line, new KeyPressEventArgs('D'));
+            Session.Ui(() => { DataGridViewRow r = prds.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["Product"].Value) == "DF REMIND TAB"); prds.CurrentCell = r.Cells["Product"]; r.Selected = true; });
+            Session.Call(rtn, "DGV_Prd_KeyPress", prds, new KeyPressEventArgs('\r'));
+            Session.Close(rtn);
+
+            Control rem = Session.Open("Report", "Customer\\Supplier", "Customer Reminder");
+            var grid = (DataGridView)Session.Field(rem, "DGV_PurOrd");
+            var batches = (DataGridView)Session.Field(rem, "DgvBatch");
+            Session.Call(rem, "txtReceDt_KeyPress", Session.Field(rem, "txtReceDt"), new KeyPressEventArgs('\r'));
+            // The line's product pick reads the product's tax from the list the login made (GlobalDataTable.TaxDt), which a new
+            // company's first session lacks; the batch list that the line's Type cell opens (SBatch) is called for the product.
+            Session.Call(rem, "SBatch", sysprd);
+            int b = Session.Ui(() => batches.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["batchid"].Value) == (ten - 1).ToString()).Index);
+            Session.Ui(() => { batches.CurrentCell = batches.Rows[b].Cells["batchid"]; batches.Rows[b].Selected = true; });
+            Session.Call(rem, "DgvBatch_CellClick", batches, new DataGridViewCellEventArgs(0, b));
+            Session.Call(rem, "DgvBatch_CellDoubleClick", batches, new DataGridViewCellEventArgs(0, b));
+            // The batch is taken: the list closes and the line's quantity is next (before, the look-up missed the batch, or
+            // the batch id went to a column the line's grid does not have, and the pick ended in an error).
+            Assert.Equal("False ColumnQnty", Session.Ui(() => batches.Visible + " " + grid.CurrentCell.OwningColumn.Name));
+            Session.Close(rem);
         }
     }
 }

@@ -442,13 +442,14 @@ namespace Fenlevio
                 ProductPurchase.Columns.Add("LocSysprd", typeof(string));
             }
 
-            // Holds per-batch rates and stock as strings. ClStk1 and cldfstk1 are separate columns
+            // Holds per-batch rates and stock as strings, the batch id as the number the screens look it up by
+            // (Select("batchid=" + id), as GlobalClass.FetchBatch's table has it). ClStk1 and cldfstk1 are separate columns
             // from ClStk and cldfstk. The last four b-prefixed columns follow the local-id
             // columns, so their ordinals come after LocSysprd.
             if (BatchInfoDt.Rows.Count == 0)
             {
                 BatchInfoDt = new DataTable();
-                BatchInfoDt.Columns.Add("batchid", typeof(string));
+                BatchInfoDt.Columns.Add("batchid", typeof(int));
                 BatchInfoDt.Columns.Add("PRate", typeof(string));
                 BatchInfoDt.Columns.Add("MRP", typeof(string));
                 BatchInfoDt.Columns.Add("retrate", typeof(string));

@@ -219,7 +219,7 @@ namespace Fenlevio.Entry
                 DGV_PurOrd.CurrentRow.Cells["ColumnMRP"].Value = R[0]["mrp"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnDiscp"].Value = R[0]["purdis"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value = R[0]["Sale Rate"].ToString();
-                DGV_PurOrd.CurrentRow.Cells["ColBatchid"].Value = R[0]["batchid"].ToString();
+                DGV_PurOrd.CurrentRow.Cells["ColumnBatchId"].Value = R[0]["batchid"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnSDisc"].Value = R[0]["SDisc"].ToString();
                 // Sale type 6 matches the vctype=6 filter used for reminders in Display.
                 DGV_PurOrd.CurrentRow.Cells["ColSType"].Value = (6).ToString();
