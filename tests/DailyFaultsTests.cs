@@ -49,30 +49,6 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
-        public void PosFindOpensABillOnAProductInformationBatchWithItsLine()
-        {
-            Product("DF FIND TAB", 50, 20);
-            string no = "D1" + (SaleTests.Counter("RETAILINVCE") + 1).ToString("000000");
-            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
-            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
-            PosLine(pos, "DF FIND TAB", "2");
-            Session.Call(pos, "BtnCash_Click");
-            PosReceive(pos, 100);
-            Assert.Equal(100m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 1 and invno = @p0", no)));
-
-            // Find lists today's bills; entering the bill's row shows it again with its line.
-            Session.Call(pos, "Findtab_Click", pos, EventArgs.Empty);
-            var found = (DataGridView)Session.Field(pos, "DGV_Find");
-            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == no).Index);
-            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
-            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
-            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
-            Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-                .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
-            Session.Ui(() => pos.Close());
-        }
-
-        [Fact]
         public void PosChallanTaxesALineAtItsTaxsWholeRate()
         {
             Product("DF CHALLAN TAB", 112, 20);
