@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
                     dirws[0]["purdis"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value =
                     dirws[0]["Sale Rate"].ToString();
-                DGV_PurOrd.CurrentRow.Cells["ColBatchid"].Value =
+                DGV_PurOrd.CurrentRow.Cells["ColumnBatchId"].Value =
                     dirws[0]["batchid"].ToString();
 
                 DGV_PurOrd.CurrentRow.Cells["ColumnSDisc"].Value = dirws[0]["SDisc"].ToString();
