@@ -37,6 +37,7 @@ namespace Fenlevio.GST
         private DevComponents.Editors.DateTimeAdv.DateTimeInput txtFrmDt;
         private LabelX labelX3;
         private TextBoxX txtBrowFile;
+        private DataGridViewX DGV_Recon;
         public GSTPurReconExcel()
         {
             InitializeComponent();
@@ -138,7 +139,8 @@ namespace Fenlevio.GST
                 // same month again replaces its rows instead of adding duplicates. This delete is
                 // not limited to the current branch.
                 SqlCommand cmd1 = new SqlCommand("delete from recongst where month(UpinvDt)=@UpMonth and acyear=@UpAcYear", GlobalClassSqlSev.Sqlcon);
-                cmd1.Parameters.AddWithValue("@UpMonth", UpGST);
+                // The month as a number, as month() gives it (its text matched no row, and a second load doubled the month's rows).
+                cmd1.Parameters.AddWithValue("@UpMonth", Convert.ToInt32(UpGST));
                 cmd1.Parameters.AddWithValue("@UpAcYear", UpAcYear);
                 cmd1.ExecuteNonQuery();
                 int Cnt = 0;
@@ -219,6 +221,26 @@ namespace Fenlevio.GST
 
         }
 
+        /// <summary>
+        /// Show Report: the lines of the loaded file dated in the range, each with the purchase bill saved under the
+        /// same supplier GSTIN and bill number (its amount), and whether the books hold it.
+        /// </summary>
+        private void txtToDt_ButtonCustom2Click(object sender, EventArgs e)
+        {
+            string qry = "select recongst.upgstin as Gstin,recongst.upsuplname as Supplier,recongst.upsuplinvno as InvNo,Convert(nvarchar(10),recongst.UpinvDt,103) as InvDate,recongst.upTaxable as Taxable,recongst.upIgst as IGST,recongst.upcgst as CGST,recongst.upsgst as SGST,recongst.upcess as Cess,recongst.UpinvAmt as InvAmt,"
+                + "invmaster.invamt as BookAmt,case when invmaster.sysno is null then 'Not in books' when invmaster.invamt=recongst.UpinvAmt then 'Matched' else 'Amount differs' end as Books "
+                + "from recongst left join invmaster on invmaster.vctype=5 and invmaster.tin=recongst.upgstin and rtrim(invmaster.invno)=recongst.upsuplinvno "
+                + "where recongst.brnid=@brnid and recongst.UpinvDt>=@fdt and recongst.UpinvDt<=@tdt order by recongst.UpinvDt,recongst.upsuplinvno";
+            SqlDataAdapter da = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            da.SelectCommand.Parameters.AddWithValue("@fdt", GlobalClass.YYYY_MM_DD(txtFrmDt));
+            da.SelectCommand.Parameters.AddWithValue("@tdt", GlobalClass.YYYY_MM_DD(txtToDt));
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            dv = new DataView(dt);
+            DGV_Recon.DataSource = dv;
+        }
+
         #region Windows Form Designer generated code
         private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing)
@@ -241,6 +263,7 @@ namespace Fenlevio.GST
             this.panelful = new DevComponents.DotNetBar.PanelEx();
             this.panelTop = new DevComponents.DotNetBar.PanelEx();
             this.txtBrowFile = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.DGV_Recon = new DevComponents.DotNetBar.Controls.DataGridViewX();
             this.txtToDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.txtFrmDt = new DevComponents.Editors.DateTimeAdv.DateTimeInput();
@@ -299,6 +322,7 @@ namespace Fenlevio.GST
             // 
             this.panelful.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelful.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
+            this.panelful.Controls.Add(this.DGV_Recon);
             this.panelful.Controls.Add(this.panelTop);
             this.panelful.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelful.Location = new System.Drawing.Point(0, 0);
@@ -312,6 +336,16 @@ namespace Fenlevio.GST
             this.panelful.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.panelful.Style.GradientAngle = 90;
             this.panelful.TabIndex = 7;
+            // 
+            // DGV_Recon
+            // 
+            this.DGV_Recon.AllowUserToAddRows = false;
+            this.DGV_Recon.AllowUserToDeleteRows = false;
+            this.DGV_Recon.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DGV_Recon.Name = "DGV_Recon";
+            this.DGV_Recon.ReadOnly = true;
+            this.DGV_Recon.RowHeadersVisible = false;
+            this.DGV_Recon.TabIndex = 6;
             // 
             // panelTop
             // 
@@ -422,6 +456,7 @@ namespace Fenlevio.GST
             this.txtToDt.Size = new System.Drawing.Size(155, 21);
             this.txtToDt.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.txtToDt.TabIndex = 61;
+            this.txtToDt.ButtonCustom2Click += new System.EventHandler(this.txtToDt_ButtonCustom2Click);
             // 
             // labelX1
             // 

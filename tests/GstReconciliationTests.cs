@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// Report > Statutory > Purchase Reconciliation Excel File on a purchase GSTR-R1 of RPT SUPPLIER (ReportTests' masters)
+    /// saved in Purchase > Invoice Entry, and a portal file of that bill and a bill GSTR-X9 that the books lack.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class GstReconciliationTests
+    {
+        /// <summary>An .xlsx of three sheets: the first holds the period in E2, the second the portal's lines from row 7 (columns A to O).</summary>
+        private static string Xlsx(string period, params string[][] lines)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "gstr2-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            Func<string, string> cell = v => { double d; return double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? "<v>" + v + "</v>" : "<is><t>" + v + "</t></is>"; };
+            Func<int, string[], string> row = (r, values) => "<row r=\"" + r + "\">" + string.Concat(values.Select((v, i) => "<c r=\"" + (char)('A' + i) + r + "\"" + (cell(v).StartsWith("<is>") ? " t=\"inlineStr\">" : ">") + cell(v) + "</c>")) + "</row>";
+            string[] sheets = { row(2, new[] { "", "", "", "", period }), string.Concat(lines.Select((l, i) => row(7 + i, l))), "" };
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                Action<string, string> put = (name, xml) => zip.AddEntry(name, xml);
+                const string main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main", rel = "http://schemas.openxmlformats.org/officeDocument/2006/relationships";
+                put("xl/workbook.xml", "<workbook xmlns=\"" + main + "\" xmlns:r=\"" + rel + "\"><sheets>" + string.Concat(sheets.Select((s, i) => "<sheet name=\"S" + (i + 1) + "\" sheetId=\"" + (i + 1) + "\" r:id=\"rId" + (i + 1) + "\"/>")) + "</sheets></workbook>");
+                put("xl/_rels/workbook.xml.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">" + string.Concat(sheets.Select((s, i) => "<Relationship Id=\"rId" + (i + 1) + "\" Type=\"" + rel + "/worksheet\" Target=\"worksheets/sheet" + (i + 1) + ".xml\"/>")) + "</Relationships>");
+                for (int i = 0; i < sheets.Length; i++) put("xl/worksheets/sheet" + (i + 1) + ".xml", "<worksheet xmlns=\"" + main + "\"><sheetData>" + sheets[i] + "</sheetData></worksheet>");
+                zip.Save(path);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void PurchaseReconciliationMatchesTheFilesLineToTheSavedBill()
+        {
+            typeof(ReportTests).GetMethod("Bills", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('R'));
+            var parties = (DataGridView)Session.Field(pur, "DgvParty");
+            int at = Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name"].Value).Trim() == "RPT SUPPLIER").Index);
+            Session.Call(pur, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, at));
+            PurchaseTests.Put(pur, "txtBillNo", "GSTR-R1");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" }) Session.Call(pur, box + "_KeyPress", Session.Field(pur, box), new KeyPressEventArgs('\r'));
+            PurchaseTests.Line(pur, "XRPT ALPHA", "5");
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 56.0);
+            Session.Messages();
+            Session.Call(pur, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Session.Close(pur);
+
+            DateTime today = DateTime.Today;
+            string day = today.ToString("dd-MM-yyyy");
+            string file = Xlsx(today.ToString("MMyyyy"),
+                new[] { "27AAAPL1234C1Z5", "RPT SUPPLIER", "GSTR-R1", "Regular", day, "56", "27-Maharashtra", "N", "12", "50", "0", "3", "3", "0", "Submitted" },
+                new[] { "27AAAPL1234C1Z5", "RPT SUPPLIER", "GSTR-X9", "Regular", day, "112", "27-Maharashtra", "N", "12", "100", "0", "6", "6", "0", "Submitted" });
+            Control recon = Session.Open("Report", "Statutory Reports", "Purchase Reconciliation Excel File");
+            Session.Messages();
+            // Loaded twice: the second load replaces the month's lines of the first.
+            Session.Call(recon, "SelectExcelFile", file);
+            Session.Call(recon, "SelectExcelFile", file);
+            PurchaseTests.Put(recon, "txtFrmDt", today); PurchaseTests.Put(recon, "txtToDt", today);
+            Session.Call(recon, "txtToDt_ButtonCustom2Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            string[] shown = Session.Ui(() => ((DataGridView)Session.Field(recon, "DGV_Recon")).Rows.Cast<DataGridViewRow>()
+                .Where(r => Convert.ToString(r.Cells["InvNo"].Value).StartsWith("GSTR-"))
+                .Select(r => string.Join("|", new[] { "Gstin", "InvNo", "Taxable", "CGST", "InvAmt", "BookAmt", "Books" }.Select(c => Convert.ToString(r.Cells[c].Value is decimal ? ((decimal)r.Cells[c].Value).ToString("0.##") : r.Cells[c].Value).Trim()))).OrderBy(x => x).ToArray());
+            Assert.Equal(new[] { "27AAAPL1234C1Z5|GSTR-R1|50|3|56|56|Matched", "27AAAPL1234C1Z5|GSTR-X9|100|6|112||Not in books" }, shown);
+            Session.Close(recon);
+            File.Delete(file);
+        }
+    }
+}
