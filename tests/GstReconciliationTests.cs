@@ -8,12 +8,22 @@ using Xunit;
 namespace Fenlevio.Tests
 {
     /// <summary>
-    /// Report > Statutory > Purchase Reconciliation Excel File on a purchase GSTR-R1 of RPT SUPPLIER (ReportTests' masters)
-    /// saved in Purchase > Invoice Entry, and a portal file of that bill and a bill GSTR-X9 that the books lack.
+    /// Report > Statutory > Purchase Reconciliation Excel File on a purchase GSTR-R1 of RECON SUPPLIER (on SaleTests' taxes and
+    /// accounts, a group, company and product RECON of its own) saved in Purchase > Invoice Entry, and a portal file of that
+    /// bill and of a bill GSTR-X9 that the books lack.
     /// </summary>
     [Collection("Fenlevio")]
     public class GstReconciliationTests
     {
+        private const string Gstin = "27AAGCR5678D1Z2";
+
+        private static void Save(Control screen, string handler)
+        {
+            Session.Messages();
+            Session.Call(screen, handler);
+            Assert.Equal("", PurchaseTests.Errors());
+        }
+
         /// <summary>An .xlsx of three sheets: the first holds the period in E2, the second the portal's lines from row 7 (columns A to O).</summary>
         private static string Xlsx(string period, params string[][] lines)
         {
@@ -36,27 +46,41 @@ namespace Fenlevio.Tests
         [Fact]
         public void PurchaseReconciliationMatchesTheFilesLineToTheSavedBill()
         {
-            typeof(ReportTests).GetMethod("Bills", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, null);
+            SaleTests.Masters();
+            Control grp = Session.Open("Adminstration", "Stock Group Information");
+            PurchaseTests.Put(grp, "txtGrpHrdName", "RECON GROUP"); PurchaseTests.Put(grp, "txtGroupName", "RECON GROUP");
+            PurchaseTests.Put(grp, "cmbPurTax", "SL GST 12 Purchase"); PurchaseTests.Put(grp, "cmbSaleTax", "SL GST 12 Sales"); PurchaseTests.Put(grp, "cmbPurAc", "PURCHASE SL12"); PurchaseTests.Put(grp, "cmbSalesAc", "SALES SL12");
+            Save(grp, "BtnSaveNew_Click");
+            Control mfg = Session.Open("Adminstration", "Product Companies");
+            PurchaseTests.Put(mfg, "txtCompName", "RECON LABS"); Save(mfg, "BtnSaveNew_Click");
+            Control prd = Session.Open("Adminstration", "Product Information");
+            PurchaseTests.Put(prd, "txtPrd", "RECON TAB"); PurchaseTests.Put(prd, "txtPack", "10 TAB"); PurchaseTests.Put(prd, "txtHSNCode", "30042019");
+            PurchaseTests.Put(prd, "CmbMFName", "RECON LABS"); PurchaseTests.Put(prd, "CmbGrpName", "RECON GROUP");
+            PurchaseTests.Put(prd, "numPRate", 10.0); PurchaseTests.Put(prd, "numSaleRate", 20.0); PurchaseTests.Put(prd, "numMrp", 20.0);
+            Save(prd, "BtnSaveNew_Click");
+            Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+            PurchaseTests.Put(party, "TxtFname", "RECON SUPPLIER"); PurchaseTests.Put(party, "TxtTown", "PUNE"); PurchaseTests.Put(party, "cmbClsf", 17); PurchaseTests.Put(party, "txtTin", Gstin);
+            Save(party, "BtnSaveNew_Click");
+            foreach (Control c in new[] { grp, mfg, prd, party }) Session.Close(c);
+
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
             Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('R'));
             var parties = (DataGridView)Session.Field(pur, "DgvParty");
-            int at = Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name"].Value).Trim() == "RPT SUPPLIER").Index);
+            int at = Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name"].Value).Trim() == "RECON SUPPLIER").Index);
             Session.Call(pur, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, at));
             PurchaseTests.Put(pur, "txtBillNo", "GSTR-R1");
             foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" }) Session.Call(pur, box + "_KeyPress", Session.Field(pur, box), new KeyPressEventArgs('\r'));
-            PurchaseTests.Line(pur, "XRPT ALPHA", "5");
+            PurchaseTests.Line(pur, "RECON TAB", "5");
             PurchaseTests.EndLines(pur);
             PurchaseTests.Put(pur, "txttot", 56.0);
-            Session.Messages();
-            Session.Call(pur, "BtnSaveNew_Click");
-            Assert.Equal("", PurchaseTests.Errors());
+            Save(pur, "BtnSaveNew_Click");
             Session.Close(pur);
 
             DateTime today = DateTime.Today;
             string day = today.ToString("dd-MM-yyyy");
             string file = Xlsx(today.ToString("MMyyyy"),
-                new[] { "27AAAPL1234C1Z5", "RPT SUPPLIER", "GSTR-R1", "Regular", day, "56", "27-Maharashtra", "N", "12", "50", "0", "3", "3", "0", "Submitted" },
-                new[] { "27AAAPL1234C1Z5", "RPT SUPPLIER", "GSTR-X9", "Regular", day, "112", "27-Maharashtra", "N", "12", "100", "0", "6", "6", "0", "Submitted" });
+                new[] { Gstin, "RECON SUPPLIER", "GSTR-R1", "Regular", day, "56", "27-Maharashtra", "N", "12", "50", "0", "3", "3", "0", "Submitted" },
+                new[] { Gstin, "RECON SUPPLIER", "GSTR-X9", "Regular", day, "112", "27-Maharashtra", "N", "12", "100", "0", "6", "6", "0", "Submitted" });
             Control recon = Session.Open("Report", "Statutory Reports", "Purchase Reconciliation Excel File");
             Session.Messages();
             // Loaded twice: the second load replaces the month's lines of the first.
@@ -68,7 +92,7 @@ namespace Fenlevio.Tests
             string[] shown = Session.Ui(() => ((DataGridView)Session.Field(recon, "DGV_Recon")).Rows.Cast<DataGridViewRow>()
                 .Where(r => Convert.ToString(r.Cells["InvNo"].Value).StartsWith("GSTR-"))
                 .Select(r => string.Join("|", new[] { "Gstin", "InvNo", "Taxable", "CGST", "InvAmt", "BookAmt", "Books" }.Select(c => Convert.ToString(r.Cells[c].Value is decimal ? ((decimal)r.Cells[c].Value).ToString("0.##") : r.Cells[c].Value).Trim()))).OrderBy(x => x).ToArray());
-            Assert.Equal(new[] { "27AAAPL1234C1Z5|GSTR-R1|50|3|56|56|Matched", "27AAAPL1234C1Z5|GSTR-X9|100|6|112||Not in books" }, shown);
+            Assert.Equal(new[] { Gstin + "|GSTR-R1|50|3|56|56|Matched", Gstin + "|GSTR-X9|100|6|112||Not in books" }, shown);
             Session.Close(recon);
             File.Delete(file);
         }
