@@ -64,9 +64,9 @@ namespace Fenlevio.Tests
             foreach (Control c in new[] { grp, mfg, prd, party }) Session.Close(c);
 
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
-            Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs('R'));
+            foreach (char c in "RECON") Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs(c));
             var parties = (DataGridView)Session.Field(pur, "DgvParty");
-            int at = Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Name"].Value).Trim() == "RECON SUPPLIER").Index);
+            int at = Session.Ui(() => { var r = parties.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["Name"].Value).Trim() == "RECON SUPPLIER"); parties.CurrentCell = r.Cells["Name"]; return r.Index; });
             Session.Call(pur, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, at));
             PurchaseTests.Put(pur, "txtBillNo", "GSTR-R1");
             foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" }) Session.Call(pur, box + "_KeyPress", Session.Field(pur, box), new KeyPressEventArgs('\r'));
