@@ -22,30 +22,13 @@ namespace Fenlevio.Tests
             Session.Close(prd);
         }
 
-        private static void Product(Control prd, string name, double rate, double stock)
+        /// <summary>Fills Product Information's screen with a product (pack 10 TAB, HSN 3004) at the rate (its MRP too, half of it the purchase rate) and saves it.</summary>
+        internal static void Product(Control prd, string name, double rate, double stock, string maker = "SL PHARMA", string group = "SL MEDICINE")
         {
             SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+            SaleTests.Put(prd, "CmbMFName", maker); SaleTests.Put(prd, "CmbGrpName", group);
             SaleTests.Put(prd, "numPRate", rate / 2); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", stock);
             Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-        }
-
-        /// <summary>A POS line (PhPos and its kin): the name in the scan box and Enter, then the quantity in the line's cell.</summary>
-        private static void PosLine(Form pos, string product, string qty)
-        {
-            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
-            SaleTests.Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
-            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
-            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
-            Session.Call(pos, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
-        }
-
-        /// <summary>The amount received and Enter, answering Yes to "Do You Want to Save ?".</summary>
-        private static void PosReceive(Form pos, double amount)
-        {
-            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = amount);
-            Session.Answer(DialogResult.Yes);
-            SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
         }
 
         [Fact]
@@ -55,10 +38,10 @@ namespace Fenlevio.Tests
             int counter = SaleTests.Counter("SALECHALLAN");
             var pos = (Form)Session.Open("Entry", "Sale Invoice", "POS Challan Entry");
             Session.Call(pos, "BtnCash_Click");
-            PosLine(pos, "DF CHALLAN TAB", "1");
+            SaleTests.PosLine(pos, "DF CHALLAN TAB", "1");
             // 112 includes the 12% GST (CGST 6 + SGST 6): 12 of tax, not the 6% of the tax's first part.
             Assert.Equal(12.0, Session.Ui(() => Math.Round(((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtTotalTax")).Value, 2)));
-            PosReceive(pos, 112);
+            SaleTests.PosReceive(pos, 112);
             Session.Ui(() => pos.Close());
             Assert.Equal(112m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 2 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
         }

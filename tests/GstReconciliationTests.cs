@@ -17,13 +17,6 @@ namespace Fenlevio.Tests
     {
         private const string Gstin = "27AAGCR5678D1Z2";
 
-        private static void Save(Control screen, string handler)
-        {
-            Session.Messages();
-            Session.Call(screen, handler);
-            Assert.Equal("", PurchaseTests.Errors());
-        }
-
         /// <summary>An .xlsx of three sheets: the first holds the period in E2, the second the portal's lines from row 7 (columns A to O).</summary>
         private static string Xlsx(string period, params string[][] lines)
         {
@@ -50,17 +43,17 @@ namespace Fenlevio.Tests
             Control grp = Session.Open("Adminstration", "Stock Group Information");
             PurchaseTests.Put(grp, "txtGrpHrdName", "RECON GROUP"); PurchaseTests.Put(grp, "txtGroupName", "RECON GROUP");
             PurchaseTests.Put(grp, "cmbPurTax", "SL GST 12 Purchase"); PurchaseTests.Put(grp, "cmbSaleTax", "SL GST 12 Sales"); PurchaseTests.Put(grp, "cmbPurAc", "PURCHASE SL12"); PurchaseTests.Put(grp, "cmbSalesAc", "SALES SL12");
-            Save(grp, "BtnSaveNew_Click");
+            ReportTests.Save(grp, "BtnSaveNew_Click");
             Control mfg = Session.Open("Adminstration", "Product Companies");
-            PurchaseTests.Put(mfg, "txtCompName", "RECON LABS"); Save(mfg, "BtnSaveNew_Click");
+            PurchaseTests.Put(mfg, "txtCompName", "RECON LABS"); ReportTests.Save(mfg, "BtnSaveNew_Click");
             Control prd = Session.Open("Adminstration", "Product Information");
             PurchaseTests.Put(prd, "txtPrd", "RECON TAB"); PurchaseTests.Put(prd, "txtPack", "10 TAB"); PurchaseTests.Put(prd, "txtHSNCode", "30042019");
             PurchaseTests.Put(prd, "CmbMFName", "RECON LABS"); PurchaseTests.Put(prd, "CmbGrpName", "RECON GROUP");
             PurchaseTests.Put(prd, "numPRate", 10.0); PurchaseTests.Put(prd, "numSaleRate", 20.0); PurchaseTests.Put(prd, "numMrp", 20.0);
-            Save(prd, "BtnSaveNew_Click");
+            ReportTests.Save(prd, "BtnSaveNew_Click");
             Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
             PurchaseTests.Put(party, "TxtFname", "RECON SUPPLIER"); PurchaseTests.Put(party, "TxtTown", "PUNE"); PurchaseTests.Put(party, "cmbClsf", 17); PurchaseTests.Put(party, "txtTin", Gstin);
-            Save(party, "BtnSaveNew_Click");
+            ReportTests.Save(party, "BtnSaveNew_Click");
             foreach (Control c in new[] { grp, mfg, prd, party }) Session.Close(c);
 
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
@@ -73,7 +66,7 @@ namespace Fenlevio.Tests
             PurchaseTests.Line(pur, "RECON TAB", "5");
             PurchaseTests.EndLines(pur);
             PurchaseTests.Put(pur, "txttot", 56.0);
-            Save(pur, "BtnSaveNew_Click");
+            ReportTests.Save(pur, "BtnSaveNew_Click");
             Session.Close(pur);
 
             DateTime today = DateTime.Today;

@@ -26,7 +26,7 @@ namespace Fenlevio.Tests
             PurchaseTests.Put(screen, name, value);
         }
 
-        private static void Save(Control screen, string handler)
+        internal static void Save(Control screen, string handler)
         {
             Session.Messages();
             Session.Call(screen, handler);
@@ -142,7 +142,7 @@ namespace Fenlevio.Tests
         /// A report whose Preview starts a thread that shows its preview or message is given that method (preview), run on
         /// the form thread: under Mono a window drawn on a second thread beside the form thread corrupts libgdiplus.
         /// </summary>
-        private static List<DataTable> Panel(DateTime from, DateTime to, string group, string report, Action before = null, string preview = "btnPreview_Click")
+        internal static List<DataTable> Panel(DateTime from, DateTime to, string group, string report, Action before = null, string preview = "btnPreview_Click")
         {
             Assert.Null(Session.Open("Report", group, report));
             Put(Session.Menu, "MskFDt", from); Put(Session.Menu, "MskTDt", to);

@@ -11,7 +11,7 @@ namespace Fenlevio.Tests
     public class RestaurantTests
     {
         /// <summary>Sets the project setting's Active in File > Setup's Default Setting and saves it, as the user does; returns the one before.</summary>
-        private static string Setting(string name, string active)
+        internal static string Setting(string name, string active)
         {
             Control setup = Session.Open("File", "Setup");
             Session.Call(setup, "btnBillSetup_Click");

@@ -25,10 +25,7 @@ namespace Fenlevio.Tests
         private static void Product(string name, string maker, string group, double rate, double stock)
         {
             Control prd = Session.Open("Adminstration", "Product Information");
-            SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", maker); SaleTests.Put(prd, "CmbGrpName", group);
-            SaleTests.Put(prd, "numPRate", rate / 2); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", stock);
-            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            DailyFaultsTests.Product(prd, name, rate, stock, maker, group);
             Session.Close(prd);
         }
 
@@ -39,28 +36,6 @@ namespace Fenlevio.Tests
             if (made) return;
             made = true;
             Product("SKR ONE", "SL PHARMA", "SL MEDICINE", 40.0, 100.0);
-        }
-
-        /// <summary>Runs a report of the menu's date panel for the range and returns the data of the previews it showed.</summary>
-        private static List<DataTable> Panel(DateTime from, DateTime to, string report, Action before = null)
-        {
-            Assert.Null(Session.Open("Report", "Sales", report));
-            PurchaseTests.Put(Session.Menu, "MskFDt", from); PurchaseTests.Put(Session.Menu, "MskTDt", to);
-            if (before != null) Session.Ui(before);
-            Session.Reports();
-            Session.Call(Session.Menu, "btnPreview_Click");
-            Session.Call(Session.Menu, "btnCancel_Click");
-            return Session.Reports();
-        }
-
-        /// <summary>A POS line: the product's name typed in the scan box and Enter, then its quantity in the line's cell.</summary>
-        private static void PosLine(Form pos, string product, string qty)
-        {
-            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
-            SaleTests.Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
-            int row = Session.Ui(() => grid.Rows.Count - 1), col = Session.Ui(() => grid.Columns["ColQnty"].Index);
-            Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
-            Session.Call(pos, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
         }
 
         [Fact]
@@ -78,11 +53,9 @@ namespace Fenlevio.Tests
             Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
             var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
             SaleTests.Keys(pos, "txtSMan_KeyPress", "txtSMan", "SKR\r");
-            PosLine(pos, "SKR ONE", "4");
+            SaleTests.PosLine(pos, "SKR ONE", "4");
             Session.Call(pos, "BtnCash_Click");
-            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
-            Session.Answer(DialogResult.Yes);
-            SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+            SaleTests.PosReceive(pos, 200);
             Session.Ui(() => pos.Close());
             string no = "D1" + (counter + 1).ToString("000000");
             Assert.Equal(new object[] { slmid, 160m }, Session.Query("select slm_id, invamt from invmaster where vctype = 1 and invno = @p0", no).Rows[0].ItemArray
@@ -91,8 +64,8 @@ namespace Fenlevio.Tests
             Action all = () => ((CheckBox)Session.Field(Session.Menu, "chkSaleManIndv")).Checked = false;
             Func<DataTable, IEnumerable<string>> mine = t => t.Select().Where(r => r["SalesMan"].ToString().Trim() == "SKR SALESMAN")
                 .Select(r => r["SmanCode"].ToString().Trim() + " " + Convert.ToDecimal(r["SaleAmt"]).ToString("0.##"));
-            Assert.Equal(new[] { "SKR 160" }, Panel(Today, Today, "Salesman Wise Sale", all).SelectMany(mine));
-            Assert.Empty(Panel(Today.AddDays(-1), Today.AddDays(-1), "Salesman Wise Sale", all).SelectMany(mine));
+            Assert.Equal(new[] { "SKR 160" }, ReportTests.Panel(Today, Today, "Sales", "Salesman Wise Sale", all).SelectMany(mine));
+            Assert.Empty(ReportTests.Panel(Today.AddDays(-1), Today.AddDays(-1), "Sales", "Salesman Wise Sale", all).SelectMany(mine));
         }
 
         [Fact]
@@ -229,35 +202,12 @@ namespace Fenlevio.Tests
             Session.Close(report);
         }
 
-        /// <summary>Sets the project setting's Active in File > Setup's Default Setting and saves it, as RestaurantTests does; returns the one before.</summary>
-        private static string Setting(string name, string active)
-        {
-            Control setup = Session.Open("File", "Setup");
-            Session.Call(setup, "btnBillSetup_Click");
-            var grid = (DataGridView)Session.Field(setup, "DGVSaleBillD");
-            string before = Session.Ui(() =>
-            {
-                DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["Colsname"].Value) == name).Cells["ColActive"];
-                string old = Convert.ToString(cell.Value);
-                if ((old == "1") != (active == "1"))
-                {
-                    grid.CurrentCell = cell;
-                    typeof(DataGridViewCell).GetMethod("OnContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cell, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex) });
-                    grid.EndEdit();
-                }
-                return old;
-            });
-            Session.Call(setup, "btnSBSave_Click");
-            Session.Close(setup);
-            return before;
-        }
-
         [Fact]
         public void MembershipSaleListsThePosBillOfACardMember()
         {
             Masters();
             int counter = SaleTests.Counter("RETAILINVCE");
-            string old = Setting("AllowPosMembership", "1");
+            string old = RestaurantTests.Setting("AllowPosMembership", "1");
             try
             {
                 Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
@@ -270,16 +220,14 @@ namespace Fenlevio.Tests
                 Assert.Empty(SaleTests.Click(pos, "btnMembSave_Click"));
                 SaleTests.Put(pos, "txtCardNoSrch", "SKR-CARD-1");
                 Session.Call(pos, "txtCardNoSrch_KeyPress", search, new KeyPressEventArgs('\r'));
-                PosLine(pos, "SKR ONE", "4");
+                SaleTests.PosLine(pos, "SKR ONE", "4");
                 Session.Call(pos, "BtnCash_Click");
-                Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 200);
-                Session.Answer(DialogResult.Yes);
-                SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+                SaleTests.PosReceive(pos, 200);
                 Session.Ui(() => pos.Close());
             }
             finally
             {
-                Setting("AllowPosMembership", old);
+                RestaurantTests.Setting("AllowPosMembership", old);
             }
             string no = "D1" + (counter + 1).ToString("000000");
 

@@ -306,7 +306,7 @@ namespace Fenlevio.Tests
         // ---- POS (PhPos) and its card payment ----
 
         /// <summary>A POS line: the product's name typed in the scan box and Enter, then its quantity in the line's cell.</summary>
-        private static void PosLine(Form pos, string product, string qty)
+        internal static void PosLine(Form pos, string product, string qty)
         {
             var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
             Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
@@ -316,7 +316,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>The amount received and Enter, answering Yes to "Do You Want to Save ?".</summary>
-        private static void PosReceive(Form pos, double amount)
+        internal static void PosReceive(Form pos, double amount)
         {
             Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = amount);
             Session.Answer(DialogResult.Yes);
