@@ -17,11 +17,11 @@ namespace Fenlevio.Tests
     {
         private const string Gstin = "27AAGCR5678D1Z2";
 
-        /// <summary>An .xlsx of three sheets: the first holds the period in E2, the second the portal's lines from row 7 (columns A to O).</summary>
+        /// <summary>An .xlsx of three sheets: the first holds the period in E2, the second the portal's lines from row 7 (columns A to O); a value a number would not keep as written (022027) is text.</summary>
         private static string Xlsx(string period, params string[][] lines)
         {
             string path = Path.Combine(Path.GetTempPath(), "gstr2-" + Guid.NewGuid().ToString("N") + ".xlsx");
-            Func<string, string> cell = v => { double d; return double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) ? "<v>" + v + "</v>" : "<is><t>" + v + "</t></is>"; };
+            Func<string, string> cell = v => { double d; return double.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out d) && d.ToString(System.Globalization.CultureInfo.InvariantCulture) == v ? "<v>" + v + "</v>" : "<is><t>" + v + "</t></is>"; };
             Func<int, string[], string> row = (r, values) => "<row r=\"" + r + "\">" + string.Concat(values.Select((v, i) => "<c r=\"" + (char)('A' + i) + r + "\"" + (cell(v).StartsWith("<is>") ? " t=\"inlineStr\">" : ">") + cell(v) + "</c>")) + "</row>";
             string[] sheets = { row(2, new[] { "", "", "", "", period }), string.Concat(lines.Select((l, i) => row(7 + i, l))), "" };
             using (var zip = new Ionic.Zip.ZipFile())
@@ -86,8 +86,16 @@ namespace Fenlevio.Tests
                 .Where(r => Convert.ToString(r.Cells["InvNo"].Value).StartsWith("GSTR-"))
                 .Select(r => string.Join("|", new[] { "Gstin", "InvNo", "Taxable", "CGST", "InvAmt", "BookAmt", "Books" }.Select(c => Convert.ToString(r.Cells[c].Value is decimal ? ((decimal)r.Cells[c].Value).ToString("0.##") : r.Cells[c].Value).Trim()))).OrderBy(x => x).ToArray());
             Assert.Equal(new[] { Gstin + "|GSTR-R1|50|3|56|56|Matched", Gstin + "|GSTR-X9|100|6|112||Not in books" }, shown);
+            // A February file (its period in the calendar year after the account year's) loaded twice also keeps one line.
+            DateTime feb = new DateTime(today.Month < 4 ? today.Year : today.Year + 1, 2, 10);
+            string febFile = Xlsx(feb.ToString("MMyyyy"), new[] { Gstin, "RECON SUPPLIER", "GSTR-F2", "Regular", feb.ToString("dd-MM-yyyy"), "112", "27-Maharashtra", "N", "12", "100", "0", "6", "6", "0", "Submitted" });
+            Session.Call(recon, "SelectExcelFile", febFile);
+            Session.Call(recon, "SelectExcelFile", febFile);
+            PurchaseTests.Put(recon, "txtFrmDt", feb); PurchaseTests.Put(recon, "txtToDt", feb);
+            Session.Call(recon, "txtToDt_ButtonCustom2Click");
+            Assert.Equal(1, Session.Ui(() => ((DataGridView)Session.Field(recon, "DGV_Recon")).Rows.Count));
             Session.Close(recon);
-            File.Delete(file);
+            File.Delete(file); File.Delete(febFile);
         }
     }
 }

@@ -129,7 +129,7 @@ namespace Fenlevio.GST
 
                 mWSheetMain = (Microsoft.Office.Interop.Excel.Worksheet)mWorkSheets.get_Item(1);
                 // Cell E2 on the first sheet carries the return period. Its first two characters
-                // are used as the month and the next four as the account year, so E2 must hold at
+                // are used as the month and the next four as its calendar year, so E2 must hold at
                 // least six characters.
                 string UpGST = ((object)mWSheetMain.get_Range("E2", Type.Missing).get_Value(Type.Missing)).ToString().Substring(0, 2);
                 string UpAcYear = ((object)mWSheetMain.get_Range("E2", Type.Missing).get_Value(Type.Missing)).ToString().Substring(2, 4);
@@ -141,7 +141,8 @@ namespace Fenlevio.GST
                 SqlCommand cmd1 = new SqlCommand("delete from recongst where month(UpinvDt)=@UpMonth and acyear=@UpAcYear", GlobalClassSqlSev.Sqlcon);
                 // The month as a number, as month() gives it (its text matched no row, and a second load doubled the month's rows).
                 cmd1.Parameters.AddWithValue("@UpMonth", Convert.ToInt32(UpGST));
-                cmd1.Parameters.AddWithValue("@UpAcYear", UpAcYear);
+                // The account year the insert below stores (E2's year is the next one for January to March, whose second load doubled).
+                cmd1.Parameters.AddWithValue("@UpAcYear", GlobalClass.GlobalAcYear);
                 cmd1.ExecuteNonQuery();
                 int Cnt = 0;
                 // Reads supplier rows from row 7 down, at most to row 999. Cnt counts blank column
