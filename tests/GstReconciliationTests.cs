@@ -8,7 +8,7 @@ using Xunit;
 namespace Fenlevio.Tests
 {
     /// <summary>
-    /// Report > Statutory > Purchase Reconciliation Excel File on a purchase GSTR-R1 of RECON SUPPLIER (on SaleTests' taxes and
+    /// Report > Statutory > Search Taxpayer on a party, and Purchase Reconciliation Excel File on a purchase GSTR-R1 of RECON SUPPLIER (on SaleTests' taxes and
     /// accounts, a group, company and product RECON of its own) saved in Purchase > Invoice Entry, and a portal file of that
     /// bill and of a bill GSTR-X9 that the books lack.
     /// </summary>
@@ -55,6 +55,12 @@ namespace Fenlevio.Tests
             PurchaseTests.Put(party, "TxtFname", "RECON SUPPLIER"); PurchaseTests.Put(party, "TxtTown", "PUNE"); PurchaseTests.Put(party, "cmbClsf", 17); PurchaseTests.Put(party, "txtTin", Gstin);
             ReportTests.Save(party, "BtnSaveNew_Click");
             foreach (Control c in new[] { grp, mfg, prd, party }) Session.Close(c);
+            // Search Taxpayer finds the party by part of its GSTIN.
+            Control search = Session.Open("Report", "Statutory Reports", "Search Taxpayer");
+            PurchaseTests.Put(search, "txtGstin", Gstin.Substring(2, 8));
+            Session.Call(search, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal("RECON SUPPLIER", Session.Ui(() => string.Join(",", ((DataGridView)Session.Field(search, "dgvParty")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Name"].Value).Trim()))));
+            Session.Close(search);
 
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
             foreach (char c in "RECON") Session.Call(pur, "txtPartyName_KeyPress", Session.Field(pur, "txtPartyName"), new KeyPressEventArgs(c));
