@@ -14,7 +14,7 @@ namespace Fenlevio.Tests
     public class DailyFaultsTests
     {
         /// <summary>A product of SL MEDICINE made in Product Information, with its opening stock on one batch.</summary>
-        private static void Product(string name, double rate, double stock)
+        internal static void Product(string name, double rate, double stock)
         {
             SaleTests.Masters();
             Control prd = Session.Open("Adminstration", "Product Information");

@@ -244,5 +244,36 @@ namespace Fenlevio.Tests
             Session.Call(Session.Menu, "RacksClosingStk");
             Assert.Equal(new[] { "STK ALPHA|40|46", "STK BETA|25|30", "STK ZERO|2|0" }, Rows(Session.Reports().Single(), "Product", "opstk", "clstk"));
         }
+
+        /// <summary>
+        /// NEG ONE (opening stock 3) sold 5 in Invoice Entry with AllowNegativeStock switched on in File > Setup (and put back):
+        /// Negative Stocks lists the product with the 5 sold since the year's start, Batch Wise Negative Stocks its batch, both at -2.
+        /// </summary>
+        [Fact]
+        public void NegativeStocksListTheProductAndBatchSoldBelowZero()
+        {
+            DailyFaultsTests.Product("NEG ONE", 8, 3);
+            string old = RestaurantTests.Setting("AllowNegativeStock", "1");
+            try
+            {
+                Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+                SaleTests.Head(bill, true);
+                SaleTests.Line(bill, "NEG ONE", "5");
+                Session.Call(bill, "btnsave_Click");
+                Session.Close(bill);
+            }
+            finally
+            {
+                RestaurantTests.Setting("AllowNegativeStock", old);
+            }
+            // Both menu entries show their preview on a thread of their own (RunWithProgress): run on the form thread, as Panel does.
+            Session.Reports();
+            Session.Call(Session.Menu, "NegtivStk");
+            Session.Call(Session.Menu, "NegtivStkBatch");
+            Assert.Equal("", PurchaseTests.Errors());
+            List<DataTable> shown = Session.Reports();
+            Assert.Equal(new[] { "NEG ONE|5|-2" }, shown.First().Select("prdname = 'NEG ONE'").Select(r => r["prdname"] + "|" + Convert.ToDecimal(r["slqty"]).ToString("0.##") + "|" + Convert.ToDecimal(r["clstk"]).ToString("0.##")));
+            Assert.Equal(new[] { "SL PHARMA|NEG ONE|-2" }, shown.Last().Select("prdname = 'NEG ONE'").Select(r => r["mfgname"] + "|" + r["prdname"] + "|" + Convert.ToDecimal(r["clstk"]).ToString("0.##")));
+        }
     }
 }
