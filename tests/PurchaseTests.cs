@@ -108,8 +108,8 @@ namespace Fenlevio.Tests
             Session.Call(screen, "btnSavePrd_Click");
         }
 
-        /// <summary>Types the product's first letter in the grid's product cell, takes the product listed under that name and types the quantity.</summary>
-        internal static void Line(Control screen, string product, string qty)
+        /// <summary>Types the product's first letter in the grid's product cell, takes the product listed under that name, fills the cells given (batch, expiry, ...) and types the quantity.</summary>
+        internal static void Line(Control screen, string product, string qty, Action<DataGridViewRow> cells = null)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_Purchase");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
@@ -121,7 +121,7 @@ namespace Fenlevio.Tests
                 list.CurrentCell = row.Cells["Product"]; row.Selected = true;
             });
             Session.Call(screen, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
-            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
+            Session.Ui(() => { cells?.Invoke(grid.CurrentRow); grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.CurrentCell.Value = qty; });
             Session.Call(screen, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, grid.CurrentRow.Index));
             Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
             Session.Call(screen, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));

@@ -244,5 +244,51 @@ namespace Fenlevio.Tests
             Session.Call(Session.Menu, "RacksClosingStk");
             Assert.Equal(new[] { "STK ALPHA|40|46", "STK BETA|25|30", "STK ZERO|2|0" }, Rows(Session.Reports().Single(), "Product", "opstk", "clstk"));
         }
+
+        [Fact]
+        public void ShortExpiryListsTheBatchesNearTheirExpiryAndDefectiveStockTheBatchTransferredToDefective()
+        {
+            PurchaseTests.Masters();
+            // A purchase of two batches of PARACETAMOL: STK NEAR expires next month, STK FAR in four months.
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "SE-1");
+            foreach (var l in new[] { Tuple.Create("STK NEAR", 1, "5"), Tuple.Create("STK FAR", 4, "3") })
+            {
+                PurchaseTests.Line(pur, "PARACETAMOL", l.Item3, r => { r.Cells["ColumnType"].Value = l.Item1; r.Cells["ColumnExDt"].Value = Today.AddMonths(l.Item2).ToString("MM/yy"); });
+            }
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            Func<object, string[]> shown = g => Session.Ui(() => { object d = ((DataGridView)Session.Field(g, "dgvExp")).DataSource; return Rows(d as DataTable ?? ((DataView)d).ToTable(), "Batchno", "Clstk"); });
+            // Short Expiry opens on the batches of this month (none of these); asked for six months it lists both with their
+            // stock, for two months STK NEAR alone, and so does its preview.
+            Control exp = Session.Open(Menu("Short Expiry"));
+            Assert.Empty(shown(exp));
+            foreach (var m in new[] { Tuple.Create(6, new[] { "STK FAR|3", "STK NEAR|5" }), Tuple.Create(2, new[] { "STK NEAR|5" }) })
+            {
+                PurchaseTests.Put(exp, "txtMnth", m.Item1);
+                Session.Call(exp, "btnGenerate_Click");
+                Assert.Equal(m.Item2, shown(exp));
+            }
+            Session.Reports();
+            Session.Call(exp, "btnPrint_Click");
+            Assert.Equal(new[] { "STK NEAR|5" }, Rows(Session.Reports().Single(), "Batchno", "Clstk"));
+            // Ticked and sent All To Defective, its stock goes to defective stock, which Defective Stock and its preview list.
+            var list = (DataGridView)Session.Field(exp, "dgvExp");
+            int near = Session.Ui(() => { DataGridViewRow r = list.Rows.Cast<DataGridViewRow>().Single(x => (string)x.Cells["Batchno"].Value == "STK NEAR"); list.CurrentCell = r.Cells["ChkSelect"]; return r.Index; });
+            Session.Call(exp, "dgvExp_CellClick", list, new DataGridViewCellEventArgs(list.Columns["ChkSelect"].Index, near));
+            Session.Answer(DialogResult.Yes);
+            Session.Call(exp, "btnAllToDef_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Empty(shown(exp));
+            Session.Close(exp);
+            Control def = Session.Open(Menu("Defective Stock"));
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(new[] { "STK NEAR|5" }, shown(def));
+            Session.Reports();
+            Session.Call(def, "btnPrint_Click");
+            Session.Close(def);
+            Assert.Equal(new[] { "STK NEAR|5" }, Rows(Session.Reports().Single(), "Batchno", "Clstk"));
+        }
     }
 }

@@ -121,6 +121,12 @@ namespace Fenlevio.Entry
             this.toolStripMenuItem5.Text = "Default State";
             this.cnmDefaultState.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem5 });
             this.dgvExp.ContextMenuStrip = this.cnmDefaultState;
+            // The tick of each batch, "1" or "0" as the code writes and reads it.
+            this.ChkSelect.FalseValue = "0";
+            this.ChkSelect.HeaderText = "Select";
+            this.ChkSelect.Name = "ChkSelect";
+            this.ChkSelect.TrueValue = "1";
+            this.dgvExp.Columns.Add(this.ChkSelect);
             // Supplier list.
             this.panelSupplier.Size = new Size(420, 300);
             this.panelSupplier.Location = new Point(40, 60);
@@ -134,9 +140,6 @@ namespace Fenlevio.Entry
             this.panelInvDtls.Size = new Size(640, 320);
             this.panelInvDtls.Location = new Point(60, 80);
             this.panelInvDtls.Visible = false;
-            this.ChkSelect.HeaderText = "Select";
-            this.ChkSelect.Name = "ChkSelect";
-            this.DGV_Detail.Columns.Add(this.ChkSelect);
             this.DGV_Detail.Dock = DockStyle.Fill;
             this.DGV_Detail.AllowUserToAddRows = false;
             this.panelInvDtls.Controls.Add(this.DGV_Detail);
