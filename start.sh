@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # Starts Fenlevio as its users start it, on this machine: builds what is missing, writes the registry
 # settings that point the program at 127.0.0.1, starts the SQL Server stand-in (for sqlite, the online
-# server, with the config host stand-in on the proxy port 18089 that Fenlevio.exe.config names) and runs
-# the program under Mono (under Xvfb when no display is set). The stand-ins stop when the program exits.
+# server) and the config host stand-in on the proxy port 18089 that Fenlevio.exe.config names (for sqlite the
+# config host and the update server, else the update server alone) and runs the program under Mono (under Xvfb
+# when no display is set). The stand-ins stop when the program exits.
 #   bash start.sh            the SQL Server business type (Comptype Retailer)
 #   bash start.sh sqlite     the SQLite business type (Comptype GarmentOnline, file Fenlevio.qb)
 # Settings: FENLEVIO_PORT (14330), FENLEVIO_DATA (~/fenlevio-sql), FENLEVIO_DB (Fins).
@@ -53,15 +54,16 @@ server=$!
 trap 'kill $server 2>/dev/null || true' EXIT
 for _ in $(seq 50); do (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && break; sleep 0.2; done
 
+dotnet build -nologo -v q stubs/ConfigHost/ConfigHost.csproj >/dev/null
 if [ "$mode" = sqlite ]; then
   # The online server's database (finsdb) is in the same stand-in; the config host hands out its address.
   setting "$section" Comptype GarmentOnline
-  dotnet build -nologo -v q stubs/ConfigHost/ConfigHost.csproj >/dev/null
   mono "$confighost" --fenlevio "$exe" --sql "127.0.0.1,$port" &
-  host=$!
-  trap 'kill $server $host 2>/dev/null || true' EXIT
-  for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/18089) 2>/dev/null && break; sleep 0.2; done
 else
   setting "$section" Comptype Retailer
+  mono "$confighost" &   # the maker's update server alone (Update Reports)
 fi
+host=$!
+trap 'kill $server $host 2>/dev/null || true' EXIT
+for _ in $(seq 50); do (exec 3<>/dev/tcp/127.0.0.1/18089) 2>/dev/null && break; sleep 0.2; done
 run

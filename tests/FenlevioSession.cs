@@ -24,9 +24,9 @@ namespace Fenlevio.Tests
     /// on a free port, the settings a start script writes (HOME is a temporary folder, see Tests.csproj),
     /// then the forms Program.Main runs on a thread of their own: LoginFrm.Login on an empty database
     /// (DatabaseCreate, CompReg's Create), a wrong password, the right one, and MenuForm, which stays open.
-    /// Comptype GarmentOnline (the SQLite type, in an AppDomain of its own, see SqliteTypeTests) starts the config
-    /// host stand-in too, and runs DatabaseCreateSqlite on a new Fenlevio.qb (CompRegSqlite's Create and Download),
-    /// then LoginSqlite.
+    /// The update server stand-in answers the web requests (the proxy); Comptype GarmentOnline (the SQLite type, in an
+    /// AppDomain of its own, see SqliteTypeTests) makes it the config host stand-in too, and runs DatabaseCreateSqlite
+    /// on a new Fenlevio.qb (CompRegSqlite's Create and Download), then LoginSqlite.
     /// A timer on that thread reads and answers every message box (Answer sets the answers; otherwise the
     /// box's last button: OK, No or Cancel) and keeps the texts for Messages; it closes each report window
     /// and keeps its data for Reports. Tests open screens from the
@@ -87,11 +87,13 @@ namespace Fenlevio.Tests
             ConnectionString = "Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
             // A fresh company: the local file both types keep beside the program goes first.
             File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
-            if (Comptype == "GarmentOnline")
+            // The config host (GarmentOnline) and the update server the web requests reach through the proxy, and the online
+            // server's database.
+            bool online = Comptype == "GarmentOnline";
+            var host = new ConfigHostStandIn.ConfigHost(0, online ? typeof(MenuForm).Assembly : null, "127.0.0.1," + server.Port, "sa", "pw");
+            System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + host.Port);
+            if (online)
             {
-                // The config host the web requests reach through the proxy, and the online server's database.
-                var host = new ConfigHostStandIn.ConfigHost(0, typeof(MenuForm).Assembly, "127.0.0.1," + server.Port, "sa", "pw");
-                System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + host.Port);
                 ConnectionString = ConnectionString.Replace("Fins", "finsdb");
             }
             using (var section = Application.UserAppDataRegistry.CreateSubKey("section"))

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -319,6 +320,22 @@ namespace Fenlevio.Tests
             Control gst = Screen("Statutory Reports", "GST Sales ( GSTR-1 )", "btnShow_Click", "btn_Print_Click");
             Assert.Equal(new[] { bills[0] + "|12|160.7|9.65|9.65|180", bills[1] + "|12|53.58|3.21|3.21|60" }.OrderBy(x => x), Rows(Session.Reports().Single(), "InvNo", new[] { "InvNo", "Rate", "Taxable", "CGST", "SGST", "InvAmt" }, bills));
             Session.Close(gst);
+        }
+
+        [Fact]
+        public void SaleRegisterPrintsTheScreensBillsOnceUpdateReportsDownloadedItsLayout()
+        {
+            Bills();
+            string[] bills = { Bill(4), Bill(3) }, columns = { "Invoice No", "Cash", "Credit" };
+            // The layout file Print looks for comes from the update server through the menu's Update Reports (right click).
+            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Reports", "SalesDelyMultiClm.rpt"));
+            Session.Answer(DialogResult.Yes);
+            Session.Call(Session.Menu, "downloadFormatsToolStripMenuItem_Click");
+            Control register = Screen("Sales", "Daily Register", "MskTDt_ButtonCustomClick", "btnPrint_Click");
+            List<string> shown = Rows(Grid(register, "DgvSales"), "Invoice No", columns, bills);
+            Assert.Equal(2, shown.Count);
+            Assert.Equal(shown, Rows(Session.Reports().Single(), "Invoice No", columns, bills));
+            Session.Close(register);
         }
 
         [Fact]

@@ -4,11 +4,16 @@
 // connection string, encrypted at start with the program's own GlobalClass.EncryptString (taken from Fenlevio.exe),
 // which GlobalClassSqlSev.OpenSqlCon decrypts. The online server is the SQL Server stand-in; its database (the
 // catalog "talsano" that OpenSqlCon turns into "finsdb") gets at start, when it has no Company table, the schema the
-// program builds for SQL Server (Program.DatabaseCreate). Any other host or path gets 404.
-//   mono ConfigHost.exe --fenlevio <Fenlevio.exe> --sql 127.0.0.1,14330 [--port 18089] [--user sa] [--password sa]
+// program builds for SQL Server (Program.DatabaseCreate).
+// It stands in for the maker's update server (http://updates.example) too: its root answers 200 and /Reports.zip
+// (asked as //Reports.zip) is a zip of Reports/<name> for each layout name of Reports.txt, each file a plain
+// placeholder that says so (the Crystal Reports stand-in reads no layout file). Any other host or path gets 404.
+// Started without --fenlevio and --sql (the SQL Server type), it serves the update server alone.
+//   mono ConfigHost.exe [--fenlevio <Fenlevio.exe> --sql 127.0.0.1,14330] [--port 18089] [--user sa] [--password sa]
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -21,18 +26,26 @@ namespace ConfigHostStandIn
     {
         public const int DefaultPort = 18089;
         public const string Host = "www.config-host.example";
+        public const string UpdateHost = "updates.example";
 
         private readonly TcpListener listener;
         private readonly byte[] dbcon;
+        private readonly byte[] reportsZip = ReportsZip();
         public int Port { get; private set; }
 
-        /// <summary>Builds the online database when it is new, then listens on 127.0.0.1 (port 0: a free one).</summary>
+        /// <summary>
+        /// Builds the online database when it is new (fenlevio null: no config host, the update server alone), then listens
+        /// on 127.0.0.1 (port 0: a free one).
+        /// </summary>
         public ConfigHost(int port, Assembly fenlevio, string sqlServer, string user, string password)
         {
-            string online = "Data Source=" + sqlServer + ";Initial Catalog=talsano;User ID=" + user + ";Password=" + password;
-            MethodInfo encrypt = fenlevio.GetType("Fenlevio.GlobalClass").GetMethod("EncryptString", new[] { typeof(string) });
-            dbcon = Encoding.UTF8.GetBytes((string)encrypt.Invoke(null, new object[] { online }));
-            BuildOnlineDatabase(fenlevio, online.Replace("talsano", "finsdb"));
+            if (fenlevio != null)
+            {
+                string online = "Data Source=" + sqlServer + ";Initial Catalog=talsano;User ID=" + user + ";Password=" + password;
+                MethodInfo encrypt = fenlevio.GetType("Fenlevio.GlobalClass").GetMethod("EncryptString", new[] { typeof(string) });
+                dbcon = Encoding.UTF8.GetBytes((string)encrypt.Invoke(null, new object[] { online }));
+                BuildOnlineDatabase(fenlevio, online.Replace("talsano", "finsdb"));
+            }
 
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -66,6 +79,28 @@ namespace ConfigHostStandIn
             fenlevio.GetType("Fenlevio.GlobalClassSqlSev").GetField("Sqlcon").SetValue(null, con);
             string missing = Path.Combine(Path.GetTempPath(), "ConfigHost-" + Guid.NewGuid().ToString("N") + ".qb");
             fenlevio.GetType("Fenlevio.Program").GetMethod("DatabaseCreate").Invoke(null, new object[] { missing });
+        }
+
+        // The update server's Reports.zip: Reports/<name> for each name of Reports.txt (lines starting with # are notes).
+        private static byte[] ReportsZip()
+        {
+            string[] names;
+            using (StreamReader list = new StreamReader(typeof(ConfigHost).Assembly.GetManifestResourceStream("Reports.txt")))
+                names = list.ReadToEnd().Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            using (MemoryStream m = new MemoryStream())
+            {
+                using (ZipArchive zip = new ZipArchive(m, ZipArchiveMode.Create, true))
+                {
+                    foreach (string name in names)
+                    {
+                        if (name.StartsWith("#")) continue;
+                        byte[] text = Encoding.ASCII.GetBytes("Placeholder layout " + name + " of the update server stand-in (stubs/ConfigHost): the Crystal Reports stand-in reads no layout file.\r\n");
+                        using (Stream entry = zip.CreateEntry("Reports/" + name).Open())
+                            entry.Write(text, 0, text.Length);
+                    }
+                }
+                return m.ToArray();
+            }
         }
 
         private void AcceptLoop()
@@ -112,11 +147,16 @@ namespace ConfigHostStandIn
                                 host = line.Substring(5).Trim().Split(':')[0];
                             }
                         }
-                        bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase);
+                        bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase) && dbcon != null;
+                        bool update = requestLine[0] == "GET" && host.Equals(UpdateHost, StringComparison.OrdinalIgnoreCase);
                         if (ours && path == "/dbcon.txt")
                             Respond(stream, "200 OK", dbcon);
                         else if (ours && path == "/")
                             Respond(stream, "200 OK", Encoding.ASCII.GetBytes(Host));
+                        else if (update && path.TrimStart('/') == "Reports.zip")
+                            Respond(stream, "200 OK", reportsZip);
+                        else if (update && path == "/")
+                            Respond(stream, "200 OK", Encoding.ASCII.GetBytes(UpdateHost));
                         else
                             Respond(stream, "404 Not Found", Encoding.ASCII.GetBytes("not found"));
                         Console.WriteLine("ConfigHost: " + head[0]);
@@ -168,16 +208,16 @@ namespace ConfigHostStandIn
                     case "--sql": sql = args[i + 1]; break;
                     case "--user": user = args[i + 1]; break;
                     case "--password": password = args[i + 1]; break;
-                    default: fenlevio = null; i = args.Length; break;
+                    default: fenlevio = null; sql = ""; i = args.Length; break;
                 }
             }
-            if (fenlevio == null || sql == null)
+            if ((fenlevio == null) != (sql == null))
             {
-                Console.Error.WriteLine("usage: ConfigHost.exe --fenlevio <Fenlevio.exe> --sql <host,port> [--port N] [--user U] [--password P]");
+                Console.Error.WriteLine("usage: ConfigHost.exe [--fenlevio <Fenlevio.exe> --sql <host,port>] [--port N] [--user U] [--password P]");
                 return 2;
             }
-            ConfigHost host = new ConfigHost(port, Assembly.LoadFrom(fenlevio), sql, user, password);
-            Console.WriteLine("ConfigHost: " + ConfigHost.Host + " on 127.0.0.1:" + host.Port + ", online server " + sql);
+            ConfigHost host = new ConfigHost(port, fenlevio == null ? null : Assembly.LoadFrom(fenlevio), sql, user, password);
+            Console.WriteLine("ConfigHost: " + (fenlevio == null ? ConfigHost.UpdateHost : ConfigHost.Host + " and " + ConfigHost.UpdateHost) + " on 127.0.0.1:" + host.Port + (sql == null ? "" : ", online server " + sql));
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
