@@ -108,6 +108,38 @@ namespace DevComponents.DotNetBar
             base.OnPaintBackground(e);
             Style.PaintBackground(e.Graphics, ClientRectangle);
         }
+
+        protected override ControlCollection CreateControlsInstance()
+        {
+            return new PanelControls(this);
+        }
+
+        /// <summary>
+        /// The panel's controls. A screen (a Form with TopLevel false) added while the panel has its window gets its
+        /// own window here, on this thread, and Mono shows a visible form while making that window, so its Load runs
+        /// inside the making, before Mono notes the thread that made the window (Control.CreateHandle sets
+        /// creator_thread after). A thread the Load starts then found InvokeRequired false, and its Invoke ran the
+        /// screen's code on that thread, beside the form thread (text drawn on two threads at once through libgdiplus
+        /// and Pango, a progress window hidden before it was shown). The thread is noted first, as Windows knows a
+        /// window's thread before the Load.
+        /// </summary>
+        private class PanelControls : ControlCollection
+        {
+            private static readonly System.Reflection.FieldInfo CreatorThread = typeof(Control).GetField("creator_thread", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+            public PanelControls(Control owner) : base(owner)
+            {
+            }
+
+            public override void Add(Control value)
+            {
+                if (value is Form && CreatorThread != null && !value.IsHandleCreated && Owner.IsHandleCreated)
+                {
+                    CreatorThread.SetValue(value, System.Threading.Thread.CurrentThread);
+                }
+                base.Add(value);
+            }
+        }
     }
 
     /// <summary>A tab control: Tabs holds the TabItems, each with a panel (its AttachedControl) among Controls.</summary>
