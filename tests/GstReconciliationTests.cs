@@ -47,10 +47,7 @@ namespace Fenlevio.Tests
             Control mfg = Session.Open("Adminstration", "Product Companies");
             PurchaseTests.Put(mfg, "txtCompName", "RECON LABS"); ReportTests.Save(mfg, "BtnSaveNew_Click");
             Control prd = Session.Open("Adminstration", "Product Information");
-            PurchaseTests.Put(prd, "txtPrd", "RECON TAB"); PurchaseTests.Put(prd, "txtPack", "10 TAB"); PurchaseTests.Put(prd, "txtHSNCode", "30042019");
-            PurchaseTests.Put(prd, "CmbMFName", "RECON LABS"); PurchaseTests.Put(prd, "CmbGrpName", "RECON GROUP");
-            PurchaseTests.Put(prd, "numPRate", 10.0); PurchaseTests.Put(prd, "numSaleRate", 20.0); PurchaseTests.Put(prd, "numMrp", 20.0);
-            ReportTests.Save(prd, "BtnSaveNew_Click");
+            DailyFaultsTests.Product(prd, "RECON TAB", 20, 0, "RECON LABS", "RECON GROUP");
             Control party = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
             PurchaseTests.Put(party, "TxtFname", "RECON SUPPLIER"); PurchaseTests.Put(party, "TxtTown", "PUNE"); PurchaseTests.Put(party, "cmbClsf", 17); PurchaseTests.Put(party, "txtTin", Gstin);
             ReportTests.Save(party, "BtnSaveNew_Click");
