@@ -148,6 +148,18 @@ namespace DevComponents.DotNetBar.Controls
             }
         }
 
+        /// <summary>
+        /// The grid made read-only or editable leaves no column or row read-only of its own, as Windows Forms does (it clears
+        /// their ReadOnly as the grid turns read-only and ignores one set while it is; Mono keeps them, so the columns a
+        /// designer set read-only after the grid stayed so when the grid was made editable).
+        /// </summary>
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            foreach (DataGridViewColumn c in base.Columns) c.ReadOnly = false;
+            foreach (DataGridViewRow r in Rows) r.ReadOnly = false;
+            base.OnReadOnlyChanged(e);
+        }
+
         // Mono's grid keeps the line being typed as its new line until the line's edit ends; these are its own members.
         private static readonly System.Reflection.FieldInfo monoEditingRow = typeof(DataGridView).GetField("editing_row", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         private static readonly System.Reflection.FieldInfo monoNewRowEditing = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
