@@ -46,5 +46,30 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "CGST 6|6|1", "SGST 6|6|2" }, Session.Query("select taxinfo.taxname, taxinfo.taxrt, taxinfo.txorder from taxinfo join taxmast on taxmast.taxid = taxinfo.taxid where taxmast.taxdesc = 'GT GST 12' order by taxinfo.txorder")
                 .Select().Select(r => r[0].ToString().Trim() + "|" + Convert.ToDecimal(r[1]).ToString("0.##") + "|" + r[2]));
         }
+
+        /// <summary>
+        /// Invoice Entry offers each bill's first line on the open screen: the bill before took its grid's new line away
+        /// (DGV_Purchase_KeyDown turns AllowUserToAddRows off through a DataGridView cast) while the line was current.
+        /// </summary>
+        [Fact]
+        public void InvoiceEntryOffersTheNextBillsLineOnTheOpenScreen()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            foreach (string no in new[] { "GT-1", "GT-2" })
+            {
+                PurchaseTests.Header(pur, no);
+                Assert.Equal(1, Session.Ui(() => grid.Rows.Count));
+                PurchaseTests.Line(pur, "PARACETAMOL", "2");
+                PurchaseTests.EndLines(pur);
+                PurchaseTests.Put(pur, "txttot", 22.4);
+                Session.Call(pur, "BtnSaveNew_Click");
+            }
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(new[] { "GT-1|2", "GT-2|2" }, Session.Query("select invmaster.invno, invtran.qty from invmaster join invtran on invtran.sysno = invmaster.sysno where invmaster.vctype = 5 and invmaster.invno like 'GT-%' order by invmaster.invno")
+                .Select().Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##")));
+        }
     }
 }

@@ -134,18 +134,14 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         /// <summary>
-        /// Whether the grid offers its new line. Turned off while the current cell stands on the new line, the
-        /// line's editing is cancelled first, while the grid still has it, as Windows Forms does (Mono's grid
-        /// cancels it after, finds no new line then, and so never offers one again, even when turned back on).
+        /// The grid that no longer offers its new line, however AllowUserToAddRows was set, has no new line being edited,
+        /// as in Windows Forms (Mono's grid, turned off while the current cell stood on the new line, cancels the line's
+        /// editing only once the line is gone, so it still notes the line as edited and never offers one again).
         /// </summary>
-        public new bool AllowUserToAddRows
+        protected override void OnAllowUserToAddRowsChanged(EventArgs e)
         {
-            get { return base.AllowUserToAddRows; }
-            set
-            {
-                if (!value && base.AllowUserToAddRows && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex) CancelEdit();
-                base.AllowUserToAddRows = value;
-            }
+            if (!AllowUserToAddRows && monoNewRowEditing != null) monoNewRowEditing.SetValue(this, false);
+            base.OnAllowUserToAddRowsChanged(e);
         }
 
         /// <summary>
