@@ -71,5 +71,38 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "GT-1|2", "GT-2|2" }, Session.Query("select invmaster.invno, invtran.qty from invmaster join invtran on invtran.sysno = invmaster.sysno where invmaster.vctype = 5 and invmaster.invno like 'GT-%' order by invmaster.invno")
                 .Select().Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##")));
         }
+
+        /// <summary>
+        /// Stock Hold Value's group box clicked shows ticked and its Preview lists the group: the grid's CellClick handler sets
+        /// the value as the box's own tick turns it.
+        /// </summary>
+        [Fact]
+        public void StockHoldValueTicksTheGroupClickedAndPreviewsIt()
+        {
+            // The group lists what its products' bills moved: a POS sale of PARACIP 500 (SL MEDICINE).
+            SaleTests.Masters();
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.PosLine(pos, "PARACIP 500", "1");
+            Session.Call(pos, "BtnCash_Click");
+            SaleTests.PosReceive(pos, 40);
+            Session.Ui(() => pos.Close());
+            Control hold = Session.Open("Report", "Inventroy\\Stores", "Stock Hold Value");
+            var grps = (DataGridView)Session.Field(hold, "DgvGrps");
+            DataGridViewCell box = Session.Ui(() => grps.Rows.Cast<DataGridViewRow>().First(g => Convert.ToString(g.Cells["GRP1"].Value) == "SL MEDICINE").Cells["ColSelectGrps"]);
+            Rectangle r = Session.Ui(() => grps.GetCellDisplayRectangle(box.ColumnIndex, box.RowIndex, false));
+            var at = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                Session.Call(grps, step, at);
+            }
+            Assert.Equal(true, Session.Ui(() => box.EditedFormattedValue));
+            // The grid's edit ends as Preview takes the focus.
+            Session.Ui(() => grps.EndEdit());
+            Session.Reports();
+            Session.Call(hold, "btn_Preview_Click");
+            Session.Close(hold);
+            Assert.Contains("SL MEDICINE", Session.Reports().Single().Select().Select(g => Convert.ToString(g["GRP1"])));
+        }
     }
 }

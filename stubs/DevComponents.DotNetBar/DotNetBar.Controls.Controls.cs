@@ -196,6 +196,11 @@ namespace DevComponents.DotNetBar.Controls
                 DataGridViewCell cell = CurrentCell;
                 if (!EndEdit() || CurrentCell != cell) return true;
             }
+            if (e.KeyData == Keys.Space && CurrentCell is ValueCheckBoxCell)
+            {
+                ((ValueCheckBoxCell)CurrentCell).Space();
+                return true;
+            }
             return base.ProcessDataGridViewKey(e);
         }
 
@@ -524,14 +529,13 @@ namespace DevComponents.DotNetBar.Controls
     {
         private bool Mapped { get { return TrueValue != null && FalseValue != null && !ThreeState; } }
 
-        private bool Ticked
+        private bool IsTick(object v)
         {
-            get
-            {
-                object v = EditingCellValueChanged ? EditingCellFormattedValue : Value;
-                return v is bool ? (bool)v : v != null && v.ToString() == TrueValue.ToString();
-            }
+            return v is bool ? (bool)v : v != null && v.ToString() == TrueValue.ToString();
         }
+
+        /// <summary>The tick shown: while the cell is edited, the edit's (which a click or Space turns), else the value's.</summary>
+        private bool Ticked { get { return IsTick(IsInEditMode ? EditingCellFormattedValue : Value); } }
 
         protected override bool SetValue(int rowIndex, object value)
         {
@@ -541,7 +545,28 @@ namespace DevComponents.DotNetBar.Controls
 
         public override void PrepareEditingCellForEdit(bool selectAll)
         {
-            if (Mapped) EditingCellFormattedValue = Ticked; else base.PrepareEditingCellForEdit(selectAll);
+            if (!Mapped) { base.PrepareEditingCellForEdit(selectAll); return; }
+            EditingCellFormattedValue = IsTick(Value);
+            EditingCellValueChanged = false;
+        }
+
+        /// <summary>An edit the user did not turn gives back the cell's value: Windows Forms commits only a changed edit (Mono's grid commits every one).</summary>
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            if (Mapped && IsInEditMode && !EditingCellValueChanged) return Value;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+
+        /// <summary>
+        /// The edit begins as the mouse goes down on the current cell, before the CellClick handlers run, as in Windows Forms,
+        /// where a check box cell is edited from the moment it is current: a handler that sets the value then turns it along
+        /// with the tick the click turns (Mono's grid begins the edit of a cell the click makes current only at the tick, from
+        /// the value the handler set, so the tick undid the handler's).
+        /// </summary>
+        protected override void OnMouseDown(DataGridViewCellMouseEventArgs e)
+        {
+            if (Mapped && e.Button == MouseButtons.Left && DataGridView.CurrentCell == this) BeginEdit();
+            base.OnMouseDown(e);
         }
 
         protected override void OnContentClick(DataGridViewCellEventArgs e)
@@ -549,9 +574,17 @@ namespace DevComponents.DotNetBar.Controls
             if (Mapped) Toggle(); else base.OnContentClick(e);
         }
 
-        protected override void OnKeyUp(KeyEventArgs e, int rowIndex)
+        /// <summary>Space is a click on the cell and on its box, as in Windows Forms: CellClick, then the tick and CellContentClick.</summary>
+        internal void Space()
         {
-            if (Mapped && e.KeyData == Keys.Space) Toggle(); else base.OnKeyUp(e, rowIndex);
+            if (Mapped) BeginEdit();
+            RaiseCellClick(new DataGridViewCellEventArgs(ColumnIndex, RowIndex));
+            RaiseCellContentClick(new DataGridViewCellEventArgs(ColumnIndex, RowIndex));
+        }
+
+        private void BeginEdit()
+        {
+            if (!IsInEditMode && !ReadOnly && DataGridView.EditMode != DataGridViewEditMode.EditProgrammatically) DataGridView.BeginEdit(false);
         }
 
         private void Toggle()
