@@ -53,6 +53,12 @@ namespace Fenlevio.Tests
         /// <summary>The business type the session starts (set before the first Start; the program's settings are static).</summary>
         public static string Comptype = "Retailer";
 
+        /// <summary>
+        /// A later start (set before Start, in an AppDomain of its own): the program starts again on the company and the local
+        /// file an earlier session of this process made, with that session's stand-in (the settings' SrvName), and logs in.
+        /// </summary>
+        public static bool Again;
+
         /// <summary>The stand-in's connection string (database Fins).</summary>
         public static string ConnectionString { get; private set; }
 
@@ -82,15 +88,21 @@ namespace Fenlevio.Tests
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             Assert.StartsWith(Path.GetTempPath().TrimEnd('/'), home);
             string data = Path.Combine(Path.GetTempPath(), "fenlevio-start-" + Guid.NewGuid().ToString("N"));
-            var server = new TdsServer(0, data, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "procedures.sql"));
-            server.Start();
-            ConnectionString = "Data Source=127.0.0.1," + server.Port + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
-            // A fresh company: the local file both types keep beside the program goes first.
-            File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
+            // A later start takes the earlier session's stand-in from the settings and keeps its company and file.
+            string address = Again ? (string)Application.UserAppDataRegistry.OpenSubKey("section").GetValue("SrvName") : null;
+            if (!Again)
+            {
+                var server = new TdsServer(0, data, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "procedures.sql"));
+                server.Start();
+                address = "127.0.0.1," + server.Port;
+                // A fresh company: the local file both types keep beside the program goes first.
+                File.Delete(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb"));
+            }
+            ConnectionString = "Data Source=" + address + ";Initial Catalog=Fins;User ID=sa;Password=pw;Pooling=false";
             // The config host (GarmentOnline) and the update server the web requests reach through the proxy, and the online
             // server's database.
             bool online = Comptype == "GarmentOnline";
-            var host = new ConfigHostStandIn.ConfigHost(0, online ? typeof(MenuForm).Assembly : null, "127.0.0.1," + server.Port, "sa", "pw");
+            var host = new ConfigHostStandIn.ConfigHost(0, online ? typeof(MenuForm).Assembly : null, address, "sa", "pw");
             System.Net.WebRequest.DefaultWebProxy = new System.Net.WebProxy("http://127.0.0.1:" + host.Port);
             if (online)
             {
@@ -101,7 +113,7 @@ namespace Fenlevio.Tests
                 section.SetValue("Comptype", Comptype);
                 section.SetValue("MySqlServer", "127.0.0.1");
                 section.SetValue("Network", "client");
-                section.SetValue("SrvName", "127.0.0.1," + server.Port);
+                section.SetValue("SrvName", address);
                 section.SetValue("DBName", "Fins");
                 section.SetValue("SrvUsrName", "sa");
                 section.SetValue("SrvUsrPwd", "pw");
@@ -114,7 +126,7 @@ namespace Fenlevio.Tests
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => Note("error: " + e.Exception);
-                bool registered = false, clicking = false;
+                bool registered = Again, clicking = false;
                 int logins = 0;
                 string shown = "";
                 invoker = new Control();

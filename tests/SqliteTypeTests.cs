@@ -41,6 +41,7 @@ namespace Fenlevio.Tests
             private static readonly string File = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb");
             private readonly Dictionary<string, Dictionary<string, object>> settings = new Dictionary<string, Dictionary<string, object>>();
             private readonly AppDomain appDomain;
+            private AppDomain again;
 
             public Domain()
             {
@@ -62,10 +63,17 @@ namespace Fenlevio.Tests
                 appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
             }
 
-            /// <summary>Runs the static method of SqliteTypeTests in the domain; its failure comes back as text.</summary>
-            public void Check(string method)
+            /// <summary>
+            /// Runs the static method of SqliteTypeTests in the domain (again: in a second one, where the program starts once
+            /// more on the first one's company, Session.Again); its failure comes back as text.
+            /// </summary>
+            public void Check(string method, bool again = false)
             {
-                var runner = (Runner)appDomain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
+                if (again && this.again == null)
+                {
+                    this.again = AppDomain.CreateDomain("GarmentOnline again", null, AppDomain.CurrentDomain.SetupInformation);
+                }
+                var runner = (Runner)(again ? this.again : appDomain).CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
                 string failure = runner.Run(method);
                 Assert.True(failure == null, failure);
             }
@@ -468,6 +476,29 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "CompRegSqlite", "Login wrong", "Login secret1", "MenuForm" }, seen.FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
             Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from company, mac, acyear, userinfo where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and userinfo.brnid = company.brnid and company.brnid > 0")));
             Assert.Equal(1, Local("select * from company, mac, acyear, userinfo where company.company = 'SHOP ONE' and mac.brnid = company.brnid and acyear.brnid = company.brnid and userinfo.brnid = company.brnid").Rows.Count);
+        }
+
+        [Fact]
+        public void TaxInformationSavesOnTheOnlineServerAfterASecondStart()
+        {
+            domain.Check(nameof(Started));
+            domain.Check(nameof(SavesATaxPlanAfterASecondStart), true);
+        }
+
+        private static void Started()
+        {
+            Session.Start();
+        }
+
+        /// <summary>The program started again on the registered company: its login, then Tax Information's Save of a plan's header.</summary>
+        private static void SavesATaxPlanAfterASecondStart()
+        {
+            Session.Again = true;
+            Assert.Equal(new[] { "Login wrong", "Login secret1", "MenuForm" }, Session.Start().FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            Put(tax, "txtTxNam", "GST 5 Sales"); Put(tax, "txtTxHdr", "GST 5"); Put(tax, "cmbTxType", "Sales");
+            Assert.Empty(Click(tax, "BtnSaveNew_Click").FindAll(m => m.StartsWith("error: ")));
+            Assert.Equal(new[] { "GST 5 Sales,GST 5,2" }, Rows(Session.Query("select taxdesc, taxhdr, taxtype from taxmast where taxhdr = 'GST 5'")));
         }
 
         [Fact]

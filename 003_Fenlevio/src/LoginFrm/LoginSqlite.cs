@@ -199,6 +199,19 @@ namespace Fenlevio.LoginFrm
                     MessageBox.Show("Error Invalid Connection String Path\n" + e.ToString(), "Message");
                 }
             }
+            // The online server's connection, which the masters' screens write through (Tax Information's save):
+            // registration opens it on the first start, the login on every start after, as the SQL Server type's does.
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
+            {
+                try
+                {
+                    GlobalClassSqlSev.OpenSqlCon();
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show("Error Invalid Connection String Path\n" + e.ToString(), "Message");
+                }
+            }
         }
 
         private void LoginClick()
