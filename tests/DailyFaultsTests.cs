@@ -47,6 +47,34 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// POS's Find reopens a bill of a batch Product Information made (the product's opening stock) with its line: the line
+        /// query joins the stock group through the batch, which has the product's group as a purchase's batch has.
+        /// </summary>
+        [Fact]
+        public void PosFindOpensABillOnAProductInformationBatchWithItsLine()
+        {
+            Product("DF FIND TAB", 50, 20);
+            string no = "D1" + (SaleTests.Counter("RETAILINVCE") + 1).ToString("000000");
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.PosLine(pos, "DF FIND TAB", "2");
+            Session.Call(pos, "BtnCash_Click");
+            SaleTests.PosReceive(pos, 100);
+            Assert.Equal(100m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 1 and invno = @p0", no)));
+
+            // Find lists today's bills; entering the bill's row shows it again with its line.
+            Session.Call(pos, "Findtab_Click", pos, EventArgs.Empty);
+            var found = (DataGridView)Session.Field(pos, "DGV_Find");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == no).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
+            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            Session.Ui(() => pos.Close());
+        }
+
+        /// <summary>
         /// The company's first login found no batch, so the session's batch list is the blank one (GlobalDataTable.BlankDatatable);
         /// a purchase return's product pick fills it with the product's batches (GlobalClass.FetchBatch). Customer Reminder's batch
         /// pick looks the batch up there by its id (unquoted, a number) and writes it on the line. The product's two batches,

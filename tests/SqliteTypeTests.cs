@@ -390,38 +390,50 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// Entry > Sale Invoice > Invoice Entry (SalesSqlite): a cash bill to WALK IN of PARACIP 500 5 and AZITHRAL 250 3,
-        /// saved in Fenlevio.qb.
+        /// Entry > Sale Invoice > Invoice Entry (SalesSqlite): a cash bill to WALK IN of the lines (product, quantity and the
+        /// batch named in the product's batch list, which opens for a product of several batches: its text, then Enter), saved
+        /// in Fenlevio.qb; the messages of its save.
+        /// </summary>
+        private static List<string> Sell(params string[][] lines)
+        {
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Assert.IsType<Entry.SalesSqlite>(sale);
+            var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
+            Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 1);
+            Keys(sale, "cmbcrd_KeyPress", "cmbcrd", "\r");
+            Put(sale, "txtcash", "WALK IN");
+            foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtSalesMan" })
+            {
+                Keys(sale, box + "_KeyPress", box, "\r");
+            }
+            foreach (string[] line in lines)
+            {
+                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", line[0].Substring(0, 1));
+                Keys(sale, "txtProduct_KeyPress", "txtProduct", line[0].Substring(1) + "\r");
+                Keys(sale, "txtProduct_KeyPress", "txtProduct", line[2] + "\r");
+                int row = Session.Ui(() => grid.CurrentCell.RowIndex);
+                Cell(sale, grid, "DGVSaleInv_CellEndEdit", row, "ColQnty", line[1]);
+                Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
+                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            }
+            // Enter past the last line: the bill's totals.
+            Session.Ui(() => grid.Refresh());
+            Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            List<string> messages = Click(sale, "btnsave_Click");
+            Session.Close(sale);
+            return messages;
+        }
+
+        /// <summary>
+        /// The sale (Sell): PARACIP 500 5 of the purchase's batch B1 and AZITHRAL 250 3 of B2, each product's other batch being
+        /// its opening stock's.
         /// </summary>
         private static void Sold()
         {
             Purchased();
             Once("Sold", () =>
             {
-                Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-                Assert.IsType<Entry.SalesSqlite>(sale);
-                var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
-                Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 1);
-                Keys(sale, "cmbcrd_KeyPress", "cmbcrd", "\r");
-                Put(sale, "txtcash", "WALK IN");
-                foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtSalesMan" })
-                {
-                    Keys(sale, box + "_KeyPress", box, "\r");
-                }
-                foreach (string[] line in new[] { new[] { "PARACIP 500", "5" }, new[] { "AZITHRAL 250", "3" } })
-                {
-                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", line[0].Substring(0, 1));
-                    Keys(sale, "txtProduct_KeyPress", "txtProduct", line[0].Substring(1) + "\r");
-                    int row = Session.Ui(() => grid.CurrentCell.RowIndex);
-                    Cell(sale, grid, "DGVSaleInv_CellEndEdit", row, "ColQnty", line[1]);
-                    Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
-                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
-                }
-                // Enter past the last line: the bill's totals.
-                Session.Ui(() => grid.Refresh());
-                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
-                saleMessages = Click(sale, "btnsave_Click");
-                Session.Close(sale);
+                saleMessages = Sell(new[] { "PARACIP 500", "5", "B1" }, new[] { "AZITHRAL 250", "3", "B2" });
                 saleBill = Rows(Local("select invno, name, round(invamt, 2), cacr, vctype, status from invmaster"));
             });
         }
@@ -552,6 +564,20 @@ namespace Fenlevio.Tests
             // Cash (cacr 2), a sale (vctype 1), not uploaded yet (status 0); the bill number is the machine's D1 and its count.
             Assert.Equal(new[] { "D1000001,WALK IN,440,2,1,0" }, saleBill);
             Assert.Equal(new[] { "B1,5,200", "B2,3,240" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000001' order by t.slno")));
+        }
+
+        [Fact]
+        public void SaleSellsTheOpeningStockProductInformationGaveABatch()
+        {
+            domain.Check(nameof(SellsTheOpeningStock));
+        }
+
+        /// <summary>After the upload, a bill of PARACIP 500 2 from its opening stock's batch (no batch number), the first of its list.</summary>
+        private static void SellsTheOpeningStock()
+        {
+            Uploaded();
+            Assert.Empty(Sell(new[] { "PARACIP 500", "2", "" }).FindAll(m => m.StartsWith("error: ")));
+            Assert.Equal(new[] { ",2,80" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000002'")));
         }
 
         [Fact]

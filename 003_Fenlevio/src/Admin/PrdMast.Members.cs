@@ -205,7 +205,7 @@ namespace Fenlevio.Admin
                 DataGridViewRow row = DGV_Prd.Rows[p];
                 decimal opstk = Convert.ToDecimal(row.Cells["ColOpStk"].Value ?? 0);
                 OpstkGlobal = OpstkGlobal + Convert.ToDouble(opstk);
-                string InsHQ = "insert into batchinfo(sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,Rate1,Rate2,Size,clstk) values (@sysprd,@brnid,@acyear,@descrp,@barcode,@prdbarcd,@batchno,@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@Rate1,@Rate2,@Size,@clstk)";
+                string InsHQ = "insert into batchinfo(stkgrpid,sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,Rate1,Rate2,Size,clstk) values ((select stkgrpid from stockinfo where sysprd=@sysprd),@sysprd,@brnid,@acyear,@descrp,@barcode,@prdbarcd,@batchno,@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@Rate1,@Rate2,@Size,@clstk)";
                 SqlCommand cmd = new SqlCommand(InsHQ, GlobalClassSqlSev.Sqlcon);
                 cmd.Parameters.AddWithValue("@sysprd", sysprd);
                 cmd.Parameters.AddWithValue("@brnid", brnid);

@@ -442,6 +442,9 @@ namespace Fenlevio.Entry
                     }
                 }
             }
+            // The batch list dataclick has just opened, for a product of several batches, stays open for the user to name
+            // the batch (its Enter comes back here); closing it at once left the line on the product's first batch.
+            if (this.DgvBatch.Visible) return;
             // A non-empty BatchIDGlbOld sends this key on to the grid handler with FlgDis set to 5
             // for the duration of the call, then resets FlgDis to 0.
             if (this.BatchIDGlbOld != "")
