@@ -41,6 +41,7 @@ namespace Fenlevio.Tests
             private static readonly string File = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Fenlevio.qb");
             private readonly Dictionary<string, Dictionary<string, object>> settings = new Dictionary<string, Dictionary<string, object>>();
             private readonly AppDomain appDomain;
+            private AppDomain again;
 
             public Domain()
             {
@@ -62,10 +63,17 @@ namespace Fenlevio.Tests
                 appDomain = AppDomain.CreateDomain("GarmentOnline", null, AppDomain.CurrentDomain.SetupInformation);
             }
 
-            /// <summary>Runs the static method of SqliteTypeTests in the domain; its failure comes back as text.</summary>
-            public void Check(string method)
+            /// <summary>
+            /// Runs the static method of SqliteTypeTests in the domain (again: in a second one, where the program starts once
+            /// more on the first one's company, Session.Again); its failure comes back as text.
+            /// </summary>
+            public void Check(string method, bool again = false)
             {
-                var runner = (Runner)appDomain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
+                if (again && this.again == null)
+                {
+                    this.again = AppDomain.CreateDomain("GarmentOnline again", null, AppDomain.CurrentDomain.SetupInformation);
+                }
+                var runner = (Runner)(again ? this.again : appDomain).CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
                 string failure = runner.Run(method);
                 Assert.True(failure == null, failure);
             }
@@ -382,38 +390,50 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// Entry > Sale Invoice > Invoice Entry (SalesSqlite): a cash bill to WALK IN of PARACIP 500 5 and AZITHRAL 250 3,
-        /// saved in Fenlevio.qb.
+        /// Entry > Sale Invoice > Invoice Entry (SalesSqlite): a cash bill to WALK IN of the lines (product, quantity and the
+        /// batch named in the product's batch list, which opens for a product of several batches: its text, then Enter), saved
+        /// in Fenlevio.qb; the messages of its save.
+        /// </summary>
+        private static List<string> Sell(params string[][] lines)
+        {
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            Assert.IsType<Entry.SalesSqlite>(sale);
+            var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
+            Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 1);
+            Keys(sale, "cmbcrd_KeyPress", "cmbcrd", "\r");
+            Put(sale, "txtcash", "WALK IN");
+            foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtSalesMan" })
+            {
+                Keys(sale, box + "_KeyPress", box, "\r");
+            }
+            foreach (string[] line in lines)
+            {
+                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", line[0].Substring(0, 1));
+                Keys(sale, "txtProduct_KeyPress", "txtProduct", line[0].Substring(1) + "\r");
+                Keys(sale, "txtProduct_KeyPress", "txtProduct", line[2] + "\r");
+                int row = Session.Ui(() => grid.CurrentCell.RowIndex);
+                Cell(sale, grid, "DGVSaleInv_CellEndEdit", row, "ColQnty", line[1]);
+                Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
+                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            }
+            // Enter past the last line: the bill's totals.
+            Session.Ui(() => grid.Refresh());
+            Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            List<string> messages = Click(sale, "btnsave_Click");
+            Session.Close(sale);
+            return messages;
+        }
+
+        /// <summary>
+        /// The sale (Sell): PARACIP 500 5 of the purchase's batch B1 and AZITHRAL 250 3 of B2, each product's other batch being
+        /// its opening stock's.
         /// </summary>
         private static void Sold()
         {
             Purchased();
             Once("Sold", () =>
             {
-                Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-                Assert.IsType<Entry.SalesSqlite>(sale);
-                var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
-                Session.Ui(() => ((ComboBox)Session.Field(sale, "cmbcrd")).SelectedIndex = 1);
-                Keys(sale, "cmbcrd_KeyPress", "cmbcrd", "\r");
-                Put(sale, "txtcash", "WALK IN");
-                foreach (string box in new[] { "txtcash", "txtadd", "txttown", "txt_TIN1", "txtpan", "txtSalesMan" })
-                {
-                    Keys(sale, box + "_KeyPress", box, "\r");
-                }
-                foreach (string[] line in new[] { new[] { "PARACIP 500", "5" }, new[] { "AZITHRAL 250", "3" } })
-                {
-                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", line[0].Substring(0, 1));
-                    Keys(sale, "txtProduct_KeyPress", "txtProduct", line[0].Substring(1) + "\r");
-                    int row = Session.Ui(() => grid.CurrentCell.RowIndex);
-                    Cell(sale, grid, "DGVSaleInv_CellEndEdit", row, "ColQnty", line[1]);
-                    Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
-                    Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
-                }
-                // Enter past the last line: the bill's totals.
-                Session.Ui(() => grid.Refresh());
-                Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
-                saleMessages = Click(sale, "btnsave_Click");
-                Session.Close(sale);
+                saleMessages = Sell(new[] { "PARACIP 500", "5", "B1" }, new[] { "AZITHRAL 250", "3", "B2" });
                 saleBill = Rows(Local("select invno, name, round(invamt, 2), cacr, vctype, status from invmaster"));
             });
         }
@@ -471,6 +491,29 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void TaxInformationSavesOnTheOnlineServerAfterASecondStart()
+        {
+            domain.Check(nameof(Started));
+            domain.Check(nameof(SavesATaxPlanAfterASecondStart), true);
+        }
+
+        private static void Started()
+        {
+            Session.Start();
+        }
+
+        /// <summary>The program started again on the registered company: its login, then Tax Information's Save of a plan's header.</summary>
+        private static void SavesATaxPlanAfterASecondStart()
+        {
+            Session.Again = true;
+            Assert.Equal(new[] { "Login wrong", "Login secret1", "MenuForm" }, Session.Start().FindAll(s => !s.StartsWith("message: ") && !s.StartsWith("forms: ") && !s.StartsWith("menus: ")));
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            Put(tax, "txtTxNam", "GST 5 Sales"); Put(tax, "txtTxHdr", "GST 5"); Put(tax, "cmbTxType", "Sales");
+            Assert.Empty(Click(tax, "BtnSaveNew_Click").FindAll(m => m.StartsWith("error: ")));
+            Assert.Equal(new[] { "GST 5 Sales,GST 5,2" }, Rows(Session.Query("select taxdesc, taxhdr, taxtype from taxmast where taxhdr = 'GST 5'")));
+        }
+
+        [Fact]
         public void SetupDownloadsTheMastersIntoTheLocalFile()
         {
             domain.Check(nameof(DownloadsTheMasters));
@@ -521,6 +564,20 @@ namespace Fenlevio.Tests
             // Cash (cacr 2), a sale (vctype 1), not uploaded yet (status 0); the bill number is the machine's D1 and its count.
             Assert.Equal(new[] { "D1000001,WALK IN,440,2,1,0" }, saleBill);
             Assert.Equal(new[] { "B1,5,200", "B2,3,240" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000001' order by t.slno")));
+        }
+
+        [Fact]
+        public void SaleSellsTheOpeningStockProductInformationGaveABatch()
+        {
+            domain.Check(nameof(SellsTheOpeningStock));
+        }
+
+        /// <summary>After the upload, a bill of PARACIP 500 2 from its opening stock's batch (no batch number), the first of its list.</summary>
+        private static void SellsTheOpeningStock()
+        {
+            Uploaded();
+            Assert.Empty(Sell(new[] { "PARACIP 500", "2", "" }).FindAll(m => m.StartsWith("error: ")));
+            Assert.Equal(new[] { ",2,80" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000002'")));
         }
 
         [Fact]
