@@ -165,9 +165,8 @@ namespace Fenlevio.Admin
                     {
 
                         // New batches are attached to sysprdGlobal and stamped with the current
-                        // branch and accounting year, and take the product's stock group, as a
-                        // purchase's batch does (the sale's batch lists join on it).
-                        string InsHQ = "insert into batchinfo(stkgrpid,sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,Rate1,Rate2,Size,clstk) values ((select stkgrpid from stockinfo where sysprd=@sysprd),@sysprd,@brnid,@acyear,@descrp,@barcode,@prdbarcd,@batchno,@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@Rate1,@Rate2,@Size,@clstk)";
+                        // branch and accounting year.
+                        string InsHQ = "insert into batchinfo(sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,Rate1,Rate2,Size,clstk) values (@sysprd,@brnid,@acyear,@descrp,@barcode,@prdbarcd,@batchno,@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@Rate1,@Rate2,@Size,@clstk)";
                         SqlCommand csUpdLoc = new SqlCommand(InsHQ, GlobalClassSqlSev.Sqlcon);
                         csUpdLoc.Parameters.AddWithValue("@sysprd", sysprdGlobal);
                         csUpdLoc.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
@@ -190,6 +189,8 @@ namespace Fenlevio.Admin
                         csUpdLoc.Parameters.AddWithValue("@Size", size);
                         // A new batch's closing stock starts equal to its opening stock.
                         csUpdLoc.Parameters.AddWithValue("@clstk", Opstk);
+                        csUpdLoc.ExecuteNonQuery();
+                        csUpdLoc.CommandText = BatchGroup;
                         csUpdLoc.ExecuteNonQuery();
                       
                     }
@@ -470,10 +471,9 @@ namespace Fenlevio.Admin
                             {
 
                                 OpstkGlobal = Convert.ToDouble(opstk);
-                                // The default batch gets an empty barcode and batch number, the
-                                // product's stock group, and its Size comes from itmcd, which is
-                                // always empty here.
-                                string instbat = "Insert into batchInfo(stkgrpid,sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,Size,clstk) values ((select stkgrpid from stockinfo where sysprd=@sysprd),@sysprd,@brnid,@acyear,@descrp,'',@prdbarcd,'',@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@rate1,@rate2,@Size,@clstk)";
+                                // The default batch gets an empty barcode and batch number, and
+                                // its Size comes from itmcd, which is always empty here.
+                                string instbat = "Insert into batchInfo(sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,Size,clstk) values (@sysprd,@brnid,@acyear,@descrp,'',@prdbarcd,'',@prate,@stkrate,@transrate,@mrp,@retrate,@saldis,@purdis,@opstk,@BRack,@rate1,@rate2,@Size,@clstk)";
 
                                 cmdStk = new SqlCommand(instbat, GlobalClassSqlSev.Sqlcon);
                                 cmdStk.Parameters.AddWithValue("@sysprd", retsysprd);
@@ -494,6 +494,8 @@ namespace Fenlevio.Admin
                                 cmdStk.Parameters.AddWithValue("@rate2", rate2);
                                 cmdStk.Parameters.AddWithValue("@Size", itmcd);
                                 cmdStk.Parameters.AddWithValue("@clstk", opstk);
+                                cmdStk.ExecuteNonQuery();
+                                cmdStk.CommandText = BatchGroup;
                                 cmdStk.ExecuteNonQuery();
 
                             }

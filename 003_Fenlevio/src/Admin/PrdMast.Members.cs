@@ -17,6 +17,8 @@ namespace Fenlevio.Admin
     {
         #region Variable Declaration
 
+        /// <summary>Gives the product's new batches its stock group, as a purchase's batch has it (the sale's batch lists join on it).</summary>
+        private const string BatchGroup = "update batchinfo set stkgrpid = (select stkgrpid from stockinfo where sysprd = @sysprd) where sysprd = @sysprd and stkgrpid = 0";
         private QblDatasets QblDs = new QblDatasets();
         private Progress prg1 = new Progress();
 
