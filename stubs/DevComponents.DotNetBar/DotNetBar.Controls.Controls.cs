@@ -130,7 +130,16 @@ namespace DevComponents.DotNetBar.Controls
             var t = e.Column.CellTemplate as DataGridViewCheckBoxCell;
             if (t != null && t.GetType() == typeof(DataGridViewCheckBoxCell))
                 e.Column.CellTemplate = new ValueCheckBoxCell { TrueValue = t.TrueValue, FalseValue = t.FalseValue, IndeterminateValue = t.IndeterminateValue, ThreeState = t.ThreeState, Style = t.Style, ValueType = t.ValueType };
+            SameValueTextCells(e.Column);
             base.OnColumnAdded(e);
+        }
+
+        /// <summary>A text column's cells take a value equal to the one they hold as Windows Forms does (see <see cref="SameValueTextBoxCell"/>).</summary>
+        private static void SameValueTextCells(DataGridViewColumn column)
+        {
+            var t = column.CellTemplate as DataGridViewTextBoxCell;
+            if (t != null && t.GetType() == typeof(DataGridViewTextBoxCell))
+                column.CellTemplate = new SameValueTextBoxCell { MaxInputLength = t.MaxInputLength };
         }
 
         /// <summary>
@@ -497,6 +506,20 @@ namespace DevComponents.DotNetBar.Controls
         {
             get { return _customFormat; }
             set { _customFormat = value ?? ""; DefaultCellStyle.Format = _customFormat; }
+        }
+    }
+
+    /// <summary>
+    /// A text cell that, set to a value equal to the one it holds, keeps it: no CellValueChanged and no repaint, as in Windows
+    /// Forms (Mono's cell raises both whenever the new value is another object, as each boxed number is, so a grid whose
+    /// RowPostPaint sets its cells again, as the POS screens' totals do, repainted for ever).
+    /// </summary>
+    public class SameValueTextBoxCell : DataGridViewTextBoxCell
+    {
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            object held = GetValue(rowIndex);
+            return base.SetValue(rowIndex, value != null && value.Equals(held) ? held : value);
         }
     }
 
