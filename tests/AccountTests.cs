@@ -139,7 +139,7 @@ namespace Fenlevio.Tests
             Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(screen, field)).Value = value);
         }
 
-        private static void Account(string name, string group, double opening)
+        internal static void Account(string name, string group, double opening)
         {
             Control screen = Session.Open("Adminstration", "Financial Information");
             Session.Set(screen, "txtAcName", name);
@@ -149,7 +149,7 @@ namespace Fenlevio.Tests
             Session.Close(screen);
         }
 
-        private static void Party(string name, string group, string side, double opening)
+        internal static void Party(string name, string group, string side, double opening)
         {
             Control screen = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
             Session.Set(screen, "TxtFname", name);

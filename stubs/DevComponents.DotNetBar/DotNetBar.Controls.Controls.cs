@@ -86,6 +86,23 @@ namespace DevComponents.DotNetBar.Controls
         public bool WatermarkEnabled { get { return _watermark.Enabled; } set { _watermark.Enabled = value; } }
         public eWatermarkBehavior WatermarkBehavior { get { return _watermark.Behavior; } set { _watermark.Behavior = value; } }
 
+        /// <summary>
+        /// Selects the item whose ValueMember value is the given one. As in Windows Forms, a bound list that searches (a
+        /// DataView) finds it, reading the value as its column's type ("3" finds the id 3); Mono's ComboBox compares the
+        /// two with Equals, so an id given as text selected nothing.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                var list = DataManager == null || value == null ? null : DataManager.List as IBindingList;
+                PropertyDescriptor member = list != null && list.SupportsSearching ? DataManager.GetItemProperties().Find(ValueMember, true) : null;
+                if (member != null) SelectedIndex = list.Find(member, value);
+                else base.SelectedValue = value;
+            }
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             base.OnDrawItem(e);

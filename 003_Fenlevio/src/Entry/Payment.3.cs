@@ -89,8 +89,8 @@ namespace Fenlevio.Entry
             txtFname.Text = dvfilter[Indx]["Name"].ToString();
             dbDisc.Value = Convert.ToDouble(dvfilter[Indx]["Discount"]);
             txtremarks.Text = dvfilter[Indx]["Remarks"].ToString();
-            // SelectedValue is compared as a string, so the combo's values must be bankid strings
-            // for a match.
+            // The bankid text is looked up in the combo's list as its value column's type, so it
+            // selects the account of that id.
             cmbType.SelectedValue = dvfilter[Indx]["bankid"].ToString();
             dblPayment.Value = Convert.ToDouble(dvfilter[Indx]["Amount"]);
             txtSalesMan.Text = dvfilter[Indx]["salesman"].ToString();

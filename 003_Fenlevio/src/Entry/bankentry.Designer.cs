@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
         private DevComponents.DotNetBar.PanelEx panelBottom;
         private DevComponents.DotNetBar.LabelX labelX10;
         private DevComponents.DotNetBar.LabelX lblSysno;
-        private System.Windows.Forms.ComboBox cmbType;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cmbType;
         private System.Windows.Forms.Panel panel4;
         public DevComponents.DotNetBar.Controls.DataGridViewX dgvX1;
         private System.Windows.Forms.Panel panelFindTop;

@@ -94,7 +94,8 @@ namespace Fenlevio.Entry
             this.txtGst = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.labelX12 = new DevComponents.DotNetBar.LabelX();
             this.DgvParty = new DevComponents.DotNetBar.Controls.DataGridViewX();
-            this.cmbType = new System.Windows.Forms.ComboBox();
+            // The stand-in's combo box, as the other account screens' (Mono's ComboBox selected no bank by its id as text).
+            this.cmbType = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.cmDifBank = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolSaveBank = new System.Windows.Forms.ToolStripMenuItem();
             this.txtVchNo = new System.Windows.Forms.TextBox();

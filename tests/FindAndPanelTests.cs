@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>Vouchers found and opened again from their screens' Find, and Party Information's New Area box.</summary>
+    [Collection("Fenlevio")]
+    public class FindAndPanelTests
+    {
+        /// <summary>
+        /// A receipt, a payment and a bank deposit through a bank of their own, each found by its party with the screen's
+        /// Find, opened by a double-click on its row (the find row's bankid text selects the bank in the account box, as
+        /// Windows Forms matches it), and saved again with a remark over the same voucher.
+        /// </summary>
+        [Fact]
+        public void AFoundReceiptPaymentAndBankVoucherOpenWithTheirBankAndSaveAgain()
+        {
+            AccountBooks.Account("FIND BANK", "BANK ACCOUNTS", 0);
+            AccountBooks.Party("FIND PARTY", "SUNDRY DEBITOR", "Debit", 0);
+            long bank = AccountBooks.Id("FIND BANK"), party = AccountBooks.Id("FIND PARTY");
+            foreach (string[] s in new[] { new[] { "Receipt Entry", "dgvRecept", "dblPayment", "9" }, new[] { "Payment  Entry", "dgvX1", "dblPayment", "19" }, new[] { "Bank Entry", "dgvX1", "dblDeposite", "8" } })
+            {
+                Control screen = Session.Open("Entry", s[0]);
+                var box = (ListControl)Session.Field(screen, "cmbType");
+                Session.Ui(() => box.Text = "FIND BANK");
+                AccountBooks.Pick(screen, "FIND P");
+                AccountBooks.Amount(screen, s[2], 40);
+                Assert.Empty(SaleTests.Click(screen, "BtnSaveNew_Click"));
+
+                Session.Call(screen, "BtnFind_Click");
+                Session.Set(screen, "txtSrchX", "FIND PARTY");
+                var grid = (DataGridView)Session.Field(screen, s[1]);
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["Name"]);
+                Session.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name"].Index, 0));
+                Assert.Equal(bank, Convert.ToInt64(Session.Ui(() => box.SelectedValue)));
+
+                Session.Set(screen, "txtremarks", "FOUND AGAIN");
+                Assert.Empty(SaleTests.Click(screen, "BtnSaveNew_Click"));
+                Assert.Equal("1 1 40", string.Join(" ", Session.Query("select count(*), sum(case when remarks like 'FOUND AGAIN' then 1 else 0 end), sum(cacr + cadr + cramt + dramt) from fintran where fn_sysid = @p0 and vctype = @p1 and bankid = @p2",
+                    party, int.Parse(s[3]), bank).Rows[0].ItemArray));
+                Session.Close(screen);
+            }
+        }
+    }
+}
