@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,6 +42,35 @@ namespace Fenlevio.Tests
                     party, int.Parse(s[3]), bank).Rows[0].ItemArray));
                 Session.Close(screen);
             }
+        }
+
+        /// <summary>
+        /// Ctrl+N in the Area box shows the New Area box above the party's tabs (what stands at the box's name field is
+        /// that field); a name typed there and the box's Save make the area, which the Area box then holds.
+        /// </summary>
+        [Fact]
+        public void CtrlNInTheAreaBoxShowsTheNewAreaBoxAndSavesTheArea()
+        {
+            Control screen = Session.Open("Adminstration", "Party Information (Customer\\Supplier)");
+            var areas = (ComboBox)Session.Field(screen, "cmbAreaId");
+            var name = (Control)Session.Field(screen, "txtArea");
+            Session.Call(areas, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.N));
+            Assert.Same(name, Session.Ui(() =>
+            {
+                Point at = name.PointToScreen(new Point(4, 4));
+                Control c = screen;
+                for (Control next; (next = c.GetChildAtPoint(c.PointToClient(at), GetChildAtPointSkip.Invisible)) != null;)
+                {
+                    c = next;
+                }
+                return c;
+            }));
+
+            Session.Set(screen, "txtArea", "FIND LINE");
+            Session.Ui(() => ((Button)Session.Field(screen, "btnSaveArea")).PerformClick());
+            Assert.Equal("FIND LINE", Convert.ToString(Session.Scalar("select linename from lineinfo where linename = 'FIND LINE'")));
+            Assert.Equal("FIND LINE", Session.Ui(() => areas.Text));
+            Session.Close(screen);
         }
     }
 }

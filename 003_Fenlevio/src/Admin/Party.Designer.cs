@@ -219,6 +219,7 @@ namespace Fenlevio.Admin
             // 
             // panelEx1
             // 
+            this.panelEx1.Controls.Add(this.panelArea);
             this.panelEx1.Controls.Add(this.panel1);
             this.panelEx1.Controls.Add(this.PanelButton);
             this.panelEx1.Controls.Add(this.panelStatus);
@@ -259,7 +260,6 @@ namespace Fenlevio.Admin
             // 
             this.panel1.Controls.Add(this.PanelFind);
             this.panel1.Controls.Add(this.tabControl1);
-            this.panel1.Controls.Add(this.panelArea);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 40);
             this.panel1.Name = "panel1";
