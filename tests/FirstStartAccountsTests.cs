@@ -1,12 +1,14 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Fenlevio.Tests
 {
     /// <summary>
-    /// The account groups and system accounts CompReg's Create makes for the new company, as the screens read them.
+    /// The rows CompReg's Create makes for the new company (account groups, system accounts, the rate settings, the bill
+    /// series) and the schema's tax rate, as the screens read them.
     /// </summary>
     [Collection("Fenlevio")]
     public class FirstStartAccountsTests
@@ -27,6 +29,24 @@ namespace Fenlevio.Tests
             Assert.DoesNotContain(Session.Messages(), m => m.StartsWith("error: "));
             Assert.Equal("CASH IN HAND", Session.Ui(() => ((ComboBox)Session.Field(payment, "cmbType")).Text));
             Session.Close(payment);
+        }
+
+        /// <summary>
+        /// Find's Add Tax Details (the right click on Tax Information's list) gives a 12 % plan without lines its CGST 6, SGST 6
+        /// and IGST 12: it matches the plan's rate as the schema gives it, "12.00".
+        /// </summary>
+        [Fact]
+        public void AddTaxDetailsGivesATwelvePercentPlanItsLines()
+        {
+            Session.Start();
+            Control tax = Session.Open("Adminstration", "Tax Information");
+            SaleTests.Put(tax, "txtTxNam", "FS GST 12"); SaleTests.Put(tax, "txtTxHdr", "FSGST12"); SaleTests.Put(tax, "cmbTxType", "Sales"); SaleTests.Put(tax, "txtTaxRt", 12.0);
+            Session.Call(tax, "BtnSaveNew_Click");
+            Session.Call(tax, "BtnFind_Click");
+            Session.Ui(() => ((ToolStripMenuItem)Session.Field(tax, "addTaxDetailsToolStripMenuItem")).PerformClick());
+            Assert.Equal(new[] { "1 6", "2 6", "3 12" }, Session.Query("select taxinfo.txorder, taxinfo.taxrt from taxinfo join taxmast on taxmast.taxid = taxinfo.taxid where taxmast.taxdesc = 'FS GST 12' order by taxinfo.txorder")
+                .Select().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0.##")));
+            Session.Close(tax);
         }
     }
 }

@@ -774,7 +774,7 @@ namespace Fenlevio
             cmd.Parameters.Add(Field1);
             cmd.ExecuteNonQuery();
 
-            cmd.CommandText = "CREATE TABLE Taxmast (taxid bigint IDENTITY,brnid int default 0,taxdesc char (30) default '',taxhdr char (15) DEFAULT '',gdsname char (30) default '',taxtype tinyint default 0,taxrate numeric(9, 0) default 0,Ide AS (taxid))";
+            cmd.CommandText = "CREATE TABLE Taxmast (taxid bigint IDENTITY,brnid int default 0,taxdesc char (30) default '',taxhdr char (15) DEFAULT '',gdsname char (30) default '',taxtype tinyint default 0,taxrate numeric(9, 2) default 0,Ide AS (taxid))";
             Field1 = cmd.CreateParameter();
             cmd.Parameters.Add(Field1);
             cmd.ExecuteNonQuery();
