@@ -32,6 +32,43 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// Purchase Challan Entry numbers its challan (sys) from the series of its vctype 11; RCM Purchase its return (sys and
+        /// invno) from RCM RETURNS of its vctype 19, leaving Payment Entry's series of that vctype as it was.
+        /// </summary>
+        [Fact]
+        public void ChallanEntryAndRcmPurchaseTakeTheirSeriesNumbers()
+        {
+            PurchaseTests.Masters();
+            Control chl = Session.Open("Entry", "Purchase", "Challan Entry");
+            PurchaseTests.Header(chl, "FS-C1");
+            PurchaseTests.Line(chl, "PARACETAMOL", "2");
+            Session.Call(chl, "BtnSaveNew_Click");
+            Session.Close(chl);
+            DataRow challan = Session.Query("select sys, vchcounter from invmaster join sysinfo on sysinfo.acyear = invmaster.acyear and sysinfo.vchtype = 11 where invmaster.vctype = 11 and invno = 'FS-C1'").Rows[0];
+            Assert.Equal(Convert.ToInt32(challan["vchcounter"]).ToString("000000"), challan["sys"]);
+
+            SaleTests.Masters();
+            const string payments = "select vchcounter from sysinfo where vchname = 'PAYMENTENTRY'";
+            object paid = Session.Scalar(payments), before = Session.Scalar("select coalesce(max(sysno), 0) from invmaster where vctype = 19");
+            string customer = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
+            Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
+            Session.Call(rcm, "txtPartyName_KeyPress", Session.Field(rcm, "txtPartyName"), new KeyPressEventArgs('R'));
+            var parties = (DataGridView)Session.Field(rcm, "DgvParty");
+            Session.Call(rcm, "DgvParty_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, Session.Ui(() => parties.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["fn_sysid"].Value.ToString() == customer).Index)));
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+            {
+                Session.Call(rcm, box + "_KeyPress", Session.Field(rcm, box), new KeyPressEventArgs('\r'));
+            }
+            PurchaseTests.Line(rcm, "PARACIP 500", "1");
+            Session.Call(rcm, "BtnSaveNew_Click");
+            Session.Close(rcm);
+            DataRow ret = Session.Query("select sys, invno, vchprefix, vchcounter from invmaster join sysinfo on sysinfo.acyear = invmaster.acyear and sysinfo.vchname = 'RCM RETURNS' where invmaster.vctype = 19 and sysno > @p0", before).Rows[0];
+            string no = ret["vchprefix"] + Convert.ToInt32(ret["vchcounter"]).ToString("000000");
+            Assert.Equal(no + " " + no, ret["sys"] + " " + ret["invno"]);
+            Assert.Equal(paid, Session.Scalar(payments));
+        }
+
+        /// <summary>
         /// Find's Add Tax Details (the right click on Tax Information's list) gives a 12 % plan without lines its CGST 6, SGST 6
         /// and IGST 12: it matches the plan's rate as the schema gives it, "12.00".
         /// </summary>

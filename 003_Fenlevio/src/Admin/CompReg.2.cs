@@ -739,9 +739,10 @@ namespace Fenlevio.Admin
     
         // The voucher series (vchname, vchtype) the sale, purchase and account screens number
         // their bills from (and BARCODE, the batch trigger's barcodes): a new year of a machine starts each at counter 0.
+        // Purchase Challan Entry asks its series by vchtype 11 alone.
         static readonly string[,] VchSeries = { { "RETAILINVCE", "1" }, { "TAX_INVOICE", "1" }, { "SALECHALLAN", "2" }, { "SALESRETURN", "3" },
             { "LC_RETAILINVCE", "16" }, { "LC_TAX_INVOICE", "16" }, { "RETAILCHPOS", "31" }, { "ORDER", "25" }, { "GOODS ISSUE", "27" },
-            { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
+            { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "PURCHCHALLAN", "11" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
             { "BANKENTRY", "8" }, { "COLLECTION", "9" }, { "PAYMENTENTRY", "19" }, { "LBRBILL", "23" }, { "BARCODE", "0" } };
         internal static void NewVchSeries(string BrnId, string AcYear, string MacAbr, string CName, string MachineIde)
         {

@@ -486,7 +486,7 @@ namespace Fenlevio.Entry
             }
 
 
-            string sql = "update sysinfo set vchcounter = vchcounter + 1  where  brnid=@brnid and VchType=@VchType and acyear=@acyear";
+            string sql = "update sysinfo set vchcounter = vchcounter + 1  where  brnid=@brnid and VchType=@VchType and acyear=@acyear and vchname='RCM RETURNS'";
           
             SqlCommand sqlcmd = new SqlCommand(sql,GlobalClassSqlSev.Sqlcon);
             sqlcmd.Parameters.AddWithValue("@brnid", brnid.ToString());

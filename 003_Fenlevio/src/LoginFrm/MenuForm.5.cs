@@ -184,8 +184,8 @@ namespace Fenlevio.LoginFrm
             }
             if (result == 0)
             {
-                // Series codes so far: RCM RETURNS uses prefix SD- and vchtype 3.
-                qry = qry + ";INSERT INTO sysinfo (brnid,vchname,acyear,VchCounter,vchprefix,show,vchtype) VALUES (@brnid,'RCM RETURNS',@acyear,'0','SD-','1','3');";
+                // RCM RETURNS uses prefix SD- and vchtype 19, RCM Purchase's vctype, under which it asks for the series.
+                qry = qry + ";INSERT INTO sysinfo (brnid,vchname,acyear,VchCounter,vchprefix,show,vchtype) VALUES (@brnid,'RCM RETURNS',@acyear,'0','SD-','1','19');";
             }
             result = 0;
             CntRow1 = Dtt.Select("vchname ='REMINDER'");
