@@ -32,6 +32,40 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// File > Setup's POS On and Sales On are saved in the config rows the next login reads: Retail Rate picked there, a
+        /// new run (whose rates start empty) logs in, and POS prices a line at the product's rate and saves it.
+        /// </summary>
+        [Fact]
+        public void RetailRatePickedInSetupPricesPosAfterTheNextLogin()
+        {
+            SaleTests.Masters();
+            Control setup = Session.Open("File", "Setup");
+            foreach (string list in new[] { "cmbPosOn", "cmbSaleOn" })
+            {
+                Session.Ui(() => ((ComboBox)Session.Field(setup, list)).SelectedItem = "Retail Rate");
+            }
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
+            var program = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClass");
+            foreach (string rate in new[] { "POSON", "SALEON" })
+            {
+                program.GetField(rate).SetValue(null, "");
+            }
+            // The login's read of the company's settings (Login.CallFetchDataTable calls it).
+            Session.Ui(() => program.GetMethod("Config").Invoke(null, null));
+
+            int counter = SaleTests.Counter("RETAILINVCE");
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.PosLine(pos, "PARACIP 500", "2");
+            Assert.Equal("80", SaleTests.Text(pos, "txtTotAmt"));
+            Session.Call(pos, "BtnCash_Click");
+            SaleTests.PosReceive(pos, 100);
+            Assert.Equal(80m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 1 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
+            Session.Ui(() => pos.Close());
+        }
+
+        /// <summary>
         /// Purchase Challan Entry numbers its challan (sys) from the series of its vctype 11; RCM Purchase its return (sys and
         /// invno) from RCM RETURNS of its vctype 19, leaving Payment Entry's series of that vctype as it was.
         /// </summary>

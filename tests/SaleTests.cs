@@ -135,7 +135,7 @@ namespace Fenlevio.Tests
             Assert.Empty(Click(party, "BtnSaveNew_Click"));
             Session.Close(party);
 
-            // The POS screens price a line by the rate chosen as POS On (File > Setup); a new company has none.
+            // The POS screens price a line by the rate chosen as POS On (File > Setup); a new company's is MRP.
             Control setup = Session.Open("File", "Setup");
             Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = "Retail Rate");
             Session.Call(setup, "btnSave_Click");

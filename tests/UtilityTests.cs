@@ -33,7 +33,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void MenuSettingSavesOnANewCompany()
         {
-            // A new company has no config rows: POS On and Sales On open with nothing picked.
+            // A new company's POS On and Sales On open on MRP (its config rows).
             const string menuRows = "select slid, menuparent, menutxt, menucmnd, show from usrmenu order by slid";
             Control setup = Session.Open("File", "Setup");
             string before = Rows(Session.Query(menuRows));

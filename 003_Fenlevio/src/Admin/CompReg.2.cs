@@ -728,6 +728,7 @@ namespace Fenlevio.Admin
                         }
                         NewVchSeries(Returned.ToString(), AcYear, MacAbr, CName, MachineIde);
                         NewAccounts(Returned, AcYear);
+                        NewConfig(Returned);
                     }
                 }
 
@@ -797,6 +798,21 @@ namespace Fenlevio.Admin
                 cmdTran.Parameters.AddWithValue("@AcYear", AcYear ?? "");
                 cmdTran.Parameters.AddWithValue("@BrnId", BrnId);
                 cmdTran.ExecuteNonQuery();
+            }
+        }
+
+        // The rates File > Setup's POS On and Sales On save in the company's config rows (vctype, ColName), which the
+        // login reads into GlobalClass.POSON and SALEON: each starts on its list's first choice, MRP.
+        static readonly object[,] RateConfig = { { 6, "cmbPosOn" }, { 2, "cmbSaleOn" } };
+        internal static void NewConfig(int BrnId)
+        {
+            for (int i = 0; i < RateConfig.GetLength(0); i++)
+            {
+                SqlCommand cmdCfg = new SqlCommand("insert into config (vctype,colname,disname,active,brnid) values (@VcType,@ColName,'MRP',1,@BrnId)", GlobalClassSqlSev.Sqlcon);
+                cmdCfg.Parameters.AddWithValue("@VcType", RateConfig[i, 0]);
+                cmdCfg.Parameters.AddWithValue("@ColName", RateConfig[i, 1]);
+                cmdCfg.Parameters.AddWithValue("@BrnId", BrnId);
+                cmdCfg.ExecuteNonQuery();
             }
         }
 

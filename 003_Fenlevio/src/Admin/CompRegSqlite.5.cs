@@ -52,6 +52,7 @@ namespace Fenlevio.Admin
             object UsrId = cmd.ExecuteScalar();
             CompReg.NewVchSeries(BrnId.ToString(), txtAcYear.Text.Trim(), txtMacAbr.Text.Trim(), txtCName.Text.Trim(), MacAddr);
             CompReg.NewAccounts(BrnId, txtAcYear.Text.Trim());
+            CompReg.NewConfig(BrnId);
             GlobalClass.GlobalBrID = BrnId;
             if (GlobalClassSqliteCon.SqliteConStr().State == System.Data.ConnectionState.Closed)
             {

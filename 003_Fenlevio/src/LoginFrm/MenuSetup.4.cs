@@ -446,8 +446,8 @@ namespace Fenlevio.LoginFrm
         }
 
         /// <summary>
-        /// Saves the POS On and Sales On choices (an empty text where nothing is picked, as on a
-        /// new company, which has no config rows for them). The menu rows are saved last, through MnuInsert.
+        /// Saves the POS On and Sales On choices in the branch's config rows (the first start makes
+        /// them). The menu rows are saved last, through MnuInsert.
         /// </summary>
         private void saveData()
         {
