@@ -320,6 +320,9 @@ namespace Fenlevio.Tests
             Assert.Equal("message: Do you want to merge following products\n\nZINCO 50 MG\n     With\nZINCO 50", Session.Messages().Find(m => m.StartsWith("message: ")));
             Assert.Equal(50m, Convert.ToDecimal(Session.Scalar(stock, main)));
             Assert.Equal(DBNull.Value, Session.Scalar(stock, dupl));
+            // The products' stock follows their batches: the main product holds the stock moved, the hidden one none.
+            Assert.Equal(50m, Convert.ToDecimal(Session.Scalar("select clstk from stockinfo where sysprd = @p0", main)));
+            Assert.Equal(0m, Convert.ToDecimal(Session.Scalar("select clstk from stockinfo where sysprd = @p0", dupl)));
             // The duplicate is no longer found.
             Type(merge, "txtPrdSrch", "ZINCO 50 M");
             Assert.False(Session.Ui(() => ((Control)Session.Field(merge, "dgvSrchPrd")).Visible));

@@ -595,6 +595,10 @@ namespace Fenlevio.Inventory
                     // active=0, so merged duplicates stop appearing in later searches.
                     cmdupby.CommandText = "update batchinfo set sysprd=@mainsysprd where brnid=@brnid and acyear=@acyear and sysprd in (" + duplParams + ");" +
                         "update stockinfo set active=1 where sysprd in (" + duplParams + ")";
+                    // The products' stock follows the batches moved: each one's is its batches' of the year, summed
+                    // in loose units as the unit change's invtran trigger (Admin/PrdMast) sums it.
+                    cmdupby.CommandText += ";update stockinfo set clstk = isnull((select dbo.l2q(sum(dbo.q2l(b.clstk, s.unitid, c.nmdec)), s.unitid, c.nmdec) from batchinfo b, stockinfo s, company c " +
+                        "where s.sysprd = stockinfo.sysprd and b.sysprd = s.sysprd and b.brnid = @brnid and b.acyear = @acyear and c.brnid = s.brnid group by s.unitid, c.nmdec), 0) where sysprd in (@mainsysprd," + duplParams + ")";
                     cmdupby.Parameters.AddWithValue("@mainsysprd", mainSysPrd);
                     cmdupby.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                     cmdupby.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
