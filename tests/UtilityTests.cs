@@ -122,7 +122,10 @@ namespace Fenlevio.Tests
             try
             {
                 Session.Open("Utility", "Backup");
-                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0]);
+                string bak = Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0];
+                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", bak);
+                // Database names are not case-sensitive: restored again under its name in capitals, it is the one there.
+                Assert.Equal(3154, Assert.Throws<System.Data.SqlClient.SqlException>(() => Session.Scalar("RESTORE DATABASE " + db.ToUpper() + " FROM DISK = @p0", bak)).Number);
             }
             finally
             {
@@ -138,7 +141,8 @@ namespace Fenlevio.Tests
             Session.Close(cash);
             Assert.Null(Session.Scalar("select ide from fintran where ide = @p0", ide));
             Control restore = Session.Open("Utility", "Restore Finance");
-            Put(restore, "txtRestoreDb", db);
+            // The box upper-cases the name typed.
+            Put(restore, "txtRestoreDb", db.ToUpper());
             Session.Call(restore, "MskTDt_ButtonCustomClick");
             var list = (DataGridView)Session.Field(restore, "Dgv_Restore");
             Func<bool> listed = () => Session.Ui(() => { foreach (DataGridViewRow r in list.Rows) if (Convert.ToString(r.Cells["ide"].Value) == Convert.ToString(ide)) return true; return false; });

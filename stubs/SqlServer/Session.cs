@@ -65,6 +65,9 @@ namespace SqlServerStandIn
         {
             foreach (char c in Path.GetInvalidFileNameChars())
                 if (database.IndexOf(c) >= 0) throw new SqlError(911, "Database '" + database + "' does not exist. Make sure that the name is entered correctly.");
+            // SQL Server's database names are not case-sensitive: a file of the name in another case is the database's.
+            foreach (string file in Directory.GetFiles(server.DataFolder, "*.db"))
+                if (Path.GetFileNameWithoutExtension(file).Equals(database, StringComparison.OrdinalIgnoreCase)) return file;
             return Path.Combine(server.DataFolder, database + ".db");
         }
 
