@@ -510,10 +510,12 @@ namespace Fenlevio.Tests
                 Session.Call(imp, "dgvSelectSupl_KeyDown", Session.Field(imp, "dgvSelectSupl"), new KeyEventArgs(Keys.Enter));
                 Assert.Equal(new[] { "message: Products matching not completed" }, Click(imp, "btnsave_Click"));
 
-                // Its product is one of ours, picked from the list of our products that share a word with it.
+                // Its product is one of ours: a key on the line opens the panel of our products that share a word with it,
+                // and Enter in its search box takes the one highlighted.
                 Session.Ui(() => lines.CurrentCell = lines.Rows[0].Cells["pname"]);
                 Session.Call(imp, "dgvPrdFetch_KeyPress", lines, new KeyPressEventArgs('V'));
-                Session.Call(imp, "dgvprd_KeyDown", Session.Field(imp, "dgvprd"), new KeyEventArgs(Keys.Enter));
+                Assert.True(Session.Ui(() => ((Control)Session.Field(imp, "Panel_StockInfo")).Visible));
+                Session.Call(imp, "txtSrchPrdName_KeyDown", Session.Field(imp, "txtSrchPrdName"), new KeyEventArgs(Keys.Enter));
                 Assert.Empty(Click(imp, "btnsave_Click"));
 
                 DataTable bill = Session.Query("select invmaster.vctype, invmaster.invamt, fmaster.fname, stockinfo.prdname, invtran.batchno, invtran.qty, batchinfo.clstk from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid join invtran on invtran.sysno = invmaster.sysno join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invmaster.invno = 'INV-77'");

@@ -186,11 +186,9 @@ namespace Fenlevio.Entry
                     break;
                 }
             }
-            // When no word matches, the stock panel opens so the item can be created.
-            if (tbl.Rows.Count == 0)
-            {
-                Panel_StockInfo.Visible = true;
-            }
+            // The stock panel opens on the list, to take a product with Enter or find another in its search box (with
+            // none found, Ctrl+N there creates the item).
+            Panel_StockInfo.Visible = true;
             txtSrchPrdName.Focus();
         }
 
