@@ -187,6 +187,7 @@ namespace Fenlevio.LoginFrm
             
             GlobalClass.QntyDecP = GlobalClass.GetSetting("CompSet", "DispFormarQnty", "0");
             GlobalClass.QntyDecPp = GlobalClass.GetSetting("CompSet", "DecZero", "0");
+            GlobalClass.MaxRwFind = Convert.ToInt32(GlobalClass.GetSetting("CompSet", "MaxRowFind", "0"));
             GlobalClass.DecDvdr = Convert.ToDecimal("1" + GlobalClass.QntyDecPp);
             if (con.State.ToString() == "Closed")
             {
