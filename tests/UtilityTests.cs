@@ -591,7 +591,7 @@ namespace Fenlevio.Tests
             decimal sales = Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow));
             object last = Session.Scalar("select max(sysno) from invmaster");
             int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
-            DataTable stock = Session.Query("select batchid, clstk from batchinfo where clstk >= 1");
+            DataTable stock = Session.Query("select batchinfo.batchid, batchinfo.clstk, stockinfo.hsncode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.clstk >= 1");
 
             Control auto = Session.Open("Utility", "Auto Invoices");
             Session.Ui(() =>
@@ -614,9 +614,10 @@ namespace Fenlevio.Tests
             }
             Assert.InRange(Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow)) - sales, 25m, 25m + Convert.ToDecimal(Session.Scalar("select max(retrate) from batchinfo")));
             Assert.Equal(counter + bills.Rows.Count, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'")));
-            // Each line's batch gave its quantity.
+            // Each line's batch gave its quantity, and its product kept its HSN code (the invtran trigger sets it from the line's).
             foreach (DataRow b in stock.Rows)
             {
+                Assert.Equal(b["hsncode"], Session.Scalar("select stockinfo.hsncode from stockinfo join batchinfo on batchinfo.sysprd = stockinfo.sysprd where batchid = @p0", b["batchid"]));
                 object sold = Session.Scalar("select isnull(sum(invtran.qty), 0) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 1 and invmaster.sysno > @p0 and invtran.batchid = @p1", last, b["batchid"]);
                 Assert.Equal(Convert.ToDecimal(b["clstk"]) - Convert.ToDecimal(sold), Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", b["batchid"])));
             }

@@ -799,7 +799,8 @@ GO
 -- bills in turn, a new bill each @peramt of value, numbered on from the type's sale series
 -- (RETAILINVCE, LC_RETAILINVCE for 16), whose counter moves to the last. Lines are tax inclusive,
 -- local (CGST and SGST of the product's sale tax), with the bill's tax rows as GstSaleTaxUpdSingle
--- makes them.
+-- makes them, and carry the HSN code as the sale screens' lines do (the batch's, else the product's:
+-- the invtran trigger sets the product's code from the line's).
 CREATE PROCEDURE auto_inv @brnid int, @acyear int, @frmdt varchar(20), @todt varchar(20), @totamt numeric(15,2), @peramt numeric(15,2),
     @disper numeric(10,2), @vctype int, @invdt varchar(20)
 AS
@@ -841,13 +842,13 @@ SET @ln = (select min(ln) from #autolots);
 WHILE @ln is not null
 BEGIN
 insert into invtran (sysno, slno, batchid, batchno, expmnth, mrp, prate, stkrate, retrate, unitid, qty, free, rq, disper, disamnt, amt, taxid, stype,
-                     taxsuf, saltax, othtax, edcess, brnid, usrdt)
+                     taxsuf, saltax, othtax, edcess, brnid, usrdt, hsncode)
 select y.sysno, y.slno, y.batchid, y.batchno, y.expmnth, y.mrp, y.prate, y.stkrate, y.retrate, y.unitid, y.qty, 0, y.rq, @disper, y.rq - y.amt, y.amt, y.taxid, 1,
        round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r1 / 100.0, 2), round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r2 / 100.0, 2), 0,
-       round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r4 / 100.0, 2), @brnid, getdate()
+       round(y.amt * 100.0 / (100.0 + y.r1 + y.r2 + y.r4) * y.r4 / 100.0, 2), @brnid, getdate(), y.hsncode
 from (select invmaster.sysno, x.slno, x.batchid, b.batchno, b.expmnth, b.mrp, b.prate,
              b.stkrate, b.retrate, isnull(stockinfo.unitid, 1) as unitid, x.qty, round(x.qty * b.retrate, 2) as rq, round(x.qty * x.nrate, 2) as amt,
-             isnull(stkgroup.staxid, 0) as taxid,
+             isnull(stkgroup.staxid, 0) as taxid, case when rtrim(isnull(b.hsncode, '')) <> '' then b.hsncode else stockinfo.hsncode end as hsncode,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 1 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r1,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 2 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r2,
              isnull((select sum(t.taxrt) from taxinfo t where t.taxid = stkgroup.staxid and t.txorder = 4 and t.frmdt <= convert(datetime, @invdt) and (t.todt <= t.frmdt or t.todt >= convert(datetime, @invdt))), 0) as r4
