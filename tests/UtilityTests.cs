@@ -122,7 +122,10 @@ namespace Fenlevio.Tests
             try
             {
                 Session.Open("Utility", "Backup");
-                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0]);
+                string bak = Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak")[0];
+                Session.Scalar("RESTORE DATABASE " + db + " FROM DISK = @p0", bak);
+                // Database names are not case-sensitive: restored again under its name in capitals, it is the one there.
+                Assert.Equal(3154, Assert.Throws<System.Data.SqlClient.SqlException>(() => Session.Scalar("RESTORE DATABASE " + db.ToUpper() + " FROM DISK = @p0", bak)).Number);
             }
             finally
             {
@@ -138,7 +141,8 @@ namespace Fenlevio.Tests
             Session.Close(cash);
             Assert.Null(Session.Scalar("select ide from fintran where ide = @p0", ide));
             Control restore = Session.Open("Utility", "Restore Finance");
-            Put(restore, "txtRestoreDb", db);
+            // The box upper-cases the name typed.
+            Put(restore, "txtRestoreDb", db.ToUpper());
             Session.Call(restore, "MskTDt_ButtonCustomClick");
             var list = (DataGridView)Session.Field(restore, "Dgv_Restore");
             Func<bool> listed = () => Session.Ui(() => { foreach (DataGridViewRow r in list.Rows) if (Convert.ToString(r.Cells["ide"].Value) == Convert.ToString(ide)) return true; return false; });
@@ -320,6 +324,9 @@ namespace Fenlevio.Tests
             Assert.Equal("message: Do you want to merge following products\n\nZINCO 50 MG\n     With\nZINCO 50", Session.Messages().Find(m => m.StartsWith("message: ")));
             Assert.Equal(50m, Convert.ToDecimal(Session.Scalar(stock, main)));
             Assert.Equal(DBNull.Value, Session.Scalar(stock, dupl));
+            // The products' stock follows their batches: the main product holds the stock moved, the hidden one none.
+            Assert.Equal(50m, Convert.ToDecimal(Session.Scalar("select clstk from stockinfo where sysprd = @p0", main)));
+            Assert.Equal(0m, Convert.ToDecimal(Session.Scalar("select clstk from stockinfo where sysprd = @p0", dupl)));
             // The duplicate is no longer found.
             Type(merge, "txtPrdSrch", "ZINCO 50 M");
             Assert.False(Session.Ui(() => ((Control)Session.Field(merge, "dgvSrchPrd")).Visible));
@@ -503,10 +510,12 @@ namespace Fenlevio.Tests
                 Session.Call(imp, "dgvSelectSupl_KeyDown", Session.Field(imp, "dgvSelectSupl"), new KeyEventArgs(Keys.Enter));
                 Assert.Equal(new[] { "message: Products matching not completed" }, Click(imp, "btnsave_Click"));
 
-                // Its product is one of ours, picked from the list of our products that share a word with it.
+                // Its product is one of ours: a key on the line opens the panel of our products that share a word with it,
+                // and Enter in its search box takes the one highlighted.
                 Session.Ui(() => lines.CurrentCell = lines.Rows[0].Cells["pname"]);
                 Session.Call(imp, "dgvPrdFetch_KeyPress", lines, new KeyPressEventArgs('V'));
-                Session.Call(imp, "dgvprd_KeyDown", Session.Field(imp, "dgvprd"), new KeyEventArgs(Keys.Enter));
+                Assert.True(Session.Ui(() => ((Control)Session.Field(imp, "Panel_StockInfo")).Visible));
+                Session.Call(imp, "txtSrchPrdName_KeyDown", Session.Field(imp, "txtSrchPrdName"), new KeyEventArgs(Keys.Enter));
                 Assert.Empty(Click(imp, "btnsave_Click"));
 
                 DataTable bill = Session.Query("select invmaster.vctype, invmaster.invamt, fmaster.fname, stockinfo.prdname, invtran.batchno, invtran.qty, batchinfo.clstk from invmaster join fmaster on fmaster.fn_sysid = invmaster.fn_sysid join invtran on invtran.sysno = invmaster.sysno join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invmaster.invno = 'INV-77'");
@@ -582,7 +591,7 @@ namespace Fenlevio.Tests
             decimal sales = Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow));
             object last = Session.Scalar("select max(sysno) from invmaster");
             int counter = Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'"));
-            DataTable stock = Session.Query("select batchid, clstk from batchinfo where clstk >= 1");
+            DataTable stock = Session.Query("select batchinfo.batchid, batchinfo.clstk, stockinfo.hsncode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where batchinfo.clstk >= 1");
 
             Control auto = Session.Open("Utility", "Auto Invoices");
             Session.Ui(() =>
@@ -605,9 +614,10 @@ namespace Fenlevio.Tests
             }
             Assert.InRange(Convert.ToDecimal(Session.Scalar(daySales, today, tomorrow)) - sales, 25m, 25m + Convert.ToDecimal(Session.Scalar("select max(retrate) from batchinfo")));
             Assert.Equal(counter + bills.Rows.Count, Convert.ToInt32(Session.Scalar("select vchcounter from sysinfo where vchname = 'RETAILINVCE'")));
-            // Each line's batch gave its quantity.
+            // Each line's batch gave its quantity, and its product kept its HSN code (the invtran trigger sets it from the line's).
             foreach (DataRow b in stock.Rows)
             {
+                Assert.Equal(b["hsncode"], Session.Scalar("select stockinfo.hsncode from stockinfo join batchinfo on batchinfo.sysprd = stockinfo.sysprd where batchid = @p0", b["batchid"]));
                 object sold = Session.Scalar("select isnull(sum(invtran.qty), 0) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 1 and invmaster.sysno > @p0 and invtran.batchid = @p1", last, b["batchid"]);
                 Assert.Equal(Convert.ToDecimal(b["clstk"]) - Convert.ToDecimal(sold), Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", b["batchid"])));
             }
