@@ -180,6 +180,9 @@ namespace DevComponents.DotNetBar.Controls
         /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
         /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
         /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
+        /// End (Ctrl+End to the last line) and Ctrl+Right go to the last visible column, and Right stays there, as in
+        /// Windows Forms: Mono's grid aims at the last column, hidden or not, finds no visible column after a hidden
+        /// one and leaves the grid without a current cell (Invoice Entry's Enter then threw on CurrentRow).
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
@@ -187,6 +190,19 @@ namespace DevComponents.DotNetBar.Controls
             {
                 DataGridViewCell cell = CurrentCell;
                 if (!EndEdit() || CurrentCell != cell) return true;
+            }
+            DataGridViewCell current = CurrentCell;
+            if (current != null && (e.KeyCode == Keys.End || e.KeyCode == Keys.Right))
+            {
+                DataGridViewColumn last = current.OwningColumn;
+                foreach (DataGridViewColumn c in base.Columns)
+                    if (c.Visible && c.DisplayIndex > last.DisplayIndex) last = c;
+                if (e.KeyCode == Keys.End || e.Control || last == current.OwningColumn)
+                {
+                    int row = e.KeyCode == Keys.End && e.Control ? Rows.Count - 1 : current.RowIndex;
+                    if (last != current.OwningColumn || row != current.RowIndex) CurrentCell = Rows[row].Cells[last.Index];
+                    return true;
+                }
             }
             return base.ProcessDataGridViewKey(e);
         }

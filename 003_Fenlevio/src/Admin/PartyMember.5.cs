@@ -6,6 +6,7 @@ namespace Fenlevio.Admin
     using System.Data.SqlClient;
     using System.Drawing;
     using System.Windows.Forms;
+    using SendKeys = Fenlevio.SendKeys; // the program's SendKeys (src/SendKeys.cs), not Windows Forms' one
     using Fenlevio;
 
     public partial class PartyMember : Form

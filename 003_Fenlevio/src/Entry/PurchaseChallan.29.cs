@@ -5,6 +5,7 @@ namespace Fenlevio.Entry
     using System.Drawing;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
+    using SendKeys = Fenlevio.SendKeys; // the program's SendKeys (src/SendKeys.cs), not Windows Forms' one
 
     public partial class PurchaseChallan : Form
     {

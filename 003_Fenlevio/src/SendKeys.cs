@@ -1,0 +1,41 @@
+// Stand-in for Windows Forms' SendKeys where the screens name it without its namespace (this class, in their enclosing
+// namespace Fenlevio, is found first): the grids' key handlers send {up}{right} after Enter to go on along a line, the
+// account boxes {F4} to open their list. On Windows the keys are typed into the control that has the focus once the
+// message being handled is done. Mono's SendKeys types them into the active window's control, and under X with no window
+// manager (Xvfb) Mono finds no active window and drops them, so Invoice Entry's Enter left the cursor a line down. Here
+// Mono's own parse and key queue take the keys, on a window of this thread; Mono hands them to the focused control.
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Fenlevio
+{
+    internal static class SendKeys
+    {
+        private static readonly MethodInfo parse = typeof(System.Windows.Forms.SendKeys).GetMethod("Parse", BindingFlags.Static | BindingFlags.NonPublic);
+        private static readonly FieldInfo keys = typeof(System.Windows.Forms.SendKeys).GetField("keys", BindingFlags.Static | BindingFlags.NonPublic);
+        private static readonly MethodInfo sendInput = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("SendInput", BindingFlags.Static | BindingFlags.NonPublic);
+
+        public static void Send(string text)
+        {
+            Form window = null;
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.IsHandleCreated && !f.InvokeRequired)
+                {
+                    window = f;
+                    break;
+                }
+            }
+            if (parse == null || keys == null || sendInput == null || window == null)
+            {
+                System.Windows.Forms.SendKeys.Send(text);
+                return;
+            }
+            Queue queue = (Queue)keys.GetValue(null);
+            parse.Invoke(null, new object[] { text });
+            sendInput.Invoke(null, new object[] { window.Handle, queue });
+            queue.Clear();
+        }
+    }
+}
