@@ -1,13 +1,38 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Fenlevio.Tests
 {
-    /// <summary>Keys as a user gives them, on the screens whose grids and date boxes did not take them under Mono.</summary>
+    /// <summary>
+    /// Keys and clicks as a user gives them, on the screens whose grids and date boxes did not take them under Mono: a click
+    /// is the mouse's messages to the control's window, keys go into Mono's key queue (the program's SendKeys) and reach the
+    /// control that has the focus, as typed keys do.
+    /// </summary>
     [Collection("Fenlevio")]
     public class KeyTypingTests
     {
+        private static void Click(Control control, Point at)
+        {
+            IntPtr window = Session.Ui(() => control.Handle), point = (IntPtr)((at.Y << 16) | at.X);
+            Session.Call(control, "WndProc", Message.Create(window, 0x201, (IntPtr)1, point));
+            Session.Call(control, "WndProc", Message.Create(window, 0x202, IntPtr.Zero, point));
+        }
+
+        private static void Click(DataGridView grid, int row, string column)
+        {
+            Rectangle cell = Session.Ui(() => grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false));
+            Click(grid, new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+        }
+
+        private static void Type(string keys)
+        {
+            Session.Ui(() => typeof(Entry.Purchase).Assembly.GetType("Fenlevio.SendKeys").GetMethod("Send").Invoke(null, new object[] { keys }));
+            Session.Settle();
+        }
+
         /// <summary>
         /// The quantity typed in its cell's editor and Enter: the screen's CellEndEdit sends {right}, which takes the cursor to
         /// the next cell of the line; End then goes to the line's last cell, where Enter opens the next line.
@@ -34,6 +59,52 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(12m, Convert.ToDecimal(Session.Scalar("select invtran.qty from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'K-1' and invmaster.vctype = 5")));
             Session.Close(pur);
+        }
+
+        /// <summary>
+        /// A voucher opened from Journal Entry's Find list (its progress window leaves the focus nowhere under Mono): a click on
+        /// the date box and Enter start a line (the account list opens), as in a new voucher; a click on a line's Remarks cell
+        /// and F2 edit it, and the save keeps the text.
+        /// </summary>
+        [Fact]
+        public void JournalEntryTakesClicksAndKeysInAVoucherOpenedFromFind()
+        {
+            PurchaseTests.Masters();
+            Control journal = Session.Open("Entry", "Journal Entry");
+            var grid = (DataGridView)Session.Field(journal, "DgvEntry");
+            Type("{ENTER}");
+            AccountBooks.Pick(journal, "PURCHASE G");
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColDebit"]; grid.BeginEdit(true); grid.EditingControl.Text = "75"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            AccountBooks.Pick(journal, "SALES G");
+            string sys = Session.Ui(() => ((Control)Session.Field(journal, "LblSystemNo")).Text);
+            Session.Call(journal, "btnsave_Click");
+            Assert.Equal("0", Convert.ToString(Session.Scalar("select count(*) from fintran where vctype = 7 and compstate = @p0 and sys = '0'", sys)));
+
+            var found = (DataGridView)Session.Field(journal, "dgvX1");
+            foreach (string step in new[] { "date", "remarks" })
+            {
+                Session.Call(journal, "btnFind_Click");
+                int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["SystemNo"].Value.ToString() == sys).Index);
+                Session.Call(journal, "dgvX1_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+                if (step == "date")
+                {
+                    Click((Control)Session.Field(journal, "MskDate1"), new Point(5, 5));
+                    Type("{ENTER}");
+                    Assert.True(Session.Ui(() => ((Control)Session.Field(journal, "PanelFname")).Visible));
+                    Type("{ESC}");
+                }
+                else
+                {
+                    Click(grid, 0, "ColRmk");
+                    Type("{F2}");
+                    Session.Ui(() => grid.EditingControl.Text = "RENT");
+                    Type("{ENTER}");
+                    Session.Call(journal, "btnsave_Click");
+                }
+            }
+            Assert.Equal("RENT", Convert.ToString(Session.Scalar("select remarks from fintran where vctype = 7 and compstate = @p0 order by ide", sys)));
+            Session.Close(journal);
         }
     }
 }

@@ -207,6 +207,17 @@ namespace DevComponents.DotNetBar.Controls
             return base.ProcessDataGridViewKey(e);
         }
 
+        /// <summary>
+        /// A click gives the grid the focus, as in Windows Forms. Mono's grid takes it only while its form holds the focus, and
+        /// Mono leaves the focus nowhere once the window or control that had it is closed or hidden (Journal Entry's Find shows
+        /// and closes a progress window): a click on a cell of the voucher found gave it to no one, and typing or F2 did nothing.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && !ContainsFocus) Focus();
+            base.OnMouseDown(e);
+        }
+
         private IBindingList boundList;
 
         /// <summary>

@@ -553,8 +553,11 @@ namespace DevComponents.Editors.DateTimeAdv
             if (AutoAdvance && SelectedPartIndex != null && SelectedPart() < 0) OnKeyDown(new KeyEventArgs(Keys.Right));
         }
 
+        // A click gives the input the focus, as the Windows date picker takes it; Mono's takes it only while the form holds
+        // the focus, so once a closed window had left the focus nowhere (Journal Entry's Find) Enter here raised no KeyPress.
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            if (e.Button == MouseButtons.Left && !ContainsFocus) Focus();
             _typedPart = -1;
             base.OnMouseDown(e);
         }
