@@ -214,6 +214,9 @@ namespace DevComponents.DotNetBar.Controls
         /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
         /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
         /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
+        /// End (Ctrl+End to the last line) and Ctrl+Right go to the last visible column, and Right stays there, as in
+        /// Windows Forms: Mono's grid aims at the last column, hidden or not, finds no visible column after a hidden
+        /// one and leaves the grid without a current cell (Invoice Entry's Enter then threw on CurrentRow).
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
@@ -227,7 +230,31 @@ namespace DevComponents.DotNetBar.Controls
                 ((ValueCheckBoxCell)CurrentCell).Space();
                 return true;
             }
+            DataGridViewCell current = CurrentCell;
+            if (current != null && (e.KeyCode == Keys.End || e.KeyCode == Keys.Right))
+            {
+                DataGridViewColumn last = current.OwningColumn;
+                foreach (DataGridViewColumn c in base.Columns)
+                    if (c.Visible && c.DisplayIndex > last.DisplayIndex) last = c;
+                if (e.KeyCode == Keys.End || e.Control || last == current.OwningColumn)
+                {
+                    int row = e.KeyCode == Keys.End && e.Control ? Rows.Count - 1 : current.RowIndex;
+                    if (last != current.OwningColumn || row != current.RowIndex) CurrentCell = Rows[row].Cells[last.Index];
+                    return true;
+                }
+            }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        /// <summary>
+        /// A click gives the grid the focus, as in Windows Forms. Mono's grid takes it only while its form holds the focus, and
+        /// Mono leaves the focus nowhere once the window or control that had it is closed or hidden (Journal Entry's Find shows
+        /// and closes a progress window): a click on a cell of the voucher found gave it to no one, and typing or F2 did nothing.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && !ContainsFocus) Focus();
+            base.OnMouseDown(e);
         }
 
         private IBindingList boundList;
