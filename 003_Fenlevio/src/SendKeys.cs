@@ -4,6 +4,9 @@
 // message being handled is done. Mono's SendKeys types them into the active window's control, and under X with no window
 // manager (Xvfb) Mono finds no active window and drops them, so Invoice Entry's Enter left the cursor a line down. Here
 // Mono's own parse and key queue take the keys, on a window of this thread; Mono hands them to the focused control.
+// Mono's X keyboard has no key for the function keys and would type {F4} (the account and area boxes' "open the list")
+// as the letter of the same code, "s", into the box: those keys are left out, and the list stays closed.
+using System;
 using System.Collections;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,6 +18,7 @@ namespace Fenlevio
         private static readonly MethodInfo parse = typeof(System.Windows.Forms.SendKeys).GetMethod("Parse", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly FieldInfo keys = typeof(System.Windows.Forms.SendKeys).GetField("keys", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly MethodInfo sendInput = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("SendInput", BindingFlags.Static | BindingFlags.NonPublic);
+        private static readonly Type message = typeof(Control).Assembly.GetType("System.Windows.Forms.MSG");
 
         public static void Send(string text)
         {
@@ -34,8 +38,18 @@ namespace Fenlevio
             }
             Queue queue = (Queue)keys.GetValue(null);
             parse.Invoke(null, new object[] { text });
-            sendInput.Invoke(null, new object[] { window.Handle, queue });
+            FieldInfo code = message.GetField("wParam", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            Queue typed = new Queue();
+            foreach (object key in queue)
+            {
+                int vkey = (int)(IntPtr)code.GetValue(key);
+                if (vkey < (int)Keys.F1 || vkey > (int)Keys.F24)
+                {
+                    typed.Enqueue(key);
+                }
+            }
             queue.Clear();
+            sendInput.Invoke(null, new object[] { window.Handle, typed });
         }
     }
 }
