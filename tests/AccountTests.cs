@@ -182,7 +182,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>The grid's rows, each as the given cells' texts joined by " | ".</summary>
-        private static List<string> Rows(object screen, string grid, params string[] cells)
+        internal static List<string> Rows(object screen, string grid, params string[] cells)
         {
             var g = (DataGridView)Session.Field(screen, grid);
             return Session.Ui(() =>

@@ -365,7 +365,7 @@ namespace DevComponents.DotNetBar
             Style.PaintBackground(e.Graphics, ClientRectangle);
             var title = new Rectangle(0, 0, Width, _titleHeight);
             TitleStyle.PaintBackground(e.Graphics, title);
-            TitleStyle.PaintText(e.Graphics, new Rectangle(4 + TitleStyle.MarginLeft, 0, Width - 24, _titleHeight), _titleText, Font, ForeColor);
+            TitleStyle.PaintText(e.Graphics, new Rectangle(4 + TitleStyle.MarginLeft, 0, Width - 24, _titleHeight), Markup.Strip(_titleText), Font, ForeColor);
             if (ExpandButtonVisible)
                 using (var b = new SolidBrush(ForeColor))
                     e.Graphics.DrawString(_expanded ? "\u25B2" : "\u25BC", Font, b, Width - 18, (_titleHeight - Font.Height) / 2);

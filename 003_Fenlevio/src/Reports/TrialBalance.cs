@@ -395,6 +395,7 @@ namespace Fenlevio.Reports
         {
             dvTrial.RowFilter = "Name like '" + txtFind.Text.Trim().Replace("'", "''") + "%'";
             DGV_TDtls.DataSource = dvTrial;
+            DisplayDbCrBalance();
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
