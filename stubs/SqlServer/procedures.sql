@@ -209,17 +209,18 @@ GO
 -- the groups of that account type, with its balance before the range, debits and credits in it, and
 -- the year's debits and credits (fdr, fcr). As in all the ledgers here, an entry's debit is dramt and the cash
 -- paid to the account (cadr), its credit cramt and the cash received (cacr), and the account's fmtran row is found
--- by id and year (the screens that make accounts write no fmtran.brnid).
+-- by id and year (the screens that make accounts write no fmtran.brnid). The entries are the view ledgtran's: the
+-- cash account's are every entry's cash on the other side, as its fmtran.clbal counts them (Cash Book's).
 CREATE PROCEDURE prtyabst @fdt varchar(20), @tdt varchar(20), @acyear int, @brnid int, @actype int
 AS
 select fmaster.fn_sysid, fmaster.grpid, fmaster.areaid, groupinfo.groupname, groupinfo.actype, fmaster.fname, fmaster.town,
-       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
-       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
-       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
-       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate < convert(datetime, @fdt)), 0) as opbal,
+       isnull((select sum((dramt + cadr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as dr,
+       isnull((select sum((cramt + cacr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)), 0) as cr,
+       fmtran.opbal + isnull((select sum((dramt + cadr) - (cramt + cacr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear and fintran.fdate <= convert(datetime, @tdt)), 0) as clbal,
        lineinfo.linename, fmaster.telno,
-       isnull((select sum((dramt + cadr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
-       isnull((select sum((cramt + cacr)) from fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
+       isnull((select sum((dramt + cadr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fdr,
+       isnull((select sum((cramt + cacr)) from ledgtran fintran where fintran.fn_sysid = fmaster.fn_sysid and fintran.brnid = @brnid and fintran.acyear = @acyear), 0) as fcr
 from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = @acyear
 join groupinfo on groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid
 left join lineinfo on lineinfo.lineid = fmaster.areaid and lineinfo.brnid = fmaster.brnid
@@ -430,11 +431,11 @@ CREATE PROCEDURE ProPtyLeger @fdt varchar(20), @tdt varchar(20), @acyear int, @b
 AS
 select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
        fintran.remarks as Remarks, (fintran.dramt + fintran.cadr) as Debit, (fintran.cramt + fintran.cacr) as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
-from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal
+from ledgtran fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
 join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 where fintran.fn_sysid = @fnsysid and fintran.brnid = @brnid and fintran.acyear = @acyear
   and fintran.fdate >= convert(datetime, @fdt) and fintran.fdate <= convert(datetime, @tdt)
@@ -775,12 +776,12 @@ AS
 select fmaster.fn_sysid, fmaster.fname as Name, fmaster.town as Town, convert(varchar(10), fintran.fdate, 103) as Date, fintran.sys as Sys, fintran.voucherNo as [Voucher No], fmaster.add1 as addr1, fintran.vctype as Vctype, fintran.stype as Stype,
        fintran.remarks as Remarks, case when isnull(d.ln, 1) = 1 then (fintran.dramt + fintran.cadr) else 0 end as Debit,
        case when isnull(d.ln, 1) = 1 then (fintran.cramt + fintran.cacr) else 0 end as Credit, fintran.ide, fintran.trnsysid,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate < convert(datetime, @fdt)), 0) as OBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear
                               and (f.fdate < fintran.fdate or (f.fdate = fintran.fdate and f.slid <= fintran.slid))), 0) as Balance,
-       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from fintran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
+       fmtran.opbal + isnull((select sum((f.dramt + f.cadr) - (f.cramt + f.cacr)) from ledgtran f where f.fn_sysid = fmaster.fn_sysid and f.brnid = @brnid and f.acyear = @acyear and f.fdate <= convert(datetime, @tdt)), 0) as CBal,
        invmaster.invno as InvNo, d.prdname as PrdName, d.prdpack as PrdPack, d.batchno as BatchNo, d.qty as Qty, d.free as Free, d.rate as Rate, d.amt as Amt
-from fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
+from ledgtran fintran join fmaster on fmaster.fn_sysid = fintran.fn_sysid
 join fmtran on fmtran.fn_sysid = fmaster.fn_sysid and fmtran.acyear = fintran.acyear
 left join invmaster on invmaster.sysno = fintran.sysno and invmaster.vctype = fintran.vctype and fintran.sysno <> 0
 left join (select invtran.sysno, row_number() over (partition by invtran.sysno order by invtran.slno, invtran.sysrec) as ln,
