@@ -13,6 +13,8 @@ namespace Fenlevio.Tests
     [Collection("Fenlevio")]
     public class AccountReportTests
     {
+        private const string Workbook = "form-gtr-3b-dolphin.xlsx";
+
         /// <summary>Trial Balance's search lists the accounts found with their balances (it left the balance cells blank).</summary>
         [Fact]
         public void TrialBalanceSearchShowsTheAccountsFoundWithTheirBalances()
@@ -56,6 +58,57 @@ namespace Fenlevio.Tests
             Session.Call(book, "DGV_PtyLed_CellDoubleClick", banks, new DataGridViewCellEventArgs(0, row));
             Assert.Contains("1050 | 0", AccountTests.Rows(book, "dgvXFind", "Debit", "Credit").Select(r => string.Join(" | ", r.Split('|').Select(v => Convert.ToDecimal(v).ToString("0")))));
             Session.Close(book);
+        }
+
+        /// <summary>
+        /// GST 3B's Generate Excel File fills the GSTR-3B workbook (the template in the program's GST folder, copied to the
+        /// desktop's) with the figures of the period: a sale bill's taxable value and tax are in it.
+        /// </summary>
+        [Fact]
+        public void Gst3BWritesThePeriodsFiguresIntoItsWorkbook()
+        {
+            SaleTests.Masters();
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "PARACIP 500", "5");
+            ReportTests.Save(bill, "btnsave_Click");
+            Session.Close(bill);
+            // The program's folder is the test host's: the template goes there as the build puts it beside Fenlevio.exe.
+            string folder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "GST");
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "GST", Workbook), Path.Combine(folder, Workbook), true);
+
+            // The menu entry shows GST 3B as a dialog and waits until it closes.
+            Task open = Task.Run(() => Session.Open("Report", "Statutory Reports", "GST 3B"));
+            Admin.VatFormsExcel screen = null;
+            for (int i = 0; i < 300 && screen == null; i++)
+            {
+                Thread.Sleep(100);
+                screen = Session.Ui(() => Session.OpenForms().OfType<Admin.VatFormsExcel>().FirstOrDefault(f => f.Visible));
+            }
+            Assert.NotNull(screen);
+            string[] range;
+            try
+            {
+                Session.Call(screen, "btnGenExcelFile_Click");
+                Assert.Equal("", PurchaseTests.Errors());
+                range = Session.Ui(() => new[] { "MskFDt", "MskTDt" }.Select(d => ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(screen, d)).Value.ToString("yyyy-MM-dd")).ToArray());
+            }
+            finally
+            {
+                Session.Ui(() => screen.Close());
+                open.Wait();
+            }
+
+            object branch = Session.Scalar("select brnid from company where company = @p0", Session.Company);
+            DataRow figures = Session.Query("exec GST3B @p0, @p1, @p2", branch.ToString(), range[0], range[1]).Rows[0];
+            var sheet = (Microsoft.Office.Interop.Excel.Worksheet)new Microsoft.Office.Interop.Excel.ApplicationClass().Workbooks
+                .Open(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "GST", Workbook)).Worksheets.get_Item(1);
+            Assert.True(Convert.ToDecimal(figures["N17"]) >= 178.58m);
+            foreach (string cell in new[] { "N17", "AA17", "AE17", "H65", "H66" })
+            {
+                Assert.Equal(Convert.ToDecimal(figures[cell]), Convert.ToDecimal(sheet.get_Range(cell, null).get_Value(null)));
+            }
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Microsoft.Office.Interop.Excel (the automation interface of a spreadsheet host
 // program that cannot be had here). There is no host: the application, workbooks, sheets and
 // ranges hold their cell values in memory. Workbooks.Open reads the cell values of an .xlsx file
-// (each sheet's values, text and numbers; no formatting); nothing is shown on screen.
+// (each sheet's values, text and numbers; no formatting). Nothing is shown on screen: the workbook a visible
+// application would show is kept in its file instead, each value written going into the file at once.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -48,7 +49,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             var book = new Workbook(Filename);
             foreach (KeyValuePair<string, Dictionary<string, object>> sheet in XlsxReader.Read(Filename))
-                book.Worksheets.Add(new Worksheet(sheet.Key, sheet.Value));
+                book.Worksheets.Add(new Worksheet(sheet.Key, sheet.Value) { Book = book, Application = Application });
             open.Add(book);
             return book;
         }
@@ -86,6 +87,8 @@ namespace Microsoft.Office.Interop.Excel
     {
         /// <summary>Values by cell address ("A1"); a cell never written is absent.</summary>
         internal readonly Dictionary<string, object> Values;
+        internal Workbook Book;
+        internal Application Application;
 
         internal Worksheet(string name, Dictionary<string, object> values)
         {
@@ -166,7 +169,11 @@ namespace Microsoft.Office.Interop.Excel
         {
             for (int r = row; r <= lastRow; r++)
                 for (int c = column; c <= lastColumn; c++)
+                {
                     sheet.Values[Address(r, c)] = value;
+                    if (sheet.Application != null && sheet.Application.Visible)
+                        XlsxReader.Write(sheet.Book.FullName, sheet.Name, r, c, value);
+                }
         }
 
         internal static string Address(int row, int column)
@@ -195,7 +202,7 @@ namespace Microsoft.Office.Interop.Excel
         public int Count { get; }
     }
 
-    /// <summary>Reads the cell values of each sheet of an .xlsx file, in the workbook's sheet order.</summary>
+    /// <summary>Reads the cell values of each sheet of an .xlsx file, in the workbook's sheet order, and writes a cell's value.</summary>
     internal static class XlsxReader
     {
         private static readonly XNamespace Main = "http://schemas.openxmlformats.org/spreadsheetml/2006/main";
@@ -209,13 +216,10 @@ namespace Microsoft.Office.Interop.Excel
             {
                 List<string> shared = Load(zip, "xl/sharedStrings.xml")?.Root.Elements(Main + "si")
                     .Select(si => string.Concat(si.Descendants(Main + "t").Select(t => t.Value))).ToList() ?? new List<string>();
-                Dictionary<string, string> targets = Load(zip, "xl/_rels/workbook.xml.rels").Root.Elements(PackageRel + "Relationship")
-                    .ToDictionary(r => (string)r.Attribute("Id"), r => (string)r.Attribute("Target"));
-                foreach (XElement sheet in Load(zip, "xl/workbook.xml").Root.Descendants(Main + "sheet"))
+                foreach (KeyValuePair<string, string> sheet in Sheets(zip))
                 {
-                    string target = targets[(string)sheet.Attribute(Rel + "id")].TrimStart('/');
                     var values = new Dictionary<string, object>();
-                    foreach (XElement cell in Load(zip, target.StartsWith("xl/") ? target : "xl/" + target).Descendants(Main + "c"))
+                    foreach (XElement cell in Load(zip, sheet.Value).Descendants(Main + "c"))
                     {
                         string type = (string)cell.Attribute("t");
                         string raw = type == "inlineStr" ? string.Concat(cell.Descendants(Main + "t").Select(t => t.Value)) : (string)cell.Element(Main + "v");
@@ -227,10 +231,59 @@ namespace Microsoft.Office.Interop.Excel
                             type == null || type == "n" ? (double.TryParse(raw, NumberStyles.Float, CultureInfo.InvariantCulture, out number) ? (object)number : raw) :
                             raw;
                     }
-                    result.Add(new KeyValuePair<string, Dictionary<string, object>>((string)sheet.Attribute("name"), values));
+                    result.Add(new KeyValuePair<string, Dictionary<string, object>>(sheet.Key, values));
                 }
             }
             return result;
+        }
+
+        /// <summary>Each sheet's name and the part that holds its cells, in the workbook's order.</summary>
+        private static IEnumerable<KeyValuePair<string, string>> Sheets(ZipArchive zip)
+        {
+            Dictionary<string, string> targets = Load(zip, "xl/_rels/workbook.xml.rels").Root.Elements(PackageRel + "Relationship")
+                .ToDictionary(r => (string)r.Attribute("Id"), r => (string)r.Attribute("Target"));
+            foreach (XElement sheet in Load(zip, "xl/workbook.xml").Root.Descendants(Main + "sheet"))
+            {
+                string target = targets[(string)sheet.Attribute(Rel + "id")].TrimStart('/');
+                yield return new KeyValuePair<string, string>((string)sheet.Attribute("name"), target.StartsWith("xl/") ? target : "xl/" + target);
+            }
+        }
+
+        /// <summary>
+        /// Writes the value into the cell of the named sheet of the file, as the host keeps what is typed: a number (or text
+        /// that reads as one) as a number, other text as text; the cell keeps its other attributes (its style).
+        /// </summary>
+        public static void Write(string path, string sheetName, int row, int column, object value)
+        {
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Update))
+            {
+                string part = Sheets(zip).First(s => s.Key == sheetName).Value;
+                XDocument doc = Load(zip, part);
+                XElement rowElement = Child(doc.Root.Element(Main + "sheetData"), "row", row.ToString(CultureInfo.InvariantCulture), r => int.Parse(r, CultureInfo.InvariantCulture));
+                XElement cell = Child(rowElement, "c", Range.Address(row, column), a => { int r, c; Range.Parse(a, out r, out c); return c; });
+                cell.RemoveNodes();
+                cell.Attribute("t")?.Remove();
+                double number;
+                string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+                if (value is bool)
+                    cell.Add(new XAttribute("t", "b"), new XElement(Main + "v", (bool)value ? "1" : "0"));
+                else if (value != null && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
+                    cell.Add(new XElement(Main + "v", number.ToString("R", CultureInfo.InvariantCulture)));
+                else if (value != null)
+                    cell.Add(new XAttribute("t", "inlineStr"), new XElement(Main + "is", new XElement(Main + "t", text)));
+                zip.GetEntry(part).Delete();
+                using (Stream stream = zip.CreateEntry(part).Open()) doc.Save(stream, SaveOptions.DisableFormatting);
+            }
+        }
+
+        /// <summary>The child element of the name whose r is the given one, made in order of r when missing.</summary>
+        private static XElement Child(XElement parent, string name, string r, Func<string, int> order)
+        {
+            XElement next = parent.Elements(Main + name).FirstOrDefault(e => order((string)e.Attribute("r")) >= order(r));
+            if (next != null && (string)next.Attribute("r") == r) return next;
+            var made = new XElement(Main + name, new XAttribute("r", r));
+            if (next == null) parent.Add(made); else next.AddBeforeSelf(made);
+            return made;
         }
 
         private static XDocument Load(ZipArchive zip, string name)
