@@ -110,5 +110,34 @@ namespace Fenlevio.Tests
                 Assert.Equal(Convert.ToDecimal(figures[cell]), Convert.ToDecimal(sheet.get_Range(cell, null).get_Value(null)));
             }
         }
+
+        /// <summary>
+        /// Rack Wise Closing Stock shows its preview on a thread its menu entry starts: the preview comes up on the form
+        /// thread, so its windows are drawn there alone (under Mono two threads that draw corrupt libgdiplus/Pango's font
+        /// caches, and a window that scrolls may wait for ever on the X connection the other thread reads).
+        /// </summary>
+        [Fact]
+        public void APreviewShownOnAThreadOfItsOwnComesUpOnTheFormThread()
+        {
+            Session.Start();
+            Reports.ReportForm preview = null;
+            bool opened = false;
+            // The session closes a preview at its timer's next tick: the first report window shown is caught while it is open.
+            Task watch = Task.Run(() =>
+            {
+                while (!Volatile.Read(ref opened) && preview == null)
+                {
+                    preview = Application.OpenForms.OfType<Reports.ReportForm>().FirstOrDefault(f => f.Visible);
+                    Thread.Sleep(1);
+                }
+            });
+            Session.Reports();
+            Session.Open("Report", "Inventroy\\Stores", "Rack Wise Closing Stock");
+            Volatile.Write(ref opened, true);
+            watch.Wait();
+            Assert.NotEmpty(Session.Reports());
+            Assert.NotNull(preview);
+            Assert.False(Session.Ui(() => preview.InvokeRequired));
+        }
     }
 }
