@@ -86,6 +86,23 @@ namespace DevComponents.DotNetBar.Controls
         public bool WatermarkEnabled { get { return _watermark.Enabled; } set { _watermark.Enabled = value; } }
         public eWatermarkBehavior WatermarkBehavior { get { return _watermark.Behavior; } set { _watermark.Behavior = value; } }
 
+        /// <summary>
+        /// Selects the item whose ValueMember value is the given one. As in Windows Forms, a bound list that searches (a
+        /// DataView) finds it, reading the value as its column's type ("3" finds the id 3); Mono's ComboBox compares the
+        /// two with Equals, so an id given as text selected nothing.
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                var list = DataManager == null || value == null ? null : DataManager.List as IBindingList;
+                PropertyDescriptor member = list != null && list.SupportsSearching ? DataManager.GetItemProperties().Find(ValueMember, true) : null;
+                if (member != null) SelectedIndex = list.Find(member, value);
+                else base.SelectedValue = value;
+            }
+        }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             base.OnDrawItem(e);
@@ -197,6 +214,9 @@ namespace DevComponents.DotNetBar.Controls
         /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
         /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
         /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
+        /// End (Ctrl+End to the last line) and Ctrl+Right go to the last visible column, and Right stays there, as in
+        /// Windows Forms: Mono's grid aims at the last column, hidden or not, finds no visible column after a hidden
+        /// one and leaves the grid without a current cell (Invoice Entry's Enter then threw on CurrentRow).
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
@@ -210,7 +230,31 @@ namespace DevComponents.DotNetBar.Controls
                 ((ValueCheckBoxCell)CurrentCell).Space();
                 return true;
             }
+            DataGridViewCell current = CurrentCell;
+            if (current != null && (e.KeyCode == Keys.End || e.KeyCode == Keys.Right))
+            {
+                DataGridViewColumn last = current.OwningColumn;
+                foreach (DataGridViewColumn c in base.Columns)
+                    if (c.Visible && c.DisplayIndex > last.DisplayIndex) last = c;
+                if (e.KeyCode == Keys.End || e.Control || last == current.OwningColumn)
+                {
+                    int row = e.KeyCode == Keys.End && e.Control ? Rows.Count - 1 : current.RowIndex;
+                    if (last != current.OwningColumn || row != current.RowIndex) CurrentCell = Rows[row].Cells[last.Index];
+                    return true;
+                }
+            }
             return base.ProcessDataGridViewKey(e);
+        }
+
+        /// <summary>
+        /// A click gives the grid the focus, as in Windows Forms. Mono's grid takes it only while its form holds the focus, and
+        /// Mono leaves the focus nowhere once the window or control that had it is closed or hidden (Journal Entry's Find shows
+        /// and closes a progress window): a click on a cell of the voucher found gave it to no one, and typing or F2 did nothing.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && !ContainsFocus) Focus();
+            base.OnMouseDown(e);
         }
 
         private IBindingList boundList;

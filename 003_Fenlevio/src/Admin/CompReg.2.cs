@@ -728,6 +728,7 @@ namespace Fenlevio.Admin
                         }
                         NewVchSeries(Returned.ToString(), AcYear, MacAbr, CName, MachineIde);
                         NewAccounts(Returned, AcYear);
+                        NewConfig(Returned);
                     }
                 }
 
@@ -739,9 +740,10 @@ namespace Fenlevio.Admin
     
         // The voucher series (vchname, vchtype) the sale, purchase and account screens number
         // their bills from (and BARCODE, the batch trigger's barcodes): a new year of a machine starts each at counter 0.
+        // Purchase Challan Entry asks its series by vchtype 11 alone.
         static readonly string[,] VchSeries = { { "RETAILINVCE", "1" }, { "TAX_INVOICE", "1" }, { "SALECHALLAN", "2" }, { "SALESRETURN", "3" },
             { "LC_RETAILINVCE", "16" }, { "LC_TAX_INVOICE", "16" }, { "RETAILCHPOS", "31" }, { "ORDER", "25" }, { "GOODS ISSUE", "27" },
-            { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
+            { "PURCHASEINV", "5" }, { "PURCHRETURN", "10" }, { "PORORDER", "26" }, { "PURCHCHALLAN", "11" }, { "CASHENTRY", "6" }, { "JOURNLENTRY", "7" },
             { "BANKENTRY", "8" }, { "COLLECTION", "9" }, { "PAYMENTENTRY", "19" }, { "LBRBILL", "23" }, { "BARCODE", "0" } };
         internal static void NewVchSeries(string BrnId, string AcYear, string MacAbr, string CName, string MachineIde)
         {
@@ -796,6 +798,21 @@ namespace Fenlevio.Admin
                 cmdTran.Parameters.AddWithValue("@AcYear", AcYear ?? "");
                 cmdTran.Parameters.AddWithValue("@BrnId", BrnId);
                 cmdTran.ExecuteNonQuery();
+            }
+        }
+
+        // The rates File > Setup's POS On and Sales On save in the company's config rows (vctype, ColName), which the
+        // login reads into GlobalClass.POSON and SALEON: each starts on its list's first choice, MRP.
+        static readonly object[,] RateConfig = { { 6, "cmbPosOn" }, { 2, "cmbSaleOn" } };
+        internal static void NewConfig(int BrnId)
+        {
+            for (int i = 0; i < RateConfig.GetLength(0); i++)
+            {
+                SqlCommand cmdCfg = new SqlCommand("insert into config (vctype,colname,disname,active,brnid) values (@VcType,@ColName,'MRP',1,@BrnId)", GlobalClassSqlSev.Sqlcon);
+                cmdCfg.Parameters.AddWithValue("@VcType", RateConfig[i, 0]);
+                cmdCfg.Parameters.AddWithValue("@ColName", RateConfig[i, 1]);
+                cmdCfg.Parameters.AddWithValue("@BrnId", BrnId);
+                cmdCfg.ExecuteNonQuery();
             }
         }
 
