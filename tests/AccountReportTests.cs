@@ -111,6 +111,26 @@ namespace Fenlevio.Tests
             }
         }
 
+        /// <summary>GST Check List's Sales tab: Show Report (the button in its To date box) lists the sale bills of its range.</summary>
+        [Fact]
+        public void GstCheckListSalesTabShowsTheSaleBillsOfItsRange()
+        {
+            SaleTests.Masters();
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "PARACIP 500", "5");
+            ReportTests.Save(bill, "btnsave_Click");
+            Session.Close(bill);
+            DataRow saved = Session.Query("select top 1 invno, invamt from invmaster where vctype = 1 order by sysno desc").Rows[0];
+
+            Control list = Session.Open("Report", "Statutory Reports", "GST Check List");
+            Session.Ui(() => ((DevComponents.DotNetBar.TabControl)Session.Field(list, "tabControl1")).SelectedTabIndex = 1);
+            Session.Ui(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(((Control)Session.Field(list, "txtToDtSale")).Controls.OfType<Label>().Single(b => b.Text == "Show Report"), new object[] { EventArgs.Empty }));
+            Assert.Contains(saved["invno"] + " | " + saved["invamt"], AccountTests.Rows(list, "DGV_InvoiceSales", "invno", "invamt"));
+            Session.Close(list);
+        }
+
         /// <summary>
         /// Rack Wise Closing Stock shows its preview on a thread its menu entry starts: the preview comes up on the form
         /// thread, so its windows are drawn there alone (under Mono two threads that draw corrupt libgdiplus/Pango's font

@@ -598,6 +598,22 @@ namespace Fenlevio.Reports
             Display();
         }
 
+        /// <summary>
+        /// The Sales tab's Show Report: the sale bills of the tab's range, through the procedure Display runs with the
+        /// tab's number (2 here, as the Purchase tab passes 1), in the tab's grid.
+        /// </summary>
+        private void txtToDtSale_ButtonCustom2Click(object sender, EventArgs e)
+        {
+            SqlDataAdapter da = new SqlDataAdapter("exec GstCLst @brnid,@acyear,@fdt,@tdt,2", GlobalClassSqlSev.Sqlcon);
+            da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+            da.SelectCommand.Parameters.AddWithValue("@fdt", GlobalClass.YYYY_MM_DD(txtFrmDtSale));
+            da.SelectCommand.Parameters.AddWithValue("@tdt", GlobalClass.YYYY_MM_DD(txtToDtSale));
+            DataTable dtSale = new DataTable();
+            da.Fill(dtSale);
+            DGV_InvoiceSales.DataSource = dtSale;
+        }
+
         private void txtFrmDtPurch_KeyPress(object sender, KeyPressEventArgs e)
         {
             GlobalClass.navi(e, txtToDtPurch);
@@ -1095,6 +1111,7 @@ namespace Fenlevio.Reports
             this.txtToDtSale.Size = new System.Drawing.Size(155, 21);
             this.txtToDtSale.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.txtToDtSale.TabIndex = 10033;
+            this.txtToDtSale.ButtonCustom2Click += new System.EventHandler(this.txtToDtSale_ButtonCustom2Click);
             // 
             // labelX2
             // 
