@@ -67,12 +67,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void Gst3BWritesThePeriodsFiguresIntoItsWorkbook()
         {
-            SaleTests.Masters();
-            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-            SaleTests.Head(bill, true);
-            SaleTests.Line(bill, "PARACIP 500", "5");
-            ReportTests.Save(bill, "btnsave_Click");
-            Session.Close(bill);
+            SaleBill();
             // The program's folder is the test host's: the template goes there as the build puts it beside Fenlevio.exe.
             string folder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "GST");
             Directory.CreateDirectory(folder);
@@ -115,12 +110,7 @@ namespace Fenlevio.Tests
         [Fact]
         public void GstCheckListSalesTabShowsTheSaleBillsOfItsRange()
         {
-            SaleTests.Masters();
-            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-            SaleTests.Head(bill, true);
-            SaleTests.Line(bill, "PARACIP 500", "5");
-            ReportTests.Save(bill, "btnsave_Click");
-            Session.Close(bill);
+            SaleBill();
             DataRow saved = Session.Query("select top 1 invno, invamt from invmaster where vctype = 1 order by sysno desc").Rows[0];
 
             Control list = Session.Open("Report", "Statutory Reports", "GST Check List");
@@ -129,6 +119,17 @@ namespace Fenlevio.Tests
                 .Invoke(((Control)Session.Field(list, "txtToDtSale")).Controls.OfType<Label>().Single(b => b.Text == "Show Report"), new object[] { EventArgs.Empty }));
             Assert.Contains(saved["invno"] + " | " + saved["invamt"], AccountTests.Rows(list, "DGV_InvoiceSales", "invno", "invamt"));
             Session.Close(list);
+        }
+
+        /// <summary>A credit sale bill of 5 PARACIP 500, saved in Invoice Entry.</summary>
+        private static void SaleBill()
+        {
+            SaleTests.Masters();
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "PARACIP 500", "5");
+            ReportTests.Save(bill, "btnsave_Click");
+            Session.Close(bill);
         }
 
         /// <summary>
