@@ -4,8 +4,8 @@
 // message being handled is done. Mono's SendKeys types them into the active window's control, and under X with no window
 // manager (Xvfb) Mono finds no active window and drops them, so Invoice Entry's Enter left the cursor a line down. Here
 // Mono's own parse and key queue take the keys, on a window of this thread; Mono hands them to the focused control.
-// Mono's X keyboard has no key for the function keys and would type {F4} (the account and area boxes' "open the list")
-// as the letter of the same code, "s", into the box: those keys are left out, and the list stays closed.
+// Mono's X keyboard has no key for the function keys and typed {F4} as the letter of the same code ("s"), so keys that
+// hold one are posted to the focused control as its key messages.
 using System;
 using System.Collections;
 using System.Reflection;
@@ -18,7 +18,9 @@ namespace Fenlevio
         private static readonly MethodInfo parse = typeof(System.Windows.Forms.SendKeys).GetMethod("Parse", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly FieldInfo keys = typeof(System.Windows.Forms.SendKeys).GetField("keys", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly MethodInfo sendInput = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("SendInput", BindingFlags.Static | BindingFlags.NonPublic);
+        private static readonly MethodInfo getFocus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly Type message = typeof(Control).Assembly.GetType("System.Windows.Forms.MSG");
+        private static readonly MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { message?.MakeByRefType() }, null);
 
         public static void Send(string text)
         {
@@ -38,18 +40,23 @@ namespace Fenlevio
             }
             Queue queue = (Queue)keys.GetValue(null);
             parse.Invoke(null, new object[] { text });
-            FieldInfo code = message.GetField("wParam", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            Queue typed = new Queue();
+            IntPtr focus = (IntPtr)getFocus.Invoke(null, null);
             foreach (object key in queue)
             {
-                int vkey = (int)(IntPtr)code.GetValue(key);
-                if (vkey < (int)Keys.F1 || vkey > (int)Keys.F24)
+                int code = (int)(IntPtr)message.GetField("wParam", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(key);
+                if (code >= (int)Keys.F1 && code <= (int)Keys.F24 && focus != IntPtr.Zero && postMessage != null)
                 {
-                    typed.Enqueue(key);
+                    foreach (object each in queue)
+                    {
+                        message.GetField("hwnd", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(each, focus);
+                        postMessage.Invoke(null, new[] { each });
+                    }
+                    queue.Clear();
+                    return;
                 }
             }
+            sendInput.Invoke(null, new object[] { window.Handle, queue });
             queue.Clear();
-            sendInput.Invoke(null, new object[] { window.Handle, typed });
         }
     }
 }
