@@ -160,6 +160,21 @@ namespace Fenlevio
             SqlCmd.Fill(GlobalDataTable.BatchInfoDt);
         }
 
+        /// <summary>
+        /// The batches of the year whose barcode or product code begins with the code scanned, with the product and stock
+        /// group columns the POS screens filter and make a sale line from (their look-up as the code is typed keeps the
+        /// codes alone).
+        /// </summary>
+        public static DataTable ScannedBatches(string code)
+        {
+            var adapter = new System.Data.SqlClient.SqlDataAdapter("select bt.remarks,stockinfo.h1,bt.expdt,CONVERT(nvarchar(10),bt.binvdt,103) BillDate,bt.HSNCode,bt.Brack,bt.retrate, Batchno,bt.size, expmnth, bt.mrp,bt.clstk as clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis,bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid,stockInfo.stkgrpid,bt.stkgrpid as bstkgrpid,box,stockinfo.unitid,stkgroup.StkGrpName,bt.SchQty,bt.SchFree,stockinfo.srack from Batchinfo as bt,stockInfo,StkGroup where acyear =@acyear and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and (bt.barcode like @code or bt.prdbarcd like @code)", GlobalClassSqlSev.Sqlcon);
+            adapter.SelectCommand.Parameters.AddWithValue("@acyear", GlobalAcYear);
+            adapter.SelectCommand.Parameters.AddWithValue("@code", code + "%");
+            var batches = new DataTable();
+            adapter.Fill(batches);
+            return batches;
+        }
+
         private static string InListParams(System.Data.SqlClient.SqlCommand cmd, string list, string prefix)
         {
             var items = list.Split(',');

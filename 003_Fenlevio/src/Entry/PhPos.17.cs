@@ -19,10 +19,12 @@ namespace Fenlevio.Entry
             // waiting for a choice.
             if (this.focpos == 0)
             {
-                // bartf 0 filters the batch view already held in memory by the typed barcode.
+                // bartf 0 reads the batches of the scanned code and filters them by it.
                 // bartf 1 queries the database by product id sysprd.
                 if (this.bartf == 0)
                 {
+                    // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
+                    this.DvFilterBatchs = new DataView(this.DtFilterBatchs = GlobalClass.ScannedBatches(this.txtBarcdPrd.Text.Trim()));
                     // Stock-less batches are hidden unless negative stock is allowed. stypeG 8
                     // always sees every batch, whatever that setting is.
                     if (!GlobalClass.AllowNegStk && this.stypeG != 8)

@@ -56,6 +56,8 @@ namespace Fenlevio.Entry
             {
                 if (bartf == 0)
                 {
+                    // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
+                    DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
                     // Single quotes are doubled because the text is placed inside a quoted
                     // RowFilter literal; one unescaped quote would end the literal and make the
                     // filter expression invalid.

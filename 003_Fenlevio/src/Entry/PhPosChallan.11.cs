@@ -34,8 +34,9 @@ namespace Fenlevio.Entry
             {
                 if (bartf == 0)//bartf=0--sysprd
                 {
-                    // Prefix match against either barcode column. The filter works on rows loaded
-                    // by an earlier query and does not touch the database.
+                    // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
+                    DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
+                    // Prefix match against either barcode column.
                     DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim() + "%' or prdbarcd like '" + txtBarcdPrd.Text.Trim() + "%'";
                     // With more than one match, the picker opens and focpos becomes 1. The next
                     // Enter then takes the focpos == 1 branch and adds the chosen batch.

@@ -27,6 +27,8 @@ namespace Fenlevio.Entry
                 {
                     if (bartf == 0)
                     {
+                        // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
+                        DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
                         // Prefix match against the batches already loaded in DvFilterBatchs, so
                         // "890" also matches "8901234".
                         DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim() + "%' ";
