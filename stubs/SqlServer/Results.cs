@@ -1,7 +1,7 @@
 // Stand-in for Microsoft SQL Server: a SQLite result set as a SQL Server one. Column types come from
 // the declared type of a table column (int, bigint, tinyint, smallint, bit, numeric/decimal, money,
 // float, real, char/varchar/nchar/nvarchar/text/ntext, datetime/smalldatetime/date, image/varbinary)
-// or, for an expression, from the values it holds.
+// or, for an expression, from the values it holds (a call of one of the program's user functions: its result type).
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -20,6 +20,7 @@ namespace SqlServerStandIn
         {
             string head = SelectList(sql);
             int n = rd.FieldCount;
+            List<string> items = Items(head);
             var rows = new List<object[]>();
             while (!session.FmtOnly && rd.Read())
             {
@@ -30,7 +31,7 @@ namespace SqlServerStandIn
             var cols = new Column[n];
             for (int i = 0; i < n; i++)
             {
-                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
+                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Returned(items.Count == n ? items[i] : null) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
                 cols[i].Name = AsWritten(ColumnName(rd.GetName(i), rd.GetOriginalName(i), head), rd.GetOriginalName(i), head);
                 Fit(cols[i], rows, i);
                 for (int r = 0; r < rows.Count; r++) rows[r][i] = Convert(cols[i], rows[r][i]);
@@ -138,6 +139,44 @@ namespace SqlServerStandIn
                 start--;
             }
             return head.Substring(start, m.Index - start);
+        }
+
+        /// <summary>The items of a select list (none when it holds a *), split at the commas outside brackets and quotes.</summary>
+        private static List<string> Items(string head)
+        {
+            var items = new List<string>();
+            Match m = Regex.Match(head ?? "", @"^\s*select\s+(distinct\s+)?", RegexOptions.IgnoreCase);
+            bool quoted = false;
+            for (int k = m.Length, depth = 0, start = k; m.Success && k <= head.Length; k++)
+            {
+                char c = k < head.Length ? head[k] : ',';
+                if (c == '\'') quoted = !quoted;
+                else if (quoted) continue;
+                else if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (c == ',' && depth == 0)
+                {
+                    items.Add(head.Substring(start, k - start).Trim());
+                    if (items[items.Count - 1].EndsWith("*")) return new List<string>();
+                    start = k + 1;
+                }
+            }
+            return items;
+        }
+
+        /// <summary>The result type of a user function (UserFunctions.Types) for a select item that is its call, with or without an alias.</summary>
+        private static Column Returned(string item)
+        {
+            Match m = Regex.Match(item ?? "", @"^(\w+)\s*\(");
+            string type;
+            if (!m.Success || !UserFunctions.Types.TryGetValue(m.Groups[1].Value, out type)) return null;
+            int depth = 0, k = m.Length - 1;
+            for (; k < item.Length; k++)
+            {
+                if (item[k] == '(') depth++;
+                else if (item[k] == ')' && --depth == 0) break;
+            }
+            return Regex.IsMatch(item.Substring(Math.Min(k + 1, item.Length)), @"^\s*((as\s+)?[\w\[\]'""]+)?$", RegexOptions.IgnoreCase) ? FromDeclared(type, m.Groups[1].Value) : null;
         }
 
         private static Column FromDeclared(string decl, string original)

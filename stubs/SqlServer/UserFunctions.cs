@@ -10,6 +10,17 @@ namespace SqlServerStandIn
 {
     public static class UserFunctions
     {
+        /// <summary>
+        /// Each function's result type, as SQL Server sends it: the type of the columns and variables the program and its
+        /// invtran trigger keep the results in (a quantity in numeric(13,5), as batchinfo.clstk and invtran.qty; a tax in
+        /// numeric(9,2), as invtran.taxsuf), so SqlClient reads a result with its scale (6 as 6.00000).
+        /// </summary>
+        public static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "q2l", "numeric(13,5)" }, { "l2q", "numeric(13,5)" },
+            { "txcal", "numeric(9,2)" }, { "txcal1", "numeric(9,2)" }, { "txcal2", "numeric(9,2)" }, { "txcal3", "numeric(9,2)" },
+        };
+
         public static void Register(SQLiteConnection conn)
         {
             TSql.Bind(conn, "q2l", 3, a => Q2L(a[0], a[1], a[2]));
