@@ -50,5 +50,52 @@ namespace Fenlevio.Tests
             }
             Session.Ui(() => screens.ForEach(s => s.Close()));
         }
+    
+        /// <summary>
+        /// POS shows the closing stock a line leaves (dbo.l2q's result, which SQL Server sends as a numeric with its scale, and
+        /// of which the screen drops the last two places): a line that leaves 6 no longer ends the edit in an error.
+        /// </summary>
+        [Fact]
+        public void PosShowsTheClosingStockALineLeaves()
+        {
+            SaleTests.Masters();
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.PosLine(pos, "AZITHRAL 250", (SaleTests.Stock("AZITHRAL 250") - 6).ToString("0"));
+            Assert.Equal("Closing Stock : 6.000", SaleTests.Text(pos, "panelClstk"));
+            Session.Ui(() => pos.Close());
+        }
+
+        /// <summary>
+        /// Barcode Invoice saves as POS does: F4 (or a click on the "Save &amp; Print F4" panel) leads to the amount received, whose
+        /// Enter saves the bill.
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceSavesFromF4OrItsSavePanelByTheAmountReceived()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("RETAILINVCE");
+            var pos = (Form)Session.Open("Entry", "Sale Invoice", "Barcode Invoice");
+            var box = (Control)Session.Field(pos, "txtReceiveAmt");
+            foreach (bool key in new[] { true, false })
+            {
+                SaleTests.PosLine(pos, "PARACIP 500", "1");
+                if (key)
+                {
+                    Session.Call(pos, "OnKeyDown", new KeyEventArgs(Keys.F4));
+                }
+                else
+                {
+                    Session.Call(Session.Field(pos, "panelMBT"), "OnClick", EventArgs.Empty);
+                }
+                Assert.True(Session.Ui(() => box.Focused));
+                Session.Ui(() => box.Text = "50");
+                Session.Answer(DialogResult.Yes);
+                Session.Call(box, "OnKeyPress", new KeyPressEventArgs('\r'));
+            }
+            Assert.Equal(new[] { "40", "40" }, Session.Query("select invamt from invmaster where vctype = 1 and waybilno = 'POS' and invno in (@p0, @p1) order by invno",
+                "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000")).Select().Select(r => Convert.ToDecimal(r[0]).ToString("0")));
+            Session.Close(pos);
+        }
     }
 }

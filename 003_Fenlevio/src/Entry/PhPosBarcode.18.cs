@@ -72,6 +72,22 @@ namespace Fenlevio.Entry
         {
             SaveData(e);
         }
+
+        /// <summary>F4 does what a click on the "Save &amp; Print F4" panel does.</summary>
+        private void PhPos_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.F4)
+            {
+                panelEx1_Click(sender, e);
+            }
+        }
+
+        /// <summary>The fixed discount is applied, then the cashier types the amount received, whose Enter saves the bill.</summary>
+        private void panelEx1_Click(object sender, EventArgs e)
+        {
+            SetSalesPosFixedDisc();
+            txtReceiveAmt.Focus();
+        }
         private void SaveData(KeyPressEventArgs e)
         {
             if (PmtTyp == "crdt" && Fn_sysid != 0)

@@ -2,6 +2,8 @@ namespace Fenlevio.Entry
 {
     partial class PhPosBarcode
     {
+        private DevComponents.Editors.DoubleInput txtReceiveAmt;
+
         /// <summary>
         /// Lays out the bill-number, contact, party-edit and sale-type controls that the other
         /// designer parts create but neither place nor set up. The settings follow the same
@@ -25,13 +27,26 @@ namespace Fenlevio.Entry
             this.panelBillNo.Style.ForeColor.Color = System.Drawing.Color.Blue;
             this.panelBillNo.Style.GradientAngle = 90;
             this.panelBillNo.TabIndex = 10020;
+            // The amount received, beside the "Save & Print F4" panel: F4 or a click on the panel leads to it, and its Enter
+            // saves the bill (txtReceiveAmt_KeyPress), as on the POS screen.
+            this.txtReceiveAmt = new DevComponents.Editors.DoubleInput();
+            this.txtReceiveAmt.DisplayFormat = "#####,###.00";
+            this.txtReceiveAmt.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txtReceiveAmt.Name = "txtReceiveAmt";
+            this.txtReceiveAmt.WatermarkText = "Receive Amount";
+            this.txtReceiveAmt.TextChanged += new System.EventHandler(this.txtReceiveAmt_TextChanged);
+            this.txtReceiveAmt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtReceiveAmt_KeyPress);
+            this.panelReceiveAmt.Controls.Add(this.txtReceiveAmt);
+            this.panelSave.Controls.Add(this.panelReceiveAmt);
+            this.panelMBT.Click += new System.EventHandler(this.panelEx1_Click);
+            this.panelMBT.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panelMBT_MouseDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PhPos_KeyDown);
             this.panelReceiveAmt.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panelReceiveAmt.CanvasColor = System.Drawing.SystemColors.Control;
             this.panelReceiveAmt.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.panelReceiveAmt.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panelReceiveAmt.Location = new System.Drawing.Point(0, 130);
+            this.panelReceiveAmt.Dock = System.Windows.Forms.DockStyle.Right;
             this.panelReceiveAmt.Name = "panelReceiveAmt";
-            this.panelReceiveAmt.Size = new System.Drawing.Size(221, 31);
+            this.panelReceiveAmt.Size = new System.Drawing.Size(150, 26);
             this.panelReceiveAmt.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panelReceiveAmt.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
             this.panelReceiveAmt.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground2;
