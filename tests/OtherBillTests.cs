@@ -14,7 +14,7 @@ namespace Fenlevio.Tests
     public class OtherBillTests
     {
         /// <summary>Sets a flag of the program's (internal) GlobalClass, as the login sets it from its setting, and returns its old value.</summary>
-        private static bool Flag(string name, bool value)
+        internal static bool Flag(string name, bool value)
         {
             var f = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass").GetField(name);
             bool old = (bool)f.GetValue(null);

@@ -97,5 +97,45 @@ namespace Fenlevio.Tests
                 "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000")).Select().Select(r => Convert.ToDecimal(r[0]).ToString("0")));
             Session.Close(pos);
         }
+
+        /// <summary>
+        /// Local Sale Invoice (Sales In Loose, LocalSalesInLoose on) typed as a user types it: the product's first letters and
+        /// Enter, the quantity typed in its cell and Enter, the cursor on to the free quantity, whose edit begins and is left
+        /// with nothing typed, then Enter in the mobile box, which opens the next line. The line keeps its quantity and the
+        /// stock moves: the free quantity stays empty (it took "", which ended the edit and the next line in a FormatException
+        /// and left the line's quantity at 0).
+        /// </summary>
+        [Fact]
+        public void LocalSaleInvoiceKeepsATypedLineWhoseFreeQuantityIsLeftEmpty()
+        {
+            SaleTests.Masters();
+            bool old = OtherBillTests.Flag("LocalSalesInLoose", true);
+            Control bill;
+            try
+            {
+                bill = Session.Open("Entry", "Sale Invoice", "Local Sale Invoice");
+            }
+            finally
+            {
+                OtherBillTests.Flag("LocalSalesInLoose", old);
+            }
+            decimal para = SaleTests.Stock("PARACIP 500");
+            SaleTests.Head(bill, false);
+            string no = SaleTests.Text(bill, "txtbill");
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "P");
+            SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "ARACIP 500\r");
+            Session.Ui(() => { grid.BeginEdit(true); grid.EditingControl.Text = "3"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColFree"]; grid.BeginEdit(true); });
+            Session.Ui(() => ((Control)Session.Field(bill, "txtCustMobNo")).Focus());
+            SaleTests.Keys(bill, "txtCustMobNo_KeyPress", "txtCustMobNo", "\r");
+            Assert.Equal(2, Session.Ui(() => grid.Rows.Count));
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Assert.Equal(new[] { "3 120" }, Session.Query("select qty, amt from invtran where sysno = (select sysno from invmaster where vctype = 16 and invno = @p0)", no).Select()
+                .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
+            Assert.Equal(para - 3, SaleTests.Stock("PARACIP 500"));
+            Session.Close(bill);
+        }
     }
 }

@@ -542,13 +542,19 @@ namespace DevComponents.DotNetBar.Controls
     /// <summary>
     /// A text cell that, set to a value equal to the one it holds, keeps it: no CellValueChanged and no repaint, as in Windows
     /// Forms (Mono's cell raises both whenever the new value is another object, as each boxed number is, so a grid whose
-    /// RowPostPaint sets its cells again, as the POS screens' totals do, repainted for ever).
+    /// RowPostPaint sets its cells again, as the POS screens' totals do, repainted for ever). An edit of the cell that typed
+    /// nothing leaves its value too, as Windows Forms commits only an edit whose text changed (Mono's grid commits the
+    /// editor's text, so a cell without a value that the cursor passed through in edit took "", which the sale screens'
+    /// Convert.ToDecimal refused).
     /// </summary>
     public class SameValueTextBoxCell : DataGridViewTextBoxCell
     {
         protected override bool SetValue(int rowIndex, object value)
         {
             object held = GetValue(rowIndex);
+            var edit = DataGridView == null ? null : DataGridView.EditingControl as IDataGridViewEditingControl;
+            if (edit != null && !edit.EditingControlValueChanged && DataGridView.IsCurrentCellInEditMode && DataGridView.CurrentCell.RowIndex == rowIndex
+                && DataGridView.CurrentCell.ColumnIndex == ColumnIndex && value as string == ((Control)edit).Text) return true;
             return base.SetValue(rowIndex, value != null && value.Equals(held) ? held : value);
         }
     }
