@@ -137,5 +137,27 @@ namespace Fenlevio.Tests
             Assert.Equal(para - 3, SaleTests.Stock("PARACIP 500"));
             Session.Close(bill);
         }
+
+        /// <summary>
+        /// Invoice Entry (UtilityBills): Down on the last line (the new one Enter on the amount opened), where the grid stays, then
+        /// the next product typed there: the screen's line stays the last (Down counted one further, and the product's first
+        /// letter indexed the line past the last, ArgumentOutOfRangeException), and the bill is saved with both lines.
+        /// </summary>
+        [Fact]
+        public void InvoiceEntryTakesTheNextProductAfterDownOnTheLastLine()
+        {
+            SaleTests.Masters();
+            int counter = SaleTests.Counter("RETAILINVCE");
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, false);
+            SaleTests.Line(bill, "PARACIP 500", "1");
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            Session.Call(grid, "OnKeyUp", new KeyEventArgs(Keys.Down));
+            SaleTests.Line(bill, "AZITHRAL 250", "2");
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Assert.Equal(new[] { "PARACIP 500 1", "AZITHRAL 250 2" }, Session.Query("select stockinfo.prdname, invtran.qty from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd where invtran.sysno = (select sysno from invmaster where vctype = 1 and invno = @p0) order by slno",
+                "D1" + (counter + 1).ToString("000000")).Select().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0")));
+            Session.Close(bill);
+        }
     }
 }

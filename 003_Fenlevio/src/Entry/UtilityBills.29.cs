@@ -420,7 +420,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                if (rowindx < DGVSaleInv.Rows.Count)
+                // The line below, where there is one: the grid stays on its last line.
+                if (rowindx < DGVSaleInv.Rows.Count - 1)
                 {
                     rowindx += 1;
                 }
