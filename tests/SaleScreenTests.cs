@@ -159,5 +159,33 @@ namespace Fenlevio.Tests
                 "D1" + (counter + 1).ToString("000000")).Select().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0")));
             Session.Close(bill);
         }
-    }
+
+        /// <summary>
+        /// Doctor Prescription (a pharmacy company's Report > Sales) totals the bill each time a line of its grid is painted, which
+        /// sets the empty line's amounts again to the values they hold. The grid goes still on its empty line, so the screen's
+        /// patient and doctor boxes and its Save and Find bar are painted (it repainted the grid without end).
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionGoesStillOnItsEmptyLine()
+        {
+            SaleTests.Masters();
+            bool farma = OtherBillTests.Flag("AlowFarma", true);
+            try
+            {
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                int paints = 0;
+                Session.Ui(() => grid.RowPostPaint += (s, e) => paints++);
+                System.Threading.Thread.Sleep(2000);
+                int before = paints;
+                System.Threading.Thread.Sleep(1000);
+                Assert.Equal(before, paints);
+                Session.Close(bill);
+            }
+            finally
+            {
+                OtherBillTests.Flag("AlowFarma", farma);
+            }
+        }
+}
 }

@@ -572,13 +572,18 @@ namespace DevComponents.DotNetBar.Controls
     /// RowPostPaint sets its cells again, as the POS screens' totals do, repainted for ever). An edit of the cell that typed
     /// nothing leaves its value too, as Windows Forms commits only an edit whose text changed (Mono's grid commits the
     /// editor's text, so a cell without a value that the cursor passed through in edit took "", which the sale screens'
-    /// Convert.ToDecimal refused).
+    /// Convert.ToDecimal refused). On the grid's new line the value it holds is the one last set, as in Windows Forms (Mono's
+    /// cell there answers its default value, so Doctor Prescription's totals, set on its empty line at each paint, repainted
+    /// the grid for ever and its header and buttons were never painted).
     /// </summary>
     public class SameValueTextBoxCell : DataGridViewTextBoxCell
     {
+        private static readonly System.Reflection.FieldInfo monoValue = typeof(DataGridViewCell).GetField("valuex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
         protected override bool SetValue(int rowIndex, object value)
         {
             object held = GetValue(rowIndex);
+            if (DataGridView != null && rowIndex == DataGridView.NewRowIndex && monoValue != null && value != null && value.Equals(monoValue.GetValue(this))) return true;
             var edit = DataGridView == null ? null : DataGridView.EditingControl as IDataGridViewEditingControl;
             if (edit != null && !edit.EditingControlValueChanged && DataGridView.IsCurrentCellInEditMode && DataGridView.CurrentCell.RowIndex == rowIndex
                 && DataGridView.CurrentCell.ColumnIndex == ColumnIndex && value as string == ((Control)edit).Text) return true;
