@@ -11,14 +11,15 @@ namespace SqlServerStandIn
     public static class UserFunctions
     {
         /// <summary>
-        /// Each function's result type, as SQL Server sends it and the program reads it: q2l's loose units a whole number
-        /// (the screens read its text with Convert.ToInt32), l2q's quantity a numeric(13,5) as the quantity columns it is kept
-        /// in (batchinfo.clstk, invtran.qty), which SqlClient reads with its scale (6 as 6.00000, of which POS's closing stock
-        /// cuts the last two places), a tax a numeric(9,2) as invtran.taxsuf.
+        /// Each function's result type, as SQL Server sends it and the program reads it: q2l's loose units a float, whose
+        /// text is a whole number of loose units as the screens read it with Convert.ToInt32 ("47"; a numeric's "47.00000"
+        /// was refused) and which keeps the places of a quantity of unit 1 (an int rounded 1.5 to 2), l2q's quantity a
+        /// numeric(13,5) as the quantity columns it is kept in (batchinfo.clstk, invtran.qty), which SqlClient reads with its
+        /// scale (6 as 6.00000, of which POS's closing stock cuts the last two places), a tax a numeric(9,2) as invtran.taxsuf.
         /// </summary>
         public static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "q2l", "int" }, { "l2q", "numeric(13,5)" },
+            { "q2l", "float" }, { "l2q", "numeric(13,5)" },
             { "txcal", "numeric(9,2)" }, { "txcal1", "numeric(9,2)" }, { "txcal2", "numeric(9,2)" }, { "txcal3", "numeric(9,2)" },
         };
 
