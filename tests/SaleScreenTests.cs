@@ -49,8 +49,9 @@ namespace Fenlevio.Tests
                 Assert.Equal(pos.Name + ": PARACIP 500 " + code, pos.Name + ": " + Session.Ui(() => grid.Rows[0].Cells["ColPrd"].Value + " " + grid.Rows[0].Cells["ColBarcd"].Value));
             }
             Session.Ui(() => screens.ForEach(s => s.Close()));
+            screens.ForEach(Session.Close);
         }
-    
+
         /// <summary>
         /// POS shows the closing stock a line leaves (dbo.l2q's result, which SQL Server sends as a numeric with its scale, and
         /// of which the screen drops the last two places): a line that leaves 6 no longer ends the edit in an error.
