@@ -7,11 +7,18 @@
 // program builds for SQL Server (Program.DatabaseCreate).
 // It stands in for the maker's update server (http://updates.example) too: its root answers 200 and /Reports.zip
 // (asked as //Reports.zip) is a zip of Reports/<name> for each layout name of Reports.txt, each file a plain
-// placeholder that says so (the Crystal Reports stand-in reads no layout file). Any other host or path gets 404.
+// placeholder that says so (the Crystal Reports stand-in reads no layout file).
+// It stands in for the maker's data server (GlobalClass.QbillsPath, http://www.billingportal.example after the login)
+// for the Scheme screen's save: a POST of the gzipped scheme file to /TextFiles/Tax/Scheme.aspx is answered, from the
+// file's own M and MBI lines, with a gzipped file served at /csv/<key>.txt.zip (key: the M line's eighth field) whose
+// lines are "M~" and "MBI~" and the rest of an insert into Schmast and Schtran, under a scheme id given here (one more
+// than the last given, the first one more than the clock's yyyyMMddHHmmss at start). Any other host or path gets 404.
 // Started without --fenlevio and --sql (the SQL Server type), it serves the update server alone.
 //   mono ConfigHost.exe [--fenlevio <Fenlevio.exe> --sql 127.0.0.1,14330] [--port 18089] [--user sa] [--password sa]
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 using System.Net;
@@ -27,10 +34,13 @@ namespace ConfigHostStandIn
         public const int DefaultPort = 18089;
         public const string Host = "www.config-host.example";
         public const string UpdateHost = "updates.example";
+        public const string DataHost = "www.billingportal.example";
 
         private readonly TcpListener listener;
         private readonly byte[] dbcon;
         private readonly byte[] reportsZip = ReportsZip();
+        private readonly Dictionary<string, byte[]> csv = new Dictionary<string, byte[]>();
+        private long schemeId = long.Parse(DateTime.Now.ToString("yyyyMMddHHmmss"));
         public int Port { get; private set; }
 
         /// <summary>
@@ -149,7 +159,15 @@ namespace ConfigHostStandIn
                         }
                         bool ours = requestLine[0] == "GET" && host.Equals(Host, StringComparison.OrdinalIgnoreCase) && dbcon != null;
                         bool update = requestLine[0] == "GET" && host.Equals(UpdateHost, StringComparison.OrdinalIgnoreCase);
-                        if (ours && path == "/dbcon.txt")
+                        bool data = host.Equals(DataHost, StringComparison.OrdinalIgnoreCase);
+                        byte[] reply = null;
+                        if (data && requestLine[0] == "POST" && path == "/TextFiles/Tax/Scheme.aspx")
+                            reply = Scheme(ReadBody(stream, head));
+                        else if (data && requestLine[0] == "GET" && path.StartsWith("/csv/"))
+                            lock (csv) csv.TryGetValue(path.Substring(5), out reply);
+                        if (reply != null)
+                            Respond(stream, "200 OK", reply);
+                        else if (ours && path == "/dbcon.txt")
                             Respond(stream, "200 OK", dbcon);
                         else if (ours && path == "/")
                             Respond(stream, "200 OK", Encoding.ASCII.GetBytes(Host));
@@ -173,6 +191,73 @@ namespace ConfigHostStandIn
             }
         }
 
+        // The posted body (Content-Length bytes; "100 Continue" first when the client waits for it), and of a multipart
+        // form (WebClient.UploadFile) the uploaded file's bytes.
+        private static byte[] ReadBody(NetworkStream stream, string[] head)
+        {
+            int length = 0;
+            string boundary = null;
+            foreach (string line in head)
+            {
+                string lower = line.ToLowerInvariant();
+                if (lower.StartsWith("content-length:")) length = int.Parse(line.Substring(15).Trim());
+                if (lower.StartsWith("expect:") && lower.Contains("100-continue")) Respond(stream, "100 Continue", null);
+                if (lower.StartsWith("content-type:") && lower.Contains("boundary=")) boundary = line.Substring(lower.IndexOf("boundary=") + 9).Trim('"', ' ');
+            }
+            byte[] body = new byte[length];
+            for (int read = 0, n; read < length && (n = stream.Read(body, read, length - read)) > 0; read += n) { }
+            if (boundary == null) return body;
+            // Latin-1 keeps one char for each byte, so the text's indexes are the body's.
+            Encoding bytes = Encoding.GetEncoding(28591);
+            string text = bytes.GetString(body);
+            int start = text.IndexOf("\r\n\r\n", text.IndexOf("--" + boundary)) + 4;
+            return bytes.GetBytes(text.Substring(start, text.LastIndexOf("\r\n--" + boundary) - start));
+        }
+
+        // Scheme.aspx: the Schmast row of the M line (~fields~data~a~acyear~brnid~mac~key~from~to) and a Schtran row for each
+        // MBI line (~fields~data~rate~a~brnid~mac~key~from~from) under a new scheme id, kept gzipped for /csv/<key>.txt.zip.
+        private byte[] Scheme(byte[] upload)
+        {
+            string[] lines;
+            using (GZipStream unzip = new GZipStream(new MemoryStream(upload), CompressionMode.Decompress))
+            using (StreamReader reader = new StreamReader(unzip))
+                lines = reader.ReadToEnd().Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
+            long id = Interlocked.Increment(ref schemeId);
+            string key = null;
+            StringBuilder rows = new StringBuilder();
+            foreach (string line in lines)
+            {
+                string[] f = line.Split('~');
+                if (f.Length < 10 || f[1] == "") continue;
+                if (f[0] == "M")
+                {
+                    key = f[7];
+                    rows.Append("M~" + f[1] + ",SchId,FDate,TDate) values (" + f[2] + ",'" + id + "','" + Day(f[8]) + "','" + Day(f[9]) + "')\r\n");
+                }
+                else if (f[0] == "MBI")
+                {
+                    rows.Append("MBI~" + f[1] + ",SchId,brnid) values (" + f[2] + ",'" + id + "','" + f[5] + "')\r\n");
+                }
+            }
+            if (key == null) return null;
+            using (MemoryStream m = new MemoryStream())
+            {
+                using (GZipStream zip = new GZipStream(m, CompressionMode.Compress, true))
+                {
+                    byte[] text = Encoding.UTF8.GetBytes(rows.ToString());
+                    zip.Write(text, 0, text.Length);
+                }
+                lock (csv) csv[key + ".txt.zip"] = m.ToArray();
+            }
+            return Encoding.ASCII.GetBytes("OK");
+        }
+
+        // The screen's d/M/yyyy as yyyy-MM-dd.
+        private static string Day(string date)
+        {
+            return DateTime.ParseExact(date, "d/M/yyyy", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd");
+        }
+
         private static string ReadHead(NetworkStream stream)
         {
             StringBuilder head = new StringBuilder();
@@ -187,9 +272,9 @@ namespace ConfigHostStandIn
 
         private static void Respond(NetworkStream stream, string status, byte[] body)
         {
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + (body == null ? "\r\n\r\n" : "\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n"));
             stream.Write(head, 0, head.Length);
-            stream.Write(body, 0, body.Length);
+            if (body != null) stream.Write(body, 0, body.Length);
         }
     }
 

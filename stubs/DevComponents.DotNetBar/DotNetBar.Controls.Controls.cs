@@ -192,10 +192,17 @@ namespace DevComponents.DotNetBar.Controls
             base.OnEditingControlShowing(e);
             e.Control.TextChanged -= EditingTextChanged;
             e.Control.TextChanged += EditingTextChanged;
+            // A list cell's choice (Mono's list raises no TextChanged for it).
+            ComboBox list = e.Control as ComboBox;
+            if (list != null)
+            {
+                list.SelectedIndexChanged -= EditingTextChanged;
+                list.SelectedIndexChanged += EditingTextChanged;
+            }
         }
 
         /// <summary>
-        /// Typing in the new line makes it a line of its own, below which the grid offers a fresh new line, as Windows
+        /// Typing in the new line (or choosing in a list cell's editor) makes it a line of its own, below which the grid offers a fresh new line, as Windows
         /// Forms does at the first keystroke (Mono's grid does so only once the line's edit has ended, after CellEndEdit,
         /// so that a handler turning AllowUserToAddRows off there removed the typed line). A bound grid's new line is a
         /// row of its list already (Mono's grid adds it to the list as the line is entered).
@@ -203,11 +210,20 @@ namespace DevComponents.DotNetBar.Controls
         private void EditingTextChanged(object sender, EventArgs e)
         {
             DataGridViewCell cell = CurrentCell;
-            if (cell == null || DataSource != null || !IsCurrentCellInEditMode || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
+            if (cell == null || DataSource != null || !IsCurrentCellInEditMode || sender != EditingControl || cell.RowIndex != NewRowIndex || monoEditingRow == null || monoNewRowEditing == null || monoPrepareEditingRow == null
                 || string.Equals(((Control)sender).Text, Convert.ToString(cell.FormattedValue))) return;
             monoNewRowEditing.SetValue(this, false);
             monoEditingRow.SetValue(this, null);
             monoPrepareEditingRow.Invoke(this, new object[] { true, false });
+        }
+
+        private bool movedToNewRow;
+
+        /// <summary>Notes a CellEndEdit handler's move from a line onto the new line (see ProcessDataGridViewKey).</summary>
+        protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
+        {
+            base.OnCellEndEdit(e);
+            movedToNewRow = CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && e.RowIndex != NewRowIndex;
         }
 
         /// <summary>
@@ -217,13 +233,25 @@ namespace DevComponents.DotNetBar.Controls
         /// End (Ctrl+End to the last line) and Ctrl+Right go to the last visible column, and Right stays there, as in
         /// Windows Forms: Mono's grid aims at the last column, hidden or not, finds no visible column after a hidden
         /// one and leaves the grid without a current cell (Invoice Entry's Enter then threw on CurrentRow).
+        /// A CellEndEdit handler that moved the current cell from a line onto the new line leaves it the new line, as in
+        /// Windows Forms (Mono's EndEdit makes the line the current cell stands on a line of its own once the handlers are
+        /// done, so the Scheme screen's Enter on a line's last cell gave an empty line, saved as a scheme line of no product).
         /// </summary>
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
             if (e.KeyData == Keys.Enter && IsCurrentCellInEditMode)
             {
                 DataGridViewCell cell = CurrentCell;
-                if (!EndEdit() || CurrentCell != cell) return true;
+                movedToNewRow = false;
+                bool ended = EndEdit();
+                if (movedToNewRow && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && NewRowIndex > 0)
+                {
+                    // Mono made the new line the handlers moved to a line of its own: it stays the new line.
+                    int column = CurrentCell.ColumnIndex;
+                    Rows.RemoveAt(NewRowIndex - 1);
+                    CurrentCell = Rows[NewRowIndex].Cells[column];
+                }
+                if (!ended || CurrentCell != cell) return true;
             }
             if (e.KeyData == Keys.Space && CurrentCell is ValueCheckBoxCell)
             {

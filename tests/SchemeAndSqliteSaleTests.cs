@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>The Scheme screen's save through the maker's data server, on SaleTests' masters.</summary>
+    [Collection("Fenlevio")]
+    public class SchemeAndSqliteSaleTests
+    {
+        /// <summary>Types the text into the grid's current cell through its editor, then Enter (the grid's own key handling).</summary>
+        private static void Type(DataGridView grid, string text)
+        {
+            Session.Ui(() => { grid.BeginEdit(true); grid.EditingControl.Text = text; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>
+        /// A scheme of a month on PARACIP 500, 2 to 10 at rate 40, 10 % off, typed as a user types it; its save uploads it to the
+        /// data server and inserts the rows the server gives back.
+        /// </summary>
+        [Fact]
+        public void SchemeSavesThroughTheDataServer()
+        {
+            SaleTests.Masters();
+            Control scheme = Session.OpenTab("Scheme");
+            Assert.IsType<Entry.Scheme>(scheme);
+            var grid = (DataGridView)Session.Field(scheme, "DGV2");
+            SaleTests.Put(scheme, "TxtScheName", "SL MONSOON");
+            SaleTests.Keys(scheme, "TxtScheName_KeyPress", "TxtScheName", "\r");
+            SaleTests.Put(scheme, "MskTDt", DateTime.Today.AddDays(30));
+            SaleTests.Keys(scheme, "MskFDt_KeyPress", "MskFDt", "\r");
+            SaleTests.Keys(scheme, "MskTDt_KeyPress", "MskTDt", "\r");
+            Session.Ui(() => { grid.BeginEdit(true); ((ComboBox)grid.EditingControl).SelectedItem = "Product"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            SaleTests.Keys(scheme, "txt_prdName_KeyPress", "txt_prdName", "PARA\r");
+            foreach (string text in new[] { "2", "10", "40", "40" })
+            {
+                Type(grid, text);
+            }
+            SaleTests.Keys(scheme, "DGV2_KeyPress", "DGV2", "\r");
+            SaleTests.Put(scheme, "dbl_DiscP", 10.0);
+            SaleTests.Keys(scheme, "dbl_DiscP_KeyPress", "dbl_DiscP", "\r");
+            Assert.Empty(SaleTests.Click(scheme, "btnsave_Click"));
+            // Find lists it.
+            SaleTests.Click(scheme, "btn_Find_Click", null, EventArgs.Empty);
+            Assert.Contains("SL MONSOON", Session.Ui(() => ((DataGridView)Session.Field(scheme, "DGVScheme")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["SchName"].Value)).ToList()));
+            Session.Close(scheme);
+
+            DataRow m = Session.Query("select schid, active, fdate, tdate from schmast where schname = 'SL MONSOON'").Rows[0];
+            Assert.Equal(new object[] { 1, DateTime.Today, DateTime.Today.AddDays(30) }, new object[] { Convert.ToInt32(m["active"]), Convert.ToDateTime(m["fdate"]).Date, Convert.ToDateTime(m["tdate"]).Date });
+            Assert.Equal(new[] { "1 1 40 10 2 10 0" }, Session.Query("select slno, schon, retrate, schper, qtyfrm, qtyto, prdmkid - (select sysprd from stockinfo where prdname = 'PARACIP 500') from schtran where schid = @p0", m["schid"]).Select()
+                .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))));
+        }
+    }
+}
