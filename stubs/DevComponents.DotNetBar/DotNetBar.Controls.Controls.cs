@@ -218,12 +218,31 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         private bool movedToNewRow;
+        private Control handlerFocus;
 
-        /// <summary>Notes a CellEndEdit handler's move from a line onto the new line (see ProcessDataGridViewKey).</summary>
+        /// <summary>
+        /// A list cell's edit begins with the grid's BindingContext made, as Windows Forms has it: Mono's list cell asks for
+        /// it as its editor starts, and a BindingContext made then rebinds the grid, which ends the edit being begun (the
+        /// Scheme screen's first key in its Type cell ran CellEndEdit, which took the new line away, and threw). Made before the
+        /// edit, the rebinding takes the current cell away, which is given back.
+        /// </summary>
+        public override bool BeginEdit(bool selectAll)
+        {
+            Point cell = CurrentCellAddress;
+            if (CurrentCell is DataGridViewComboBoxCell && BindingContext != null && CurrentCell == null && cell.Y < Rows.Count)
+                CurrentCell = Rows[cell.Y].Cells[cell.X];
+            return base.BeginEdit(selectAll);
+        }
+
+        /// <summary>Notes a CellEndEdit handler's move from a line onto the new line, and the control it focused (see ProcessDataGridViewKey).</summary>
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
+            Form form = FindForm();
+            Control before = form != null ? form.ActiveControl : null;
             base.OnCellEndEdit(e);
             movedToNewRow = CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && e.RowIndex != NewRowIndex;
+            Control after = form != null ? form.ActiveControl : null;
+            handlerFocus = after != null && after != before && after != this && !Contains(after) ? after : null;
         }
 
         /// <summary>
@@ -243,6 +262,7 @@ namespace DevComponents.DotNetBar.Controls
             {
                 DataGridViewCell cell = CurrentCell;
                 movedToNewRow = false;
+                handlerFocus = null;
                 bool ended = EndEdit();
                 if (movedToNewRow && CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && NewRowIndex > 0)
                 {
@@ -251,6 +271,8 @@ namespace DevComponents.DotNetBar.Controls
                     Rows.RemoveAt(NewRowIndex - 1);
                     CurrentCell = Rows[NewRowIndex].Cells[column];
                 }
+                // Mono's EndEdit gives the grid the focus once the handlers are done: the control they focused keeps it.
+                if (handlerFocus != null) handlerFocus.Focus();
                 if (!ended || CurrentCell != cell) return true;
             }
             if (e.KeyData == Keys.Space && CurrentCell is ValueCheckBoxCell)
