@@ -13,7 +13,7 @@ namespace Fenlevio.Tests
     public class GridTypingTests
     {
         /// <summary>Types the text into the line's cell as a user does: the cell clicked, the text in its editor, then Enter.</summary>
-        private static void Type(DataGridView grid, int row, string column, string text)
+        internal static void Type(DataGridView grid, int row, string column, string text)
         {
             Session.Ui(() =>
             {

@@ -10,13 +10,6 @@ namespace Fenlevio.Tests
     [Collection("Fenlevio")]
     public class SchemeAndSqliteSaleTests
     {
-        /// <summary>Types the text into the grid's current cell through its editor, then Enter (the grid's own key handling).</summary>
-        private static void Type(DataGridView grid, string text)
-        {
-            Session.Ui(() => { grid.BeginEdit(true); grid.EditingControl.Text = text; });
-            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
-        }
-
         /// <summary>
         /// A scheme of a month on PARACIP 500, 2 to 10 at rate 40, 10 % off, typed as a user types it; its save uploads it to the
         /// data server and inserts the rows the server gives back.
@@ -36,9 +29,9 @@ namespace Fenlevio.Tests
             Session.Ui(() => { grid.BeginEdit(true); ((ComboBox)grid.EditingControl).SelectedItem = "Product"; });
             Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
             SaleTests.Keys(scheme, "txt_prdName_KeyPress", "txt_prdName", "PARA\r");
-            foreach (string text in new[] { "2", "10", "40", "40" })
+            foreach (string[] cell in new[] { new[] { "ColQntyF", "2" }, new[] { "ColQntyTo", "10" }, new[] { "ColRtF", "40" }, new[] { "ColRtTo", "40" } })
             {
-                Type(grid, text);
+                GridTypingTests.Type(grid, 0, cell[0], cell[1]);
             }
             SaleTests.Keys(scheme, "DGV2_KeyPress", "DGV2", "\r");
             SaleTests.Put(scheme, "dbl_DiscP", 10.0);
