@@ -28,7 +28,7 @@ namespace Fenlevio.Tests
             SaleTests.Keys(scheme, "MskTDt_KeyPress", "MskTDt", "\r");
             Session.Ui(() => { grid.BeginEdit(true); ((ComboBox)grid.EditingControl).SelectedItem = "Product"; });
             Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
-            SaleTests.Keys(scheme, "txt_prdName_KeyPress", "txt_prdName", "PARA\r");
+            SaleTests.Keys(scheme, "txt_prdName_KeyPress", "txt_prdName", "PARACIP 500\r");
             foreach (string[] cell in new[] { new[] { "ColQntyF", "2" }, new[] { "ColQntyTo", "10" }, new[] { "ColRtF", "40" }, new[] { "ColRtTo", "40" } })
             {
                 GridTypingTests.Type(grid, 0, cell[0], cell[1]);
@@ -42,9 +42,11 @@ namespace Fenlevio.Tests
             Assert.Contains("SL MONSOON", Session.Ui(() => ((DataGridView)Session.Field(scheme, "DGVScheme")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["SchName"].Value)).ToList()));
             Session.Close(scheme);
 
+            // One line, on PARACIP 500.
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from schtran t join schmast m on m.schid = t.schid where m.schname = 'SL MONSOON'")));
             DataRow m = Session.Query("select schid, active, fdate, tdate from schmast where schname = 'SL MONSOON'").Rows[0];
             Assert.Equal(new object[] { 1, DateTime.Today, DateTime.Today.AddDays(30) }, new object[] { Convert.ToInt32(m["active"]), Convert.ToDateTime(m["fdate"]).Date, Convert.ToDateTime(m["tdate"]).Date });
-            Assert.Equal(new[] { "1 1 40 10 2 10 0" }, Session.Query("select slno, schon, retrate, schper, qtyfrm, qtyto, prdmkid - (select sysprd from stockinfo where prdname = 'PARACIP 500') from schtran where schid = @p0", m["schid"]).Select()
+            Assert.Equal(new[] { "1 1 40 10 2 10" }, Session.Query("select slno, schon, retrate, schper, qtyfrm, qtyto from schtran where schid = @p0 and prdmkid in (select sysprd from stockinfo where prdname = 'PARACIP 500')", m["schid"]).Select()
                 .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0")))));
         }
     }
