@@ -1161,10 +1161,12 @@ namespace Fenlevio
                 // A sale, purchase or return bill of a party on credit (cacr 1) or in cash (2) is posted to the party's ledger as the
                 // server did (the previous balance, the ledgers and Bill to Bill read the bills from fintran, by sysno): a sale or
                 // purchase return is its debit, a purchase or sales return its credit, and a cash bill is settled in the same row
-                // (a sales return's bill holds its total below zero, as its lines: the credit is its size).
+                // (a sales return's bill holds its total below zero, as its lines: the credit is its size; a debit note is a
+                // purchase, vctype 5, whose total stands below zero, as its lines: the debit is its size).
+                string dr = "new.vctype = 5 and new.invamt < 0 then abs(new.invamt)", cr = "(new.vctype = 3 or new.vctype = 5 and new.invamt > 0)";
                 string bill = "insert into fintran (sysno, fdate, bildt, duedt, vctype, fn_sysid, voucherNo, acyear, brnid, usrid, dramt, cramt, cadr, cacr) select new.sysno, new.invdt, new.invdt, new.invdt, new.vctype, new.fn_sysid, new.invno, new.acyear, new.brnid, new.usrid,"
-                    + " case when new.vctype in (1, 16, 10) then new.invamt else 0 end, case when new.vctype in (3, 5) then abs(new.invamt) else 0 end, case when new.cacr = 2 and new.vctype in (3, 5) then abs(new.invamt) else 0 end,"
-                    + " case when new.cacr = 2 and new.vctype in (1, 16, 10) then new.invamt else 0 end where new.vctype in (1, 3, 5, 10, 16) and new.cacr in (1, 2) and new.fn_sysid <> 0 and new.invamt <> 0;";
+                    + " case when new.vctype in (1, 16, 10) then new.invamt when " + dr + " else 0 end, case when " + cr + " then abs(new.invamt) else 0 end, case when new.cacr = 2 and " + cr + " then abs(new.invamt) else 0 end,"
+                    + " case when new.cacr = 2 and new.vctype in (1, 16, 10) then new.invamt when new.cacr = 2 and " + dr + " else 0 end where new.vctype in (1, 3, 5, 10, 16) and new.cacr in (1, 2) and new.fn_sysid <> 0 and new.invamt <> 0;";
                 string unpost = "delete from fintran where sysno = old.sysno and vctype = old.vctype and old.vctype in (1, 3, 5, 10, 16);";
                 cmd.CommandText = "create trigger InvMasterPost after insert on invmaster begin " + bill + " end";
                 cmd.ExecuteNonQuery();
