@@ -37,5 +37,25 @@ namespace Fenlevio.Tests
             Assert.Equal("-33.6|33.6|0", string.Join("|", bill.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
             Assert.Equal(before + 33.6m, Balance());
         }
+
+        /// <summary>Barcode Genration: a product picked from the list (its first letter typed on the line, then Enter) fills the line.</summary>
+        [Fact]
+        public void BarcodeGenrationTakesAProductPickedFromTheList()
+        {
+            PurchaseTests.Masters();
+            // The login fetches the products (GlobalClass.FetchPRD1), as at the next start.
+            Session.Ui(() => typeof(Entry.BarcodePrint).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("FetchPRD1", Type.EmptyTypes).Invoke(null, null));
+            Control bg = Session.Open("Entry", "Purchase", "Barcode Genration");
+            PurchaseTests.Header(bg, "BGF-1");
+            var grid = (DataGridView)Session.Field(bg, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(bg, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(bg, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('P'));
+            Session.Ui(() => { DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "PARACETAMOL"); list.CurrentCell = row.Cells["Product"]; row.Selected = true; });
+            Session.Call(bg, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("PARACETAMOL|10 TAB", Session.Ui(() => grid.CurrentRow.Cells["ColumnPrdName"].Value + "|" + grid.CurrentRow.Cells["ColPrdPack"].Value));
+            Session.Close(bg);
+        }
     }
 }

@@ -283,7 +283,7 @@ namespace Fenlevio.Entry
 
             da = new SqlDataAdapter("select vstkdtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vstkdtl.prate,2) as 'Pur Rate',round(vstkdtl.retrate,2) as 'Sale Rate',round(vstkdtl.mrp,2) as 'M R P',round(vstkdtl.stkrate,2) as 'Stock Rate',round(vstkdtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vstkdtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vstkdtl.rate1 as 'Rate1',vstkdtl.rate2 as 'Rate2',round(vstkdtl.purdis,2) as PurDis,vstkdtl.brnid,mfgname,Rack,vstkdtl.clfrstk, unitid,'0' as opstk,'0' as clstk from vstkdtl " +
                 "left join batchinfo on batchinfo.acyear = @acyear and vstkdtl.sysprd = batchinfo.sysprd " +
-                "where vstkdtl.brnid=@brnid and sysprd =@sysprd group by " +
+                "where vstkdtl.brnid=@brnid and vstkdtl.sysprd =@sysprd group by " +
                 "vstkdtl.sysprd,vstkdtl.prdname, vstkdtl.prdpack, vstkdtl.unqbarcd, vstkdtl.prate, vstkdtl.retrate, vstkdtl.mrp, vstkdtl.stkrate,vstkdtl.trnrate, ptaxid, taxdesc, psysid,vstkdtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vstkdtl.rate1,vstkdtl.rate2,vstkdtl.purdis,vstkdtl.brnid,mfgname,Rack,vstkdtl.clfrstk, unitid", GlobalClassSqlSev.Sqlcon);
             // The values are sent as parameters, so quotes in them need no escaping here.
             da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear) ?? "");
@@ -292,7 +292,9 @@ namespace Fenlevio.Entry
             da.Fill(dt);
             if (dt.Rows.Count > 0)
             {
-
+                // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
+                int row = DGV_Pur.CurrentRow.Index;
+                if (DGV_Pur.CurrentRow.IsNewRow) { DGV_Pur.Rows.Insert(row, 1); DGV_Pur.CurrentCell = DGV_Pur.Rows[row].Cells[DGV_Pur.CurrentCell.ColumnIndex]; }
                 DGV_Pur.CurrentRow.Cells["ColumnSysprd" + x].Value = dt.Rows[0]["sysprd"].ToString();
                 DGV_Pur.CurrentRow.Cells["ColumnPrdName" + x].Value = dt.Rows[0]["Product"].ToString();
                 DGV_Pur.CurrentRow.Cells["ColPrdPack" + x].Value = dt.Rows[0]["Packing"].ToString();
@@ -405,14 +407,14 @@ namespace Fenlevio.Entry
 
                 DtTaxInfo = new DataTable();
                 DtTaxMast = new DataTable();
-                da = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxid = @taxid", GlobalClassSqlSev.Sqlcon);
+                da = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@taxid", Convert.ToString(DGV_Pur.CurrentRow.Cells["ColumnTaxid" + x].Value) ?? "");
                 da.Fill(DtTaxInfo);
                 if (DtTaxInfo.Rows.Count > 0)
                 {
                     DGV_Pur.CurrentRow.Cells["ColumnTaxType" + x].Value = DtTaxInfo.Rows[0]["taxdesc"].ToString();
                     // Looks up the ledger that the tax posts to (txsysid), leaving out CASHINHAND.
-                    da = new SqlDataAdapter("select distinct fmaster.fname,fmaster.town,fmaster.fn_sysid,groupname,actype,fmaster.brnid,fmaster.grpid from fmaster,fmtran,groupinfo where groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid and fmaster.fn_sysid = fmtran.fn_sysid and acyear =@acyear and sysid not in ('CASHINHAND') and fn_sysid = @fnsysid", GlobalClassSqlSev.Sqlcon);
+                    da = new SqlDataAdapter("select distinct fmaster.fname,fmaster.town,fmaster.fn_sysid,groupname,actype,fmaster.brnid,fmaster.grpid from fmaster,fmtran,groupinfo where groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid and fmaster.fn_sysid = fmtran.fn_sysid and acyear =@acyear and sysid not in ('CASHINHAND') and fmaster.fn_sysid = @fnsysid", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear) ?? "");
                     da.SelectCommand.Parameters.AddWithValue("@fnsysid", DtTaxInfo.Rows[0]["txsysid"].ToString());
                     da.Fill(DtTaxMast);
