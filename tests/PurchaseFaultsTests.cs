@@ -57,5 +57,40 @@ namespace Fenlevio.Tests
             Assert.Equal("PARACETAMOL|10 TAB", Session.Ui(() => grid.CurrentRow.Cells["ColumnPrdName"].Value + "|" + grid.CurrentRow.Cells["ColPrdPack"].Value));
             Session.Close(bg);
         }
+
+        /// <summary>
+        /// Barcode Print prints a label's text and barcode once a layout is made in Barcode Information (Ctrl+L on the menu window,
+        /// its right-click Add Barcode Format 50 X 25) and File > Setup has taken it as the default label.
+        /// </summary>
+        [Fact]
+        public void BarcodePrintPrintsALabelOfTheLayoutBarcodeInformationMakes()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "BPF-1");
+            PurchaseTests.Line(pur, "AMOXYCILLIN", "1");
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control info = Session.OpenTab("Barcode Information");
+            Session.Call(info, "downloadBarcodeInformationsToolStripMenuItem_Click");
+            Session.Close(info);
+            // The login fetches the layouts (GlobalClass.fetchBarCodeInf), as at the next start; File > Setup takes the first as the default.
+            Session.Ui(() => typeof(Entry.BarcodePrint).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("fetchBarCodeInf").Invoke(null, null));
+            Session.Close(Session.Open("File", "Setup"));
+
+            Control bp = Session.Open("Entry", "Barcode Print");
+            Session.Call(bp, "cmb_PurSys_Enter");
+            Session.Ui(() => ((ComboBox)Session.Field(bp, "cmb_PurSys")).SelectedValue = Session.Scalar("select sysno from invmaster where invno = 'BPF-1'"));
+            Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
+            string spool = System.IO.Path.Combine(Application.StartupPath, "TSCLib.prn");
+            System.IO.File.Delete(spool);
+            Session.Call(bp, "btnPrint_Click");
+            Session.Close(bp);
+            Assert.Equal("", PurchaseTests.Errors());
+            string code = Convert.ToString(Session.Scalar("select batchinfo.barcode from batchinfo join invtran on invtran.batchid = batchinfo.batchid join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'BPF-1'"));
+            string label = System.IO.File.ReadAllText(spool);
+            Assert.Contains("AMOXYCILLIN", label);
+            Assert.Contains("barcode 50,35,128,40,1,0,2,2," + code, label);
+        }
     }
 }
