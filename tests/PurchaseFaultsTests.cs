@@ -68,6 +68,33 @@ namespace Fenlevio.Tests
             Assert.Equal("12/27", Session.Scalar("select batchinfo.expmnth from batchinfo join invtran on invtran.batchid = batchinfo.batchid join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'EXP-1'"));
         }
 
+        /// <summary>
+        /// Returns All Party: a product of one batch, picked on a return of no party, is taken with its batch straight away, and
+        /// the saved line carries the batch's supplier, as a batch picked from the batch list does.
+        /// </summary>
+        [Fact]
+        public void ReturnsAllPartyLinesCarryTheirBatchsSupplier()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "APF-1");
+            PurchaseTests.NewProduct(pur, "CETIRIZINE", "MANKIND");
+            PurchaseTests.Line(pur, "CETIRIZINE", "6");
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 67.2);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            PurchaseTests.Line(rtn, "CETIRIZINE", "2");
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("ACME PHARMA|2", string.Join("|", Session.Query("select fmaster.fname, invtran.qty from invtran join invmaster on invmaster.sysno = invtran.sysno join fmaster on fmaster.fn_sysid = invtran.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0", sys).Rows.Cast<DataRow>().Single().ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##") : v)));
+        }
+
         /// <summary>Barcode Genration: a product picked from the list (its first letter typed on the line, then Enter) fills the line.</summary>
         [Fact]
         public void BarcodeGenrationTakesAProductPickedFromTheList()

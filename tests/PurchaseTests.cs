@@ -97,7 +97,7 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>A product made in the screen's new-product panel (Ctrl+N in the product box) with a manufacturer of its own.</summary>
-        private static void NewProduct(Control screen, string name, string maker)
+        internal static void NewProduct(Control screen, string name, string maker)
         {
             Session.Call(screen, "txt_prdName_KeyUp", Session.Field(screen, "txt_prdName"), new KeyEventArgs(Keys.Control | Keys.N));
             Session.Call(screen, "btnNewMfg_Click");

@@ -87,6 +87,8 @@ namespace Fenlevio.Entry
                 DGV_Purchase.CurrentRow.Cells["ColumnBatchId"].Value = BatchInfoDt.Rows[0]["batchid"].ToString();
                 DGV_Purchase.CurrentRow.Cells["ColumnSDisc"].Value = BatchInfoDt.Rows[0]["SDisc"].ToString();
                 DGV_Purchase.CurrentRow.Cells["ColumnExDt"].Value = BatchInfoDt.Rows[0]["expmnth"].ToString();
+                // The line takes the batch's supplier (the party's bill's), as a batch picked from the list does.
+                DGV_Purchase.CurrentRow.Cells["ColFn_sysid"].Value = BatchInfoDt.Rows[0][BatchInfoDt.Columns.Contains("bfn_sysid") ? "bfn_sysid" : "fn_sysid"].ToString();
                 // Any other GlobalStypeString leaves ColSType and the row colour as they were. The
                 // same codes 4 and 12 are also set in PurRtnRow.
                 if (GlobalStypeString == "Purchase Return")
