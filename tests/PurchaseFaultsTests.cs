@@ -1,0 +1,123 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Fenlevio.Tests
+{
+    /// <summary>
+    /// The purchase screens' bills as a user types them on the session's fresh company, read back from the rows they leave:
+    /// the bill, its lines, their batches and the supplier's ledger.
+    /// </summary>
+    [Collection("Fenlevio")]
+    public class PurchaseFaultsTests
+    {
+        /// <summary>ACME PHARMA's balance of the year (fmtran.clbal: its debits less its credits).</summary>
+        private static decimal Balance()
+        {
+            return Convert.ToDecimal(Session.Scalar("select fmtran.clbal from fmtran join fmaster on fmaster.fn_sysid = fmtran.fn_sysid where fmaster.fname = 'ACME PHARMA'"));
+        }
+
+        /// <summary>A debit note of two lines (its total stands below zero) lowers what is owed to the supplier: it is posted as his debit.</summary>
+        [Fact]
+        public void DebitNoteIsPostedAsTheSuppliersDebit()
+        {
+            PurchaseTests.Masters();
+            decimal before = Balance();
+            Control dn = Session.Open("Entry", "Purchase", "Debit Note");
+            PurchaseTests.Header(dn, "DNF-1");
+            PurchaseTests.Line(dn, "PARACETAMOL", "2");
+            PurchaseTests.Line(dn, "AMOXYCILLIN", "1");
+            string sys = Session.Ui(() => ((Control)Session.Field(dn, "txtSys")).Text);
+            Session.Call(dn, "BtnSaveNew_Click");
+            Session.Close(dn);
+            Assert.Equal("", PurchaseTests.Errors());
+            DataRow bill = Session.Query("select invmaster.invamt, fintran.dramt, fintran.cramt from invmaster join fintran on fintran.sysno = invmaster.sysno and fintran.vctype = 5 where invmaster.vctype = 5 and invmaster.sys = @p0 and invmaster.waybilno = 'DbNote'", sys).Rows.Cast<DataRow>().Single();
+            Assert.Equal("-33.6|33.6|0", string.Join("|", bill.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+            Assert.Equal(before + 33.6m, Balance());
+        }
+
+        /// <summary>
+        /// Returns All Party: a product of one batch, picked on a return of no party, is taken with its batch straight away, and
+        /// the saved line carries the batch's supplier, as a batch picked from the batch list does.
+        /// </summary>
+        [Fact]
+        public void ReturnsAllPartyLinesCarryTheirBatchsSupplier()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "APF-1");
+            PurchaseTests.NewProduct(pur, "CETIRIZINE", "MANKIND");
+            PurchaseTests.Line(pur, "CETIRIZINE", "6");
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 67.2);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            PurchaseTests.Line(rtn, "CETIRIZINE", "2");
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("ACME PHARMA|2", string.Join("|", Session.Query("select fmaster.fname, invtran.qty from invtran join invmaster on invmaster.sysno = invtran.sysno join fmaster on fmaster.fn_sysid = invtran.fn_sysid where invmaster.vctype = 10 and invmaster.sys = @p0", sys).Rows.Cast<DataRow>().Single().ItemArray.Select(v => v is decimal ? ((decimal)v).ToString("0.##") : v)));
+        }
+
+        /// <summary>Barcode Genration: a product picked from the list (its first letter typed on the line, then Enter) fills the line.</summary>
+        [Fact]
+        public void BarcodeGenrationTakesAProductPickedFromTheList()
+        {
+            PurchaseTests.Masters();
+            // The login fetches the products (GlobalClass.FetchPRD1), as at the next start.
+            Session.Ui(() => typeof(Entry.BarcodePrint).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("FetchPRD1", Type.EmptyTypes).Invoke(null, null));
+            Control bg = Session.Open("Entry", "Purchase", "Barcode Genration");
+            PurchaseTests.Header(bg, "BGF-1");
+            var grid = (DataGridView)Session.Field(bg, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(bg, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(bg, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('P'));
+            Session.Ui(() => { DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "PARACETAMOL"); list.CurrentCell = row.Cells["Product"]; row.Selected = true; });
+            Session.Call(bg, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("PARACETAMOL|10 TAB", Session.Ui(() => grid.CurrentRow.Cells["ColumnPrdName"].Value + "|" + grid.CurrentRow.Cells["ColPrdPack"].Value));
+            Session.Close(bg);
+        }
+
+        /// <summary>
+        /// Barcode Print prints a label's text and barcode once a layout is made in Barcode Information (Ctrl+L on the menu window,
+        /// its right-click Add Barcode Format 50 X 25) and File > Setup has taken it as the default label.
+        /// </summary>
+        [Fact]
+        public void BarcodePrintPrintsALabelOfTheLayoutBarcodeInformationMakes()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "BPF-1");
+            PurchaseTests.Line(pur, "AMOXYCILLIN", "1");
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control info = Session.OpenTab("Barcode Information");
+            Session.Call(info, "downloadBarcodeInformationsToolStripMenuItem_Click");
+            Session.Close(info);
+            // The login fetches the layouts (GlobalClass.fetchBarCodeInf), as at the next start; File > Setup takes the first as the default.
+            Session.Ui(() => typeof(Entry.BarcodePrint).Assembly.GetType("Fenlevio.GlobalClass").GetMethod("fetchBarCodeInf").Invoke(null, null));
+            Session.Close(Session.Open("File", "Setup"));
+
+            Control bp = Session.Open("Entry", "Barcode Print");
+            Session.Call(bp, "cmb_PurSys_Enter");
+            Session.Ui(() => ((ComboBox)Session.Field(bp, "cmb_PurSys")).SelectedValue = Session.Scalar("select sysno from invmaster where invno = 'BPF-1'"));
+            Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
+            string spool = System.IO.Path.Combine(Application.StartupPath, "TSCLib.prn");
+            System.IO.File.Delete(spool);
+            Session.Call(bp, "btnPrint_Click");
+            Session.Close(bp);
+            Assert.Equal("", PurchaseTests.Errors());
+            string code = Convert.ToString(Session.Scalar("select batchinfo.barcode from batchinfo join invtran on invtran.batchid = batchinfo.batchid join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'BPF-1'"));
+            string label = System.IO.File.ReadAllText(spool);
+            Assert.Contains("AMOXYCILLIN", label);
+            Assert.Contains("barcode 50,35,128,40,1,0,2,2," + code, label);
+        }
+    }
+}
