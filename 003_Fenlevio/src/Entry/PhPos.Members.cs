@@ -233,6 +233,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter sda = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
             sda.SelectCommand.Parameters.AddRange(prms.ToArray());
             sda.Fill(dtScheme);
+            dtScheme.Columns["Name1"].ColumnName = strArr[4];
             DGV_scheme.DataSource = null;
 
             DataView Dv = new DataView(dtScheme);
