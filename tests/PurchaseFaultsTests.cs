@@ -39,6 +39,36 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// The expiry typed on a purchase line reaches its batch: Invoice Entry's ExDt column (mask 00/00), shown through the
+        /// column chooser (a double click resets the layout, ExDt ticked and saved), takes 1227 typed in its cell as 12/27.
+        /// </summary>
+        [Fact]
+        public void InvoiceEntryKeepsTheExpiryTypedOnALineInItsBatch()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            var chosen = (CheckedListBox)Session.Field(pur, "chklPrdLis");
+            Session.Call(pur, "panelClmSet_DoubleClick", null, EventArgs.Empty);
+            Session.Ui(() => chosen.SetItemChecked(chosen.Items.IndexOf("ExDt"), true));
+            Session.Call(pur, "btnClmSetSave_Click", null, EventArgs.Empty);
+            PurchaseTests.Header(pur, "EXP-1");
+            PurchaseTests.Line(pur, "PARACETAMOL", "3", r =>
+            {
+                grid.CurrentCell = r.Cells["ColumnExDt"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "1227";
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            });
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 33.6);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("12/27", Session.Scalar("select batchinfo.expmnth from batchinfo join invtran on invtran.batchid = batchinfo.batchid join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'EXP-1'"));
+        }
+
+        /// <summary>
         /// Returns All Party: a product of one batch, picked on a return of no party, is taken with its batch straight away, and
         /// the saved line carries the batch's supplier, as a batch picked from the batch list does.
         /// </summary>

@@ -148,7 +148,42 @@ namespace DevComponents.DotNetBar.Controls
             if (t != null && t.GetType() == typeof(DataGridViewCheckBoxCell))
                 e.Column.CellTemplate = new ValueCheckBoxCell { TrueValue = t.TrueValue, FalseValue = t.FalseValue, IndeterminateValue = t.IndeterminateValue, ThreeState = t.ThreeState, Style = t.Style, ValueType = t.ValueType };
             SameValueTextCells(e.Column);
+            KeepMinimumWidth(e.Column);
             base.OnColumnAdded(e);
+        }
+
+        /// <summary>
+        /// A column's width set below its minimum width takes the minimum, and a minimum set above its width widens it, as in
+        /// Windows Forms (Mono's column throws "Width is less than MinimumWidth": Invoice Entry's column layout threw on a
+        /// width of 20 for a column of minimum 43). The minimum is kept here and Mono's column is left at the lowest it allows.
+        /// </summary>
+        private readonly System.Collections.Generic.Dictionary<DataGridViewColumn, int> minimumWidths = new System.Collections.Generic.Dictionary<DataGridViewColumn, int>();
+
+        private void KeepMinimumWidth(DataGridViewColumn column)
+        {
+            if (column.MinimumWidth <= 2) return;
+            minimumWidths[column] = column.MinimumWidth;
+            column.MinimumWidth = 2;
+            if (column.Width < minimumWidths[column]) column.Width = minimumWidths[column];
+        }
+
+        protected override void OnColumnMinimumWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            KeepMinimumWidth(e.Column);
+            base.OnColumnMinimumWidthChanged(e);
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            int minimum;
+            if (minimumWidths.TryGetValue(e.Column, out minimum) && e.Column.Width < minimum) e.Column.Width = minimum;
+            else base.OnColumnWidthChanged(e);
+        }
+
+        protected override void OnColumnRemoved(DataGridViewColumnEventArgs e)
+        {
+            minimumWidths.Remove(e.Column);
+            base.OnColumnRemoved(e);
         }
 
         /// <summary>A text column's cells take a value equal to the one they hold as Windows Forms does (see <see cref="SameValueTextBoxCell"/>).</summary>
@@ -581,8 +616,27 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>A grid column of text typed against a mask; the mask is kept as a setting.</summary>
+    /// <summary>
+    /// A grid column of masked text: the text typed in a cell is laid into the Mask as the masked text box lays it, the
+    /// literals set between ("1227" in "00/00" is "12/27"); a cell with nothing typed into the mask's places holds "".
+    /// </summary>
     public class DataGridViewMaskedTextBoxAdvColumn : DataGridViewTextBoxColumn
     {
+        public DataGridViewMaskedTextBoxAdvColumn() { CellTemplate = new MaskedCell(); }
+
+        private class MaskedCell : SameValueTextBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var column = OwningColumn as DataGridViewMaskedTextBoxAdvColumn;
+                if (column == null || string.IsNullOrEmpty(column.Mask) || !(formattedValue is string))
+                    return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                var mask = new MaskedTextProvider(column.Mask, column.Culture);
+                foreach (char c in (string)formattedValue) mask.Add(c);
+                return mask.AssignedEditPositionCount == 0 ? "" : mask.ToString(false, true);
+            }
+        }
+
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public string Mask { get; set; } = "";
         public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture;

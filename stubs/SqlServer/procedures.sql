@@ -61,7 +61,7 @@ CREATE PROCEDURE ChkDuplBatchNo @brnid int, @batchno varchar(50), @prate numeric
 AS
 select batchid, sysprd, batchno, prate, retrate, mrp, stkrate from batchinfo
 where brnid = @brnid and sysprd = @sysprd and acyear = @acyear and batchno = @batchno and size = @size
-  and prate = @prate and retrate = @retrate and mrp = @mrp and stkrate = @stkrate
+  and prate = @prate and retrate = @retrate and mrp = @mrp and stkrate = @stkrate and isnull(expmnth, '') = isnull(@expmnth, '')
 GO
 
 CREATE PROCEDURE ChkDuplBatchNoU @brnid int, @batchno varchar(50), @batchid bigint, @prate numeric(10,2), @retrate numeric(10,2), @mrp numeric(10,2),
