@@ -20,6 +20,8 @@ namespace Fenlevio
         private static readonly MethodInfo sendInput = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("SendInput", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly MethodInfo getFocus = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("GetFocus", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly Type message = typeof(Control).Assembly.GetType("System.Windows.Forms.MSG");
+        private static readonly FieldInfo keyCode = message?.GetField("wParam", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        private static readonly FieldInfo target = message?.GetField("hwnd", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
         private static readonly MethodInfo postMessage = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")?.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { message?.MakeByRefType() }, null);
 
         public static void Send(string text)
@@ -41,19 +43,21 @@ namespace Fenlevio
             Queue queue = (Queue)keys.GetValue(null);
             parse.Invoke(null, new object[] { text });
             IntPtr focus = (IntPtr)getFocus.Invoke(null, null);
+            bool functionKey = false;
             foreach (object key in queue)
             {
-                int code = (int)(IntPtr)message.GetField("wParam", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(key);
-                if (code >= (int)Keys.F1 && code <= (int)Keys.F24 && focus != IntPtr.Zero && postMessage != null)
+                int code = (int)(IntPtr)keyCode.GetValue(key);
+                functionKey |= code >= (int)Keys.F1 && code <= (int)Keys.F24;
+            }
+            if (functionKey && focus != IntPtr.Zero && postMessage != null)
+            {
+                foreach (object key in queue)
                 {
-                    foreach (object each in queue)
-                    {
-                        message.GetField("hwnd", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(each, focus);
-                        postMessage.Invoke(null, new[] { each });
-                    }
-                    queue.Clear();
-                    return;
+                    target.SetValue(key, focus);
+                    postMessage.Invoke(null, new[] { key });
                 }
+                queue.Clear();
+                return;
             }
             sendInput.Invoke(null, new object[] { window.Handle, queue });
             queue.Clear();

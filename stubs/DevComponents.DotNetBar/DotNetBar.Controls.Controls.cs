@@ -615,7 +615,6 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
-    /// <summary>A grid column of text typed against a mask; the mask is kept as a setting.</summary>
     /// <summary>
     /// A grid column of masked text: the text typed in a cell is laid into the Mask as the masked text box lays it, the
     /// literals set between ("1227" in "00/00" is "12/27"); a cell with nothing typed into the mask's places holds "".
