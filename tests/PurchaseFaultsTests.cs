@@ -49,6 +49,7 @@ namespace Fenlevio.Tests
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
             var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
             var chosen = (CheckedListBox)Session.Field(pur, "chklPrdLis");
+            var shown = Session.Ui(() => grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToList());
             Session.Call(pur, "panelClmSet_DoubleClick", null, EventArgs.Empty);
             Session.Ui(() => chosen.SetItemChecked(chosen.Items.IndexOf("ExDt"), true));
             Session.Call(pur, "btnClmSetSave_Click", null, EventArgs.Empty);
@@ -63,6 +64,14 @@ namespace Fenlevio.Tests
             PurchaseTests.EndLines(pur);
             PurchaseTests.Put(pur, "txttot", 33.6);
             Session.Call(pur, "BtnSaveNew_Click");
+            // The layout put back as the session's other tests find it: the chooser (an item a row of the layout read) ticks
+            // the columns shown before, and saves.
+            var layout = (DataTable)Session.Field(pur, "configDtGlobal");
+            Session.Ui(() =>
+            {
+                for (int i = 0; i < chosen.Items.Count; i++) chosen.SetItemChecked(i, shown.Contains(layout.Rows[i]["ColName"].ToString()));
+            });
+            Session.Call(pur, "btnClmSetSave_Click", null, EventArgs.Empty);
             Session.Close(pur);
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal("12/27", Session.Scalar("select batchinfo.expmnth from batchinfo join invtran on invtran.batchid = batchinfo.batchid join invmaster on invmaster.sysno = invtran.sysno where invmaster.invno = 'EXP-1'"));
