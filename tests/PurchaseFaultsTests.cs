@@ -149,5 +149,49 @@ namespace Fenlevio.Tests
             Assert.Contains("AMOXYCILLIN", label);
             Assert.Contains("barcode 50,35,128,40,1,0,2,2," + code, label);
         }
+
+        /// <summary>
+        /// Returns All Party: a batch picked from the batch list (Enter takes the one it offers first, here the product's own
+        /// batch with no batch number and no stock rate) on the return's second line is the batch the line is saved on: no new batch.
+        /// </summary>
+        [Fact]
+        public void ReturnsAllPartySavesALaterLineOnTheBatchPickedFromTheList()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "APF-2");
+            PurchaseTests.NewProduct(pur, "LEVOCET", "LMAKER");
+            PurchaseTests.NewProduct(pur, "MONTEK", "MMAKER");
+            PurchaseTests.Line(pur, "LEVOCET", "4", r => r.Cells["ColumnType"].Value = "L1");
+            PurchaseTests.Line(pur, "MONTEK", "4", r => r.Cells["ColumnType"].Value = "M1");
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 89.6);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(rtn, "DGV_Prd");
+            string picked = null;
+            foreach (string product in new[] { "LEVOCET", "MONTEK" })
+            {
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]);
+                Session.Call(rtn, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+                Session.Ui(() => { DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == product); list.CurrentCell = row.Cells["Product"]; row.Selected = true; });
+                Session.Call(rtn, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+                Session.Call(rtn, "txt_prdName_KeyDown", Session.Field(rtn, "txt_prdName"), new KeyEventArgs(Keys.Enter));
+                Session.Call(rtn, "txt_prdName_KeyPress", Session.Field(rtn, "txt_prdName"), new KeyPressEventArgs('\r'));
+                picked = Session.Ui(() => Convert.ToString(grid.CurrentRow.Cells["ColumnBatchId"].Value));
+                Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "1"; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+                Session.Call(rtn, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            }
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(picked + "|2", string.Join("|", Session.Query("select invtran.batchid, (select count(*) from batchinfo b where b.sysprd = batchinfo.sysprd) from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and stockinfo.prdname = 'MONTEK'").Rows.Cast<DataRow>().Single().ItemArray));
+        }
     }
 }

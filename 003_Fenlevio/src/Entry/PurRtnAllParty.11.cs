@@ -126,7 +126,8 @@ namespace Fenlevio.Entry
                 // This works out the stock rate. When the column is hidden or zero, the stored
                 // stock rate (stkrateson2) falls back to the purchase rate, and stkrateson stays
                 // 0. For example, with rate 50 and an empty stock rate, stkrate is saved as 50.
-                // Only an explicit non-zero value replaces it.
+                // Only an explicit non-zero value replaces it. The batch is looked up by the
+                // line's own stock rate (stkrateson), as its batch holds it.
                 if (DGV_Purchase.Rows[row].Cells["ColumnStkRate"].Visible == false && Convert.ToDouble(DGV_Purchase.Rows[row].Cells["ColumnStkRate"].Value) == 0)
                 {
                     stkrateson2 = rate;
@@ -387,7 +388,7 @@ namespace Fenlevio.Entry
                     // stock group are compared.
                     if (!(GlobalClass.AlowFarma))//if not farma
                     {
-                        SqlDataAdapter sesChad1 = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",@batchno,'" + rate + "','" + retson + "','" + retrson + "','" + stkrateson2 + "','" + insysv + "',@sz,@expdt,'" + GlobalClass.GlobalAcYear + "',@prdcode", GlobalClassSqlSev.Sqlcon);
+                        SqlDataAdapter sesChad1 = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",@batchno,'" + rate + "','" + retson + "','" + retrson + "','" + stkrateson + "','" + insysv + "',@sz,@expdt,'" + GlobalClass.GlobalAcYear + "',@prdcode", GlobalClassSqlSev.Sqlcon);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@batchno", unitnv);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@sz", szv);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@expdt", expdtv);
