@@ -193,5 +193,34 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(picked + "|2", string.Join("|", Session.Query("select invtran.batchid, (select count(*) from batchinfo b where b.sysprd = batchinfo.sysprd) from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and stockinfo.prdname = 'MONTEK'").Rows.Cast<DataRow>().Single().ItemArray));
         }
+
+        /// <summary>Returns All Party: a quantity corrected on the return's second line, after the line was first saved, is saved too; the return's amount is its lines'.</summary>
+        [Fact]
+        public void ReturnsAllPartyKeepsAQuantityCorrectedOnALaterLine()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "APF-3");
+            PurchaseTests.NewProduct(pur, "RANITAB", "RMAKER");
+            PurchaseTests.Line(pur, "RANITAB", "5");
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", 56.0);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            PurchaseTests.Line(rtn, "RANITAB", "1");
+            PurchaseTests.Line(rtn, "RANITAB", "1");
+            var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[1].Cells["ColumnQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "2"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            DataTable lines = Session.Query("select invtran.qty, invtran.amt from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and invmaster.sys = @p0 order by invtran.slno", sys);
+            Assert.Equal("33.6|1 11.2|2 22.4", Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 10 and sys = @p0", sys)).ToString("0.##") + "|" + string.Join("|", lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + " " + Convert.ToDecimal(r[1]).ToString("0.##"))));
+        }
     }
 }

@@ -433,9 +433,9 @@ namespace Fenlevio.Entry
                                     objC = Sqlcmd.ExecuteScalar();
                                 }
 
-                                // Storing the new id makes the ColumnId check above skip this line
-                                // on the next save.
+                                // With its id and the return's sysno the line's next save updates it.
                                 DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(objC).ToString();
+                                DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnSysno"].Value = sysnoGlobal.ToString();
                             }
                         }
                         else//for new batch in batchinfo table
@@ -456,6 +456,7 @@ namespace Fenlevio.Entry
                             objC = Sqlcmd.ExecuteScalar();
 
                             DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(objC).ToString(); ;
+                            DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnSysno"].Value = sysnoGlobal.ToString();
                         }
                     }
                 }
