@@ -158,19 +158,8 @@ namespace Fenlevio.Tests
         public void ReturnsAllPartySavesALaterLineOnTheBatchPickedFromTheList()
         {
             PurchaseTests.Masters();
-            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
-            PurchaseTests.Header(pur, "APF-2");
-            PurchaseTests.NewProduct(pur, "LEVOCET", "LMAKER");
-            PurchaseTests.NewProduct(pur, "MONTEK", "MMAKER");
-            PurchaseTests.Line(pur, "LEVOCET", "4", r => r.Cells["ColumnType"].Value = "L1");
-            PurchaseTests.Line(pur, "MONTEK", "4", r => r.Cells["ColumnType"].Value = "M1");
-            PurchaseTests.EndLines(pur);
-            PurchaseTests.Put(pur, "txttot", 89.6);
-            Session.Call(pur, "BtnSaveNew_Click");
-            Session.Close(pur);
-            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
-            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
-                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            Bought("APF-2", 89.6, "LEVOCET", "4", "L1", "MONTEK", "4", "M1");
+            Control rtn = ReturnOfNoParty();
             var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
             var list = (DataGridView)Session.Field(rtn, "DGV_Prd");
             string picked = null;
@@ -199,17 +188,8 @@ namespace Fenlevio.Tests
         public void ReturnsAllPartyKeepsAQuantityCorrectedOnALaterLine()
         {
             PurchaseTests.Masters();
-            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
-            PurchaseTests.Header(pur, "APF-3");
-            PurchaseTests.NewProduct(pur, "RANITAB", "RMAKER");
-            PurchaseTests.Line(pur, "RANITAB", "5");
-            PurchaseTests.EndLines(pur);
-            PurchaseTests.Put(pur, "txttot", 56.0);
-            Session.Call(pur, "BtnSaveNew_Click");
-            Session.Close(pur);
-            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
-            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
-                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            Bought("APF-3", 56.0, "RANITAB", "5", "");
+            Control rtn = ReturnOfNoParty();
             PurchaseTests.Line(rtn, "RANITAB", "1");
             PurchaseTests.Line(rtn, "RANITAB", "1");
             var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
@@ -221,6 +201,33 @@ namespace Fenlevio.Tests
             Assert.Equal("", PurchaseTests.Errors());
             DataTable lines = Session.Query("select invtran.qty, invtran.amt from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and invmaster.sys = @p0 order by invtran.slno", sys);
             Assert.Equal("33.6|1 11.2|2 22.4", Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 10 and sys = @p0", sys)).ToString("0.##") + "|" + string.Join("|", lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + " " + Convert.ToDecimal(r[1]).ToString("0.##"))));
+        }
+
+        /// <summary>An Invoice Entry bill from ACME PHARMA of new products made in the bill's panel, each line given as product, quantity and the batch number typed ("" for none).</summary>
+        private static void Bought(string billNo, double total, params string[] lines)
+        {
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, billNo);
+            for (int i = 0; i < lines.Length; i += 3)
+                PurchaseTests.NewProduct(pur, lines[i], lines[i] + " MAKER");
+            for (int i = 0; i < lines.Length; i += 3)
+            {
+                string batch = lines[i + 2];
+                PurchaseTests.Line(pur, lines[i], lines[i + 1], r => { if (batch != "") r.Cells["ColumnType"].Value = batch; });
+            }
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", total);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+        }
+
+        /// <summary>Returns All Party opened with no party: Enter in the bill number, date and cash/credit boxes, to its lines.</summary>
+        private static Control ReturnOfNoParty()
+        {
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            return rtn;
         }
     }
 }
