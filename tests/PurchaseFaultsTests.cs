@@ -158,5 +158,85 @@ namespace Fenlevio.Tests
             Assert.Contains("AMOXYCILLIN", label);
             Assert.Contains("barcode 50,35,128,40,1,0,2,2," + code, label);
         }
+
+        /// <summary>
+        /// Returns All Party: a batch picked from the batch list (Enter takes the one it offers first, here the product's own
+        /// batch with no batch number and no stock rate) on the return's second line is the batch the line is saved on: no new batch.
+        /// </summary>
+        [Fact]
+        public void ReturnsAllPartySavesALaterLineOnTheBatchPickedFromTheList()
+        {
+            PurchaseTests.Masters();
+            Bought("APF-2", 89.6, "LEVOCET", "4", "L1", "MONTEK", "4", "M1");
+            Control rtn = ReturnOfNoParty();
+            var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(rtn, "DGV_Prd");
+            string picked = null;
+            foreach (string product in new[] { "LEVOCET", "MONTEK" })
+            {
+                Session.Ui(() => grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]);
+                Session.Call(rtn, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs(product[0]));
+                Session.Ui(() => { DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == product); list.CurrentCell = row.Cells["Product"]; row.Selected = true; });
+                Session.Call(rtn, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+                Session.Call(rtn, "txt_prdName_KeyDown", Session.Field(rtn, "txt_prdName"), new KeyEventArgs(Keys.Enter));
+                Session.Call(rtn, "txt_prdName_KeyPress", Session.Field(rtn, "txt_prdName"), new KeyPressEventArgs('\r'));
+                picked = Session.Ui(() => Convert.ToString(grid.CurrentRow.Cells["ColumnBatchId"].Value));
+                Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColumnQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "1"; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                Session.Ui(() => grid.CurrentCell = grid.CurrentRow.Cells["ColumnTotal"]);
+                Session.Call(rtn, "DGV_Purchase_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            }
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(picked + "|2", string.Join("|", Session.Query("select invtran.batchid, (select count(*) from batchinfo b where b.sysprd = batchinfo.sysprd) from invtran join batchinfo on batchinfo.batchid = invtran.batchid join stockinfo on stockinfo.sysprd = batchinfo.sysprd join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and stockinfo.prdname = 'MONTEK'").Rows.Cast<DataRow>().Single().ItemArray));
+        }
+
+        /// <summary>Returns All Party: a quantity corrected on the return's second line, after the line was first saved, is saved too; the return's amount is its lines'.</summary>
+        [Fact]
+        public void ReturnsAllPartyKeepsAQuantityCorrectedOnALaterLine()
+        {
+            PurchaseTests.Masters();
+            Bought("APF-3", 56.0, "RANITAB", "5", "");
+            Control rtn = ReturnOfNoParty();
+            PurchaseTests.Line(rtn, "RANITAB", "1");
+            PurchaseTests.Line(rtn, "RANITAB", "1");
+            var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[1].Cells["ColumnQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "2"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            DataTable lines = Session.Query("select invtran.qty, invtran.amt from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 10 and invmaster.sys = @p0 order by invtran.slno", sys);
+            Assert.Equal("33.6|1 11.2|2 22.4", Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 10 and sys = @p0", sys)).ToString("0.##") + "|" + string.Join("|", lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + " " + Convert.ToDecimal(r[1]).ToString("0.##"))));
+        }
+
+        /// <summary>An Invoice Entry bill from ACME PHARMA of new products made in the bill's panel, each line given as product, quantity and the batch number typed ("" for none).</summary>
+        private static void Bought(string billNo, double total, params string[] lines)
+        {
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, billNo);
+            for (int i = 0; i < lines.Length; i += 3)
+                PurchaseTests.NewProduct(pur, lines[i], lines[i] + " MAKER");
+            for (int i = 0; i < lines.Length; i += 3)
+            {
+                string batch = lines[i + 2];
+                PurchaseTests.Line(pur, lines[i], lines[i + 1], r => { if (batch != "") r.Cells["ColumnType"].Value = batch; });
+            }
+            PurchaseTests.EndLines(pur);
+            PurchaseTests.Put(pur, "txttot", total);
+            Session.Call(pur, "BtnSaveNew_Click");
+            Session.Close(pur);
+        }
+
+        /// <summary>Returns All Party opened with no party: Enter in the bill number, date and cash/credit boxes, to its lines.</summary>
+        private static Control ReturnOfNoParty()
+        {
+            Control rtn = Session.Open("Entry", "Purchase", "Returns All Party");
+            foreach (string box in new[] { "txtBillNo", "txtReceDt", "cmbcrd" })
+                Session.Call(rtn, box + "_KeyPress", Session.Field(rtn, box), new KeyPressEventArgs('\r'));
+            return rtn;
+        }
     }
 }

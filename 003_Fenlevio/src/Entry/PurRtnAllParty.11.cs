@@ -126,7 +126,8 @@ namespace Fenlevio.Entry
                 // This works out the stock rate. When the column is hidden or zero, the stored
                 // stock rate (stkrateson2) falls back to the purchase rate, and stkrateson stays
                 // 0. For example, with rate 50 and an empty stock rate, stkrate is saved as 50.
-                // Only an explicit non-zero value replaces it.
+                // Only an explicit non-zero value replaces it. The batch is looked up by the
+                // line's own stock rate (stkrateson), as its batch holds it.
                 if (DGV_Purchase.Rows[row].Cells["ColumnStkRate"].Visible == false && Convert.ToDouble(DGV_Purchase.Rows[row].Cells["ColumnStkRate"].Value) == 0)
                 {
                     stkrateson2 = rate;
@@ -387,7 +388,7 @@ namespace Fenlevio.Entry
                     // stock group are compared.
                     if (!(GlobalClass.AlowFarma))//if not farma
                     {
-                        SqlDataAdapter sesChad1 = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",@batchno,'" + rate + "','" + retson + "','" + retrson + "','" + stkrateson2 + "','" + insysv + "',@sz,@expdt,'" + GlobalClass.GlobalAcYear + "',@prdcode", GlobalClassSqlSev.Sqlcon);
+                        SqlDataAdapter sesChad1 = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",@batchno,'" + rate + "','" + retson + "','" + retrson + "','" + stkrateson + "','" + insysv + "',@sz,@expdt,'" + GlobalClass.GlobalAcYear + "',@prdcode", GlobalClassSqlSev.Sqlcon);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@batchno", unitnv);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@sz", szv);
                         sesChad1.SelectCommand.Parameters.AddWithValue("@expdt", expdtv);
@@ -432,9 +433,9 @@ namespace Fenlevio.Entry
                                     objC = Sqlcmd.ExecuteScalar();
                                 }
 
-                                // Storing the new id makes the ColumnId check above skip this line
-                                // on the next save.
+                                // With its id and the return's sysno the line's next save updates it.
                                 DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(objC).ToString();
+                                DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnSysno"].Value = sysnoGlobal.ToString();
                             }
                         }
                         else//for new batch in batchinfo table
@@ -455,6 +456,7 @@ namespace Fenlevio.Entry
                             objC = Sqlcmd.ExecuteScalar();
 
                             DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(objC).ToString(); ;
+                            DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnSysno"].Value = sysnoGlobal.ToString();
                         }
                     }
                 }
