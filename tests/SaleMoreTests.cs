@@ -183,5 +183,39 @@ namespace Fenlevio.Tests
             Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
             Session.Close(rcm);
         }
+
+        /// <summary>
+        /// RCM Purchase, a line walked with Enter as a user does: Enter on the quantity the product's pick left at 0 moves on
+        /// along the line, and Enter on the line's total with no quantity sends the cursor back to the quantity, as the code
+        /// checks. The line given a row of its own (Mono keeps no values in the grid's new line) kept the new line below it,
+        /// where the line filled into the new line on Windows has none: Enter moved down onto it, whose CellEnter read its
+        /// empty product (NullReferenceException), and the program closed.
+        /// </summary>
+        [Fact]
+        public void RcmPurchaseTakesEnterOnTheQuantityAPickLeftAtZero()
+        {
+            SaleTests.Masters();
+            Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
+            SaleTests.Keys(rcm, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+            var grid = (DataGridView)Session.Field(rcm, "DGV_Purchase");
+            var list = (DataGridView)Session.Field(rcm, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(rcm, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('A'));
+            Session.Ui(() =>
+            {
+                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "AZITHRAL 250");
+                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+            });
+            Session.Call(rcm, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
+            Session.Ui(() => { grid.Focus(); grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; });
+            Session.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Session.Settle();
+            Assert.Equal(1, Session.Ui(() => grid.Rows.Count));
+            Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColumnTotal"]);
+            Session.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+            Session.Settle();
+            Assert.Equal("0 ColumnQnty", Session.Ui(() => grid.CurrentCell.RowIndex + " " + grid.CurrentCell.OwningColumn.Name));
+            Session.Close(rcm);
+        }
     }
 }

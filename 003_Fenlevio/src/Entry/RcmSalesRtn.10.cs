@@ -33,8 +33,9 @@ namespace Fenlevio.Entry
             daPrdName.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd ?? "");
 
             daPrdName.Fill(dtFilterPrd);
-            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own.
-            if (DGV_Pur.Rows[rowndx].IsNewRow) DGV_Pur.Rows.Insert(rowndx, 1);
+            // Mono keeps no values in the grid's new-row slot, so the line gets a row of its own; as the line filled into the
+            // new row on Windows, it stays the last row (its edits and Enter on its total offer the new row again).
+            if (DGV_Pur.Rows[rowndx].IsNewRow) { DGV_Pur.Rows.Insert(rowndx, 1); DGV_Pur.AllowUserToAddRows = false; }
 
             // A null match cell is normalised to "" first, so the check below only needs to test
             // the text.
