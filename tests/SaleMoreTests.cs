@@ -197,24 +197,23 @@ namespace Fenlevio.Tests
             SaleTests.Masters();
             Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
             SaleTests.Keys(rcm, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
-            var grid = (DataGridView)Session.Field(rcm, "DGV_Purchase");
-            var list = (DataGridView)Session.Field(rcm, "DGV_Prd");
-            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
-            Session.Call(rcm, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('A'));
-            Session.Ui(() =>
+            var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            string lines = null, back = null;
+            PurchaseTests.Line(rcm, "AZITHRAL 250", "1", row =>
             {
-                DataGridViewRow row = list.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["Product"].Value) == "AZITHRAL 250");
-                list.CurrentCell = row.Cells["Product"]; row.Selected = true;
+                // As a user walks the line: Enter on the quantity the pick left at 0, then Enter on the line's total.
+                DataGridView grid = row.DataGridView;
+                grid.CurrentCell = row.Cells["ColumnQnty"];
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                lines = grid.Rows.Count.ToString();
+                grid.CurrentCell = row.Cells["ColumnTotal"];
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                back = grid.CurrentCell.OwningColumn.Name;
             });
-            Session.Call(rcm, "DGV_Prd_KeyPress", list, new KeyPressEventArgs('\r'));
-            Session.Ui(() => { grid.Focus(); grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; });
-            Session.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-            Session.Settle();
-            Assert.Equal(1, Session.Ui(() => grid.Rows.Count));
-            Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColumnTotal"]);
-            Session.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-            Session.Settle();
-            Assert.Equal("0 ColumnQnty", Session.Ui(() => grid.CurrentCell.RowIndex + " " + grid.CurrentCell.OwningColumn.Name));
+            Assert.Equal(new[] { "1", "ColumnQnty" }, new[] { lines, back });
+            Session.Call(rcm, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("1", Convert.ToDecimal(Session.Scalar("select qty from invtran where sysno = (select max(sysno) from invmaster where vctype = 19)")).ToString("0"));
             Session.Close(rcm);
         }
     }
