@@ -183,5 +183,38 @@ namespace Fenlevio.Tests
             Assert.Equal(para, SaleTests.Stock("PARACIP 500"));
             Session.Close(rcm);
         }
+
+        /// <summary>
+        /// RCM Purchase, a line walked with Enter as a user does: Enter on the quantity the product's pick left at 0 moves on
+        /// along the line, and Enter on the line's total with no quantity sends the cursor back to the quantity, as the code
+        /// checks. The line given a row of its own (Mono keeps no values in the grid's new line) kept the new line below it,
+        /// where the line filled into the new line on Windows has none: Enter moved down onto it, whose CellEnter read its
+        /// empty product (NullReferenceException), and the program closed.
+        /// </summary>
+        [Fact]
+        public void RcmPurchaseTakesEnterOnTheQuantityAPickLeftAtZero()
+        {
+            SaleTests.Masters();
+            Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
+            SaleTests.Keys(rcm, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+            var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            string lines = null, back = null;
+            PurchaseTests.Line(rcm, "AZITHRAL 250", "1", row =>
+            {
+                // As a user walks the line: Enter on the quantity the pick left at 0, then Enter on the line's total.
+                DataGridView grid = row.DataGridView;
+                grid.CurrentCell = row.Cells["ColumnQnty"];
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                lines = grid.Rows.Count.ToString();
+                grid.CurrentCell = row.Cells["ColumnTotal"];
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                back = grid.CurrentCell.OwningColumn.Name;
+            });
+            Assert.Equal(new[] { "1", "ColumnQnty" }, new[] { lines, back });
+            Session.Call(rcm, "BtnSaveNew_Click");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("1", Convert.ToDecimal(Session.Scalar("select qty from invtran where sysno = (select max(sysno) from invmaster where vctype = 19)")).ToString("0"));
+            Session.Close(rcm);
+        }
     }
 }
