@@ -188,5 +188,26 @@ namespace Fenlevio.Tests
                 OtherBillTests.Flag("AlowFarma", farma);
             }
         }
+
+        /// <summary>
+        /// POS keeps the amount received typed when "Do You Want to Save ?" is answered No: 150 for a bill of 120 stays, with
+        /// its change of 30 shown (Mono's message box turned the POS form's Enabled off and on, which repainted the grid,
+        /// whose totals set the amount received back to the bill's total).
+        /// </summary>
+        [Fact]
+        public void PosKeepsTheTenderTypedWhenTheSaveIsAnsweredNo()
+        {
+            SaleTests.Masters();
+            Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
+            var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            SaleTests.PosLine(pos, "PARACIP 500", "1");
+            SaleTests.PosLine(pos, "AZITHRAL 250", "1");
+            Session.Call(pos, "BtnCash_Click");
+            Session.Ui(() => ((DevComponents.Editors.DoubleInput)Session.Field(pos, "txtReceiveAmt")).Value = 150);
+            Session.Answer(DialogResult.No);
+            SaleTests.Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+            Assert.Equal("150.00 30", SaleTests.Text(pos, "txtReceiveAmt") + " " + SaleTests.Text(pos, "lblDue"));
+            Session.Ui(() => pos.Close());
+        }
 }
 }

@@ -342,6 +342,31 @@ namespace DevComponents.DotNetBar.Controls
             base.OnMouseDown(e);
         }
 
+        private bool modalTurn;
+
+        /// <summary>
+        /// The grid raises RowPostPaint as Windows Forms does: for the rows a paint's clip meets, and not for a repaint that a
+        /// modal dialog brings. Windows disables the windows behind a dialog natively and leaves their forms' Enabled; Mono's
+        /// Form.ShowDialog turns the Enabled of every other open form off (and its OnFormClosed back on), and each control on
+        /// them repaints for it; Mono's grid raised RowPostPaint for every displayed row on any paint, as for the strip a
+        /// closed message box uncovered. POS totals the bill on each painted row, which sets the amount received back to the
+        /// bill's total: the 150 typed for a bill of 120 read 120 once "Do You Want to Save ?" was answered No.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            System.Diagnostics.StackFrame[] frames = new System.Diagnostics.StackTrace().GetFrames();
+            int i = Array.FindIndex(frames, f => f.GetMethod().DeclaringType == typeof(Control) && f.GetMethod().Name == "set_Enabled");
+            System.Reflection.MethodBase turner = i < 0 || i + 1 == frames.Length ? null : frames[i + 1].GetMethod();
+            modalTurn = turner != null && turner.DeclaringType == typeof(Form) && (turner.Name == "ShowDialog" || turner.Name == "OnFormClosed");
+            base.OnEnabledChanged(e);
+            modalTurn = false;
+        }
+
+        protected override void OnRowPostPaint(DataGridViewRowPostPaintEventArgs e)
+        {
+            if (!modalTurn && e.ClipBounds.IntersectsWith(e.RowBounds)) base.OnRowPostPaint(e);
+        }
+
         private IBindingList boundList;
 
         /// <summary>
