@@ -188,5 +188,33 @@ namespace Fenlevio.Tests
                 OtherBillTests.Flag("AlowFarma", farma);
             }
         }
+
+        /// <summary>
+        /// The restaurant screen after Credit (which shows the customer list): a barcode scanned into the scan box makes its line
+        /// (the scan's look-up laid out the batch rows as the product list, and the program ended in a NullReferenceException).
+        /// </summary>
+        [Fact]
+        public void RestaurantTakesAScanAfterCredit()
+        {
+            SaleTests.Masters();
+            string code = Barcode("PARACIP 500"), old = RestaurantTests.Setting("ShowKot", "1");
+            Entry.Resturant rt;
+            try
+            {
+                Session.Call(Session.Menu, "linkKOT_LinkClicked", null, null);
+                rt = Session.OpenForms().OfType<Entry.Resturant>().Last();
+            }
+            finally
+            {
+                RestaurantTests.Setting("ShowKot", old);
+            }
+            Session.Call(rt, "BtnCrdt_Click", null, null);
+            var box = (Control)Session.Field(rt, "txtBarcdPrd");
+            Session.Ui(() => { rt.Activate(); box.Focus(); });
+            SaleTests.Keys(rt, "txtBarcdPrd_KeyPress", "txtBarcdPrd", code + "\r");
+            var grid = (DataGridView)Session.Field(rt, "DGV_Sale");
+            Assert.Equal("PARACIP 500 " + code, Session.Ui(() => grid.Rows[0].Cells["ColPrd"].Value + " " + grid.Rows[0].Cells["ColBarcd"].Value));
+            Session.Ui(() => rt.Close());
+        }
 }
 }

@@ -319,7 +319,15 @@ namespace DevComponents.DotNetBar
             try
             {
                 for (int i = 0; i < _strip.TabPages.Count; i++)
-                    if (_strip.TabPages[i].Tag == _selected && _strip.SelectedIndex != i) _strip.SelectedIndex = i;
+                    if (_strip.TabPages[i].Tag == _selected && _strip.SelectedIndex != i)
+                    {
+                        // A tab chosen from code leaves the focus where it is, as in Windows Forms: Mono's strip takes the focus
+                        // as its index is set, unless it cannot (the restaurant's scan box heard Leave and Enter in mid-search).
+                        bool keep = !_strip.Focused;
+                        if (keep) _strip.Enabled = false;
+                        _strip.SelectedIndex = i;
+                        if (keep) _strip.Enabled = true;
+                    }
             }
             finally { _rebuilding = false; }
         }
