@@ -216,5 +216,39 @@ namespace Fenlevio.Tests
             Assert.Equal("PARACIP 500 " + code, Session.Ui(() => grid.Rows[0].Cells["ColPrd"].Value + " " + grid.Rows[0].Cells["ColBarcd"].Value));
             Session.Ui(() => rt.Close());
         }
+
+        /// <summary>
+        /// Doctor Prescription: Enter on a line's discount, as the cashier goes on from the quantity typed, moves on (the key read
+        /// a margin column the screen's grid does not have, ArgumentException, and the cursor stayed), and the line is saved.
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionGoesOnFromALinesDiscount()
+        {
+            SaleTests.Masters();
+            bool farma = OtherBillTests.Flag("AlowFarma", true);
+            try
+            {
+                Session.Call(Session.Menu, "AddSysinfoData");
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColPrdName"]);
+                SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "P");
+                SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "ARACIP 500\r");
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "2"; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColDisc"]);
+                SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                Assert.Equal("2 80", Session.Query("select qty, amt from ordertran where sysno = @p0", Session.Field(bill, "OrdIdGlobal")).Select()
+                    .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")).Single());
+                Session.Answer(DialogResult.Yes);
+                SaleTests.Click(bill, "btnClear_Click");
+                Session.Close(bill);
+            }
+            finally
+            {
+                OtherBillTests.Flag("AlowFarma", farma);
+            }
+        }
 }
 }

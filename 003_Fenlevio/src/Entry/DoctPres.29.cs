@@ -294,7 +294,7 @@ namespace Fenlevio.Entry
 								}
 							}
 						}
-						else if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColMargin"])
+						else if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.Columns.Contains("ColMargin") && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColMargin"])
 						{
 							if (DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value == null || Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value) == 0.0)
 							{
