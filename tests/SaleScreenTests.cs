@@ -209,5 +209,67 @@ namespace Fenlevio.Tests
             Assert.Equal("150.00 30", SaleTests.Text(pos, "txtReceiveAmt") + " " + SaleTests.Text(pos, "lblDue"));
             Session.Ui(() => pos.Close());
         }
+
+        /// <summary>
+        /// The restaurant screen after Credit (which shows the customer list): a barcode scanned into the scan box makes its line
+        /// (the scan's look-up laid out the batch rows as the product list, and the program ended in a NullReferenceException).
+        /// </summary>
+        [Fact]
+        public void RestaurantTakesAScanAfterCredit()
+        {
+            SaleTests.Masters();
+            string code = Barcode("PARACIP 500"), old = RestaurantTests.Setting("ShowKot", "1");
+            Entry.Resturant rt;
+            try
+            {
+                Session.Call(Session.Menu, "linkKOT_LinkClicked", null, null);
+                rt = Session.OpenForms().OfType<Entry.Resturant>().Last();
+            }
+            finally
+            {
+                RestaurantTests.Setting("ShowKot", old);
+            }
+            Session.Call(rt, "BtnCrdt_Click", null, null);
+            var box = (Control)Session.Field(rt, "txtBarcdPrd");
+            Session.Ui(() => { rt.Activate(); box.Focus(); });
+            SaleTests.Keys(rt, "txtBarcdPrd_KeyPress", "txtBarcdPrd", code + "\r");
+            var grid = (DataGridView)Session.Field(rt, "DGV_Sale");
+            Assert.Equal("PARACIP 500 " + code, Session.Ui(() => grid.Rows[0].Cells["ColPrd"].Value + " " + grid.Rows[0].Cells["ColBarcd"].Value));
+            Session.Ui(() => rt.Close());
+        }
+
+        /// <summary>
+        /// Doctor Prescription: Enter on a line's discount, as the cashier goes on from the quantity typed, moves on (the key read
+        /// a margin column the screen's grid does not have, ArgumentException, and the cursor stayed), and the line is saved.
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionGoesOnFromALinesDiscount()
+        {
+            SaleTests.Masters();
+            bool farma = OtherBillTests.Flag("AlowFarma", true);
+            try
+            {
+                Session.Call(Session.Menu, "AddSysinfoData");
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColPrdName"]);
+                SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "P");
+                SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "ARACIP 500\r");
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColQnty"]; grid.BeginEdit(true); grid.EditingControl.Text = "2"; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColDisc"]);
+                SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                Assert.Equal("2 80", Session.Query("select qty, amt from ordertran where sysno = @p0", Session.Field(bill, "OrdIdGlobal")).Select()
+                    .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")).Single());
+                Session.Answer(DialogResult.Yes);
+                SaleTests.Click(bill, "btnClear_Click");
+                Session.Close(bill);
+            }
+            finally
+            {
+                OtherBillTests.Flag("AlowFarma", farma);
+            }
+        }
 }
 }
