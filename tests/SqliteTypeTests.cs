@@ -305,11 +305,11 @@ namespace Fenlevio.Tests
                 Put(maker, "txtCompName", "ACME PHARMA"); Click(maker, "BtnSaveNew_Click");
                 Session.Close(maker);
                 Control prd = Session.Open("Adminstration", "Product Information");
-                foreach (object[] p in new[] { new object[] { "PARACIP 500", "10 TAB", 30.0, 40.0, 50.0 }, new object[] { "AZITHRAL 250", "6 TAB", 60.0, 80.0, 100.0 } })
+                foreach (object[] p in new[] { new object[] { "PARACIP 500", "10 TAB", 30.0, 40.0, 50.0, 45.0 }, new object[] { "AZITHRAL 250", "6 TAB", 60.0, 80.0, 100.0, 80.0 } })
                 {
                     Put(prd, "txtPrd", p[0]); Put(prd, "txtPack", p[1]); Put(prd, "txtHSNCode", "3004");
                     Put(prd, "CmbMFName", "ACME PHARMA"); Put(prd, "CmbGrpName", "MEDICINE");
-                    Put(prd, "numPRate", p[2]); Put(prd, "numSaleRate", p[3]); Put(prd, "numMrp", p[3]); Put(prd, "numOpStk", p[4]);
+                    Put(prd, "numPRate", p[2]); Put(prd, "numSaleRate", p[3]); Put(prd, "numMrp", p[5]); Put(prd, "numOpStk", p[4]);
                     Click(prd, "BtnSaveNew_Click");
                 }
                 Session.Close(prd);
@@ -396,6 +396,19 @@ namespace Fenlevio.Tests
         /// </summary>
         private static List<string> Sell(params string[][] lines)
         {
+            Control sale = Bill(lines);
+            var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
+            // Enter past the last line: the bill's totals.
+            Session.Ui(() => grid.Refresh());
+            Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+            List<string> messages = Click(sale, "btnsave_Click");
+            Session.Close(sale);
+            return messages;
+        }
+
+        /// <summary>Invoice Entry with the lines of Sell typed, not saved.</summary>
+        private static Control Bill(params string[][] lines)
+        {
             Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
             Assert.IsType<Entry.SalesSqlite>(sale);
             var grid = (DataGridView)Session.Field(sale, "DGVSaleInv");
@@ -416,12 +429,7 @@ namespace Fenlevio.Tests
                 Session.Ui(() => grid.CurrentCell = grid.Rows[row].Cells["ColAmount"]);
                 Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
             }
-            // Enter past the last line: the bill's totals.
-            Session.Ui(() => grid.Refresh());
-            Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
-            List<string> messages = Click(sale, "btnsave_Click");
-            Session.Close(sale);
-            return messages;
+            return sale;
         }
 
         /// <summary>
@@ -578,6 +586,30 @@ namespace Fenlevio.Tests
             Uploaded();
             Assert.Empty(Sell(new[] { "PARACIP 500", "2", "" }).FindAll(m => m.StartsWith("error: ")));
             Assert.Equal(new[] { ",2,80" }, Rows(Local("select batchno, qty, amt from invtran t join invmaster m on m.locide = t.sysno where m.invno = 'D1000002'")));
+        }
+
+        [Fact]
+        public void SaleIsPricedAtTheRateSetupSavedBeforeConfigWasDownloaded()
+        {
+            domain.Check(nameof(PricesAtTheRetailRate));
+        }
+
+        /// <summary>
+        /// File > Setup saved Sales On, Retail Rate, before Fenlevio.qb had the Config rows (Purchased); once its Status tab
+        /// downloads them and the lists are reloaded, a line of PARACIP 500 (retail rate 40, MRP 45) is priced at 40.
+        /// </summary>
+        private static void PricesAtTheRetailRate()
+        {
+            Purchased();
+            Session.Close(Download("Config"));
+            Reload();
+            Control sale = Bill(new[] { "PARACIP 500", "1", "B1" });
+            string rate = Session.Ui(() => Convert.ToDouble(((DataGridView)Session.Field(sale, "DGVSaleInv")).Rows[0].Cells["ColRate"].Value).ToString());
+            // Cancel, answered Yes: the screen keeps no unsaved bill to bring back.
+            Session.Answer(DialogResult.Yes);
+            Click(sale, "btncancel_Click");
+            Session.Close(sale);
+            Assert.Equal("40", rate);
         }
 
         [Fact]

@@ -481,7 +481,7 @@ namespace Fenlevio.LoginFrm
                 Finisar.SQLite.SQLiteConnection connection = GlobalClassSqliteCon.SqliteConStr();
                 SQLiteCommand command2 = new SQLiteCommand();
                 command2.Connection = connection;
-                // The same update text is sent to SQLite and then to the SQL Server connection
+                // Each update text is sent to SQLite and then to the SQL Server connection
                 // through command3.
                 string str2 = "update config set active=1,DisName='" + this.cmbPosOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='6' and ColName='cmbPosOn'";
                 command2.CommandText = str2;
@@ -492,6 +492,8 @@ namespace Fenlevio.LoginFrm
                 str2 = "update config set active=1,DisName='" + this.cmbSaleOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='2' and ColName='cmbSaleOn';";
                 command2.CommandText = str2;
                 command2.ExecuteNonQuery();
+                command3.CommandText = str2;
+                command3.ExecuteNonQuery();
                 GlobalClass.SALEON = this.cmbSaleOn.Text;
                 Finisar.SQLite.SQLiteCommand command4 = new Finisar.SQLite.SQLiteCommand("update company set nmdec='" + this.txtQnty.Value + "' where brnid='" + GlobalClass.GlobalBrID + "'", connection);
                 command4.ExecuteNonQuery();
