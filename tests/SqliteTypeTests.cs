@@ -613,6 +613,33 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void KeptBillBroughtBackLeavesItsBatchTheStockLessItsLine()
+        {
+            domain.Check(nameof(BringsBackTheKeptBill));
+        }
+
+        /// <summary>
+        /// Invoice Entry closed with a line typed and not saved (PARACIP 500 2 of B1) keeps the bill; opened again it brings
+        /// the line back and sets B1's stock in the session's batch list to the stock the line was typed on less its 2
+        /// (not 0 less 2, which the save then writes to Fenlevio.qb).
+        /// </summary>
+        private static void BringsBackTheKeptBill()
+        {
+            Purchased();
+            var batches = (DataTable)typeof(Entry.SalesSqlite).Assembly.GetType("Fenlevio.GlobalDataTable").GetField("BatchInfoDt").GetValue(null);
+            Func<double> stock = () => Session.Ui(() => Convert.ToDouble(batches.Select("batchno = 'B1'")[0]["ClStk"]));
+            double before = stock();
+            Session.Close(Bill(new[] { "PARACIP 500", "2", "B1" }));
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            double after = stock();
+            Session.Answer(DialogResult.Yes);
+            Click(sale, "btncancel_Click");
+            Session.Close(sale);
+            Reload();
+            Assert.Equal(before - 2, after);
+        }
+
+        [Fact]
         public void DailyRegisterShowsTheSale()
         {
             domain.Check(nameof(ShowsTheSale));

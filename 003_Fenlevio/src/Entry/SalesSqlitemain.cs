@@ -166,7 +166,7 @@ namespace Fenlevio.Entry
                         DGVSaleInv.Rows[i].Cells["ColTdAmt"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("TdAmt")].ToString());
                         DGVSaleInv.Rows[i].Cells["ColRateVar"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("RateVar")].ToString());
                         DGVSaleInv.Rows[i].Cells["ColActualRt"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("ActualRt")].ToString());
-                        DGVSaleInv.Rows[i].Cells["ColClStk"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("ClStk")].ToString());
+                        DGVSaleInv.Rows[i].Cells["ColClStk"].Value = CR = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("ClStk")].ToString());
                         DGVSaleInv.Rows[i].Cells["ColTxRt"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("TxRt")].ToString());
                         DGVSaleInv.Rows[i].Cells["ColRQ"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("RQ")].ToString());
                         DGVSaleInv.Rows[i].Cells["ColSDisc"].Value = Convert.ToDouble(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("SDisc")].ToString());
