@@ -20,7 +20,7 @@ namespace SqlServerStandIn
         {
             string head = SelectList(sql);
             int n = rd.FieldCount;
-            List<string> items = Items(head);
+            List<string> items = null; // split only for a column of no declared type, the select list read once
             var rows = new List<object[]>();
             while (!session.FmtOnly && rd.Read())
             {
@@ -31,7 +31,12 @@ namespace SqlServerStandIn
             var cols = new Column[n];
             for (int i = 0; i < n; i++)
             {
-                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i)) ?? Returned(items.Count == n ? items[i] : null) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
+                cols[i] = FromDeclared(rd.GetDataTypeName(i), rd.GetOriginalName(i));
+                if (cols[i] == null)
+                {
+                    items = items ?? Items(head);
+                    cols[i] = Returned(items.Count == n ? items[i] : null) ?? Infer(rows, i, ExpressionOf(head, rd.GetName(i)));
+                }
                 cols[i].Name = AsWritten(ColumnName(rd.GetName(i), rd.GetOriginalName(i), head), rd.GetOriginalName(i), head);
                 Fit(cols[i], rows, i);
                 for (int r = 0; r < rows.Count; r++) rows[r][i] = Convert(cols[i], rows[r][i]);
