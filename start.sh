@@ -46,6 +46,7 @@ setting "$section" SrvUsrPwd sa
 setting "$section" MySqlServer 127.0.0.1   # GlobalClass.conMySql: the online MySQL server the code names
 
 export MONO_IOMAP=all
+export MONO_WINFORMS_XIM_STYLE=disabled   # as in .ci/run: Mono's X input method can crash where forms run on several threads
 run() { if [ -n "${DISPLAY:-}" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi; }
 
 mkdir -p "$data"
