@@ -92,7 +92,8 @@ namespace Fenlevio.Tests
                 Flag("AlowFarma", true);
                 try
                 {
-                    return Line(product);
+                    var grid = (DataGridView)Session.Field(Line(product), "DGVSaleInv");
+                    return Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
                 }
                 finally
                 {
@@ -100,19 +101,39 @@ namespace Fenlevio.Tests
                 }
             }
 
-            private static string Line(string product)
+            /// <summary>Challan Entry on a pharmacy company: a challan of one line saved, then Find; returns the party of the challan listed.</summary>
+            public string ChallanFarmaFind(string product)
+            {
+                Session.Again = true;
+                Session.Start();
+                Flag("AlowFarma", true);
+                try
+                {
+                    Control bill = Line(product);
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    object no = Session.Scalar("select challan from invmaster where sysno = (select max(sysno) from invmaster where vctype = 2)");
+                    Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
+                    var list = (DataGridView)Session.Field(bill, "dgvsale");
+                    return Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ChlNo"].Value.Equals(no)).Cells["Name"].Value.ToString());
+                }
+                finally
+                {
+                    Session.Hide();
+                }
+            }
+
+            private static Control Line(string product)
             {
                 Control bill = Session.Open("Entry", "Sale Invoice", "Challan Entry");
                 Assert.IsType<Entry.ChallanFarma>(bill);
                 SaleTests.Head(bill, true);
                 // An empty doctor's name and Enter go on to the lines.
                 SaleTests.Keys(bill, "txtDoctorName_KeyPress", "txtDoctorName", "\r");
-                var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
                 SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
                 SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1));
                 Session.Call(bill, "txtProduct_KeyDown", Session.Field(bill, "txtProduct"), new KeyEventArgs(Keys.Return));
                 SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "\r");
-                return Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
+                return bill;
             }
         }
 
@@ -127,6 +148,18 @@ namespace Fenlevio.Tests
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
             Assert.Equal("PARACIP 500", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaLine("PARACIP 500"));
+        }
+
+        /// <summary>
+        /// Challan Entry of a pharmacy company after a restart: Find lists the challan saved (the find's table, QblDatasets'
+        /// SalesFind, had no orderno, which GlobalClass.showDgvSale reads: NullReferenceException).
+        /// </summary>
+        [Fact]
+        public void PharmacyChallanEntryFindsASavedChallan()
+        {
+            SaleTests.Masters();
+            AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
+            Assert.Equal("RAMESH TRADERS", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
