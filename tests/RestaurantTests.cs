@@ -43,6 +43,21 @@ namespace Fenlevio.Tests
         [Fact]
         public void KotLinkOpensTheRestaurantScreenWhichSavesACashAndACreditBill()
         {
+            Entry.Resturant rt = Open();
+            try
+            {
+                Bills(rt);
+            }
+            finally
+            {
+                Session.Call(rt, "billPreviewToolStripMenuItem_Click");
+                Session.Ui(() => rt.Close());
+            }
+        }
+
+        /// <summary>The restaurant screen from the menu's KOT link, on SaleTests' masters, with its bill's preview in place of the printer.</summary>
+        private static Entry.Resturant Open()
+        {
             SaleTests.Masters();
             string old = Setting("ShowKot", "1");
             Entry.Resturant rt;
@@ -60,12 +75,45 @@ namespace Fenlevio.Tests
             // The bill's preview (its menu's Bill Preview) in place of the printer.
             Session.Call(rt, "billPreviewToolStripMenuItem_Click");
             Session.Reports();
+            return rt;
+        }
+
+        /// <summary>
+        /// With POS On MRP (a new company's), two products scanned in the scan box, each followed by Enter in the Mark box, make a
+        /// cash bill whose header tax is its lines' tax. The lines' tax was worked on the rate of POS On "mrp", which no setting
+        /// holds, so it was 0 and the bill saved with no tax.
+        /// </summary>
+        [Fact]
+        public void ScannedLinesOnMrpSaveTheirTaxInTheBill()
+        {
+            Entry.Resturant rt = Open();
+            Action<string> posOn = rate =>
+            {
+                Control setup = Session.Open("File", "Setup");
+                Session.Ui(() => ((ComboBox)Session.Field(setup, "cmbPosOn")).SelectedItem = rate);
+                Session.Call(setup, "btnSave_Click");
+                Session.Close(setup);
+            };
+            posOn("MRP");
             try
             {
-                Bills(rt);
+                foreach (string product in new[] { "PARACIP 500", "AZITHRAL 250" })
+                {
+                    Session.Ui(() => ((Control)Session.Field(rt, "txtBarcdPrd")).Focus());
+                    BarcodeTests.TypeKeys(Session.Field(rt, "txtBarcdPrd"), Session.Scalar("select batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product) + "\r");
+                    BarcodeTests.TypeKeys(Session.Field(rt, "txtMrk"), "\r");
+                }
+                Session.Call(rt, "BtnCash_Click");
+                SaleTests.Put(rt, "txtPosCustName", "T8");
+                Session.Answer(DialogResult.Yes);
+                Assert.Empty(Enter(rt));
+                DataRow bill = Session.Query("select sysno, saletax from invmaster where vctype = 1 order by sysno desc").Rows[0];
+                Assert.Equal(12.86m, Convert.ToDecimal(bill["saletax"]));
+                Assert.Equal(12.86m, Convert.ToDecimal(Session.Scalar("select sum(taxsuf + saltax) from invtran where sysno = @p0", bill["sysno"])));
             }
             finally
             {
+                posOn("Retail Rate");
                 Session.Call(rt, "billPreviewToolStripMenuItem_Click");
                 Session.Ui(() => rt.Close());
             }

@@ -272,7 +272,7 @@ namespace Fenlevio.Entry
                 {
                     Trate = Rate;
                 }
-                else if (GlobalClass.POSON == "mrp")
+                else if (GlobalClass.POSON == "MRP")
                 {
                     Trate = MRP;
                 }
