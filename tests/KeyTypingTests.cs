@@ -227,5 +227,25 @@ namespace Fenlevio.Tests
             Assert.Equal(3m, Convert.ToDecimal(Session.Scalar("select invtran.qty from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 1 and invmaster.invno = @p0", "D1" + (counter + 1).ToString("000000"))));
             Session.Ui(() => pos.Close());
         }
+
+        /// <summary>
+        /// Barcode Invoice: the quantity typed on the line of a batch taken from the batch list, and Enter, leave the focus in
+        /// the scan box, which the screen's CellEndEdit focuses, so that the next barcode scanned makes a line of its own
+        /// (Mono's grid took the focus back after the handler, and the scan began an edit of the Qty cell).
+        /// </summary>
+        [Fact]
+        public void BarcodeInvoiceScansNextAfterABatchsQuantityTyped()
+        {
+            BarcodeTests.Purchase("KT-1", "PARACETAMOL", "50");
+            object other = BarcodeTests.Purchase("KT-2", "AMOXYCILLIN", "5"), batch = BarcodeTests.Purchase("KT-3", "PARACETAMOL", "50");
+            Control pos = Session.Open("Entry", "Sale Invoice", "Barcode Invoice");
+            BarcodeTests.PickBatch(pos, "PARACE", batch);
+            Type("20");
+            Type("{ENTER}");
+            Type(Session.Scalar("select barcode from batchinfo where batchid = @p0", other) + "{ENTER}");
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            Assert.Equal(new[] { batch + " 20", other + " 1" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColBatchID"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            Session.Close(pos);
+        }
     }
 }

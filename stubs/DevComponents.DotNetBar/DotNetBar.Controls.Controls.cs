@@ -276,15 +276,20 @@ namespace DevComponents.DotNetBar.Controls
             return base.BeginEdit(selectAll);
         }
 
-        /// <summary>Notes a CellEndEdit handler's move from a line onto the new line, and the control it focused (see ProcessDataGridViewKey).</summary>
+        /// <summary>
+        /// Notes a CellEndEdit handler's move from a line onto the new line, and the control it focused (see ProcessDataGridViewKey).
+        /// Mono's EndEdit takes the editor away before the handlers run, which leaves the focus with no control and the form's
+        /// ActiveControl as it was, so the control a handler focuses may be that ActiveControl already (the POS screens' scan box).
+        /// </summary>
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
             Form form = FindForm();
             Control before = form != null ? form.ActiveControl : null;
+            bool hadFocus = before != null && before.ContainsFocus;
             base.OnCellEndEdit(e);
             movedToNewRow = CurrentCell != null && CurrentCell.RowIndex == NewRowIndex && e.RowIndex != NewRowIndex;
             Control after = form != null ? form.ActiveControl : null;
-            handlerFocus = after != null && after != before && after != this && !Contains(after) ? after : null;
+            handlerFocus = after != null && (after != before || !hadFocus && after.ContainsFocus) && after != this && !Contains(after) ? after : null;
         }
 
         /// <summary>
