@@ -149,6 +149,32 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// Order Entry: an order a plain Find lists opens with its party and bill number, and its edit saves. The screen gives the
+        /// order's locide as text, which the stand-in's computed column, of no type, never equalled (the party stayed empty and Save
+        /// refused "Party Name Should Not Be Blank").
+        /// </summary>
+        [Fact]
+        public void OrderEntryReopensAFoundOrderWithItsPartyAndSavesItsEdit()
+        {
+            Login();
+            Control ord = Session.Open("Entry", "Sale Invoice", "Order Entry");
+            SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+            string no = SaleTests.Text(ord, "txtbill");
+            OrderLine(ord, "PARACIP 500", "3");
+            Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
+            SaleTests.Click(ord, "btnFind_Click");
+            var found = (DataGridView)Session.Field(ord, "DgvOrdFind");
+            int at = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrdNo"].Value.ToString() == no).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[at].Cells["OrdNo"]);
+            Session.Call(ord, "DgvOrdFind_CellDoubleClick", found, new DataGridViewCellEventArgs(found.Columns["OrdNo"].Index, at));
+            Assert.Equal(new[] { "RAMESH TRADERS", no }, new[] { SaleTests.Text(ord, "txtPartyName"), SaleTests.Text(ord, "txtbill") });
+            SaleTests.Put(ord, "txtnote", "DELIVER MONDAY");
+            Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
+            Session.Close(ord);
+            Assert.Equal("RAMESH TRADERS DELIVER MONDAY", Session.Query("select name, doc from ordermast where ordno = @p0 and vctype = 1", no).Select().Select(r => r["name"] + " " + r["doc"]).Single());
+        }
+
+        /// <summary>
         /// Order To Sale takes the orders a Find with its button checked (a right click) lists from the order tables it reads
         /// online (each row with LocIde 0 and its OrdId): the ticked one becomes a sale of its lines, on the batches they name,
         /// and leaves the finds. That Find filled OrdId both as a number and as '' in one table (ArgumentException).

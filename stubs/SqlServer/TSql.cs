@@ -205,6 +205,33 @@ namespace SqlServerStandIn
             }
         }
 
+        /// <summary>
+        /// A computed column of CREATE TABLE, name AS (column), takes the type of its expression, as in SQL Server: SQLite's
+        /// generated column of no declared type compares values as stored, so locide=@p given '4' found no row of 4.
+        /// </summary>
+        private static void ComputedTypes(List<Tok> t)
+        {
+            for (int i = 0; i < t.Count; i++)
+            {
+                int name = Prev(t, i), open = Next(t, i), before = name < 0 ? -1 : Prev(t, name);
+                if (!t[i].Is("AS") || before < 0 || open < 0 || !t[open].Is("(") || !(t[before].Is("(") || t[before].Is(","))) continue;
+                int expr = Next(t, open);
+                if (Next(t, expr) != Close(t, open) || t[expr].Kind != TK.Word) continue;
+                for (int c = 1; c < t.Count; c++)
+                {
+                    int ty = Next(t, c), pv = Prev(t, c);
+                    if (!string.Equals(t[c].Text, t[expr].Text, StringComparison.OrdinalIgnoreCase) || c == expr || pv < 0 || !(t[pv].Is("(") || t[pv].Is(","))
+                        || ty < 0 || t[ty].Kind != TK.Word || t[ty].Is("AS")) continue;
+                    int end = NextIs(t, ty, "(") ? Close(t, Next(t, ty)) : ty;
+                    var type = t.GetRange(ty, end - ty + 1).Select(x => new Tok(x.Kind, x.Text)).ToList();
+                    type.Insert(0, new Tok(TK.Space, " "));
+                    t.InsertRange(name + 1, type);
+                    i += type.Count;
+                    break;
+                }
+            }
+        }
+
         /// <summary>Rewrites one statement's tokens into SQLite text.</summary>
         public static string Rewrite(List<Tok> input, Session session)
         {
@@ -214,6 +241,7 @@ namespace SqlServerStandIn
             int first = Next(t, -1);
             if (first >= 0 && t[first].Is("UPDATE")) StripSetQualifiers(t);
             if (first >= 0 && t[first].Is("CREATE") && NextIs(t, first, "TABLE")) createTable = true;
+            if (createTable) ComputedTypes(t);
 
             for (int i = 0; i < t.Count; i++)
             {
