@@ -101,7 +101,10 @@ namespace Fenlevio.Tests
                 }
             }
 
-            /// <summary>Challan Entry on a pharmacy company: a challan of one line saved, then Find; returns the party of the challan listed.</summary>
+            /// <summary>
+            /// Challan Entry on a pharmacy company: a challan of one line of 5 saved, then Find; the challan listed reopened by a
+            /// double click, its quantity made 7 and saved again; returns the party listed and the line's quantity saved.
+            /// </summary>
             public string ChallanFarmaFind(string product)
             {
                 Session.Again = true;
@@ -110,16 +113,32 @@ namespace Fenlevio.Tests
                 try
                 {
                     Control bill = Line(product);
+                    Qty(bill, "5");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object no = Session.Scalar("select challan from invmaster where sysno = (select max(sysno) from invmaster where vctype = 2)");
                     Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
                     var list = (DataGridView)Session.Field(bill, "dgvsale");
-                    return Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ChlNo"].Value.Equals(no)).Cells["Name"].Value.ToString());
+                    int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ChlNo"].Value.Equals(no)).Index);
+                    string party = Session.Ui(() => list.Rows[at].Cells["Name"].Value.ToString());
+                    Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["Name"]);
+                    Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["Name"].Index, at)));
+                    Qty(bill, "7");
+                    Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    return party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no));
                 }
                 finally
                 {
                     Session.Hide();
                 }
+            }
+
+            /// <summary>The first line's quantity typed, ended as the grid's editor ends it.</summary>
+            private static void Qty(Control bill, string qty)
+            {
+                var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                int col = Session.Ui(() => grid.Columns["ColQnty"].Index);
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[col]; grid.Rows[0].Cells[col].Value = qty; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, 0));
             }
 
             private static Control Line(string product)
@@ -152,14 +171,16 @@ namespace Fenlevio.Tests
 
         /// <summary>
         /// Challan Entry of a pharmacy company after a restart: Find lists the challan saved (the find's table, QblDatasets'
-        /// SalesFind, had no orderno, which GlobalClass.showDgvSale reads: NullReferenceException).
+        /// SalesFind, had no orderno, which GlobalClass.showDgvSale reads: NullReferenceException); reopened from the list and
+        /// saved again, its edit is kept (the renumbering of its lines began a transaction its commands did not take:
+        /// InvalidOperationException, and the connection was left in it).
         /// </summary>
         [Fact]
         public void PharmacyChallanEntryFindsASavedChallan()
         {
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("RAMESH TRADERS", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
+            Assert.Equal("RAMESH TRADERS 7", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>

@@ -15,9 +15,11 @@ namespace Fenlevio.Entry
             SqlParameter p = new SqlParameter();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = GlobalClassSqlSev.Sqlcon;
+            cmd.Transaction = t;
             string prm = "Select LocRec from invtran where sysno=@sysno order by LocRec";
             SqlDataAdapter aptr = new SqlDataAdapter(prm, GlobalClassSqlSev.Sqlcon);
             aptr.SelectCommand.Parameters.AddWithValue("@sysno", locide);
+            aptr.SelectCommand.Transaction = t;
             DataTable dt = new DataTable();
             aptr.Fill(dt);
             for (int i = 0; i < dt.Rows.Count; i++)
