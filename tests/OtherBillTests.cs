@@ -84,26 +84,10 @@ namespace Fenlevio.Tests
         /// <summary>The program started once more on the session's company (Session.Again), in an AppDomain of its own.</summary>
         public class Again : MarshalByRefObject
         {
-            /// <summary>Challan Entry on a pharmacy company: a product's first letters and Enter make its line; returns the line's product.</summary>
-            public string ChallanFarmaLine(string product)
-            {
-                Session.Again = true;
-                Session.Start();
-                Flag("AlowFarma", true);
-                try
-                {
-                    var grid = (DataGridView)Session.Field(Line(product), "DGVSaleInv");
-                    return Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
-                }
-                finally
-                {
-                    Session.Hide();
-                }
-            }
-
             /// <summary>
-            /// Challan Entry on a pharmacy company: a challan of one line of 5 saved, then Find; the challan listed reopened by a
-            /// double click, its quantity made 7 and saved again; returns the party listed and the line's quantity saved.
+            /// Challan Entry on a pharmacy company: a product's first letters and Enter make its line; the challan of that line of 5
+            /// saved, then Find; the challan listed reopened by a double click, its quantity made 7 and saved again; returns the
+            /// line's product, the party listed and the line's quantity saved.
             /// </summary>
             public string ChallanFarmaFind(string product)
             {
@@ -113,6 +97,8 @@ namespace Fenlevio.Tests
                 try
                 {
                     Control bill = Line(product);
+                    var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                    string line = Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
                     Qty(bill, "5");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object no = Session.Scalar("select challan from invmaster where sysno = (select max(sysno) from invmaster where vctype = 2)");
@@ -124,7 +110,7 @@ namespace Fenlevio.Tests
                     Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["Name"].Index, at)));
                     Qty(bill, "7");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
-                    return party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no));
+                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no));
                 }
                 finally
                 {
@@ -159,28 +145,17 @@ namespace Fenlevio.Tests
         /// <summary>
         /// Challan Entry of a pharmacy company (ChallanFarma) after the program starts again: the product picked from the list
         /// the login fills (GlobalClass.FetchPRDsale) makes its line (the list had no LocSysprd, which the screen reads:
-        /// ArgumentException "Column name Locsysprd cannot be found").
-        /// </summary>
-        [Fact]
-        public void PharmacyChallanEntryPicksAProductAfterARestart()
-        {
-            SaleTests.Masters();
-            AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("PARACIP 500", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaLine("PARACIP 500"));
-        }
-
-        /// <summary>
-        /// Challan Entry of a pharmacy company after a restart: Find lists the challan saved (the find's table, QblDatasets'
+        /// ArgumentException "Column name Locsysprd cannot be found"); Find lists the challan saved (the find's table, QblDatasets'
         /// SalesFind, had no orderno, which GlobalClass.showDgvSale reads: NullReferenceException); reopened from the list and
         /// saved again, its edit is kept (the renumbering of its lines began a transaction its commands did not take:
         /// InvalidOperationException, and the connection was left in it).
         /// </summary>
         [Fact]
-        public void PharmacyChallanEntryFindsASavedChallan()
+        public void PharmacyChallanEntryPicksAProductAfterARestartAndFindsTheSavedChallan()
         {
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("RAMESH TRADERS 7", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
+            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
