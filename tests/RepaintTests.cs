@@ -34,7 +34,7 @@ namespace Fenlevio.Tests
                 }
                 Assert.True(still, name + " repaints its grid without end");
                 Assert.Equal("40", SaleTests.Text(pos, "txtTotAmt"));
-                Session.Ui(() => pos.Close());
+                Session.Close(pos);
             }
         }
     }
