@@ -148,7 +148,14 @@ namespace Fenlevio.Tests
             {
                 while (!Volatile.Read(ref opened) && preview == null)
                 {
-                    preview = Application.OpenForms.OfType<Reports.ReportForm>().FirstOrDefault(f => f.Visible);
+                    try
+                    {
+                        preview = Application.OpenForms.OfType<Reports.ReportForm>().FirstOrDefault(f => f.Visible);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The form thread opened or closed a window while the list was read: read it again.
+                    }
                     Thread.Sleep(1);
                 }
             });
