@@ -324,5 +324,37 @@ namespace Fenlevio.Tests
                 SaleOn(saleOn);
             }
         }
+
+        /// <summary>
+        /// Doctor Prescription: Find lists the prescription saved, and a double click on it reopens it (the list's select
+        /// column had no name, which Find and the list's repaint read: ArgumentException "Column name ColSelect cannot be found").
+        /// </summary>
+        [Fact]
+        public void DoctorPrescriptionFindListsTheSavedPrescriptionAndReopensIt()
+        {
+            SaleTests.Masters();
+            bool farma = Flag("AlowFarma", true);
+            try
+            {
+                Session.Call(Session.Menu, "AddSysinfoData");
+                Control bill = Session.Open("Report", "Sales", "Doctor Prescription");
+                PosLine(bill, "PARACIP 500", "2");
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                object no = Session.Scalar("select ordno from ordermast where ordid = @p0", Session.Field(bill, "OrdIdGlobal"));
+                Session.Ui(() => ((Button)Session.Field(bill, "btnFind")).PerformClick());
+                Session.Settle();
+                var list = (DataGridView)Session.Field(bill, "dgvsale");
+                int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.Equals(no)).Index);
+                KeyTypingTests.Click(list, at, "BillNo");
+                Session.Call(list, "OnCellDoubleClick", new DataGridViewCellEventArgs(Session.Ui(() => list.Columns["BillNo"].Index), at));
+                Assert.Empty(Session.Messages());
+                Assert.Equal(no + " PARACIP 500", SaleTests.Text(bill, "txtBillNo") + " " + Session.Ui(() => ((DataGridView)Session.Field(bill, "DGVSaleInv")).Rows[0].Cells["ColPrdName"].Value));
+                Session.Close(bill);
+            }
+            finally
+            {
+                Flag("AlowFarma", farma);
+            }
+        }
     }
 }

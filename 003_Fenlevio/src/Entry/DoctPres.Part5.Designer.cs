@@ -878,6 +878,9 @@ namespace Fenlevio.Entry
             this.dgvsale.BackgroundColor = SystemColors.GradientInactiveCaption;
             this.dgvsale.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvsale.Columns.AddRange(new DataGridViewColumn[] { this.ColSelect });
+            this.ColSelect.Name = "ColSelect";
+            this.ColSelect.TrueValue = "1";
+            this.ColSelect.FalseValue = "0";
             this.dgvsale.ContextMenuStrip = this.cntxMenuSort1;
             this.dgvsale.Dock = DockStyle.Fill;
             this.dgvsale.GridColor = Color.FromArgb(0xd0, 0xd7, 0xe5);
