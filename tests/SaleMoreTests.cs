@@ -151,7 +151,9 @@ namespace Fenlevio.Tests
         /// <summary>
         /// Order Entry: an order a plain Find lists opens with its party and bill number, and its edit saves. The screen gives the
         /// order's locide as text, which the stand-in's computed column, of no type, never equalled (the party stayed empty and Save
-        /// refused "Party Name Should Not Be Blank").
+        /// refused "Party Name Should Not Be Blank"). Edited again, one line at a time, every line keeps its own product and
+        /// quantity: the save numbered only the lines it rewrote, so the second line took the untouched first line's slno 1, and
+        /// the next edit rewrote both rows.
         /// </summary>
         [Fact]
         public void OrderEntryReopensAFoundOrderWithItsPartyAndSavesItsEdit()
@@ -160,18 +162,29 @@ namespace Fenlevio.Tests
             Control ord = Session.Open("Entry", "Sale Invoice", "Order Entry");
             SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
             string no = SaleTests.Text(ord, "txtbill");
-            OrderLine(ord, "PARACIP 500", "3");
+            OrderLine(ord, "PARACIP 500", "2");
+            var grid = (DataGridView)Session.Field(ord, "DGVOrdInv");
+            KeyTypingTests.Click(grid, Session.Ui(() => grid.NewRowIndex), "ColPrdName");
+            OrderLine(ord, "AZITHRAL 250", "5");
             Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
-            SaleTests.Click(ord, "btnFind_Click");
-            var found = (DataGridView)Session.Field(ord, "DgvOrdFind");
-            int at = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrdNo"].Value.ToString() == no).Index);
-            Session.Ui(() => found.CurrentCell = found.Rows[at].Cells["OrdNo"]);
-            Session.Call(ord, "DgvOrdFind_CellDoubleClick", found, new DataGridViewCellEventArgs(found.Columns["OrdNo"].Index, at));
-            Assert.Equal(new[] { "RAMESH TRADERS", no }, new[] { SaleTests.Text(ord, "txtPartyName"), SaleTests.Text(ord, "txtbill") });
-            SaleTests.Put(ord, "txtnote", "DELIVER MONDAY");
-            Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
+            foreach (var edit in new[] { Tuple.Create(1, "7"), Tuple.Create(0, "3") })
+            {
+                SaleTests.Click(ord, "btnFind_Click");
+                var found = (DataGridView)Session.Field(ord, "DgvOrdFind");
+                int at = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["OrdNo"].Value.ToString() == no).Index);
+                Session.Ui(() => found.CurrentCell = found.Rows[at].Cells["OrdNo"]);
+                Session.Call(ord, "DgvOrdFind_CellDoubleClick", found, new DataGridViewCellEventArgs(found.Columns["OrdNo"].Index, at));
+                Assert.Equal(new[] { "RAMESH TRADERS", no }, new[] { SaleTests.Text(ord, "txtPartyName"), SaleTests.Text(ord, "txtbill") });
+                SaleTests.Put(ord, "txtnote", "DELIVER MONDAY");
+                KeyTypingTests.Click(grid, edit.Item1, "ColQnty");
+                Session.Ui(() => { grid.BeginEdit(true); grid.EditingControl.Text = edit.Item2; });
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+                Assert.Empty(SaleTests.Click(ord, "btnsave_Click"));
+            }
             Session.Close(ord);
             Assert.Equal("RAMESH TRADERS DELIVER MONDAY", Session.Query("select name, doc from ordermast where ordno = @p0 and vctype = 1", no).Select().Select(r => r["name"] + " " + r["doc"]).Single());
+            Assert.Equal(new[] { "1 PARACIP 500 3", "2 AZITHRAL 250 7" }, Session.Query("select slno, prdname, qty from ordertran join ordermast on ordermast.locide = ordertran.ordid join stockinfo on stockinfo.sysprd = ordertran.batchid where ordno = @p0 and vctype = 1 order by slno, prdname", no)
+                .Select().Select(r => r["slno"] + " " + r["prdname"] + " " + Convert.ToDecimal(r["qty"]).ToString("0")));
         }
 
         /// <summary>

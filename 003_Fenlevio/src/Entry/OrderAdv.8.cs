@@ -106,10 +106,10 @@ namespace Fenlevio.Entry
 			if (((System.Windows.Forms.DataGridView)this.DGVOrdInv).Rows.Count > 0)
 			{
 				// Stored line numbers are renumbered from 1 in grid order. Inserts and updates
-				// both advance the counter and deletes do not, so the saved numbers stay
-				// consecutive. Example: grid rows keyed 1, 2 and 3 where row 2 now has qty and
-				// free both 0. Row 1 keeps slno 1, row 2 is deleted, and row 3 is saved with slno
-				// 2.
+				// both advance the counter, deletes do not, and a line left untouched sets it to
+				// its own number, so no two saved lines share a number. Example: grid rows keyed
+				// 1, 2 and 3 where row 2 now has qty and free both 0. Row 1 keeps slno 1, row 2 is
+				// deleted, and row 3 is saved with slno 2, or keeps slno 3 if it is untouched.
 				int slNo = 0;
 				for (int i = 0; i < ((System.Windows.Forms.DataGridView)this.DGVOrdInv).Rows.Count; i++)
 				{
@@ -343,9 +343,10 @@ namespace Fenlevio.Entry
 					{
 						// An existing row is changed only when one of this machine's log entries
 						// lists its key in quotes. If no entry lists it, the stored line is left
-						// untouched and the line number is not advanced. If several entries list
-						// it, the statement runs once per entry.
+						// untouched and the counter goes on from its number. If several entries
+						// list it, the statement runs once per entry.
 						DataRow[] matchedRows = logRows;
+						bool listed = false;
 						for (int j = 0; j < matchedRows.Length; j++)
 						{
 							DataRow dataRow = matchedRows[j];
@@ -353,6 +354,7 @@ namespace Fenlevio.Entry
 							// match inside '11'.
 							if (dataRow["Slnos"].ToString().IndexOf("'" + rowKey + "'") != -1)
 							{
+								listed = true;
 								// A stored row whose qty plus free is zero is removed. A negative
 								// sum is neither deleted nor updated.
 								if (qty + free == 0m)
@@ -405,6 +407,10 @@ namespace Fenlevio.Entry
 									sqlCommand.ExecuteNonQuery();
 								}
 							}
+						}
+						if (!listed)
+						{
+							slNo = Convert.ToInt32(rowKey);
 						}
 					}
 				}
