@@ -79,14 +79,21 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// With POS On MRP (a new company's), two products scanned in the scan box, each followed by Enter in the Mark box, make a
-        /// cash bill whose header tax is its lines' tax. The lines' tax was worked on the rate of POS On "mrp", which no setting
-        /// holds, so it was 0 and the bill saved with no tax.
+        /// With POS On MRP (a new company's), two products scanned in the scan box and one sold in loose units (10 a pack, one
+        /// scan its 10 loose at MRP 56), each followed by Enter in the Mark box, make a cash bill whose header tax is its lines'
+        /// tax. The lines' tax was worked on the rate of POS On "mrp", which no setting holds, so it was 0 and the bill saved
+        /// with no tax; the loose line's was worked on the MRP times its loose units, 10 packs' tax (60 for 6).
         /// </summary>
         [Fact]
         public void ScannedLinesOnMrpSaveTheirTaxInTheBill()
         {
             Entry.Resturant rt = Open();
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", "LOOSETAB 56"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", 10);
+            SaleTests.Put(prd, "numPRate", 40.0); SaleTests.Put(prd, "numSaleRate", 56.0); SaleTests.Put(prd, "numMrp", 56.0); SaleTests.Put(prd, "numOpStk", 20.0);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
             Action<string> posOn = rate =>
             {
                 Control setup = Session.Open("File", "Setup");
@@ -97,7 +104,7 @@ namespace Fenlevio.Tests
             posOn("MRP");
             try
             {
-                foreach (string product in new[] { "PARACIP 500", "AZITHRAL 250" })
+                foreach (string product in new[] { "PARACIP 500", "AZITHRAL 250", "LOOSETAB 56" })
                 {
                     Session.Ui(() => ((Control)Session.Field(rt, "txtBarcdPrd")).Focus());
                     BarcodeTests.TypeKeys(Session.Field(rt, "txtBarcdPrd"), Session.Scalar("select batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product) + "\r");
@@ -108,8 +115,8 @@ namespace Fenlevio.Tests
                 Session.Answer(DialogResult.Yes);
                 Assert.Empty(Enter(rt));
                 DataRow bill = Session.Query("select sysno, saletax from invmaster where vctype = 1 order by sysno desc").Rows[0];
-                Assert.Equal(12.86m, Convert.ToDecimal(bill["saletax"]));
-                Assert.Equal(12.86m, Convert.ToDecimal(Session.Scalar("select sum(taxsuf + saltax) from invtran where sysno = @p0", bill["sysno"])));
+                Assert.Equal(18.86m, Convert.ToDecimal(bill["saletax"]));
+                Assert.Equal(18.86m, Convert.ToDecimal(Session.Scalar("select sum(taxsuf + saltax) from invtran where sysno = @p0", bill["sysno"])));
             }
             finally
             {

@@ -364,11 +364,11 @@ namespace Fenlevio.Entry
                 // because totQnty includes it.
                 if (TxOQty == 1)
                 {
-                    fAmt = Trate * qnty;
+                    fAmt = Trate * (qnty / unit);
                 }
                 else
                 {
-                    fAmt = Trate * totQnty;
+                    fAmt = Trate * GlobalClass.Lose2Qnty(totQnty, unit);
                 }
                 // When TxBfDis is 0, tax is charged after all three discounts.
                 if (TxBfDis == 0)
