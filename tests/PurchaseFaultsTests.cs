@@ -257,6 +257,32 @@ namespace Fenlevio.Tests
             Assert.Equal("33.6|1 11.2|2 22.4", Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 10 and sys = @p0", sys)).ToString("0.##") + "|" + string.Join("|", lines.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0]).ToString("0.##") + " " + Convert.ToDecimal(r[1]).ToString("0.##"))));
         }
 
+        /// <summary>
+        /// Returns Entry: a return found and reopened takes a quantity typed again on its line (the line's party bill date, kept
+        /// from the batch's bill as "2026 00:00", reads back as a date) and saves it; the batch's stock follows.
+        /// </summary>
+        [Fact]
+        public void ReturnsEntrySavesAQuantityChangedOnAReopenedReturn()
+        {
+            PurchaseTests.Masters();
+            Bought("RTF-1", 56.0, "FOLVITE", "5", "");
+            Control rtn = Session.Open("Entry", "Purchase", "Returns Entry");
+            PurchaseTests.Header(rtn, "RTF-R1");
+            Session.Call(rtn, "purchaseReturnToolStripMenuItem_Click");
+            PurchaseTests.Line(rtn, "FOLVITE", "2");
+            string sys = Session.Ui(() => ((Control)Session.Field(rtn, "txtSys")).Text);
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Call(rtn, "BtnFind_Click");
+            var found = (DataGridView)Session.Field(rtn, "DGV_Invoice");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys).Index);
+            Session.Call(rtn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+            GridTypingTests.Type((DataGridView)Session.Field(rtn, "DGV_Purchase"), 0, "ColumnQnty", "1");
+            Session.Call(rtn, "BtnSaveNew_Click");
+            Session.Close(rtn);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal("1|4", string.Join("|", Session.Query("select invtran.qty, batchinfo.clstk from invtran join invmaster on invmaster.sysno = invtran.sysno join batchinfo on batchinfo.batchid = invtran.batchid where invmaster.vctype = 10 and invmaster.sys = @p0", sys).Rows.Cast<DataRow>().Single().ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+        }
+
         /// <summary>An Invoice Entry bill from ACME PHARMA of new products made in the bill's panel, each line given as product, quantity and the batch number typed ("" for none).</summary>
         private static void Bought(string billNo, double total, params string[] lines)
         {

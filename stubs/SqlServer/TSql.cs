@@ -592,9 +592,10 @@ namespace SqlServerStandIn
             t.AddRange(q);
         }
 
-        // the date strings read as dates where compared: month first (us_english) and ISO
+        // the date strings read as dates where compared: month first (us_english), ISO, and a year with a time (its 1 January;
+        // a year alone, '2026', stays a string here, as a text column compared with it is not a date)
         private static readonly string[] ComparedForms = { "M/d/yyyy", "M/d/yyyy H:mm:ss", "yyyy-M-d", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm",
-            "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy/M/d" };
+            "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyy/M/d", "yyyy H:mm", "yyyy H:mm:ss" };
 
         /// <summary>
         /// SQL Server keeps a datetime column's value as a date: a string that an INSERT or UPDATE writes there is read
@@ -958,6 +959,7 @@ namespace SqlServerStandIn
             "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss.FFFFFFF",
             "yyyy-MM-ddTHH:mm:ss", "yyyyMMdd", "yyyy/MM/dd", "yyyy/MM/dd HH:mm:ss", "yyyy.MM.dd", "MM/dd/yyyy", "MM/dd/yyyy HH:mm:ss",
             "M/d/yyyy", "M/d/yyyy h:mm:ss tt", "MM-dd-yyyy", "yyyy-M-d", "yyyy-M-d H:m:s", "MMM d yyyy", "MMM d yyyy h:mmtt", "dd MMM yyyy",
+            "yyyy", "yyyy H:mm", "yyyy H:mm:ss", "yyyy H:mm:ss.FFFFFFF", // a year alone is its 1 January, as in SQL Server
         };
 
         /// <summary>Reads a stored date (text); '' is 1900-01-01 as in SQL Server.</summary>
