@@ -760,6 +760,34 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void FindListsTheSaleOfTheLocalFile()
+        {
+            domain.Check(nameof(FindsTheLocalSale));
+        }
+
+        /// <summary>
+        /// Invoice Entry's Find (its button), and after a right click on it the online Find, list the sale Fenlevio.qb holds,
+        /// not yet uploaded (the name's order runs this test before the upload): Find keeps the rows of Brnid '0' or of this
+        /// branch, and the local query gives no Brnid.
+        /// </summary>
+        private static void FindsTheLocalSale()
+        {
+            Sold();
+            Control sale = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            var find = (Button)Session.Field(sale, "btnFind");
+            var grid = (DataGridView)Session.Field(sale, "dgvsale");
+            Func<List<string>> listed = () => Session.Ui(() => { find.PerformClick(); return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["invno"].Value)).ToList(); });
+            List<string> local = listed();
+            IntPtr window = Session.Ui(() => find.Handle);
+            Session.Call(find, "WndProc", Message.Create(window, 0x204, (IntPtr)2, IntPtr.Zero));
+            Session.Call(find, "WndProc", Message.Create(window, 0x205, IntPtr.Zero, IntPtr.Zero));
+            List<string> online = listed();
+            Session.Close(sale);
+            Assert.Equal(new[] { "D1000001" }, local);
+            Assert.Equal(new[] { "D1000001" }, online);
+        }
+
+        [Fact]
         public void PosKeepsTheCashBillAfterARefusedCreditBill()
         {
             domain.Check(nameof(KeepsTheCashBillAfterARefusal));

@@ -34,7 +34,8 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "SaleBill", "invno", "date", "invform", "invtype", "cacr", "name", "addr1", "addr2", "town", "tin", "licno", "tranname", "slno", "prdname", "prdpack", "batchno", "expmnth", "hsncode", "qty", "free", "mrp", "retrate", "discper", "disamnt", "spldisamt", "saltax", "taxrate", "taxhdr", "taxsuf", "unitid", "invamt", "rndof", "PrevBal");
             TypedTables.Add(this, "SalesBook");
             // The finds' list, which GlobalClass.showDgvSale reads: its orderno and transamt are not in every find's query.
-            TypedTables.Add(this, "SalesFind", "LocIde", "orderno", "transamt:decimal");
+            // Brnid, which the finds' filter reads (Brnid '0' or this branch), comes from the online query alone: a local row carries '0'.
+            TypedTables.Add(this, "SalesFind", "LocIde", "orderno", "transamt:decimal", "Brnid").Columns["Brnid"].DefaultValue = "0";
             TypedTables.Add(this, "Stockinfo", "active:int", "HSNCode", "sysprd:long", "Product", "Packing", "PrdCode", "Pur Rate:decimal", "Sale Rate:decimal", "M R P:decimal", "Stock Rate:decimal", "Transfer Rate:decimal", "ptaxid:int", "taxdesc", "psysid", "Sale Discount:decimal", "SlRtOn:int", "StkRtOn:int", "TrnRtOn:int", "Rt1RtOn:int", "Rt2RtOn:int", "SlRt:decimal", "StkRt:decimal", "TrnRt:decimal", "Rt1Rt:decimal", "Rt2Rt:decimal", "Rate1:decimal", "Rate2:decimal", "PurDis:decimal", "brnid:int", "mfgname", "Rack", "clfrstk:decimal", "unitid:int", "opstk:decimal", "clstk:decimal", "h1:int", "form6:int");
             TypedTables.Add(this, "StkGrpSumry");
             TypedTables.Add(this, "TablePendOrds");
