@@ -62,6 +62,28 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// A click on a line's Total, the current cell, begins its edit; Enter ends it, and the screen, as the edit of Total ends,
+        /// opens the next line, where the cursor goes down to its Product cell: the next product typed makes a line of its own
+        /// (the cursor stayed on the line's own Product cell, and the next product replaced the line on screen).
+        /// </summary>
+        [Fact]
+        public void InvoiceEntryTotalClickedAndEnterOpensTheNextLine()
+        {
+            PurchaseTests.Masters();
+            Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
+            PurchaseTests.Header(pur, "K-3");
+            PurchaseTests.Line(pur, "PARACETAMOL", "10");
+            var grid = (DataGridView)Session.Field(pur, "DGV_Purchase");
+            Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColumnTotal"]);
+            Click(grid, 0, "ColumnTotal");
+            Type("{ENTER}");
+            Assert.Equal("ColumnPrdName 1", Session.Ui(() => grid.CurrentCell.OwningColumn.Name + " " + grid.CurrentCell.RowIndex));
+            PurchaseTests.Line(pur, "AMOXYCILLIN", "5");
+            Assert.Equal(new[] { "PARACETAMOL", "AMOXYCILLIN" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["ColumnPrdName"].Value)).ToArray()));
+            Session.Close(pur);
+        }
+
+        /// <summary>
         /// Tab past a line's last cell, Total, on the grid's last line leaves the grid for the next control, as in Windows
         /// Forms, and the Enter that follows goes there: the line keeps its current cell (Mono's grid was left without one,
         /// and Enter threw in the screen's KeyDown on CurrentRow).

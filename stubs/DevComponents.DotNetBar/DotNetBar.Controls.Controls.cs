@@ -209,6 +209,7 @@ namespace DevComponents.DotNetBar.Controls
         protected override void OnAllowUserToAddRowsChanged(EventArgs e)
         {
             if (!AllowUserToAddRows && monoNewRowEditing != null) monoNewRowEditing.SetValue(this, false);
+            newLineOffered |= AllowUserToAddRows;
             base.OnAllowUserToAddRowsChanged(e);
         }
 
@@ -259,7 +260,7 @@ namespace DevComponents.DotNetBar.Controls
             monoPrepareEditingRow.Invoke(this, new object[] { true, false });
         }
 
-        private bool movedToNewRow;
+        private bool movedToNewRow, newLineOffered;
         private Control handlerFocus;
 
         /// <summary>
@@ -294,8 +295,11 @@ namespace DevComponents.DotNetBar.Controls
 
         /// <summary>
         /// Enter in a cell being edited ends the edit before it moves on; where the CellEndEdit handlers have moved the
-        /// current cell themselves, the key is done. (Mono's grid moves down first and ends the edit during the move, so
-        /// a handler that moved the current cell, or took away the line below, left the grid on a line no longer there.)
+        /// current cell themselves, the key is done, but where they offered the new line below the line and moved along the
+        /// line, Enter goes down to the new line as it does for a cell not in edit (Invoice Entry's Total clicked and Enter
+        /// left the cursor on the line's own Product cell, and the next product typed replaced the line). (Mono's grid moves
+        /// down first and ends the edit during the move, so a handler that moved the current cell, or took away the line
+        /// below, left the grid on a line no longer there.)
         /// Right, Left, Tab, Shift+Tab, Home and End go along the line in display order over the visible columns (see
         /// <see cref="MoveAlongLine"/>).
         /// A CellEndEdit handler that moved the current cell from a line onto the new line leaves it the new line, as in
@@ -307,6 +311,8 @@ namespace DevComponents.DotNetBar.Controls
             if (e.KeyData == Keys.Enter && IsCurrentCellInEditMode)
             {
                 DataGridViewCell cell = CurrentCell;
+                int row = cell.RowIndex;
+                newLineOffered = false;
                 movedToNewRow = false;
                 handlerFocus = null;
                 bool ended = EndEdit();
@@ -319,7 +325,8 @@ namespace DevComponents.DotNetBar.Controls
                 }
                 // Mono's EndEdit gives the grid the focus once the handlers are done: the control they focused keeps it.
                 if (handlerFocus != null) handlerFocus.Focus();
-                if (!ended || CurrentCell != cell) return true;
+                bool opened = newLineOffered && NewRowIndex == row + 1 && CurrentCell != null && CurrentCell.RowIndex == row;
+                if (!ended || CurrentCell != cell && !opened) return true;
             }
             if (e.KeyData == Keys.Space && CurrentCell is ValueCheckBoxCell)
             {
