@@ -88,12 +88,7 @@ namespace Fenlevio.Tests
         public void ScannedLinesOnMrpSaveTheirTaxInTheBill()
         {
             Entry.Resturant rt = Open();
-            Control prd = Session.Open("Adminstration", "Product Information");
-            SaleTests.Put(prd, "txtPrd", "LOOSETAB 56"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", 10);
-            SaleTests.Put(prd, "numPRate", 40.0); SaleTests.Put(prd, "numSaleRate", 56.0); SaleTests.Put(prd, "numMrp", 56.0); SaleTests.Put(prd, "numOpStk", 20.0);
-            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-            Session.Close(prd);
+            SaleScreenTests.LooseProduct("LOOSETAB 56", 40.0, 56.0);
             Action<string> posOn = rate =>
             {
                 Control setup = Session.Open("File", "Setup");

@@ -17,6 +17,17 @@ namespace Fenlevio.Tests
             return Convert.ToString(Session.Scalar("select batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product));
         }
 
+        /// <summary>A product of 10 loose units a pack, with 20 packs of opening stock, saved through Product Information.</summary>
+        internal static void LooseProduct(string name, double purchaseRate, double rate)
+        {
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", 10);
+            SaleTests.Put(prd, "numPRate", purchaseRate); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", 20.0);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+        }
+
         /// <summary>Local Sale Invoice, which the Sale Invoice menu opens with the project setting LocalSalesInLoose on.</summary>
         internal static Control LocalSale()
         {
@@ -175,12 +186,7 @@ namespace Fenlevio.Tests
         public void LocalSaleInvoiceTakesLooseUnitsOffTheStockOfANewCompany()
         {
             SaleTests.Masters();
-            Control prd = Session.Open("Adminstration", "Product Information");
-            SaleTests.Put(prd, "txtPrd", "LOOSECIP 10"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", 10);
-            SaleTests.Put(prd, "numPRate", 30.0); SaleTests.Put(prd, "numSaleRate", 40.0); SaleTests.Put(prd, "numMrp", 40.0); SaleTests.Put(prd, "numOpStk", 20.0);
-            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
-            Session.Close(prd);
+            LooseProduct("LOOSECIP 10", 30.0, 40.0);
             Control bill = LocalSale();
             SaleTests.Head(bill, false);
             var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
