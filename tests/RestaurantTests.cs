@@ -96,6 +96,7 @@ namespace Fenlevio.Tests
                 Session.Call(setup, "btnSave_Click");
                 Session.Close(setup);
             };
+            string before = (string)typeof(Entry.Resturant).Assembly.GetType("Fenlevio.GlobalClass").GetField("POSON").GetValue(null);
             posOn("MRP");
             try
             {
@@ -115,7 +116,7 @@ namespace Fenlevio.Tests
             }
             finally
             {
-                posOn("Retail Rate");
+                posOn(before);
                 Session.Call(rt, "billPreviewToolStripMenuItem_Click");
                 Session.Ui(() => rt.Close());
             }
