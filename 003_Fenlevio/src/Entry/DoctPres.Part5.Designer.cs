@@ -879,6 +879,7 @@ namespace Fenlevio.Entry
             this.dgvsale.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvsale.Columns.AddRange(new DataGridViewColumn[] { this.ColSelect });
             this.ColSelect.Name = "ColSelect";
+            this.ColSelect.HeaderText = "Select";
             this.ColSelect.TrueValue = "1";
             this.ColSelect.FalseValue = "0";
             this.dgvsale.ContextMenuStrip = this.cntxMenuSort1;
