@@ -794,14 +794,19 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// Entry > Sale Invoice > POS (pos), after the upload and File > Setup's download of the batches it lists (Barcode):
-        /// a credit bill of PARACIP 500 to RAMESH TRADERS with no receipt is refused and not kept; the cash bill after it is in
-        /// Fenlevio.qb as another connection (a later start's) reads it.
+        /// Entry > Sale Invoice > POS (pos), after the upload and File > Setup's download of the batches it lists (Barcode) and
+        /// its POS On MRP, a new company's: a credit bill of PARACIP 500 to RAMESH TRADERS with no receipt is refused and not
+        /// kept; the cash bill after it, PARACIP 500 and AZITHRAL 250, is in Fenlevio.qb as another connection (a later
+        /// start's) reads it, each line's tax GST 12's whole rate within its MRP (45 and 80), the bill's saletax their sum.
         /// </summary>
         private static void KeepsTheCashBillAfterARefusal()
         {
             Uploaded();
-            Session.Close(Download("Barcode"));
+            Control setup = Download("Barcode");
+            // Purchased saved POS On as Setup showed it before Config reached Fenlevio.qb, none; Sale On as Purchased chose it.
+            Session.Ui(() => { ((ComboBox)Session.Field(setup, "cmbPosOn")).Text = "MRP"; ((ComboBox)Session.Field(setup, "cmbSaleOn")).Text = "Retail Rate"; });
+            Session.Call(setup, "btnSave_Click");
+            Session.Close(setup);
             Reload();
             long last = Convert.ToInt64(Local("select ifnull(max(locide), 0) from invmaster").Rows[0][0]);
             Session.Open("Entry", "Sale Invoice", "POS");
@@ -809,10 +814,13 @@ namespace Fenlevio.Tests
             // The bill's preview (the screen's menu's Bill Preview) in place of the printer.
             Click(pos, "billPreviewToolStripMenuItem_Click");
             var messages = new List<string>();
-            foreach (double received in new[] { 0.0, 100.0 })
+            foreach (double received in new[] { 0.0, 200.0 })
             {
-                Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", "PARACIP 500\r");
-                Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
+                foreach (string product in received == 0 ? new[] { "PARACIP 500" } : new[] { "PARACIP 500", "AZITHRAL 250" })
+                {
+                    Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+                    Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
+                }
                 if (received == 0)
                 {
                     Click(pos, "BtnCrdt_Click");
@@ -831,8 +839,8 @@ namespace Fenlevio.Tests
             Click(pos, "billPreviewToolStripMenuItem_Click");
             Session.Ui(() => pos.Close());
             Assert.Contains("message: Enter Reciept Amount ", messages);
-            Assert.Equal(new[] { "2,PARACIP 500" }, Local("select m.locide, m.cacr, s.prdname from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd")
-                .Select().Where(r => Convert.ToInt64(r[0]) > last).Select(r => r[1] + "," + r[2]));
+            Assert.Equal(new[] { "2,PARACIP 500,4.82,13.39", "2,AZITHRAL 250,8.57,13.39" }, Local("select m.locide, m.cacr, s.prdname, round(t.othtax, 2), round(m.saletax, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd order by t.slno")
+                .Select().Where(r => Convert.ToInt64(r[0]) > last).Select(r => r[1] + "," + r[2] + "," + r[3] + "," + r[4]));
         }
     }
 }

@@ -156,7 +156,7 @@ namespace Fenlevio.Entry
                 {
                     Trate = rate;
                 }
-                else if (GlobalClass.POSON == "mrp")
+                else if (GlobalClass.POSON == "MRP")
                 {
                     Trate = mrp;
                 }

@@ -438,7 +438,7 @@ namespace Fenlevio.Entry
                     DataRow[] taxDr = GlobalDataTable.TaxDt.Select("taxid = '" + DGV_Sale.Rows[RwIndx].Cells["ColTaxid"].Value.ToString() + "'");
                     if (taxDr.Length > 0)
                     {
-                        DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = taxDr[0]["taxrt"].ToString();
+                        DGV_Sale.Rows[RwIndx].Cells["ColTxRt"].Value = taxDr[0]["taxrate"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxOnQty"].Value = taxDr[0]["txonqty"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxOnRt"].Value = taxDr[0]["txonrt"].ToString();
                         DGV_Sale.Rows[RwIndx].Cells["ColTxAftDis"].Value = taxDr[0]["txaftdisc"].ToString();
