@@ -46,6 +46,9 @@ namespace Fenlevio.Tests
             Entry.Resturant rt = Open();
             try
             {
+                // A product of one batch: a sales return can give AZITHRAL 250 a second (RCM Purchase, SaleMoreTests), and a product
+                // of two batches typed by name goes in only once one is picked from the batch list.
+                SaleScreenTests.LooseProduct("KOTMED 80", 60.0, 80.0, 1);
                 Bills(rt);
             }
             finally
@@ -125,7 +128,7 @@ namespace Fenlevio.Tests
         private static void Bills(Entry.Resturant rt)
         {
             int counter = SaleTests.Counter("RETAILINVCE");
-            decimal para = SaleTests.Stock("PARACIP 500"), azi = SaleTests.Stock("AZITHRAL 250");
+            decimal para = SaleTests.Stock("PARACIP 500"), med = SaleTests.Stock("KOTMED 80");
             // A bill without lines is not saved.
             Session.Call(rt, "BtnCash_Click");
             Session.Answer(DialogResult.Yes);
@@ -134,7 +137,7 @@ namespace Fenlevio.Tests
             foreach (bool credit in new[] { false, true })
             {
                 PosLine(rt, "PARACIP 500", credit ? "1" : "2");
-                PosLine(rt, "AZITHRAL 250", credit ? "2" : "1");
+                PosLine(rt, "KOTMED 80", credit ? "2" : "1");
                 Session.Call(rt, credit ? "BtnCrdt_Click" : "BtnCash_Click");
                 if (credit)
                 {
@@ -156,7 +159,7 @@ namespace Fenlevio.Tests
                 bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Convert.ToDecimal(r["invamt"]).ToString("0.##") + " " + Convert.ToDecimal(r["saletax"]).ToString("0.##")));
             Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Session.Query("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bills.Rows[0]["sysno"]).Select()
                 .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0") + " " + Convert.ToDecimal(r["taxsuf"]).ToString("0.00")));
-            Assert.Equal(new[] { para - 3, azi - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("AZITHRAL 250") });
+            Assert.Equal(new[] { para - 3, med - 3 }, new[] { SaleTests.Stock("PARACIP 500"), SaleTests.Stock("KOTMED 80") });
             Assert.Equal(200m, Convert.ToDecimal(Session.Scalar("select dramt from fintran where sysno = @p0 and fn_sysid = @p1", bills.Rows[1]["sysno"], party)));
 
             // Find lists the bills with their tables; entering the cash bill's row loads it, and a line changed saves over it.

@@ -17,12 +17,12 @@ namespace Fenlevio.Tests
             return Convert.ToString(Session.Scalar("select batchinfo.barcode from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = @p0", product));
         }
 
-        /// <summary>A product of 10 loose units a pack, with 20 packs of opening stock, saved through Product Information.</summary>
-        internal static void LooseProduct(string name, double purchaseRate, double rate)
+        /// <summary>A product of 10 loose units a pack (or the units given), with 20 packs of opening stock, saved through Product Information.</summary>
+        internal static void LooseProduct(string name, double purchaseRate, double rate, int units = 10)
         {
             Control prd = Session.Open("Adminstration", "Product Information");
             SaleTests.Put(prd, "txtPrd", name); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004");
-            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", 10);
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE"); SaleTests.Put(prd, "txtUnit", units);
             SaleTests.Put(prd, "numPRate", purchaseRate); SaleTests.Put(prd, "numSaleRate", rate); SaleTests.Put(prd, "numMrp", rate); SaleTests.Put(prd, "numOpStk", 20.0);
             Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
             Session.Close(prd);
