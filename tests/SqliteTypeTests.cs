@@ -274,8 +274,8 @@ namespace Fenlevio.Tests
 
         private static readonly HashSet<string> done = new HashSet<string>();
         private static readonly List<string> downloads = new List<string>();
-        private static List<string> downloadedBatches, purchaseMessages, purchaseBatches, localBatches, saleMessages, uploadMessages, registerRows, uploadRows, saleBill;
-        private static string registerTotal, uploadTotal;
+        private static List<string> downloadedBatches, purchaseMessages, purchaseBatches, localBatches, saleMessages, uploadMessages, registerRows, uploadRows, saleBill, posMessages, posBill;
+        private static string registerTotal, uploadTotal, posLocide;
 
         /// <summary>Runs the step once in the domain.</summary>
         private static void Once(string step, Action action)
@@ -801,46 +801,100 @@ namespace Fenlevio.Tests
         /// </summary>
         private static void KeepsTheCashBillAfterARefusal()
         {
-            Uploaded();
-            Control setup = Download("Barcode");
-            // Purchased saved POS On as Setup showed it before Config reached Fenlevio.qb, none; Sale On as Purchased chose it.
-            Session.Ui(() => { ((ComboBox)Session.Field(setup, "cmbPosOn")).Text = "MRP"; ((ComboBox)Session.Field(setup, "cmbSaleOn")).Text = "Retail Rate"; });
-            Session.Call(setup, "btnSave_Click");
-            Session.Close(setup);
-            Reload();
-            long last = Convert.ToInt64(Local("select ifnull(max(locide), 0) from invmaster").Rows[0][0]);
+            PosBilled();
+            Assert.Contains("message: Enter Reciept Amount ", posMessages);
+            Assert.Equal(new[] { "2,PARACIP 500,4.82,13.39", "2,AZITHRAL 250,8.57,13.39" }, posBill);
+        }
+
+        [Fact]
+        public void PosSavesAReopenedBillAgainInTheLocalFile()
+        {
+            domain.Check(nameof(SavesTheReopenedBillAgain));
+        }
+
+        /// <summary>
+        /// POS's Find tab lists the cash bill of PosBilled from Fenlevio.qb and its row reopens it; PARACIP 500 scanned once
+        /// more and the bill saved again: Fenlevio.qb holds its three lines, the old ones' othtax as first saved (the scan
+        /// works every line's tax again, at the rate the reopened lines took), saletax their sum and invamt the new total;
+        /// the online server's invtran has no row more.
+        /// </summary>
+        private static void SavesTheReopenedBillAgain()
+        {
+            PosBilled();
+            object online = Session.Scalar("select count(*) from invtran");
             Session.Open("Entry", "Sale Invoice", "POS");
             Form pos = Session.OpenForms().Last(f => f is Entry.pos);
-            // The bill's preview (the screen's menu's Bill Preview) in place of the printer.
             Click(pos, "billPreviewToolStripMenuItem_Click");
-            var messages = new List<string>();
-            foreach (double received in new[] { 0.0, 200.0 })
-            {
-                foreach (string product in received == 0 ? new[] { "PARACIP 500" } : new[] { "PARACIP 500", "AZITHRAL 250" })
-                {
-                    Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
-                    Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
-                }
-                if (received == 0)
-                {
-                    Click(pos, "BtnCrdt_Click");
-                    Keys(pos, "txtParty_KeyPress", "txtParty", "RAMESH TRADERS\r");
-                }
-                else
-                {
-                    Click(pos, "BtnCash_Click");
-                }
-                Put(pos, "txtReceiveAmt", received);
-                Session.Answer(DialogResult.Yes);
-                Session.Messages();
-                Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
-                messages.AddRange(Session.Messages());
-            }
+            Click(pos, "Findtab_Click", pos, EventArgs.Empty);
+            var found = (DataGridView)Session.Field(pos, "DGV_Find");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LocIde"].Value.ToString() == posLocide).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
+            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            // The product's other batch in its batch list (Down, Enter): a line of its own.
+            Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", "PARACIP 500\r");
+            Session.Call(pos, "txtBatch_KeyDown", Session.Field(pos, "txtBatch"), new KeyEventArgs(System.Windows.Forms.Keys.Down));
+            Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
+            Put(pos, "txtReceiveAmt", 500.0);
+            Session.Answer(DialogResult.Yes);
+            Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
             Click(pos, "billPreviewToolStripMenuItem_Click");
             Session.Ui(() => pos.Close());
-            Assert.Contains("message: Enter Reciept Amount ", messages);
-            Assert.Equal(new[] { "2,PARACIP 500,4.82,13.39", "2,AZITHRAL 250,8.57,13.39" }, Local("select m.locide, m.cacr, s.prdname, round(t.othtax, 2), round(m.saletax, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd order by t.slno")
-                .Select().Where(r => Convert.ToInt64(r[0]) > last).Select(r => r[1] + "," + r[2] + "," + r[3] + "," + r[4]));
+            Assert.Equal(new[] { "PARACIP 500,4.82,18.21,170", "AZITHRAL 250,8.57,18.21,170", "PARACIP 500,4.82,18.21,170" }, Local(
+                "select s.prdname, round(t.othtax, 2), round(m.saletax, 2), round(m.invamt, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd where m.locide = " + posLocide + " order by t.slno")
+                .Select().Select(r => string.Join(",", r.ItemArray)));
+            Assert.Equal(online, Session.Scalar("select count(*) from invtran"));
+        }
+
+        /// <summary>
+        /// The two POS bills of KeepsTheCashBillAfterARefusal typed; the saves' messages, the cash bill's locide and its lines
+        /// as then saved.
+        /// </summary>
+        private static void PosBilled()
+        {
+            Uploaded();
+            Once("PosBilled", () =>
+            {
+                Control setup = Download("Barcode");
+                // Purchased saved POS On as Setup showed it before Config reached Fenlevio.qb, none; Sale On as Purchased chose it.
+                Session.Ui(() => { ((ComboBox)Session.Field(setup, "cmbPosOn")).Text = "MRP"; ((ComboBox)Session.Field(setup, "cmbSaleOn")).Text = "Retail Rate"; });
+                Session.Call(setup, "btnSave_Click");
+                Session.Close(setup);
+                Reload();
+                long last = Convert.ToInt64(Local("select ifnull(max(locide), 0) from invmaster").Rows[0][0]);
+                Session.Open("Entry", "Sale Invoice", "POS");
+                Form pos = Session.OpenForms().Last(f => f is Entry.pos);
+                // The bill's preview (the screen's menu's Bill Preview) in place of the printer.
+                Click(pos, "billPreviewToolStripMenuItem_Click");
+                var messages = new List<string>();
+                foreach (double received in new[] { 0.0, 200.0 })
+                {
+                    foreach (string product in received == 0 ? new[] { "PARACIP 500" } : new[] { "PARACIP 500", "AZITHRAL 250" })
+                    {
+                        Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", product + "\r");
+                        Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
+                    }
+                    if (received == 0)
+                    {
+                        Click(pos, "BtnCrdt_Click");
+                        Keys(pos, "txtParty_KeyPress", "txtParty", "RAMESH TRADERS\r");
+                    }
+                    else
+                    {
+                        Click(pos, "BtnCash_Click");
+                    }
+                    Put(pos, "txtReceiveAmt", received);
+                    Session.Answer(DialogResult.Yes);
+                    Session.Messages();
+                    Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
+                    messages.AddRange(Session.Messages());
+                }
+                Click(pos, "billPreviewToolStripMenuItem_Click");
+                Session.Ui(() => pos.Close());
+                posMessages = messages;
+                posLocide = Local("select max(locide) from invmaster").Rows[0][0].ToString();
+                posBill = Local("select m.locide, m.cacr, s.prdname, round(t.othtax, 2), round(m.saletax, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd order by t.slno")
+                    .Select().Where(r => Convert.ToInt64(r[0]) > last).Select(r => r[1] + "," + r[2] + "," + r[3] + "," + r[4]).ToList();
+            });
         }
     }
 }

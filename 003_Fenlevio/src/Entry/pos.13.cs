@@ -263,7 +263,7 @@ namespace Fenlevio.Entry
 				}));
                 if (array4.Length > 0)
                 {
-                    this.DGV_Sale.Rows[i].Cells["ColTxRt"].Value = array4[0]["taxrt"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColTxRt"].Value = array4[0]["taxrate"].ToString();
                     this.DGV_Sale.Rows[i].Cells["ColTxOnQty"].Value = array4[0]["txonqty"].ToString();
                     this.DGV_Sale.Rows[i].Cells["ColTxOnRt"].Value = array4[0]["txonrt"].ToString();
                     this.DGV_Sale.Rows[i].Cells["ColTxAftDis"].Value = array4[0]["txaftdisc"].ToString();

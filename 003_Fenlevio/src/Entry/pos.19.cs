@@ -2,6 +2,7 @@ using System;
 using Fenlevio.Reports;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SqlClient;
+using Finisar.SQLite;
 using System.Data;
 using System.Drawing;
 
@@ -92,11 +93,13 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Saves the header and item lines of the bill whose sysno is Locide, then prints it.
+        /// Saves again the header and item lines of the local bill (Fenlevio.qb) whose locide is Locide,
+        /// in one transaction, then prints it.
         /// </summary>
         void SaveUpdateData(String Locide)
         {
-            SqlCommand cmd = new SqlCommand();
+            SQLiteTransaction trans = con.BeginTransaction();
+            SQLiteCommand cmd;
             int i = 0;
             decimal BillTot;
             BillTot = Convert.ToDecimal(txtTotAmt.Text);
@@ -107,6 +110,7 @@ namespace Fenlevio.Entry
                 DGV_Sale.AllowUserToAddRows = false;
                 if (DGV_Sale.Rows.Count == 0)
                 {
+                    trans.Rollback();
                     System.Windows.Forms.MessageBox.Show("POS has no items");
                     return;
                 }
@@ -163,7 +167,6 @@ namespace Fenlevio.Entry
                 string str = "";
                 double Staxamt;
                 Staxamt = txtTotalTax.Value;
-                DataSet usrDt = new DataSet();
 
                 if (prnt == 3)
                 {
@@ -182,14 +185,14 @@ namespace Fenlevio.Entry
                            "crid=@crid,cramt='" + dr + "'," +
                            "rndof='" + GrdTot.Rows[3].Cells["ColAmt"].Value + "',tendcash='" + TendCash + "'," +
                            "saletax='" + Staxamt + "',addr1=@custname" +
-                           " WHERE VCTYPE='" + SaleTypeV + "' AND sysno=@sysno";
+                           " WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                     else if (chkMergeInv.Checked == true)
                     {
                         // For a merged invoice only the customer address is updated.
                         // The amounts, discount and payment fields stay as they were.
                         str = "update invmaster set addr1=@custname" +
-                                               " WHERE VCTYPE='" + SaleTypeV + "' AND sysno=@sysno";
+                                               " WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                 }
                 else
@@ -206,36 +209,29 @@ namespace Fenlevio.Entry
                             "fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "'," +
                              "crid=@crid,cramt='" + dr + "'," +
                               "rndof='" + GrdTot.Rows[3].Cells["ColAmt"].Value + "',tendcash='" + TendCash + "'," +
-                               "saletax='" + Staxamt + "' WHERE VCTYPE='" + SaleTypeV + "' AND sysno=@sysno";
+                               "saletax='" + Staxamt + "' WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                     else if (chkMergeInv.Checked == true)
                     {
                         str = "update invmaster set addr1=@custname" +
-                                  " WHERE VCTYPE='" + SaleTypeV + "' AND sysno=@sysno";
+                                  " WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                 }
-                // The connection is reopened only when its state is Closed. Other states such as
-                // Broken are not handled here.
-                if ((GlobalClassSqlSev.Sqlcon.State).ToString() == "Closed")
-                {
-                    GlobalClassSqlSev.OpenSqlCon();
-                }
-
-                // The adapter runs the UPDATE through Fill. Parameters that the chosen statement
-                // does not use, such as @licno or @cardno, are still added.
-                SqlDataAdapter da1 = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
-                da1.SelectCommand.Parameters.AddWithValue("@addr2", addr2G ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@mobile", mobileG ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@tin", tinG ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@cardno", card_no);
-                da1.SelectCommand.Parameters.AddWithValue("@licno", licnoG ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@rem", ContNo ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@name", custnm);
-                da1.SelectCommand.Parameters.AddWithValue("@town", townG ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@crid", CR);
-                da1.SelectCommand.Parameters.AddWithValue("@custname", addr1G ?? "");
-                da1.SelectCommand.Parameters.AddWithValue("@sysno", Locide ?? "");
-                da1.Fill(usrDt);
+                // Parameters that the chosen statement does not use, such as @licno or @cardno, are
+                // still added.
+                cmd = new SQLiteCommand(str, con);
+                AddTextParam(cmd, "@addr2", addr2G);
+                AddTextParam(cmd, "@mobile", mobileG);
+                AddTextParam(cmd, "@tin", tinG);
+                AddTextParam(cmd, "@cardno", card_no);
+                AddTextParam(cmd, "@licno", licnoG);
+                AddTextParam(cmd, "@rem", ContNo);
+                AddTextParam(cmd, "@name", custnm);
+                AddTextParam(cmd, "@town", townG);
+                AddTextParam(cmd, "@crid", CR);
+                AddTextParam(cmd, "@custname", addr1G);
+                AddTextParam(cmd, "@sysno", Locide);
+                cmd.ExecuteNonQuery();
 
                 if (DGV_Sale.Rows.Count > 0)
                 {
@@ -256,10 +252,10 @@ namespace Fenlevio.Entry
                         {
                             batno = DGV_Sale.Rows[j].Cells["ColType"].Value.ToString();
                         }
-                        string ExDt = "";
-                        if (DGV_Sale.Rows[j].Cells["ColExDt"].Value != null)
+                        string HsnCode = "";
+                        if (DGV_Sale.Rows[j].Cells["ColHsncode"].Value != null)
                         {
-                            ExDt = DGV_Sale.Rows[j].Cells["ColExDt"].Value.ToString();
+                            HsnCode = DGV_Sale.Rows[j].Cells["ColHsncode"].Value.ToString();
                         }
                         int Sysrec = 0;
                         if (DGV_Sale.Rows[j].Cells["ColLocRec"].Value != null)
@@ -418,83 +414,65 @@ namespace Fenlevio.Entry
                         {
                             Rq = Convert.ToDecimal(DGV_Sale.Rows[j].Cells["ColRQ"].Value);
                         }
-                        // A row with no sysno has not been saved before and is inserted. A row
-                        // that has one is updated in place, matched on its sysrec.
-                        if (SysNo == "")
+                        // Lines brought to zero are not deleted. They are detached by setting
+                        // sysno to 0, so they no longer belong to this bill.
+                        if (SysNo != "" && Qty + Jowa == 0)
                         {
-                            // New rows where quantity plus free quantity is 0 or less are skipped
-                            // and get no line number.
-                            if ((Qty + Jowa) > 0)
-                            {
-                                slno = slno + 1;
-                                str = "insert into invtran (batchno,expmnth,qty,retrate," +
-                              "Usrid,mrp," +
-                              "disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt," +
-                              "usrdt,othtax,remarks,RateVar,ActualRt,slmid,unitid,chlno) values" +
-                              " (@batchno,@expmnth, dbo.l2q(" + Qty + ", " + Unitid + " ,3) ," +
-                              "'" + Pr +
-                              "'," + GlobalClass.GlobalUserID +
-                              "," + Mrp +
-                              "," + BDisamt +
-                              "," + Am +
-                              ",@sysno,'" + bSrate + "'," + tax + "," + slno + ","
-                              + Ssys + "," + BDis + "," + Jowa +
-                              ",'" + Rq + "','" + SsysId + "'," + BrnidG + ",'" + BSchDp + "','" + BSchAmt + "','" + BSpAmt + "'," +
-                              "'" + fdtbil + "','" + Ota + "','" + brk + "','" + RVar + "','" + Actual + "',@slmid,'" + Unitid + "',@chlno)";
-
-                                cmd = new SqlCommand(str, GlobalClassSqlSev.Sqlcon);
-                                cmd.Parameters.AddWithValue("@batchno", batno);
-                                cmd.Parameters.AddWithValue("@expmnth", ExDt);
-                                cmd.Parameters.AddWithValue("@sysno", Locide ?? "");
-                                cmd.Parameters.AddWithValue("@slmid", slmid);
-                                cmd.Parameters.AddWithValue("@chlno", remarks);
-                                cmd.ExecuteNonQuery();
-                            }
-
+                            cmd = new SQLiteCommand("update invtran set sysno=0 where locrec=@locrec and sysno=@sysno", con);
+                            AddTextParam(cmd, "@locrec", Sysrec);
+                            AddTextParam(cmd, "@sysno", Locide);
+                            cmd.ExecuteNonQuery();
                         }
-                        else
+                        // New rows where quantity plus free quantity is 0 or less are skipped and get
+                        // no line number. A row with no sysno has not been saved before and is
+                        // inserted as SaveDataWithMultiComp inserts it; a row that has one is updated
+                        // in place, matched on its LocRec.
+                        else if ((Qty + Jowa) > 0)
                         {
-                            // Lines brought to zero are not deleted. They are detached by setting
-                            // sysno to 0, so they no longer belong to this bill.
-                            if (Qty + Jowa == 0)
+                            slno = slno + 1;
+                            if (SysNo == "")
                             {
-                                // For sale type 2 the bill number is held in chlno, so the line is
-                                // matched on chlno instead of sysno.
-                                if (SaleTypeV == 2)
-                                {
-                                    str = "update invtran set sysno=0 where sysrec='" + Sysrec + "' and chlno=@sysno ";
-                                }
-                                else
-                                {
-                                    str = "update invtran set sysno=0 where sysrec='" + Sysrec + "' and sysno=@sysno";
-                                }
-                                cmd = new SqlCommand(str, GlobalClassSqlSev.Sqlcon);
-                                cmd.Parameters.AddWithValue("@sysno", Locide ?? "");
-                                cmd.ExecuteNonQuery();
-
+                                str = "insert into invtran (hsncode,batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,chlno)" +
+                                    " values (@hsncode,@batchno,@qty,@retrate,@usrid,@mrp,@disamnt,@amt,@sysno,@stype,@taxid,@slno,@batchid,@disper,@free,@rq,@fn_sysid,@brnid,@sqper,@sqamt,@spldisamt,@usrdt,@usrdt,@othtax,@remarks,@RateVar,@ActualRt,@slmid,@unitid,@chlno)";
                             }
-                            else if ((Qty + Jowa) > 0)
+                            else
                             {
-                                slno = slno + 1;
-                                str = "Update invtran set unitid='" + Unitid + "',remarks='" + brk + "'," +
-                                    "rq='" + Rq + "'," + "stype='" + bSrate + "',slno='" + slno + "',"+                                    
-                                 "batchno=@batchno," +
-                                 "qty= dbo.l2q(" + Qty + ",invtran.unitid,3),retrate=" + Pr + "," +
-                                 "mrp=" + Mrp + ",disamnt =" + BDisamt + ",disper=" + BDis + "," +
-                                " amt=" + Am + "  ,batchid=" + Ssys +
-                                ",taxid='" + tax + "',free='" + Jowa +
-                                "',fn_sysid='" + SsysId +
-                                "',chldt='" + (up_date) + "',usrdt='" + (fdtbil) + "',sqper='" + BSchDp + "'," +
-                                "sqamt='" + BSchAmt + "',spldisamt='" + BSpAmt + "',othtax='" + Ota +
-                                "',RateVar='" + RVar + "',ActualRt='" + Actual + "',slmid=@slmid,chlno=@chlno" +
-                                                              " where  sysrec='" + Sysrec + "'";
-                                cmd = new SqlCommand(str, GlobalClassSqlSev.Sqlcon);
-                                cmd.Parameters.AddWithValue("@batchno", batno);
-                                cmd.Parameters.AddWithValue("@slmid", slmid);
-                                cmd.Parameters.AddWithValue("@chlno", remarks);
-                                cmd.ExecuteNonQuery();
-
+                                str = "update invtran set unitid=@unitid,remarks=@remarks,rq=@rq,stype=@stype,slno=@slno,batchno=@batchno,qty=@qty,retrate=@retrate,mrp=@mrp,disamnt=@disamnt,disper=@disper,amt=@amt,batchid=@batchid,taxid=@taxid,free=@free," +
+                                    "fn_sysid=@fn_sysid,chldt=@chldt,usrdt=@usrdt,sqper=@sqper,sqamt=@sqamt,spldisamt=@spldisamt,othtax=@othtax,RateVar=@RateVar,ActualRt=@ActualRt,slmid=@slmid,chlno=@chlno where locrec=@locrec";
                             }
+                            cmd = new SQLiteCommand(str, con);
+                            AddTextParam(cmd, "@hsncode", HsnCode);
+                            AddTextParam(cmd, "@batchno", batno);
+                            AddTextParam(cmd, "@qty", Qty);
+                            AddTextParam(cmd, "@retrate", Pr);
+                            AddTextParam(cmd, "@usrid", GlobalClass.GlobalUserID);
+                            AddTextParam(cmd, "@mrp", Mrp);
+                            AddTextParam(cmd, "@disamnt", BDisamt);
+                            AddTextParam(cmd, "@amt", Am);
+                            AddTextParam(cmd, "@sysno", Locide);
+                            AddTextParam(cmd, "@stype", bSrate);
+                            AddTextParam(cmd, "@taxid", tax);
+                            AddTextParam(cmd, "@slno", slno);
+                            AddTextParam(cmd, "@batchid", Ssys);
+                            AddTextParam(cmd, "@disper", BDis);
+                            AddTextParam(cmd, "@free", Jowa);
+                            AddTextParam(cmd, "@rq", Rq);
+                            AddTextParam(cmd, "@fn_sysid", SsysId);
+                            AddTextParam(cmd, "@brnid", BrnidG);
+                            AddTextParam(cmd, "@sqper", BSchDp);
+                            AddTextParam(cmd, "@sqamt", BSchAmt);
+                            AddTextParam(cmd, "@spldisamt", BSpAmt);
+                            AddTextParam(cmd, "@usrdt", fdtbil);
+                            AddTextParam(cmd, "@chldt", up_date);
+                            AddTextParam(cmd, "@othtax", Ota);
+                            AddTextParam(cmd, "@remarks", brk);
+                            AddTextParam(cmd, "@RateVar", RVar);
+                            AddTextParam(cmd, "@ActualRt", Actual);
+                            AddTextParam(cmd, "@slmid", slmid);
+                            AddTextParam(cmd, "@unitid", Unitid);
+                            AddTextParam(cmd, "@chlno", remarks);
+                            AddTextParam(cmd, "@locrec", Sysrec);
+                            cmd.ExecuteNonQuery();
                         }
 
                     }
@@ -502,15 +480,16 @@ namespace Fenlevio.Entry
                 // Tax rows are saved only when the tax grid has at least one row.
                 if (DGV_InvTax.Rows.Count > 0)
                 {
-                    instInvTax(BrnidG,InvNo);                   
+                    instInvTax(BrnidG, Locide);
                 }
 
-                
+                locIdeGlobal1 = Locide;
                     SbillPrint(dr.ToString());
              
                 i++;
             }
             flEx = 1;
+            trans.Commit();
                 PrintF(DvPrint, "SalesPOS.rpt");
         }
     }
