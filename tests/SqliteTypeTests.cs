@@ -807,7 +807,7 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
-        public void PosSavesAReopenedBillAgainInTheLocalFile()
+        public void PosFindReopensTheCashBillAndSavesItAgainLocally()
         {
             domain.Check(nameof(SavesTheReopenedBillAgain));
         }
@@ -816,7 +816,8 @@ namespace Fenlevio.Tests
         /// POS's Find tab lists the cash bill of PosBilled from Fenlevio.qb and its row reopens it; PARACIP 500 scanned once
         /// more and the bill saved again: Fenlevio.qb holds its three lines, the old ones' othtax as first saved (the scan
         /// works every line's tax again, at the rate the reopened lines took), saletax their sum and invamt the new total;
-        /// the online server's invtran has no row more.
+        /// the online server's invtran has no row more. The name's order runs this test after the POS test and after the
+        /// tests of Find, the upload and the opening stock's sale, which read the local bills and batches as they stand.
         /// </summary>
         private static void SavesTheReopenedBillAgain()
         {
