@@ -165,9 +165,10 @@ namespace Fenlevio.Entry
                 if (MessageBox.Show(" Do You Want to Save ?", "message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
 
-                    // The loyalty card update and the invoice tax run on their own threads
-                    // alongside SavePos. Their finish order against the save is not fixed, and
-                    // they start even if SavePos then refuses the amount.
+                    // The loyalty card update and the invoice tax run on their own threads, and
+                    // they start even if SavePos then refuses the amount. The loyalty card update
+                    // runs alongside SavePos; SavePos waits for the invoice tax, as its save goes
+                    // over the branches (strBrnids) and tax rows that addInvTax lists.
                     Thread Thrd;
                     Thrd = new Thread(SaveCardMembAmt);
                     Thrd.Start();
@@ -175,6 +176,7 @@ namespace Fenlevio.Entry
                     Thread Thrd1;
                     Thrd1 = new Thread(addInvTax);
                     Thrd1.Start();
+                    Thrd1.Join();
                     
                     SavePos();
                 }
