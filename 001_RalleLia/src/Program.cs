@@ -145,17 +145,17 @@ namespace RalleLia
                 byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(postData);
 
                 myHttpWebRequest.ContentLength = byteArray.Length;
-                Stream dataStream = myHttpWebRequest.GetRequestStream();
-                dataStream.Write(byteArray, 0, byteArray.Length);
+                using (Stream dataStream = myHttpWebRequest.GetRequestStream())
+                {
+                    dataStream.Write(byteArray, 0, byteArray.Length);
+                }
 
-                WebResponse myWebResponse = myHttpWebRequest.GetResponse();
-
-                Stream ReceiveStream = myWebResponse.GetResponseStream();
-                StreamReader readStream = new StreamReader(ReceiveStream);
-                resp = readStream.ReadToEnd();
-
-                ReceiveStream.Dispose();
-                readStream.Dispose();
+                using (WebResponse myWebResponse = myHttpWebRequest.GetResponse())
+                using (Stream ReceiveStream = myWebResponse.GetResponseStream())
+                using (StreamReader readStream = new StreamReader(ReceiveStream))
+                {
+                    resp = readStream.ReadToEnd();
+                }
             }
 
             catch (Exception ex)
@@ -198,6 +198,12 @@ namespace RalleLia
                 Console.WriteLine("");
                 Console.WriteLine("Downloading Completed");
                 proces_UnZip_Backup_Update();
+            }
+            else if (e.Error != null)
+            {
+                logMsg = Constants.CODE_UNKNOWN_ERROR + "|" + e.Error.Message + "|" + DateTime.Now;
+                create_Log(logMsg);
+                Console.WriteLine("System Error " + e.Error.Message);
             }
             handle.Set();
         }
