@@ -108,6 +108,8 @@ namespace JioMoney_Socket
                 }
 
                 //bind the listeningSocket to the endpoint in order to start listening
+                if (listeningSocket.AddressFamily == AddressFamily.InterNetworkV6)
+                    ipLocal = new IPEndPoint(IPAddress.IPv6Any, ipLocal.Port);
                 listeningSocket.Bind(ipLocal);
                 System.Console.WriteLine("Socket::Bind() is OK...");
 
@@ -121,16 +123,19 @@ namespace JioMoney_Socket
                     handlerSocket = listeningSocket.Accept();
                     System.Console.WriteLine("Socket::Accept() is OK...");
 
-                    NetStream = new NetworkStream(handlerSocket);
+                    NetworkStream previousStream = NetStream;
+                    NetStream = new NetworkStream(handlerSocket, true);
+                    if (previousStream != null)
+                        previousStream.Close();
                     System.Console.WriteLine("Socket::Instantiating a NetworkStream...");
 
                     //Code check for data from Client
                     buff = new byte[2048];
-                    NetStream.Read(buff, 0, 2048);
-                    if (buff != null)
+                    int bytesRead = NetStream.Read(buff, 0, 2048);
+                    if (bytesRead > 0)
                     {
                          string xmlData = "";
-                        xmlData = System.Text.Encoding.UTF8.GetString(buff).Trim('\0');
+                        xmlData = System.Text.Encoding.UTF8.GetString(buff, 0, bytesRead).Trim('\0');
                         System.Console.WriteLine("Socket::REQUEST RECEIVED FROM CLIENT:-" + xmlData);
 
 
@@ -138,6 +143,11 @@ namespace JioMoney_Socket
                         if (xmlData.Contains("|"))
                         {
                             resp = xmlData.Split('|');
+                            if (resp.Length < 7)
+                            {
+                                System.Console.WriteLine("Socket::Invalid request received...");
+                                continue;
+                            }
                             _encData = resp[0].Trim();
                             _mid = resp[1].Trim();
                             _tid = resp[2].Trim();
