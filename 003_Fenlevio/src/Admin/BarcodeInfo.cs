@@ -161,6 +161,10 @@ namespace Fenlevio.Admin
 
         private void DGVFind_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             BarIdGlobal = this.DGVFind.Rows[e.RowIndex].Cells["barid"].Value.ToString();
             PanelFind.Visible = false;
             PanelVisible();
