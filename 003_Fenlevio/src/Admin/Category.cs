@@ -83,9 +83,14 @@ namespace Fenlevio.Admin
             // GlobalDataTable.Manufacture.
             dv = new DataView(GlobalDataTable.Manufacture);
            
+            object selVal = cmbCategory.SelectedValue;
             cmbCategory.DataSource = dv;
             cmbCategory.DisplayMember = "MfgName";
             cmbCategory.ValueMember = "mfgid";
+            if (selVal != null)
+            {
+                cmbCategory.SelectedValue = selVal;
+            }
         }
 
         private void txtSubCategory_KeyPress(object sender, KeyPressEventArgs e)
@@ -209,11 +214,6 @@ namespace Fenlevio.Admin
             }
             else if (flg == 0)
             {
-                // This captures the values now on screen into the "MU" row of dtcat.
-                // LogReportCatagory compares that row with dtlcat, which DataFetch filled with the
-                // values as first loaded. Keep this call before the log call.
-                Checkcatgory(dtcat);
-                GlobalClass.LogReportCatagory(dtcat, dtlcat, dtLog, this.Text,"");
                 DataTable dtchkdulmedit = new DataTable();
                 // This edit check also passes the record's own id, unlike the new-record check, so
                 // saving a record under its own unchanged name isn't reported as a clash.
@@ -228,8 +228,14 @@ namespace Fenlevio.Admin
                 }
                 else
                 {
-                    String str = "Update mfgmast set MfgName=@MfgName, DivId=@DivId,CmpType=@CmpType,CompMess=@CompMess,BillDes=@BillDes,shid=@ShId,Show=@Show where mfgid=@MfgId";
+                    // This captures the values now on screen into the "MU" row of dtcat.
+                    // LogReportCatagory compares that row with dtlcat, which DataFetch filled with the
+                    // values as first loaded. Keep this call before the log call.
+                    Checkcatgory(dtcat);
+                    GlobalClass.LogReportCatagory(dtcat, dtlcat, dtLog, this.Text,"");
+                    String str = "Update mfgmast set MfgName=@MfgName, DivId=@DivId,CmpType=@CmpType,CompMess=@CompMess,BillDes=@BillDes,shid=@ShId,Show=@Show,disper=@DisPer where mfgid=@MfgId";
                     cmd.CommandText = str;
+                    cmd.Parameters.AddWithValue("@DisPer", Disc);
                     cmd.Parameters.AddWithValue("@MfgName", catmaster);
                     cmd.Parameters.AddWithValue("@DivId", Div);
                     cmd.Parameters.AddWithValue("@CmpType", cattyp);
@@ -500,7 +506,7 @@ namespace Fenlevio.Admin
             else
             {
                 dvlog.RowFilter = "MfgName LIKE '%" + txtFind.Text.Trim().Replace("'", "''") + "%'  or username Like'%" + txtFind.Text.Trim().Replace("'", "''") + "%' ";
-                DGVMfg.DataSource = dvlog;
+                dgvlog.DataSource = dvlog;
                 BtnVisible();
             }
         }
@@ -573,6 +579,7 @@ namespace Fenlevio.Admin
                     if (PanelFind.Visible == false || DGVMfg.Visible == true)
                     {
                         CurRowIndex = 0;
+                        MfgIdGlobal = Convert.ToInt32(dvcat[CurRowIndex]["mfgid"].ToString());
                         DataFetch(CurRowIndex);
                         GridNavigation(DGVMfg, CurRowIndex);
                     }
@@ -592,6 +599,7 @@ namespace Fenlevio.Admin
                         // End uses the filtered view's count, so with 5 visible rows it goes to
                         // index 4.
                         CurRowIndex = dvcat.Count - 1;
+                        MfgIdGlobal = Convert.ToInt32(dvcat[CurRowIndex]["mfgid"].ToString());
                         DataFetch(CurRowIndex);
                         GridNavigation(DGVMfg, CurRowIndex);
                     }
@@ -613,6 +621,7 @@ namespace Fenlevio.Admin
                         if (CurRowIndex < dvcat.Count - 1)
                         {
                             CurRowIndex++;
+                            MfgIdGlobal = Convert.ToInt32(dvcat[CurRowIndex]["mfgid"].ToString());
                             DataFetch(CurRowIndex);
                             GridNavigation(DGVMfg, CurRowIndex);
                         }
@@ -636,6 +645,7 @@ namespace Fenlevio.Admin
                         if (CurRowIndex > 0)
                         {
                             CurRowIndex--;
+                            MfgIdGlobal = Convert.ToInt32(dvcat[CurRowIndex]["mfgid"].ToString());
                             DataFetch(CurRowIndex);
                             GridNavigation(DGVMfg, CurRowIndex);
                         }
@@ -1025,12 +1035,13 @@ namespace Fenlevio.Admin
             }
             else
             {
-                if (DGVMfg.Rows.Count > 0)
+                if (DGVMfg.Rows.Count == 0 || DGVMfg.CurrentRow == null)
                 {
-                    CurRowIndex = DGVMfg.CurrentRow.Index;
+                    return;
                 }
+                CurRowIndex = DGVMfg.CurrentRow.Index;
 
-                // When the grid has no rows, CurRowIndex keeps its earlier value.
+                // When the grid has no rows or no current row, nothing is loaded.
                 MfgIdGlobal = Convert.ToInt32(DGVMfg.Rows[CurRowIndex].Cells["MfgId"].Value);
                 flg = 0;
                 DataFetch(DGVMfg.CurrentRow.Index);
