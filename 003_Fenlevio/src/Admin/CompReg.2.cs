@@ -147,7 +147,7 @@ namespace Fenlevio.Admin
                     txtComp.Focus();
                     txtComp.SelectAll();
                     CmpExist = false;
-                    return true;
+                    return false;
                 }
                 else
                 {
@@ -210,7 +210,7 @@ namespace Fenlevio.Admin
                 {
                     string machineidd = GlobalClass.GetMACAddress();
                     string CFlag = GlobalClass.GetSetting("CompSet", "AllowBarcdActive", "0");
-                    NewCompany(txtComp.Text.Trim(), txtTown.Text.Trim(), txtUsrId.Text.Trim(), txtPwd.Text.Trim(), txtEmail.Text.Trim(), cmbQues.SelectedIndex, txtAnswar.Text.Trim(), machineidd, GlobalClass.ActiveBarcd.ToString(), Convert.ToInt32(cmbInvType.SelectedIndex + 1), txtCName.Text.Trim(), txtAcYear.Text.Trim(), txtMacAbr.Text.Trim(), CFlag);
+                    NewCompany(txtCompM.Text.Trim(), txtTownM.Text.Trim(), txtUsrIdM.Text.Trim(), txtPwdM.Text.Trim(), txtEmail.Text.Trim(), cmbQues.SelectedIndex, txtAnswar.Text.Trim(), machineidd, GlobalClass.ActiveBarcd.ToString(), Convert.ToInt32(cmbInvType.SelectedIndex + 1), txtCmpNameM.Text.Trim(), txtAcyearM.Text.Trim(), txtMacAbrM.Text.Trim(), CFlag);
                 }
 
                 if (CmpExist)
@@ -597,12 +597,12 @@ namespace Fenlevio.Admin
             if (lookupCompany.Rows.Count > 0 && lookupCompany.Rows[0]["Msg"].ToString() != "Company And User NotPresent")
             {
                 BID = Convert.ToInt32(lookupCompany.Rows[0]["Brnid"]);
-                if (CFlag == 1.ToString())
+                if (CType == 1)
                 {
                     GlobalClassSqlSev.Sqlcon.Close();
                     return;
                 }
-                else if (CFlag == 0.ToString())
+                else if (CType == 0)
                 {                        
                     return;
                 }
@@ -648,7 +648,7 @@ namespace Fenlevio.Admin
                         return;
                     }
 
-                    if (CFlag == 2.ToString())
+                    if (CType == 2)
                     {
                         SqlCommand cmdBID = new SqlCommand();
                         {
