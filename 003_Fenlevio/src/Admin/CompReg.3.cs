@@ -127,13 +127,17 @@ namespace Fenlevio.Admin
 
         private void ExistCompanyData(string LocalFile, string RndSrvDwnFile, string SrvCompanyFile, string ReqDataExistComp)
         {
-            FileStream F = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
-            StreamWriter W = new StreamWriter(F);
-            W.WriteLine(ReqDataExistComp); W.Close();
+            using (FileStream F = new FileStream(LocalFile, FileMode.Create, FileAccess.Write))
+            using (StreamWriter W = new StreamWriter(F))
+            {
+                W.WriteLine(ReqDataExistComp); W.Close();
+            }
             SrvCompanyFile = GlobalClass.ActualPathForCsvFile(SrvCompanyFile);
-            WebClient client1 = new WebClient();
-            client1.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/DwnExstComp.aspx", LocalFile);
-            client1.DownloadFile(GlobalClass.QbillsPath + "/csv/" + RndSrvDwnFile, SrvCompanyFile);
+            using (WebClient client1 = new WebClient())
+            {
+                client1.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/DwnExstComp.aspx", LocalFile);
+                client1.DownloadFile(GlobalClass.QbillsPath + "/csv/" + RndSrvDwnFile, SrvCompanyFile);
+            }
         }
 
         private static int NextRandomNumber()
@@ -697,14 +701,18 @@ namespace Fenlevio.Admin
             ServerRtnFile = GlobalClass.ActualPathForCsvFile(GlobalClass.GlobalBrID + ServerRtnFile + ".zip");
             string LocRndRtnFile = rndno.ToString() + ".txt.zip";
             string FinalStr = "M~" + txtPrntComp.Text.Trim() + "~" + txtPrntTown.Text.Trim() + "~" + txtPrntUsrId.Text.Trim() + "~" + txtPrntUsrPwd.Text.Trim() + "~" + txtBrnchComp.Text.Trim() + "~" + txtBrnchTown.Text.Trim() + "~" + txtBrnchUsrId.Text.Trim() + "~" + txtBrnchUsrPwd.Text.Trim() + "~" + txtBrnchPc.Text.Trim() + "~" + txtBrnchAcYear.Text.Trim() + "~" + txtBrnchMacArb.Text.Trim() + "~" + Convert.ToInt32(cmbBrnchInvType.SelectedIndex + 1).ToString() + "~" + mac + "~" + rndno.ToString();
-            FileStream F = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
-            StreamWriter W = new StreamWriter(F);
-            W.WriteLine(FinalStr); W.Close();
+            using (FileStream F = new FileStream(LocalFile, FileMode.Create, FileAccess.Write))
+            using (StreamWriter W = new StreamWriter(F))
+            {
+                W.WriteLine(FinalStr); W.Close();
+            }
             FileInfo fi = new FileInfo(LocalFile);
             GlobalClass.Compress(fi);
-            WebClient client1 = new WebClient();
-            client1.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/NewCompBranch.aspx", (LocalFile + ".zip"));
-            client1.DownloadFile(GlobalClass.QbillsPath + "/csv/" + LocRndRtnFile, ServerRtnFile);
+            using (WebClient client1 = new WebClient())
+            {
+                client1.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/NewCompBranch.aspx", (LocalFile + ".zip"));
+                client1.DownloadFile(GlobalClass.QbillsPath + "/csv/" + LocRndRtnFile, ServerRtnFile);
+            }
             FileInfo fi1 = new FileInfo(ServerRtnFile);
             this.Hide();
             Fenlevio.LoginFrm.Login vLogin = new Fenlevio.LoginFrm.Login();
