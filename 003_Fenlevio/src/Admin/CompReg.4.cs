@@ -18,6 +18,11 @@ namespace Fenlevio.Admin
 
         public static bool CmpExist = false;
 
+        private static string SqlStr(object value)
+        {
+            return Convert.ToString(value).Replace("'", "''");
+        }
+
         private void btnDwnLoad_Click(object sender, EventArgs e)
         {
             #region Backup
@@ -77,15 +82,15 @@ namespace Fenlevio.Admin
                 SqCommand.ExecuteNonQuery();
 
                 SqCommand = new SQLiteCommand("insert into company(company,compadd,compadd1,compadd2,comptown,comppin,compstate,compdist,compemail,complicno,complicno1,complicno2,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,signname,signpasswrd,signemail,signques,signans,compid,brnid,machid,Updt,sbtype,nmdec,amcacyear)" +
-                                             "values('" + dt.Rows[0]["company"].ToString() + "','" + dt.Rows[0]["compadd"].ToString() + "','" + dt.Rows[0]["compadd1"].ToString() + "','" + dt.Rows[0]["compadd2"].ToString() + "','" +
-                                                        dt.Rows[0]["comptown"].ToString() + "','" + dt.Rows[0]["comppin"].ToString() + "','" + dt.Rows[0]["compstate"].ToString() + "','" + dt.Rows[0]["compdist"].ToString() + "','" +
-                                                        dt.Rows[0]["compemail"].ToString() + "','" + dt.Rows[0]["complicno"].ToString() + "','" + dt.Rows[0]["complicno1"].ToString() + "','" + dt.Rows[0]["complicno2"].ToString() + "','" +
-                                                        dt.Rows[0]["complicno3"].ToString() + "','" + dt.Rows[0]["complicno4"].ToString() + "','" + dt.Rows[0]["complicno5"].ToString() + "','" + dt.Rows[0]["comptin"].ToString() + "','" +
-                                                        dt.Rows[0]["comppan"].ToString() + "','" + dt.Rows[0]["comptds"].ToString() + "','" + dt.Rows[0]["comptelno"].ToString() + "','" + dt.Rows[0]["comptelno1"].ToString() + "','" +
-                                                        dt.Rows[0]["comptelno2"].ToString() + "','" + dt.Rows[0]["compmob"].ToString() + "','" + dt.Rows[0]["compmob1"].ToString() + "','" + dt.Rows[0]["compmob2"].ToString() + "','" +
-                                                        dt.Rows[0]["compfax"].ToString() + "','" + dt.Rows[0]["signname"].ToString() + "','" + dt.Rows[0]["signpasswrd"].ToString() + "','" + dt.Rows[0]["signemail"].ToString() + "','" +
-                                                        dt.Rows[0]["signques"].ToString() + "','" + dt.Rows[0]["signans"].ToString() + "','" + dt.Rows[0]["compid"].ToString() + "','" + dt.Rows[0]["brnid"].ToString() + "','" +
-                                                        dt.Rows[0]["machid"].ToString() + "','" + dt.Rows[0]["Updt"].ToString() + "','" + dt.Rows[0]["sbtype"].ToString() + "','" + dt.Rows[0]["nmdec"].ToString() + "','" + dt.Rows[0]["amcacyear"].ToString() + "')", SQLCONN);
+                                             "values('" + SqlStr(dt.Rows[0]["company"]) + "','" + SqlStr(dt.Rows[0]["compadd"]) + "','" + SqlStr(dt.Rows[0]["compadd1"]) + "','" + SqlStr(dt.Rows[0]["compadd2"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["comptown"]) + "','" + SqlStr(dt.Rows[0]["comppin"]) + "','" + SqlStr(dt.Rows[0]["compstate"]) + "','" + SqlStr(dt.Rows[0]["compdist"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["compemail"]) + "','" + SqlStr(dt.Rows[0]["complicno"]) + "','" + SqlStr(dt.Rows[0]["complicno1"]) + "','" + SqlStr(dt.Rows[0]["complicno2"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["complicno3"]) + "','" + SqlStr(dt.Rows[0]["complicno4"]) + "','" + SqlStr(dt.Rows[0]["complicno5"]) + "','" + SqlStr(dt.Rows[0]["comptin"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["comppan"]) + "','" + SqlStr(dt.Rows[0]["comptds"]) + "','" + SqlStr(dt.Rows[0]["comptelno"]) + "','" + SqlStr(dt.Rows[0]["comptelno1"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["comptelno2"]) + "','" + SqlStr(dt.Rows[0]["compmob"]) + "','" + SqlStr(dt.Rows[0]["compmob1"]) + "','" + SqlStr(dt.Rows[0]["compmob2"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["compfax"]) + "','" + SqlStr(dt.Rows[0]["signname"]) + "','" + SqlStr(dt.Rows[0]["signpasswrd"]) + "','" + SqlStr(dt.Rows[0]["signemail"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["signques"]) + "','" + SqlStr(dt.Rows[0]["signans"]) + "','" + SqlStr(dt.Rows[0]["compid"]) + "','" + SqlStr(dt.Rows[0]["brnid"]) + "','" +
+                                                        SqlStr(dt.Rows[0]["machid"]) + "','" + SqlStr(dt.Rows[0]["Updt"]) + "','" + SqlStr(dt.Rows[0]["sbtype"]) + "','" + SqlStr(dt.Rows[0]["nmdec"]) + "','" + SqlStr(dt.Rows[0]["amcacyear"]) + "')", SQLCONN);
                 SqCommand.ExecuteNonQuery();
 
                 DataTable dt1 = new DataTable();
@@ -108,6 +113,8 @@ namespace Fenlevio.Admin
                 }
 
                 var sqliteTransaction = SQLCONN.BeginTransaction();
+                try
+                {
                 var sqliteParameter = new SQLiteParameter();
                 var sqlInsertCommand = new SQLiteCommand();
                 sqlInsertCommand.Connection = SQLCONN;
@@ -123,14 +130,14 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dt2.Rows.Count; i++)
                     {
                         SqCommand.CommandText = "insert into usrmenu(CompId,BrnId,UsrId,Menukey,MenuParent,MenuTxt,MenuBar,MenuCmnd,Mbarno,Shw,Auth,MachMenu,NoVoch,NoDays,EntPrg,MinShw,Skipfor,KeyTxt,KeyLbl,PrnType,SlId,Updt) values ('" +
-                                            dt2.Rows[i]["CompId"].ToString() + "','" + dt2.Rows[i]["Brnid"].ToString() + "','" + dt2.Rows[i]["UsrId"].ToString() + "','" +
-                                            dt2.Rows[i]["Menukey"].ToString() + "','" + dt2.Rows[i]["MenuParent"].ToString() + "','" + dt2.Rows[i]["MenuTxt"].ToString() + "','" +
-                                            dt2.Rows[i]["MenuBar"].ToString() + "','" + dt2.Rows[i]["MenuCmnd"].ToString() + "','" + dt2.Rows[i]["Mbarno"].ToString() + "','" +
-                                            dt2.Rows[i]["Show"].ToString() + "','" + dt2.Rows[i]["Auth"].ToString() + "','" + dt2.Rows[i]["MachMenu"].ToString() + "','" +
-                                            dt2.Rows[i]["NoVoch"].ToString() + "','" + dt2.Rows[i]["NoDays"].ToString() + "','" + dt2.Rows[i]["EntPrg"].ToString() + "','" +
-                                            dt2.Rows[i]["MinShw"].ToString() + "','" + dt2.Rows[i]["Skipfor"].ToString() + "','" + dt2.Rows[i]["KeyTxt"].ToString() + "','" +
-                                            dt2.Rows[i]["KeyLbl"].ToString() + "','" + dt2.Rows[i]["PrnType"].ToString() + "','" + dt2.Rows[i]["SlId"].ToString() + "','" +
-                                            dt2.Rows[i]["Updt"].ToString() + "')";
+                                            SqlStr(dt2.Rows[i]["CompId"]) + "','" + SqlStr(dt2.Rows[i]["Brnid"]) + "','" + SqlStr(dt2.Rows[i]["UsrId"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["Menukey"]) + "','" + SqlStr(dt2.Rows[i]["MenuParent"]) + "','" + SqlStr(dt2.Rows[i]["MenuTxt"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["MenuBar"]) + "','" + SqlStr(dt2.Rows[i]["MenuCmnd"]) + "','" + SqlStr(dt2.Rows[i]["Mbarno"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["Show"]) + "','" + SqlStr(dt2.Rows[i]["Auth"]) + "','" + SqlStr(dt2.Rows[i]["MachMenu"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["NoVoch"]) + "','" + SqlStr(dt2.Rows[i]["NoDays"]) + "','" + SqlStr(dt2.Rows[i]["EntPrg"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["MinShw"]) + "','" + SqlStr(dt2.Rows[i]["Skipfor"]) + "','" + SqlStr(dt2.Rows[i]["KeyTxt"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["KeyLbl"]) + "','" + SqlStr(dt2.Rows[i]["PrnType"]) + "','" + SqlStr(dt2.Rows[i]["SlId"]) + "','" +
+                                            SqlStr(dt2.Rows[i]["Updt"]) + "')";
                         SqCommand.ExecuteNonQuery();
 
                         sqliteParameter = SqCommand.CreateParameter();
@@ -139,6 +146,12 @@ namespace Fenlevio.Admin
                 }
 
                 sqliteTransaction.Commit();
+                }
+                catch
+                {
+                    sqliteTransaction.Rollback();
+                    throw;
+                }
                 DataTable dt3 = new DataTable();
                 SqlDataAdapter SqAdapter3 = new SqlDataAdapter("Select distinct BrnId,machid,MacAbr,MacName,active,replace(Convert(nvarchar(20),Updt,102),'.','-') as 'Updt' from mac where brnid = @brnid and machid=@machid", GlobalClassSqlSev.Sqlcon);
                 SqAdapter3.SelectCommand.Parameters.AddWithValue("@brnid", dt.Rows[0]["brnid"].ToString());
@@ -226,15 +239,23 @@ namespace Fenlevio.Admin
         }
         private void UpdateExe()
         {
-            WebClient client = new WebClient();
-            client.DownloadFile(GlobalClass.QbillsPath + "/update/Qbills1.exe.zip", "Qbills1.exe.zip");
+            try
+            {
+                WebClient client = new WebClient();
+                client.DownloadFile(GlobalClass.QbillsPath + "/update/Qbills1.exe.zip", "Qbills1.exe.zip");
 
-            FileInfo zfileName = new FileInfo("Qbills1.exe.zip");
-            GlobalClass.Decompress(zfileName);
+                FileInfo zfileName = new FileInfo("Qbills1.exe.zip");
+                GlobalClass.Decompress(zfileName);
 
-            Process.Start("UExe.bat");
-            this.Invoke(new MyDelegate(ProgFrmClose));
-            this.Invoke(new MyDelegate(CloseApp));
+                Process.Start("UExe.bat");
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                this.Invoke(new MyDelegate(CloseApp));
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         private void CloseApp()
         {
@@ -256,16 +277,24 @@ namespace Fenlevio.Admin
         }
         private void AddNewAcyear()
         {
-            this.Invoke(new MyDelegate(DropIndexBatchinfo));
-            string proc = "exec newyr @brid,@acyr;exec updstk @brid,@acyr";
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(proc, GlobalClassSqlSev.Sqlcon);
-            cmd.Parameters.AddWithValue("@brid", Convert.ToString(GlobalClass.GlobalBrID));
-            cmd.Parameters.AddWithValue("@acyr", Convert.ToString(GlobalClass.GlobalAcYear));
-            cmd.CommandTimeout = 60000;
-            cmd.ExecuteNonQuery();
+            try
+            {
+                this.Invoke(new MyDelegate(DropIndexBatchinfo));
+                string proc = "exec newyr @brid,@acyr;exec updstk @brid,@acyr";
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(proc, GlobalClassSqlSev.Sqlcon);
+                cmd.Parameters.AddWithValue("@brid", Convert.ToString(GlobalClass.GlobalBrID));
+                cmd.Parameters.AddWithValue("@acyr", Convert.ToString(GlobalClass.GlobalAcYear));
+                cmd.CommandTimeout = 60000;
+                cmd.ExecuteNonQuery();
 
-            GlobalClass.SaveSetting("section", "Key2", GlobalClass.GlobalAcYear.ToString());
-            this.Invoke(new MyDelegate(ProgFrmClose));
+                GlobalClass.SaveSetting("section", "Key2", GlobalClass.GlobalAcYear.ToString());
+                this.Invoke(new MyDelegate(ProgFrmClose));
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message, "Add New Year", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         private void DropIndexBatchinfo()
         {
