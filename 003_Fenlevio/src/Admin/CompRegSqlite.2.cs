@@ -55,6 +55,8 @@ namespace Fenlevio.Admin
                 }
 
                 sqltran = con.BeginTransaction();
+                try
+                {
                 sqlpar = new SQLiteParameter();
                 sqlcmd = new SQLiteCommand();
                 sqlcmd.Connection = con;
@@ -226,7 +228,7 @@ namespace Fenlevio.Admin
                         sqlpar = sqlcmd.CreateParameter();
                         sqlcmd.Parameters.Add(sqlpar);
                         sqlcmd.ExecuteNonQuery();
-                        sqlcmd.CommandText = " update mac set machid='" + GlobalClass.Encrypt(GlobalClass.GetMACAddress()) + "' ";
+                        sqlcmd.CommandText = " update mac set machid='" + GlobalClass.Encrypt(GlobalClass.GetMACAddress()) + "' where rowid=last_insert_rowid() ";
                         sqlcmd.ExecuteNonQuery();
                     }
                     else if (dt.Rows[i][dt.Columns.IndexOf("TableName")].ToString() == "Acyear")
@@ -238,6 +240,12 @@ namespace Fenlevio.Admin
                     }
                 }
                 sqltran.Commit();
+                }
+                catch
+                {
+                    sqltran.Rollback();
+                    throw;
+                }
             }
             return true;
         }
