@@ -29,7 +29,7 @@ namespace Fenlevio.Admin
 
         private void dgv1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == dgv1.Columns["ColDownLoad"].Index)
+            if (e.RowIndex >= 0 && e.ColumnIndex == dgv1.Columns["ColDownLoad"].Index)
             {
                 int rndVal = NextRandomFileId();
                 string RndSrvDwnFile = rndVal.ToString() + ".txt";
