@@ -78,14 +78,14 @@ namespace Fenlevio.Admin
                 insrt = new SQLiteCommand("insert into company(company,compadd,compadd1,compadd2,comptown,comppin,compstate,compdist," +
                 "compemail,complicno,complicno1,complicno2,complicno3,complicno4,complicno5,comptin,comppan,comptds," +
                 "comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,signname,signpasswrd,signemail,signques," +
-                "signans,compid,brnid,machid,Updt,sbtype,nmdec)values('" + dtcomp.Rows[0]["company"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["compadd"].ToString() + "','" + dtcomp.Rows[0]["compadd1"].ToString() + "','" + dtcomp.Rows[0]["compadd2"].ToString() + "','" + dtcomp.Rows[0]["comptown"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["comppin"].ToString() + "','" + dtcomp.Rows[0]["compstate"].ToString() + "','" + dtcomp.Rows[0]["compdist"].ToString() + "','" + dtcomp.Rows[0]["compemail"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["complicno"].ToString() + "','" + dtcomp.Rows[0]["complicno1"].ToString() + "','" + dtcomp.Rows[0]["complicno2"].ToString() + "','" + dtcomp.Rows[0]["complicno3"].ToString() + "','" + dtcomp.Rows[0]["complicno4"].ToString() + "','" + dtcomp.Rows[0]["complicno5"].ToString() + "','" + dtcomp.Rows[0]["comptin"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["comppan"].ToString() + "','" + dtcomp.Rows[0]["comptds"].ToString() + "','" + dtcomp.Rows[0]["comptelno"].ToString() + "','" + dtcomp.Rows[0]["comptelno1"].ToString() + "','" + dtcomp.Rows[0]["comptelno2"].ToString() + "','" + dtcomp.Rows[0]["compmob"].ToString() + "','" + dtcomp.Rows[0]["compmob1"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["compmob2"].ToString() + "','" + dtcomp.Rows[0]["compfax"].ToString() + "','" + dtcomp.Rows[0]["signname"].ToString() + "','" + dtcomp.Rows[0]["signpasswrd"].ToString() + "','" + dtcomp.Rows[0]["signemail"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["signques"].ToString() + "','" + dtcomp.Rows[0]["signans"].ToString() + "','" + dtcomp.Rows[0]["compid"].ToString() + "','" + dtcomp.Rows[0]["brnid"].ToString() + "','" + dtcomp.Rows[0]["machid"].ToString() + "'" +
-                ",'" + dtcomp.Rows[0]["Updt"].ToString() + "','" + dtcomp.Rows[0]["sbtype"].ToString() + "','" + dtcomp.Rows[0]["nmdec"].ToString() + "')", cn);
+                "signans,compid,brnid,machid,Updt,sbtype,nmdec)values('" + SqlText(dtcomp.Rows[0]["company"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["compadd"]) + "','" + SqlText(dtcomp.Rows[0]["compadd1"]) + "','" + SqlText(dtcomp.Rows[0]["compadd2"]) + "','" + SqlText(dtcomp.Rows[0]["comptown"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["comppin"]) + "','" + SqlText(dtcomp.Rows[0]["compstate"]) + "','" + SqlText(dtcomp.Rows[0]["compdist"]) + "','" + SqlText(dtcomp.Rows[0]["compemail"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["complicno"]) + "','" + SqlText(dtcomp.Rows[0]["complicno1"]) + "','" + SqlText(dtcomp.Rows[0]["complicno2"]) + "','" + SqlText(dtcomp.Rows[0]["complicno3"]) + "','" + SqlText(dtcomp.Rows[0]["complicno4"]) + "','" + SqlText(dtcomp.Rows[0]["complicno5"]) + "','" + SqlText(dtcomp.Rows[0]["comptin"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["comppan"]) + "','" + SqlText(dtcomp.Rows[0]["comptds"]) + "','" + SqlText(dtcomp.Rows[0]["comptelno"]) + "','" + SqlText(dtcomp.Rows[0]["comptelno1"]) + "','" + SqlText(dtcomp.Rows[0]["comptelno2"]) + "','" + SqlText(dtcomp.Rows[0]["compmob"]) + "','" + SqlText(dtcomp.Rows[0]["compmob1"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["compmob2"]) + "','" + SqlText(dtcomp.Rows[0]["compfax"]) + "','" + SqlText(dtcomp.Rows[0]["signname"]) + "','" + SqlText(dtcomp.Rows[0]["signpasswrd"]) + "','" + SqlText(dtcomp.Rows[0]["signemail"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["signques"]) + "','" + SqlText(dtcomp.Rows[0]["signans"]) + "','" + SqlText(dtcomp.Rows[0]["compid"]) + "','" + SqlText(dtcomp.Rows[0]["brnid"]) + "','" + SqlText(dtcomp.Rows[0]["machid"]) + "'" +
+                ",'" + SqlText(dtcomp.Rows[0]["Updt"]) + "','" + SqlText(dtcomp.Rows[0]["sbtype"]) + "','" + SqlText(dtcomp.Rows[0]["nmdec"]) + "')", cn);
                 insrt.ExecuteNonQuery();
 
                 DataTable dtusr = new DataTable();
@@ -99,13 +99,15 @@ namespace Fenlevio.Admin
                     insrtusr.ExecuteNonQuery();
                     for (int i = 0; i < dtusr.Rows.Count; i++)
                     {
-                        insrtusr = new SQLiteCommand("insert into userinfo ( usrid , UsrName , UsrData , UsrType , UsrPwd , Brnid , Udt ) values('" + dtusr.Rows[i]["UsrId"].ToString() + "','" + GlobalClass.Encrypt(dtusr.Rows[i]["UsrName"].ToString()) + "','" + dtusr.Rows[i]["UsrData"].ToString() + "','" + dtusr.Rows[i]["UsrType"].ToString() + "','" + GlobalClass.Encrypt(dtusr.Rows[i]["UsrPwd"].ToString()) + "','" + dtusr.Rows[i]["Brnid"].ToString() + "','" + dtusr.Rows[i]["Udt"].ToString() + "')", cn);
+                        insrtusr = new SQLiteCommand("insert into userinfo ( usrid , UsrName , UsrData , UsrType , UsrPwd , Brnid , Udt ) values('" + SqlText(dtusr.Rows[i]["UsrId"]) + "','" + SqlText(GlobalClass.Encrypt(dtusr.Rows[i]["UsrName"].ToString())) + "','" + SqlText(dtusr.Rows[i]["UsrData"]) + "','" + SqlText(dtusr.Rows[i]["UsrType"]) + "','" + SqlText(GlobalClass.Encrypt(dtusr.Rows[i]["UsrPwd"].ToString())) + "','" + SqlText(dtusr.Rows[i]["Brnid"]) + "','" + SqlText(dtusr.Rows[i]["Udt"]) + "')", cn);
                         insrtusr.ExecuteNonQuery();
                     }
                 }
 
                 #region INSERT usrmenu
                 SQLiteTransaction trans = cn.BeginTransaction();
+                try
+                {
                 SQLiteParameter parameter = new SQLiteParameter();
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = cn;
@@ -123,13 +125,13 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dtcompmenu.Rows.Count; i++)
                     {
                         insrtcompmenu.CommandText = "insert into usrmenu(CompId,BrnId,UsrId,Menukey,MenuParent,MenuTxt,MenuBar,MenuCmnd,Mbarno,Shw,Auth,MachMenu,NoVoch," +
-                        "NoDays,EntPrg,MinShw,Skipfor,KeyTxt,KeyLbl,PrnType,SlId,Updt) values ('" + dtcompmenu.Rows[i]["CompId"].ToString() + "','" + dtcompmenu.Rows[i]["Brnid"].ToString() + "',"
-                        + "'" + dtcompmenu.Rows[i]["UsrId"].ToString() + "','" + dtcompmenu.Rows[i]["Menukey"].ToString() + "','" + dtcompmenu.Rows[i]["MenuParent"].ToString() + "'"
-                        + ",'" + dtcompmenu.Rows[i]["MenuTxt"].ToString() + "','" + dtcompmenu.Rows[i]["MenuBar"].ToString() + "','" + dtcompmenu.Rows[i]["MenuCmnd"].ToString() + "','" + dtcompmenu.Rows[i]["Mbarno"].ToString() + "'"
-                        + ",'" + dtcompmenu.Rows[i]["Show"].ToString() + "','" + dtcompmenu.Rows[i]["Auth"].ToString() + "','" + dtcompmenu.Rows[i]["MachMenu"].ToString() + "','" + dtcompmenu.Rows[i]["NoVoch"].ToString() + "'"
-                        + ",'" + dtcompmenu.Rows[i]["NoDays"].ToString() + "','" + dtcompmenu.Rows[i]["EntPrg"].ToString() + "','" + dtcompmenu.Rows[i]["MinShw"].ToString() + "'"
-                        + ",'" + dtcompmenu.Rows[i]["Skipfor"].ToString() + "','" + dtcompmenu.Rows[i]["KeyTxt"].ToString() + "','" + dtcompmenu.Rows[i]["KeyLbl"].ToString() + "','" + dtcompmenu.Rows[i]["PrnType"].ToString() + "'"
-                        + ",'" + dtcompmenu.Rows[i]["SlId"].ToString() + "','" + dtcompmenu.Rows[i]["Updt"].ToString() + "')";
+                        "NoDays,EntPrg,MinShw,Skipfor,KeyTxt,KeyLbl,PrnType,SlId,Updt) values ('" + SqlText(dtcompmenu.Rows[i]["CompId"]) + "','" + SqlText(dtcompmenu.Rows[i]["Brnid"]) + "',"
+                        + "'" + SqlText(dtcompmenu.Rows[i]["UsrId"]) + "','" + SqlText(dtcompmenu.Rows[i]["Menukey"]) + "','" + SqlText(dtcompmenu.Rows[i]["MenuParent"]) + "'"
+                        + ",'" + SqlText(dtcompmenu.Rows[i]["MenuTxt"]) + "','" + SqlText(dtcompmenu.Rows[i]["MenuBar"]) + "','" + SqlText(dtcompmenu.Rows[i]["MenuCmnd"]) + "','" + SqlText(dtcompmenu.Rows[i]["Mbarno"]) + "'"
+                        + ",'" + SqlText(dtcompmenu.Rows[i]["Show"]) + "','" + SqlText(dtcompmenu.Rows[i]["Auth"]) + "','" + SqlText(dtcompmenu.Rows[i]["MachMenu"]) + "','" + SqlText(dtcompmenu.Rows[i]["NoVoch"]) + "'"
+                        + ",'" + SqlText(dtcompmenu.Rows[i]["NoDays"]) + "','" + SqlText(dtcompmenu.Rows[i]["EntPrg"]) + "','" + SqlText(dtcompmenu.Rows[i]["MinShw"]) + "'"
+                        + ",'" + SqlText(dtcompmenu.Rows[i]["Skipfor"]) + "','" + SqlText(dtcompmenu.Rows[i]["KeyTxt"]) + "','" + SqlText(dtcompmenu.Rows[i]["KeyLbl"]) + "','" + SqlText(dtcompmenu.Rows[i]["PrnType"]) + "'"
+                        + ",'" + SqlText(dtcompmenu.Rows[i]["SlId"]) + "','" + SqlText(dtcompmenu.Rows[i]["Updt"]) + "')";
 
 
                         insrtcompmenu.ExecuteNonQuery();
@@ -138,6 +140,12 @@ namespace Fenlevio.Admin
                     }
                 }
                 trans.Commit();
+                }
+                catch
+                {
+                    trans.Rollback();
+                    throw;
+                }
                 #endregion
 
                 #region INSERT Mac
@@ -231,15 +239,28 @@ namespace Fenlevio.Admin
             prg1.Close();
         }
 
+        private static string SqlText(object v)
+        {
+            return v.ToString().Replace("'", "''");
+        }
+
         private void UpdateExe()
         {
-            WebClient wc = new WebClient();
-            wc.DownloadFile(GlobalClass.QbillsPath + "/update/Qbills1.exe.zip", "Qbills1.exe.zip");
-            FileInfo fi = new FileInfo("Qbills1.exe.zip");
-            GlobalClass.Decompress(fi);
-            Process.Start("UExe.bat");
-            this.Invoke(new MyDelegate(ProgFrmClose));
-            this.Invoke(new MyDelegate(CloseApp));
+            try
+            {
+                WebClient wc = new WebClient();
+                wc.DownloadFile(GlobalClass.QbillsPath + "/update/Qbills1.exe.zip", "Qbills1.exe.zip");
+                FileInfo fi = new FileInfo("Qbills1.exe.zip");
+                GlobalClass.Decompress(fi);
+                Process.Start("UExe.bat");
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                this.Invoke(new MyDelegate(CloseApp));
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message, "Message");
+            }
         }
 
         private void CloseApp()
