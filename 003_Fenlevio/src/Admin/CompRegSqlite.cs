@@ -425,6 +425,12 @@ namespace Fenlevio.Admin
                 txtUsrIdM.Focus();
                 return false;
             }
+            if ((txtCompM.Text + txtUsrIdM.Text + txtPwdM.Text + txtCmpNameM.Text + txtAcyearM.Text + txtMacAbrM.Text).Contains("~"))
+            {
+                MessageBox.Show("The character ~ is not allowed", "Message");
+                txtCompM.Focus();
+                return false;
+            }
             if (GlobalClass.IsConnected(GlobalClass.FenlevioPath + "/TextFiles/Tax/NewComp.aspx") == false)
             {
                 MessageBox.Show("Remote Location Not Found", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
