@@ -77,6 +77,8 @@ namespace Fenlevio.Admin
         //New Thread Function For Sql2014 DownLoad
         private void LoadSql2014()
         {
+            try
+            {
             if (System.IntPtr.Size == 8)
             {
                 WebClient web = new WebClient();
@@ -96,6 +98,11 @@ namespace Fenlevio.Admin
                 {
                     System.Diagnostics.Process.Start(GlobalClass.ActualPathForSoft("sql32-2014.exe"));
                 }
+            }
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message);
             }
             this.Invoke(new MyDelegate(ProgFrmClose));
         }
@@ -170,7 +177,7 @@ namespace Fenlevio.Admin
 
         private void btnServices_Click(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process.Start("services.exe");
+            System.Diagnostics.Process.Start("services.msc");
         }
 
         private void lblShowPwd_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -197,8 +204,9 @@ namespace Fenlevio.Admin
                         GlobalClassSqlSev.Sqlcon.Close();
                         this.Invoke(new MyDelegate(DispMsgRepaid));
 
-                        SqlConnection Sqlcon = new SqlConnection
-                           ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI");
+                        using (SqlConnection Sqlcon = new SqlConnection
+                           ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI"))
+                        {
 
                         if (Sqlcon.State.ToString() == "Closed")
                         {
@@ -211,6 +219,7 @@ namespace Fenlevio.Admin
                         GlobalClass.GlobalQry = SqlCmd.CommandText;
                         SqlCmd.CommandTimeout = 60000;
                         SqlCmd.ExecuteNonQuery();
+                        }
                         this.Invoke(new MyDelegate(ProgFrmClose));
                         Application.ExitThread();
                     }
@@ -237,8 +246,9 @@ namespace Fenlevio.Admin
                             GlobalClassSqlSev.Sqlcon.Close();
                             this.Invoke(new MyDelegate(DispMsgRepaid));
 
-                            SqlConnection Sqlcon = new SqlConnection
-                                            ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI");
+                            using (SqlConnection Sqlcon = new SqlConnection
+                                            ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI"))
+                            {
 
                             if (Sqlcon.State.ToString() == "Closed")
                             {
@@ -251,6 +261,7 @@ namespace Fenlevio.Admin
                             GlobalClass.GlobalQry = SqlCmd.CommandText;
                             SqlCmd.CommandTimeout = 60000;
                             SqlCmd.ExecuteNonQuery();
+                            }
                             this.Invoke(new MyDelegate(ProgFrmClose));
                             Application.ExitThread();
                         }
@@ -275,8 +286,9 @@ namespace Fenlevio.Admin
                     GlobalClassSqlSev.Sqlcon.Close();
                     this.Invoke(new MyDelegate(DispMsgRepaid));
 
-                    SqlConnection Sqlcon = new SqlConnection
-                     ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI");
+                    using (SqlConnection Sqlcon = new SqlConnection
+                     ("Data Source=.; Initial Catalog=master; Integrated Security=SSPI"))
+                    {
 
                     if (Sqlcon.State.ToString() == "Closed")
                     {
@@ -292,6 +304,7 @@ namespace Fenlevio.Admin
                     GlobalClass.GlobalQry = SqlCmd.CommandText;
                     SqlCmd.CommandTimeout = 60000;
                     SqlCmd.ExecuteNonQuery();                    
+                    }
                     this.Invoke(new MyDelegate(ProgFrmClose));
                     Application.ExitThread();
                 }
