@@ -290,13 +290,22 @@ namespace Fenlevio.Admin
 
         private void btnStopSqlService_Click(object sender, EventArgs e)
         {
-            System.ServiceProcess.ServiceController service = new System.ServiceProcess.ServiceController("MSSQLSERVER");
-            TimeSpan timeout = TimeSpan.FromMinutes(1);
-
-            if (service.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
+            try
             {
-                service.Stop();
-                service.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, timeout);
+                using (System.ServiceProcess.ServiceController service = new System.ServiceProcess.ServiceController("MSSQLSERVER"))
+                {
+                    TimeSpan timeout = TimeSpan.FromMinutes(1);
+
+                    if (service.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
+                    {
+                        service.Stop();
+                        service.WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, timeout);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -342,7 +351,8 @@ namespace Fenlevio.Admin
                 // This connects to master on the local default instance with Windows login, not
                 // with the saved server and login. The database has to be altered from outside
                 // itself, so this only reaches a database on this machine.
-                SqlConnection con = new SqlConnection("Data Source=.; Initial Catalog=master; Integrated Security=SSPI");
+                using (SqlConnection con = new SqlConnection("Data Source=.; Initial Catalog=master; Integrated Security=SSPI"))
+                {
                 if (con.State.ToString() == "Closed")
                 {
                     con.Open();
@@ -357,17 +367,20 @@ namespace Fenlevio.Admin
                 // end reopens the database to everyone. If a statement fails, the rest of the
                 // batch may not run, and the database can be left in EMERGENCY or SINGLE_USER
                 // mode.
-                SqlCommand sqlCmd_StockRegister = new SqlCommand("EXEC sp_resetstatus [" + dbName + "];" +
+                using (SqlCommand sqlCmd_StockRegister = new SqlCommand("EXEC sp_resetstatus [" + dbName + "];" +
                     "ALTER DATABASE [" + dbName + "] SET EMERGENCY;" +
                     "DBCC checkdb([" + dbName + "]);" +
                     "ALTER DATABASE [" + dbName + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE;" +
                     "DBCC CheckDB ([" + dbName + "], REPAIR_ALLOW_DATA_LOSS);" +
-                    "ALTER DATABASE [" + dbName + "] SET MULTI_USER", con);
+                    "ALTER DATABASE [" + dbName + "] SET MULTI_USER", con))
+                {
                 GlobalClass.GlobalQry = sqlCmd_StockRegister.CommandText;
                 // CommandTimeout is in seconds, so 60000 is about 16.7 hours. A repair of a large
                 // database must not be cut off partway.
                 sqlCmd_StockRegister.CommandTimeout = 60000;
                 sqlCmd_StockRegister.ExecuteNonQuery();
+                }
+                }
                 // The progress dialog is closed on both success and failure. Otherwise the modal
                 // ShowDialog in btnSuspect_Click would never return.
                 this.Invoke(new MyDelegate(ProgFrmClose));
