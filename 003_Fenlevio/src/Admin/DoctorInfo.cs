@@ -730,9 +730,8 @@ namespace Fenlevio.Admin
                         Clear();
                     }
                 }
-                // The update keys on docid from dgvX1.CurrentRow. The grid's current row must
-                // still be the record that was opened; otherwise another doctor's row is
-                // overwritten or CurrentRow is null.
+                // The update keys on the docid of the DVUsers row at CurRowIndex, which is the
+                // record last opened from the grid or stepped to on the entry form.
                 if (flg == 0)
                 {
                     SqlCommand cmd = new SqlCommand();
@@ -745,7 +744,7 @@ namespace Fenlevio.Admin
                     cmd.Parameters.AddWithValue("@addr1", txtDoctAddr1.Text.Trim());
                     cmd.Parameters.AddWithValue("@addr2", txtDoctAddr2.Text.Trim());
                     cmd.Parameters.AddWithValue("@phno", txtDoctMob.Text.Trim());
-                    cmd.Parameters.AddWithValue("@docid", dgvX1.CurrentRow.Cells["docid"].Value.ToString());
+                    cmd.Parameters.AddWithValue("@docid", DVUsers[CurRowIndex]["Docid"].ToString());
                     cmd.ExecuteNonQuery();
                     panelStatus.Text = "Doctor information updated successfully";
                     Clear();
@@ -1074,12 +1073,16 @@ namespace Fenlevio.Admin
         }
 
         /// <summary>
-        /// Indx counts rows of DVUsers as currently filtered and sorted, not table order. Only the
-        /// name is copied into the form, and the form switches to edit mode.
+        /// Indx counts rows of DVUsers as currently filtered and sorted, not table order. The
+        /// name, address lines, town and phone are copied into the form, and the form switches to edit mode.
         /// </summary>
         private void datafetch(int Indx)
         {
             txtUName.Text = DVUsers[Indx]["Name"].ToString();
+            txtDoctAddr1.Text = DVUsers[Indx]["Addr1"].ToString();
+            txtDoctAddr2.Text = DVUsers[Indx]["Addr2"].ToString();
+            txtDoctTown.Text = DVUsers[Indx]["Town"].ToString();
+            txtDoctMob.Text = DVUsers[Indx]["Phno"].ToString();
             flg = 0;
         }
 
@@ -1096,7 +1099,7 @@ namespace Fenlevio.Admin
                 {
                     if (GridViewName.Rows.Count > 0)
                     {
-                        GridViewName.CurrentCell = GridViewName.Rows[RowIndex].Cells["Name"];
+                        GridViewName.CurrentCell = GridViewName.Rows[Math.Min(RowIndex, GridViewName.Rows.Count - 1)].Cells["Name"];
                         GridViewName.Focus();
                     }
                 }
@@ -1109,8 +1112,8 @@ namespace Fenlevio.Admin
         }
 
         /// <summary>
-        /// Handles End, Top, Next and Prev for either view. dvusr only gates on emptiness, while
-        /// the bounds are taken from DVUsers or dvlog depending on which grid is visible.
+        /// Handles End, Top, Next and Prev for either view. dvusr gates on emptiness and picks the
+        /// view for End and Top; Next and Prev take bounds from DVUsers or dvlog depending on which grid is visible.
         /// </summary>
         private void RowNavigation(DataView dvusr, string ButtonName)
         {
@@ -1118,7 +1121,7 @@ namespace Fenlevio.Admin
             {
                 if (dvusr.Count > 0)
                 {
-                    if (CurRowIndex < DVUsers.Count - 1)
+                    if (dvusr == DVUsers)
                     {
                         CurRowIndex = DVUsers.Count - 1;
                         datafetch(CurRowIndex);
@@ -1135,7 +1138,7 @@ namespace Fenlevio.Admin
             {
                 if (dvusr.Count > 0)
                 {
-                    if (CurRowIndex < DVUsers.Count - 1)
+                    if (dvusr == DVUsers)
                     {
                         CurRowIndex = 0;
                         datafetch(CurRowIndex);
@@ -1223,7 +1226,7 @@ namespace Fenlevio.Admin
 
         /// <summary>
         /// If the list has never been loaded (DVUsers empty), End loads it first and then
-        /// navigates. The log is loaded on demand the same way when the doctor grid is hidden.
+        /// navigates. The log is loaded on demand the same way when panel2 shows without the doctor grid.
         /// </summary>
         private void btnnEnd_Click(object sender, EventArgs e)
         {
@@ -1242,14 +1245,14 @@ namespace Fenlevio.Admin
             }
             if (dvlog.Count == 0)
             {
-                if (!dgvX1.Visible)
+                if (!dgvX1.Visible && panel2.Visible)
                 {
                     flag = DisplayLog(txtSrchX.Text.Trim());
                     RowNavigation(dvlog, "End");
                     return;
                 }
             }
-            else if (!dgvX1.Visible)
+            else if (!dgvX1.Visible && panel2.Visible)
             {
                 RowNavigation(dvlog, "End");
             }
@@ -1272,14 +1275,14 @@ namespace Fenlevio.Admin
             }
             if (dvlog.Count == 0)
             {
-                if (!dgvX1.Visible)
+                if (!dgvX1.Visible && panel2.Visible)
                 {
                     flag = DisplayLog(txtSrchX.Text.Trim());
                     RowNavigation(dvlog, "Top");
                     return;
                 }
             }
-            else if (!dgvX1.Visible)
+            else if (!dgvX1.Visible && panel2.Visible)
             {
                 RowNavigation(dvlog, "Top");
             }
@@ -1461,7 +1464,7 @@ namespace Fenlevio.Admin
         /// </summary>
         private void dgvX1_PreviewKeyDown_1(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && dgvX1.CurrentRow != null)
             {
                 CurRowIndex = dgvX1.CurrentRow.Index;
                 panel4.Visible = true;
