@@ -190,7 +190,7 @@ namespace Fenlevio.Admin
 
 
             dvlog = new DataView(dtGroupInfo);
-            dvlog.RowFilter = "groupname like '" + find + "%'";
+            dvlog.RowFilter = "groupname like '" + find.Replace("'", "''") + "%'";
             dgvlog.DataSource = dvlog;
 
 
@@ -305,6 +305,8 @@ namespace Fenlevio.Admin
         private void BtnFind_Click(object sender, EventArgs e)
         {
             bool flg = Display(txtSrchX.Text.Trim());
+            if (CurRowsIndex >= dgvGroup.Rows.Count)
+                CurRowsIndex = 0;
             if (flg)
             {
                 richTxtlog.Visible = false;
@@ -375,7 +377,7 @@ namespace Fenlevio.Admin
 
 
             dvGrroupInfo = new DataView(dtGroupInfo);
-            dvGrroupInfo.RowFilter = "groupname like '" + find + "%'";
+            dvGrroupInfo.RowFilter = "groupname like '" + find.Replace("'", "''") + "%'";
             dgvGroup.DataSource = dvGrroupInfo;
 
 
@@ -418,14 +420,14 @@ namespace Fenlevio.Admin
         {
             if (dgvGroup.Visible)
             {
-                dvGrroupInfo.RowFilter = "groupname LIKE '%" + txtSrchX.Text.Trim() + "%'";
+                dvGrroupInfo.RowFilter = "groupname LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
                 dgvGroup.DataSource = dvGrroupInfo;
                 BtnVisible();
             }
             else
             {
-                dvlog.RowFilter = "groupname LIKE '%" + txtSrchX.Text.Trim() + "%'  or username Like'%" + txtSrchX.Text.Trim() + "%'";
-                dgvGroup.DataSource = dvlog;
+                dvlog.RowFilter = "groupname LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or username Like'%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
+                dgvlog.DataSource = dvlog;
                 BtnVisible();
             }
 
@@ -590,7 +592,7 @@ namespace Fenlevio.Admin
                     }
                     else
                     {
-                        if (CurRowsIndex < dvlog.Count )
+                        if (CurRowsIndex < dvlog.Count - 1)
                         {
                             CurRowsIndex++;
                             GridNavigation(dgvlog, CurRowsIndex);
@@ -756,7 +758,7 @@ namespace Fenlevio.Admin
 
         private void dgvGroup_Preview(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && dgvGroup.CurrentRow != null)
             {
                 CurRowsIndex = dgvGroup.CurrentRow.Index;
                     GrpIdGlobal = Convert.ToInt32(dgvGroup.Rows[CurRowsIndex].Cells["GrpId"].Value);
@@ -840,14 +842,17 @@ namespace Fenlevio.Admin
             }
             else
             {
-                if (dgvGroup.Rows.Count > 0)
+                if (dgvGroup.Rows.Count > 0 && dgvGroup.CurrentRow != null)
                 {
                     CurRowsIndex = dgvGroup.CurrentRow.Index;
  
                 }
-                 GrpIdGlobal = Convert.ToInt32(dgvGroup.Rows[CurRowsIndex].Cells["GrpId"].Value);
-                flg = 0;
-                DataFetch(dgvGroup.CurrentRow.Index);
+                if (dgvGroup.Rows.Count > 0 && dgvGroup.CurrentRow != null)
+                {
+                    GrpIdGlobal = Convert.ToInt32(dgvGroup.Rows[CurRowsIndex].Cells["GrpId"].Value);
+                    flg = 0;
+                    DataFetch(dgvGroup.CurrentRow.Index);
+                }
                 panel2.Visible = false;
                 panel1.Visible = true;
                 TxtGrpName.Focus();
