@@ -33,7 +33,7 @@ namespace Fenlevio.Admin
 
             panel7.Visible = false;
 
-            MskFrmToInvdt.Value = System.DateTime.Now;
+            MskFrmToInvdt.Value = System.DateTime.Now > MskFrmToInvdt.MaxDate ? MskFrmToInvdt.MaxDate : (System.DateTime.Now < MskFrmToInvdt.MinDate ? MskFrmToInvdt.MinDate : System.DateTime.Now);
         }
 
         private void FrmToInvNo()
@@ -170,6 +170,17 @@ namespace Fenlevio.Admin
                             sqry = "update invmaster set invdt=@invdt,rcvdt=@invdt where brnid=@brnid and acyear=@acyear and sysno = @sysno" + i + " and vctype=1;";
                         else
                             sqry = sqry + "update invmaster set invdt=@invdt,rcvdt=@invdt where brnid=@brnid and acyear=@acyear and sysno = @sysno" + i + " and vctype=1;";
+
+                        // The server accepts at most 2100 parameters per command, so long
+                        // batches are sent in parts.
+                        if (cmd.Parameters.Count >= 2000)
+                        {
+                            cmd.CommandText = sqry;
+                            cmd.ExecuteNonQuery();
+                            sqry = "";
+                            while (cmd.Parameters.Count > 3)
+                                cmd.Parameters.RemoveAt(3);
+                        }
                     }
                 }
 
@@ -177,8 +188,8 @@ namespace Fenlevio.Admin
                 // still reloaded below.
                 if (sqry != "")
                 {
-                    // All ticked rows go to the server as one batch of UPDATE statements run by a
-                    // single ExecuteNonQuery.
+                    // The remaining ticked rows go to the server as one batch of UPDATE statements
+                    // run by a single ExecuteNonQuery.
                     cmd.CommandText = sqry;
                     cmd.ExecuteNonQuery();
                 }
@@ -225,9 +236,15 @@ namespace Fenlevio.Admin
             cmd.Parameters.AddWithValue("@sysno", GlobalSysno);
             cmd.Parameters.AddWithValue("@invno", txtInvNo.Text.Trim());
             cmd.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
-            cmd.ExecuteNonQuery();
+            int rowsUpdated = cmd.ExecuteNonQuery();
             
             txtInvNo.Focus();
+
+            if (rowsUpdated == 0)
+            {
+                panelEx1.Text = "No invoice updated";
+                return;
+            }
 
             // Resetting to "0" ties the next Save to a new lookup rather than to the invoice just
             // saved.
