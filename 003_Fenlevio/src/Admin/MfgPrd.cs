@@ -260,13 +260,17 @@ namespace Fenlevio.Admin
                 dgvX1.Visible = true;
                 dgvX1.BringToFront();
 
+                if (CurRowIndex > DVComps.Count - 1)
+                {
+                    CurRowIndex = DVComps.Count - 1;
+                }
                 GridNavigation(dgvX1, CurRowIndex);
             }
             BtnVisible();
             if (dgvX1.Rows.Count > 0)
             {
                 dgvX1.Focus();
-                // This assumes CurRowIndex is still below the row count after the reload.
+                // CurRowIndex was brought within the row count above.
                 dgvX1.CurrentCell = dgvX1.Rows[CurRowIndex].Cells["Mfgname"];
 
                 dgvX1.Columns["active"].Visible = false;
@@ -338,7 +342,7 @@ namespace Fenlevio.Admin
 
         public void dispCompInfo(int brnid, int Mfgid)
         {
-            string SQLRecord1 = "select mfgid, mfgname,BillDes,case when cmptype =1 then 'Stockist' when Cmptype = 2 then 'Supper Stockist'  when Cmptype=3 then 'C&A' when Cmptype=4 then 'C&F' else 'Stockist' end as 'Type', brnid from mfgmast where brnid='" + GlobalClass.GlobalBrID + "' and mfgid='" + Mfgid + "'";
+            string SQLRecord1 = "select mfgid, mfgname,BillDes,case when cmptype =1 then 'Stockist' when Cmptype = 2 then 'Supper Stockist'  when Cmptype=3 then 'C&A' when Cmptype=4 then 'C&F' else 'Stockist' end as 'Type', brnid, Active from mfgmast where brnid='" + GlobalClass.GlobalBrID + "' and mfgid='" + Mfgid + "'";
             DataTable dtInfo = new DataTable();
             SqlDataAdapter daInfo = new SqlDataAdapter(SQLRecord1, GlobalClassSqlSev.Sqlcon);
             daInfo.Fill(dtInfo);
@@ -346,20 +350,21 @@ namespace Fenlevio.Admin
             {
                 txtCompName.Text = dtInfo.Rows[0]["mfgname"].ToString();
                 txtCompShortName.Text = dtInfo.Rows[0]["BillDes"].ToString();
+                chkMfgActice.Checked = !(dtInfo.Rows[0]["Active"].ToString() == "" || dtInfo.Rows[0]["Active"].ToString() == "0");
                 
-                if (dtInfo.Rows[0]["Type"].ToString() == "1")
+                if (dtInfo.Rows[0]["Type"].ToString() == "Stockist")
                 {
                     cmbComptype.SelectedIndex = 0;
                 }
-                else if (dtInfo.Rows[0]["Type"].ToString() == "2")
+                else if (dtInfo.Rows[0]["Type"].ToString() == "Supper Stockist")
                 {
                     cmbComptype.SelectedIndex = 1;
                 }
-                else if (dtInfo.Rows[0]["Type"].ToString() == "3")
+                else if (dtInfo.Rows[0]["Type"].ToString() == "C&A")
                 {
                     cmbComptype.SelectedIndex = 2;
                 }
-                else if (dtInfo.Rows[0]["Type"].ToString() == "4")
+                else if (dtInfo.Rows[0]["Type"].ToString() == "C&F")
                 {
                     cmbComptype.SelectedIndex = 3;
                 }
@@ -718,6 +723,11 @@ namespace Fenlevio.Admin
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            // From the list, Delete acts on the highlighted row.
+            if (panel2.Visible && dgvX1.CurrentRow != null)
+            {
+                CompIdGlobal = Convert.ToInt32(dgvX1.CurrentRow.Cells["mfgid"].Value);
+            }
             // One stock batch row for this manufacturer is enough to block the delete, so TOP 1
             // avoids reading more.
             SqlDataAdapter da2 = new SqlDataAdapter("select top 1 batchinfo.sysprd from stockinfo,batchinfo where batchinfo.sysprd = stockinfo.sysprd and stockinfo.mfgid='" + CompIdGlobal + "'", GlobalClassSqlSev.Sqlcon);
