@@ -77,9 +77,13 @@ namespace Fenlevio.Admin
                     SaveData();
                     savaDataSalmtrn();
                 }
+                else
+                {
+                    return;
+                }
             }
-            // Runs on every path, including when ValidData fails, so the entered fields are
-            // emptied in that case too.
+            // Runs on every path except a failed ValidData, so the entered fields stay for
+            // correction in that case.
             ClearText();
         }
 
@@ -89,8 +93,12 @@ namespace Fenlevio.Admin
             {
                 for (int i = 0; i < dgvsalesman.Rows.Count; i++)
                 {
-                    // An empty cell (null Value) throws here and in the reads below, and the loop
-                    // stops at that row.
+                    // A row with an empty cell (null Value) is skipped, since the reads below need
+                    // every value.
+                    if (HasEmptyCell(dgvsalesman.Rows[i]))
+                    {
+                        continue;
+                    }
                     string slmid = dgvsalesman.Rows[i].Cells["Colslmid"].Value.ToString();
 
                     string lingname = Convert.ToString(((DataGridViewComboBoxCell)dgvsalesman.Rows[i].Cells["Colline"]).FormattedValue.ToString());
@@ -152,9 +160,9 @@ namespace Fenlevio.Admin
                     {
                         SqlCommand cmdTemp1 = new SqlCommand();
                         cmdTemp1.Connection = GlobalClassSqlSev.Sqlcon;
-                        // The update is keyed on fn_sysid and slmid alone, so acyear and brnid of
-                        // the stored row stay as they are.
-                        cmdTemp1.CommandText = "update slmtran set  areaid = @areaid, show =@show,crlimit=@crlimit,crsite=@crsite,nobils=@nobils,lockfor=@lockfor,opbal=@opbal,clbal=@clbal where fn_sysid=@fn_sysid and slmid=@slmid";
+                        // The update is keyed on fn_sysid, slmid, acyear and brnid, so only the row
+                        // of the current year and branch changes.
+                        cmdTemp1.CommandText = "update slmtran set  areaid = @areaid, show =@show,crlimit=@crlimit,crsite=@crsite,nobils=@nobils,lockfor=@lockfor,opbal=@opbal,clbal=@clbal where fn_sysid=@fn_sysid and slmid=@slmid and acyear=@acyear and brnid=@brnid";
                         cmdTemp1.Parameters.AddWithValue("@areaid", areaid);
                         cmdTemp1.Parameters.AddWithValue("@show", showm);
                         cmdTemp1.Parameters.AddWithValue("@crlimit", opbalance);
@@ -165,10 +173,25 @@ namespace Fenlevio.Admin
                         cmdTemp1.Parameters.AddWithValue("@clbal", closeamt);
                         cmdTemp1.Parameters.AddWithValue("@fn_sysid", Fn_sysIdGlobal);
                         cmdTemp1.Parameters.AddWithValue("@slmid", slmid);
+                        cmdTemp1.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                        cmdTemp1.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         cmdTemp1.ExecuteNonQuery();
                     }
                 }
             }
+        }
+
+        private bool HasEmptyCell(DataGridViewRow row)
+        {
+            foreach (string col in new[] { "Colslmid", "Colcrlimit", "Colcrsite", "Colnobill", "Collock", "Colopbalance", "colclbal", "Coldisactive", "Colisdata" })
+            {
+                object v = row.Cells[col].Value;
+                if (v == null || v == DBNull.Value)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private bool ValidData()
@@ -226,6 +249,7 @@ namespace Fenlevio.Admin
             dblDisc.Value = 0.0;
             dblCnd.Value = 0.0;
             dblFight.Value = 0.0;
+            dblFrgtCase.Value = 0.0;
             tabControl1.SelectedTabIndex = 0;
             TxtFname.Focus();
             // Fn_sysIdGlobal is set to 0 just before the test below, so the discount tab is always
