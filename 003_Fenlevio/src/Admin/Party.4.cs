@@ -13,6 +13,8 @@ namespace Fenlevio.Admin
 {
     public partial class Party : Form
     {
+        private bool areaSaved;
+
         private void DGV_Party_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A header double-click gives row index -1; returning here keeps the Rows indexer from
@@ -89,6 +91,7 @@ namespace Fenlevio.Admin
         private void cmbAreaId_Enter(object sender, EventArgs e)
         {
             DataTable DtPartyName = new DataTable();
+            object selArea = cmbAreaId.SelectedValue;
             // The area list is read again on every focus, so an area added through the side panel
             // shows up without reloading the form.
             string strPartyName = "select lineid,linename from lineinfo  where brnid=" + GlobalClass.GlobalBrID;
@@ -97,6 +100,7 @@ namespace Fenlevio.Admin
             cmbAreaId.DataSource = DtPartyName;
             cmbAreaId.DisplayMember = "linename";
             cmbAreaId.ValueMember = "lineid";
+            if (selArea != null) { cmbAreaId.SelectedValue = selArea; }
             SendKeys.Send("{F4}");
         }
 
@@ -206,11 +210,10 @@ namespace Fenlevio.Admin
                     // For this grid the mfgid cell is stored as disid, so discounts here are kept
                     // per manufacturer with distyp 1. If the cell is null, an empty disid is sent.
                     if (DgvMfgmast.Rows[i].Cells["mfgid"].Value != null) { Prdid = DgvMfgmast.Rows[i].Cells["mfgid"].Value.ToString(); }                  
-                    // Updates only a row that already had a discount (an old value is nonzero) and
-                    // still has one (a new value is nonzero). Example: old 5/0, new 7/0 updates;
-                    // old 5/0, new 0/0 matches neither this branch nor the insert below, so the
-                    // stored row is left as it was.
-                    if ((Odisper != DiscPer || Osqdisper != Sqdisper) && ((Odisper != 0 || Osqdisper != 0) && (DiscPer != 0 || Sqdisper != 0)))
+                    // Updates only a row that already had a discount (an old value is nonzero).
+                    // Example: old 5/0, new 7/0 updates; old 5/0, new 0/0 also updates, so the
+                    // stored row is set to zero.
+                    if ((Odisper != DiscPer || Osqdisper != Sqdisper) && (Odisper != 0 || Osqdisper != 0))
                     {
                         cmd.CommandText = "update distran set disper=@disper,sqdisper=@sqdisper,usrdt=getdate(), disid=@disid where disid=@disid and brnid=@brnid and distyp='1' and fn_sysid=@fn_sysid";
                         cmd.Parameters.Clear();
@@ -292,6 +295,7 @@ namespace Fenlevio.Admin
             if (txtArea.Text.Trim() != "")
             {
                 SaveDataArea();
+                if (!areaSaved) { txtArea.Focus(); return; }
                 panelAreaTop.Visible = false;
                 tabControlPanel1.Enabled = true;
                 panelArea.Visible = false;
@@ -322,10 +326,12 @@ namespace Fenlevio.Admin
             da.Fill(dt);
             if (dt.Rows.Count > 0)
             {
+                areaSaved = false;
                 MessageBox.Show("Area is Already Exit");
             }
             else
             {
+                areaSaved = true;
                 // AreaEditFlg picks the mode: Ctrl+N clears it to insert, and Ctrl+E sets it to
                 // rename the area currently selected in cmbAreaId.
                 if (!AreaEditFlg)
