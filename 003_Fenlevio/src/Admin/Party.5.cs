@@ -360,8 +360,7 @@ namespace Fenlevio.Admin
         }
         private void bind()
         {
-            // Fills dtSMan, but the lookup in CellValueChanged reads dtSman, which is a different
-            // field.
+            // Fills dtSMan, which the lookup in CellValueChanged also reads.
             string sql = "SELECT lineid,linename FROM Lineinfo WHERE brnid = @brnid";
             SqlDataAdapter SqlDa = new SqlDataAdapter(sql, GlobalClassSqlSev.Sqlcon);
             SqlDa.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
@@ -486,11 +485,13 @@ namespace Fenlevio.Admin
                     // A single blank means no line is chosen, and then no lookup is made.
                     if (cbo.Items.Count > 0 && cell.Value.ToString() != " ")
                     {
-                        // Finds the line id by its display name. Quotes in the name are not
-                        // escaped, so a name with an apostrophe breaks the filter, and the empty
-                        // catch swallows the error.
-                        DataRow[] row1 = dtSman.Select("linename like '" + (cell.Value).ToString() + "'");
-                        dgvsalesman.CurrentRow.Cells["ColLineid"].Value = row1[0]["lineid"].ToString();
+                        // Finds the line id by its display name; quotes in the name are doubled,
+                        // and an unknown name clears the id.
+                        DataRow[] row1 = dtSMan.Select("linename like '" + (cell.Value).ToString().Replace("'", "''") + "'");
+                        if (row1.Length > 0)
+                            dgvsalesman.CurrentRow.Cells["ColLineid"].Value = row1[0]["lineid"].ToString();
+                        else
+                            dgvsalesman.CurrentRow.Cells["ColLineid"].Value = null;
                     }
                 }
             }
@@ -649,9 +650,9 @@ namespace Fenlevio.Admin
         {
 
 
-            // Only an empty value or exactly 11 characters gets past this check; any other length
+            // Only an empty value or exactly 11 or 15 characters gets past this check; any other length
             // shows the message and keeps focus, but the event is not cancelled.
-            if (txtTin.Text.Trim().Length != 0 && txtTin.Text.Trim().Length != 11)
+            if (txtTin.Text.Trim().Length != 0 && txtTin.Text.Trim().Length != 11 && txtTin.Text.Trim().Length != 15)
             {
                 MessageBox.Show("Please Enter valid Tin Number");
                 txtTin.Focus();
@@ -664,14 +665,14 @@ namespace Fenlevio.Admin
                 if (ENTERED_GSTN.Length > 2)
                 {
                     // The state code is read from positions 2-3 and the entity code from positions
-                    // 0-1, so the first four characters must be digits or Convert throws.
+                    // 0-1; non-digit parts are parsed as zero.
                     s_STATE_CODE = ENTERED_GSTN.Substring(2, 2);
                 }
 
                 double STATE_CODE = 0;
                 if (s_STATE_CODE.Length > 0)
                 {
-                    STATE_CODE = Convert.ToDouble(s_STATE_CODE);
+                    double.TryParse(s_STATE_CODE, out STATE_CODE);
                 }
 
                 string s_ENTITY_CODE = "";
@@ -683,7 +684,7 @@ namespace Fenlevio.Admin
                 int ENTITY_CODE;
                 if (s_ENTITY_CODE.Length > 0)
                 {
-                    ENTITY_CODE = Convert.ToInt32(s_ENTITY_CODE);
+                    int.TryParse(s_ENTITY_CODE, out ENTITY_CODE);
                 }
 
                 string s_INDIVIDUAL_CODE = "";
@@ -695,7 +696,8 @@ namespace Fenlevio.Admin
                 // The individual code is empty unless the text is exactly 11 characters, so for an
                 // empty box this parses only the fixed suffix.
                 string s_TEMP_KEY = s_INDIVIDUAL_CODE + FIXED_TABLE;
-                double d_TEMP_KEY = Convert.ToDouble(s_TEMP_KEY);
+                double d_TEMP_KEY;
+                double.TryParse(s_TEMP_KEY, out d_TEMP_KEY);
                 // Reduces the 11-digit-plus-suffix number modulo 97 using floating point; the key
                 // here is 7 digits plus "2100", so 11 digits, which a double holds exactly.
                 // Example: a key of 194 gives 194 - 97*2 = 0.
