@@ -571,12 +571,11 @@ namespace Fenlevio.Admin
         #region Navigating Using Enter Key in Other Tab
 
         /// <summary>
-        /// Enter on TIN sends focus back to the State field on the Basic tab, not to another field
-        /// on this tab.
+        /// Enter on TIN moves focus to the SRIN field on this tab.
         /// </summary>
         private void txtTin_KeyPress(object sender, KeyPressEventArgs e)
         {
-            GlobalClass.navi(e, txtState);
+            GlobalClass.navi(e, txtSrin);
         }
 
         /// <summary>
