@@ -426,7 +426,10 @@ namespace Fenlevio.Admin
 			}
 			// tprdid is the stockinfo sysprd id bound as ValueMember in BloodGroups, not the
 			// displayed product name.
-			text13 = cmbBolldGroup.SelectedValue.ToString();
+			if (cmbBolldGroup.SelectedValue != null)
+			{
+				text13 = cmbBolldGroup.SelectedValue.ToString();
+			}
 			if (!btnPreviousHistory.Value)
 			{
 				text14 = "0";
@@ -587,6 +590,10 @@ namespace Fenlevio.Admin
 			else if (cmbDonorMaritalStatus.SelectedIndex == 1)
 			{
 				text6 = "2";
+			}
+			else if (cmbDonorMaritalStatus.SelectedIndex == 2)
+			{
+				text6 = "3";
 			}
 			string text7 = GlobalClass.YYYY_MM_DD(dtDonorDbo);
 			string text8 = txtDonorAddress1.Text.Trim();
