@@ -118,10 +118,9 @@ namespace Fenlevio.Admin {
                         command = new System.Data.SqlClient.SqlCommand();
                         command.Connection = GlobalClassSqlSev.Sqlcon;
                         System.Data.SqlClient.SqlCommand updateCommand = command;
-                        // The update matches on party and salesman only. It changes that pair's
-                        // rows for every year and branch, while the insert also stores acyear and
-                        // brnid.
-                        updateCommand.CommandText = "update slmtran set  areaid = @areaid, show =@show,crlimit=@crlimit,crsite=@crsite,nobils=@nobils,lockfor=@lockfor,opbal=@opbal,clbal=@clbal where fn_sysid=@fn_sysid and slmid=@slmid";
+                        // The update matches on party, salesman, year and branch, the same keys
+                        // the insert stores.
+                        updateCommand.CommandText = "update slmtran set  areaid = @areaid, show =@show,crlimit=@crlimit,crsite=@crsite,nobils=@nobils,lockfor=@lockfor,opbal=@opbal,clbal=@clbal where fn_sysid=@fn_sysid and slmid=@slmid and acyear=@acyear and brnid=@brnid";
                         updateCommand.Parameters.AddWithValue("@areaid", lineId);
                         updateCommand.Parameters.AddWithValue("@show", showText);
                         updateCommand.Parameters.AddWithValue("@crlimit", crLimitText);
@@ -132,6 +131,8 @@ namespace Fenlevio.Admin {
                         updateCommand.Parameters.AddWithValue("@clbal", clBalText);
                         updateCommand.Parameters.AddWithValue("@fn_sysid", Fn_sysIdGlobal);
                         updateCommand.Parameters.AddWithValue("@slmid", slmId);
+                        updateCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                        updateCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         command.ExecuteNonQuery();
                     }
                 }
