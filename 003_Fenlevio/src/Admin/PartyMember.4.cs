@@ -122,6 +122,7 @@ namespace Fenlevio.Admin
         /// </summary>
         private void cmbAreaId_Enter(object sender, EventArgs e)
         {
+            object selectedArea = cmbAreaId.SelectedValue;
             DataTable dt = new DataTable();
             // Areas are limited to the current branch.
             string str = "select lineid,linename from lineinfo  where brnid=" + GlobalClass.GlobalBrID;
@@ -130,6 +131,10 @@ namespace Fenlevio.Admin
             cmbAreaId.DataSource = dt;
             cmbAreaId.DisplayMember = "linename";
             cmbAreaId.ValueMember = "lineid";
+            if (selectedArea != null)
+            {
+                cmbAreaId.SelectedValue = selectedArea;
+            }
             SendKeys.Send("{F4}");
         }
         #endregion
@@ -442,6 +447,7 @@ namespace Fenlevio.Admin
         }
         private void btnAddArea_Click(object sender, EventArgs e)
         {
+            AreaEditFlg = false;
             PanelBasicBg.Enabled = false;
             panelArea.Visible = true;
             panelArea.Enabled = true;
