@@ -326,7 +326,7 @@ namespace Fenlevio.Admin
 
         private void DGV_Party_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && DGV_Party.CurrentRow != null && !DGV_Party.CurrentRow.IsNewRow)
             {
                 // Enter loads the current grid row and switches from the find panel to the first
                 // tab with focus on the name.
@@ -641,14 +641,14 @@ namespace Fenlevio.Admin
 
         private void txtTin_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            // Empty is accepted; any other length than 11 shows the message, and focus is put back
-            // on the box without cancelling the event.
-            if (txtTin.Text.Trim().Length != 0 && txtTin.Text.Trim().Length != 11)
+            // Empty and 15-character values are accepted; any other length than 11 shows the
+            // message, and focus is put back on the box without cancelling the event.
+            if (txtTin.Text.Trim().Length != 0 && txtTin.Text.Trim().Length != 11 && txtTin.Text.Trim().Length != 15)
             {
                 MessageBox.Show("Please Enter valid Tin Number");
                 txtTin.Focus();
             }
-            else
+            else if (txtTin.Text.Trim().Length != 15)
             {
                 //check digit
 
