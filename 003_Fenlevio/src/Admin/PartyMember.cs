@@ -380,8 +380,8 @@ namespace Fenlevio.Admin
             string sql = "";
             sql = "SELECT X.Fn_sysId,MFGID DISID, MfgName as 'Company',CASE WHEN distran.disper IS NULL THEN 0.00 ELSE DISTRAN.disper END DISPER ,CASE WHEN distran.sqdisper  IS NULL THEN 0.00 ELSE SQDISPER END SQDISPER, case when distran.disper is null then '00.00' else distran.disper end as Odisper, case when sqdisper is null then '00.00' else sqdisper end as osqdisper,CASE WHEN distran.disid IS NULL THEN 'False' ELSE 'True' END isdata FROM (select fmaster.Fn_sysId, fname,fmaster.brnid, fmTran.acyear from fmTran, fmaster ";
             // The inner query joins fmTran, so a party with no fmTran row returns no rows at all.
-            // A party with rows in several years returns each manufacturer once per acyear.
-            sql = sql + "where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId and fmaster.Fn_sysId = @fnsysid) X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID ";
+            // Only the fmTran row of the current acyear is used, so each manufacturer appears once.
+            sql = sql + "where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId and fmaster.Fn_sysId = @fnsysid and fmTran.acyear = @acyear) X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID ";
             // The distran join matches on branch, discount type 1, year, party and manufacturer
             // id. A missing match leaves the discount columns NULL, and the CASE expressions above
             // turn them into zeros.
@@ -391,6 +391,7 @@ namespace Fenlevio.Admin
             // Fn_sysIdGlobal is 0 until a party is chosen, so for a new entry the list is normally
             // empty.
             adp.SelectCommand.Parameters.AddWithValue("@fnsysid", Fn_sysIdGlobal.ToString());
+            adp.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear.ToString());
             adp.Fill(dt);
             dvmfg = new DataView(dt);
             // Sorts the view by the Company alias. The leading space in the string is accepted.
