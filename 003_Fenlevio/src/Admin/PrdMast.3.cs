@@ -13,6 +13,22 @@ namespace Fenlevio.Admin
         #region: 1.FunctionArea :
 
         /// <summary>
+        /// Adds up the opening stock of the batch rows in the grid, skipping the blank entry row.
+        /// </summary>
+        private double GridOpStk()
+        {
+            double total = 0;
+            foreach (DataGridViewRow row in DGV_Prd.Rows)
+            {
+                if (!row.IsNewRow)
+                {
+                    total += Convert.ToDouble(Convert.ToDecimal(row.Cells["ColOpStk"].Value));
+                }
+            }
+            return total;
+        }
+
+        /// <summary>
         /// Writes every batch row in the grid to batchinfo, updating or inserting each one, and
         /// adds up their opening stock into OpstkGlobal.
         /// </summary>
@@ -283,10 +299,9 @@ namespace Fenlevio.Admin
                     else
                     {
                         string pckid1 = "0";
-                        if (cmbCategory.Text != "")
+                        if (cmbCategory.Text != "" && cmbCategory.SelectedValue != null)
                         {
-                            // If text is typed but nothing is selected, SelectedValue is null and
-                            // ToString throws.
+                            // If text is typed but nothing is selected, the category stays 0.
                             pckid1 = cmbCategory.SelectedValue.ToString();
                         }
 
@@ -408,6 +423,11 @@ namespace Fenlevio.Admin
                         if (dtPrdchk.Rows.Count > 0)
                         {
                             MessageBox.Show("Product Already Exists");
+                            txtPrd.Focus();
+                        }
+                        else if (DGV_Prd.Rows.Cast<DataGridViewRow>().Any(x => !x.IsNewRow) && GridOpStk() != Convert.ToDouble(opstk))
+                        {
+                            MessageBox.Show("Opening Stock not matched");
                             txtPrd.Focus();
                         }
                         else
@@ -675,6 +695,12 @@ namespace Fenlevio.Admin
                         #endregion :
 
                         DGV_Prd.AllowUserToAddRows = false;
+                        if (DGV_Prd.Rows.Count > 0 && GridOpStk() != Convert.ToDouble(opstk))
+                        {
+                            MessageBox.Show("Opening Stock not matched");
+                            txtPrd.Focus();
+                            return;
+                        }
                         // Batch rows are written before the product row. With no batch rows, the
                         // total is set to the field value so the two always agree on this path.
                         if (DGV_Prd.Rows.Count > 0)
@@ -690,8 +716,8 @@ namespace Fenlevio.Admin
                         cmdStk.Connection = GlobalClassSqlSev.Sqlcon;
 
                         // Only these columns change. Stock rate, transfer rate, rate1, rate2, the
-                        // rate-on settings and opening and closing stock keep their stored values.
-                        string upstkinf = "update stockinfo set prdname = @prdname , prdpack = @prdpack,unitid=@unitid,box=@box , unqbarcd = @unqbarcd,prdremark=@prdremark,mfgid=@mfgid,srack =@srack,PRate =@PRate,retrate=@retrate,saldis=@saldis,purdis=@purdis,mrp=@mrp,stkgrpid=@stkgrpid,aldis=@aldis,keepstk=@keepstk,altprd=@altprd,txbfdis=@txbfdis,active=@active,h1=@h1,form6=@form6,pckid=@pckid ,usrdt=getdate(),HSNCode=@HSNCode where sysprd=@sysprd and brnid=@brnid";
+                        // rate-on settings and closing stock keep their stored values.
+                        string upstkinf = "update stockinfo set prdname = @prdname , prdpack = @prdpack,unitid=@unitid,box=@box , unqbarcd = @unqbarcd,prdremark=@prdremark,mfgid=@mfgid,srack =@srack,PRate =@PRate,retrate=@retrate,saldis=@saldis,purdis=@purdis,mrp=@mrp,stkgrpid=@stkgrpid,aldis=@aldis,keepstk=@keepstk,altprd=@altprd,txbfdis=@txbfdis,active=@active,h1=@h1,form6=@form6,pckid=@pckid ,usrdt=getdate(),HSNCode=@HSNCode,opstk=@opstk where sysprd=@sysprd and brnid=@brnid";
                         cmdStk.CommandText = upstkinf;
                         cmdStk.Parameters.AddWithValue("@prdname", prdname);
                         cmdStk.Parameters.AddWithValue("@prdpack", prdpack);
@@ -716,6 +742,7 @@ namespace Fenlevio.Admin
                         cmdStk.Parameters.AddWithValue("@form6", form6);
                         cmdStk.Parameters.AddWithValue("@pckid", pckid1);
                         cmdStk.Parameters.AddWithValue("@HSNCode", r);
+                        cmdStk.Parameters.AddWithValue("@opstk", opstk);
                         cmdStk.Parameters.AddWithValue("@sysprd", sysprd);
                         cmdStk.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         cmdStk.ExecuteNonQuery();
