@@ -154,7 +154,6 @@ namespace Fenlevio.Admin
                     numWeight.Value = 0;
                     
                 }
-                numWeight.Value = 0;
                 // The group and manufacturer combos are selected by id, whatever its number type. An
                 // id that is not among their items leaves no matching selection.
                 GlobalClass.SelectValue(CmbGrpName, dt.Rows[0]["stkgrpid"]);
@@ -291,13 +290,13 @@ namespace Fenlevio.Admin
             if (LocSysprdG == "0" || LocSysprdG == "")
             {
                 // Only batches of this branch and the current accounting year are listed.
-                strsql = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysPrd,batchinfo.LocBatchid from batchinfo,stockinfo where batchinfo.sysprd=stockinfo.sysprd and batchinfo.brnid=@BrnId and batchinfo.sysprd=@sysprd and acyear=@AcYear";
+                strsql = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysPrd,batchinfo.LocBatchid from batchinfo,stockinfo where batchinfo.sysprd=stockinfo.sysprd and stockinfo.brnid=batchinfo.brnid and batchinfo.brnid=@BrnId and batchinfo.sysprd=@sysprd and acyear=@AcYear";
             }
             else
             {
                 // Same columns as the other branch, so the loop below reads both results the same
                 // way.
-                strsql = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysprd,batchinfo.LocBatchid from batchinfo,stockinfo where batchinfo.LocSysprd=stockinfo.LocSysprd and batchinfo.brnid=@BrnId and batchinfo.LocSysprd=@sysprd and acyear=@AcYear";
+                strsql = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysprd,batchinfo.LocBatchid from batchinfo,stockinfo where batchinfo.LocSysprd=stockinfo.LocSysprd and stockinfo.brnid=batchinfo.brnid and batchinfo.brnid=@BrnId and batchinfo.LocSysprd=@sysprd and acyear=@AcYear";
             }
 
             SqlDataAdapter da1 = new SqlDataAdapter(strsql, GlobalClassSqlSev.Sqlcon);
