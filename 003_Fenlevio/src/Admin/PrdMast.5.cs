@@ -17,6 +17,8 @@ namespace Fenlevio.Admin
 
         // Disp Products*************************************************
 
+        private Font hdrBoldFont;
+
         private void DispPrd()
         {
             // Column setup runs only when the bound view has rows. An empty result leaves the
@@ -147,8 +149,8 @@ namespace Fenlevio.Admin
                 DGV_Prd1.Columns["MfgName"].HeaderText = "Company";
                 DGV_Prd1.Columns["TaxDesc"].HeaderText = "TaxGroupName";
 
-                // A new Font is created each time the grid is rebound, and it is never disposed.
-                Font boldFont = new Font("Arial", 9, FontStyle.Bold);
+                // The bold header font is created once and reused on each rebind.
+                Font boldFont = hdrBoldFont ?? (hdrBoldFont = new Font("Arial", 9, FontStyle.Bold));
                 DGV_Prd1.ColumnHeadersDefaultCellStyle.Font = boldFont;
 
                 // Rows.Count counts the rows of the filtered view, so the status shows the number
@@ -203,10 +205,11 @@ namespace Fenlevio.Admin
 
         /// <summary>
         /// The manufacturer list is rebound and re-sorted each time the combo gets focus. The
-        /// selection always resets to the first entry, so any earlier choice is lost.
+        /// earlier choice is kept when it is still listed; otherwise the first entry is selected.
         /// </summary>
         private void cmbManufacture_Enter(object sender, EventArgs e)
         {
+            string prevMfg = cmbManufacture.Text;
             DataView dvMfgName = new DataView(ManufactureDt);
             if (dvMfgName.Count > 0)
             {
@@ -214,7 +217,8 @@ namespace Fenlevio.Admin
                 cmbManufacture.DataSource = dvMfgName;
                 cmbManufacture.ValueMember = "Mfgid";
                 cmbManufacture.DisplayMember = "MfgName";
-                cmbManufacture.SelectedIndex = 0;
+                int prevIdx = cmbManufacture.FindStringExact(prevMfg);
+                cmbManufacture.SelectedIndex = prevIdx >= 0 ? prevIdx : 0;
             }
         }
 
@@ -235,6 +239,8 @@ namespace Fenlevio.Admin
                 {
                     // A fresh view over dtprd is built each time, so earlier filters never stack.
                     dvfilter = new DataView(dtprd);
+                    string findTxt = txtFind.Text.Trim().Replace("'", "''");
+                    string mfgTxt = cmbManufacture.Text.Trim().Replace("'", "''");
 
                     if (!chkWithStock.Checked)
                     {
@@ -243,17 +249,16 @@ namespace Fenlevio.Admin
                         // the code, or the text form of the rates, discounts and stock.
                         if (cmbManufacture.Text.Trim() == "-- All Manufacture --")
                         {
-                            // The search text is placed straight into the filter expression. A
-                            // quote character in txtFind or the manufacturer name breaks the
-                            // expression, and RowFilter then throws.
-                            dvfilter.RowFilter = "Product like '" + txtFind.Text.Trim() + "%' or Packing like '" + txtFind.Text.Trim() + "%' or PrdCode like '" + txtFind.Text.Trim() + "%' or Rack like '" + txtFind.Text.Trim() + "%' or packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Pur Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([M R P],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Discount],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([PurDis],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([clstk],System.String) like '%" + txtFind.Text.Trim() + "%'";
+                            // Quote characters in the search text and the manufacturer name are
+                            // doubled before they are placed in the filter expression.
+                            dvfilter.RowFilter = "Product like '" + findTxt + "%' or Packing like '" + findTxt + "%' or PrdCode like '" + findTxt + "%' or Rack like '" + findTxt + "%' or packing like '%" + findTxt + "%' or PrdCode like '%" + findTxt + "%' or Convert([Sale Rate],System.String) like '%" + findTxt + "%' or Convert([Pur Rate],System.String) like '%" + findTxt + "%' or Convert([M R P],System.String) like '%" + findTxt + "%' or Convert([Sale Discount],System.String) like '%" + findTxt + "%' or Convert([PurDis],System.String) like '%" + findTxt + "%' or Convert([clstk],System.String) like '%" + findTxt + "%'";
                         }
                         else
                         {
                             // For one manufacturer, the name must match exactly and the text may
                             // occur anywhere in the product, packing, code or rack. Rates are not
                             // searched here.
-                            dvfilter.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + txtFind.Text.Trim() + "%' or Packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Rack like '%" + txtFind.Text.Trim() + "%')";
+                            dvfilter.RowFilter = "mfgname ='" + mfgTxt + "' and (Product like '%" + findTxt + "%' or Packing like '%" + findTxt + "%' or PrdCode like '%" + findTxt + "%' or Rack like '%" + findTxt + "%')";
 
                         }
                     }
@@ -263,11 +268,11 @@ namespace Fenlevio.Admin
                         {
                             // The stock check converts clstk to decimal, so only rows with stock
                             // above zero pass. A row with zero or negative stock is dropped.
-                            dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (Product like '" + txtFind.Text.Trim() + "%' or Packing like '" + txtFind.Text.Trim() + "%' or PrdCode like '" + txtFind.Text.Trim() + "%' or Rack like '" + txtFind.Text.Trim() + "%' or packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Pur Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([M R P],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Discount],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([PurDis],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([clstk],System.String) like '%" + txtFind.Text.Trim() + "%')";
+                            dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (Product like '" + findTxt + "%' or Packing like '" + findTxt + "%' or PrdCode like '" + findTxt + "%' or Rack like '" + findTxt + "%' or packing like '%" + findTxt + "%' or PrdCode like '%" + findTxt + "%' or Convert([Sale Rate],System.String) like '%" + findTxt + "%' or Convert([Pur Rate],System.String) like '%" + findTxt + "%' or Convert([M R P],System.String) like '%" + findTxt + "%' or Convert([Sale Discount],System.String) like '%" + findTxt + "%' or Convert([PurDis],System.String) like '%" + findTxt + "%' or Convert([clstk],System.String) like '%" + findTxt + "%')";
                         }
                         else
                         {
-                            dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + txtFind.Text.Trim() + "%' or Packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Rack like '%" + txtFind.Text.Trim() + "%'))";
+                            dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + mfgTxt + "' and (Product like '%" + findTxt + "%' or Packing like '%" + findTxt + "%' or PrdCode like '%" + findTxt + "%' or Rack like '%" + findTxt + "%'))";
                         }
                     }
                     // Setting DataSource to null first forces the grid to regenerate its columns
@@ -451,15 +456,15 @@ namespace Fenlevio.Admin
         private void btnUpCompany_Click(object sender, EventArgs e)
         {
             // With no manufacturer selected, SelectedValue is null and the exception is swallowed.
-            // In that case the panel may already be shown while flgCom keeps its earlier value.
+            // In that case the panel is not shown and flgCom keeps its earlier value.
             try
             {
+                mfgidG = CmbMFName.SelectedValue.ToString();
                 panelEx1.Enabled = false;
                 PanelCompany.Visible = true;
                 PanelCompany.Enabled = true;
                 PanelCompany.BringToFront();
                 txtCompany.Text = CmbMFName.Text.ToString();
-                mfgidG = CmbMFName.SelectedValue.ToString();
                 txtCompany.Focus();
                 flgCom = 0;
             }
