@@ -137,7 +137,7 @@ namespace Fenlevio.Admin
             if (dtRackRpt.Rows.Count > 0)
             {
                 DataRow[] foundRows;
-                foundRows = dtRackRpt.Select("Rack = '" + dgvLeftRack.CurrentRow.Cells["Rack"].Value.ToString() + "'");
+                foundRows = dtRackRpt.Select("Rack = '" + dgvLeftRack.CurrentRow.Cells["Rack"].Value.ToString().Replace("'", "''") + "'");
 
                 if (foundRows.Length == 0)
                 {
@@ -206,22 +206,22 @@ namespace Fenlevio.Admin
             {
                 if (Mfg == "")
                 {
-                    Mfg = "'" + dgvRiteMfg.Rows[0].Cells["Mfgname"].Value.ToString() + "'";
+                    Mfg = "'" + dgvRiteMfg.Rows[0].Cells["Mfgname"].Value.ToString().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    Mfg = Mfg + ",'" + dgvRiteMfg.Rows[i].Cells["Mfgname"].Value.ToString() + "'";
+                    Mfg = Mfg + ",'" + dgvRiteMfg.Rows[i].Cells["Mfgname"].Value.ToString().Replace("'", "''") + "'";
                 }
             }
             for (int i = 0; i < dgvRiteRack.Rows.Count; i++)
             {
                 if (Rack == "")
                 {
-                    Rack = "'" + dgvRiteRack.Rows[0].Cells["Rack"].Value.ToString() + "'";
+                    Rack = "'" + dgvRiteRack.Rows[0].Cells["Rack"].Value.ToString().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    Rack = Rack + ",'" + dgvRiteRack.Rows[i].Cells["Rack"].Value.ToString() + "'";
+                    Rack = Rack + ",'" + dgvRiteRack.Rows[i].Cells["Rack"].Value.ToString().Replace("'", "''") + "'";
                 }
             }
 
@@ -344,6 +344,7 @@ namespace Fenlevio.Admin
                 GlobalClass.ImageResize(ImgAddress, GlobalClass.ActualPathForPrdImgs("Resize.jpg"), 350, 250);
                 System.Drawing.Image img = System.Drawing.Image.FromFile(GlobalClass.ActualPathForPrdImgs("Resize.jpg"));
                 GlobalClass.CompressAndSaveImage(img, GlobalClass.ActualPathForPrdImgs("Comp.jpg"), 30);
+                img.Dispose();
                 ImgAddress = GlobalClass.ActualPathForPrdImgs("Comp.jpg");
                 AddImageFlg = true;
             }
@@ -631,6 +632,8 @@ namespace Fenlevio.Admin
                                 StrRt2Rt = Convert.ToDouble(StrMrp - StrMrp * (StrR2Rt / 100));
                             }
                         }
+                        if (StrRt1Rt != 0) StrRate1 = StrRt1Rt;
+                        if (StrRt2Rt != 0) StrRate2 = StrRt2Rt;
                         int StrBrnid = GlobalClass.GlobalBrID;
                         int StrSlRtOn = 0;
                         StrSlRtOn = cmbSRtGrid.SelectedIndex + 1;
