@@ -96,7 +96,7 @@ namespace Fenlevio.Admin
 				btnEditMfg.Text = "Save&Exit";
 				btnNewMfg.Enabled = false;
 			}
-			else
+			else if (btnEditMfg.Text != "&Edit")
 			{
 				// FlgMfg was set to 0 when editing began, so this save updates the manufacturer
 				// identified by mfgid.
@@ -472,7 +472,7 @@ namespace Fenlevio.Admin
 				dgvClmSetting.Columns["DisName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 				dgvClmSetting.Columns["DisName"].ReadOnly = true;
 			}
-			for (int i = 0; i < configBatchDt.Rows.Count - 1; i++)
+			for (int i = 0; i < configBatchDt.Rows.Count; i++)
 			{
 				// Any active value other than "1" unticks the setting row and hides the grid
 				// column. ColName must match a column name in DGV_Prd, or the column lookup fails.
