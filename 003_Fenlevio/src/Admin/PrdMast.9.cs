@@ -78,7 +78,7 @@ namespace Fenlevio.Admin
                                                                          "SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn," +
                                                                          "SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1," +
                                                                          "vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk," +
-                                                                         "unitid,vStDtl.opstk,vStDtl.clstk,vStDtl.HSNCode,h1,form6,vStDtl.ordqty", GlobalClassSqlSev.Sqlcon);
+                                                                         "unitid,vStDtl.opstk,vStDtl.clstk,vStDtl.HSNCode,h1,form6,vStDtl.ordqty,vStDtl.Active", GlobalClassSqlSev.Sqlcon);
                 // Branch and year are passed as strings and converted by SQL Server on comparison.
                 brrpt.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                 brrpt.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
@@ -132,10 +132,15 @@ namespace Fenlevio.Admin
                     // The update repeats the same filter as the count query above, so only
                     // transactions of this product's batches whose unit differs from the chosen
                     // unit are touched; rows already on that unit keep their values.
-                    cmd = new SqlCommand("update Invtran set unitid=@unitid from (select sysrec from invtran where batchid in (select batchid from Batchinfo where sysprd=@sysprd) and unitid <> @unitid)x where x.sysrec = Invtran.sysrec", GlobalClassSqlSev.Sqlcon);
-                    cmd.Parameters.AddWithValue("@unitid", Convert.ToString(txtUnit.Value));
-                    cmd.Parameters.AddWithValue("@sysprd", Convert.ToString(sysprdGlobal));
-                    cmd.ExecuteNonQuery();
+                    try
+                    {
+                        cmd = new SqlCommand("update Invtran set unitid=@unitid from (select sysrec from invtran where batchid in (select batchid from Batchinfo where sysprd=@sysprd) and unitid <> @unitid)x where x.sysrec = Invtran.sysrec", GlobalClassSqlSev.Sqlcon);
+                        cmd.Parameters.AddWithValue("@unitid", Convert.ToString(txtUnit.Value));
+                        cmd.Parameters.AddWithValue("@sysprd", Convert.ToString(sysprdGlobal));
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
 
                     // After the drop above this lookup normally returns no row, so the CREATE
                     // branch is the usual path; the ALTER branch covers a trigger that still
@@ -168,6 +173,7 @@ namespace Fenlevio.Admin
                         cmd.CommandTimeout = 6000;
                         GlobalClass.GlobalQry = cmd.CommandText;
                         cmd.ExecuteNonQuery();
+                    }
                     }
                 }
             }
