@@ -24,7 +24,7 @@ namespace Fenlevio.Admin
                 // A row is saved only when at least one of the listed cells is painted pink, so
                 // the pink back colour is the edit marker; a cell left out of this test never
                 // triggers a save on its own.
-                if (DgvName.Rows[inti].Cells["clstk"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Product"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Packing"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["PrdCode"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Pur Rate"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Sale Rate"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["M R P"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Sale Discount"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["purdis"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Rack"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["clstk"].Style.BackColor == Color.Pink)
+                if (DgvName.Rows[inti].Cells["clstk"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Product"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Packing"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["PrdCode"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Pur Rate"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Sale Rate"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["M R P"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Sale Discount"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["purdis"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Rack"].Style.BackColor == Color.Pink || DgvName.Rows[inti].Cells["Clfrstk"].Style.BackColor == Color.Pink)
                 {
                     string PrdName = "";
                     string Packing = "";
@@ -45,13 +45,13 @@ namespace Fenlevio.Admin
                     if (DgvName.Rows[inti].Cells["Packing"].Value != null) { Packing = DgvName.Rows[inti].Cells["Packing"].Value.ToString(); }
                     if (DgvName.Rows[inti].Cells["PrdCode"].Value != null) { PrdCode = DgvName.Rows[inti].Cells["PrdCode"].Value.ToString(); }
                     if (DgvName.Rows[inti].Cells["Rack"].Value != null) { Rack = DgvName.Rows[inti].Cells["Rack"].Value.ToString(); }
-                    if (DgvName.Rows[inti].Cells["Pur Rate"].Value != null) { PurRate = Convert.ToDecimal(DgvName.Rows[inti].Cells["Pur Rate"].Value); }
-                    if (DgvName.Rows[inti].Cells["Sale Rate"].Value != null) { SaleRt = Convert.ToDecimal(DgvName.Rows[inti].Cells["Sale Rate"].Value); }
-                    if (DgvName.Rows[inti].Cells["M R P"].Value != null) { MRP = Convert.ToDecimal(DgvName.Rows[inti].Cells["M R P"].Value); }
-                    if (DgvName.Rows[inti].Cells["Sale Discount"].Value != null) { SaleDis = Convert.ToDecimal(DgvName.Rows[inti].Cells["Sale Discount"].Value); }
-                    if (DgvName.Rows[inti].Cells["purdis"].Value != null) { PurDis = Convert.ToDecimal(DgvName.Rows[inti].Cells["purdis"].Value); }
-                    if (DgvName.Rows[inti].Cells["clstk"].Value != null) { Clstk = Convert.ToDecimal(DgvName.Rows[inti].Cells["clstk"].Value); }
-                    if (DgvName.Rows[inti].Cells["Clfrstk"].Value != null) { Clfrstk = Convert.ToDecimal(DgvName.Rows[inti].Cells["Clfrstk"].Value); }
+                    if (DgvName.Rows[inti].Cells["Pur Rate"].Value != null && DgvName.Rows[inti].Cells["Pur Rate"].Value != DBNull.Value) { PurRate = Convert.ToDecimal(DgvName.Rows[inti].Cells["Pur Rate"].Value); }
+                    if (DgvName.Rows[inti].Cells["Sale Rate"].Value != null && DgvName.Rows[inti].Cells["Sale Rate"].Value != DBNull.Value) { SaleRt = Convert.ToDecimal(DgvName.Rows[inti].Cells["Sale Rate"].Value); }
+                    if (DgvName.Rows[inti].Cells["M R P"].Value != null && DgvName.Rows[inti].Cells["M R P"].Value != DBNull.Value) { MRP = Convert.ToDecimal(DgvName.Rows[inti].Cells["M R P"].Value); }
+                    if (DgvName.Rows[inti].Cells["Sale Discount"].Value != null && DgvName.Rows[inti].Cells["Sale Discount"].Value != DBNull.Value) { SaleDis = Convert.ToDecimal(DgvName.Rows[inti].Cells["Sale Discount"].Value); }
+                    if (DgvName.Rows[inti].Cells["purdis"].Value != null && DgvName.Rows[inti].Cells["purdis"].Value != DBNull.Value) { PurDis = Convert.ToDecimal(DgvName.Rows[inti].Cells["purdis"].Value); }
+                    if (DgvName.Rows[inti].Cells["clstk"].Value != null && DgvName.Rows[inti].Cells["clstk"].Value != DBNull.Value) { Clstk = Convert.ToDecimal(DgvName.Rows[inti].Cells["clstk"].Value); }
+                    if (DgvName.Rows[inti].Cells["Clfrstk"].Value != null && DgvName.Rows[inti].Cells["Clfrstk"].Value != DBNull.Value) { Clfrstk = Convert.ToDecimal(DgvName.Rows[inti].Cells["Clfrstk"].Value); }
 
                     // Each parameter name carries the row index, so rows share one command without
                     // name clashes; row 3 gets @PurRate3, @SaleRt3 and so on.
