@@ -177,7 +177,6 @@ namespace Fenlevio.Admin
                 {
                     numWeight.Value = 0;
                 }
-                numWeight.Value = 0;  
 
                 CmbGrpName.SelectedValue = dt.Rows[0]["stkgrpid"].ToString();
                 CmbMFName.SelectedValue = dt.Rows[0]["mfgid"].ToString();
@@ -325,13 +324,13 @@ namespace Fenlevio.Admin
                 // Only batches for this branch and the current accounting year are listed.
                 s = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,"
                     + "batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysPrd,batchinfo.LocBatchid from batchinfo,stockinfo "
-                    + "where batchinfo.sysprd=stockinfo.sysprd and batchinfo.brnid=@BrnId and batchinfo.sysprd=@Sysprd and acyear=@AcYear";
+                    + "where batchinfo.sysprd=stockinfo.sysprd and stockinfo.brnid=batchinfo.brnid and batchinfo.brnid=@BrnId and batchinfo.sysprd=@Sysprd and acyear=@AcYear";
             }
             else
             {
                 s = "select batchinfo.batchid,batchinfo.batchno,batchinfo.prdbarcd,batchinfo.barcode,batchinfo.descrp,batchinfo.prate,batchinfo.stkrate,batchinfo.transrate,batchinfo.mrp,batchinfo.retrate,"
                    + "batchinfo.saldis,batchinfo.purdis,batchinfo.opstk,batchinfo.BRack,batchinfo.rate1,batchinfo.rate2,batchinfo.LocSysprd,batchinfo.LocBatchid from batchinfo,stockinfo "
-                   + "where batchinfo.LocSysprd=stockinfo.LocSysprd and batchinfo.brnid=@BrnId and batchinfo.LocSysprd=@Sysprd and acyear=@AcYear";
+                   + "where batchinfo.LocSysprd=stockinfo.LocSysprd and stockinfo.brnid=batchinfo.brnid and batchinfo.brnid=@BrnId and batchinfo.LocSysprd=@Sysprd and acyear=@AcYear";
             }
 
             SqlDataAdapter dastt1 = new SqlDataAdapter(s, GlobalClassSqlSev.Sqlcon);
