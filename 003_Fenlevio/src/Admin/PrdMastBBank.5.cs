@@ -258,6 +258,10 @@ namespace Fenlevio.Admin
         private void DGV_Prd1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
 
+            if (e.RowIndex < 0 || DGV_Prd1.CurrentRow == null)
+            {
+                return;
+            }
             if (DGV_Prd1.Rows.Count > 0)
             {
                 CurRowsIndex = e.RowIndex;
@@ -273,7 +277,7 @@ namespace Fenlevio.Admin
 
             }
 
-            // A header double-click leaves CurrentRow null, and this line then throws.
+            // Header and empty-list double-clicks return above, so CurrentRow is set here.
             prdBrnid = DGV_Prd1.CurrentRow.Cells["brnid"].Value.ToString();
             panelEx3.Visible = false;
 
@@ -313,11 +317,15 @@ namespace Fenlevio.Admin
             }
             else if (e.KeyData == (Keys.E | Keys.Control))
             {
+                if (CmbMFName.SelectedValue == null)
+                {
+                    return;
+                }
                 panelEx1.Enabled = false;
                 PanelCompany.Visible = true;
                 PanelCompany.Enabled = true;
                 PanelCompany.BringToFront();
-                // Throws when no manufacturer is selected, because SelectedValue is then null.
+                // A manufacturer is selected here, so SelectedValue is not null.
                 mfgidG = CmbMFName.SelectedValue.ToString();
                 txtCompany.Text = CmbMFName.Text;
                 txtCompany.Focus();
@@ -416,19 +424,19 @@ namespace Fenlevio.Admin
                     if (numSaleRate.Value != 0) { slr = numSaleRate.Value; }
                     if (cmbStkRt.SelectedIndex == 2 && txtStkrt.Value != 0)
                     {
-                        numStkRate.Value = Convert.ToDouble(slr + slr * (txtStkrt.Value / 100));
+                        numStkRate.Value = Convert.ToDouble(slr - slr * (txtStkrt.Value / 100));
                     }
                     if (cmbTrRt.SelectedIndex == 2 && txtTrnRt.Value != 0)
                     {
-                        numTrRate.Value = Convert.ToDouble(slr + slr * (txtTrnRt.Value / 100));
+                        numTrRate.Value = Convert.ToDouble(slr - slr * (txtTrnRt.Value / 100));
                     }
                     if (cmbR1Rt.SelectedIndex == 2 && txtR1Rt.Value != 0)
                     {
-                        numRate1.Value = Convert.ToDouble(slr + slr * (txtR1Rt.Value / 100));
+                        numRate1.Value = Convert.ToDouble(slr - slr * (txtR1Rt.Value / 100));
                     }
                     if (cmbR2Rt.SelectedIndex == 2 && txtR2Rt.Value != 0)
                     {
-                        numRate2.Value = Convert.ToDouble(slr + slr * (txtR2Rt.Value / 100));
+                        numRate2.Value = Convert.ToDouble(slr - slr * (txtR2Rt.Value / 100));
                     }
                 }
                 if (numMrp.Value != 0)
