@@ -480,8 +480,12 @@ namespace Fenlevio.Admin
                     DGV_Prd1.Columns["MfgName"].HeaderText = "Company";
                     DGV_Prd1.Columns["TaxDesc"].HeaderText = "TaxGroupName";
 
-                    Font font1 = new Font("Arial", 9, FontStyle.Bold);
-                    DGV_Prd1.ColumnHeadersDefaultCellStyle.Font = font1;
+                    Font oldFont = DGV_Prd1.ColumnHeadersDefaultCellStyle.Font;
+                    if (oldFont == null || oldFont.Name != "Arial" || oldFont.Size != 9 || !oldFont.Bold)
+                    {
+                        Font font1 = new Font("Arial", 9, FontStyle.Bold);
+                        DGV_Prd1.ColumnHeadersDefaultCellStyle.Font = font1;
+                    }
 
                     panelStatus.Text = "Total Row(s) " + (DGV_Prd1.Rows.Count).ToString();
                     // Closing stock is shown with "########." followed by the format text held in
