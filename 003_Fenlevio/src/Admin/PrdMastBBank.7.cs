@@ -25,6 +25,7 @@ namespace Fenlevio.Admin
             else if (flgMfgmast == 1)
             {
                 dvfilter = new DataView(dtprd);
+                string findText = txtFind.Text.Trim().Replace("'", "''");
                 // There are four filter variants: with or without the stock condition, and for all
                 // makers or for one maker. With all makers, the search matches name, packing, code
                 // and rack by prefix, and matches packing, code and the numeric columns anywhere
@@ -33,33 +34,33 @@ namespace Fenlevio.Admin
                 if (chkWithStock.Checked == false)
                 {
                     if (cmbManufacture.Text.Trim() == "-- All Manufacture --")
-                        dvfilter.RowFilter = "Product like '" + txtFind.Text.Trim() + "%' or Packing like '" + txtFind.Text.Trim()
-                                            + "%' or PrdCode like '" + txtFind.Text.Trim()
-                                            + "%' or Rack like '" + txtFind.Text.Trim()
-                                            + "%' or packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([Sale Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Pur Rate],System.String) like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([M R P],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Discount],System.String) like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([PurDis],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([clstk],System.String) like '%" + txtFind.Text.Trim()
+                        dvfilter.RowFilter = "Product like '" + findText + "%' or Packing like '" + findText
+                                            + "%' or PrdCode like '" + findText
+                                            + "%' or Rack like '" + findText
+                                            + "%' or packing like '%" + findText + "%' or PrdCode like '%" + findText
+                                            + "%' or Convert([Sale Rate],System.String) like '%" + findText + "%' or Convert([Pur Rate],System.String) like '%" + findText
+                                            + "%' or Convert([M R P],System.String) like '%" + findText + "%' or Convert([Sale Discount],System.String) like '%" + findText
+                                            + "%' or Convert([PurDis],System.String) like '%" + findText + "%' or Convert([clstk],System.String) like '%" + findText
                                             + "%'";
                     else
-                        dvfilter.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + txtFind.Text.Trim()
-                                           + "%' or Packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Rack like '%" + txtFind.Text.Trim() + "%')";
+                        dvfilter.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + findText
+                                           + "%' or Packing like '%" + findText + "%' or PrdCode like '%" + findText + "%' or Rack like '%" + findText + "%')";
                 }
                 else
                 {
                     if (cmbManufacture.Text.Trim() == "-- All Manufacture --")
-                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (Product like '" + txtFind.Text.Trim()
-                                            + "%' or Packing like '" + txtFind.Text.Trim()
-                                            + "%' or PrdCode like '" + txtFind.Text.Trim()
-                                            + "%' or Rack like '" + txtFind.Text.Trim()
-                                            + "%' or packing like '%" + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([Sale Rate],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Pur Rate],System.String) like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([M R P],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([Sale Discount],System.String) like '%" + txtFind.Text.Trim()
-                                            + "%' or Convert([PurDis],System.String) like '%" + txtFind.Text.Trim() + "%' or Convert([clstk],System.String) like '%" + txtFind.Text.Trim()
+                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (Product like '" + findText
+                                            + "%' or Packing like '" + findText
+                                            + "%' or PrdCode like '" + findText
+                                            + "%' or Rack like '" + findText
+                                            + "%' or packing like '%" + findText + "%' or PrdCode like '%" + findText
+                                            + "%' or Convert([Sale Rate],System.String) like '%" + findText + "%' or Convert([Pur Rate],System.String) like '%" + findText
+                                            + "%' or Convert([M R P],System.String) like '%" + findText + "%' or Convert([Sale Discount],System.String) like '%" + findText
+                                            + "%' or Convert([PurDis],System.String) like '%" + findText + "%' or Convert([clstk],System.String) like '%" + findText
                                             + "%')";
                     else
-                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + txtFind.Text.Trim() + "%' or Packing like '%"
-                                            + txtFind.Text.Trim() + "%' or PrdCode like '%" + txtFind.Text.Trim() + "%' or Rack like '%" + txtFind.Text.Trim()
+                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + findText + "%' or Packing like '%"
+                                            + findText + "%' or PrdCode like '%" + findText + "%' or Rack like '%" + findText
                                             + "%'))";
                 }
                 // Setting the source to null before assigning the new view makes the grid rebind
@@ -161,12 +162,12 @@ namespace Fenlevio.Admin
         {
             try
             {
+                mfgidG = CmbMFName.SelectedValue.ToString();
                 panelEx1.Enabled = false;
                 PanelCompany.Visible = true;
                 PanelCompany.Enabled = true;
                 PanelCompany.BringToFront();
                 txtCompany.Text = CmbMFName.Text.ToString();
-                mfgidG = CmbMFName.SelectedValue.ToString();
                 txtCompany.Focus();
                 flgCom = 0;
             }
@@ -342,11 +343,11 @@ namespace Fenlevio.Admin
             {
                 if (col1 == "")
                 {
-                    col1 = "'" + dgvRiteMfg.Rows[0].Cells["Mfgname"].Value.ToString() + "'";
+                    col1 = "'" + dgvRiteMfg.Rows[0].Cells["Mfgname"].Value.ToString().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    col1 = col1 + ",'" + dgvRiteMfg.Rows[i].Cells["Mfgname"].Value.ToString() + "'";
+                    col1 = col1 + ",'" + dgvRiteMfg.Rows[i].Cells["Mfgname"].Value.ToString().Replace("'", "''") + "'";
                 }
             }
 
@@ -354,11 +355,11 @@ namespace Fenlevio.Admin
             {
                 if (col2 == "")
                 {
-                    col2 = "'" + dgvRiteRack.Rows[0].Cells["Rack"].Value.ToString() + "'";
+                    col2 = "'" + dgvRiteRack.Rows[0].Cells["Rack"].Value.ToString().Replace("'", "''") + "'";
                 }
                 else
                 {
-                    col2 = col2 + ",'" + dgvRiteRack.Rows[i].Cells["Rack"].Value.ToString() + "'";
+                    col2 = col2 + ",'" + dgvRiteRack.Rows[i].Cells["Rack"].Value.ToString().Replace("'", "''") + "'";
                 }
             }
 
@@ -462,8 +463,8 @@ namespace Fenlevio.Admin
                 // one.
                 GlobalClass.ImageResize(ImgAddress, GlobalClass.ActualPathForPrdImgs("Resize.jpg"), 350, 250);
 
-                System.Drawing.Image img = System.Drawing.Image.FromFile(GlobalClass.ActualPathForPrdImgs("Resize.jpg"));
-                GlobalClass.CompressAndSaveImage(img, GlobalClass.ActualPathForPrdImgs("Comp.jpg"), 30);
+                using (System.Drawing.Image img = System.Drawing.Image.FromFile(GlobalClass.ActualPathForPrdImgs("Resize.jpg")))
+                    GlobalClass.CompressAndSaveImage(img, GlobalClass.ActualPathForPrdImgs("Comp.jpg"), 30);
                 // ImgAddress now points to the compressed copy, while FileDialAddress still holds
                 // the original path.
                 ImgAddress = GlobalClass.ActualPathForPrdImgs("Comp.jpg");
