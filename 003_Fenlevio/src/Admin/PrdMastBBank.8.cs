@@ -101,6 +101,10 @@ namespace Fenlevio.Admin
             double r1rt = Convert.ToDouble(txtR1RtGrid.Value);
             double r2rt = Convert.ToDouble(txtR2RtGrid.Value);
             // calulate --------
+            if (Mrp > 0 && cmbSRtGrid.SelectedIndex == 1 && slprt != 0)
+            {
+                Sal = Convert.ToDouble(Mrp - (Mrp * slprt / 100));
+            }
 
             if (Pur > 0)
             {
@@ -189,14 +193,14 @@ namespace Fenlevio.Admin
             Rt2RtOn = cmbR2RtGrid.SelectedIndex + 1;
 
             string queryx = "prdname,prdpack,prdremark,unqbarcd,mfgid,stkgrpid,box,unitid,txbfdis,aldis,keepstk,Brnid,SRack,SlRtOn,StkRtOn,TrnRtOn ,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,prate,stkrate,trnrate,mrp,retrate,opstk,rate1,rate2,clstk";
-            string queryxvalues = "'" + Prd + "','" + Pack + "','" + Remrk + "','" + Barcd + "'," + mfgid + "," + StkGrp + "," + Box + "," + UnitId + "," + Tdis + "," + Ldis + "," +
-                Keepstk + "," + brnid + ",'" + Rack + "','" + SRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','" + Rt1RtOn + "','" + Rt2RtOn + "','"
+            string queryxvalues = "'" + Prd.Replace("'", "''") + "','" + Pack.Replace("'", "''") + "','" + Remrk.Replace("'", "''") + "','" + Barcd.Replace("'", "''") + "'," + mfgid + "," + StkGrp + "," + Box + "," + UnitId + "," + Tdis + "," + Ldis + "," +
+                Keepstk + "," + brnid + ",'" + Rack.Replace("'", "''") + "','" + SRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','" + Rt1RtOn + "','" + Rt2RtOn + "','"
                 + slprt + "','" + stkprt + "','" + trnprt + "','" + r1rt + "','" + r2rt + "'," + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + "," +
                 OpStk + ",'" + R1Rt + "','" + R2Rt + "','" + OpStk + "'";
 
             string str1 = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk";
-            string str2 = GlobalClass.GlobalBrID + ",'" + GlobalClass.GlobalAcYear + "','',''," + "'" + Barcd + "','',"
-                + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + ",0,0," + OpStk + ",'" + Rack + "','" + R1Rt + "','" + R2Rt + "','" + OpStk + "'" + "";
+            string str2 = GlobalClass.GlobalBrID + ",'" + GlobalClass.GlobalAcYear + "','',''," + "'" + Barcd.Replace("'", "''") + "','',"
+                + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + ",0,0," + OpStk + ",'" + Rack.Replace("'", "''") + "','" + R1Rt + "','" + R2Rt + "','" + OpStk + "'" + "";
 
             string stockinfovalues = brnid + "," + GlobalClass.GlobalAcYear + ",,," + Barcd + ",,"
                 + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + ",0,0," + OpStk + "," + Rack + "," + R1Rt + "," + R2Rt + "," + OpStk;
@@ -581,7 +585,7 @@ namespace Fenlevio.Admin
             if (txtMfgName.Text != "")
             {
                 gbstr = this.txtMfgName.Text.Trim();
-                it.RowFilter = "MfgName like '" + gbstr + "%'";
+                it.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
