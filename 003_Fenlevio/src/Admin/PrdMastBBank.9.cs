@@ -96,6 +96,10 @@ namespace Fenlevio.Admin
         /// </summary>
         private void txtMfgName_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (DgvMfg.Rows.Count == 0 && e.KeyCode != Keys.F4)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -106,7 +110,7 @@ namespace Fenlevio.Admin
                 {
                     SelRowIndex = 0;
                 }
-                // On an empty grid SelRowIndex is 0 or -1, so this indexer throws.
+                // An empty grid returns early above, so this indexer has a row to select.
                 DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Selected = true;
                 this.DgvMfg.CurrentCell = DgvMfg.Rows[SelRowIndex].Cells["MfgName"];
                 txtMfgName.Text = DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Value.ToString();
@@ -414,9 +418,9 @@ namespace Fenlevio.Admin
                 btnEditMfg.Text = "Save&Exit";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (this.btnEditMfg.Text != "&Edit")
             {
-                // The save branch also runs when the text is Edit but txtMfgName is empty.
+                // The save branch runs only when the button is in its Save&Exit state.
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
                 txtMfgName.Text = txtMfgName1.Text.Trim();
                 btnEditMfg.Text = "&Edit";
