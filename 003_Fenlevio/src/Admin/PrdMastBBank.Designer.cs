@@ -25,16 +25,20 @@ namespace Fenlevio.Admin
                 if (Unitweb.Rows.Count > 0)
                 {
                     SqlCommand cmdweb = new SqlCommand();
-                    cmdweb = new SqlCommand("drop trigger ins_invtran", GlobalClassSqlSev.Sqlcon);
+                    SqlTransaction trnweb = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    try
+                    {
+                    cmdweb = new SqlCommand("drop trigger ins_invtran", GlobalClassSqlSev.Sqlcon, trnweb);
                     cmdweb.ExecuteNonQuery();
 
 
-                    cmdweb = new SqlCommand("update Invtran set unitid=@unitid from (select sysrec from invtran where batchid in (select batchid from Batchinfo where sysprd=@sysprd) and unitid <> @unitid)x where x.sysrec = Invtran.sysrec", GlobalClassSqlSev.Sqlcon);
+                    cmdweb = new SqlCommand("update Invtran set unitid=@unitid from (select sysrec from invtran where batchid in (select batchid from Batchinfo where sysprd=@sysprd) and unitid <> @unitid)x where x.sysrec = Invtran.sysrec", GlobalClassSqlSev.Sqlcon, trnweb);
                     cmdweb.Parameters.AddWithValue("@unitid", this.txtUnit.Value);
                     cmdweb.Parameters.AddWithValue("@sysprd", this.sysprdGlobal);
                     cmdweb.ExecuteNonQuery();
 
                     SqlDataAdapter SDAweb = new SqlDataAdapter("select name from dbo.sysobjects  where name = 'ins_InvTran'", GlobalClassSqlSev.Sqlcon);
+                    SDAweb.SelectCommand.Transaction = trnweb;
 
                     DataTable dtWeb = new DataTable();
                     SDAweb.Fill(dtWeb);
@@ -93,6 +97,7 @@ namespace Fenlevio.Admin
 
                         GlobalClass.GlobalQry = cmdweb.CommandText;
 
+                        cmdweb.Transaction = trnweb;
                         cmdweb.ExecuteNonQuery();
 
                     }
@@ -148,13 +153,18 @@ namespace Fenlevio.Admin
 
                         GlobalClass.GlobalQry = cmdweb.CommandText;
 
+                        cmdweb.Transaction = trnweb;
                         cmdweb.ExecuteNonQuery();
 
                     }
 
-
-
-
+                    trnweb.Commit();
+                    }
+                    catch (Exception ex)
+                    {
+                        trnweb.Rollback();
+                        MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                 }
 
