@@ -406,6 +406,9 @@ namespace Fenlevio.Admin
                   " , unqbarcd = @ubarcode,prdremark=@remrk,mfgid=@mf,srack =@srack" +
                   ",PRate =@prate,retrate=@retrate,saldis=@saldis,purdis=@purdis,mrp=@mrp" +
                   ",stkgrpid=@stkgrp,aldis=@aldis,keepstk=@keepstk,altprd=@altprd,txbfdis=@txbfdis,active=@active" +
+                  ",stkrate=@stkrt,trnrate=@trnrt,rate1=@rate1,rate2=@rate2,weight=@weight" +
+                  ",SlRtOn=@slrtpos,StkRtOn=@stkrtpos,TrnRtOn=@trnrtpos,Rt1RtOn=@rt1rtpos,Rt2RtOn=@rt2rtpos" +
+                  ",SlRt=@slrt,StkRt=@stkrate,TrnRt=@trnrate,Rt1Rt=@r1,Rt2Rt=@r2" +
                   ",h1=@h1,form6=@form6 ,usrdt=getdate(),HSNCode=@hsn where sysprd=@sysprd and brnid=@brid";
 
 
@@ -432,6 +435,21 @@ namespace Fenlevio.Admin
             cmd.Parameters.AddWithValue("@h1", H1POS);
             cmd.Parameters.AddWithValue("@form6", form6POS);
             cmd.Parameters.AddWithValue("@hsn", HSN);
+            cmd.Parameters.AddWithValue("@stkrt", stkrt);
+            cmd.Parameters.AddWithValue("@trnrt", trnrt);
+            cmd.Parameters.AddWithValue("@rate1", rate1);
+            cmd.Parameters.AddWithValue("@rate2", rate2);
+            cmd.Parameters.AddWithValue("@weight", weight);
+            cmd.Parameters.AddWithValue("@slrtpos", SlRtPOS);
+            cmd.Parameters.AddWithValue("@stkrtpos", StkRtPOS);
+            cmd.Parameters.AddWithValue("@trnrtpos", TrnRtPOS);
+            cmd.Parameters.AddWithValue("@rt1rtpos", Rt1RtPos);
+            cmd.Parameters.AddWithValue("@rt2rtpos", Rt2RtPos);
+            cmd.Parameters.AddWithValue("@slrt", Slrt);
+            cmd.Parameters.AddWithValue("@stkrate", stkrate);
+            cmd.Parameters.AddWithValue("@trnrate", trnrate);
+            cmd.Parameters.AddWithValue("@r1", r1);
+            cmd.Parameters.AddWithValue("@r2", r2);
             cmd.Parameters.AddWithValue("@sysprd", sysprd);
             cmd.Parameters.AddWithValue("@brid", GlobalClass.GlobalBrID);
             cmd.ExecuteNonQuery();
