@@ -75,7 +75,10 @@ namespace Fenlevio.Admin
                 DgvPrd.Columns["clstk"].DisplayIndex = 4;
                 DgvPrd.Columns["clstk"].Width = 60;
                 Font dgvFont = new Font("Arial", 9, FontStyle.Bold);
-                DgvPrd.ColumnHeadersDefaultCellStyle.Font = dgvFont;
+                if (dgvFont.Equals(DgvPrd.ColumnHeadersDefaultCellStyle.Font))
+                    dgvFont.Dispose();
+                else
+                    DgvPrd.ColumnHeadersDefaultCellStyle.Font = dgvFont;
                 lblMsg.Text = "Total Row(s) : " + DgvPrd.Rows.Count.ToString();
             }
             else
@@ -177,9 +180,9 @@ namespace Fenlevio.Admin
                     // Stock Group --". Changing those item labels changes which filter applies.
                     if (cmbMfgName.Text.Trim() == "-- All Manufacture --" && cmbStkGrp.Text.Trim() == "-- All Stock Group --")
                     {
-                        // There are no parentheses here. Row filter expressions bind "and" tighter
-                        // than "or", so the brnid test joins only the prdpack condition.
-                        prddtview.RowFilter = "prdname like '" + searchstring.Trim() + "%' or prdpack like '%" + searchstring.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        // The name and pack tests are grouped in parentheses, so the brnid test
+                        // applies to both.
+                        prddtview.RowFilter = "(prdname like '" + searchstring.Trim() + "%' or prdpack like '%" + searchstring.Trim() + "%') and brnid='" + GlobalClass.GlobalBrID + "'";
                     }
                     else if (cmbMfgName.Text.Trim() != "-- All Manufacture --" && cmbStkGrp.Text.Trim() == "-- All Stock Group --")
                     {
@@ -231,7 +234,7 @@ namespace Fenlevio.Admin
                 DataView prddtview = new DataView(GlobalDataTable.stkprddt);
                 if (cmbMfgName.Text.Trim() == "-- All Manufacture --" && cmbStkGrp.Text.Trim() == "-- All Stock Group --")
                 {
-                    prddtview.RowFilter = "prdname like '" + searchstring.Trim() + "%' or prdpack like '%" + searchstring.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                    prddtview.RowFilter = "(prdname like '" + searchstring.Trim() + "%' or prdpack like '%" + searchstring.Trim() + "%') and brnid='" + GlobalClass.GlobalBrID + "'";
                 }
                 else if (cmbMfgName.Text.Trim() != "-- All Manufacture --" && cmbStkGrp.Text.Trim() == "-- All Stock Group --")
                 {
@@ -285,107 +288,107 @@ namespace Fenlevio.Admin
                             break;
                         case "Expmnth":
                             DgvBatch.Columns["ColExpmnth"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColExpmnth';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColExpmnth';";
                             break;
                         case "Clstk":
                             DgvBatch.Columns["ColClstk"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColClstk';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColClstk';";
                             break;
                         case "Cldfstk":
                             DgvBatch.Columns["ColCldfstk"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColCldfstk';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColCldfstk';";
                             break;
                         case "PRate":
                             DgvBatch.Columns["ColPRate"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPRate';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPRate';";
                             break;
                         case "S Rate":
                             DgvBatch.Columns["ColRetrate"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRetrate';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRetrate';";
                             break;
                         case "MRP":
                             DgvBatch.Columns["ColMRP"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColMRP';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColMRP';";
                             break;
                         case "Stk Rate":
                             DgvBatch.Columns["ColStkRate"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColStkRate';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColStkRate';";
                             break;
                         case "Trn Rate":
                             DgvBatch.Columns["ColTransRate"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColTransRate';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColTransRate';";
                             break;
                         case "Rate1":
                             DgvBatch.Columns["ColRate1"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate1';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate1';";
                             break;
                         case "Rate2":
                             DgvBatch.Columns["ColRate2"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate2';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate2';";
                             break;
 
                         case "PrdBarCd":
                             DgvBatch.Columns["ColPrdBarCd"].Visible = true;
-                            Qry = "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPrdBarCd';";
+                            Qry = Qry + "update config set active=1,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPrdBarCd';";
                             break;
                     }
                     z = z + 1;
                 }
                 else
                 {
-                    // The column name is always read from the first settings row, whatever i is.
-                    colNm = dgvClmSetting.Rows[0].Cells["ColName"].Value.ToString();
+                    // The column name is read from the current settings row.
+                    colNm = dgvClmSetting.Rows[i].Cells["ColName"].Value.ToString();
 
                     switch (colNm.ToString())
                     {
                         case "Type":
                             DgvBatch.Columns["ColBatchno"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColBatchno';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColBatchno';";
                             break;
                         case "Expmnth":
                             DgvBatch.Columns["ColExpmnth"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColExpmnth';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColExpmnth';";
                             break;
                         case "Clstk":
                             DgvBatch.Columns["ColClstk"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColClstk';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColClstk';";
                             break;
                         case "Cldfstk":
                             DgvBatch.Columns["ColCldfstk"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColCldfstk';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColCldfstk';";
                             break;
                         case "PRate":
                             DgvBatch.Columns["ColPRate"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPRate';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPRate';";
                             break;
                         case "S Rate":
                             DgvBatch.Columns["ColRetrate"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRetrate';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRetrate';";
                             break;
                         case "MRP":
                             DgvBatch.Columns["ColMRP"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColMRP';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColMRP';";
                             break;
                         case "Stk Rate":
                             DgvBatch.Columns["ColStkRate"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColStkRate';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColStkRate';";
                             break;
                         case "Trn Rate":
                             DgvBatch.Columns["ColTransRate"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColTransRate';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColTransRate';";
                             break;
                         case "Rate1":
                             DgvBatch.Columns["ColRate1"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate1';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate1';";
                             break;
                         case "Rate2":
                             DgvBatch.Columns["ColRate2"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate2';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColRate2';";
                             break;
 
                         case "PrdBarCd":
                             DgvBatch.Columns["ColPrdBarCd"].Visible = false;
-                            Qry = "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPrdBarCd';";
+                            Qry = Qry + "update config set active=0,usrdt=getdate() where brnid=@brnid and vctype='4' and ColName='ColPrdBarCd';";
                             break;
                     }
                 }
