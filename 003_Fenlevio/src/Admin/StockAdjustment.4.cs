@@ -17,6 +17,17 @@ namespace Fenlevio.Admin
         /// </summary>
         private void SaveGridData(DataGridView DgvName)
         {
+            for (int r = 0; r < DgvName.Rows.Count; r++)
+            {
+                string chkmnth = Convert.ToString(DgvName.Rows[r].Cells["ColExpmnth"].Value);
+                if (chkmnth != "" && chkmnth.Length != 5)
+                {
+                    MessageBox.Show("Invalid Expiry Date", "Message");
+                    DgvBatch.CurrentCell = DgvBatch.Rows[r].Cells["ColExpmnth"];
+                    DgvBatch.Focus();
+                    return;
+                }
+            }
             // The connection is shared application-wide. It is opened here if closed and left
             // open, and none of these commands run inside a transaction, so a failure partway
             // leaves the earlier rows saved.
@@ -68,8 +79,8 @@ namespace Fenlevio.Admin
                 expdt = "1900-01-01";
                 if (expmnth.Length == 5)
                     expdt = "20" + expmnth.Substring(3, 2) + "-" + expmnth.Substring(0, 2) + "-01";
-                // Any other non-empty length shows a message and moves focus to the cell, but the
-                // loop keeps going. The row is still saved with the default expiry date.
+                // Any other non-empty length has already stopped the save before the loop, so no
+                // row is saved with an invalid month.
                 if (expmnth != "" && expmnth.Length != 5)
                 {
                     MessageBox.Show("Invalid Expiry Date", "Message");
@@ -227,7 +238,7 @@ namespace Fenlevio.Admin
                             decimal diffclstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(clstk, unitid) - GlobalClass.Qnty2Lose(prvclstk, unitid), unitid);
                             decimal diffcldfstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(cldfstk, unitid) - GlobalClass.Qnty2Lose(prvcldfstk, unitid), unitid);
                             SqlCommand cmdins = new SqlCommand("insert into invtran (hsncode,batchno,mrp,expmnth,retrate,prate,qty,stype,Usrid,brnid,unitid,batchid, sysno,usrdt,stkgrpid) values (@hsncode,@batchno,'" + mrp + "',@expmnth,'" + retrate + "','" + prate + "','" + clstk + "','10','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "',@unitid,'" + dtbipr.Rows[0]["batchid"].ToString() + "','" + invmstid + "',getdate(),@stkgrpid)", GlobalClassSqlSev.Sqlcon);
-                            cmdins.Parameters.AddWithValue("@unitid", DgvPrd.CurrentRow.Cells["Unitid"].Value.ToString());
+                            cmdins.Parameters.AddWithValue("@unitid", unitid);
                             cmdins.Parameters.AddWithValue("@hsncode", hsncode);
                             cmdins.Parameters.AddWithValue("@batchno", batchno);
                             cmdins.Parameters.AddWithValue("@expmnth", expmnth);
@@ -251,7 +262,7 @@ namespace Fenlevio.Admin
                                 decimal diffclstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(clstk, unitid) - GlobalClass.Qnty2Lose(prvclstk, unitid), unitid);
                                 decimal diffcldfstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(cldfstk, unitid) - GlobalClass.Qnty2Lose(prvcldfstk, unitid), unitid);
                                 SqlCommand cmdins = new SqlCommand("insert into invtran (hsncode,batchno,mrp,expmnth,retrate,prate,qty,stype,Usrid,brnid,unitid,batchid, sysno,usrdt,stkgrpid) values (@hsncode,@batchno,'" + mrp + "',@expmnth,'" + retrate + "','" + prate + "','" + cldfstk + "','14','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "',@unitid,'" + dtbipr.Rows[0]["batchid"].ToString() + "','" + invmstid + "',getdate(),@stkgrpid)", GlobalClassSqlSev.Sqlcon);
-                                cmdins.Parameters.AddWithValue("@unitid", DgvPrd.CurrentRow.Cells["Unitid"].Value.ToString());
+                                cmdins.Parameters.AddWithValue("@unitid", unitid);
                                 cmdins.Parameters.AddWithValue("@hsncode", hsncode);
                                 cmdins.Parameters.AddWithValue("@batchno", batchno);
                                 cmdins.Parameters.AddWithValue("@expmnth", expmnth);
@@ -280,9 +291,9 @@ namespace Fenlevio.Admin
                             decimal diffclstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(clstk, unitid) - GlobalClass.Qnty2Lose(prvclstk, unitid), unitid);
                             decimal diffcldfstk = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(cldfstk, unitid) - GlobalClass.Qnty2Lose(prvcldfstk, unitid), unitid);
 
-                            // Closing quantities are not in this column list, so the new batch's
-                            // clstk and Cldfstk are not set by this insert. Expdt is also not
-                            // written.
+                            // Closing quantities are not in this column list: the stype 10
+                            // movement written below raises the new batch's clstk through the
+                            // invtran trigger. Cldfstk and Expdt are not written.
                             SqlCommand cmdins1 = new SqlCommand("insert into batchinfo(locbatchid,hsncode,sysprd,brnid,acyear,batchno,size,expmnth,prate,stkrate,transrate,mrp,retrate,usrdt,stkgrpid,prdbarcd,saldis) values(@locbatchid ,@hsncode ,@sysprd,'" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "',@batchno,@size,@expmnth,'" + prate + "','" + stkrate + "','" + transrate + "','" + mrp + "'," + retrate + ",getdate(),@stkgrpid,@prdbarcd,'" + saldis + "');select scope_identity()", GlobalClassSqlSev.Sqlcon);
                             cmdins1.Parameters.AddWithValue("@sysprd", Convert.ToString(SysprdL));
                             cmdins1.Parameters.AddWithValue("@locbatchid", locbatchid);
