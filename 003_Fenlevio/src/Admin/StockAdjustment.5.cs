@@ -47,16 +47,15 @@ namespace Fenlevio.Admin
             // is 0 or less.
             if (clvalue > 0)
             {
-                // Convert.ToInt32 rounds to the nearest integer with ties to even rather than
-                // truncating. A fraction of .5 or more therefore gives a negative num2. Example
-                // with 3 decimals: 2.012 - 2 = 0.012, times 1000 = 12.
-                num2 = ((clvalue - Convert.ToInt32(clvalue)) * multiplier);
+                // decimal.Truncate drops the fraction, so num2 is the scaled fractional part.
+                // Example with 3 decimals: 2.012 - 2 = 0.012, times 1000 = 12.
+                num2 = ((clvalue - decimal.Truncate(clvalue)) * multiplier);
             }
             // With Unitid 12, the 12 from the example meets it and 2.012 becomes 2. With Unitid 24
             // the value stays 2.012.
             if (num2 >= Unitid)
             {
-                num = Convert.ToDecimal(Convert.ToInt32(clvalue));
+                num = decimal.Truncate(clvalue);
                 return num;
             }
             return clvalue;
@@ -165,9 +164,9 @@ namespace Fenlevio.Admin
                         // step below.
                         if (((DgvBatch.CurrentCell == DgvBatch.CurrentRow.Cells["ColMRP"]) && !DgvBatch.Columns["ColStkRate"].Visible) && (!DgvBatch.Columns["ColTransRate"].Visible && !DgvBatch.Columns["ColRate1"].Visible) && !DgvBatch.Columns["ColRate2"].Visible)
                         {
-                            Rowindx++;
-                            if (Rowindx < DgvBatch.Rows.Count)
+                            if ((Rowindx + 1) < DgvBatch.Rows.Count)
                             {
+                                Rowindx++;
                                 DgvBatch.CurrentCell = DgvBatch.Rows[Rowindx].Cells["ColBatchno"];
                                 Clmindx = DgvBatch.Columns["ColBatchno"].Index;
                                 DgvBatch.Focus();
@@ -409,7 +408,7 @@ namespace Fenlevio.Admin
                 else if (e.KeyCode == Keys.PageDown)
                 {
                     GlobalClass.SetRowIndex += 10;
-                    if (GlobalClass.SetRowIndex > DgvBatch.Rows.Count)
+                    if (GlobalClass.SetRowIndex >= DgvBatch.Rows.Count)
                     {
                         GlobalClass.SetRowIndex = DgvBatch.Rows.Count - 1;
                     }
