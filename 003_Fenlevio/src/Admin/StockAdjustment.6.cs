@@ -108,9 +108,9 @@ namespace Fenlevio.Admin
                 DateTime date1 = Convert.ToDateTime(day + "/" + month + "/" + year, cc);
                 // The expiry cell is read as "MM/YY": the first part becomes the month and the
                 // second is appended to the current century, so "06/27" becomes 01/06/2027 under
-                // en-GB day-first parsing. A value with no slash makes spl[1] throw before the try
-                // block is reached.
-                string data2 = day + "/" + spl[0] + "/" + year.Substring(0, 2) + spl[1];
+                // en-GB day-first parsing. A value with no slash gives an empty string, which fails
+                // to parse in the try block.
+                string data2 = spl.Length > 1 ? day + "/" + spl[0] + "/" + year.Substring(0, 2) + spl[1] : "";
                 try
                 {
                     // If parsing fails, exDate keeps DateTime.Now, the cell is blanked and the
@@ -284,8 +284,9 @@ namespace Fenlevio.Admin
 
             da = new SqlDataAdapter("select MfgId,divId,BRNID,MfgName,CmpType,CompMess,BillDes,RICNT,TICNT,SICNT,RTCNT,shid,Show,disper from MfgMast where Brnid =@brnid  order by MfgName", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-            // dtLoginCompMfg is filled again without being cleared, so repeated calls can add
-            // duplicate manufacturer rows; Select below still takes only the first match.
+            // dtLoginCompMfg is cleared before it is filled again; Select below takes the first
+            // match.
+            dtLoginCompMfg.Clear();
             da.Fill(dtLoginCompMfg);
 
             // The preset manufacturer id from settings picks the default manufacturer. If it does
@@ -307,6 +308,7 @@ namespace Fenlevio.Admin
         {
             SqlDataAdapter da = new SqlDataAdapter("select MfgId,divId,brnid,MfgName,CmpType,CompMess,BillDes,RICNT,TICNT,SICNT,RTCNT,shid,Show,disper from MfgMast where Brnid =@brnid  order by MfgName", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            dtLoginCompMfg.Clear();
             da.Fill(dtLoginCompMfg);
             DataView dvCMPLogin = new DataView(dtLoginCompMfg);
             if (txtMfgName.Text != "")
