@@ -24,8 +24,8 @@ namespace Fenlevio.Admin
         void SaveDataStock()
         {
             string prdname = txtPrd.Text.ToString();
-            // Only an exact empty string is rejected, and the name is not trimmed. Whitespace is
-            // saved as typed.
+            // Only an exact empty string is rejected here, and the name is not trimmed. The one
+            // caller, btnSavePrd_Click, has already refused a blank or whitespace name.
             if (prdname == "")
             {
                 MessageBox.Show("Product Name Should Not Be Blank.");
@@ -56,19 +56,28 @@ namespace Fenlevio.Admin
                 return;
             }
             decimal box = 0;
-            if (txtBox.Text != "")
+            if (txtBox.Text.Trim() != "")
             {
-                // Convert throws on text that is not a number. The exception is not caught here,
-                // and nothing has been saved yet.
-                box = Convert.ToDecimal(txtBox.Text.Trim());
+                // Text that is not a number is rejected before anything is saved.
+                if (!decimal.TryParse(txtBox.Text.Trim(), out box))
+                {
+                    MessageBox.Show("Box Should Be A Number.");
+                    txtBox.Focus();
+                    return;
+                }
             }
             string Astk = txtSRack.Text.Trim();
             int unitid = 0;
-            if (txtUnit.Text != "")
+            if (txtUnit.Text.Trim() != "")
             {
-                // The unit box is read as a numeric id. Non-numeric text throws before anything is
-                // saved.
-                unitid = Convert.ToInt32(txtUnit.Text.Trim());
+                // The unit box is read as a numeric id. Non-numeric text is rejected before
+                // anything is saved.
+                if (!int.TryParse(txtUnit.Text.Trim(), out unitid))
+                {
+                    MessageBox.Show("Unit Should Be A Number.");
+                    txtUnit.Focus();
+                    return;
+                }
             }
             int Chstx = 0;
             if (chkTaxBDisc.Checked == true)
@@ -94,8 +103,8 @@ namespace Fenlevio.Admin
             double rt2 = numRate2.Value;
             double qty = Convert.ToDouble(numOpStk.Value);
 
-            double Sfrt = 0;
-            double R1Frt = 0;
+            double Sfrt = rt1;
+            double R1Frt = rt2;
             double Slprc = txtSlrt.Value;
             double Stkprc = txtStkrt.Value;
           double Trnprc = txtTrnRt.Value;
@@ -108,9 +117,9 @@ namespace Fenlevio.Admin
                 {
                     // Purchase basis adds the percentage as a markup. For example, a purchase rate
                     // of 100 with 20% gives 120.
-                    if (cmbStkRt.SelectedIndex == 0 && Slprc != 0)
+                    if (cmbSRt.SelectedIndex == 0 && Slprc != 0)
                     {
-                        // The sale rate and the stock rate both follow cmbStkRt, not cmbSRt.
+                        // The sale rate follows cmbSRt and the stock rate follows cmbStkRt.
                         Salerate = Convert.ToDouble(prate + (prate * Slprc / 100));
                     }
                     if (cmbStkRt.SelectedIndex == 0 && Stkprc != 0)
@@ -137,7 +146,7 @@ namespace Fenlevio.Admin
                     // This overwrites Salerate first, so the stock rate below is taken from the
                     // already reduced sale rate. With 200 and 10% for both, Salerate becomes 180
                     // and stkrt becomes 162.
-                    if (cmbStkRt.SelectedIndex == 2 && Slprc != 0)
+                    if (cmbSRt.SelectedIndex == 2 && Slprc != 0)
                     {
                         Salerate = Convert.ToDouble(Salerate - (Salerate * Slprc / 100));
                     }
@@ -164,7 +173,7 @@ namespace Fenlevio.Admin
                 // This block runs last, so it is the one kept when a combo selects MRP.
                 if (mrp > 0)
                 {
-                    if (cmbStkRt.SelectedIndex == 1 && Slprc != 0)
+                    if (cmbSRt.SelectedIndex == 1 && Slprc != 0)
                     {
                         Salerate = Convert.ToDouble(mrp - (mrp * Slprc / 100));
                     }
@@ -250,8 +259,8 @@ namespace Fenlevio.Admin
                 cmpre.Parameters.AddWithValue("@mrp", mrp);
                 cmpre.Parameters.AddWithValue("@retrate", Salerate);
                 cmpre.Parameters.AddWithValue("@opstk", qty);
-                cmpre.Parameters.AddWithValue("@rate1", rt1);
-                cmpre.Parameters.AddWithValue("@rate2", rt2);
+                cmpre.Parameters.AddWithValue("@rate1", Sfrt);
+                cmpre.Parameters.AddWithValue("@rate2", R1Frt);
                 cmpre.Parameters.AddWithValue("@clstk", qty);
 
                 object dt1 = cmpre.ExecuteScalar();
@@ -319,8 +328,8 @@ namespace Fenlevio.Admin
                     cmd2.Parameters.AddWithValue("@retrate", Salerate);
                     cmd2.Parameters.AddWithValue("@opstk", qty);
                     cmd2.Parameters.AddWithValue("@brack", Astk);
-                    cmd2.Parameters.AddWithValue("@rate1", rt1);
-                    cmd2.Parameters.AddWithValue("@rate2", rt2);
+                    cmd2.Parameters.AddWithValue("@rate1", Sfrt);
+                    cmd2.Parameters.AddWithValue("@rate2", R1Frt);
                     cmd2.Parameters.AddWithValue("@clstk", qty);
                     // cmpre and cmd2 are the same object, so this runs the batch insert.
                     object Bt = cmpre.ExecuteScalar();
@@ -339,7 +348,8 @@ GlobalClassSqlSev.Sqlcon);
                 // The trailing % matches every name that starts with the saved name.
                 sql.SelectCommand.Parameters.AddWithValue("@prdname", gbstr + "%");
                 sql.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
-                // Fill adds rows to whatever dtStkPrd already holds.
+                // Old rows are cleared first so dtStkPrd holds only the reloaded rows.
+                dtStkPrd.Clear();
                 sql.Fill(dtStkPrd);
                 if (dtStkPrd.Rows.Count > 0)
                 {
