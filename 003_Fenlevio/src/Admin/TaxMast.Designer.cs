@@ -871,7 +871,7 @@ namespace Fenlevio.Admin
             this.todt.BackgroundStyle.Class = "DataGridViewDateTimeBorder";
             this.todt.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.todt.ButtonDropDown.Visible = true;
-            this.todt.CustomFormat = "dd/mm/yyyy";
+            this.todt.CustomFormat = "dd/MM/yyyy";
             this.todt.FillWeight = 46.95432F;
             this.todt.HeaderText = "todt";
             this.todt.InputHorizontalAlignment = DevComponents.Editors.eHorizontalAlignment.Left;
