@@ -298,6 +298,7 @@ namespace Fenlevio.Admin
             if (flg == 1)
             {
                 SaveTaxData();
+                if (TaxidGlobal == 0) return;
             }
             if (flg == 0)
             {
@@ -332,13 +333,14 @@ namespace Fenlevio.Admin
                 {
                     taxId = dgvtaxinfo.Rows[i].Cells["taxid"].Value.ToString();
                 }
-                // Used when a new row has no from-date. Otherwise the first 10 characters of the
+                // Used when a new row has no from-date. Otherwise up to the first 10 characters of the
                 // cell text are taken. That assumes the date text begins with a 10-character date,
                 // for example "07/01/2017" from the 101 style in dispTaxinfo.
                 string frmdt = "01/01/1900";
                 if (dgvtaxinfo.Rows[i].Cells["frmdt"].Value != null && dgvtaxinfo.Rows[i].Cells["frmdt"].Value.ToString() != "")
                 {
-                    frmdt = dgvtaxinfo.Rows[i].Cells["frmdt"].Value.ToString().Substring(0, 10);
+                    string frmdtText = dgvtaxinfo.Rows[i].Cells["frmdt"].Value.ToString();
+                    frmdt = frmdtText.Substring(0, Math.Min(10, frmdtText.Length));
                 }
 
                 string taxName = "";
@@ -532,7 +534,7 @@ namespace Fenlevio.Admin
                 DataView dvDGV_Tax = new DataView(dtTaxMast);
                 // Quotes are doubled so the search text cannot end the RowFilter string literal.
                 // Example: O'NEIL becomes O''NEIL.
-                string findText = find.Replace("'", "''");
+                string findText = EscapeLikeValue(find);
                 dvDGV_Tax.RowFilter = "taxdesc like '" + findText + "%' or [Tax Header] like '" + findText + "%' or [Tax Type] like '" + findText + "%'";
                 DGV_Tax.DataSource = dvDGV_Tax;
 
@@ -547,6 +549,20 @@ namespace Fenlevio.Admin
                 }
             }
             return rdFind;
+        }
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else if (c == '\'')
+                    sb.Append("''");
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
         private void BtnFind_Click(object sender, EventArgs e)
         {
@@ -749,6 +765,7 @@ namespace Fenlevio.Admin
             }
             else
             {
+                dgvtaxinfo.Rows.Clear();
                 dgvtaxinfo.ColumnHeadersVisible = false;
             }
         }
@@ -825,6 +842,7 @@ namespace Fenlevio.Admin
         /// </summary>
         private void DGV_Tax_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             ClearData();
             CurRowIndex = e.RowIndex;
             TaxidGlobal = Convert.ToInt32(DGV_Tax.Rows[CurRowIndex].Cells[0].Value);
@@ -886,7 +904,7 @@ namespace Fenlevio.Admin
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
             DataView dvDGV_Tax = new DataView(dtTaxMast);
-            string findText = txtFind.Text.Trim().Replace("'", "''");
+            string findText = EscapeLikeValue(txtFind.Text.Trim());
             dvDGV_Tax.RowFilter = "taxdesc like '" + findText + "%' or [Tax Header] like '" + findText + "%' or [Tax Type] like '" + findText + "%'";
             DGV_Tax.DataSource = dvDGV_Tax;
         }
@@ -1063,6 +1081,10 @@ namespace Fenlevio.Admin
             {
                 TextBox tb = e.Control as TextBox;
                 tb.CharacterCasing = CharacterCasing.Upper;
+            }
+            else if (e.Control is TextBox)
+            {
+                ((TextBox)e.Control).CharacterCasing = CharacterCasing.Normal;
             }
 
         }
@@ -1395,7 +1417,7 @@ namespace Fenlevio.Admin
                 // Finds stock groups named '12% GST' in this branch whose purchase tax plan is
                 // shared by more than one such group. Once tax plans have been merged, duplicate
                 // groups end up pointing at the same plan, and this query picks them up.
-                da = new SqlDataAdapter("select StkGrpId from stkgroup,(select Ptaxid,COUNT(*) cnt from StkGroup where brnid='" + GlobalClass.GlobalBrID + "' and stkgrpname='12% GST' group by Ptaxid ) x where x.Ptaxid = StkGroup.Ptaxid and x.cnt > 1", GlobalClassSqlSev.Sqlcon);
+                da = new SqlDataAdapter("select StkGrpId from stkgroup,(select Ptaxid,COUNT(*) cnt from StkGroup where brnid='" + GlobalClass.GlobalBrID + "' and stkgrpname='12% GST' group by Ptaxid ) x where x.Ptaxid = StkGroup.Ptaxid and x.cnt > 1 and StkGroup.brnid='" + GlobalClass.GlobalBrID + "' and StkGroup.stkgrpname='12% GST'", GlobalClassSqlSev.Sqlcon);
                 dt2 = new DataTable();
                 da.Fill(dt2);
                 // A single row means there is nothing to fold, so at least two rows are needed.
@@ -1439,7 +1461,7 @@ namespace Fenlevio.Admin
 
                 // The same fold as above for groups named '18% GST'. Only these two group names
                 // are handled.
-                da = new SqlDataAdapter("select StkGrpId from stkgroup,(select Ptaxid,COUNT(*) cnt from StkGroup where brnid='" + GlobalClass.GlobalBrID + "' and stkgrpname='18% GST' group by Ptaxid ) x where x.Ptaxid = StkGroup.Ptaxid and x.cnt > 1", GlobalClassSqlSev.Sqlcon);
+                da = new SqlDataAdapter("select StkGrpId from stkgroup,(select Ptaxid,COUNT(*) cnt from StkGroup where brnid='" + GlobalClass.GlobalBrID + "' and stkgrpname='18% GST' group by Ptaxid ) x where x.Ptaxid = StkGroup.Ptaxid and x.cnt > 1 and StkGroup.brnid='" + GlobalClass.GlobalBrID + "' and StkGroup.stkgrpname='18% GST'", GlobalClassSqlSev.Sqlcon);
                 dt2 = new DataTable();
                 da.Fill(dt2);
                 if (dt2.Rows.Count > 1)
