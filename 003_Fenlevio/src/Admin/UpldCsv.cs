@@ -49,6 +49,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void txtLines_TextChanged(Object sender, EventArgs e)
@@ -248,7 +249,7 @@ namespace Fenlevio.Admin
             // missing.
             MessageBox.Show("uploaded");
 
-            pbar.Increment(0);
+            pbar.Value = pbar.Minimum;
             // MessageBox.Show is modal, so the bar stays visible until the message is dismissed.
             pbar.Visible = false;
         }
