@@ -600,7 +600,9 @@ namespace Fenlevio.Admin
             // All dates are reformatted to month/day/year here, because the server inserts below
             // pass them as strings. LocIde is read only to fetch the lines and to mark the invoice
             // as sent; it is not sent to the server master row.
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter("select LocIde,sys,acyear,invno,strftime('%m/%d/%Y',rcvdt) as 'rcvdt',strftime('%m/%d/%Y',invdt) as 'invdt',strftime('%m/%d/%Y',duedt) as 'duedt',invform,invtype,cacr,ltincl,vctype,challan,strftime('%m/%d/%Y',chdt) as 'chdt',chlntrnsf,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,round(saletax,2) as saletax,invamt,tendcash,retnamt,rndof,nocase,crid,cramt,crnote,drid,dramt,drnote,orderno,strftime('%m/%d/%Y',orderdt) as 'orderdt',freight,transamt,tranid,transadv,waybilno,tranname,Lrno,strftime('%m/%d/%Y',lrdt) as 'lrdt',vehno,drvname,drvlicno,slm_id,Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',rem,MacAbr,CardAmt from invmaster where invdt >='" + str + "' and invdt <='" + str2 + "' and status=0 and vctype=1", connection);
+            SQLiteDataAdapter adapter = new SQLiteDataAdapter("select LocIde,sys,acyear,invno,strftime('%m/%d/%Y',rcvdt) as 'rcvdt',strftime('%m/%d/%Y',invdt) as 'invdt',strftime('%m/%d/%Y',duedt) as 'duedt',invform,invtype,cacr,ltincl,vctype,challan,strftime('%m/%d/%Y',chdt) as 'chdt',chlntrnsf,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,round(saletax,2) as saletax,invamt,tendcash,retnamt,rndof,nocase,crid,cramt,crnote,drid,dramt,drnote,orderno,strftime('%m/%d/%Y',orderdt) as 'orderdt',freight,transamt,tranid,transadv,waybilno,tranname,Lrno,strftime('%m/%d/%Y',lrdt) as 'lrdt',vehno,drvname,drvlicno,slm_id,Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',rem,MacAbr,CardAmt from invmaster where invdt >='" + str + "' and invdt <='" + str2 + "' and status=0 and vctype='" + GlobalClass.SaleType + "' and acyear='" + GlobalClass.GlobalAcYear + "' and brnid IN (" + GlobalClass.GlobalBrID.ToString() + ")", connection);
+            try
+            {
             adapter.Fill(table);
             if (table.Rows.Count > 0)
             {
@@ -641,6 +643,10 @@ namespace Fenlevio.Admin
                             }
                             masterCmd.Parameters.AddWithValue("@" + col, value);
                         }
+                        SqlTransaction trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                        masterCmd.Transaction = trans;
+                        try
+                        {
                         object obj2 = masterCmd.ExecuteScalar();
                         // ExecuteScalar returns the new key. It is kept as text because it is
                         // bound as a string parameter on each line.
@@ -656,6 +662,7 @@ namespace Fenlevio.Admin
                             for (int j = 0; j <= (dataTable.Rows.Count - 1); j++)
                             {
                                 SqlCommand tranCmd = new SqlCommand("insert into invtran(sysno,slno,batchid,batchno,expmnth,mrp,prate,stkrate,trnrate,retrate,rate1,rate2,rate3,unitid,qty,free,exdty,edcess,saltax,taxsuf,othtax,entrytax,rq,disper,disamnt,sqper,sqamt,spldisamt,amt,taxid,stype,chldt,chlno,remarks,fn_sysid,txbfdis,slmid,RateVar,ActualRt,usrid,usrdt,Brnid,GodwnId,tqty) values(@sysno,@slno,@batchid,@batchno,@expmnth,@mrp,@prate,@stkrate,@trnrate,@retrate,@rate1,@rate2,@rate3,@unitid,@qty,@free,@exdty,@edcess,@saltax,@taxsuf,@othtax,@entrytax,@rq,@disper,@disamnt,@sqper,@sqamt,@spldisamt,@amt,@taxid,@stype,@chldt,@chlno,@remarks,@fn_sysid,@txbfdis,@slmid,@RateVar,@ActualRt,@usrid,getdate(),@Brnid,@GodwnId,@tqty)", GlobalClassSqlSev.Sqlcon);
+                                tranCmd.Transaction = trans;
                                 tranCmd.Parameters.AddWithValue("@sysno", cmdText);
                                 foreach (string col in tranCols)
                                 {
@@ -663,11 +670,22 @@ namespace Fenlevio.Admin
                                 }
                                 tranCmd.ExecuteNonQuery();
                             }
+                            trans.Commit();
                             // The local invoice is marked as sent only after at least one line was
                             // inserted. An invoice with no lines keeps status 0; on the next
                             // upload the duplicate check finds its master row and marks it through
                             // the else branch.
                             new SQLiteCommand("update invmaster set status=1 where LocIde='" + table.Rows[i]["locide"].ToString() + "'", connection).ExecuteNonQuery();
+                        }
+                        else
+                        {
+                            trans.Commit();
+                        }
+                        }
+                        catch
+                        {
+                            trans.Rollback();
+                            throw;
                         }
                     }
                     else
@@ -677,6 +695,11 @@ namespace Fenlevio.Admin
                         new SQLiteCommand("update invmaster set status=1 where LocIde='" + table.Rows[i]["locide"].ToString() + "'", connection).ExecuteNonQuery();
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Upload stopped: " + ex.Message, "Message");
             }
             // Invoke is required because this method runs off the UI thread, and the form and
             // dialog belong to the UI thread.
