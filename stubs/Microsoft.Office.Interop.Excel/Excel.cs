@@ -27,6 +27,9 @@ namespace Microsoft.Office.Interop.Excel
         public bool DisplayAlerts { get; set; } = true;
 
         public Application() { Workbooks = new Workbooks(this); }
+
+        /// <summary>Ends the host; there is none, so nothing is left to end.</summary>
+        public void Quit() { }
     }
 
     public class ApplicationClass : Application
@@ -61,6 +64,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public string FullName { get; }
         public Sheets Worksheets { get; } = new Sheets();
+
+        /// <summary>Closes the workbook; no file is held open and each value is already in the file, so nothing is saved or released.</summary>
+        public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null) { }
     }
 
     public class Sheets

@@ -86,6 +86,18 @@ namespace Fenlevio.Admin
                 // deleted first and each run starts from a fresh template.
                 if (File.Exists(strDesktop + "\\\\GST\\\\form-gtr-3b-dolphin.xlsx"))
                 {
+                    if (mWorkBook != null)
+                    {
+                        try
+                        {
+                            mWorkBook.Close(false, Type.Missing, Type.Missing);
+                            oXL.Quit();
+                        }
+                        catch (System.Runtime.InteropServices.COMException)
+                        {
+                        }
+                        mWorkBook = null;
+                    }
                     File.Delete(strDesktop + "\\\\GST\\\\form-gtr-3b-dolphin.xlsx");
                     File.Copy(GlobalClass.ActualPathForGST("form-gtr-3b-dolphin.xlsx"), strDesktop + "\\\\GST\\\\form-gtr-3b-dolphin.xlsx");
                 }
