@@ -383,9 +383,8 @@ namespace Fenlevio.Admin
             cmdSev.Connection = GlobalClassSqlSev.Sqlcon;
             SqlCommand cmd1Sev = cmdSev;
 
-            // Only the fmtran rows for this account are updated, with no year filter. Every year's
-            // row for the account receives the same values.
-            cmd1Sev.CommandText = "update fmTran set " + dataFmTran + " where Fn_sysId='" + Fn_SysidGlobal + "'";
+            // Only the fmtran row for this account in the current accounting year is updated.
+            cmd1Sev.CommandText = "update fmTran set " + dataFmTran + " where Fn_sysId='" + Fn_SysidGlobal + "' and acyear=" + GlobalClass.GlobalAcYear;
             cmdSev.ExecuteNonQuery();
             SqlCommand cmdSev1 = cmdSev;
 
@@ -484,6 +483,7 @@ namespace Fenlevio.Admin
         private void BtnFind_Click(object sender, EventArgs e)
         {
             bool active = Display(txtSrchX.Text.Trim());
+            if (CurRowIndex >= DGV_FMast.Rows.Count) CurRowIndex = 0;
             if (active)
             {
                 this.richTextBox1.Visible = false;
@@ -501,8 +501,8 @@ namespace Fenlevio.Admin
             if (DGV_FMast.Rows.Count > 0)
             {
                 this.DGV_FMast.Focus();
-                // CurRowIndex can remain from an earlier list. If it is past the new row count,
-                // this line throws.
+                // CurRowIndex can remain from an earlier list. It was reset above if it was past
+                // the new row count.
                 this.DGV_FMast.CurrentCell = this.DGV_FMast.Rows[CurRowIndex].Cells["fname"];
             }
         }
@@ -665,7 +665,7 @@ namespace Fenlevio.Admin
                 Dtpic1.Value = System.DateTime.ParseExact(dt.Rows[0].ItemArray[dt.Columns.IndexOf("definedon")].ToString(), GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                 // The sign rule matches DataFetch: a positive value selects Debit, otherwise
                 // Credit with the magnitude shown.
-                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("opbal")] != null)
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("opbal")] != DBNull.Value)
                 {
                     if (Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("opbal")]) > 0)
                     {
@@ -680,17 +680,18 @@ namespace Fenlevio.Admin
                     }
                 }
 
-                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("deper")] != null)
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("deper")] != DBNull.Value)
                 {
                     numDep.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("deper")].ToString());
                 }
-                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("depamt")] != null)
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("depamt")] != DBNull.Value)
                 {
                     numDep1.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("depamt")].ToString());
                 }
             }
             // This has the same role as in DataFetch. The snapshot must be taken right after the
             // controls are filled from the database.
+            Fn_SysidGlobal = fn_sys;
             flgFmast = 0;
             CheckFMaster(dtLFmast, dtLFmtran);
         }
@@ -944,6 +945,7 @@ namespace Fenlevio.Admin
             {  
                    NumOpBal.Value=Convert.ToDouble(dvfan[Indx]["opbal"].ToString()); 
                    txtAcName.Text = dvfan[Indx]["fname"].ToString().Trim();
+                   Fn_SysidGlobal = Convert.ToInt32(dvfan[Indx]["fn_sysid"]);
                     CmbOpType.SelectedValue = dvfan[Indx]["fn_sysid"].ToString();
                      cmbGrps.SelectedValue = Convert.ToInt32(dvfan[Indx]["grpid"].ToString());
                     
@@ -1319,10 +1321,10 @@ namespace Fenlevio.Admin
                 if (DGV_FMast.Rows.Count > 0)
                 {
                     CurRowIndex = DGV_FMast.CurrentRow.Index;
+                    // This depends on CurRowIndex pointing at a row that exists in the current grid.
+                    Fn_SysidGlobal = Convert.ToInt32(DGV_FMast.Rows[CurRowIndex].Cells["fn_sysid"].Value);
+                    DataFetch(DGV_FMast.CurrentRow.Index);
                 }
-                // This depends on CurRowIndex pointing at a row that exists in the current grid.
-                Fn_SysidGlobal = Convert.ToInt32(DGV_FMast.Rows[CurRowIndex].Cells["fn_sysid"].Value);
-                DataFetch(DGV_FMast.CurrentRow.Index);
                 panel2.Visible = false; btnBack.Visible = true;
                 panel1.Visible = true; txtAcName.Focus();
                 BtnVisible();
