@@ -38,6 +38,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (((DataGridView)this.DgvSalesMan).Rows.Count == 0)
+                {
+                    return;
+                }
                 if (this.SelRowIndex != ((DataGridView)this.DgvSalesMan).Rows.Count - 1)
                 {
                     ++this.SelRowIndex;
@@ -74,6 +78,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Next)
             {
+                if (((DataGridView)this.DgvSalesMan).Rows.Count == 0)
+                {
+                    return;
+                }
                 this.SelRowIndex += 10;
                 if (this.SelRowIndex >= ((DataGridView)this.DgvSalesMan).Rows.Count)
                 {
@@ -170,6 +178,10 @@ namespace Fenlevio.Entry
 
 		private void DgvSalesMan_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
             if (DgvSalesMan.CurrentRow.Selected)
             {
                 int rowindex = e.RowIndex; ;
@@ -343,10 +355,10 @@ namespace Fenlevio.Entry
             if (FlgSM == 1)
             {
                 // A new salesman is stored against the current branch with show=1.
-                SqlCommand cmd = new SqlCommand("insert into salesman (salesman ,brnid,show) values (@salesman,@brnid,1)", GlobalClassSqlSev.Sqlcon);
+                SqlCommand cmd = new SqlCommand("insert into salesman (salesman ,brnid,show) values (@salesman,@brnid,1); select cast(scope_identity() as int)", GlobalClassSqlSev.Sqlcon);
                 cmd.Parameters.AddWithValue("@salesman", sal_Name);
                 cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                cmd.ExecuteNonQuery();
+                slmidGlobal = Convert.ToInt32(cmd.ExecuteScalar());
             }
             else
             {
@@ -359,7 +371,7 @@ namespace Fenlevio.Entry
                 cmd.ExecuteNonQuery();
             }
             // GId, when set, overrides slmidGlobal and is then cleared so a later save does not
-            // reuse it. After an insert, slmidGlobal is still 0 unless GId holds the new id.
+            // reuse it. After an insert, slmidGlobal holds the new id unless GId is set.
             if (GlobalClass.GId != "")
             {
                 slmidGlobal = Convert.ToInt32(GlobalClass.GId);
@@ -367,6 +379,7 @@ namespace Fenlevio.Entry
             }
             // The list is refreshed before the lookup below, which depends on SalesMenDt
             // containing the saved row.
+            GlobalClass.FetchSalesMen();
             GlobalClass.DgvSMCustom(DgvSalesMan, true);
             DataRow[] drr = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal.ToString() + "'");
             slmidGlobal = Convert.ToInt32(drr[0]["slmid"].ToString().Trim());
@@ -662,9 +675,9 @@ namespace Fenlevio.Entry
                 if (txtDrNote.Text != "")
                 {
                     gbstr = txtDrNote.Text.Trim();
-                    // The typed text goes straight into the filter expression. Ledgers with actype
+                    // The typed text, its quotes doubled, goes into the filter expression. Ledgers with actype
                     // 7 and those from other branches are excluded.
-                    DrView.RowFilter = "fname like '" + gbstr + "%'" + " and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                    DrView.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%'" + " and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                     DgvDrNote.DataSource = DrView;
                 }
                 else
