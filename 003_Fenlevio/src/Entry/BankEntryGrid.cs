@@ -75,9 +75,9 @@ namespace Fenlevio.Entry
             cmbType.DataSource = bankDv;
             cmbType.DisplayMember = "fName";
             cmbType.ValueMember = "fn_sysid";
-            // This checks the underlying table, not the filtered view. A table that holds only the
-            // cash row passes the check and still leaves the picker empty.
-            if (bankDv.Table.Rows.Count == 0)
+            // This checks the filtered view, so a table that holds only the cash row shows the
+            // warning.
+            if (bankDv.Count == 0)
             {
                 MessageBox.Show("Banks not available");
             }
@@ -146,7 +146,7 @@ namespace Fenlevio.Entry
                 MessageBox.Show("Amount Should Not Be Zero", "Message");
             }
 
-            else if (txtCrdTot.Value != txtDrTot.Value)
+            else if (Convert.ToDecimal(txtCrdTot.Value) != Convert.ToDecimal(txtDrTot.Value))
             {
                 MessageBox.Show("Total creadit amount and total debit amount not match", "Message");
             }
@@ -184,6 +184,7 @@ namespace Fenlevio.Entry
             string VouNum = "";
             int vcType = 8;
             SqlCommand cmd1 = new SqlCommand();
+            DgvEntry.AllowUserToAddRows = false;
             if (DgvEntry.Rows.Count > 0)
             {
                 // The header row is found by slid plus branch, vctype 8 and stype 1, so party rows
@@ -324,10 +325,10 @@ namespace Fenlevio.Entry
             string dat = GlobalClass.YYYY_MM_DD(MskDate1);
             string VouNum = "";
             int vcType = 8;
-            string cmbremarks = DefaultRemark();
             // Turning off the new-row placeholder first keeps the blank editing row out of the
             // insert loop.
             DgvEntry.AllowUserToAddRows = false;
+            string cmbremarks = DefaultRemark();
             string ChequeNo = txtChkNo.Text.Trim();
             string banknameidcmb = cmbType.SelectedValue.ToString(); //selected bank
 
@@ -352,6 +353,8 @@ namespace Fenlevio.Entry
                 for (int i = 0; i < DgvEntry.Rows.Count; i++)
                 {
                     int Sys = Convert.ToInt32(DgvEntry.Rows[i].Cells["ColFnSysId"].Value);
+                    narn = "";
+                    VouNum = "";
                     if (DgvEntry.Rows[i].Cells["ColRmk"].Value != null)
                     {
                         narn = DgvEntry.Rows[i].Cells["ColRmk"].Value.ToString();
@@ -845,7 +848,7 @@ namespace Fenlevio.Entry
             bool flg = false;
             BankDt = new DataTable();
 
-            SqlDataAdapter da = new SqlDataAdapter("select sysno,strftime('%d/%m/%Y', bildt) as Date,fmaster.fname as BankName,voucherno as 'VoucherNo',"
+            SqlDataAdapter da = new SqlDataAdapter("select sysno,convert(nvarchar(20),bildt,103) as Date,fmaster.fname as BankName,voucherno as 'VoucherNo',"
                        + "CompState as ChequeNo,Remarks,dramt as Debit ,cramt as Credit,0 as ide,slid from fintran,fmaster where "
                        + " fintran.brnid=" + GlobalClass.GlobalBrID + " and fmaster.fn_sysid = fintran.bankid and vctype=8 and fintran.stype=1 and bildt between '"
                        + fromdat + "' and '" + todat + "' order by bildt ", GlobalClassSqlSev.Sqlcon);
@@ -1231,13 +1234,13 @@ namespace Fenlevio.Entry
 
         private void txtSrchX_TextChanged(object sender, EventArgs e)
         {
-            // The filter names SystemNo and Name, which exist only in FindDataLocal's columns.
-            // Against the FindDataLocalMast table the filter expression is not valid.
-            BankDtDv.RowFilter = "SystemNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Credit like '" +
-                txtSrchX.Text.Trim() + "%' or Credit like '" + txtSrchX.Text.Trim() +
-                "%'or Debit like '" + txtSrchX.Text.Trim() +
-                "%' or  Name '" + txtSrchX.Text.Trim() +
-                          "%' or  Remarks '" + txtSrchX.Text.Trim() + "%'";
+            // The filter names the columns of the FindDataLocalMast table, with the amounts
+            // converted to text for the match.
+            BankDtDv.RowFilter = "ChequeNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Convert(Credit, 'System.String') like '" +
+                txtSrchX.Text.Trim() + "%' or Convert(Credit, 'System.String') like '" + txtSrchX.Text.Trim() +
+                "%'or Convert(Debit, 'System.String') like '" + txtSrchX.Text.Trim() +
+                "%' or  BankName like '" + txtSrchX.Text.Trim() +
+                          "%' or  Remarks like '" + txtSrchX.Text.Trim() + "%'";
             dgvX1.DataSource = BankDtDv;
         }
 
