@@ -336,6 +336,10 @@ namespace Fenlevio.Entry
             try
             {
                 int rowIndex = e.RowIndex;
+                if (rowIndex < 0)
+                {
+                    return;
+                }
                 this.sysnoGlobal = Convert.ToInt32(this.DGV_Invoice.Rows[rowIndex].Cells["Sysno"].Value);
                 this.disp_Purchase(GlobalClass.GlobalBrID, this.sysnoGlobal);
                 this.PanelFind.Visible = false;
@@ -345,8 +349,9 @@ namespace Fenlevio.Entry
                 this.txtReceDt.Focus();
                 this.sysnoGlobal1 = "";
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
