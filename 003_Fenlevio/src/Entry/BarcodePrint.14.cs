@@ -107,7 +107,7 @@ namespace Fenlevio.Entry
                     {
                         if (SlRtOn == 3 && SlRt != 0)
                         {
-                            DGV_SizeD.Rows[e.RowIndex].Cells["ColumnReRate3"].Value = Convert.ToDouble(ReRt - ((ReRt * SlRt) / 100.0));
+                            DGV_SizeD.Rows[e.RowIndex].Cells["ColumnReRate3"].Value = Convert.ToDouble(ReRt);
 
                         }
                         if (StkRtOn == 3 && StkRt != 0)
@@ -203,7 +203,8 @@ namespace Fenlevio.Entry
                     if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnDiscAmt3"].Value != null)
                         DiscAmt = Convert.ToDecimal(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnDiscAmt3"].Value);
 
-                    Taxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value != null)
+                        Taxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
 
                     decimal Rt = Convert.ToDecimal(0);
                     decimal TaxAmt = taxcal(rate, mrp, prate, StkRate, RateOn, Rate1, Rate2, qty, Tqty, dispr, Taxid, SGST, i, SType, saletype);
