@@ -357,11 +357,10 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        gbstr = gbstr + e.KeyChar;
                         // '%' is a wildcard in SQL LIKE. Wrapping it as "[%]" makes it match a
-                        // literal percent sign. The Replace runs on the whole string each time, so
-                        // an already-wrapped "[%]" is wrapped again on every later keystroke.
-                        gbstr = gbstr.Replace("%", "[%]");
+                        // literal percent sign. The Replace runs only on the new character, so
+                        // an already-wrapped "[%]" is left as it is on later keystrokes.
+                        gbstr = gbstr + e.KeyChar.ToString().Replace("%", "[%]");
                     }
 
                     prdsrch();
