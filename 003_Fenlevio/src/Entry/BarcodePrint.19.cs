@@ -414,12 +414,10 @@ namespace Fenlevio.Entry
 
                     // ColMarkAdj is read as "MM/YY" and the century comes from the current year.
                     // For example, "07/26" in year 2025 gives "01/07/2026". A value with no '/'
-                    // leaves strarr with one element, so strarr[1] throws here, outside the try
-                    // below.
-                    string date2 = day + "/" + strarr[0] + "/" + year.Substring(0, 2) + strarr[1];
-
+                    // leaves strarr with one element and is reported as an invalid expiry.
                     try
                     {
+                        string date2 = day + "/" + strarr[0] + "/" + year.Substring(0, 2) + strarr[1];
 
                         dt2 = Convert.ToDateTime(date2, dtinfo);
 
@@ -546,7 +544,7 @@ namespace Fenlevio.Entry
 
             if (flgg == 1 && BarSearch == 1 && gbstr.Length > 0)
             {
-                da = new SqlDataAdapter("select prdbarcd,barcode,batchid,sysprd from Batchinfo where acyear =@acyear and ( barcode like @gbstr + '%' or prdbarcd like @gbstr + '%')", GlobalClassSqlSev.Sqlcon);
+                da = new SqlDataAdapter("select bt.Hsncode,Size,bt.brack,bt.retrate, Batchno, expmnth, bt.mrp,bt.clstk as OldStk,bt.clstk as clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis,bt.cldfstk as OldDfStk,bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid, stockInfo.stkgrpid,box,stockinfo.unitid from Batchinfo as bt,stockInfo,StkGroup where acyear =@acyear and ( bt.barcode like @gbstr + '%' or bt.prdbarcd like @gbstr + '%') and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                 da.SelectCommand.Parameters.AddWithValue("@gbstr", gbstr);
 
