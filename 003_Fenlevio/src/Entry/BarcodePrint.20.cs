@@ -161,13 +161,12 @@ namespace Fenlevio.Entry
                 panelEx3.Enabled = false;
                 focpos = 1;
                 // The panel height grows by 22 pixels per batch row up to 14 rows, e.g. 5 rows
-                // gives 100 + 110 = 210; above 15 rows it is fixed at 400. Exactly 15 rows matches
-                // neither branch, so the panel keeps its earlier size.
+                // gives 100 + 110 = 210; from 15 rows on it is fixed at 400.
                 if (DGV_Batch.Rows.Count > 0 && DGV_Batch.Rows.Count < 15)
                 {
                     GlobalClass.CtrlSizeLocation(panelBat, 800, 100 + 22 * DGV_Batch.Rows.Count, DGV_InvDetailsAdj.Width / 5 - 130, 50);
                 }
-                if (DGV_Batch.Rows.Count > 15)
+                if (DGV_Batch.Rows.Count >= 15)
                 {
 
                     GlobalClass.CtrlSizeLocation(panelBat, 800, 400, DGV_InvDetailsAdj.Width / 5 - 130, 50);
@@ -296,6 +295,7 @@ namespace Fenlevio.Entry
                 else
                 {
                     DGV_InvDetailsAdj.Rows[i].Cells["ColSysnoAdj"].Value = "0";
+                    QblDs.Tables["BarcodePrint"].Rows[i]["sysno"] = "0";
                 }
                 if (DGV_InvDetailsAdj.Rows[i].Cells["ColSysrecAdj"].Value != null)
                     QblDs.Tables["BarcodePrint"].Rows[i]["sysrec"] = DGV_InvDetailsAdj.Rows[i].Cells["ColSysrecAdj"].Value.ToString();
@@ -420,10 +420,10 @@ namespace Fenlevio.Entry
             // Zero and negative quantities skip scaling, leaving decimalpoint at 0; they come back
             // unchanged only while Unitid is above 0.
             if (clvalue > 0)
-                decimalpoint = (clvalue - Convert.ToInt32(clvalue))*prc;
+                decimalpoint = (clvalue - Math.Truncate(clvalue))*prc;
             if (decimalpoint >= Unitid)
             {
-                sumst = Convert.ToDecimal(Convert.ToInt32(clvalue));
+                sumst = Math.Truncate(clvalue);
             }
             else
             {
