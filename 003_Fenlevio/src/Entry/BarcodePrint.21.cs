@@ -331,23 +331,39 @@ namespace Fenlevio.Entry
                     // result row is used instead of inserting a new batch.
                     if (Dt.Rows.Count > 0)
                     {
-                        // Clstk is checked before Cldfstk. When both are positive, only the stype
-                        // '10' entry is written for this row. When neither is positive, nothing is
-                        // saved for the row at all.
+                        // Clstk is checked before Cldfstk. When both are positive, the stype '10'
+                        // and '14' entries are both written for this row. When neither is positive,
+                        // nothing is saved for the row at all.
                         if (DgvName.Rows[i].Cells["Clstk"].Value != null && DgvName.Rows[i].Cells["Clstk"].Value.ToString().Trim() != "" && Convert.ToDouble(DgvName.Rows[i].Cells["Clstk"].Value) > 0)
                         {
                             decimal cheQnty = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(clstk, gunitid) - GlobalClass.Qnty2Lose(OldStk, gunitid)), gunitid);
                             decimal cheQnty1 = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(Cldfstk, gunitid) - GlobalClass.Qnty2Lose(OldDfstk, gunitid)), gunitid);
+                            // The batch's stock is read before the entries below, whose invtran
+                            // trigger moves it too; the batch is then set to it plus the row's.
+                            DataTable DtStk = new DataTable();
+                            SqlDataAdapter SDAStk = new SqlDataAdapter("select clstk,cldfstk from batchinfo where batchid = @batchid", GlobalClassSqlSev.Sqlcon);
+                            SDAStk.SelectCommand.Parameters.AddWithValue("@batchid", Dt.Rows[0]["batchid"].ToString());
+                            SDAStk.Fill(DtStk);
 
                             SqlCommand cmnd = new SqlCommand("insert into invtran (hsncode,batchno,mrp,expmnth,retrate,prate,qty,stype,Usrid,brnid,unitid,batchid, sysno,usrdt) values (@hsncode,@batchno," +
                                 "@mrp,@expmnth,@retrate,@prate," +
                                 "@qty,'10',@usrid,@brnid,@unitid," +
                                  "@batchid,@sysno,getdate())", GlobalClassSqlSev.Sqlcon);
-                            AddTranParams(cmnd, hsncode, batchno, mrp, Expmnth, retrate, prate, DgvName.CurrentRow.Cells["Unitid"].Value.ToString(), Dt.Rows[0]["batchid"].ToString());
+                            AddTranParams(cmnd, hsncode, batchno, mrp, Expmnth, retrate, prate, gunitid, Dt.Rows[0]["batchid"].ToString());
                             // On this path @qty is the full Clstk, not the difference worked out
                             // just above.
                             cmnd.Parameters.AddWithValue("@qty", clstk);
                             cmnd.ExecuteNonQuery();
+                            if (Cldfstk > 0)
+                            {
+                                SqlCommand cmnd2 = new SqlCommand("insert into invtran (hsncode,batchno,mrp,expmnth,retrate,prate,qty,stype,Usrid,brnid,unitid,batchid, sysno,usrdt) values (@hsncode,@batchno," +
+                                    "@mrp,@expmnth,@retrate,@prate," +
+                                    "@qty,'14',@usrid,@brnid,@unitid," +
+                                     "@batchid,@sysno,getdate())", GlobalClassSqlSev.Sqlcon);
+                                AddTranParams(cmnd2, hsncode, batchno, mrp, Expmnth, retrate, prate, gunitid, Dt.Rows[0]["batchid"].ToString());
+                                cmnd2.Parameters.AddWithValue("@qty", Cldfstk);
+                                cmnd2.ExecuteNonQuery();
+                            }
 
 
 
@@ -360,10 +376,10 @@ namespace Fenlevio.Entry
                                 cmdupdatebatch6.Parameters.AddWithValue("@retrate", retrate);
                                 cmdupdatebatch6.Parameters.AddWithValue("@prate", prate);
                                 cmdupdatebatch6.Parameters.AddWithValue("@stkrate", stkrate);
-                                cmdupdatebatch6.Parameters.AddWithValue("@clstk", clstk);
-                                // Cldfstk in batchinfo is set to the computed difference, while
-                                // clstk is set to the raw grid value.
-                                cmdupdatebatch6.Parameters.AddWithValue("@cldfstk", cheQnty1);
+                                cmdupdatebatch6.Parameters.AddWithValue("@clstk", GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DtStk.Rows[0]["clstk"]), gunitid) + GlobalClass.Qnty2Lose(clstk, gunitid), gunitid));
+                                // Both clstk and Cldfstk in batchinfo are increased by the raw
+                                // grid values.
+                                cmdupdatebatch6.Parameters.AddWithValue("@cldfstk", GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DtStk.Rows[0]["cldfstk"]), gunitid) + GlobalClass.Qnty2Lose(Cldfstk, gunitid), gunitid));
                                 cmdupdatebatch6.Parameters.AddWithValue("@batchid", Dt.Rows[0]["batchid"].ToString());
                                 cmdupdatebatch6.ExecuteNonQuery();
                             
@@ -378,7 +394,7 @@ namespace Fenlevio.Entry
                                   "@mrp,@expmnth,@retrate,@prate," +
                                   "@qty,'14',@usrid,@brnid,@unitid," +
                                    "@batchid,@sysno,getdate())", GlobalClassSqlSev.Sqlcon);
-                                AddTranParams(cmnd, hsncode, batchno, mrp, Expmnth, retrate, prate, DgvName.CurrentRow.Cells["Unitid"].Value.ToString(), Dt.Rows[0]["batchid"].ToString());
+                                AddTranParams(cmnd, hsncode, batchno, mrp, Expmnth, retrate, prate, gunitid, Dt.Rows[0]["batchid"].ToString());
                                 // On this path @qty is the full Cldfstk, and clstk in batchinfo
                                 // receives the computed difference.
                                 cmnd.Parameters.AddWithValue("@qty", Cldfstk);
