@@ -247,7 +247,8 @@ namespace Fenlevio.Entry
                 {
                     string str = "";
                     // When the current year is on or after the accounting year, the receipt date
-                    // defaults to today. Otherwise it defaults to the last day of the accounting
+                    // defaults to today, but no later than the last day of the accounting period.
+                    // Otherwise it defaults to the last day of the accounting
                     // period.
                     if (DateTime.Now.Year >= GlobalClass.GlobalAcYear)
                     {
@@ -255,7 +256,8 @@ namespace Fenlevio.Entry
                         // MaxDate is set before Value because DateTimePicker throws when Value
                         // lies outside the current range.
                         txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                        txtReceDt.Value = DateTime.ParseExact(str, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime recDt = DateTime.ParseExact(str, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        txtReceDt.Value = recDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : recDt;
                     }
                     else
                     {
