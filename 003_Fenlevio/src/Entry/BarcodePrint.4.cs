@@ -283,13 +283,12 @@ namespace Fenlevio.Entry
                 if (DgvParty.CurrentRow.Selected)
                 {
                     int i = e.RowIndex;
-                    // The name and id are taken from SelRowIndex, the row reached by keyboard
-                    // navigation. The fallback branch further down uses the clicked row
-                    // e.RowIndex.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    // The name and id are taken from the clicked row e.RowIndex. The fallback
+                    // branch further down uses the same row.
+                    txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;
@@ -385,6 +384,7 @@ namespace Fenlevio.Entry
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
