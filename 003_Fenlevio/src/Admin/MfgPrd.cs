@@ -586,7 +586,7 @@ namespace Fenlevio.Admin
         }
         private void dgvX1_PreviewKeyDown_1(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && dgvX1.CurrentRow != null)
             {
                 // Enter on the grid opens the selected row for editing in the same way a
                 // double-click does.

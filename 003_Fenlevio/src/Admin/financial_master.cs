@@ -1239,7 +1239,7 @@ namespace Fenlevio.Admin
         /// </summary>
         private void DGV_FMast_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && DGV_FMast.CurrentRow != null)
             {
                 CurRowIndex = DGV_FMast.CurrentRow.Index;
                 Fn_SysidGlobal = Convert.ToInt32(DGV_FMast.Rows[CurRowIndex].Cells["Fn_sysId"].Value);
