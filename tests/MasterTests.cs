@@ -311,6 +311,14 @@ namespace Fenlevio.Tests
             Click(mfg, "dgvX1_CellDoubleClick", grid, First(grid, "mfgname", "BLISS GVS"));
             Put(mfg, "txtCompName", "BLISS GVS LTD"); Put(mfg, "cmbComptype", "C&F");
             Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
+            // Opened again with Enter and saved, the company keeps its type.
+            Click(mfg, "BtnFind_Click");
+            Put(mfg, "txtSrchX", "BLISS G");
+            First(grid, "mfgname", "BLISS GVS LTD");
+            Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["mfgname"]);
+            Click(mfg, "dgvX1_PreviewKeyDown_1", grid, new PreviewKeyDownEventArgs(Keys.Enter));
+            Assert.Equal("BLISS GVS LTD", Session.Ui(() => ((Control)Session.Field(mfg, "txtCompName")).Text));
+            Assert.Empty(Click(mfg, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select mfgname, billdes, cmptype, active from mfgmast where mfgname in ('KOPRAN LTD', 'BLISS GVS', 'BLISS GVS LTD') order by mfgid");
             Assert.Equal(new[] { "KOPRAN LTD/KOPRAN/1/0", "BLISS GVS LTD/BLISS/4/0" }, Array.ConvertAll(rows.Select(), r => string.Join("/", r.ItemArray)));
