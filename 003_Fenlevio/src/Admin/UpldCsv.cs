@@ -77,6 +77,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void txtMfgMast_ButtonCustomClick(Object sender, EventArgs e)
@@ -100,6 +101,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void txtStkMast_ButtonCustomClick(Object sender, EventArgs e)
@@ -123,6 +125,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void InvMast_ButtonCustomClick(Object sender, EventArgs e)
@@ -146,6 +149,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         /// <summary>
@@ -277,6 +281,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void txtTax_ButtonCustomClick(Object sender, EventArgs e)
@@ -300,6 +305,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void txtBthMast_ButtonCustomClick(Object sender, EventArgs e)
@@ -324,6 +330,7 @@ namespace Fenlevio.Admin
                     MessageBox.Show("Error: Could not read file from disk. Original error: " + arg.Message);
                 }
             }
+            loadFileDialog.Dispose();
         }
 
         private void UpldCsv_Load(Object sender, EventArgs e)
