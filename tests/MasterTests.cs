@@ -345,9 +345,16 @@ namespace Fenlevio.Tests
             Click(cat, "DGVMfg_CellDoubleClick", grid, First(grid, "MfgName", "SYRUPS"));
             Put(cat, "txtBillDesc", "SYP");
             Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            // Found again and opened with Top, the list closed: its discount, changed, is saved on it.
+            Click(cat, "BtnFind_Click");
+            Put(cat, "txtFind", "SYRUPS");
+            Click(cat, "btnnTop_Click");
+            Click(cat, "txtFind_ButtonCustom2Click");
+            Put(cat, "dblDisc", 2.5);
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select mfgname, divid, cmptype, billdes, disper from mfgmast where mfgname in ('TABLETS', 'SYRUPS') order by mfgid");
-            Assert.Equal(new[] { "TABLETS/2/TAB/5", "SYRUPS/3/SYP/0" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
+            Assert.Equal(new[] { "TABLETS/2/TAB/5", "SYRUPS/3/SYP/2.5" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
             Assert.Equal(tablets, Convert.ToInt32(rows.Rows[1]["divid"]));
             Session.Close(cat);
         }
