@@ -688,6 +688,12 @@ namespace Fenlevio.Admin
         private void btnNewBrnch_Click(object sender, EventArgs e)
         {
 
+            if ((txtPrntComp.Text + txtPrntTown.Text + txtPrntUsrId.Text + txtPrntUsrPwd.Text + txtBrnchComp.Text + txtBrnchTown.Text + txtBrnchUsrId.Text + txtBrnchUsrPwd.Text + txtBrnchPc.Text + txtBrnchAcYear.Text + txtBrnchMacArb.Text).Contains("~"))
+            {
+                MessageBox.Show("The character ~ is not allowed", "Message");
+                txtPrntComp.Focus();
+                return;
+            }
             string mac = GlobalClass.GetMACAddress();
             NewBranchCompany("NewCompany.txt", "RtnCompanyFile.txt");
         }
