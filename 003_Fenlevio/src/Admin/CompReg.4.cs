@@ -106,7 +106,7 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dt1.Rows.Count; i++)
                     {
                         SqCommand = new SQLiteCommand("insert into userinfo ( usrid , UsrName , UsrData , UsrType , UsrPwd , Brnid , Udt ) values('" + dt1.Rows[i]["UsrId"].ToString() + "','" +
-                                                       GlobalClass.Encrypt(dt1.Rows[i]["UsrName"].ToString()) + "','" + dt1.Rows[i]["UsrData"].ToString() + "','" + dt1.Rows[i]["UsrType"].ToString() + "','" +
+                                                       GlobalClass.Encrypt(dt1.Rows[i]["UsrName"].ToString()) + "','" + SqlStr(dt1.Rows[i]["UsrData"]) + "','" + dt1.Rows[i]["UsrType"].ToString() + "','" +
                                                        GlobalClass.Encrypt(dt1.Rows[i]["UsrPwd"].ToString()) + "','" + dt1.Rows[i]["Brnid"].ToString() + "','" + dt1.Rows[i]["Udt"].ToString() + "')", SQLCONN);
                         SqCommand.ExecuteNonQuery();
                     }
@@ -164,8 +164,8 @@ namespace Fenlevio.Admin
                     SqCommand.ExecuteNonQuery();
                     for (int i = 0; i < dt3.Rows.Count; i++)
                     {
-                        SqCommand = new SQLiteCommand("insert into mac (BrnId,machid,MacAbr,MacName,active,Updt) values('" + dt3.Rows[i]["Brnid"].ToString() + "','" + GlobalClass.Encrypt(dt3.Rows[i]["machid"].ToString()) + "','" + dt3.Rows[i]["MacAbr"].ToString() + "','" +
-                                                dt3.Rows[i]["MacName"].ToString() + "','" + dt3.Rows[i]["active"].ToString() + "','" + dt3.Rows[i]["Updt"].ToString() + "')", SQLCONN);
+                        SqCommand = new SQLiteCommand("insert into mac (BrnId,machid,MacAbr,MacName,active,Updt) values('" + dt3.Rows[i]["Brnid"].ToString() + "','" + GlobalClass.Encrypt(dt3.Rows[i]["machid"].ToString()) + "','" + SqlStr(dt3.Rows[i]["MacAbr"]) + "','" +
+                                                SqlStr(dt3.Rows[i]["MacName"]) + "','" + dt3.Rows[i]["active"].ToString() + "','" + dt3.Rows[i]["Updt"].ToString() + "')", SQLCONN);
                         SqCommand.ExecuteNonQuery();
                     }
                 }
@@ -183,7 +183,7 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dt4.Rows.Count; i++)
                     {
                         SqCommand = new SQLiteCommand("insert into acyear(BrnId,acyr,machid,MacAbr,Usrdt) values('" + dt4.Rows[i]["BrnId"].ToString() + "','" + dt4.Rows[i]["acyr"].ToString() + "','" +
-                                                dt4.Rows[i]["machid"].ToString() + "','" + dt4.Rows[i]["MacAbr"].ToString() + "','" + dt4.Rows[i]["Usrdt"].ToString() + "')", SQLCONN);
+                                                dt4.Rows[i]["machid"].ToString() + "','" + SqlStr(dt4.Rows[i]["MacAbr"]) + "','" + dt4.Rows[i]["Usrdt"].ToString() + "')", SQLCONN);
                         SqCommand.ExecuteNonQuery();
                     }
                 }

@@ -163,7 +163,7 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dtmac.Rows.Count; i++)
                     {
                         insrtmac = new SQLiteCommand("insert into mac (BrnId,machid,MacAbr,MacName,active,Updt) values('" + dtmac.Rows[i]["Brnid"].ToString() + "'"
-                                + ",'" + GlobalClass.Encrypt(dtmac.Rows[i]["machid"].ToString()) + "','" + dtmac.Rows[i]["MacAbr"].ToString() + "','" + dtmac.Rows[i]["MacName"].ToString() + "'"
+                                + ",'" + GlobalClass.Encrypt(dtmac.Rows[i]["machid"].ToString()) + "','" + SqlText(dtmac.Rows[i]["MacAbr"]) + "','" + SqlText(dtmac.Rows[i]["MacName"]) + "'"
                                         + ",'" + dtmac.Rows[i]["active"].ToString() + "','" + dtmac.Rows[i]["Updt"].ToString() + "')", cn);
                         insrtmac.ExecuteNonQuery();
                     }
@@ -184,7 +184,7 @@ namespace Fenlevio.Admin
                     for (int i = 0; i < dtac.Rows.Count; i++)
                     {
                         insrtac = new SQLiteCommand("insert into acyear(BrnId,acyr,machid,MacAbr,Usrdt) values('" + dtac.Rows[i]["BrnId"].ToString() + "'"
-                            + ",'" + dtac.Rows[i]["acyr"].ToString() + "','" + dtac.Rows[i]["machid"].ToString() + "','" + dtac.Rows[i]["MacAbr"].ToString() + "','" + dtac.Rows[i]["Usrdt"].ToString() + "')", cn);
+                            + ",'" + dtac.Rows[i]["acyr"].ToString() + "','" + dtac.Rows[i]["machid"].ToString() + "','" + SqlText(dtac.Rows[i]["MacAbr"]) + "','" + dtac.Rows[i]["Usrdt"].ToString() + "')", cn);
                         insrtac.ExecuteNonQuery();
                     } 
                 }
