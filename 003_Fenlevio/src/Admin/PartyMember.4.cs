@@ -10,6 +10,8 @@ namespace Fenlevio.Admin
 {
     public partial class PartyMember : Form
     {
+        private bool areaSaved;
+
         private void Party_KeyDown(object sender, KeyEventArgs e)
         {
             // F3 jumps to the search box from anywhere on the form. This needs KeyPreview so the
@@ -266,10 +268,10 @@ namespace Fenlevio.Admin
                     {
                         id = DgvMfgmast.Rows[j].Cells["mfgid"].Value.ToString();
                     }
-                    // Update path: the values changed, the row had a stored rate before (the old
-                    // values are not both zero), and the new values are not both zero. For
-                    // example, old 5/0 and new 7/0 updates the row.
-                    if ((odisper != disper || osqdisper != sqdisper) && (odisper != 0 || osqdisper != 0) && !(disper == 0 && sqdisper == 0))
+                    // Update path: the values changed and the row had a stored rate before (the
+                    // old values are not both zero). For example, old 5/0 and new 7/0 updates the
+                    // row, and old 5/0 and new 0/0 sets it to zero.
+                    if ((odisper != disper || osqdisper != sqdisper) && (odisper != 0 || osqdisper != 0))
                     {
                         cmd.CommandText = "update distran set disper=@disper,sqdisper=@sqdisper,usrdt=getdate(), disid=@disid where disid=@disid and brnid=@brnid and distyp='1' and fn_sysid=@fn_sysid";
                         cmd.Parameters.Clear();
@@ -283,8 +285,6 @@ namespace Fenlevio.Admin
                     }
                     // Insert path: the values changed and the row had no stored rate (the old
                     // values are both zero). For example, old 0/0 and new 5/0 inserts a row.
-                    // Clearing a row to 0/0 matches neither branch, so its stored rate is left
-                    // untouched.
                     if ((odisper != disper || osqdisper != sqdisper) && (odisper == 0 && osqdisper == 0) && !(disper == 0 && sqdisper == 0))
                     {
                         cmd.CommandText = "insert into distran (fn_sysid,disid,distyp,disper,sqdisper,acyear,brnid,usrdt)values (@fn_sysid,@disid,'1',@disper,@sqdisper,@acyear,@brnid,getdate())";
@@ -341,6 +341,7 @@ namespace Fenlevio.Admin
             if (txtArea.Text.Trim() != "")
             {
                 SaveDataArea();
+                if (!areaSaved) { txtArea.Focus(); return; }
                 panelAreaTop.Visible = false;
                 tabControlPanel1.Enabled = true;
                 panelArea.Visible = false;
@@ -373,10 +374,12 @@ namespace Fenlevio.Admin
             ads.Fill(dt);
             if (dt.Rows.Count > 0)
             {
+                areaSaved = false;
                 MessageBox.Show("Area is Already Exit");
             }
             else
             {
+                areaSaved = true;
                 if (AreaEditFlg == false)
                 {
                     // New areas are always top level (lineparent 0). scope_identity returns the
