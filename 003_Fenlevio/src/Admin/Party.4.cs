@@ -411,6 +411,7 @@ namespace Fenlevio.Admin
 
         private void btnAddArea_Click(object sender, EventArgs e)
         {
+            AreaEditFlg = false;
             PanelBasicBg.Enabled = false;
             panelArea.Visible = true;
             panelArea.Enabled = true;
