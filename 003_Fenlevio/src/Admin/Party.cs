@@ -374,8 +374,8 @@ namespace Fenlevio.Admin
         }
 
         /// <summary>
-        /// Lists every manufacturer in the branch with this party's saved discounts for it, with
-        /// one row per manufacturer per accounting year the party has. A manufacturer with no saved
+        /// Lists every manufacturer in the branch with this party's saved discounts for it of the
+        /// current accounting year, one row per manufacturer. A manufacturer with no saved
         /// discount gets 0.00 for disper and sqdisper and isdata 'False'. The Odisper and osqdisper
         /// columns carry the loaded values, presumably so later edits can be compared against them.
         /// </summary>
@@ -391,11 +391,12 @@ namespace Fenlevio.Admin
                         ",CASE WHEN distran.sqdisper  IS NULL THEN 0.00 ELSE SQDISPER END SQDISPER, case when distran.disper is null then '00.00' else distran.disper end as Odisper, " +
                         "case when sqdisper is null then '00.00' else sqdisper end as osqdisper,CASE WHEN distran.disid IS NULL THEN 'False' ELSE 'True' END isdata " +
                         "FROM (select fmaster.Fn_sysId, fname,fmaster.brnid, fmTran.acyear from fmTran, fmaster where fmaster.brnid = @brnid and fmTran.fn_sysid = fmaster.Fn_sysId " +
-                        "and fmaster.Fn_sysId = '" + Fn_sysIdGlobal + "') X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID " +
+                        "and fmaster.Fn_sysId = '" + Fn_sysIdGlobal + "' and fmTran.acyear = @acyear) X LEFT JOIN mfgmast ON MFGMAST.BrnId = X.BRNID " +
                         "LEFT JOIN distran ON distran.brnid  = X.brnid AND distyp =1 AND distran.acyear = X.acyear and x.Fn_sysId = distran.fn_sysid and mfgmast.MfgId = distran.disid";
 
             SqlDataAdapter da = new SqlDataAdapter(squery, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            da.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear.ToString());
             da.Fill(tblx);
             // The view is replaced, not re-filtered, so each call drops any sort or filter set on
             // the previous view except the Company sort applied here.
