@@ -560,7 +560,7 @@ namespace Fenlevio.Admin
 
         private void txtTin_KeyPress(object sender, KeyPressEventArgs e)
         {
-            GlobalClass.navi(e, txtState);
+            GlobalClass.navi(e, txtSrin);
         }
         
         #endregion
