@@ -499,10 +499,13 @@ namespace Fenlevio.Admin
                     if (cmbtemp.Items.Count > 0 && cellcmb.Value.ToString() != " ")
                     {
 
-                        // When no line name matches, dr[0] throws and the empty catch leaves
-                        // ColLineid as it was.
-                        DataRow[] dr = dtSman.Select("linename like '" + cellcmb.Value.ToString() + "'");//No I18N
-                        dgvsalesman.CurrentRow.Cells["ColLineid"].Value = dr[0]["lineid"].ToString();//No I18N
+                        // Finds the line id by its display name in dtSMan; quotes in the name are
+                        // doubled, and an unknown name clears the id.
+                        DataRow[] dr = dtSMan.Select("linename like '" + cellcmb.Value.ToString().Replace("'", "''") + "'");//No I18N
+                        if (dr.Length > 0)
+                            dgvsalesman.CurrentRow.Cells["ColLineid"].Value = dr[0]["lineid"].ToString();//No I18N
+                        else
+                            dgvsalesman.CurrentRow.Cells["ColLineid"].Value = null;
 
                     }
                 }
@@ -665,7 +668,7 @@ namespace Fenlevio.Admin
                 double n2 = 0;
                 if (sr2.Length > 0)
                 {
-                    n2 = Convert.ToDouble(sr2);
+                    double.TryParse(sr2, out n2);
                 }
 
                 string sr1 = "";
@@ -676,7 +679,7 @@ namespace Fenlevio.Admin
                 Int32 state;
                 if (sr1.Length > 0)
                 {
-                    state = Convert.ToInt32(sr1);
+                    int.TryParse(sr1, out state);
                 }
 
                 string sr3 = "";
@@ -690,7 +693,8 @@ namespace Fenlevio.Admin
                 // code is converted.
                 string input_val = sr3 + code;
 
-                double num_val = Convert.ToDouble(input_val);
+                double num_val;
+                double.TryParse(input_val, out num_val);
                 // soi is num_val modulo 97, computed through truncated division so it stays in
                 // double; for example num_val 200 gives 200 - 97*2 = 6, and ant is then 98 - 6 =
                 // 92.
