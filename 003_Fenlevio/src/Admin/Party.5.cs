@@ -310,7 +310,7 @@ namespace Fenlevio.Admin
         /// </summary>
         private void DGV_Party_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && DGV_Party.CurrentRow != null && !DGV_Party.CurrentRow.IsNewRow)
             {
                 Fn_sysIdGlobal = Convert.ToInt32(DGV_Party.CurrentRow.Cells["fn_sysid"].Value);
                 DataFetch(this.Fn_sysIdGlobal);
