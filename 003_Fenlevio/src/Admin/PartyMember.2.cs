@@ -47,18 +47,23 @@ namespace Fenlevio.Admin {
                     // This must run after SaveData and before ClearText. ClearText resets
                     // Fn_sysIdGlobal to 0, and that field is the party id written here.
                     savaDataSalmtrn();
+                } else {
+                    return;
                 }
             }
 
-            // This runs on every click, even when validation failed or nothing was saved, so the
-            // form is always reset.
+            // This runs on every click except a failed validation, so the entered fields stay for
+            // correction in that case.
             ClearText();
         }
         private void savaDataSalmtrn() {
             if (((System.Windows.Forms.DataGridView)dgvsalesman).Rows.Count > 0) {
                 for (int rowIndex = 0; rowIndex < ((System.Windows.Forms.DataGridView)dgvsalesman).Rows.Count; rowIndex++) {
-                    // Every cell read below must hold a value. A null cell makes ToString throw,
-                    // and rows written before it stay saved.
+                    // A row with an empty cell (null Value) is skipped, since the reads below need
+                    // every value.
+                    if (HasEmptyCell(((System.Windows.Forms.DataGridView)dgvsalesman).Rows[rowIndex])) {
+                        continue;
+                    }
                     string slmId = ((System.Windows.Forms.DataGridView)dgvsalesman).Rows[rowIndex].Cells["Colslmid"].Value.ToString();
                     string lineName = System.Convert.ToString(((object)((System.Windows.Forms.DataGridView)dgvsalesman).Rows[rowIndex].Cells["Colline"] as System.Windows.Forms.DataGridViewComboBoxCell).FormattedValue.ToString());
                     int lineId = 0;
@@ -138,6 +143,15 @@ namespace Fenlevio.Admin {
                 }
             }
         }
+        private bool HasEmptyCell(System.Windows.Forms.DataGridViewRow row) {
+            foreach (string col in new[] { "Colslmid", "Colcrlimit", "Colcrsite", "Colnobill", "Collock", "Colopbalance", "colclbal", "Coldisactive", "Colisdata" }) {
+                object v = row.Cells[col].Value;
+                if (v == null || v == System.DBNull.Value) {
+                    return true;
+                }
+            }
+            return false;
+        }
         /// <summary>
         /// Only the party name is required. Every other field may be blank.
         /// </summary>
@@ -192,6 +206,7 @@ namespace Fenlevio.Admin {
             dblDisc.Value = 0.0;
             dblCnd.Value = 0.0;
             dblFight.Value = 0.0;
+            dblFrgtCase.Value = 0.0;
             tabControl1.SelectedTabIndex = 0;
             ((System.Windows.Forms.Control)TxtMob2).Focus();
             // While this is 0, CheckParty leaves fn_sysid unset and a salesman insert would record
