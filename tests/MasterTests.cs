@@ -143,12 +143,14 @@ namespace Fenlevio.Tests
             Put(party, "txtFind", "MEDI");
             var grid = (DataGridView)Session.Field(party, "DGV_Party");
             Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "MEDI DISTRIBUTORS"));
-            Put(party, "TxtTown", "THANE");
+            Put(party, "TxtTown", "THANE"); Put(party, "txtTin", "27AAPFU0939F1ZV");
             Assert.Empty(Click(party, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.grpid, fmtran.opbal from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('RAMESH STORES', 'MEDI DISTRIBUTORS') order by fmaster.fname");
+            DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.grpid, fmtran.opbal, fmaster.gst from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('RAMESH STORES', 'MEDI DISTRIBUTORS') order by fmaster.fname");
             Assert.Equal(new[] { "MEDI DISTRIBUTORS/THANE/17", "RAMESH STORES/PUNE/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Assert.Equal(-1200.0, Convert.ToDouble(rows.Rows[0]["opbal"]));
+            // The GSTIN typed in an edit reaches the party's gst column too.
+            Assert.Equal("27AAPFU0939F1ZV", rows.Rows[0]["gst"].ToString().Trim());
             Session.Close(party);
 
             // Invoice Entry's party search lists the customer, Purchase's (as the supplier's name is typed) the supplier.
