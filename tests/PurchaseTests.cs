@@ -323,6 +323,17 @@ namespace Fenlevio.Tests
             Assert.Equal(Stock(stock, 3), Stock());
             // The save lists the product's batches again, with the stock as it now stands.
             Assert.Equal(before + 3, Session.Ui(() => Convert.ToDecimal(bat.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Colbatchid"].Value.Equals(batch)).Cells["ColClstk"].Value)));
+
+            // A new product (Ctrl+N) priced by the formula panel: its sale rate is the purchase rate plus the sale percentage.
+            Session.Call(sa, "PrdInfoShortcut", Session.Field(sa, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.N));
+            Session.Call(sa, "btnNewMfg_Click");
+            Put(sa, "txtMfgName1", "ZYDUS");
+            Session.Call(sa, "btnNewMfg_Click");
+            Put(sa, "txtPrd", "ZINCOVIT"); Put(sa, "txtPack", "15 TAB"); Put(sa, "txtHSNCode", "3004"); Put(sa, "CmbGrpName", "MEDICINE");
+            Put(sa, "numPRate", 100.0); Put(sa, "numMrp", 150.0); Put(sa, "txtSlrt", 20.0);
+            Session.Call(sa, "btnSavePrd_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(120m, Convert.ToDecimal(Session.Scalar("select retrate from stockinfo where prdname = 'ZINCOVIT'")));
             Session.Close(sa);
         }
 
