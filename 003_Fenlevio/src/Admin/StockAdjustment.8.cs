@@ -66,12 +66,19 @@ namespace Fenlevio.Admin
             }
 
             decimal Box = 0;
-            if (txtBox.Text != "") { Box = Convert.ToDecimal(txtBox.Text.Trim()); };
+            if (txtBox.Text.Trim() != "" && !decimal.TryParse(txtBox.Text.Trim(), out Box))
+            {
+                MessageBox.Show("Box Should Be A Number.");
+                txtBox.Focus();
+                return;
+            }
             string SRack = txtSRack.Text.Trim();
             int Unitid = 0;
-            if (txtUnit.Text != "")
+            if (txtUnit.Text.Trim() != "" && !int.TryParse(txtUnit.Text.Trim(), out Unitid))
             {
-                Unitid = Convert.ToInt32(txtUnit.Text.Trim());
+                MessageBox.Show("Unit Should Be A Number.");
+                txtUnit.Focus();
+                return;
             }
             int txbfdt = 0; if (chkTaxBDisc.Checked) { txbfdt = 1; };
             int aldt = 0;
@@ -313,9 +320,10 @@ namespace Fenlevio.Admin
                 DgvPrd.CurrentRow.Cells["prdpack"].Value = txtPack.Text.Trim();
                 DgvPrd.CurrentRow.Cells["unitid"].Value = txtUnit.Text.Trim();
             }
-            // The reload filters on sysprdGlobal, not on the sysprd parameter. The rows are added
-            // into the existing dtStkPrd table.
+            // The reload filters on sysprdGlobal, not on the sysprd parameter. Old rows are cleared
+            // first so dtStkPrd holds only the reloaded row.
             da = new SqlDataAdapter("select prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid,PrdSumry from viewprdlst where sysprd='" + sysprdGlobal + "'", GlobalClassSqlSev.Sqlcon);
+            dtStkPrd.Clear();
             da.Fill(dtStkPrd);
             if (dtStkPrd.Rows.Count > 0)
             {
@@ -571,6 +579,7 @@ namespace Fenlevio.Admin
                     // MfgMast into the shared table. The name is then resolved by mfgid, and focus
                     // still moves on.
                     SqlDataAdapter da = new SqlDataAdapter("select MfgId,divId,BRNID,MfgName,CmpType,CompMess,BillDes,RICNT,TICNT,SICNT,RTCNT,shid,Show,disper from MfgMast where Brnid ='" + GlobalClass.GlobalBrID + "'  order by MfgName", GlobalClassSqlSev.Sqlcon);
+                    dtLoginCompMfg.Clear();
                     da.Fill(dtLoginCompMfg);
                     DataRow[] dr = dtLoginCompMfg.Select("mfgid = '" + mfgid.ToString() + "'");
                     if (dr.Length > 0)

@@ -369,14 +369,15 @@ namespace Fenlevio.Admin
         }
 
         /// <summary>
-        /// Loads the products of the chosen manufacturer in this branch into dtStkPrd. Fill adds to
-        /// any rows already in the table, then ShowPrd redraws the list.
+        /// Loads the products of the chosen manufacturer in this branch into dtStkPrd, cleared
+        /// first, then ShowPrd redraws the list.
         /// </summary>
         private void toolStripMenuItem6_Click(object sender, EventArgs e)
         {
             SqlDataAdapter da = new SqlDataAdapter("select prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid,PrdSumry,delflg from viewprdlst where mfgid=@mfgid and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@mfgid", cmbMfgName.SelectedValue.ToString());
             da.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? "");
+            dtStkPrd.Clear();
             da.Fill(dtStkPrd);
             ShowPrd();
         }
