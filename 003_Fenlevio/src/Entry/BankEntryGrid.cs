@@ -203,8 +203,8 @@ namespace Fenlevio.Entry
                     // Convert.ToInt32 and Convert.ToDecimal turn a null cell into 0, so blank
                     // discount or charge cells are saved as 0.
                     int Sys = Convert.ToInt32(DgvEntry.Rows[i].Cells["ColFnSysId"].Value);
-                    // narn and VouNum are declared outside the loop and change only when the cell
-                    // is non-null.
+                    narn = "";
+                    VouNum = "";
                     if (DgvEntry.Rows[i].Cells["ColRmk"].Value != null)
                     {
                         narn = DgvEntry.Rows[i].Cells["ColRmk"].Value.ToString();
