@@ -278,6 +278,13 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { 4m, 144m }, Rows("select qty, amt from invtran where sysno = @p0 and slno = 1", m["sysno"]).Rows[0].ItemArray.Select(Dec));
             Assert.Equal(384m, Dec(Session.Scalar("select invamt from invmaster where sysno = @p0", m["sysno"])));
             Assert.Equal(para - 6, Stock("PARACIP 500"));
+
+            // A salesman added from the bill's salesman list (Add, the name, Save) is saved and shown in the salesman box.
+            Click(bill, "btnNewSM_Click");
+            Put(bill, "txtSaleMName", "SURESH");
+            Assert.Empty(Click(bill, "btnNewSM_Click"));
+            Assert.Equal("SURESH", Text(bill, "txtSalesMan"));
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from salesman where salesman = 'SURESH'")));
             Session.Close(bill);
         }
 
