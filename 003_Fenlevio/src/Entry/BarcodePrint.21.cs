@@ -389,14 +389,18 @@ namespace Fenlevio.Entry
                             {
                                 decimal cheQnty = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(clstk, gunitid) - GlobalClass.Qnty2Lose(OldStk, gunitid)), gunitid);
                                 decimal cheQnty1 = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(Cldfstk, gunitid) - GlobalClass.Qnty2Lose(OldDfstk, gunitid)), gunitid);
+                                DataTable DtStk = new DataTable();
+                                SqlDataAdapter SDAStk = new SqlDataAdapter("select clstk,cldfstk from batchinfo where batchid = @batchid", GlobalClassSqlSev.Sqlcon);
+                                SDAStk.SelectCommand.Parameters.AddWithValue("@batchid", Dt.Rows[0]["batchid"].ToString());
+                                SDAStk.Fill(DtStk);
 
                                 SqlCommand cmnd = new SqlCommand("insert into invtran (hsncode,batchno,mrp,expmnth,retrate,prate,qty,stype,Usrid,brnid,unitid,batchid, sysno,usrdt) values (@hsncode,@batchno," +
                                   "@mrp,@expmnth,@retrate,@prate," +
                                   "@qty,'14',@usrid,@brnid,@unitid," +
                                    "@batchid,@sysno,getdate())", GlobalClassSqlSev.Sqlcon);
                                 AddTranParams(cmnd, hsncode, batchno, mrp, Expmnth, retrate, prate, gunitid, Dt.Rows[0]["batchid"].ToString());
-                                // On this path @qty is the full Cldfstk, and clstk in batchinfo
-                                // receives the computed difference.
+                                // On this path @qty is the full Cldfstk, and the batch keeps its
+                                // stock, increased by the row's.
                                 cmnd.Parameters.AddWithValue("@qty", Cldfstk);
                                 cmnd.ExecuteNonQuery();
 
@@ -412,8 +416,8 @@ namespace Fenlevio.Entry
                                     cmdupdatebatch6.Parameters.AddWithValue("@retrate", retrate);
                                     cmdupdatebatch6.Parameters.AddWithValue("@prate", prate);
                                     cmdupdatebatch6.Parameters.AddWithValue("@stkrate", stkrate);
-                                    cmdupdatebatch6.Parameters.AddWithValue("@clstk", cheQnty);
-                                    cmdupdatebatch6.Parameters.AddWithValue("@cldfstk", Cldfstk);
+                                    cmdupdatebatch6.Parameters.AddWithValue("@clstk", GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DtStk.Rows[0]["clstk"]), gunitid) + GlobalClass.Qnty2Lose(clstk, gunitid), gunitid));
+                                    cmdupdatebatch6.Parameters.AddWithValue("@cldfstk", GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DtStk.Rows[0]["cldfstk"]), gunitid) + GlobalClass.Qnty2Lose(Cldfstk, gunitid), gunitid));
                                     cmdupdatebatch6.Parameters.AddWithValue("@batchid", Dt.Rows[0]["batchid"].ToString());
 
                                 cmdupdatebatch6.ExecuteNonQuery();
