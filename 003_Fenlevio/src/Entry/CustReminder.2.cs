@@ -122,7 +122,8 @@ namespace Fenlevio.Entry
             {
                 string GlobalTDt = GlobalClass.d2ddDate(DateTime.Now.Day.ToString() + "/" + (DateTime.Now.Month).ToString() + "/" + DateTime.Now.Year.ToString());
                 txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture,System.Globalization. DateTimeStyles.AssumeLocal);
-                txtReceDt.Value = DateTime.ParseExact(GlobalTDt, GlobalClass.Formats, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
+                DateTime recDt = DateTime.ParseExact(GlobalTDt, GlobalClass.Formats, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
+                txtReceDt.Value = recDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : recDt;
             }
             else
             {

@@ -139,7 +139,8 @@ namespace Fenlevio.Entry
                 // MaxDate is set before Value. DateTimePicker throws if Value is set outside the
                 // current MinDate and MaxDate range.
                 txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                txtReceDt.Value = DateTime.ParseExact(FromDate, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                DateTime recDt = DateTime.ParseExact(FromDate, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                txtReceDt.Value = recDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : recDt;
             }
             else
             {

@@ -100,7 +100,8 @@ namespace Fenlevio.Entry
                         // gives "5/3/2021". It goes through d2ddDate before ParseExact.
                         day = GlobalClass.d2ddDate((DateTime.Now.Day).ToString() + "/" + (DateTime.Now.Month).ToString() + "/" + (DateTime.Now.Year).ToString());
                         txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                        txtReceDt.Value = DateTime.ParseExact(day, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime recDt = DateTime.ParseExact(day, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        txtReceDt.Value = recDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : recDt;
                     }
                     else
                     {

@@ -233,7 +233,8 @@ namespace Fenlevio.Entry
                         var TempDt = GlobalClass.d2ddDate(DateTime.Now.Day.ToString() + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString());
 
                         this.txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                        this.txtReceDt.Value = DateTime.ParseExact(TempDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime recDt = DateTime.ParseExact(TempDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        this.txtReceDt.Value = recDt > this.txtReceDt.MaxDate ? this.txtReceDt.MaxDate : recDt;
                     }
                     else
                     {
