@@ -387,8 +387,8 @@ namespace Fenlevio.Admin
         private void txtR2Rt_KeyPress(object sender, KeyPressEventArgs e)
         {
             // The three passes run in a fixed order: purchase rate, then sale rate, then MRP. A
-            // sale rate made from purchase rate therefore feeds the sale-rate-based rates. A rate
-            // based on MRP, if MRP is set, overwrites anything the earlier passes wrote.
+            // sale rate made from purchase rate or from MRP therefore feeds the sale-rate-based
+            // rates. A rate based on MRP, if MRP is set, overwrites anything the earlier passes wrote.
             if (e.KeyChar == (char)13)
             {
                 exPanFormula.Expanded = false;
@@ -418,6 +418,10 @@ namespace Fenlevio.Admin
                     {
                         numRate2.Value = Convert.ToDouble(pr + pr * (txtR2Rt.Value / 100));
                     }
+                }
+                if (numMrp.Value != 0 && cmbSRt.SelectedIndex == 1 && txtSlrt.Value != 0)
+                {
+                    numSaleRate.Value = Convert.ToDouble(numMrp.Value - numMrp.Value * (txtSlrt.Value / 100));
                 }
                 if (numSaleRate.Value != 0)
                 {

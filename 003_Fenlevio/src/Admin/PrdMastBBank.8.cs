@@ -290,6 +290,10 @@ namespace Fenlevio.Admin
             double trnprt = Convert.ToDouble(txtTrnRtGrid.Value);
             double r1rt = Convert.ToDouble(txtR1RtGrid.Value);
             double r2rt = Convert.ToDouble(txtR2RtGrid.Value);
+            if (Mrp > 0 && cmbSRtGrid.SelectedIndex == 1 && slprt != 0)
+            {
+                Sal = Convert.ToDouble(Mrp - (Mrp * slprt / 100));
+            }
             if (Pur > 0)
             {
                 if (cmbSRtGrid.SelectedIndex == 0 && slprt != 0)
