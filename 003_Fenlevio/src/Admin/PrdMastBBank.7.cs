@@ -43,7 +43,7 @@ namespace Fenlevio.Admin
                                             + "%' or Convert([PurDis],System.String) like '%" + findText + "%' or Convert([clstk],System.String) like '%" + findText
                                             + "%'";
                     else
-                        dvfilter.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + findText
+                        dvfilter.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim().Replace("'", "''") + "' and (Product like '%" + findText
                                            + "%' or Packing like '%" + findText + "%' or PrdCode like '%" + findText + "%' or Rack like '%" + findText + "%')";
                 }
                 else
@@ -59,7 +59,7 @@ namespace Fenlevio.Admin
                                             + "%' or Convert([PurDis],System.String) like '%" + findText + "%' or Convert([clstk],System.String) like '%" + findText
                                             + "%')";
                     else
-                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + cmbManufacture.Text.Trim() + "' and (Product like '%" + findText + "%' or Packing like '%"
+                        dvfilter.RowFilter = "CONVERT(clstk, System.Decimal) > 0 and (mfgname ='" + cmbManufacture.Text.Trim().Replace("'", "''") + "' and (Product like '%" + findText + "%' or Packing like '%"
                                             + findText + "%' or PrdCode like '%" + findText + "%' or Rack like '%" + findText
                                             + "%'))";
                 }
@@ -282,7 +282,7 @@ namespace Fenlevio.Admin
             // A rack is added only if its name is not already listed.
             if (dtRackRpt.Rows.Count > 0)
             {
-                drChk = dtRackRpt.Select("Rack = '" + dgvLeftRack.CurrentRow.Cells["Rack"].Value.ToString() + "'");
+                drChk = dtRackRpt.Select("Rack = '" + dgvLeftRack.CurrentRow.Cells["Rack"].Value.ToString().Replace("'", "''") + "'");
                 if (drChk.Length == 0)
                 {
                     dr = dtRackRpt.NewRow(); dr[Col1Rack] = dgvLeftRack.CurrentRow.Cells["Rack"].Value.ToString();
