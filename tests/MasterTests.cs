@@ -633,5 +633,38 @@ namespace Fenlevio.Tests
             DataTable rows = Session.Query("select batchinfo.batchno, batchinfo.clstk, stkgroup.stkgrpname from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd join stkgroup on stkgroup.stkgrpid = batchinfo.stkgrpid where stockinfo.prdname = 'AMOXYCILLIN POTASSIUM CLAVULANATE 625'");
             Assert.Equal(new[] { "AMX2/30/SL MEDICINE" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + Convert.ToDouble(r[1]) + "/" + r[2]));
         }
+
+        /// <summary>
+        /// The blood bank type's Product Master (PrdMastBBank, the menu's Product Master for Comptype BBank): a product whose
+        /// name holds an apostrophe, entered in the list's New Product panel, is saved with its batch and found again.
+        /// </summary>
+        [Fact]
+        public void ProductMasterOfTheBloodBankTypeSavesAndFindsANameWithAnApostrophe()
+        {
+            SaleTests.Masters();
+            Control prd;
+            using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", "BBank");
+            try
+            {
+                prd = Session.OpenTab("Product Master");
+            }
+            finally
+            {
+                using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", Session.Comptype);
+            }
+            Assert.Equal("PrdMastBBank", prd.GetType().Name);
+            var grid = (DataGridView)Session.Field(prd, "DGV_Prd1");
+            Click(prd, "BtnFind_Click");
+            Click(prd, "cmNewPrd_Click", null, EventArgs.Empty);
+            Put(prd, "txtPrdGrid", "O'NEIL GEL"); Put(prd, "txtPackGrid", "1 TUBE"); Put(prd, "CmbGrpNameGrid", "SL MEDICINE");
+            Click(prd, "txtMfgName_KeyDown", Session.Field(prd, "txtMfgName"), new KeyEventArgs(Keys.Down));
+            Put(prd, "numPRateGrid", 10.0); Put(prd, "numSaleRateGrid", 12.0); Put(prd, "numMrpGrid", 15.0);
+            Assert.Empty(Click(prd, "btnSavePrd_Click"));
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from batchinfo join stockinfo on stockinfo.sysprd = batchinfo.sysprd where stockinfo.prdname = 'O''NEIL GEL'")));
+            Put(prd, "txtFind", "O'NEIL");
+            Assert.Empty(Click(prd, "cmbRack_SelectedIndexChanged", null, EventArgs.Empty));
+            Assert.Equal("1/O'NEIL GEL", Session.Ui(() => grid.Rows.Count + "/" + Convert.ToString(grid.Rows[0].Cells["Product"].Value).Trim()));
+            Session.Close(prd);
+        }
     }
 }
