@@ -561,8 +561,11 @@ namespace Fenlevio.Tests
             {
                 DataGridViewRow batch = ((DataGridView)Session.Field(prd, "DGV_Prd")).Rows[0];
                 batch.Cells["ColBatNo"].Value = "B001";
-                batch.Cells["ColOpStk"].Value = 40;
+                batch.Cells["ColOpStk"].Value = 30;
             });
+            // A batch total other than the opening stock saves nothing, so the corrected batch then saves.
+            Assert.Equal(new List<string> { "message: Opening Stock not matched" }, Click(prd, "BtnSaveNew_Click"));
+            Session.Ui(() => { ((DataGridView)Session.Field(prd, "DGV_Prd")).Rows[0].Cells["ColOpStk"].Value = 40; });
             Assert.Empty(Click(prd, "BtnSaveNew_Click"));
             Product(prd, "COUGH SYRUP", "100 ML", 80, 12);
             Assert.Empty(Click(prd, "BtnSaveNew_Click"));
