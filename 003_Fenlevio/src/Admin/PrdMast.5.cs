@@ -239,7 +239,8 @@ namespace Fenlevio.Admin
                 {
                     // A fresh view over dtprd is built each time, so earlier filters never stack.
                     dvfilter = new DataView(dtprd);
-                    string findTxt = txtFind.Text.Trim().Replace("'", "''");
+                    // Wildcards and brackets typed in the search text are matched as plain characters.
+                    string findTxt = System.Text.RegularExpressions.Regex.Replace(txtFind.Text.Trim(), @"[*%\[\]]", "[$0]").Replace("'", "''");
                     string mfgTxt = cmbManufacture.Text.Trim().Replace("'", "''");
 
                     if (!chkWithStock.Checked)
