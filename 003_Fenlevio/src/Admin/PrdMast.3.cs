@@ -594,7 +594,7 @@ namespace Fenlevio.Admin
                     else
                     {
                         string pckid1 = "0";
-                        if (cmbCategory.Text != "")
+                        if (cmbCategory.Text != "" && cmbCategory.SelectedValue != null)
                         {
                             pckid1 = cmbCategory.SelectedValue.ToString();
                         }
