@@ -1046,7 +1046,7 @@ namespace Fenlevio.Admin
             dvprd = new DataView(dtprd); dvprd.Sort = "Product,Packing";
             // Single quotes are doubled because the search text is placed inside quoted literals
             // in the RowFilter expression.
-            string strFind = txtFind.Text.Trim().Replace("'", "''");
+            string strFind = System.Text.RegularExpressions.Regex.Replace(txtFind.Text.Trim(), @"[*%\[\]]", "[$0]").Replace("'", "''");
             // The search text filters only when a specific manufacturer is chosen; with the
             // all-manufacturers entry no filter is set and every row is shown.
             if (cmbManufacture.Text.Trim() != "-- All Manufacture --") { dvprd.RowFilter = "mfgname ='" + cmbManufacture.Text.Trim().Replace("'", "''") + "' and (Product like '%" + strFind + "%' or Packing like '%" + strFind + "%' or PrdCode like '%" + strFind + "%' or Rack like '%" + strFind + "%')"; }
@@ -1311,7 +1311,7 @@ namespace Fenlevio.Admin
                     // Doubling single quotes keeps the typed text inside the quoted literals of
                     // the RowFilter expression, so an apostrophe in a product name does not end
                     // the string early.
-                    string findText = txtFind.Text.Trim().Replace("'", "''");
+                    string findText = System.Text.RegularExpressions.Regex.Replace(txtFind.Text.Trim(), @"[*%\[\]]", "[$0]").Replace("'", "''");
                     // In-memory mode is the only path that matches codes, barcodes, rack, rates,
                     // discounts and closing stock. Numeric columns are converted to strings so
                     // they can be matched with LIKE, for example typing 12 matches a sale rate of
@@ -1905,19 +1905,19 @@ namespace Fenlevio.Admin
                     if (numSaleRate.Value != 0) { slr = numSaleRate.Value; }
                     if (cmbStkRt.SelectedIndex == 2 && txtStkrt.Value != 0)
                     {
-                        numStkRate.Value = Convert.ToDouble(slr + slr * (txtStkrt.Value / 100));
+                        numStkRate.Value = Convert.ToDouble(slr - slr * (txtStkrt.Value / 100));
                     }
                     if (cmbTrRt.SelectedIndex == 2 && txtTrnRt.Value != 0)
                     {
-                        numTrRate.Value = Convert.ToDouble(slr + slr * (txtTrnRt.Value / 100));
+                        numTrRate.Value = Convert.ToDouble(slr - slr * (txtTrnRt.Value / 100));
                     }
                     if (cmbR1Rt.SelectedIndex == 2 && txtR1Rt.Value != 0)
                     {
-                        numRate1.Value = Convert.ToDouble(slr + slr * (txtR1Rt.Value / 100));
+                        numRate1.Value = Convert.ToDouble(slr - slr * (txtR1Rt.Value / 100));
                     }
                     if (cmbR2Rt.SelectedIndex == 2 && txtR2Rt.Value != 0)
                     {
-                        numRate2.Value = Convert.ToDouble(slr + slr * (txtR2Rt.Value / 100));
+                        numRate2.Value = Convert.ToDouble(slr - slr * (txtR2Rt.Value / 100));
                     }
                 }
                 if (numMrp.Value != 0)
