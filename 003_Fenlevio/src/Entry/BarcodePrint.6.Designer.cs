@@ -102,9 +102,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCD.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCD.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.Down)
@@ -117,9 +117,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvBarCD.Rows.Count - 1;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCD.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCD.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.PageUp)
@@ -132,21 +132,21 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCD.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCD.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.PageDown)
             {
                 SelRowIndex = SelRowIndex + 10;
-                if (SelRowIndex > DgvBarCD.Rows.Count)
+                if (SelRowIndex >= DgvBarCD.Rows.Count)
                 {
                     SelRowIndex = DgvBarCD.Rows.Count - 1;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCD.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCD.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
         }
@@ -203,7 +203,7 @@ namespace Fenlevio.Entry
         {
             if (e.KeyChar == 13)
             {
-                if (DGV_InvTrn.CurrentCell == DGV_InvTrn.CurrentRow.Cells["ColumnMark2"])
+                if (DGV_InvTrn.CurrentRow != null && DGV_InvTrn.CurrentCell == DGV_InvTrn.CurrentRow.Cells["ColumnMark2"])
                 {
                     btnSavePr.Focus();
                 }
@@ -337,7 +337,7 @@ namespace Fenlevio.Entry
                 if (e.KeyChar == 8 && gbstr.Length > 1)
                     gbstr = gbstr.Substring(0, gbstr.Length - 2);
                 DataView dv = new DataView(GlobalDataTable.ProductSale);
-                dv.RowFilter = "Barcode like '" + gbstr + "%' and brnid in(" + GlobalClass.Brnids + ")";
+                dv.RowFilter = "Barcode like '" + gbstr.Replace("'", "''") + "%' and brnid in(" + GlobalClass.Brnids + ")";
                 if (dv.Count == 0)
                 {
                     gbstr = gbstr.Substring(0, gbstr.Length - 1);
