@@ -56,11 +56,12 @@ namespace Fenlevio.Entry
 
                 }
 
-                // Reads the branch's label layout; only the first returned row is used, so with
-                // several layouts per branch the choice depends on row order.
+                // Reads the branch's label layout for the default bar id; only the first returned
+                // row is used.
                 DataTable Tmpdt = new DataTable();
-                SqlDataAdapter TempDtAdaptr = new SqlDataAdapter("select DriverNm,barlbname,barid,barline,brnid,lblwidth,barwidth,barhight,bargap,Nobars from barmast where Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
+                SqlDataAdapter TempDtAdaptr = new SqlDataAdapter("select DriverNm,barlbname,barid,barline,brnid,lblwidth,barwidth,barhight,bargap,Nobars from barmast where Brnid=@brnid and barid = @barid", GlobalClassSqlSev.Sqlcon);
                 TempDtAdaptr.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
+                TempDtAdaptr.SelectCommand.Parameters.AddWithValue("@barid", Convert.ToString(GlobalClass.DefaultBarID) ?? "");
                 TempDtAdaptr.Fill(Tmpdt);
 
                 int width = 0;
@@ -303,8 +304,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Same printing as DetailBar for the adjustment grid, but the layout is also restricted to
-        /// the default bar id and a failure to open the printer port shows a message instead of
-        /// throwing.
+        /// the default bar id and a failure to open the printer port shows a message before the
+        /// error is passed on.
         /// </summary>
         private void PrintBarcodeAdj(string ColQnty)
         {
@@ -375,8 +376,8 @@ namespace Fenlevio.Entry
                     lblhight = Convert.ToInt32(Tmpdt.Rows[0]["barhight"].ToString());
                     lblgap = Convert.ToInt32(Tmpdt.Rows[0]["bargap"].ToString());
                 }
-                // Only the port opening is guarded; after the message the setup and print calls
-                // still run against the port that did not open.
+                // Only the port opening is guarded; after the message the error is passed on so
+                // no setup or print calls run against the port that did not open.
                 try
                 {
                     TSCLIB_DLL.openport(driver);
@@ -384,6 +385,7 @@ namespace Fenlevio.Entry
                 catch
                 {
                     MessageBox.Show("Printer Name " + driver + " Not Found.", "Message");
+                    throw;
                 }
 
 
