@@ -89,8 +89,8 @@ namespace Fenlevio.Entry
             MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
 
             // This assigns today's date after the bounds are set. For an earlier accounting year,
-            // today falls outside MaxDate.
-            MskDate1.Value = DateTime.Now;
+            // that year's last date is used instead, since today falls outside MaxDate.
+            MskDate1.Value = (GlobalClass.GlobalAcYear == GlobalClass.GlobalAcYearNow) ? DateTime.Now : MskDate1.MaxDate;
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             GlobalClass.Qview("2", "Cash Entry", "Cash Entry");
@@ -357,9 +357,9 @@ namespace Fenlevio.Entry
             DgvParty.Visible = true;
             #endregion 1
 
-            // '[', ']' and '%' are special inside DataView LIKE patterns. They are swallowed here
-            // so they never reach the filter text built in SearchText2.
-            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')
+            // '[', ']', '%' and the quote are special inside DataView filter text. They are
+            // swallowed here so they never reach the filter text built in SearchText2.
+            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '\'')
             {
                 e.Handled = true;
             }
@@ -745,6 +745,7 @@ namespace Fenlevio.Entry
                 DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
                 DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
                 txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                Fn_sysidGlobal = DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString();
                 GlobStr = "";
 
             }
@@ -763,6 +764,7 @@ namespace Fenlevio.Entry
                 DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
                 DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
                 txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                Fn_sysidGlobal = DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString();
                 GlobStr = "";
 
             }
@@ -777,6 +779,7 @@ namespace Fenlevio.Entry
                 DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
                 DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
                 txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                Fn_sysidGlobal = DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString();
                 GlobStr = "";
 
             }
@@ -963,8 +966,9 @@ namespace Fenlevio.Entry
 
             dv = new DataView(csDt);
 
-            // The search text is put straight into the filter, so a quote in it breaks the filter
-            // expression. It matches the start of name, voucher number or town.
+            // The search text is put into the filter with each quote doubled. It matches the
+            // start of name, voucher number or town.
+            find = find.Replace("'", "''");
             dv.RowFilter = "Name like '" + find + "%' or VoucherNo like '" + find + "%' or Town like '" + find + "%'";
 
             dgvX1.DataSource = dv;
@@ -1129,8 +1133,8 @@ namespace Fenlevio.Entry
                                                  MskDate1.Value.Year.ToString());
                 ldcur = lcdate;
                 // flg 1 means an existing row is open and is updated by ide. flg 0 means a new
-                // insert. flg is set to 1 by opening a row from the grid, by
-                // CashBook_VisibleChanged and after an insert. Clear sets it to 0.
+                // insert. flg is set to 1 by opening a row from the grid or with the navigation
+                // buttons, by CashBook_VisibleChanged and after an insert. Clear sets it to 0.
                 if (flg == 1)
                 {
                     DataTable dt = new DataTable();
@@ -1423,9 +1427,10 @@ namespace Fenlevio.Entry
 
             DataView dvsearchB = new DataView(csDt);
             // This filters the last fetched rows as the user types. Date, payment and receipt are
-            // matched anywhere in their text, and the other columns only at the start. A quote in
-            // the text breaks the filter.
-            dvsearchB.RowFilter = " CONVERT (date,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%' or Name like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Town like '" + txtSrchX.Text.Trim() + "%'   or Remarks like '" + txtSrchX.Text.Trim() + "%'  or CONVERT (payment,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'  or CONVERT (receipt,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'";
+            // matched anywhere in their text, and the other columns only at the start. Quotes in
+            // the text are doubled for the filter.
+            string srch = txtSrchX.Text.Trim().Replace("'", "''");
+            dvsearchB.RowFilter = " CONVERT (date,System.String) LIKE '%" + srch + "%' or Name like '" + srch + "%' or VoucherNo like '" + srch + "%' or Town like '" + srch + "%'   or Remarks like '" + srch + "%'  or CONVERT (payment,System.String) LIKE '%" + srch + "%'  or CONVERT (receipt,System.String) LIKE '%" + srch + "%'";
             dgvX1.DataSource = dvsearchB;
         }
 
@@ -1465,18 +1470,21 @@ namespace Fenlevio.Entry
         {
             DataTable dt2 = new DataTable();
             // The count is fetched and then discarded.
-            SqlDataAdapter da2 = new SqlDataAdapter("select  count(*) as TotalRows  from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=6  order by slid", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da2 = new SqlDataAdapter("select  count(*) as TotalRows  from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=6", GlobalClassSqlSev.Sqlcon);
             da2.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             da2.Fill(dt2);
         }
 
         /// <summary>
-        /// Loads the row at Indx of dv into the form and sets flg to 0. lblSysno is written twice,
+        /// Loads the row at Indx of dv into the form and sets flg to 1. lblSysno is written twice,
         /// so the SystemNo value is what stays.
         /// </summary>
         private void DataFetch(int Indx)
         {
-            flg = 0;
+            flg = 1;
+            IdeGlobal = dv[Indx]["ide"].ToString();
+            Fn_sysidGlobal = dv[Indx]["fn_sysid"].ToString();
+            MskDate1.Value = DateTime.ParseExact(dv[Indx]["Date"].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             txtFname.Text = dv[Indx]["Name"].ToString();
             txtVchNo.Text = dv[Indx]["VoucherNo"].ToString();
             dblReceipt.Value = Convert.ToDouble(dv[Indx]["Receipt"]);
