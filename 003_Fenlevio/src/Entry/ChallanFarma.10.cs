@@ -68,7 +68,11 @@ namespace Fenlevio.Entry
             for (x = 0; x < dt.Rows.Count; x++)
             {
                 string Stg = dt.Rows[x].ItemArray[1].ToString();
-
+                if (Stg == "Remote Server Error")
+                {
+                    MessageBox.Show(Stg);
+                    return;
+                }
             }
             sysnoGlobal1 = sysnoGlobal;
         }
