@@ -180,6 +180,7 @@ namespace Fenlevio.Entry
                         {
                             CheckAdmin cadm = new CheckAdmin();
                             cadm.ShowDialog();
+                            cadm.Dispose();
                             if (GlobalClass.ChkAdm == 1)
                             {
 
@@ -408,7 +409,7 @@ namespace Fenlevio.Entry
                                                 sqper + "','" +
                                                 sdamt + "','" +
                                                 tdamt + "','" +
-                                                usrdt + "','" +
+                                                invdt + "','" +
                                                 usrdt + "','" +
                                                 taxamt + "',@remarks,'" +
                                                 rvar + "','" +
@@ -473,7 +474,7 @@ namespace Fenlevio.Entry
                                 {
                                     if (SaleTypeV == 2)
                                     {
-                                        sql = "update invtran set sysno=0 where LocRec=@locrec and chlno='" + locIdeGlobal + "' ";
+                                        sql = "update invtran set sysno=0 where LocRec=@locrec and chladjsysid='" + locIdeGlobal + "' ";
                                     }
                                     else
                                     {
