@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using System.Data.SqlClient;
+using System.Globalization;
 
 namespace Fenlevio.Entry
 {
@@ -116,9 +117,8 @@ namespace Fenlevio.Entry
             String col = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,Size,clstk";
             // Values are joined into SQL text, not passed as parameters. Only Type has its single
             // quotes doubled, so text from other cells must not contain quotes. Decimals are
-            // formatted with the current culture, so a comma decimal separator would split one
-            // value into two.
-            String val = "'" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','','','','" + Type.Replace("'", "''") + "'," + OPPrate + "," + StkRate + "," + TrnRate + "," + mrp + "," + OPrate + "," + disc + ",0,0,'','" + Rate1 + "','" + Rate2 + "','','0'";
+            // formatted with the invariant culture, so the decimal separator is always a dot.
+            String val = "'" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','','','','" + Type.Replace("'", "''") + "'," + OPPrate.ToString(CultureInfo.InvariantCulture) + "," + StkRate.ToString(CultureInfo.InvariantCulture) + "," + TrnRate.ToString(CultureInfo.InvariantCulture) + "," + mrp.ToString(CultureInfo.InvariantCulture) + "," + OPrate.ToString(CultureInfo.InvariantCulture) + "," + disc.ToString(CultureInfo.InvariantCulture) + ",0,0,'','" + Rate1.ToString(CultureInfo.InvariantCulture) + "','" + Rate2.ToString(CultureInfo.InvariantCulture) + "','','0'";
             // Layout is columns, a tilde, then values, followed by two empty tilde-separated
             // parts.
             string fromprdfull = col + "~" + val + "~~";
