@@ -405,9 +405,11 @@ namespace Fenlevio.Entry
 
                 d = Convert.ToDateTime(day + "/" + mon + "/" + yr, culture2);
                 // The expiry cell holds "month/two-digit-year"; the century is taken from the
-                // first two digits of the invoice year and the day from the invoice date. For
+                // first two digits of the invoice year and the day from the invoice date, capped at
+                // the expiry month's last day. For
                 // example, an invoice dated 15/06/2024 and expiry "08/25" give 15/08/2025.
-                d3 = Convert.ToDateTime(day + "/" + data[0] + "/" + yr.Substring(0, 2) + data[1], culture2);
+                d3 = Convert.ToDateTime("1/" + data[0] + "/" + yr.Substring(0, 2) + data[1], culture2);
+                d3 = d3.AddDays(Math.Min(txtInvDt.Value.Day, DateTime.DaysInMonth(d3.Year, d3.Month)) - 1);
                 if (d3 <= d)
                 {
                     MessageBox.Show("Batch alredy Expired");
