@@ -278,10 +278,10 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // AND binds tighter than OR here. A row whose Sys starts with the text
-                    // therefore matches whatever its manufacturer is.
+                    // The manufacturer must match, and the text may match any of the listed
+                    // columns.
                     if (dv.Count > 0)
-                        dv.RowFilter = "Sys like '" + find + "%' or mfrid='" + id + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%')";
+                        dv.RowFilter = "mfrid='" + id + "' and (Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%')";
                 }
                 this.dgvsale.DataSource = dv;
                 this.TotAmtSum = Fenlevio.GlobalClass.FindGridRowColour(this.dgvsale, this.TotAmtSum, this.SaleTypeV);
@@ -421,12 +421,12 @@ namespace Fenlevio.Entry
                 localsql = "select LocIde,invmaster.Sys,challan as ChlNo, invno,convert(nvarchar(10),chdt,103) as invdt,convert(nvarchar(10), " +
             "chdt,102) as invdt1,Name,Town,round(invamt,2) as invamt,case when cacr=3 then 'Card' when cacr=1 " +
             "then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1," +
-            "tin,licno,addr1,addr2,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac from invmaster where chdt >= @fdt and chdt <=@tdt and vctype=@vctype and brnid=@brnid order by mac, sys desc";
+            "tin,licno,addr1,addr2,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, left(sys,1) as mac from invmaster where chdt >= @fdt and chdt <=@tdt and vctype=@vctype and brnid=@brnid order by mac, sys desc";
             }
             else
             {
                 localsql = "select LocIde,invmaster.Sys,challan as ChlNo,invno,convert(nvarchar(10),invdt,103) as invdt,convert(nvarchar(10),invdt,102) as invdt1,Name,Town,round(invamt,2) as invamt, case when cacr=3 then 'Card' " +
-            "when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac from invmaster where invdt >= @fdt and invdt <=@tdt and vctype=@vctype  and brnid=@brnid order by mac, sys desc";
+            "when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, left(sys,1) as mac from invmaster where invdt >= @fdt and invdt <=@tdt and vctype=@vctype  and brnid=@brnid order by mac, sys desc";
             }
             System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter();
             da = new System.Data.SqlClient.SqlDataAdapter(localsql, GlobalClassSqlSev.Sqlcon);
