@@ -26,13 +26,12 @@ namespace Fenlevio.Entry
             decimal spTotQtyFree = 0;
             decimal spOldLooseQty = 0;
             decimal spOldUnit = 1;
-            // This converts the previous total with a unit of 1, because the row's unit has not
-            // been read yet at this point.
-            spOldLooseQty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), spOldUnit);
             if (DGVSaleInv.CurrentRow.Cells[ColUnit.Name].Value != null)
             {
                 spOldUnit = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells[ColUnit.Name].Value);
             }
+            // This converts the previous total with the row's unit, once it has been read.
+            spOldLooseQty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), spOldUnit);
             if (DGVSaleInv.CurrentRow.Cells[ColQnty.Name].Value != null)
             {
                 spPrevQty = GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells[ColQnty.Name].Value), spOldUnit);
@@ -107,12 +106,13 @@ namespace Fenlevio.Entry
                             if (spDiff < 0)
                             {
                                 // When negative stock is not allowed, the quantity is cut to what
-                                // the batch holds (its absolute value) and the batch is left at 0.
+                                // the batch holds (0 when it is already negative) and the batch is
+                                // left at 0.
                                 if (!GlobalClass.AllowNegStk)
                                 {
                                     if (spOldQty < 0)
                                     {
-                                        DGVSaleInv.CurrentRow.Cells[ColQnty.Name].Value = GlobalClass.Lose2Qnty(0 - spOldQty, spOldUnit);
+                                        DGVSaleInv.CurrentRow.Cells[ColQnty.Name].Value = GlobalClass.Lose2Qnty(0, spOldUnit);
                                     }
                                     else
                                     {
@@ -177,6 +177,7 @@ namespace Fenlevio.Entry
                         try
                         {
                             bufClrDr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + BatchIDGlbOld + "'");
+                            string oldClStk = bufClrDr[0]["ClStk"].ToString();
                         }
                         catch
                         {
@@ -221,7 +222,7 @@ namespace Fenlevio.Entry
                         if (spOldLooseQty == 0 || spTotQtyFree == spOldLooseQty)
                         {
                             spDiff = spOldQty + spTotQtyFree;
-                            bufCurrDr[0]["ClStk"] = GlobalClass.Qnty2Lose(spDiff, spOldUnit);
+                            bufCurrDr[0]["ClStk"] = GlobalClass.Lose2Qnty(spDiff, spOldUnit);
                         }
                         else if (spOldLooseQty > spTotQtyFree)
                         {
@@ -372,11 +373,11 @@ namespace Fenlevio.Entry
                  // totQnty, which includes free goods.
                  if (TxOQty == 1)
                  {
-                     spRQ = Trate * qnty;
+                     spRQ = Trate / unit * qnty;
                  }
                  else
                  {
-                     spRQ = Trate * totQnty;
+                     spRQ = Trate / unit * totQnty;
                  }
                  // When TxBfDis is 0, tax is charged after all three discounts.
                  if (TxBfDis == 0)
@@ -676,11 +677,11 @@ namespace Fenlevio.Entry
             }
             // Only loose counts above the unit size are carried into cases. A count equal to the
             // unit stays loose. For example, unit 10, loose 23 and case 1 give loose 3 and case 3.
-            // Convert.ToInt32 rounds to the nearest whole number and does not truncate.
+            // The division is truncated, so only whole cases are carried.
             if (bLoose > bunit)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(bLoose % bunit);
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = bCase + Convert.ToInt32(bLoose / bunit);
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = bCase + Convert.ToInt32(Math.Truncate(bLoose / bunit));
                 // The quantity is stored as cases plus loose/DecDvdr, so the loose count ends up
                 // in the fractional part.
                 btotqnty = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
