@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
                                     // With negative stock allowed, the sale is not blocked. The
                                     // cached ClStk is reduced by the sold quantity (free quantity
                                     // excluded) and may go below zero.
-                                    BatchInfo[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColClStk"].Value), UnitCnv) - qnty, UnitCnv);
+                                    BatchInfo[0]["ClStk"] = GlobalClass.Lose2Qnty(qnty1 - qnty, UnitCnv);
                                 }
                                 else if (StypeG == 1 && GlobalClass.ShowBatches)
                                 {
@@ -230,6 +230,7 @@ namespace Fenlevio.Entry
                                         // The current line is capped at the batch's whole closing
                                         // stock. The sign is dropped so the quantity written is
                                         // never negative.
+                                        DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value = Convert.ToDouble(0);
                                         if (qnty1 < 0)
                                             DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value = GlobalClass.Lose2Qnty(0 - qnty1, UnitCnv);
                                         else
@@ -372,13 +373,13 @@ namespace Fenlevio.Entry
                                 {
                                     // For StypeG 8 the entered quantity is added to ClStk instead
                                     // of checked against it.
-                                    BatchInfo[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(qnty1), UnitCnv) + totqnty, UnitCnv);
+                                    BatchInfo[0]["ClStk"] = GlobalClass.Lose2Qnty(qnty1 + totqnty, UnitCnv);
                                 }
                                 else if (StypeG == 11)
                                 {
                                     // For StypeG 11 the addition goes to cldfstk rather than
                                     // ClStk.
-                                    BatchInfo[0]["cldfstk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(qnty1), UnitCnv) + totqnty, UnitCnv);
+                                    BatchInfo[0]["cldfstk"] = GlobalClass.Lose2Qnty(qnty1 + totqnty, UnitCnv);
 
                                 }
                             }
