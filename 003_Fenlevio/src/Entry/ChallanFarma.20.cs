@@ -267,10 +267,9 @@ namespace Fenlevio.Entry
                 else if (e.KeyCode == Keys.PageDown)
                 {
                     GlobalClass.SetRowIndex = GlobalClass.SetRowIndex + 10;
-                    // Unlike the product grid, this check uses "greater than", so an index exactly
-                    // equal to the row count is kept; the row-count check before the details are
-                    // filled in skips that case.
-                    if (GlobalClass.SetRowIndex > DgvBatch.Rows.Count)
+                    // As in the product grid, an index at or past the row count is set to the last
+                    // row.
+                    if (GlobalClass.SetRowIndex >= DgvBatch.Rows.Count)
                     {
                         GlobalClass.SetRowIndex = DgvBatch.Rows.Count - 1;
                     }
