@@ -172,7 +172,7 @@ namespace Fenlevio.Entry
             // These characters are wildcards or quotes inside a DataView RowFilter LIKE pattern,
             // so they are swallowed here rather than added to the search text that builds the
             // filters below.
-            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '\'')
+            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '*' || e.KeyChar == '\'')
             {
                 e.Handled = true;
                 return;
@@ -353,7 +353,7 @@ namespace Fenlevio.Entry
                         // The selection starts after the matched inner word, looked up in its
                         // upper-case form, so only the remaining tail is highlighted.
                         txtProduct.SelectionStart = txtProduct.Text.IndexOf(str.ToUpper()) + str.Length;
-                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(str) + str.Length);
+                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(str.ToUpper()) + str.Length);
                     }
                     else
                     {
