@@ -132,11 +132,6 @@ namespace Fenlevio.Entry
                                     {
                                         MessageBox.Show(ex.ToString());
                                     }
-                                    // These lines reset the ids after every sale-type-1 row that
-                                    // is not picked. Any later matching row then finds both ids
-                                    // empty and prints nothing.
-                                    this.locIdeGlobal1 = "";
-                                    this.sysnoGlobal1 = "";
                                 }
                             }
                         }
@@ -220,6 +215,11 @@ namespace Fenlevio.Entry
                                             er = GlobalClass.GPartyEmail;
                                             es = 1;
                                         }
+                                        else
+                                        {
+                                            dgvsale.Rows[et].Cells["ColSelect"].Value = 0.ToString();
+                                            es = 0;
+                                        }
                                     }
                                     else
                                     {
@@ -255,13 +255,13 @@ namespace Fenlevio.Entry
                             {
                                 es = 1;
                             }
-                            // es and er are declared outside the loop. A row that does not reset
-                            // them keeps the previous row's values.
+                            // es and er are declared outside the loop, so each path above sets es
+                            // for this row, and er wherever es becomes 1 on export.
                             if (es == 1)
                             {
                                 // Entries take the form "id~email"; when not exporting, the
                                 // address part is empty.
-                                str[cb] = dgvsale.Rows[et].Cells["sysno"].Value.ToString() + "~" + er;
+                                str1[cb] = dgvsale.Rows[et].Cells["sysno"].Value.ToString() + "~" + er;
                                 cb++;
                             }
                         }
@@ -296,8 +296,8 @@ namespace Fenlevio.Entry
                             {
                                 foreach (DataRow drow1 in drSM)
                                 {
-                                    // Unlike the system-number path, a stored e-mail is not copied
-                                    // into er here. er keeps whatever value it already had.
+                                    // As in the system-number path, a stored e-mail is copied
+                                    // into er here.
                                     if (drow1["email"].ToString() == "")
                                     {
                                         GlobalClass.GPartyName = drow1["Name"].ToString();
@@ -314,6 +314,11 @@ namespace Fenlevio.Entry
                                             dgvsale.Rows[et].Cells["ColSelect"].Value = 0.ToString();
                                             es = 0;
                                         }
+                                    }
+                                    else
+                                    {
+                                        er = drow1["email"].ToString();
+                                        es = 1;
                                     }
                                     efc = 1;
                                 }
@@ -395,14 +400,16 @@ namespace Fenlevio.Entry
                                         return;
                                     }
                                 }
-                                catch
+                                catch (Exception ex)
                                 {
+                                    MessageBox.Show(ex.ToString());
                                 }
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.ToString());
                     }
                 }
                 else
