@@ -64,27 +64,26 @@ namespace Fenlevio.Entry
                             // mfridGlobal.
                             if (SaleTypeV == 15)
                             {
-                                // The filter is built from the cell text without escaping, so a
-                                // product name containing a quote makes RowFilter throw, which the
-                                // empty catch below swallows and the picker simply does not open.
-                                view.RowFilter = "prdname like '" + this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                // The filter is built from the cell text with quotes doubled, so a
+                                // product name containing a quote still filters and the picker opens.
+                                view.RowFilter = "prdname like '" + this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             else
                             {
-                                view.RowFilter = "prdname like '" + this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                view.RowFilter = "prdname like '" + this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             txtProduct.Text = this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Trim();
                         }
                         else if (SaleTypeV == 15)
                         {
                             // When the cell is empty the list is filtered by the typed prefix
-                            // gbstr; unlike the branches above, these two filters do not restrict
-                            // by branch.
-                            view.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "'";
+                            // gbstr; like the branches above, these two filters restrict by
+                            // branch.
+                            view.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                         }
                         else
                         {
-                            view.RowFilter = "prdname like '" + gbstr + "%'";
+                            view.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                         }
                         if (gbstr == "")
                         {
