@@ -269,10 +269,10 @@ namespace Fenlevio.Entry
             PanelRemarks.Visible = false;
 
             // Cursor rule: with no rate and no type, go to the type column if shown, else the rate
-            // column. With a type but no rate, go to rate. Otherwise go to quantity. The rate and
-            // type cells are read with ToString, so either one being null throws here.
-            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 &&
-                DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() == "")
+            // column. With a type but no rate, go to rate. Otherwise go to quantity. An empty rate
+            // cell counts as 0 and an empty type cell as "".
+            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value) == 0 &&
+                Convert.ToString(DGVSaleInv.CurrentRow.Cells["ColType"].Value) == "")
             {
                 if (DGVSaleInv.Columns["ColType"].Visible)
                 {
@@ -287,8 +287,8 @@ namespace Fenlevio.Entry
                     colindx = DGVSaleInv.Columns["ColRate"].Index;
                 }
             }
-            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 &&
-                DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value) == 0 &&
+                Convert.ToString(DGVSaleInv.CurrentRow.Cells["ColType"].Value) != "")
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
                 colindx = DGVSaleInv.Columns["ColRate"].Index;
@@ -310,8 +310,8 @@ namespace Fenlevio.Entry
         {
             PanelRemarks.Visible = false;
 
-            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 &&
-                DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() == "")
+            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value) == 0 &&
+                Convert.ToString(DGVSaleInv.CurrentRow.Cells["ColType"].Value) == "")
             {
                 if (DGVSaleInv.Columns["ColType"].Visible)
                 {
@@ -324,8 +324,8 @@ namespace Fenlevio.Entry
                     colindx = DGVSaleInv.Columns["ColRate"].Index;
                 }
             }
-            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 &&
-                DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value) == 0 &&
+                Convert.ToString(DGVSaleInv.CurrentRow.Cells["ColType"].Value) != "")
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
                 colindx = DGVSaleInv.Columns["ColRate"].Index;
