@@ -415,6 +415,7 @@ namespace Fenlevio.Entry
             // rows.
             TotAmtSum = 0;
             DataView rpView = new DataView(QblDs.Tables["SalesFind"]);
+            string ft = txtfind.Text.Trim().Replace("'", "''");
             if (SaleTypeV == 15)
             {
                 if (rpView.Count > 0)
@@ -427,14 +428,14 @@ namespace Fenlevio.Entry
 
                         // With all manufacturers selected, every listed column is matched by
                         // prefix, and the amount is matched anywhere in its text.
-                        rpView.RowFilter = "Chlno like '" + txtfind.Text.Trim() + "%' or Sys like '" + txtfind.Text.Trim() + "%' or invno like '" + txtfind.Text.Trim() + "%' or Name like '" + txtfind.Text.Trim() + "%' or Town like '" + txtfind.Text.Trim() + "%' or addr1 like '" + txtfind.Text.Trim() + "%' or orderno like '" + txtfind.Text.Trim() + "%' or cacr like '" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%'";
+                        rpView.RowFilter = "Chlno like '" + ft + "%' or Sys like '" + ft + "%' or invno like '" + ft + "%' or Name like '" + ft + "%' or Town like '" + ft + "%' or addr1 like '" + ft + "%' or orderno like '" + ft + "%' or cacr like '" + ft + "%' or Convert([invamt],System.String) like '%" + ft + "%'";
                     }
                     else
                     {
                         // AND binds tighter than OR in a RowFilter. Chlno and Sys matches
                         // therefore ignore the manufacturer, and only the bracketed group is
                         // limited to mfrid.
-                        rpView.RowFilter = "Chlno like '" + txtfind.Text.Trim() + "%' or Sys like '" + txtfind.Text.Trim() + "%' or mfrid='" + myf + "' and (invno like '" + txtfind.Text.Trim() + "%' or Name like '" + txtfind.Text.Trim() + "%' or Town like '" + txtfind.Text.Trim() + "%' or addr1 like '" + txtfind.Text.Trim() + "%' or orderno like '" + txtfind.Text.Trim() + "%' or cacr like '" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%')";
+                        rpView.RowFilter = "Chlno like '" + ft + "%' or Sys like '" + ft + "%' or mfrid='" + myf + "' and (invno like '" + ft + "%' or Name like '" + ft + "%' or Town like '" + ft + "%' or addr1 like '" + ft + "%' or orderno like '" + ft + "%' or cacr like '" + ft + "%' or Convert([invamt],System.String) like '%" + ft + "%')";
 
                     }
                 }
@@ -445,7 +446,7 @@ namespace Fenlevio.Entry
                 {
                     // Outside sale type 15, the invoice date is also searched and no manufacturer
                     // limit applies.
-                    rpView.RowFilter = "Chlno like '" + txtfind.Text.Trim() + "%' or Sys like '" + txtfind.Text.Trim() + "%' or invno like '" + txtfind.Text.Trim() + "%' or invdt like '" + txtfind.Text.Trim() + "%' or Name like '" + txtfind.Text.Trim() + "%' or Town like '" + txtfind.Text.Trim() + "%' or addr1 like '" + txtfind.Text.Trim() + "%' or orderno like '" + txtfind.Text.Trim() + "%' or cacr like '" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%'";
+                    rpView.RowFilter = "Chlno like '" + ft + "%' or Sys like '" + ft + "%' or invno like '" + ft + "%' or invdt like '" + ft + "%' or Name like '" + ft + "%' or Town like '" + ft + "%' or addr1 like '" + ft + "%' or orderno like '" + ft + "%' or cacr like '" + ft + "%' or Convert([invamt],System.String) like '%" + ft + "%'";
                 }
             }
 
