@@ -28,10 +28,9 @@ namespace Fenlevio.Entry
                 if (txtSalesMan.Text != "")
                 {
                     gbstr = txtSalesMan.Text.Trim();
-                    // The typed text goes straight into the filter, so a quote in a name changes
-                    // the filter expression. Any exception it raises is swallowed by the empty
-                    // catch.
-                    DV.RowFilter = "salesman like '" + gbstr + "%'";
+                    // The typed text goes into the filter with any quote doubled. Any exception it
+                    // raises is swallowed by the empty catch.
+                    DV.RowFilter = "salesman like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
@@ -55,6 +54,8 @@ namespace Fenlevio.Entry
 
         private void txtSalesMan_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvSalesMan.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 // SelRowIndex is clamped to the grid bounds before indexing, so Up at the top row
@@ -121,8 +122,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageDown)
             {
-                // If the grid has no rows, Count - 1 is -1 and the Rows indexer below throws. This
-                // handler has no catch.
+                // The handler returns early when the grid has no rows, so Count - 1 is never -1
+                // here. This handler has no catch.
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvSalesMan.Rows.Count)
                 {
@@ -254,9 +255,9 @@ namespace Fenlevio.Entry
                     {
                         DataRow[] foundRows;
                         int RowIndex = DgvSalesMan.CurrentRow.Index;
-                        // A nonzero slmidGlobal, set by arrow keys or typed search, takes
-                        // precedence over the grid's current row.
-                        if (slmidGlobal != 0)
+                        // When Enter comes from the text box, a nonzero slmidGlobal, set by arrow
+                        // keys or typed search, takes precedence over the grid's current row.
+                        if (slmidGlobal != 0 && sender != DgvSalesMan)
                         {
                             foundRows = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal + "'");
                             slmidGlobal = Convert.ToInt32(foundRows[0]["slmid"].ToString());
@@ -317,6 +318,8 @@ namespace Fenlevio.Entry
             else
             {
                 SaveSalesMan(index1);
+                if (txtSaleMName.Text == "")
+                    return;
                 btnEditSM.Text = "&Edit";
                 PanelSales.Visible = false;
                 PanelSalesMan.Visible = false;
@@ -342,6 +345,8 @@ namespace Fenlevio.Entry
             else
             {
                 SaveSalesMan(0);
+                if (txtSaleMName.Text == "")
+                    return;
                 btnNewSM.Text = "&New SMan";
                 FlgSM = 0;
                 PanelSales.Visible = false;
@@ -406,11 +411,14 @@ namespace Fenlevio.Entry
             }
             GlobalClass.DgvSMCustom(DgvSalesMan, false);
             DataRow[] foundRows;
-            // This assumes slmidGlobal matches a row in SalesMenDt. If none matches, foundRows[0]
-            // throws, and this method has no catch.
+            // This looks up slmidGlobal in SalesMenDt. If none matches, the id and text box are
+            // left as they are.
             foundRows = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal + "'");
-            slmidGlobal = Convert.ToInt32(foundRows[0]["slmid"].ToString());
-            txtSalesMan.Text = foundRows[0]["SalesMan"].ToString();
+            if (foundRows.Length > 0)
+            {
+                slmidGlobal = Convert.ToInt32(foundRows[0]["slmid"].ToString());
+                txtSalesMan.Text = foundRows[0]["SalesMan"].ToString();
+            }
             txtSalesMan.SelectionStart = 0;
             txtSalesMan.SelectionLength = GlobStr.Length;
             PanelSalesMan.Visible = false;
@@ -434,9 +442,9 @@ namespace Fenlevio.Entry
             DataView DV = new DataView(GlobalDataTable.Manufacture);
             DV.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
             
-            // This replaces the branch filter set just above, so only CmpType=2 applies to the
-            // list.
-            DV.RowFilter = "CmpType=2";
+            // This replaces the branch filter set just above with one that keeps the branch and
+            // adds CmpType=2.
+            DV.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "' and CmpType=2";
             
             DV.Sort = "MfgName";
             cmbCatagory.DataSource = DV;
@@ -686,13 +694,14 @@ namespace Fenlevio.Entry
                 {
                     gbstr = txtDrNote.Text.Trim();
                     // Accounts of actype 7 and those of other branches are excluded. The grid is
-                    // rebound only when there is text to filter on.
+                    // rebound with the filtered view whether or not there is text.
                     DV.RowFilter = "fname like '" + gbstr + "%' and actype <> 7 and brnid='"+GlobalClass.GlobalBrID+"'";
                     DgvDrNote.DataSource = DV;
                 }
                 else
                 {
                     DV.RowFilter = "actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                    DgvDrNote.DataSource = DV;
                 }
             }
             catch
