@@ -293,10 +293,11 @@ namespace Fenlevio.Entry
                 if (txtCrNote.Text != "")
                 {
                     gbstr = txtCrNote.Text.Trim();
-                    dv.RowFilter = "fname like '" + gbstr.ToString() + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                    dv.RowFilter = "fname like '" + gbstr.ToString().Replace("'", "''") + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 }
                 else
                 {
+                    gbstr = "";
                     dv.RowFilter = "actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 }
                 DgvDrNote.DataSource = dv;
@@ -461,7 +462,7 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// A double-click takes the name and id from the row at SelRowIndex and then confirms it
+        /// A double-click takes the name and id from the clicked row and then confirms it
         /// the same way Enter does.
         /// </summary>
         private void DgvDrNote_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -474,10 +475,10 @@ namespace Fenlevio.Entry
                     rowindx = e.RowIndex;
                     if (FlgNote == 1)
                     {
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtDrNote.Text = DgvDrNote.Rows[rowindx].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[rowindx].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowindx].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -497,10 +498,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[rowindx].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[rowindx].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowindx].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtCrNote.Text != "")
                         {
