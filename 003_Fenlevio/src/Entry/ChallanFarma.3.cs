@@ -316,8 +316,7 @@ namespace Fenlevio.Entry
             if (SaleTypeV == 15) // Company Wise Sales
             {
                 DataView dvtemp = new DataView(GlobalDataTable.Manufacture);
-                dvtemp.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-                dvtemp.RowFilter = "CmpType=2";
+                dvtemp.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "' and CmpType=2";
                 dvtemp.Sort = "MfgName";
                 cmbCatagory.DataSource = dvtemp;
                 cmbCatagory.ValueMember = "Mfgid";
