@@ -569,7 +569,7 @@ namespace Fenlevio.Entry
                 gbstr = txtDoctorName.Text.Trim();
                 // The typed text goes straight into the RowFilter, so the '[', ']' and '%'
                 // characters that KeyPress blocks would otherwise break the LIKE pattern.
-                dv.RowFilter = "Name like '" + gbstr + "%'";
+                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
@@ -583,10 +583,14 @@ namespace Fenlevio.Entry
 
         private void txtDoctorName_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvDoctor.Rows.Count == 0 && e.KeyCode != Keys.F4)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 // Up and PageUp stop at row 0, and Down and PageDown stop at the last row. An
-                // empty doctor list still fails when the row is indexed.
+                // empty doctor list ignores these keys.
                 if (SelRowIndex != 0)
                     SelRowIndex -= 1;
                 else SelRowIndex = 0;
