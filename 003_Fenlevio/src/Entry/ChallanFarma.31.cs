@@ -54,7 +54,7 @@ namespace Fenlevio.Entry
                     // The new DocId returned by the save is looked up in the shared doctor table
                     // so the picker shows the stored name rather than the raw textbox text.
                     DataRow[] foundRows = GlobalDataTable.DoctorPecentDt.Select("DocId = '" + DocId + "'");
-                    if (foundRows != null)
+                    if (foundRows.Length > 0)
                     {
                         txtDoctorName.Text = foundRows[0]["Name"].ToString();
                     }
@@ -114,6 +114,16 @@ namespace Fenlevio.Entry
                 PanelDoc.BringToFront();
                 btnEditDoc.Text = "Save&Exit";
                 btnNewDoc.Enabled = false;
+            }
+            else if (txtDocName.Text.Trim() == "")
+            {
+                MessageBox.Show("Doctor Name Should Not Be Blank.");
+                txtDocName.Focus();
+            }
+            else if (txtDocTwnCty.Text.Trim() == "")
+            {
+                MessageBox.Show("Town Should Not Be Blank.");
+                txtDocTwnCty.Focus();
             }
             else
             {
@@ -278,8 +288,9 @@ namespace Fenlevio.Entry
                         SaleInvGridFocus();
                         GlobalClass.navi(e, txtSalesMan);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MessageBox.Show(ex.Message);
                     }
                 }
             }
