@@ -236,9 +236,9 @@ namespace Fenlevio.Entry
                     // never reach the checklist. The tick follows active.
                     if (configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("active")].ToString() == (1).ToString() && configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmlck")].ToString() == (0).ToString()) { chklPrdLis.Items.Add(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("DisName")].ToString(), true); }
                     else if (configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("active")].ToString() == (0).ToString() && configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmlck")].ToString() == (0).ToString()) { chklPrdLis.Items.Add(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("DisName")].ToString(), false); }
-                    // clmSize is applied only when the column's current FillWeight is above 0xFFFF
+                    // clmSize is applied when the column's current FillWeight is at most 0xFFFF
                     // (65535).
-                    if (DGVSaleInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight > (0xFFFF)) { DGVSaleInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight = Convert.ToInt32(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmSize")]); }
+                    if (DGVSaleInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight <= (0xFFFF)) { DGVSaleInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight = Convert.ToInt32(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmSize")]); }
                     DGVSaleInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].HeaderText = configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("DisName")].ToString();
                 }
             }
