@@ -31,9 +31,9 @@ namespace Fenlevio.Entry
             else
             {
                 if (SaleTypeV == 2)
-                    sqlext = "select addr1,orderno as ref,challan as invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,addr2 from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
+                    sqlext = "select addr1,orderno as ref,challan as invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,addr2 from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
                 else
-                    sqlext = "select addr1,orderno as ref,invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,addr2 from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
+                    sqlext = "select addr1,orderno as ref,invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transadv,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,addr2 from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
 
                 adap1 = new SqlDataAdapter(sqlext, GlobalClassSqlSev.Sqlcon);
                 adap1.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
@@ -90,6 +90,7 @@ namespace Fenlevio.Entry
                 {
                     dr = GlobalDataTable.DoctorPecentDt.Select("name = '" + tmp1.Rows[0].ItemArray[tmp1.Columns.IndexOf("tranname")].ToString() + "'");
                     DocId = Convert.ToInt32(dr[0]["DocId"].ToString());
+                    txtDoctorName.Text = dr[0]["name"].ToString();
                 }
                 catch
                 {
