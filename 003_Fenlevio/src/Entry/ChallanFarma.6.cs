@@ -383,9 +383,9 @@ namespace Fenlevio.Entry
                         drLog["frmName"] = this.Text;
                         drLog["LogRmk"] = LogReport;
                         // SysNo holds the bill number, followed by "/" and sysnoGlobal when
-                        // sysnoGlobal is not "0". For example, bill 125 with sysno 3471 gives
+                        // sysnoGlobal is neither empty nor "0". For example, bill 125 with sysno 3471 gives
                         // "125/3471".
-                        if (sysnoGlobal != 0.ToString())
+                        if (sysnoGlobal != 0.ToString() && sysnoGlobal != "")
                         {
                             drLog["SysNo"] = txtbill.Text.Trim() + "/" + sysnoGlobal;
                         }
@@ -490,6 +490,7 @@ namespace Fenlevio.Entry
                         if (drLChlPharma[ii]["Usrid"].ToString() == drD["Usrid"].ToString())
                         {
                             drLog[0]["LogRmk"] = drLog[0]["LogRmk"] + "Batch changed.  ^ ";
+                            logD = 1;
                         }
                         else
                         {
