@@ -237,6 +237,7 @@ namespace Fenlevio.Entry
                                 // containing a quote breaks the Select expression.
                                 DataRow[] innerStkStkDr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + gql + "'");
 
+                                stkQty1 = Convert.ToDouble(innerStkStkDr[0]["ClStk"].ToString());
                                 tmpO = stkQty1 - doubleInnerStkStkQty;
                                 innerStkStkDr[0]["ClStk"] = tmpO;
                             }
@@ -257,6 +258,7 @@ namespace Fenlevio.Entry
 
                                 DataRow[] innerStkStkDr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + gql + "'");
 
+                                stkQty1 = Convert.ToDouble(innerStkStkDr[0]["ClStk"].ToString());
                                 innerStkStkDr[0]["ClStk"] = stkQty1 - tmpO;
                             }
                             catch (Exception ex)
