@@ -32,8 +32,8 @@ namespace Fenlevio.Entry
             }
             TaxCalcTot();
             LogReportTran();
-            string OrderNo = this.txtRefNo.Text.Trim();
-            string Remarks = this.txtnote.Text.ToString();
+            string OrderNo = QuoteLiteral(this.txtRefNo.Text.Trim());
+            string Remarks = QuoteLiteral(this.txtnote.Text.ToString());
             string invno = this.txtbill.Text.Trim();
             string strInvDtDB = this.txtInvDt.Value.Day.ToString() + "/" + this.txtInvDt.Value.Month.ToString() + "/" + this.txtInvDt.Value.Year.ToString();
             string strLastTDate = DateTime.Now.Day.ToString() + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString();
@@ -45,7 +45,7 @@ namespace Fenlevio.Entry
             int Invtype = InvType;
             cacr = cmbcrd.SelectedIndex + 1;
             decimal invsubtot = Convert.ToDecimal(this.txtsubtotal.Value);
-            string tranname = this.txtDoctorName.Text.ToString();
+            string tranname = QuoteLiteral(this.txtDoctorName.Text.ToString());
             string Name = this.txtPartyName.Text.ToString();
             string Town = GlobalClass.ReplaceText(this.txttown.Text.Trim());
             decimal invamt = Convert.ToDecimal(this.txttot.Value);
@@ -94,22 +94,22 @@ namespace Fenlevio.Entry
             string ActionMaster = "";
             if (SaleTypeV == 2)
             {
-                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "', addr1='" + this.txtadd.Text.Trim() + "',addr2='" +
-                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "', name='" + Name +
+                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "', addr1='" + QuoteLiteral(this.txtadd.Text.Trim()) + "',addr2='" +
+                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "', name='" + QuoteLiteral(Name) +
                 "',invamt='" + invamt + "',discper='" + InvDisPer + "',invform='" + Invform + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal +
                 "',crid='" + Crid + "',cramt='" + this.txtCrAmt.Value + "',drid='" + Drid + "',dramt='" + txtDrAmt.Value + "',saletax='" + taxamt + "'";
             }
             else if (SaleTypeV == 15)
             {
-                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "',addr1='" + this.txtadd.Text.Trim() + "',addr2='" +
-                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "',name='" + Name +
+                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "',addr1='" + QuoteLiteral(this.txtadd.Text.Trim()) + "',addr2='" +
+                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "',name='" + QuoteLiteral(Name) +
                 "',invamt='" + invamt + "',discper='" + InvDisPer + "',invform='" + Invform + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal +
                 "',crid='" + Crid + "',cramt='" + this.txtCrAmt.Value + "',drid='" + Drid + "',dramt='" + txtDrAmt.Value + "',saletax='" + taxamt + "'";
             }
             else
             {
-                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "',addr1='" + this.txtadd.Text.Trim() + "',addr2='" +
-                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "',name='" + Name +
+                ActionMaster = "orderno='" + OrderNo + "',rem='" + Remarks.Trim() + "',invno='" + invno + "', town='" + Town + "',addr1='" + QuoteLiteral(this.txtadd.Text.Trim()) + "',addr2='" +
+                addr2 + "',mobile='" + mobile + "',tin='" + addr4 + "',licno='" + addr3 + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transadv='" + InvDis + "',name='" + QuoteLiteral(Name) +
                 "',invamt='" + invamt + "',discper='" + InvDisPer + "',invform='" + Invform + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal +
                 "',crid='" + Crid + "',cramt='" + this.txtCrAmt.Value + "',drid='" + Drid + "',dramt='" + txtDrAmt.Value + "',saletax='" + taxamt + "'";
             }
@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                     string paystate = "";
                     if (this.DGVSaleInv.Rows[i].Cells["ColType"].Value != null)
                     {
-                        paystate = this.DGVSaleInv.Rows[i].Cells["ColType"].Value.ToString();
+                        paystate = QuoteLiteral(this.DGVSaleInv.Rows[i].Cells["ColType"].Value.ToString());
                     }
 
                     int BatchId = 0;
@@ -235,7 +235,7 @@ namespace Fenlevio.Entry
                     {
                         if (this.DGVSaleInv.Rows[i].Cells["ColRemarks"].Value != null)
                         {
-                            Remarks1 = this.DGVSaleInv.Rows[i].Cells["ColRemarks"].Value.ToString();
+                            Remarks1 = QuoteLiteral(this.DGVSaleInv.Rows[i].Cells["ColRemarks"].Value.ToString());
                         }
                     }
                     int taxid = 0;
