@@ -178,6 +178,7 @@ namespace Fenlevio.Entry
             this.PanelDate.TabIndex = 1;
             // cmbType
             this.cmbType.DisplayMember = "Text";
+            this.cmbType.Items.AddRange(new object[] { this.comParty, this.comCompany, this.comItem });
             this.cmbType.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cmbType.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
             this.cmbType.FormattingEnabled = true;
@@ -834,8 +835,8 @@ namespace Fenlevio.Entry
             }
             // An existing open invoice with the same number is deleted, its lines are released by
             // setting sysno to 0, and its tax rows are dropped, so that the new invoice can take
-            // the number. locIdeGlobal is not cleared here, so a value left over from an earlier
-            // call can trigger this as well.
+            // the number. locIdeGlobal is not cleared here; each Generate method clears it for
+            // every new invoice before calling FetchLBillNo.
             if (locIdeGlobal != "" && locIdeGlobal != "0")
             {
                 sqlstr = "delete from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and locIde=@locide";
@@ -872,13 +873,13 @@ namespace Fenlevio.Entry
             int cnt4 = 0;
             int cnt5 = 0;
             int cnt6 = 0;
-            strLocFnSys = new string[100];
-            strSaleFnSys = new string[100];
-            strSuperFnSys = new string[100];
-            strSupers = new string[100];
-            strLocDtl = new string[100];
-            strSaleDtl = new string[100];
-            strSuperDtl = new string[100];
+            strLocFnSys = new string[DGVChallanDtl.Rows.Count + 1];
+            strSaleFnSys = new string[DGVChallanDtl.Rows.Count + 1];
+            strSuperFnSys = new string[DGVChallanDtl.Rows.Count + 1];
+            strSupers = new string[DGVChallanDtl.Rows.Count + 1];
+            strLocDtl = new string[DGVChallanDtl.Rows.Count + 1];
+            strSaleDtl = new string[DGVChallanDtl.Rows.Count + 1];
+            strSuperDtl = new string[DGVChallanDtl.Rows.Count + 1];
             int ct = 0;
             int ct1 = 0;
             bool flag1 = false;
@@ -1049,11 +1050,12 @@ namespace Fenlevio.Entry
             sqlcmd1.Connection = GlobalClassSqlSev.Sqlcon;
             //NEW INV MASTER
             int i = 0;
-            // Both arrays come in with 100 slots, so this loop assumes fewer than 100 parties. If
-            // all 100 slots are filled, indexing past the end throws.
+            // Both arrays come in with one slot more than the grid has rows, so a null always
+            // ends the list.
             while (strLocFnSys1[i] != null)
             {
                 int cnt1 = 0;
+                locIdeGlobal = "";
                 DataTable dt = new DataTable();
                 SqlDataAdapter da = new SqlDataAdapter("select strftime('%Y-%m-%d', duedt) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@fn_sysid", strLocFnSys1[i]);
@@ -1180,10 +1182,11 @@ namespace Fenlevio.Entry
                         }
 
                         // Each challan's subtotal is rounded to whole units before being summed.
-                        // IAm is not reset between challans, so a later challan's subtotal also
-                        // includes the earlier ones.
+                        // IAm is reset after each challan, so every subtotal covers only its own
+                        // lines.
                         IAm = Convert.ToDecimal(decimal.Round(IAm, 0));
                         totIAm = totIAm + IAm;
+                        IAm = new decimal(0);
 
                         // The old challan header takes the new invoice number, which ties it to
                         // the generated invoice.
@@ -1451,6 +1454,31 @@ namespace Fenlevio.Entry
                     sqlcmd1.Parameters.AddWithValue("@fn_sysid", strSaleFnSys1[i]);
                     sqlcmd1.ExecuteNonQuery();
                 }
+                else if (InvType == 5)
+                {
+                    if (vchcounter == 1.ToString())
+                    {
+                        UpDt = "insert into BillCounter(brnid,Date,Counter,vctype)values(@brnid,@date,@counter,@vctype)";
+                        DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
+                        dr["brnid"] = GlobalClass.GlobalBrID;
+                        dr["Date"] = newDt;
+                        dr["Counter"] = vchcounter;
+                        dr["vctype"] = SaleTypeV;
+                        GlobalDataTable.BillCnterDt.Rows.Add(dr);
+                    }
+                    else
+                    {
+                        UpDt = "update BillCounter set Counter=@counter where date =@date and vctype=@vctype and brnid=@brnid";
+                        DataRow[] BillCnterDtRow = GlobalDataTable.BillCnterDt.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
+                        BillCnterDtRow[0]["Counter"] = vchcounter.ToString();
+                    }
+                    sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
+                    sqlcmd1.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+                    sqlcmd1.Parameters.AddWithValue("@date", newDt);
+                    sqlcmd1.Parameters.AddWithValue("@counter", vchcounter);
+                    sqlcmd1.Parameters.AddWithValue("@vctype", SaleTypeV);
+                    sqlcmd1.ExecuteNonQuery();
+                }
                 i++;
             }
         }
@@ -1672,9 +1700,9 @@ namespace Fenlevio.Entry
                         UpDt = "update fmTran set bilcnt='" + vchcounter + "' where   fn_sysid=@fn_sysid and acyear='" + GlobalClass.GlobalAcYear + "'";
                         sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
                         sqlcmd1.Connection = GlobalClassSqlSev.Sqlcon;
-                        // By this point the inner loop has finished, so i points at the null slot
-                        // that ended the party list.
-                        sqlcmd1.Parameters.AddWithValue("@fn_sysid", strSaleFnSys1[i]);
+                        // By this point the inner loop has finished and i points at the null slot
+                        // that ended the party list, so the party is taken from the header row.
+                        sqlcmd1.Parameters.AddWithValue("@fn_sysid", dt.Rows[0].ItemArray[dt.Columns.IndexOf("fn_sysid")].ToString());
                         sqlcmd1.ExecuteNonQuery();
                     }
                 }
@@ -1881,9 +1909,9 @@ namespace Fenlevio.Entry
                     else if (Flag == 2)
                     {
                         Sqlstr = "select '' as LocIde, challan as invno,convert(nvarchar(10),chdt,103) as invdt, convert(nvarchar(10),chdt,101) as invdt1, '' as Company, prdname as Product,prdpack as Pack,Name ,Town ,sum(invtran.amt), case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,slno,mfgmast.mfgid" +
-                                  " from invmaster, invtran, batchinfo,stockinfo where " +
+                                  " from invmaster, invtran, batchinfo,stockinfo, mfgmast where " +
                                   " invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invmaster.vctype=2 and  invtran.chladjsysid = invmaster.sysno and Invtran.chladjsysid = Invtran.sysno and batchinfo.batchid = invtran.batchid and " +
-                                  " stockinfo.sysprd = batchinfo.sysprd and chdt between '" + FrmDt1 + "' and '" + ToDt1 + "' and invtran.sysno = invtran.chladjsysid group by " +
+                                  " stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and chdt between '" + FrmDt1 + "' and '" + ToDt1 + "' and invtran.sysno = invtran.chladjsysid group by mfgmast.mfgid," +
                                   " invmaster.challan, invmaster.chdt,prdname,prdpack, name,town,cacr, invmaster.sysno,invamt, invform,ltincl ,discper,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,slno order by challan, prdname,prdpack";
                         Flag1 = 3;
                     }
@@ -1960,8 +1988,9 @@ namespace Fenlevio.Entry
                 DGVChallanDtl.BringToFront();
                 DGVChallanDtl.Visible = true;
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -2048,7 +2077,7 @@ namespace Fenlevio.Entry
             Fn_sysidGlobal = "";
             for (int i = 0; i < DGVChallanDtl.Rows.Count; i++)
             {
-                if (DGVChallanDtl.Rows[i].Cells["ColSelect"].Value != null)
+                if (DGVChallanDtl.Columns.Contains("ColSelect") && DGVChallanDtl.Rows[i].Cells["ColSelect"].Value != null)
                 {
                     if (DGVChallanDtl.Rows[i].Cells["ColSelect"].Value.ToString() == 1.ToString())
                     {
