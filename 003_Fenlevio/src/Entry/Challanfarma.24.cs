@@ -153,8 +153,10 @@ namespace Fenlevio.Entry
                 }
 
             }
-            catch
-            {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         /// <summary>
         /// Wraps each trimmed id in single quotes and doubles any quote inside it. For example, "5,
