@@ -31,6 +31,7 @@ namespace Fenlevio.Entry
             this.txtPwd.Location = new System.Drawing.Point(0, 0);
             this.txtPwd.MaxLength = 50;            
             this.txtPwd.Name = "txtPwd";
+            this.txtPwd.UseSystemPasswordChar = true;
             this.txtPwd.Size = new System.Drawing.Size(198, 22);
             this.txtPwd.TabIndex = 38;
             this.txtPwd.WatermarkBehavior = DevComponents.DotNetBar.eWatermarkBehavior.HideNonEmpty;
