@@ -61,13 +61,13 @@ namespace Fenlevio.Entry
 
                 // The expiry becomes the first of its month, with the century taken from the
                 // current year. For example, "07/26" read in 2025 gives "01/07/2026". A value
-                // without a '/' leaves daytf with a single element, so daytf[1] throws here,
-                // outside the try block.
-                string date = day + "/" + daytf[0] + "/" + year.Substring(0,2) + daytf[1];
+                // without a '/' leaves daytf with a single element, so daytf[1] throws inside
+                // the try block and is reported as an invalid expiry.
                 DateTime date1 = System.DateTime.Now;
 
                 try
                 {
+                    string date = day + "/" + daytf[0] + "/" + year.Substring(0,2) + daytf[1];
                     date1 = System.Convert.ToDateTime(date, MyCI);
                 }
                 catch
@@ -445,7 +445,7 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Recalculates every line. The value from ColumnPRate goes into qtynty and defaults to 1
+        /// Recalculates every line. The value from ColumnPRate goes into qtynty and stays 0
         /// when it is zero, and the value from ColumnQnty goes into rate. Because dctot is always 0
         /// here, the extra discount amount is 0, and the total is the discounted amount plus tax.
         /// For example, 10 × 5 = 50, less 10% is 45, plus tax 2 gives 47.
@@ -459,9 +459,9 @@ namespace Fenlevio.Entry
 
                 // The values are reset for each row, so a null cell never carries over a value
                 // from the row before.
-                qtynty = 1; rate = 0; disp = 0; dcNeamt = 0; dtax = 0;
+                qtynty = 0; rate = 0; disp = 0; dcNeamt = 0; dtax = 0;
 
-                // A null in ColumnPRate converts to 0, which is how the default of 1 takes effect.
+                // A null in ColumnPRate converts to 0, so the line total is then zero.
                 if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value) != 0)
                 {
                     qtynty = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value);
