@@ -11,9 +11,11 @@ namespace Fenlevio.Entry
         private void DGV_Prd_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // Any failure while copying, such as a missing column or a null cell value, is
-            // swallowed, so a line can be left partly filled.
+            // reported to the user, since a line can be left partly filled.
             try
             {
+                if (e.RowIndex < 0)
+                    return;
                 int i = e.RowIndex;
                 GlobalClass.SetRowIndex = i;
                 DataGridViewRow prdRow = DGV_Prd.Rows[i];
@@ -80,9 +82,9 @@ namespace Fenlevio.Entry
                     panelNote.Enabled = true;
                     panelBtn.Enabled = true;
 
-                    // The cursor moves to the last row of the order grid, not the row just filled,
-                    // so the rate-rule cells below go to whichever row is current after the move.
-                    DataGridViewRow lastRow = DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1];
+                    // The cursor moves to the row just filled, so the rate-rule cells below go to
+                    // that same row.
+                    DataGridViewRow lastRow = orderRow;
                     // When the type column is hidden the cursor skips to the purchase rate, so the
                     // next cell edited is always one the user can see.
                     if (lastRow.Cells["ColumnType"].Visible)
@@ -116,8 +118,9 @@ namespace Fenlevio.Entry
                     txtNote.Focus();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -148,9 +151,10 @@ namespace Fenlevio.Entry
             // as it stands.
             if (dvFind.Count > 0)
             {
-                // Single quotes are doubled so a name like O'Brien stays inside the filter's
+                // Wildcard and bracket characters are bracketed so they match literally, and
+                // single quotes are doubled so a name like O'Brien stays inside the filter's
                 // string literal instead of ending it early.
-                string findText = txtFind.Text.Trim().Replace("'", "''");
+                string findText = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
                 // OrdNo, Name, Town and cacr match only as a prefix, while the amount is converted
                 // to text and matched anywhere, so typing 50 finds both 50.00 and 150.00.
                 dvFind.RowFilter = "OrdNo like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([OrdAmt],System.String) like '%" + findText + "%'";
@@ -159,6 +163,19 @@ namespace Fenlevio.Entry
             showDGV_PurOrdF();
             FindGridRowColour();
             BtnVisible();
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void PurOrder_KeyUp(object sender, KeyEventArgs e)
