@@ -205,9 +205,11 @@ namespace Fenlevio.Entry
                     {
                         DiscAmt = Convert.ToDecimal(DGV_SizeD.CurrentRow.Cells["ColumnDiscAmt3"].Value);
                     }
-                    // TaxType is read again here without the null check above, so a null
-                    // ColumnTaxid3 throws at this point.
-                    TaxType = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    // TaxType is read again here, with the same null check as above.
+                    if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value != null)
+                    {
+                        TaxType = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    }
                     decimal Amt = new decimal(0);
                     Amt = PurRt * Qnty;
                     // The discount amount is always recomputed from the percentage, replacing
