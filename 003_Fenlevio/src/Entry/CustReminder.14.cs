@@ -88,10 +88,9 @@ namespace Fenlevio.Entry
                 panelBtn.Enabled = true;
                 
 
-                // Focus moves to the quantity cell of the last grid row, which is normally the row
-                // just filled. CIndex is kept in step so that the double-click handler returns to
-                // this column.
-                DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
+                // Focus moves to the quantity cell of the row just filled. CIndex is kept in step
+                // so that the double-click handler returns to this column.
+                DGV_PurOrd.CurrentCell = DGV_PurOrd.CurrentRow.Cells["ColumnQnty"];
                 CIndex = DGV_PurOrd.Columns["ColumnQnty"].Index;
 
                 DGV_PurOrd.CurrentRow.Cells["ColSlRtOn"].Value = DGV_Prd.Rows[R1].Cells["SlRtOn"].Value.ToString();
