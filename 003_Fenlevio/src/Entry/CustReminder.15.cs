@@ -11,7 +11,7 @@ namespace Fenlevio.Entry
         /// Copies every line of DGV_PurOrd into dtPurOrd, one table row per grid line. A table row
         /// is found by its tag in column M, its order id in sys and its 1-based line position in
         /// dramt. It is updated if found and added if not. Any exception anywhere in the body is
-        /// swallowed by the outer catch, so the copy stops at that line with no message. Lines
+        /// caught by the outer catch, so the copy stops at that line and its message is shown. Lines
         /// already written stay in the table.
         /// </summary>
         private void CheckInvTran()
@@ -505,9 +505,9 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }
