@@ -102,14 +102,16 @@ namespace Fenlevio.Entry
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnSDisc"].Value = DGVOrdPend.Rows[i].Cells["ColSDisc"].Value.ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnDiscp"].Value = DGVOrdPend.Rows[i].Cells["ColDisc"].Value.ToString();
                     // This lookup has no try block. If ColumnTaxid was left empty above, or no tax
-                    // row matches, r[0] throws and stops the remaining selections from being
-                    // copied.
+                    // row matches, the tax detail cells are left empty and copying continues.
                     DataRow[] r = GlobalDataTable.TaxDt.Select("taxid = '" + DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnTaxid"].Value + "'");
+                    if (r.Length > 0)
+                    {
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxRt"].Value = r[0]["taxrt"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxOnQty"].Value = r[0]["txonqty"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxOnRt"].Value = r[0]["txonrt"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxAftDis"].Value = r[0]["txaftdisc"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxAftDis"].Value = r[0]["txaftdisc"].ToString();
+                    }
                     // The serial number is the row count after the add, so the first copied row is
                     // numbered 1 when the grid started empty. Rows that were already there keep
                     // their numbers.
@@ -334,13 +336,12 @@ namespace Fenlevio.Entry
                     // The "contains" part keeps its leading space, so it matches only at the start
                     // of a word.
                     aftSpace = gbstr.Substring(lenS, (gbstr.IndexOf(",") - lenS));
-                    // The typed text goes straight into the filter expression, so a quote in it
-                    // can make the filter invalid and throw.
-                    dv.RowFilter = F1 + " like '" + befComma.Substring(0, lenS) + "%' and " + F1 + " like '%" + aftSpace + "%' and " + F2 + " like '" + aftComma.Trim() + "%'";
+                    // Quotes in the typed text are doubled so the filter expression stays valid.
+                    dv.RowFilter = F1 + " like '" + befComma.Substring(0, lenS).Replace("'", "''") + "%' and " + F1 + " like '%" + aftSpace.Replace("'", "''") + "%' and " + F2 + " like '" + aftComma.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + befComma.Trim() + "%' and " + F2 + " like '%" + aftComma.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + befComma.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + aftComma.Trim().Replace("'", "''") + "%'";
                 }
 
             }
@@ -351,11 +352,11 @@ namespace Fenlevio.Entry
                     int lenS = 0;
                     lenS = gbstr.IndexOf(" ", lenS);
                     aftSpace = gbstr.Substring(lenS, gbstr.Length - lenS);
-                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, lenS) + "%' and " + F1 + " like '%" + aftSpace + "%'";
+                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, lenS).Replace("'", "''") + "%' and " + F1 + " like '%" + aftSpace.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
                     if (gbstr.Length == 1)
                     {
                         txtName.SelectionLength = 0;
