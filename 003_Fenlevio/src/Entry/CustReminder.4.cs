@@ -15,7 +15,7 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Enter in the product grid copies the selected product's fields into the current order
         /// line. Any exception from a missing cell, a null value or an unmatched tax id is
-        /// swallowed, which can leave the order line half filled.
+        /// shown in a message box, and can leave the order line half filled.
         /// </summary>
         private void DGV_Prd_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -105,7 +105,7 @@ namespace Fenlevio.Entry
 
                         // The tax row is looked up by the tax id just copied into the line, so
                         // this must run after ColumnTaxid is set. An id with no match gives an
-                        // empty array, and rowarr[0] then throws into the silent catch.
+                        // empty array, and rowarr[0] then throws into the catch.
                         DataRow[] rowarr = GlobalDataTable.TaxDt.Select("taxid = '" + DGV_PurOrd.CurrentRow.Cells["ColumnTaxid"].Value + "'");
 
                         // Rate, per-quantity, per-rate and after-discount tax settings come from
@@ -116,19 +116,16 @@ namespace Fenlevio.Entry
                         this.DGV_PurOrd.CurrentRow.Cells["ColTxAftDis"].Value = rowarr[0]["txaftdisc"].ToString();
                         this.DGV_PurOrd.CurrentRow.Cells["ColTxAftDis"].Value = rowarr[0]["txaftdisc"].ToString();
 
+                        // flag 2 tells DGV_Prd_Leave that a product was just chosen, so it records
+                        // the product id once when the grid is hidden below.
+                        flag = 2;
                         this.PanelPrd.Visible = false;
                         this.DGV_Prd.Visible = false;
                         this.panelNote.Enabled = true;
                         this.panelBtn.Enabled = true;
-                        // Focus moves to the quantity cell of the last grid row, which is assumed
-                        // to be the line being filled; this also changes CurrentRow, so the writes
-                        // below land on that last row.
-                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
-                        // CIndex is kept in step with the quantity column.
-                        this.CIndex = this.DGV_PurOrd.Columns["ColumnQnty"].Index;
 
-                        // These rate-basis values are written after the current cell moves, so
-                        // they go to the last row, not necessarily the row filled above.
+                        // These rate-basis values are written before the current cell moves, so
+                        // they go to the row filled above.
                         this.DGV_PurOrd.CurrentRow.Cells["ColSlRtOn"].Value = this.DGV_Prd.Rows[index].Cells["SlRtOn"].Value.ToString();
                         this.DGV_PurOrd.CurrentRow.Cells["ColStkRtOn"].Value = this.DGV_Prd.Rows[index].Cells["StkRtOn"].Value.ToString();
                         this.DGV_PurOrd.CurrentRow.Cells["ColTrnRtOn"].Value = this.DGV_Prd.Rows[index].Cells["TrnRtOn"].Value.ToString();
@@ -140,22 +137,26 @@ namespace Fenlevio.Entry
                         this.DGV_PurOrd.CurrentRow.Cells["ColRt1Rt"].Value = this.DGV_Prd.Rows[index].Cells["Rt1Rt"].Value.ToString();
                         this.DGV_PurOrd.CurrentRow.Cells["ColRt2Rt"].Value = this.DGV_Prd.Rows[index].Cells["Rt2Rt"].Value.ToString();
 
+                        // Focus moves to the quantity cell of the last grid row, which is assumed
+                        // to be the line being filled.
+                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
+                        // CIndex is kept in step with the quantity column.
+                        this.CIndex = this.DGV_PurOrd.Columns["ColumnQnty"].Index;
+
                         this.DGV_PurOrd.Focus();
 
                         // Both quantity accumulators restart at zero for the new product.
                         this.qntyG = new decimal(0,0,0,false,0);
                         this.totQntyG = new decimal(0, 0, 0, false, 0);
-                        // flag 2 tells DGV_Prd_Leave that a product was just chosen, so it records
-                        // the product id once.
-                        flag = 2;
                     }
                     else
                     {
                         this.txtNote.Focus();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Message");
                 }
             }
         }
