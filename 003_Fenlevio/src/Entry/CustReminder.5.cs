@@ -265,7 +265,7 @@ namespace Fenlevio.Entry
                     {
                         fnlz = "UnitId,batchno,qty,retrate,Usrid,mrp,disamnt,amt,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,othtax,Remarks,slmid,unitid,stype,POSysrec";
                         up = "'" + Unitid + "','" + BatchNo + "','" + Qty + "','" + ExtraCharge + "'," + GlobalClass.GlobalUserID + "," + Mrp + "," + Discount + "," + Amount + "," + TaxCat + "," + slno2 + "," + batchsysid + ","
-                            + discper + "," + Free + "," + Prate + ",'" + sysrec + "','" + GlobalClass.GlobalBrID + "','0','0','" + SplDisc + "','" + OtherTax + "','','0','1','2','" + OrdRec + "'";
+                            + Discp + "," + Free + "," + Prate + ",'" + sysrec + "','" + GlobalClass.GlobalBrID + "','0','0','" + SplDisc + "','" + OtherTax + "','','0','1','2','" + OrdRec + "'";
                         str[i] = "MBI~" + fnlz + "~" + up + "~" + OrdIdGlobal + "~" + slno2 + "~1~1";
                     }
                 }
@@ -294,6 +294,8 @@ namespace Fenlevio.Entry
 
             FileStream fs = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
             StreamWriter myData = new StreamWriter(fs);
+            try
+            {
             myData.WriteLine(span);
             int m = 0;
             while (str[m] != null)
@@ -312,7 +314,11 @@ namespace Fenlevio.Entry
             myData.WriteLine(span);
 
 
-            myData.Close();
+            }
+            finally
+            {
+                myData.Close();
+            }
             FileInfo fileInfoSource = new FileInfo(LocalFile);
             GlobalClass.Compress(fileInfoSource);
 
