@@ -411,8 +411,11 @@ namespace Fenlevio.Entry
                     { ColFree = Convert.ToDecimal(DGV_PurOrd.Rows[j].Cells["ColumnFree"].Value); }
 
                     int skl = 0;
+                    if (DGV_PurOrd.Rows[j].Cells["ColumnSysprd"].Value != null)
+                    { skl = Convert.ToInt32(DGV_PurOrd.Rows[j].Cells["ColumnSysprd"].Value); }
+                    string batchid = "";
                     if (DGV_PurOrd.Rows[j].Cells["ColumnBatchId"].Value != null)
-                    { skl = Convert.ToInt32(DGV_PurOrd.Rows[j].Cells["ColumnBatchId"].Value); }
+                    { batchid = DGV_PurOrd.Rows[j].Cells["ColumnBatchId"].Value.ToString(); }
 
 
                     int PSlNo = 0;
@@ -468,7 +471,7 @@ namespace Fenlevio.Entry
                             sqlcmd.Parameters.AddWithValue("@free", ColFree);
                             sqlcmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             sqlcmd.Parameters.AddWithValue("@unitid", PrUnitId);
-                            sqlcmd.Parameters.AddWithValue("@batchid", skl);
+                            sqlcmd.Parameters.AddWithValue("@batchid", batchid);
                             sqlcmd.Parameters.AddWithValue("@stkgrpid", PsStkGrpid);
                             sqlcmd.Parameters.AddWithValue("@taxid", PsTaxid);
                             sqlcmd.Parameters.AddWithValue("@amt", Pcolamt);
@@ -505,7 +508,7 @@ namespace Fenlevio.Entry
                             // The update matches both the old serial number and sysrec. If
                             // ColumnSlNo no longer equals the stored slno, no row is changed. The
                             // new slno is written in the same statement.
-                            sqlcmd1 = "Update OrderTran set UnitId=@UnitId,slno=@slno,Qty=@Qty,retrate=@retrate,mrp=@mrp,free=@free where slno=@oldslno and sysrec=@sysrec";
+                            sqlcmd1 = "Update OrderTran set UnitId=@UnitId,slno=@slno,Qty=@Qty,retrate=@retrate,mrp=@mrp,free=@free,amt=@amt where slno=@oldslno and sysrec=@sysrec";
                             sqlcmd.CommandText = sqlcmd1;
                             sqlcmd.Parameters.Clear();
                             sqlcmd.Parameters.AddWithValue("@UnitId", PrUnitId);
@@ -514,6 +517,7 @@ namespace Fenlevio.Entry
                             sqlcmd.Parameters.AddWithValue("@retrate", Retrate);
                             sqlcmd.Parameters.AddWithValue("@mrp", Pmrp);
                             sqlcmd.Parameters.AddWithValue("@free", ColFree);
+                            sqlcmd.Parameters.AddWithValue("@amt", Pcolamt);
                             sqlcmd.Parameters.AddWithValue("@oldslno", PSlNo);
                             sqlcmd.Parameters.AddWithValue("@sysrec", ColId);
                             sqlcmd.ExecuteNonQuery();
