@@ -208,8 +208,9 @@ namespace Fenlevio.Entry
                         }
                         // Retail turns pink when it is below cost or above MRP; the MRP test is
                         // left out when MRP is 0 so an empty MRP does not mark retail. ReRate is
-                        // the value read before this edit's derived write, so a retail value just
-                        // written above is not the one tested.
+                        // read again after this edit's derived write, so a retail value just
+                        // written above is the one tested.
+                        ReRate = Convert.ToDouble(DGV_PurOrd.Rows[RIndex].Cells["ColumnReRate"].Value);
                         if (ReRate < PRate || (MRP < ReRate && MRP != 0))
                         {
                             DGV_PurOrd.Rows[RIndex].Cells["ColumnReRate"].Style.BackColor = System.Drawing.Color.LightPink;
@@ -324,13 +325,17 @@ namespace Fenlevio.Entry
                             DGV_SizeD.Focus();
                             DGV_SizeD.CurrentCell = DGV_SizeD.Rows[0].Cells["ColumnQnty"];
                         }
-                        catch { }
+                        catch
+                        {
+                            PanelSize.Visible = false;
+                        }
                     }
-                    // Ending the edit on the total cell moves to the product cell of the next row.
+                    // Ending the edit on the total cell moves to the product cell of the next row,
+                    // when one exists.
                     // After a discount percentage the move goes to the second discount cell, or to
                     // total when that column is hidden. After a discount amount or the second
                     // discount it goes to total.
-                    if (DGV_PurOrd.Columns["ColumnTotal"].Index == CIndex)
+                    if (DGV_PurOrd.Columns["ColumnTotal"].Index == CIndex && RIndex < DGV_PurOrd.Rows.Count - 1)
                     {
                         RIndex++;
                         CIndex = DGV_PurOrd.Columns["ColumnPrdName"].Index;
@@ -355,8 +360,8 @@ namespace Fenlevio.Entry
                         }
                     }
 
-                    // When the total cell is on the last row, RIndex is one past the end unless a
-                    // new row exists; this assignment then throws.
+                    // When the total cell is on the last row and no new row exists, RIndex stays
+                    // on that row.
                     DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[RIndex].Cells[CIndex];
                     // Sets FlgEdit to 1 so this one-time step onward runs only once. It moves past
                     // hidden columns up to total and, on the last row, steps one cell further.
@@ -419,7 +424,7 @@ namespace Fenlevio.Entry
                         RIndex = DGV_PurOrd.Rows.Count - 1;
                         DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[RIndex].Cells["ColumnQnty"];
 
-                        CIndex = DGV_PurOrd.Columns["ColumnTotal"].Index;
+                        CIndex = DGV_PurOrd.Columns["ColumnQnty"].Index;
                         DGV_PurOrd.AllowUserToAddRows = false;
                         txtNote.Focus();
                         return;
