@@ -97,7 +97,7 @@ namespace Fenlevio.Entry
                                 " (  select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate," +
                                 " trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack, opstk,clstk, clfrstk,unitid,LocSysprd, stkgrpid,mfgid from stockinfo" +
                                 " where brnid = @brnid " +
-                                " and active=0 and prdname like @prd + '%' or unqbarcd like @prd + '%' ) stk, stkgroup,taxmast,mfgmast " +
+                                " and active=0 and (prdname like @prd + '%' or unqbarcd like @prd + '%') ) stk, stkgroup,taxmast,mfgmast " +
 
                                 "where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= " +
                                 "stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -178,7 +178,7 @@ namespace Fenlevio.Entry
 
                                                 " (  select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate," +
                                                 " trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack, clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo" +
-                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' or prdpack like @pack + '%') ) stk, stkgroup,taxmast,mfgmast " +
+                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' and prdpack like @pack + '%') ) stk, stkgroup,taxmast,mfgmast " +
 
                                                 "where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= " +
                                                 "stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -217,7 +217,7 @@ namespace Fenlevio.Entry
 
                                                 " (  select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate," +
                                                 " trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack, clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo" +
-                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' or prdpack like @pack + '%') ) stk, stkgroup,taxmast,mfgmast " +
+                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' and prdpack like @pack + '%') ) stk, stkgroup,taxmast,mfgmast " +
 
                                                 "where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= " +
                                                 "stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -389,7 +389,7 @@ namespace Fenlevio.Entry
                                             // row. The null check in the condition covers only the
                                             // name cell.
                                             da.SelectCommand.Parameters.AddWithValue("@prdname", DGV_PurOrd.CurrentRow.Cells["ColumnPrdName"].Value.ToString());
-                                            da.SelectCommand.Parameters.AddWithValue("@prdpack", DGV_PurOrd.CurrentRow.Cells["ColPrdPack"].Value.ToString());
+                                            da.SelectCommand.Parameters.AddWithValue("@prdpack", Convert.ToString(DGV_PurOrd.CurrentRow.Cells["ColPrdPack"].Value));
                                             da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
 
 
@@ -397,11 +397,10 @@ namespace Fenlevio.Entry
                                             da.Fill(dtFilterPrd);
                                             dvPrdInfo = new DataView(dtFilterPrd);
                                             DGV_Prd.DataSource = dtFilterPrd;
-                                            // gbstr takes the order row's product name with single
-                                            // quotes doubled, so the text can be placed inside
-                                            // quoted filter literals. The caret then moves to its
-                                            // end.
-                                            gbstr = DGV_PurOrd.CurrentRow.Cells["ColumnPrdName"].Value.ToString().Replace("'", "''");
+                                            // gbstr takes the order row's product name as it is,
+                                            // since it is later sent as a query parameter. The
+                                            // caret then moves to its end.
+                                            gbstr = DGV_PurOrd.CurrentRow.Cells["ColumnPrdName"].Value.ToString();
                                             txt_prdName.SelectionStart = gbstr.Length;
                                         }
                                     }
@@ -578,9 +577,10 @@ namespace Fenlevio.Entry
                             // Single quotes are doubled because gbstr is spliced into RowFilter
                             // string literals.
                             gbstr += e.KeyChar.ToString().Replace("'", "''");
-                            // Same two-character backspace removal as in the product search.
+                            // Backspace removes the appended char 8 and the last typed
+                            // character, an escaped quote counting as one character.
                             if (e.KeyChar == 8)
-                                if (gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                                if (gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - (gbstr.EndsWith("''\b", StringComparison.Ordinal) ? 3 : 2));
 
                             DataView dvBatchInfo = new DataView(GlobalDataTable.BatchInfoDt);
                             // A batch matches when its mrp or its batch number starts with the
@@ -607,7 +607,7 @@ namespace Fenlevio.Entry
 
                             GlobalClass.SetRowIndex = 0;
 
-                            dvBatchInfo.RowFilter = "Product like '" + gbstr + "%' or PrdCode like '" + gbstr + "%'";
+                            dvBatchInfo.RowFilter = ("sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')");
                         }
                     }
                 }
