@@ -279,7 +279,7 @@ namespace Fenlevio.Entry
                         int modRateClr = 0;
                         // Empty or zero rate cells leave the rate at 0, so a row where both rates
                         // are blank still counts as an unchanged rate.
-                        if (DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value != null && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value) != 0 && DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value.ToString() != "")
+                        if (DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value) != 0)
                         {
                             newRate = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value);
                         }
@@ -419,10 +419,11 @@ namespace Fenlevio.Entry
                     #endregion AddingRow
                     #region CurrentCell
                     // After the amount, the cursor goes to the product column of the next row; on
-                    // the last row this index is past the end when row adding is off.
+                    // the last row, when row adding is off, it stays on the same row.
                     if (DGVSaleInv.Columns["ColAmount"].Index == colindx)
                     {
-                        rowindx = rowindx + 1;
+                        if (rowindx < DGVSaleInv.Rows.Count - 1)
+                            rowindx = rowindx + 1;
                         colindx = DGVSaleInv.Columns["ColPrdName"].Index;
 
                     }
@@ -506,7 +507,7 @@ namespace Fenlevio.Entry
         }
         private void cancelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PanelChkLDgv.Visible = true;
+            PanelChkLDgv.Visible = false;
         }
         private void SetClmWidth()
         {
