@@ -38,9 +38,9 @@ namespace Fenlevio.Entry
 					break;
 				}
 				// Once num has passed the last checked entry, indexing CheckedIndices throws and
-				// the catch swallows it. checkedIndices then keeps the last checked index, which
-				// is below i, so every remaining entry is treated as unchecked. In the 5-entry
-				// example, i = 4 throws, checkedIndices stays 3, and entry 4 is hidden.
+				// the catch swallows it. checkedIndices is then set to -1, which no i matches,
+				// so every remaining entry is treated as unchecked. In the 5-entry
+				// example, i = 4 throws, checkedIndices becomes -1, and entry 4 is hidden.
 				try
 				{
 					checkedIndices = chklPrdLis.CheckedIndices[num];
@@ -48,6 +48,7 @@ namespace Fenlevio.Entry
 				}
 				catch
 				{
+					checkedIndices = -1;
 				}
 				// A match means entry i is checked, so its column is shown and its config row is
 				// set to active=1.
