@@ -157,7 +157,7 @@ namespace Fenlevio.Entry
             DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = dtFilterPrd.Rows[0]["PrdCode"].ToString();
 
             // A unit id of 0 is stored as unit 1.
-            if (dtFilterPrd.Rows[0]["unitid"] == null || Convert.ToDouble(dtFilterPrd.Rows[0]["unitid"].ToString()) == 0)
+            if (dtFilterPrd.Rows[0]["unitid"] == null || dtFilterPrd.Rows[0]["unitid"] == DBNull.Value || Convert.ToDouble(dtFilterPrd.Rows[0]["unitid"].ToString()) == 0)
             {
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
             }
@@ -336,7 +336,7 @@ namespace Fenlevio.Entry
 
         private void DGV_Prd_Leave(object sender, EventArgs e)
         {
-            if (DGV_Prd.CurrentRow.Cells[0].Value != null && flag == 2)
+            if (DGV_Prd.CurrentRow != null && DGV_Prd.CurrentRow.Cells[0].Value != null && flag == 2)
             {
                 sysprd1 = Convert.ToInt32(DGV_Prd.CurrentRow.Cells[0].Value);
                 flag = 0;
