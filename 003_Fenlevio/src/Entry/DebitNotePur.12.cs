@@ -85,11 +85,17 @@ namespace Fenlevio.Entry
             // a line.
             this.DGV_Purchase.AllowUserToAddRows = false;
             this.TotalSave();
-            // With no tax rows the old invtaxinfo rows are left as they are, because the delete
-            // sits inside instInvTax.
+            // With no tax rows the old invtaxinfo rows are deleted here, because the delete
+            // inside instInvTax only runs when there are rows.
             if (this.DGV_InvTax.Rows.Count > 0)
             {
                 this.instInvTax(brnid);
+            }
+            else
+            {
+                SqlCommand deleteTaxCmd = new SqlCommand("delete from invtaxinfo where sysno=@sysno", GlobalClassSqlSev.Sqlcon);
+                deleteTaxCmd.Parameters.AddWithValue("@sysno", this.sysnoGlobal);
+                deleteTaxCmd.ExecuteNonQuery();
             }
         }
 
