@@ -421,8 +421,9 @@ namespace Fenlevio.Entry
             #endregion
 
             #endregion
-            // These 34 column names pair by position with the values in m_Crnote. Adding, removing
-            // or reordering a name needs the same change in the value list.
+            // These 34 column names pair by position with the bill number that NewPurchase puts
+            // first (sys) and the 33 values in m_Crnote. Adding, removing or reordering a name
+            // needs the same change in the value list.
             m_Drnote = "sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname";
             // Every text value goes through EscapeSqlText because the values are spliced into
             // quoted SQL. pydis and site are always written as the literal 0. Numbers are
@@ -466,9 +467,8 @@ namespace Fenlevio.Entry
             
 
             str = new string[9999];
-            // This is read before txtSys is replaced with the new bill number below. invno
-            // therefore stores the text that was in the box before this save.
-            string m_invNo = txtSys.Text.Trim();
+            // invno stores the entered bill number.
+            string m_invNo = txtBillNo.Text.Trim();
             string m_Date = ""; string m_recdt = ""; string m_chkcoldt = ""; int m_ordType; int m_Crid;
             string m_Godwn; string m_Buy; decimal m_Inamt; int m_Brnid; int m_Acyear; double m_Discp;
             string m_Note; int m_FnId; string m_Mob;
@@ -494,12 +494,16 @@ namespace Fenlevio.Entry
             string Add1 = "";
             string Add2 = "";
             // The address is split only when it contains a slash. Index 1 then always exists.
-            // Without a slash, both address lines are saved empty.
+            // Without a slash, the whole text becomes Add1 and Add2 stays empty.
             if (txtAddress.Text.Contains("/"))
             {
                  AddressStr = txtAddress.Text.ToString().Split('/');
                  Add1 = AddressStr[0].Trim();
                  Add2 = AddressStr[1].Trim();
+            }
+            else
+            {
+                 Add1 = txtAddress.Text.Trim();
             }
             #endregion
             #region Town Split
@@ -522,6 +526,16 @@ namespace Fenlevio.Entry
 
 
             #region Note No
+            if (txtDrAmt.Value == 0)
+            {
+                GDrNoteId = 0;
+                txtDrNote.Text = "";
+            }
+            if (txtCrAmt.Value == 0)
+            {
+                GCrNoteId = 0;
+                txtCrNote.Text = "";
+            }
             int m_NoteCrId = GCrNoteId;
             int m_NoteDrid = GDrNoteId;
             #endregion
