@@ -45,7 +45,7 @@ namespace Fenlevio.Entry
                 "SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1'," +
                 "vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,'0' as opstk,'0' as clstk" +
                 " from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk, unitid,LocSysprd, stkgrpid,mfgid " +
-                  " from stockinfo where brnid = @brnid and prdname like @prdname + '%' or unqbarcd=@prdname + '%') stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid", GlobalClassSqlSev.Sqlcon);
+                  " from stockinfo where brnid = @brnid and (prdname like @prdname + '%' or unqbarcd=@prdname)) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid", GlobalClassSqlSev.Sqlcon);
             // Branch, search text and year are passed as parameters, so typed text never becomes
             // part of the SQL.
             Con1.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
@@ -294,18 +294,20 @@ namespace Fenlevio.Entry
             // trate1 is declared outside the loop and is set only for sale type 1. Under other
             // sale types every row's rate stays 0, so the tax is 0.
             decimal taxtot = 0, trate1 = 0;
+            try
+            {
             while (TaxRdr.Read())
             {
                 // If txonrt matches none of 1 to 7, the base stays 1, not the line value.
                 decimal qTyamt1 = 1;
                 int taxon = System.Convert.ToInt32(TaxRdr["txonrt"].ToString());
                 int txonqty = 0;
-                if ((TaxRdr["txonqty"].ToString() != 0.ToString()) || (TaxRdr["txonqty"] != null))
+                if ((TaxRdr["txonqty"].ToString() != 0.ToString()) && (TaxRdr["txonqty"] != System.DBNull.Value))
                 {
                     txonqty = System.Convert.ToInt32(TaxRdr["txonqty"].ToString());
                 }
                 int txaftdisc = 0;
-                if ((TaxRdr["txaftdisc"].ToString() != 0.ToString()) || (TaxRdr["txaftdisc"] != null))
+                if ((TaxRdr["txaftdisc"].ToString() != 0.ToString()) && (TaxRdr["txaftdisc"] != System.DBNull.Value))
                 {
                     txaftdisc = System.Convert.ToInt32(TaxRdr["txaftdisc"].ToString());
                 }
@@ -417,7 +419,11 @@ namespace Fenlevio.Entry
                 }
                 taxtot = taxtot + t2;
             }
+            }
+            finally
+            {
             TaxRdr.Close();
+            }
             return taxtot;
         }
 
