@@ -54,10 +54,9 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString().Trim();
-                            // Here the pieces are joined as Pan/Lic/Tin, while the lookup branches
-                            // join them as Tin/Pan/Lic, so the field's layout depends on which
-                            // branch filled it.
-                            this.txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString().Trim();
+                            // Here the pieces are joined as Tin/Pan/Lic, the same layout the
+                            // lookup branches use.
+                            this.txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString().Trim();
                         }
                         txtPartyName.SelectionStart = 0;
                         // The whole party name is selected from position 0, with GlobStr's length
@@ -288,10 +287,10 @@ namespace Fenlevio.Entry
             // Bill Date is converted in place, and DGVInvoiceData later hides a BillDtMDY column
             // that it appears to add, so the date prefix search works on the converted text.
             GlobalClass.DmyToMdyFldInDt("Bill Date", dtInvFill);
-            // The search text is joined straight into the filter, so a quote or a '[' in it can
-            // make RowFilter throw; DGVInvoiceData sets the filter again with a slightly different
-            // column set.
-            dv.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim() + "%' or [BillNo] like '" + txtFind.Text.Trim() + "%' or [Rcv Date] like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%'";
+            // The search text is escaped with EscapeLikeValue, as txtFind_TextChanged does, so a
+            // quote or a '[' in it is matched as typed; DGVInvoiceData sets the filter again with
+            // a slightly different column set.
+            dv.RowFilter = "[Bill Date] like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or [BillNo] like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or [Rcv Date] like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or Name like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or Town like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%'";
             DGV_Invoice.DataSource = dv;
             // These Invoke calls run the grid setup, panel switch and progress close on the UI
             // thread; Invoke blocks, so they run in this order.
@@ -314,7 +313,7 @@ namespace Fenlevio.Entry
         {
             DGV_Invoice.DataSource = null;
             DataView dv = new DataView(dtInvFill);
-            dv.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim() + "%' or [System No] like '" + txtFind.Text.Trim() + "%' or BillNo like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%'";
+            dv.RowFilter = "[Bill Date] like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or [System No] like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or BillNo like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or Name like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%' or Town like '" + EscapeLikeValue(txtFind.Text.Trim()) + "%'";
             DGV_Invoice.DataSource = dv;
             // Column setup runs only when rows survive the filter; an empty view hides the
             // headers.
@@ -343,13 +342,15 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dv = new DataView(dt);
             DGV_Detail.DataSource = dv;
-            // The sort is on the text in dd/MM/yyyy form from style 103, so ordering is by day
-            // first, not by true date.
-            dv.Sort = "[Bill Date] desc";
+            // The sort is on a yyyyMMdd key built from the dd/MM/yyyy text of style 103, so
+            // ordering follows the true date.
+            dv.Sort = "BillDtSort desc";
             if (dv.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["batchid"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
