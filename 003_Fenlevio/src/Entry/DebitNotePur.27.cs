@@ -361,7 +361,7 @@ namespace Fenlevio.Entry
                                     Ij[0]["TxAftDis"] = TxAftDis.Trim();
                                     Ij[0]["TxOnRt"] = TxOnRt.Trim();
                                     Ij[0]["TxOnQty"] = TxOnQty.Trim();
-                                    Ij[0]["SlRtOn"] = StkRtOn.Trim();
+                                    Ij[0]["SlRtOn"] = SlRtOn.Trim();
                                     Ij[0]["StkRtOn"] = StkRtOn.Trim();
                                     Ij[0]["TrnRtOn"] = TrnRtOn.Trim();
                                     Ij[0]["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -430,7 +430,7 @@ namespace Fenlevio.Entry
                                     row["TxAftDis"] = TxAftDis.Trim();
                                     row["TxOnRt"] = TxOnRt.Trim();
                                     row["TxOnQty"] = TxOnQty.Trim();
-                                    row["SlRtOn"] = StkRtOn.Trim();
+                                    row["SlRtOn"] = SlRtOn.Trim();
                                     row["StkRtOn"] = StkRtOn.Trim();
                                     row["TrnRtOn"] = TrnRtOn.Trim();
                                     row["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -498,7 +498,7 @@ namespace Fenlevio.Entry
                                     Ij[0]["TxAftDis"] = TxAftDis.Trim();
                                     Ij[0]["TxOnRt"] = TxOnRt.Trim();
                                     Ij[0]["TxOnQty"] = TxOnQty.Trim();
-                                    Ij[0]["SlRtOn"] = StkRtOn.Trim();
+                                    Ij[0]["SlRtOn"] = SlRtOn.Trim();
                                     Ij[0]["StkRtOn"] = StkRtOn.Trim();
                                     Ij[0]["TrnRtOn"] = TrnRtOn.Trim();
                                     Ij[0]["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -509,6 +509,7 @@ namespace Fenlevio.Entry
                                     Ij[0]["TrnRt"] = TrnRt.Trim();
                                     Ij[0]["Rt1Rt"] = Rt1Rt.Trim();
                                     Ij[0]["Rt2Rt"] = Rt2Rt.Trim();
+                                    Ij[0]["Rt3Rt"] = Rt3Rt.Trim();
                                     Ij[0]["UnitId"] = UnitId.Trim();
                                     Ij[0]["expmnth"] = ExMnth.Trim();
                                     Ij[0]["IsSaleTx"] = IsSaleTax;
@@ -561,7 +562,7 @@ namespace Fenlevio.Entry
                                     row["TxAftDis"] = TxAftDis.Trim();
                                     row["TxOnRt"] = TxOnRt.Trim();
                                     row["TxOnQty"] = TxOnQty.Trim();
-                                    row["SlRtOn"] = StkRtOn.Trim();
+                                    row["SlRtOn"] = SlRtOn.Trim();
                                     row["StkRtOn"] = StkRtOn.Trim();
                                     row["TrnRtOn"] = TrnRtOn.Trim();
                                     row["Rt1RtOn"] = Rt1RtOn.Trim();
