@@ -213,7 +213,7 @@ namespace Fenlevio.Entry
             DataTable dtexe = new DataTable();
             dtexe = GlobalClass.QueryToTxtFile(strexec, GlobalClass.fldsD, 0, dtexe);
             strexec = "";
-            if (InvType == 2)
+            if (InvType == 2 && SaleTypeV != 2)
             {
                 if (SaleTypeV == 1)
                 {
@@ -262,7 +262,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    strexec = "update BillCounter set Counter='" + vchcounter + "' where date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV;
+                    strexec = "update BillCounter set Counter='" + vchcounter + "' where date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
                     DataTable dt1 = GlobalDataTable.BillCnterDt;
                     foundvarry = dt1.Select(" date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV);
                     foundvarry[0]["Counter"] = vchcounter.ToString();
@@ -270,16 +270,18 @@ namespace Fenlevio.Entry
             }
             if (strexec != "")
             {
-                SqlTransaction trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
-                SqlParameter param = new SqlParameter();
-                SqlCommand com = new SqlCommand();
-                com.Connection = GlobalClassSqlSev.Sqlcon;
-                com.Transaction = trans;
-                com.CommandText = strexec;
-                param = com.CreateParameter();
-                com.Parameters.Add(param);
-                com.ExecuteNonQuery();
-                trans.Commit();
+                using (SqlTransaction trans = GlobalClassSqlSev.Sqlcon.BeginTransaction())
+                {
+                    SqlParameter param = new SqlParameter();
+                    SqlCommand com = new SqlCommand();
+                    com.Connection = GlobalClassSqlSev.Sqlcon;
+                    com.Transaction = trans;
+                    com.CommandText = strexec;
+                    param = com.CreateParameter();
+                    com.Parameters.Add(param);
+                    com.ExecuteNonQuery();
+                    trans.Commit();
+                }
             }
 
             panelPur2Sale.Visible = false;
