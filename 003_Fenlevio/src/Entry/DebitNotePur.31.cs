@@ -507,10 +507,14 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text == "&Save")
             {
                 // The Save branch runs with FlgMfg = 0 and the mfgid chosen on Edit.
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
+                foreach (DataRow drEdit in dtLoginCompMfg.Select("mfgid = '" + mfgid + "'"))
+                {
+                    drEdit["MfgName"] = txtMfgName1.Text.Trim();
+                }
                 txtMfgName.Text = txtMfgName1.Text.Trim();
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
