@@ -68,7 +68,7 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(PrdLdrDt.Rows[0]["SlRt"].ToString());
+                    txtGridSlrt.Value = PrdLdrDt.Rows[0]["SlRt"].ToString() != "" ? Convert.ToDouble(PrdLdrDt.Rows[0]["SlRt"].ToString()) : 0;
                 }
             }
         }
@@ -549,10 +549,10 @@ namespace Fenlevio.Entry
             {
                 foreach (DataGridViewRow dgvr in DGV_Invoice.Rows)
                 {
-                    if (dgvr.Cells["Bill Amount"].Value != null)
+                    if (dgvr.Cells["Bill Amount"].Value != null && dgvr.Cells["Bill Amount"].Value != DBNull.Value)
                     {
-                        // Rows whose Bill Amount is null are skipped. DBNull is not null, and
-                        // Convert.ToDecimal throws on it.
+                        // Rows whose Bill Amount is null or DBNull are skipped, because
+                        // Convert.ToDecimal throws on DBNull.
                         TotAmtSum += Convert.ToDecimal(dgvr.Cells["Bill Amount"].Value);
                     }
 
