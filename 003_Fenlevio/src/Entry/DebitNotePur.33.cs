@@ -66,8 +66,8 @@ namespace Fenlevio.Entry
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnSqPer','SqPer%',1,@brnid,'28.16603',25,0);" +
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnSqAmt','SqAmt',1,@brnid,'28.16603',26,0);" +
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnTaxType','Tax Type',1,@brnid,'60',27,0);" +
-              "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (7,'ColumnTaxAmt','TaxAmt',0,@brnid,40,28,0);" +
-              "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (7,'ColumnNetAmt','Net.Amt',0,@brnid,40,29,0);" +
+              "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (21,'ColumnTaxAmt','TaxAmt',0,@brnid,40,28,0);" +
+              "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (21,'ColumnNetAmt','Net.Amt',0,@brnid,40,29,0);" +
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnNB','No.BarCd',0,@brnid,'40',30,0);" +
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnTotal','Total',1,@brnid,'40',31,1);" +
               "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (21,'ColumnExDt','ExDt',0,@brnid,'40',32,0);" +
