@@ -144,7 +144,8 @@ namespace Fenlevio.Entry
                 for (int i = 0; i < DGV_InvTax.Rows.Count; i++)
                 {
                    intTemp= intTemp + Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value) +
-                                    Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColCgst"].Value) + Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColSgst"].Value) + Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColIgst"].Value);
+                                    Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColCgst"].Value) + Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColSgst"].Value) + Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColIgst"].Value) +
+                                    Convert.ToDouble(DGV_InvTax.Rows[i].Cells["ColCess"].Value);
                 }
 
                 txtPurAmt.Value = intTemp;
