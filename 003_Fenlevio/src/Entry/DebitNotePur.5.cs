@@ -253,12 +253,11 @@ namespace Fenlevio.Entry
         private void PurRtnPrintFile()
         {
             System.Data.DataTable dt1 = new DataTable();
-            // The select does not filter by brnid, so the first matching row from any branch
-            // supplies the name. The insert and update below are scoped to the current branch.
-            SqlDataAdapter sda = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile'", GlobalClassSqlSev.Sqlcon);
+            // The select, insert and update are all scoped to the current branch.
+            SqlDataAdapter sda = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile' and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
+            sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sda.Fill(dt1);
-            // Only the first row is read. If several branches have a row, which one comes first
-            // depends on the order the server returns.
+            // Only the first row is read.
             if (dt1.Rows.Count > 0)
             {
                 PrintFile = dt1.Rows[0]["disname"].ToString() + ".rpt";
