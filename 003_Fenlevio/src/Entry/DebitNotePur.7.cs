@@ -28,7 +28,7 @@ namespace Fenlevio.Entry
             // The date is built without zero padding, for example 5/3/2024 rather than 05/03/2024.
             string ss = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
             string Mac_Id = GlobalClass.GetMACAddress();
-            if (dtLog.Rows.Count > 0)
+            if (dtLog != null)
             {
                 // Log remarks go to the row for this machine's MAC address, so each workstation
                 // keeps its own entry.
@@ -41,7 +41,7 @@ namespace Fenlevio.Entry
 
                 DataRow[] drInvLinNew = dtPurchase.Select("M = 'MBI' and Usrid <> ''  and Usrid <> '0'");
 
-                if (dtLog.Rows.Count == 0)
+                if (Dr.Length == 0)
                 {
                     DataRow drrLog = dtLog.NewRow();
 
