@@ -14,9 +14,9 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Builds one purchase-return voucher from the ticked rows of dgvExp. It drops the invtran
         /// trigger, writes the voucher header and its lines, puts the trigger back in place, reruns
-        /// the branch stock recalculation and reloads the grid. None of these steps share a
-        /// transaction. If a later step throws, the earlier ones stay committed: the header may
-        /// exist, the voucher counter may already be raised, and the trigger may still be absent.
+        /// the branch stock recalculation and reloads the grid. The header, counter and lines
+        /// share one transaction. If a step throws, that transaction is rolled back and the
+        /// trigger is still put back before the error is passed on.
         /// </summary>
         private void PurchaseReturnBlankParty()
         {
@@ -34,6 +34,9 @@ namespace Fenlevio.Entry
                 cmd = new SqlCommand("drop trigger ins_invtran", GlobalClassSqlSev.Sqlcon);
                 cmd.ExecuteNonQuery();
             }
+            SqlTransaction tran = null;
+            try
+            {
             String slno;
             string date = GlobalClass.YYYY_MM_DD(System.DateTime.Now);
             DataTable dt1 = new DataTable();
@@ -55,6 +58,7 @@ namespace Fenlevio.Entry
             // The bill number is taken for voucher type 10 and is written to both the sys and
             // invno columns of the header.
             String billNo = GlobalClass.GetBillNo(10);
+            tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
             // One batch inserts the header with a blank party, raises the PURCHRETURN counter for
             // this branch, and returns the new header identity. scope_identity is read in the same
             // batch, so it gives this insert's identity and not one created by a trigger on
@@ -62,7 +66,7 @@ namespace Fenlevio.Entry
             cmd = new SqlCommand("insert into invmaster (name,town,sys,invno,vctype,acyear,Usrid,brnid,invdt,rcvdt,duedt,usrdt,chdt,orderdt,lrdt,formdt,fn_sysid,cacr,drnote,crnote,invform) " +
                            "values (@name,@town,@billno,@billno,'10',@acyear,@usrid,@brnid,@date,@date,@date,@date,getdate(),@date,@date,@date,'0','1',' ',' ','1');" +
                            "update SysInfo set VchCounter=VchCounter+1 where VchName='PURCHRETURN' and BrnId=@brnid;" +
-                           "select scope_identity()", GlobalClassSqlSev.Sqlcon);
+                           "select scope_identity()", GlobalClassSqlSev.Sqlcon, tran);
             cmd.Parameters.AddWithValue("@name", name);
             cmd.Parameters.AddWithValue("@town", town);
             cmd.Parameters.AddWithValue("@billno", "" + billNo);
@@ -104,6 +108,7 @@ namespace Fenlevio.Entry
                     DataTable tdt = new DataTable();
                     da = new SqlDataAdapter("select batchinfo.prate,batchinfo.mrp,batchinfo.stkgrpid,stkgroup.staxid from batchinfo,stkgroup where stkgroup.stkgrpid = batchinfo.stkgrpid and batchinfo.batchid=@batchid ", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@batchid", batchid);
+                    da.SelectCommand.Transaction = tran;
                     da.Fill(tdt);
                     if (tdt.Rows.Count > 0)
                     {
@@ -150,7 +155,7 @@ namespace Fenlevio.Entry
                     // discounts. The same batch also sets slmid to 0 on every line of this
                     // voucher, including lines inserted earlier in the loop.
                     cmd = new SqlCommand("insert into invtran (slno,batchno,unitid,mrp,Prate,disper,disamnt,sqper,sqamt,expmnth,qty,rq,stype,Usrid,brnid,batchid,sysno,Taxid,chlno,chldt) values (" +
-                      "@slno,@batchno,@unitid,@mrp,@prate,@dper,@disamt,@sqper,@sqamt,@expmnth,@qty,@amt,'12',@usrid,@brnid,@batchid,@sysno,@taxid,@chlno,@chldt);update invtran set slmid=0 where sysno= @sysno;", GlobalClassSqlSev.Sqlcon);
+                      "@slno,@batchno,@unitid,@mrp,@prate,@dper,@disamt,@sqper,@sqamt,@expmnth,@qty,@amt,'12',@usrid,@brnid,@batchid,@sysno,@taxid,@chlno,@chldt);update invtran set slmid=0 where sysno= @sysno;", GlobalClassSqlSev.Sqlcon, tran);
                     cmd.Parameters.AddWithValue("@slno", slNo);
                     cmd.Parameters.AddWithValue("@batchno", batchno);
                     cmd.Parameters.AddWithValue("@unitid", unitid);
@@ -177,13 +182,22 @@ namespace Fenlevio.Entry
                 }
                 // This runs once per grid row, ticked or not. Every run sets the same header
                 // value, so running it several times leaves the header as a single run would.
-                cmd = new SqlCommand("update invmaster set invtype=0 where sysno= @sysno;", GlobalClassSqlSev.Sqlcon);
+                cmd = new SqlCommand("update invmaster set invtype=0 where sysno= @sysno;", GlobalClassSqlSev.Sqlcon, tran);
                 cmd.Parameters.AddWithValue("@sysno", "" + SysnoGlobal);
 
                 cmd.CommandTimeout = 6000;
                 cmd.ExecuteNonQuery();
             }
-            // The shared sysno is cleared once all lines are written, so later code in the form
+            tran.Commit();
+            }
+            catch
+            {
+                if (tran != null && tran.Connection != null) tran.Rollback();
+                throw;
+            }
+            finally
+            {
+            // The shared sysno is cleared when the voucher step ends, so later code in the form
             // does not attach rows to this voucher.
             SysnoGlobal = "0";
             // The trigger was dropped above, so this lookup normally finds nothing and the create
@@ -279,9 +293,9 @@ namespace Fenlevio.Entry
 		"\t\tsaltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
 		"\t\tothtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
 		"\t\tinvtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-		"\t\telse invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+		"\t\telse invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
 		"\t\t@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-		"\t\telse invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+		"\t\telse invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
 		"\t\t@vctype = x.vctype, @macid = x.MacAbr from \n" +
 	"\t (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
 		"\t\tcase when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
@@ -459,9 +473,9 @@ namespace Fenlevio.Entry
 		"\t\tsaltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
 		"\t\tothtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
 		"\t\tinvtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-		"\t\telse invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+		"\t\telse invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
 		"\t\t@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-		"\t\telse invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+		"\t\telse invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
 		"\t\t@vctype = x.vctype, @macid = x.MacAbr from \n" +
 	"\t (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
 		"\t\tcase when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
@@ -548,6 +562,7 @@ namespace Fenlevio.Entry
                 cmd.CommandTimeout = 6000;
                 GlobalClass.GlobalQry = cmd.CommandText;
                 cmd.ExecuteNonQuery();
+            }
             }
             // updstk recalculates stock for the current branch and accounting year. This is what
             // brings stock into line with the lines inserted while the trigger was absent.
