@@ -101,9 +101,9 @@ namespace Fenlevio.Entry
                     // The key is appended first, so on backspace the last two characters are
                     // dropped: the '\b' itself and the character before it. For example, "AB" +
                     // '\b' gives "AB\b" and then "A".
-                    if ((e.KeyChar == '\b') && ((gbstr.Length > 1)))
+                    if (e.KeyChar == '\b')
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(0, gbstr.Length - 2));
                     }
                     var dtExp = new DataTable();
                     var sdaExp =
@@ -183,6 +183,7 @@ namespace Fenlevio.Entry
                 // Escape closes the supplier lookup without changing the row.
                 panelSupplier.Visible = false;
                 textSuplName.Visible = false;
+                gbstr = "";
             }
         }
 
@@ -219,7 +220,7 @@ namespace Fenlevio.Entry
                 if (e.KeyCode == Keys.Enter)
                 {
                     gbstr = textSuplName.Text.Trim();
-                    if (dgvSupl.Rows.Count > 0)
+                    if (dgvSupl.Rows.Count > 0 && SetRowIndex < dgvSupl.Rows.Count)
                     {
                         // KeyDown fires before KeyPress. The Name and Town cells are therefore
                         // filled from row SetRowIndex before textSuplName_KeyPress handles the
@@ -418,7 +419,7 @@ namespace Fenlevio.Entry
                         else
                         {
                             var sdaCheck =
-                                new SqlDataAdapter("exec ChkDuplBatchNoMrp @brnid,@batchno,@expmnth,,@mrp,@sysprd,@acyear", GlobalClassSqlSev.Sqlcon);
+                                new SqlDataAdapter("exec ChkDuplBatchNoMrp @brnid,@batchno,@expmnth,@mrp,@sysprd,@acyear", GlobalClassSqlSev.Sqlcon);
                             sdaCheck.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                             sdaCheck.SelectCommand.Parameters.AddWithValue("@batchno", batchno);
                             sdaCheck.SelectCommand.Parameters.AddWithValue("@expmnth", expmnth);
