@@ -91,6 +91,10 @@ namespace Fenlevio.Entry
         private void search(TextBox Txt_Find, DataGridView dgv2)
         {
             string str = Txt_Find.Text.ToUpper();
+            if (dgv2ri >= dgv2.Rows.Count)
+            {
+                dgv2ri = 0; dgv2ci = 0;
+            }
 
             // The search resumes from the stored row and column position, so pressing Enter again
             // finds the next match rather than the same one.
@@ -328,9 +332,10 @@ namespace Fenlevio.Entry
 
         private void FilterDefData()
         {
-            // Single quotes are doubled so that typed text can sit inside the quoted RowFilter
-            // literals. Each field matches by prefix.
-            string txt = txtSearch.Text.Replace("'", "''");
+            // Bracket and wildcard characters are bracketed so they match literally, and single
+            // quotes are doubled so that typed text can sit inside the quoted RowFilter literals.
+            // Each field matches by prefix.
+            string txt = string.Concat(txtSearch.Text.Select(c => c == '[' || c == ']' || c == '*' || c == '%' ? "[" + c + "]" : c.ToString())).Replace("'", "''");
             dvExp.RowFilter = "supplname like '" + txt + "%' or mfgname like '" + txt + "%' or prdname like '" + txt + "%' or batchno like '" + txt + "%' or expmnth like '" + txt + "%'";
             // The view is bound again after the filter changes so the grid reflects it.
             dgvExp.DataSource = dvExp;
