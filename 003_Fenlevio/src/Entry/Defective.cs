@@ -296,10 +296,13 @@ namespace Fenlevio.Entry
 
         private void dgvExp_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A header click (row -1) hands the whole checkbox column to GlobalClass.AllCheck.
+            // A click on the checkbox column's header (row -1) hands the whole checkbox column to GlobalClass.AllCheck.
             if (e.RowIndex == -1)
             {
-                GlobalClass.AllCheck(dgvExp, "ChkSelect");
+                if (e.ColumnIndex >= 0 && dgvExp.Columns[e.ColumnIndex].Name == "ChkSelect")
+                {
+                    GlobalClass.AllCheck(dgvExp, "ChkSelect");
+                }
             }
             else if (dgvExp.CurrentCell == dgvExp.Rows[e.RowIndex].Cells["ChkSelect"])
             {
