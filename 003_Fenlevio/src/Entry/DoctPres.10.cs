@@ -376,14 +376,14 @@ namespace Fenlevio.Entry
                 sQuery = "insert into ordermast (ordno,addr1,addr2,mobile,tin,licno,orddt,invform,ltincl,cacr,ordamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,usrdt,fn_sysid,slm_id) values" +
                          " (@ordno,@addr1,@addr2,@mobile,@tin,@licno,@orddt,'" + invfrm + "','" + ltinclGobal + "','" + cacr + "','" + cashamt + "','" + GlobalClass.GlobalUserID + "','2',@tranname,@rem,@name,@town,'" + invtype + "','" + discper + "','" + AcYear + "','" + GlobalClass.GlobalBrID + "'," + TransAmt + ",getdate(),'" + Fn_sysid + "','" + slmidGlobal + "');select SCOPE_IDENTITY() as lastId;update sysinfo set vchcounter=vchcounter+1 where vchname='DOCTPRESC' and vchtype=2 and brnid='" + GlobalClass.GlobalBrID + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                 cmd = new SqlCommand(sQuery, GlobalClassSqlSev.Sqlcon);
-                AddOrderMastParameters(cmd, invno, add1, add2, tin, licno, ordDt, tranname, by, address, place);
+                AddOrderMastParameters(cmd, invno, add1, add2, tin, licno, ordDt, tranname, rem, address, place);
                 OrdIdGlobal = cmd.ExecuteScalar().ToString();
             }
             else
             {
                 sQuery = "update ordermast set ordno=@ordno,addr1=@addr1,addr2=@addr2,mobile=@mobile,tin=@tin,licno=@licno,orddt=@orddt,invform='" + invfrm + "',ltincl='" + ltinclGobal + "',cacr='" + cacr + "',ordamt='" + cashamt + "',Usrid='" + GlobalClass.GlobalUserID + "',vctype='2',tranname=@tranname,rem=@rem,name=@name,town=@town,invtype='" + invtype + "',discper='" + discper + "',acyear='" + AcYear + "',brnid='" + GlobalClass.GlobalBrID + "',transamt=" + TransAmt + ",usrdt=getdate(),fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "' where ordid=@ordid";
                 cmd = new SqlCommand(sQuery, GlobalClassSqlSev.Sqlcon);
-                AddOrderMastParameters(cmd, invno, add1, add2, tin, licno, ordDt, tranname, by, address, place);
+                AddOrderMastParameters(cmd, invno, add1, add2, tin, licno, ordDt, tranname, rem, address, place);
                 cmd.Parameters.AddWithValue("@ordid", OrdIdGlobal ?? "");
                 cmd.ExecuteNonQuery();
             }
