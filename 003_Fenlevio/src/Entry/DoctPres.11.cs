@@ -342,7 +342,7 @@ namespace Fenlevio.Entry
                     // depends on the unit value as well as the grid quantity.
                     var Qrystr = "Update ordertran set  stkgrpid=@stkgrpid, unitid=@unit,remarks=@remarks,rq=@rq,stype=@stype, batchno=@batchno" +
                                  ",hsncode=@hsncode,qty= dbo.l2q(@qty,@unit,3),retrate=@retrate,mrp=@mrp,disamnt =@disamnt,disper=@disper" +
-                                 ",amt=@amt ,batchid=@batchid,taxid=@taxid" +
+                                 ",amt=@amt ,batchid=@batchid,taxid=@taxid,free=@free,othtax=@othtax" +
                                  ",fn_sysid=@fn_sysid,usrdt=getdate(),sqper=@sqper,sqamt=@sqamt,spldisamt=@spldisamt,taxsuf=@taxsuf,saltax=" +
                                  "@saltax,RateVar=@RateVar,ActualRt=@ActualRt,slmid=@slmid,expmnth=@expmnth,prdbarcd=@prdbarcd" +
                                  ",moddt=getdate(),macaddr=@macaddr where sysrec=@sysrec";
@@ -366,6 +366,8 @@ namespace Fenlevio.Entry
                     Cmd.Parameters.AddWithValue("@amt", Amount);
                     Cmd.Parameters.AddWithValue("@batchid", batcsh);
                     Cmd.Parameters.AddWithValue("@taxid", taxsysid);
+                    Cmd.Parameters.AddWithValue("@free", Free);
+                    Cmd.Parameters.AddWithValue("@othtax", TaxAmt);
                     Cmd.Parameters.AddWithValue("@fn_sysid", fn_sysid);
                     Cmd.Parameters.AddWithValue("@sqper", SQPer);
                     Cmd.Parameters.AddWithValue("@sqamt", Sdamt);
