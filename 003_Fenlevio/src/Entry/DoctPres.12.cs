@@ -30,7 +30,7 @@ namespace Fenlevio.Entry
             string invnu = txtBillNo.Text.Trim();
             string invoicedt = txtInvDt.Value.Day + @"/" + txtInvDt.Value.Month + "/" + txtInvDt.Value.Year;
             string saletypes = invoicedt;
-            decimal trasamount = Convert.ToDecimal(txtrt.Text.ToString());
+            decimal trasamount = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
             double discon = txtdsc.Value;
             int formid = 1;
 
@@ -282,6 +282,10 @@ namespace Fenlevio.Entry
                     qtytrin = GlobalClass.Lose2Qnty(qtytrin, unittrin);
                     freetrin = GlobalClass.Lose2Qnty(freetrin, unittrin);
 
+                    btchnotrnin = btchnotrnin.Replace("'", "''");
+                    ColIremarks = ColIremarks.Replace("'", "''");
+                    expdatetrin = expdatetrin.Replace("'", "''");
+
                     string machine = GlobalClass.GetMACAddress();
 
                     DataRow[] rows = dtLog.Select("machid = '" + machine + "'");
@@ -361,7 +365,12 @@ namespace Fenlevio.Entry
                         if (MessageBox.Show("Previous bill will be changed. Do you want to Continue ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
                             CheckAdmin ad = new CheckAdmin();
+                            GlobalClass.ChkAdm = 0;
                             ad.ShowDialog();
+                            if (GlobalClass.ChkAdm != 1)
+                            {
+                                return;
+                            }
                             query = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                             cmd.CommandText = query;
                             cmd.ExecuteNonQuery();
