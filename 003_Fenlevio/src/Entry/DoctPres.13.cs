@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                decimal sub = Convert.ToDecimal(txtsubtotal.Value); string trnNam = txtDoctorName.Text.ToString().Trim(); decimal trnAmt = Convert.ToDecimal(txtrt.Text.ToString()); decimal ordAmt = Convert.ToDecimal(txttot.Value);
+                decimal sub = Convert.ToDecimal(txtsubtotal.Value); string trnNam = txtDoctorName.Text.ToString().Trim(); decimal trnAmt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString()); decimal ordAmt = Convert.ToDecimal(txttot.Value);
                 if (cmbcrd.SelectedItem.ToString() == "Cash" || cmbcrd.SelectedItem.ToString() == "Card")
                 {
                     pat = txtPatient.Text.ToString();
@@ -242,7 +242,7 @@ namespace Fenlevio.Entry
                         PanelPart.Visible = false; PanelParty.Visible = false;
                         if (txtPartyName.Text != "")
                         {
-                            DataRow[] filterarray = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
+                            DataRow[] filterarray = FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                             Fn_sysid = Convert.ToInt32(filterarray[0]["fn_sysid"].ToString());
                             txtPartyName.Text = filterarray[0]["Name"].ToString();
                             mobile = filterarray[0]["Mobile"].ToString();
@@ -256,14 +256,14 @@ namespace Fenlevio.Entry
                         GlobalClass.navi(e, txtPatient);
                     }
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Message"); }
             }
         }
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                if (DgvParty.CurrentRow.Selected)
+                if (e.RowIndex >= 0 && DgvParty.CurrentRow.Selected)
                 {
                     int rw = e.RowIndex;
                     txtPartyName.Text = DgvParty.Rows[rw].Cells["fn_sysid"].Value.ToString();
@@ -274,7 +274,7 @@ namespace Fenlevio.Entry
                     PanelPart.Visible = false; PanelParty.Visible = false;
                     if (txtPartyName.Text != "")
                     {
-                        DataRow[] filterarray = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
+                        DataRow[] filterarray = FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                         Fn_sysid = Convert.ToInt32(filterarray[0]["fn_sysid"].ToString());
                         txtPartyName.Text = filterarray[0]["Name"].ToString();
                         mobile = filterarray[0]["Mobile"].ToString();
@@ -289,7 +289,7 @@ namespace Fenlevio.Entry
                     txtPartyName.SelectionStart = 0; txtPartyName.SelectionLength = GlobStr.Length; SelRowIndex = 0;
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message"); txtPartyName.Focus(); return; }
             gbstr = "";
             txtBillNo.Focus();
         }
