@@ -465,16 +465,14 @@ namespace Fenlevio.Entry
             {
                 vb = Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
-            // The rollover only happens when loose is strictly greater than the unit size. Loose
-            // equal to the unit, for example 10 with unit 10, stays as 10 loose and is not turned
-            // into one case.
-            if (vl > vu)
+            // The rollover happens when loose is equal to or greater than the unit size. Loose
+            // equal to the unit, for example 10 with unit 10, becomes 0 loose and one case.
+            if (vl >= vu)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(vl % vu);
-                // Convert.ToInt32 on a decimal rounds to the nearest even number and does not
-                // truncate. With loose 25 and unit 10, 25/10 = 2.5 rounds to 2. With loose 35, 3.5
-                // rounds to 4 while the remainder stays 5.
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = vc + Convert.ToInt32(vl / vu);
+                // The quotient is floored before conversion, so only whole cases are added. With
+                // loose 25 and unit 10, 2.5 gives 2. With loose 35, 3.5 gives 3 and the remainder is 5.
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = vc + Convert.ToInt32(Math.Floor(vl / vu));
                 // Quantity is read back from the cells just written, so it reflects the new case
                 // and loose values. The divisor is DecDvdr, not the unit size vu.
                 vaq = Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + (Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDecimal(GlobalClass.DecDvdr));
