@@ -80,9 +80,10 @@ namespace Fenlevio.Entry
                 ((DataGridView) this.DgvParty).Columns["Address1"].Visible = false;
                 ((DataGridView) this.DgvParty).Columns["Address2"].Visible = false;
                 ((DataGridView) this.DgvParty).Columns["Pan"].Visible = false;
-                ((DataGridView) this.DgvParty).Columns["Lic1"].Visible = false;
-                ((DataGridView) this.DgvParty).Columns["Lic2"].Visible = false;
-                ((DataGridView) this.DgvParty).Columns["Lic3"].Visible = false;
+                if (((DataGridView) this.DgvParty).Columns.Contains("Lic")) ((DataGridView) this.DgvParty).Columns["Lic"].Visible = false;
+                if (((DataGridView) this.DgvParty).Columns.Contains("Lic1")) ((DataGridView) this.DgvParty).Columns["Lic1"].Visible = false;
+                if (((DataGridView) this.DgvParty).Columns.Contains("Lic2")) ((DataGridView) this.DgvParty).Columns["Lic2"].Visible = false;
+                if (((DataGridView) this.DgvParty).Columns.Contains("Lic3")) ((DataGridView) this.DgvParty).Columns["Lic3"].Visible = false;
                 ((DataGridView) this.DgvParty).Columns["Tin"].Visible = false;
                 ((DataGridView) this.DgvParty).Columns["Mobile"].Visible = false;
                 ((DataGridView) this.DgvParty).Columns["Srin"].Visible = false;
@@ -180,6 +181,10 @@ namespace Fenlevio.Entry
         {
             this.PrintSave = false;
             this.callBfrSave();
+            if (((this.cmbcrd.SelectedItem.ToString() == "Credit") && (this.txtPartyName.Text == "")) || (this.txtBillNo.Text.Trim() == ""))
+            {
+                return;
+            }
             // The grid lines are written to the CSV backup before the order is saved, so the lines
             // are on disk even if the save that follows fails.
             this.GridToRestoreFile();
@@ -224,7 +229,7 @@ namespace Fenlevio.Entry
                 this.HideFindDgv();
             }
             // Only credit sales need a party name, and returning here skips the bill number check
-            // below. btnsave_Click still goes on to back up and save after this method returns.
+            // below. btnsave_Click does not back up or save when this check fails.
             if (this.cmbcrd.SelectedItem.ToString() == "Credit")
             {
                 if (this.txtPartyName.Text == "")
@@ -234,7 +239,7 @@ namespace Fenlevio.Entry
                     return;
                 }
             }
-            // A blank bill number shows a message but does not stop the save.
+            // A blank bill number shows a message and btnsave_Click does not save.
             if (this.txtBillNo.Text.Trim() == "")
             {
                 MessageBox.Show("Bill number not generated", "Message");
