@@ -679,7 +679,14 @@ namespace Fenlevio.Entry
         {
             dtSrvInv.Rows.Clear();
             QblDs.Tables["SalesFind"].Rows.Clear();
-            FindSalesData();
+            if (FindInv == false)
+            {
+                FindSalesData();
+            }
+            else
+            {
+                FindSalesDataInv();
+            }
 
         }
 
