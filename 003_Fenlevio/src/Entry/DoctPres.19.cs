@@ -387,7 +387,7 @@ namespace Fenlevio.Entry
                         if (dgvsale.Rows[i].Cells["Sysno"].Value.ToString() == "")
                         {
                             SqlDataAdapter MyDASrv = new SqlDataAdapter();
-                            MyDASrv = new SqlDataAdapter("select last_insert_rowid() as LastId", GlobalClassSqlSev.Sqlcon);
+                            MyDASrv = new SqlDataAdapter("select @@IDENTITY as LastId", GlobalClassSqlSev.Sqlcon);
                             MyDASrv.Fill(SrvMD);
                             // The last inserted id is read on the shared connection, so it has to
                             // run before any other insert on that connection.
@@ -480,7 +480,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    strCntQry = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                    strCntQry = "update BillCounter set Counter=@vchcounter where brnid=@brnid and date =@date and vctype=@vctype";
                     // The cached row for today and this type is expected to exist once the counter
                     // is past 1; if it is missing, the index below throws before the database is
                     // updated.
