@@ -97,8 +97,8 @@ namespace Fenlevio.Entry
         
         /// <summary>
         /// DtDoctor is a new table here, so its row count is always zero and the branch always
-        /// runs. DtDoctor ends as a fresh table with one string column, "Doctor", while DvDoctor
-        /// stays on the first table.
+        /// runs. DtDoctor ends as a fresh table with one string column, "Doctor", and DvDoctor
+        /// is rebuilt on that table.
         /// </summary>
         private void FetchDoctor()
         {
@@ -109,6 +109,7 @@ namespace Fenlevio.Entry
             {
                 DtDoctor = new DataTable();
                 DtDoctor.Columns.Add("Doctor", typeof(string));
+                DvDoctor = new DataView(DtDoctor);
             }
         }
 
@@ -330,9 +331,8 @@ namespace Fenlevio.Entry
                 // equals the next ticked index.
                 for (int i = 0; i < chklPrdLis.Items.Count; i++)
                 {
-                    // Once every ticked index has been used, CheckedIndices[cnt] throws and is
-                    // ignored. cnt1 then keeps the last ticked index, which is below i, so the
-                    // rest of the items go to the hide branch.
+                    // Once every ticked index has been used, CheckedIndices[cnt] throws and cnt1
+                    // is set to -1, so the rest of the items go to the hide branch.
                     try
                     {
                      
@@ -342,7 +342,7 @@ namespace Fenlevio.Entry
                     }
                     catch
                     {
-
+                        cnt1 = -1;
                     }
                     // Ticked item: the column is shown and its row is marked active=1.
                     if (i == cnt1)
@@ -576,11 +576,12 @@ namespace Fenlevio.Entry
                                     str += "update config set active=0,usrdt=getdate() where brnid='" + brnId + "' and vctype='18' and ColName='ColFree';";
                                     break;
                                 }
-                            // This case saves the fill weight into cc but does not change the
-                            // column's visibility. cc is overwritten in the width loop below.
+                            // This case saves the fill weight into cc and hides the column. cc is
+                            // overwritten in the width loop below.
                             case "Disc%":
                                 {
                                     cc = Convert.ToInt32(DGVSaleInv.Columns["ColDisc"].FillWeight);
+                                    DGVSaleInv.Columns["ColDisc"].Visible = false;
                                     str += "update config set active=0,usrdt=getdate() where brnid='" + brnId + "' and vctype='18' and ColName='ColDisc';";
                                     break;
                                 }
