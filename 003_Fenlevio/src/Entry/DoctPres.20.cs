@@ -39,6 +39,8 @@ namespace Fenlevio.Entry
             catch
             {
                 MessageBox.Show("Check Report Path");
+                rptDoc.Dispose();
+                RptF.Dispose();
                 return;
             }
             rptDoc.SetDataSource(DvPrint);
@@ -69,6 +71,9 @@ namespace Fenlevio.Entry
                 }
 
             }
+            rptDoc.Close();
+            rptDoc.Dispose();
+            RptF.Dispose();
         }
 		/// <summary>
 		/// Rebuilds the SaleBill table from the form and the grid, then hands it to Print. One row
@@ -471,6 +476,7 @@ namespace Fenlevio.Entry
         {
             if (e.KeyCode == Keys.Up)
             {
+                SelRowIndex = Math.Min(SelRowIndex, dgvDoctor.Rows.Count);
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex = SelRowIndex - 1;
@@ -493,7 +499,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                if (SelRowIndex != dgvDoctor.Rows.Count - 1)
+                if (SelRowIndex < dgvDoctor.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
                 }
@@ -654,6 +660,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaleToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (DGVSaleInv.CurrentRow == null)
+            {
+                return;
+            }
             decimal Qnty = 0;
             if (DGVSaleInv.CurrentRow.Cells["ColUnit"].Value != null)
             {
