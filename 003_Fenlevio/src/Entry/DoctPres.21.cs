@@ -63,6 +63,8 @@ namespace Fenlevio.Entry
         }
         private void PrdUpdate()
         {
+            if (DgvPrd.CurrentRow == null)
+                return;
             AddGroupsMfgName();
             ClearStockInfo();
             flgPrd = 0;
@@ -166,6 +168,8 @@ namespace Fenlevio.Entry
                 cmbSRt.SelectedIndex = Convert.ToInt32(dtstkpdt.Rows[0]["SlRtOn"].ToString()) - 1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(dtstkpdt.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(dtstkpdt.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(dtstkpdt.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(dtstkpdt.Rows[0]["Rt2RtOn"].ToString()) - 1;
 
                 if (dtstkpdt.Rows[0]["SlRt"] != null && dtstkpdt.Rows[0]["SlRt"].ToString() != "")
                 {
@@ -450,14 +454,14 @@ namespace Fenlevio.Entry
 
                 string colprd = "prdname,prdpack,prdremark,unqbarcd,mfgid,stkgrpid," +
                     "box,unitid,txbfdis,aldis,keepstk,Brnid,SRack,SlRtOn,StkRtOn,TrnRtOn ,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,prate,stkrate,trnrate,mrp,retrate,opstk,rate1,rate2,clstk";
-                string valprd = "'" + prdname + "','" + prdpack + "','" + prdremark + "','" + prdbarcd + "'," + mfgid + "," +
+                string valprd = "'" + prdname.Replace("'", "''") + "','" + prdpack.Replace("'", "''") + "','" + prdremark.Replace("'", "''") + "','" + prdbarcd.Replace("'", "''") + "'," + mfgid + "," +
                     stkgroupid + "," + box + "," + Unitid + "," +
-                    txbfdis + "," + aldis + "," + keepstk + "," + GlobalBr + ",'" + prdSRack + "','" + SlRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','" + Rt1RtOn + "','" + Rt2RtOn + "','"
+                    txbfdis + "," + aldis + "," + keepstk + "," + GlobalBr + ",'" + prdSRack.Replace("'", "''") + "','" + SlRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','" + Rt1RtOn + "','" + Rt2RtOn + "','"
                     + slrt + "','" + stkrt + "','" + trrt + "','" + r1rt + "','" + r2rt + "'," + prate + "," + stkrate + "," + trnrate + "," +
                     mrp + "," + retrate + "," + opstk + ",'" + rate1 + "','" + rate2 + "','" + opstk + "'";
                 string colpdbt = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk";
-                string valprdbt = GlobalBr + "," + "'" + GlobalClass.GlobalAcYear + "','','','" + prdbarcd + "','',"
-                    + prate + "," + stkrate + "," + trnrate + "," + mrp + "," + retrate + ",0,0," + opstk + ",'" + prdSRack + "','" + rate1 + "','" + rate2 + "','" + opstk + "'";
+                string valprdbt = GlobalBr + "," + "'" + GlobalClass.GlobalAcYear + "','','','" + prdbarcd.Replace("'", "''") + "','',"
+                    + prate + "," + stkrate + "," + trnrate + "," + mrp + "," + retrate + ",0,0," + opstk + ",'" + prdSRack.Replace("'", "''") + "','" + rate1 + "','" + rate2 + "','" + opstk + "'";
 
                 string valstkprdbt = GlobalBr + "," + GlobalClass.GlobalAcYear + ",,," + prdbarcd + ",,"
                     + prate + "," + stkrate + "," + trnrate + "," + mrp + "," + retrate + ",0,0," + opstk + "," + prdSRack + "," + rate1 + "," + rate2 + "," + opstk;
@@ -480,7 +484,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    dvcustom.RowFilter = "prdname like '" + prdname + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                    dvcustom.RowFilter = "prdname like '" + prdname.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                 }
                 dvcustom.Sort = "prdname";
 
