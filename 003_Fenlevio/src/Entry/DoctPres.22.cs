@@ -177,7 +177,7 @@ namespace Fenlevio.Entry
                 sqlSaExe.Fill(dtTxct);
                 int xBrnid = GlobalClass.GlobalBrID;
 
-                string str = "prdpack='" + PackSize + "',prdremark='" + xRemark + "',unqbarcd='" + UnqBarCode + "',mfgid=" + ManfID + ",stkgrpid=" + StkgrpID + ",box=" + xBox + ",unitid=" + UnitId + ",txbfdis=" + xTaxBDisc + ",aldis=" + xAlwDisc + ",keepstk=" + xKeepStk + ",SRack='" + Ssrack + "',SlRtOn='" + xSlRt + "',StkRtOn='" + xStkRt + "',TrnRtOn='" + xTrRt + "' ,Rt1RtOn='" + xR1Rt + "',Rt2RtOn='" + xR2Rt + "',SlRt='" + xSlRate + "',StkRt='" + xStkRate + "',TrnRt ='" + xTrnRate + "',Rt1Rt='" + xR1Rate + "',Rt2Rt='" + xR2Rate + "',prate='" + pRate + "',stkrate='" + StkRate + "',trnrate='" + TrnRate + "',mrp='" + Mrp + "',retrate='" + RetRate + "',opstk='" + OpStk + "',rate1='" + Rate1 + "',rate2='" + Rate2 + "'";
+                string str = "prdpack='" + PackSize.Replace("'", "''") + "',prdremark='" + xRemark.Replace("'", "''") + "',unqbarcd='" + UnqBarCode.Replace("'", "''") + "',mfgid=" + ManfID + ",stkgrpid=" + StkgrpID + ",box=" + xBox + ",unitid=" + UnitId + ",txbfdis=" + xTaxBDisc + ",aldis=" + xAlwDisc + ",keepstk=" + xKeepStk + ",SRack='" + Ssrack.Replace("'", "''") + "',SlRtOn='" + xSlRt + "',StkRtOn='" + xStkRt + "',TrnRtOn='" + xTrRt + "' ,Rt1RtOn='" + xR1Rt + "',Rt2RtOn='" + xR2Rt + "',SlRt='" + xSlRate + "',StkRt='" + xStkRate + "',TrnRt ='" + xTrnRate + "',Rt1Rt='" + xR1Rate + "',Rt2Rt='" + xR2Rate + "',prate='" + pRate + "',stkrate='" + StkRate + "',trnrate='" + TrnRate + "',mrp='" + Mrp + "',retrate='" + RetRate + "',opstk='" + OpStk + "',rate1='" + Rate1 + "',rate2='" + Rate2 + "'";
                 GlobalClass.UpdateProduct(str, strname, sysprdGlobal, PackSize, txtPrd, "",batchidGlobal,pRate,RetRate,Mrp, StkRate, "");
                 var dtv = new DataView(GlobalDataTable.stkprddt);
                 try
@@ -188,7 +188,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        dtv.RowFilter = "prdname like '" + strname + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        dtv.RowFilter = "prdname like '" + strname.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                     }
                     dtv.Sort = "prdname";
 
