@@ -101,7 +101,7 @@ namespace Fenlevio.Entry
                     FlgDoc = 0;
                     // Fields are loaded only when the grid's current row is selected. Otherwise
                     // the panel opens with whatever the fields already hold.
-                    if (dgvDoctor.CurrentRow.Selected)
+                    if (dgvDoctor.CurrentRow != null && dgvDoctor.CurrentRow.Selected)
                     {
                         index1 = dgvDoctor.CurrentRow.Index;
                         // The first grid column is read as the doctor id, so the grid column order
@@ -737,10 +737,9 @@ namespace Fenlevio.Entry
                 {
                     if (dvFind.Count > 0)
                     {
-                        // "Prev" is bounded by the row count of the underlying table, not of the
-                        // filtered view. It shows the row at the current index first, then
-                        // advances the index.
-                        if (CurRowIndex < dvFind.Table.Rows.Count - 1)
+                        // "Prev" is bounded by the row count of the filtered view. It shows the
+                        // row at the current index first, then advances the index.
+                        if (CurRowIndex < dvFind.Count - 1)
                         {
                             if (CurRowIndex == 0)
                             {
