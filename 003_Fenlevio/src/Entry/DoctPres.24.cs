@@ -9,6 +9,7 @@ using System.Drawing.Printing;
 using PrinterSettings = System.Drawing.Printing.PrinterSettings;
 using Font = System.Drawing.Font;
 using System.Data.SqlTypes;
+using System.Globalization;
 namespace Fenlevio.Entry
 {
     public partial class DoctPres : System.Windows.Forms.Form
@@ -20,6 +21,11 @@ namespace Fenlevio.Entry
             cmd.Parameters.AddWithValue("@batchno", batchNo);
             cmd.Parameters.AddWithValue("@hsncode", hsn);
             cmd.Parameters.AddWithValue("@expmnth", exdt);
+        }
+
+        private static string Inv(decimal d)
+        {
+            return d.ToString(CultureInfo.InvariantCulture);
         }
 
         private void UpdateInvtranSingleRow()
@@ -214,7 +220,7 @@ namespace Fenlevio.Entry
                         int bqty = Convert.ToInt32(b.Rows[0]["clstk"].ToString());
                         if (bqty > Quantity)
                         {
-                            SqlCommand strsql = new SqlCommand("Update invtran set unitid='" + Unitid + "',remarks=@remarks,rq='" + RQ + "',stype='" + stype + "', batchno=@batchno,hsncode=@hsncode,qty= dbo.l2q(" + Quantity + "," + Unitid + ",3),free= dbo.l2q(" + Free + "," + Unitid + ",3),retrate=" + Rate + ",mrp=" + MRP + ",disamnt =" + DisVal + ",disper=" + DisPer + ",amt=" + NetVal + " ,batchid=" + BatchID + ",taxid='" + TaxType + "',fn_sysid='" + fn_trid + "',usrdt=getdate(),sqper='" + sqper + "',sqamt='" + SqVal + "',spldisamt='" + TdVal + "',othtax='" + otax + "',RateVar='" + ratevar + "',ActualRt='" + actrate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
+                            SqlCommand strsql = new SqlCommand("Update invtran set unitid='" + Inv(Unitid) + "',remarks=@remarks,rq='" + Inv(RQ) + "',stype='" + stype + "', batchno=@batchno,hsncode=@hsncode,qty= dbo.l2q(" + Inv(Quantity) + "," + Inv(Unitid) + ",3),free= dbo.l2q(" + Inv(Free) + "," + Inv(Unitid) + ",3),retrate=" + Inv(Rate) + ",mrp=" + Inv(MRP) + ",disamnt =" + Inv(DisVal) + ",disper=" + Inv(DisPer) + ",amt=" + Inv(NetVal) + " ,batchid=" + BatchID + ",taxid='" + TaxType + "',fn_sysid='" + fn_trid + "',usrdt=getdate(),sqper='" + Inv(sqper) + "',sqamt='" + Inv(SqVal) + "',spldisamt='" + Inv(TdVal) + "',othtax='" + Inv(otax) + "',RateVar='" + ratevar + "',ActualRt='" + Inv(actrate) + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
                             AddRowTextParams(strsql, rmks, ColBatchNo, hsn, Exdt);
                             strsql.Parameters.AddWithValue("@sysrec", Convert.ToString(DGVSaleInv.Rows[CurRowIndex].Cells["ColSysrec"].Value));
                             strsql.ExecuteNonQuery();
@@ -230,7 +236,7 @@ namespace Fenlevio.Entry
                                     strsql.Parameters.AddWithValue("@sysrec", Convert.ToString(DGVSaleInv.Rows[CurRowIndex].Cells["ColSysrec"].Value));
                                     strsql.ExecuteNonQuery();
                                 }
-                                else if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColDisc"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSDisc"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColDiscAmt"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSdamt"])
+                                else
                                 {
                                     SqlCommand strsql = new SqlCommand("Update invtran set unitid='" + Unitid + "',remarks=@remarks,rq='" + RQ + "',stype='" + stype + "', batchno=@batchno,hsncode=@hsncode,retrate=" + Rate + ",mrp=" + MRP + ",disamnt =" + DisVal + ",disper=" + DisPer + ",amt=" + NetVal + " ,batchid=" + BatchID + ",taxid='" + TaxType + "',fn_sysid='" + fn_trid + "',usrdt=getdate(),sqper='" + sqper + "',sqamt='" + SqVal + "',spldisamt='" + TdVal + "',othtax='" + otax + "',RateVar='" + ratevar + "',ActualRt='" + actrate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
                                     AddRowTextParams(strsql, rmks, ColBatchNo, hsn, Exdt);
@@ -240,7 +246,7 @@ namespace Fenlevio.Entry
                             }
                             else
                             {
-                                SqlCommand strsql = new SqlCommand("Update invtran set unitid='" + Unitid + "',remarks=@remarks,rq='" + RQ + "',stype='" + stype + "', batchno=@batchno,hsncode=@hsncode,qty= dbo.l2q(" + Quantity + "," + Unitid + ",3),retrate=" + Rate + ",mrp=" + MRP + ",disamnt =" + DisVal + ",disper=" + DisPer + ",amt=" + NetVal + " ,batchid=" + BatchID + ",taxid='" + TaxType + "',fn_sysid='" + fn_trid + "',usrdt=getdate(),sqper='" + sqper + "',sqamt='" + SqVal + "',spldisamt='" + TdVal + "',othtax='" + otax + "',RateVar='" + ratevar + "',ActualRt='" + actrate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
+                                SqlCommand strsql = new SqlCommand("Update invtran set unitid='" + Unitid + "',remarks=@remarks,rq='" + RQ + "',stype='" + stype + "', batchno=@batchno,hsncode=@hsncode,qty= dbo.l2q(" + Quantity + "," + Unitid + ",3),free= dbo.l2q(" + Free + "," + Unitid + ",3),retrate=" + Rate + ",mrp=" + MRP + ",disamnt =" + DisVal + ",disper=" + DisPer + ",amt=" + NetVal + " ,batchid=" + BatchID + ",taxid='" + TaxType + "',fn_sysid='" + fn_trid + "',usrdt=getdate(),sqper='" + sqper + "',sqamt='" + SqVal + "',spldisamt='" + TdVal + "',othtax='" + otax + "',RateVar='" + ratevar + "',ActualRt='" + actrate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
                                 AddRowTextParams(strsql, rmks, ColBatchNo, hsn, Exdt);
                                 strsql.Parameters.AddWithValue("@sysrec", Convert.ToString(DGVSaleInv.Rows[CurRowIndex].Cells["ColSysrec"].Value));
                                 strsql.ExecuteNonQuery();
