@@ -546,8 +546,6 @@ namespace Fenlevio.Entry
             this.btnClear.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.Location = new Point(0x362, 0);
             this.btnClear.Name = "btnClear";
-            this.btnClear.Shortcuts.Add(eShortcut.F3);
-            this.btnClear.Shortcuts.Add(eShortcut.CtrlF);
             this.btnClear.Size = new Size(0x4b, 0x1a);
             this.btnClear.Style = eDotNetBarStyle.VS2005;
             this.btnClear.TabIndex = 0xeb;
