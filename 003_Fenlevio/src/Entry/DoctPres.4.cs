@@ -51,8 +51,9 @@ namespace Fenlevio.Entry
                 || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColTax"])
             {
                 CurRowIndex = e.RowIndex;
-                // Every field below is assigned only when its cell has a non-empty value;
-                // otherwise the field keeps the value from the last line entered, not zero.
+                // The quantity, free and discount fields start at zero; every other field below is
+                // assigned only when its cell has a non-empty value, else it keeps the last line's value.
+                qntyG = 0; freeG = 0; PdiscG = 0; SdiscG = 0; DiscAmtG = 0;
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"].Value.ToString() != "")
                 {
                     qntyG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"].Value);
@@ -138,9 +139,9 @@ namespace Fenlevio.Entry
                     }
                     string BatchIDGlb = DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
                     // The quantity decimal places come from the length of QntyDecPp and are
-                    // spliced into the SQL text, e.g. length 3 gives decimal(8,3), which holds at
-                    // most 5 whole digits.
-                    SqlDataAdapter da1 = new SqlDataAdapter("select Barcode,batchid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(transrate,2) as transrate,sysprd,batchno,round(rate1,2) as rate1,round(rate2,2) as rate2,cast(ClStk as decimal(8," + GlobalClass.QntyDecPp.Length + ")) as ClStk,SalDis as SDisc,expmnth, cast(opstk as decimal(8," + GlobalClass.QntyDecPp.Length + ")) as opstk,purdis,cldfstk,round(ClStk," + GlobalClass.QntyDecPp.Length + ") as ClStk1,cldfstk as cldfstk1,size,LocBatchid,LocSysprd,bsysno,convert(nvarchar(10), binvdt,103) as binvdt,binvno,bfn_sysid from batchinfo where  Brnid=@brnid and acyear=@acyear and batchid=@batchid", GlobalClassSqlSev.Sqlcon);
+                    // spliced into the SQL text, e.g. length 3 gives decimal(38,3), which holds at
+                    // most 35 whole digits.
+                    SqlDataAdapter da1 = new SqlDataAdapter("select Barcode,batchid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(transrate,2) as transrate,sysprd,batchno,round(rate1,2) as rate1,round(rate2,2) as rate2,cast(ClStk as decimal(38," + GlobalClass.QntyDecPp.Length + ")) as ClStk,SalDis as SDisc,expmnth, cast(opstk as decimal(38," + GlobalClass.QntyDecPp.Length + ")) as opstk,purdis,cldfstk,round(ClStk," + GlobalClass.QntyDecPp.Length + ") as ClStk1,cldfstk as cldfstk1,size,LocBatchid,LocSysprd,bsysno,convert(nvarchar(10), binvdt,103) as binvdt,binvno,bfn_sysid from batchinfo where  Brnid=@brnid and acyear=@acyear and batchid=@batchid", GlobalClassSqlSev.Sqlcon);
                     da1.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     da1.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                     da1.SelectCommand.Parameters.AddWithValue("@batchid", BatchIDGlb);
@@ -161,7 +162,7 @@ namespace Fenlevio.Entry
                     string colvalue = DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdid"].Value.ToString();
                     // Unlike the main query, clstk is cast to the quantity decimal places here, so
                     // the stock panel can be formatted differently depending on which path ran.
-                    SqlDataAdapter da = new SqlDataAdapter("select top 100 prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,cast(clstk as decimal(8," + GlobalClass.QntyDecPp.Length + ") ) as clstk,mfgid,box,unitid,stkgrpid from viewprdlst where Brnid =@brnid and sysprd = @sysprd order by prdname,prdpack", GlobalClassSqlSev.Sqlcon);
+                    SqlDataAdapter da = new SqlDataAdapter("select top 100 prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,cast(clstk as decimal(38," + GlobalClass.QntyDecPp.Length + ") ) as clstk,mfgid,box,unitid,stkgrpid from viewprdlst where Brnid =@brnid and sysprd = @sysprd order by prdname,prdpack", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     da.SelectCommand.Parameters.AddWithValue("@sysprd", colvalue);
                     stkprddt = new DataTable();
