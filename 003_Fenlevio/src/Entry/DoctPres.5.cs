@@ -188,11 +188,10 @@ namespace Fenlevio.Entry
                     e.Handled = true;
                     if (text != "")
                     {
-                        // The start uses the upper-cased word but the length uses the original
-                        // case. The two agree only when the displayed name contains text in the
-                        // same case as typed.
+                        // The start and the length both locate the upper-cased word in the
+                        // displayed name.
                         txtProduct.SelectionStart = txtProduct.Text.IndexOf(text.ToUpper()) + text.Length;
-                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text) + text.Length);
+                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text.ToUpper()) + text.Length);
                     }
                     else
                     {
