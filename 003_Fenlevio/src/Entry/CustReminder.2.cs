@@ -56,8 +56,7 @@ namespace Fenlevio.Entry
             DGV_PurOrd.Columns["ColumnQnty"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
             DGV_PurOrd.Columns["Columnfree"].DefaultCellStyle.Format = "########." + GlobalClass.QntyDecPp;
             // The to-date is capped at GlobalToDt and then at today. The from-date reaches back
-            // ReminderDays from it. Because MinDate is GlobalFrmDt, a range that reaches before
-            // the start of the year throws.
+            // ReminderDays from it, but no earlier than its MinDate, which is GlobalFrmDt.
             MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
@@ -67,7 +66,8 @@ namespace Fenlevio.Entry
             {
                 MskTDt.Value = DateTime.Now;
             }
-            MskFDt.Value = MskTDt.Value.AddDays(-GlobalClass.ReminderDays);
+            DateTime fromDt = MskTDt.Value.AddDays(-GlobalClass.ReminderDays);
+            MskFDt.Value = fromDt < MskFDt.MinDate ? MskFDt.MinDate : fromDt;
             LoadFindData();
         }
       
