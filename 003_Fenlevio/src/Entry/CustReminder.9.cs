@@ -257,7 +257,7 @@ namespace Fenlevio.Entry
                                                 "( select stk.*, staxid, taxdesc, psysid, mfgname from " +
                                             " (  select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate," +
                                                 " trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack, clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo" +
-                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' or prdpack like '%' + @pack + '%') and mfgid=@mfgid) stk, stkgroup,taxmast,mfgmast " +
+                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' and prdpack like '%' + @pack + '%') and mfgid=@mfgid) stk, stkgroup,taxmast,mfgmast " +
 
                                                 "where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= " +
                                                 "stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -293,7 +293,7 @@ namespace Fenlevio.Entry
 
                                             " (  select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate," +
                                                 " trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack, clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo" +
-                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' or prdpack like '%' + @pack + '%') ) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid" +
+                                                " where brnid = @brnid and (prdname like @prdA + '%' and prdname like '%' + @p + '%' and prdpack like '%' + @pack + '%') ) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid" +
                                                 " and taxmast.taxid= stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
                                                 " and batchinfo.sysprd = vStDtl.sysprd " +
 
