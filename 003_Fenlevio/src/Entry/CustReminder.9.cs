@@ -460,7 +460,7 @@ namespace Fenlevio.Entry
                                             {
                                                 if (gbstr.Length > 0)
 
-                                                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
 
                                             }
                                         }
