@@ -590,7 +590,7 @@ namespace Fenlevio.Entry
                             // would empty the list is rejected.
                             if (dvBatchInfo.Count == 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                gbstr = gbstr.Substring(0, gbstr.Length - (gbstr.EndsWith("''", StringComparison.Ordinal) ? 2 : 1));
                             }
                             else
                             {
