@@ -644,9 +644,10 @@ namespace Fenlevio.Entry
 
             DataView dv = new DataView(QblDs.Tables["OrderFind"]);
 
-            // Single quotes are doubled so the search text cannot end the quoted literals in the
+            // Wildcard and bracket characters are bracketed so they match literally, and single
+            // quotes are doubled so the search text cannot end the quoted literals in the
             // RowFilter string.
-            string findEsc = find.Replace("'", "''");
+            string findEsc = EscapeLikeValue(find).Replace("'", "''");
             // Number, name, town and sale type match by prefix. The amount matches anywhere in its
             // text, so "50" matches 150.00.
             dv.RowFilter = "OrdNo like '" + findEsc + "%' or name like '" + findEsc + "%' or Town like '" + findEsc + "%' or cacr like '" + findEsc + "%' or Convert([OrdAmt],System.String) like '%" + findEsc + "%'";
