@@ -137,9 +137,8 @@ namespace Fenlevio.Entry
                         this.DGV_PurOrd.CurrentRow.Cells["ColRt1Rt"].Value = this.DGV_Prd.Rows[index].Cells["Rt1Rt"].Value.ToString();
                         this.DGV_PurOrd.CurrentRow.Cells["ColRt2Rt"].Value = this.DGV_Prd.Rows[index].Cells["Rt2Rt"].Value.ToString();
 
-                        // Focus moves to the quantity cell of the last grid row, which is assumed
-                        // to be the line being filled.
-                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
+                        // Focus moves to the quantity cell of the row just filled.
+                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.CurrentRow.Cells["ColumnQnty"];
                         // CIndex is kept in step with the quantity column.
                         this.CIndex = this.DGV_PurOrd.Columns["ColumnQnty"].Index;
 
