@@ -128,6 +128,15 @@ namespace Fenlevio.Tests
             // The batch is taken: the list closes and the line's quantity is next (before, the look-up missed the batch, or
             // the batch id went to a column the line's grid does not have, and the pick ended in an error).
             Assert.Equal("False ColumnQnty", Session.Ui(() => batches.Visible + " " + grid.CurrentCell.OwningColumn.Name));
+            // A name and a comma typed in the line's product search list that name's products whatever their packing (before,
+            // the empty packing after the comma matched every product).
+            var picks = (DataGridView)Session.Field(rem, "DGV_Prd");
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Call(rem, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs('D'));
+            SaleTests.Keys(rem, "txt_prdName_KeyPress", "txt_prdName", "F,");
+            string[] listed = Session.Ui(() => picks.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["Product"].Value)).ToArray());
+            Assert.Contains("DF REMIND TAB", listed);
+            Assert.All(listed, n => Assert.StartsWith("DF", n));
             Session.Close(rem);
         }
     }
