@@ -454,7 +454,7 @@ namespace Fenlevio.Entry
                        "%' or Convert([invamt],System.String) like '%" + find + "%'";
                 else
                 {
-                    dv.RowFilter = "Sys like '" + find + "%' or mfrid='" + id + "' and (invno like '" + find +
+                    dv.RowFilter = "mfrid='" + id + "' and (Sys like '" + find + "%' or invno like '" + find +
                        "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find +
                        "%' or Convert([invamt],System.String) like '%" + find + "%')";
                 }
