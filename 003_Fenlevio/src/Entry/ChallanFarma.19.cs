@@ -362,6 +362,7 @@ namespace Fenlevio.Entry
                                         // The user declined the split. The line is cut to the
                                         // available stock and the batch's cached stock is set to
                                         // 0.
+                                        DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(0);
                                         if (Convert.ToDouble(qnty1) < 0)
                                             DGVSaleInv.CurrentRow.Cells["ColQnty"].Value = GlobalClass.Lose2Qnty(0 - Convert.ToDecimal(qnty1), UnitCnv);
                                         else
