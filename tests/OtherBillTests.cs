@@ -135,7 +135,8 @@ namespace Fenlevio.Tests
                 // An empty doctor's name and Enter go on to the lines.
                 SaleTests.Keys(bill, "txtDoctorName_KeyPress", "txtDoctorName", "\r");
                 SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", product.Substring(0, 1));
-                SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1));
+                // An asterisk typed amid the name is left out of the search, as '%' is.
+                SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", product.Substring(1, 1) + "*" + product.Substring(2));
                 Session.Call(bill, "txtProduct_KeyDown", Session.Field(bill, "txtProduct"), new KeyEventArgs(Keys.Return));
                 SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "\r");
                 return bill;
@@ -148,7 +149,8 @@ namespace Fenlevio.Tests
         /// ArgumentException "Column name Locsysprd cannot be found"); Find lists the challan saved (the find's table, QblDatasets'
         /// SalesFind, had no orderno, which GlobalClass.showDgvSale reads: NullReferenceException); reopened from the list and
         /// saved again, its edit is kept (the renumbering of its lines began a transaction its commands did not take:
-        /// InvalidOperationException, and the connection was left in it).
+        /// InvalidOperationException, and the connection was left in it). An asterisk typed amid the product's name is left out
+        /// of its search (the list's filter threw EvaluateException).
         /// </summary>
         [Fact]
         public void PharmacyChallanEntryPicksAProductAfterARestartAndFindsTheSavedChallan()
