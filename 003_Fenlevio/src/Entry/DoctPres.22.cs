@@ -424,6 +424,7 @@ namespace Fenlevio.Entry
             {
                 if (e.KeyCode == Keys.Up)
                 {
+                    SelRowIndex = Math.Min(SelRowIndex, dgvDoctor.Rows.Count);
                     if (SelRowIndex != 0)
                     {
                         SelRowIndex--;
@@ -443,7 +444,7 @@ namespace Fenlevio.Entry
                 }
                 else if (e.KeyCode == Keys.Down)
                 {
-                    if (SelRowIndex != dgvDoctor.Rows.Count - 1)
+                    if (SelRowIndex < dgvDoctor.Rows.Count - 1)
                     {
                         SelRowIndex++;
                     }
