@@ -302,10 +302,19 @@ namespace Fenlevio.Tests
                     SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
                     if (credit)
                     {
+                        Assert.Empty(SaleTests.Click(bill, "btnPCancel_Click"));
                         SaleTests.Party(bill, "RAMESH TRADERS");
                     }
                     PosLine(bill, "PARACIP 500", credit ? "1" : "2");
                     PosLine(bill, "AZITHRAL 250", "1");
+                    if (credit)
+                    {
+                        // a credit prescription whose party name is wiped is not saved
+                        Session.Ui(() => ((Control)Session.Field(bill, "txtPartyName")).Text = "");
+                        Assert.Contains("message: Party Name Should Not Be Blank", SaleTests.Click(bill, "btnsave_Click"));
+                        Assert.Equal("0", Session.Field(bill, "OrdIdGlobal"));
+                        SaleTests.Party(bill, "RAMESH TRADERS");
+                    }
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
                     DataRow m = Session.Query("select ordno, vctype, cacr, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
