@@ -511,8 +511,13 @@ namespace Fenlevio.Entry
         private void btn_Print_Click(object sender, EventArgs e)
         {
             // The order is saved before either print path, so both the ticked-bill printing and
-            // the current-prescription printing use stored data.
-            SaveOrderMastOrdTran();
+            // the current-prescription printing use stored data. As in btnsave_Click, a credit bill
+            // without party name or a bill without number is not saved.
+            bool billOk = !(((cmbcrd.SelectedItem.ToString() == "Credit") && (txtPartyName.Text == "")) || (txtBillNo.Text.Trim() == ""));
+            if (billOk)
+            {
+                SaveOrderMastOrdTran();
+            }
 
             // When the search list is showing, the ticked rows are printed and the current-bill
             // steps below are skipped.
@@ -524,7 +529,13 @@ namespace Fenlevio.Entry
                 return;
             }
             // For the current prescription, the grid is restored and the before-save step runs
-            // ahead of printing; PrintSave marks that this save came from a print.
+            // ahead of printing; PrintSave marks that this save came from a print. An unsaved
+            // bill only gets callBfrSave's message.
+            if (!billOk)
+            {
+                callBfrSave();
+                return;
+            }
             GridToRestoreFile();
             PrintSave = true;
             callBfrSave();
