@@ -406,7 +406,7 @@ namespace Fenlevio.Entry
             if (this.txtDoctorName.Text != "")
             {
                 gbstr = this.txtDoctorName.Text.Trim();
-                dtv.RowFilter = "Name like '" + gbstr + "%'";
+                dtv.RowFilter = "Name like '" + LikeFilterValue(gbstr) + "%'";
             }
             else
             {
