@@ -347,6 +347,7 @@ namespace Fenlevio.Entry
                         {
                             CheckAdmin ObjCA = new CheckAdmin();
                             ObjCA.ShowDialog();
+                            ObjCA.Dispose();
 
                             strCntTran = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                             sqlcomm.CommandText = strCntTran;
