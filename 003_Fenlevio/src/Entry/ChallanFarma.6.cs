@@ -429,7 +429,7 @@ namespace Fenlevio.Entry
                 drLogRm["vctype"] = SaleTypeV;
                 drLogRm["frmName"] = this.Text;
                 drLogRm["LogRmk"] = "";
-                if (sysnoGlobal != 0.ToString())
+                if (sysnoGlobal != 0.ToString() && sysnoGlobal != "")
                 {
                     drLogRm["SysNo"] = txtbill.Text.Trim() + "/" + sysnoGlobal;
                 }
