@@ -86,8 +86,9 @@ namespace Fenlevio.Tests
         {
             /// <summary>
             /// Challan Entry on a pharmacy company: a product's first letters and Enter make its line; the challan of that line of 5
-            /// saved, then Find; the challan listed reopened by a double click, its quantity made 7 and saved again; returns the
-            /// line's product, the party listed and the line's quantity saved.
+            /// saved, then Find; the challan listed reopened by a double click, its quantity made 7, its date moved a day and a line
+            /// added, and saved again; returns the line's product, the party listed, the line's quantity saved and "ok" for each line
+            /// whose challan date (chldt) is the challan's.
             /// </summary>
             public string ChallanFarmaFind(string product)
             {
@@ -109,8 +110,25 @@ namespace Fenlevio.Tests
                     Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["Name"]);
                     Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["Name"].Index, at)));
                     Qty(bill, "7");
+                    // The challan's date moved a day off today and a line of 2 added: the new line's challan date is the
+                    // challan's, as the edited line's is (it took today's).
+                    var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(bill, "txtInvDt");
+                    DateTime day = Session.Ui(() => DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1));
+                    Session.Ui(() => date.Value = day);
+                    // Enter through the line's cells opens the next line.
+                    for (int k = 0; k < 12 && Session.Ui(() => grid.Rows.Count) == 1; k++)
+                    {
+                        SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "\r");
+                    }
+                    SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "P");
+                    SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "ARACIP 500");
+                    Session.Call(bill, "txtProduct_KeyDown", Session.Field(bill, "txtProduct"), new KeyEventArgs(Keys.Return));
+                    SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "\r");
+                    Qty(bill, "2", Session.Ui(() => grid.Rows.Count - 1));
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
-                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no));
+                    string dates = string.Join(" ", Session.Query("select chldt from invtran where chladjsysid = (select chladjsysid from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)) order by slno", no).Select()
+                        .Select(r => Convert.ToDateTime(r[0]).Date == day ? "ok" : Convert.ToString(r[0])));
+                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + dates;
                 }
                 finally
                 {
@@ -118,13 +136,13 @@ namespace Fenlevio.Tests
                 }
             }
 
-            /// <summary>The first line's quantity typed, ended as the grid's editor ends it.</summary>
-            private static void Qty(Control bill, string qty)
+            /// <summary>The first (or the given) line's quantity typed, ended as the grid's editor ends it.</summary>
+            private static void Qty(Control bill, string qty, int row = 0)
             {
                 var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
                 int col = Session.Ui(() => grid.Columns["ColQnty"].Index);
-                Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[col]; grid.Rows[0].Cells[col].Value = qty; });
-                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, 0));
+                Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
             }
 
             private static Control Line(string product)
@@ -157,7 +175,7 @@ namespace Fenlevio.Tests
         {
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
+            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7 ok ok", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
