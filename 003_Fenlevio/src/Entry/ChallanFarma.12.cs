@@ -353,7 +353,7 @@ namespace Fenlevio.Entry
                                                       ",slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,chldt"
                                                       + ",usrdt,othtax,remarks,RateVar,ActualRt,slmid,unitid,tqty,expmnth) values ('" + locIdeGlobal + "',@batchno,'" + qty + "','" + rate + "'," + GlobalClass.GlobalUserID + "," + mrp
                                                       + "," + disamnt + "," + amt + ",'" + locIdeGlobal + "','" + stype + "'," + taxid + "," + sno1 + "," + batchid + "," + disper + "," + free + ",'" + rq + "','" + ssysid + "'," + GlobalClass.GlobalBrID
-                                                      + ",'" + spldisamt + "','" + sqamt + "','" + tdamt + "','" + cdt + "','" + cdt + "','" + othtax + "',@remarks,'" + sno + "','" + actrt + "','" + slmidGlobal + "','" + unit
+                                                      + ",'" + spldisamt + "','" + sqamt + "','" + tdamt + "','" + dtsto + "','" + cdt + "','" + othtax + "',@remarks,'" + sno + "','" + actrt + "','" + slmidGlobal + "','" + unit
                                                       + "','" + qty + "',@expmnth)";
                         }
                         else
