@@ -86,9 +86,9 @@ namespace Fenlevio.Tests
         {
             /// <summary>
             /// Challan Entry on a pharmacy company: a product's first letters and Enter make its line; the challan of that line of 5
-            /// saved, then Find; the challan listed reopened by a double click, its quantity made 7, its date moved a day and a line
-            /// added, and saved again; returns the line's product, the party listed, the line's quantity saved and "ok" for each line
-            /// whose challan date (chldt) is the challan's.
+            /// dated a day off today and saved, then Find; the challan listed reopened by a double click, its quantity made 7 and a
+            /// line added, and saved again; returns the line's product, the party listed, the line's quantity saved and "ok" for the
+            /// first save's line and for each line after the second whose challan date (chldt) is the challan's.
             /// </summary>
             public string ChallanFarmaFind(string product)
             {
@@ -101,8 +101,13 @@ namespace Fenlevio.Tests
                     var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
                     string line = Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
                     Qty(bill, "5");
+                    // The challan dated a day off today: its line's challan date (chldt) is the challan's (it took today's).
+                    var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(bill, "txtInvDt");
+                    DateTime day = Session.Ui(() => DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1));
+                    Session.Ui(() => date.Value = day);
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object no = Session.Scalar("select challan from invmaster where sysno = (select max(sysno) from invmaster where vctype = 2)");
+                    string first = Convert.ToDateTime(Session.Scalar("select chldt from invtran where sysno = (select max(sysno) from invmaster where vctype = 2)")).Date == day ? "ok" : "today";
                     Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
                     var list = (DataGridView)Session.Field(bill, "dgvsale");
                     int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ChlNo"].Value.Equals(no)).Index);
@@ -110,11 +115,7 @@ namespace Fenlevio.Tests
                     Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["Name"]);
                     Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["Name"].Index, at)));
                     Qty(bill, "7");
-                    // The challan's date moved a day off today and a line of 2 added: the new line's challan date is the
-                    // challan's, as the edited line's is (it took today's).
-                    var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(bill, "txtInvDt");
-                    DateTime day = Session.Ui(() => DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1));
-                    Session.Ui(() => date.Value = day);
+                    // A line of 2 added: its challan date is the challan's, as the edited line's is (it took today's).
                     // Enter through the line's cells opens the next line.
                     for (int k = 0; k < 12 && Session.Ui(() => grid.Rows.Count) == 1; k++)
                     {
@@ -128,7 +129,7 @@ namespace Fenlevio.Tests
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     string dates = string.Join(" ", Session.Query("select chldt from invtran where chladjsysid = (select chladjsysid from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)) order by slno", no).Select()
                         .Select(r => Convert.ToDateTime(r[0]).Date == day ? "ok" : Convert.ToString(r[0])));
-                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + dates;
+                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + first + " " + dates;
                 }
                 finally
                 {
@@ -175,7 +176,7 @@ namespace Fenlevio.Tests
         {
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7 ok ok", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
+            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7 ok ok ok", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>
