@@ -560,8 +560,6 @@ namespace Fenlevio.Entry
             this.btnNext.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnNext.Location = new Point(0x4b, 0);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Shortcuts.Add(eShortcut.F3);
-            this.btnNext.Shortcuts.Add(eShortcut.CtrlF);
             this.btnNext.Size = new Size(0x4b, 0x1a);
             this.btnNext.Style = eDotNetBarStyle.VS2005;
             this.btnNext.TabIndex = 0xea;
@@ -575,8 +573,6 @@ namespace Fenlevio.Entry
             this.btnPrevious.Font = new Font("Arial", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnPrevious.Location = new Point(0, 0);
             this.btnPrevious.Name = "btnPrevious";
-            this.btnPrevious.Shortcuts.Add(eShortcut.F3);
-            this.btnPrevious.Shortcuts.Add(eShortcut.CtrlF);
             this.btnPrevious.Size = new Size(0x4b, 0x1a);
             this.btnPrevious.Style = eDotNetBarStyle.VS2005;
             this.btnPrevious.TabIndex = 0xe9;
