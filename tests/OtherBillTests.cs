@@ -323,6 +323,7 @@ namespace Fenlevio.Tests
                     {
                         Assert.Empty(SaleTests.Click(bill, "btnPCancel_Click"));
                         SaleTests.Party(bill, "RAMESH TRADERS");
+                        Assert.Empty(Session.Messages());
                     }
                     PosLine(bill, "PARACIP 500", credit ? "1" : "2");
                     PosLine(bill, "AZITHRAL 250", "1");
@@ -379,6 +380,17 @@ namespace Fenlevio.Tests
                 Session.Call(list, "OnCellDoubleClick", new DataGridViewCellEventArgs(Session.Ui(() => list.Columns["BillNo"].Index), at));
                 Assert.Empty(Session.Messages());
                 Assert.Equal(no + " PARACIP 500", SaleTests.Text(bill, "txtBillNo") + " " + Session.Ui(() => ((DataGridView)Session.Field(bill, "DGVSaleInv")).Rows[0].Cells["ColPrdName"].Value));
+                // The reopened prescription shows its remark box; a remark typed there, and a free quantity typed on the saved
+                // line, are kept by the next save (the remark was saved empty, the line's free left as first saved).
+                Session.Ui(() => ((Control)Session.Field(bill, "txtRemark")).Text = "AFTER FOOD");
+                var lines = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                int free = Session.Ui(() => lines.Columns["ColFree"].Index);
+                Session.Ui(() => { lines.CurrentCell = lines.Rows[0].Cells[free]; lines.Rows[0].Cells[free].Value = "1"; });
+                Session.Call(bill, "DGVSaleInv_CellEndEdit", lines, new DataGridViewCellEventArgs(free, 0));
+                Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                object id = Session.Field(bill, "OrdIdGlobal");
+                Assert.Equal("AFTER FOOD 1", Convert.ToString(Session.Scalar("select rem from ordermast where ordid = @p0", id)).Trim() + " "
+                    + Convert.ToDecimal(Session.Scalar("select free from ordertran where sysno = @p0", id)).ToString("0.##"));
                 Session.Close(bill);
             }
             finally
