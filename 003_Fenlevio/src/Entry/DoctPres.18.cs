@@ -54,10 +54,10 @@ namespace Fenlevio.Entry
 
             string bcrname = txtDoctorName.Text.Trim();
 
-            // Convert.ToDecimal throws FormatException if the subtotal or freight text is empty or
-            // not numeric. The header is then never written.
+            // Convert.ToDecimal throws FormatException if the subtotal text is empty or not
+            // numeric. The header is then never written. An empty freight counts as 0.
             decimal lrsub = Convert.ToDecimal(txtsubtotal.Text.ToString());
-            decimal lrfrt = Convert.ToDecimal(txtrt.Text);
+            decimal lrfrt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text);
             string billadr = txtPatient.Text.ToString();
             decimal billamt = Convert.ToDecimal(txttot.Value);
             int acyDrCp = GlobalClass.GlobalAcYear;

@@ -113,9 +113,8 @@ namespace Fenlevio.Entry
 			{
 				decimal subTotal = Convert.ToDecimal(txtsubtotal.Value);
 				string doctorName = txtDoctorName.Text.Trim();
-				// Convert.ToDecimal throws on an empty or non-numeric retail text, so txtrt must
-				// hold a number before printing.
-				decimal retailValue = Convert.ToDecimal(txtrt.Text.ToString());
+				// An empty freight text counts as 0; Convert.ToDecimal throws on a non-numeric one.
+				decimal retailValue = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
 				decimal totalValue = Convert.ToDecimal(txttot.Value);
 				// The item text is compared as "Cash" or "Card", so renaming those combo items
 				// changes which branch runs.
