@@ -287,9 +287,10 @@ namespace Fenlevio.Entry
                 DgvParty.Columns["Address1"].Visible = false;
                 DgvParty.Columns["Address2"].Visible = false;
                 DgvParty.Columns["Pan"].Visible = false;
-                DgvParty.Columns["Lic1"].Visible = false;
-                DgvParty.Columns["Lic2"].Visible = false;
-                DgvParty.Columns["Lic3"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic")) DgvParty.Columns["Lic"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic1")) DgvParty.Columns["Lic1"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic2")) DgvParty.Columns["Lic2"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic3")) DgvParty.Columns["Lic3"].Visible = false;
                 DgvParty.Columns["Tin"].Visible = false;
                 DgvParty.Columns["Mobile"].Visible = false;
                 DgvParty.Columns["Srin"].Visible = false;
