@@ -432,10 +432,9 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        // AND binds tighter than OR in a RowFilter. Chlno and Sys matches
-                        // therefore ignore the manufacturer, and only the bracketed group is
-                        // limited to mfrid.
-                        rpView.RowFilter = "Chlno like '" + ft + "%' or Sys like '" + ft + "%' or mfrid='" + myf + "' and (invno like '" + ft + "%' or Name like '" + ft + "%' or Town like '" + ft + "%' or addr1 like '" + ft + "%' or orderno like '" + ft + "%' or cacr like '" + ft + "%' or Convert([invamt],System.String) like '%" + ft + "%')";
+                        // The manufacturer must match, and the text may match any of the listed
+                        // columns.
+                        rpView.RowFilter = "mfrid='" + myf + "' and (Chlno like '" + ft + "%' or Sys like '" + ft + "%' or invno like '" + ft + "%' or Name like '" + ft + "%' or Town like '" + ft + "%' or addr1 like '" + ft + "%' or orderno like '" + ft + "%' or cacr like '" + ft + "%' or Convert([invamt],System.String) like '%" + ft + "%')";
 
                     }
                 }
