@@ -695,11 +695,12 @@ namespace Fenlevio.Entry
                     gbstr = txtDrNote.Text.Trim();
                     // Accounts of actype 7 and those of other branches are excluded. The grid is
                     // rebound with the filtered view whether or not there is text.
-                    DV.RowFilter = "fname like '" + gbstr + "%' and actype <> 7 and brnid='"+GlobalClass.GlobalBrID+"'";
+                    DV.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7 and brnid='"+GlobalClass.GlobalBrID+"'";
                     DgvDrNote.DataSource = DV;
                 }
                 else
                 {
+                    gbstr = "";
                     DV.RowFilter = "actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                     DgvDrNote.DataSource = DV;
                 }
