@@ -187,12 +187,11 @@ namespace Fenlevio.Entry
                 if (DgvDoctor.CurrentRow.Selected)
                 {
                     int i = e.RowIndex;
-                    // Reads the row at SelRowIndex, not the clicked row e.RowIndex; SelRowIndex is
-                    // reset to 0 after each pick.
-                    txtDoctorName.Text = DgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (DgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    // Reads the clicked row e.RowIndex.
+                    txtDoctorName.Text = DgvDoctor.Rows[i].Cells["Name"].Value.ToString();
+                    if (DgvDoctor.Rows[i].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = Convert.ToInt32(DgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = Convert.ToInt32(DgvDoctor.Rows[i].Cells["DocId"].Value.ToString());
                     }
                     PanelDoc.Visible = false;
                     PanelDoctor.Visible = false;
