@@ -110,6 +110,10 @@ namespace Fenlevio.Tests
                     string first = Convert.ToDateTime(Session.Scalar("select chldt from invtran where sysno = (select max(sysno) from invmaster where vctype = 2)")).Date == day ? "ok" : "today";
                     Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
                     var list = (DataGridView)Session.Field(bill, "dgvsale");
+                    // A name with an apostrophe typed in the search box filters the list (its filter threw), and clearing it lists all again.
+                    SaleTests.Put(bill, "txtfind", "D'SOUZA");
+                    Assert.Equal(0, Session.Ui(() => list.Rows.Count));
+                    SaleTests.Put(bill, "txtfind", "");
                     int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ChlNo"].Value.Equals(no)).Index);
                     string party = Session.Ui(() => list.Rows[at].Cells["Name"].Value.ToString());
                     Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["Name"]);
