@@ -131,6 +131,14 @@ namespace Fenlevio.Tests
                     SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "\r");
                     Qty(bill, "2", Session.Ui(() => grid.Rows.Count - 1));
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+                    // A double click on the debit note's list takes the account clicked, not the one the Down key moved to (it took that).
+                    var notes = (DataGridView)Session.Field(bill, "DgvDrNote");
+                    Session.Call(bill, "txtDrNote_Enter");
+                    Session.Call(bill, "txtDrNote_KeyDown", Session.Field(bill, "txtDrNote"), new KeyEventArgs(Keys.Down));
+                    string clicked = Session.Ui(() => { notes.CurrentCell = notes.Rows[0].Cells["fname"]; return notes.Rows[0].Cells["fname"].Value.ToString(); });
+                    Assert.NotEqual(clicked, SaleTests.Text(bill, "txtDrNote"));
+                    Session.Call(bill, "DgvDrNote_CellDoubleClick", notes, new DataGridViewCellEventArgs(Session.Ui(() => notes.Columns["fname"].Index), 0));
+                    Assert.Equal(clicked, SaleTests.Text(bill, "txtDrNote"));
                     string dates = string.Join(" ", Session.Query("select chldt from invtran where chladjsysid = (select chladjsysid from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)) order by slno", no).Select()
                         .Select(r => Convert.ToDateTime(r[0]).Date == day ? "ok" : Convert.ToString(r[0])));
                     return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + first + " " + dates;
