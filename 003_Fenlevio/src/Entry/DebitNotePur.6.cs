@@ -120,8 +120,9 @@ namespace Fenlevio.Entry
                 // comma-separated list of ids.
                 string qry = "SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")";
                 DbDataAdapter adp = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
-                // Fill appends to GoDownDt, which is not cleared here, so each Clear adds the
-                // branch's warehouses again unless the table has a primary key.
+                // Fill appends to GoDownDt, so the table is emptied first to load the branch's
+                // warehouses once.
+                GoDownDt.Clear();
                 adp.Fill(GoDownDt);
                 DataView dv = new DataView(GoDownDt);
                 dv.Sort = "GodwnName";
