@@ -234,9 +234,11 @@ namespace Fenlevio.Entry
             }
             expandTransport.Expanded = false;
             // Godowns are loaded for the current branch only, including rows with Delflg set,
-            // because no filter on Delflg is applied.
+            // because no filter on Delflg is applied. Clear() above has filled GoDownDt
+            // already, so the table is emptied first to hold each godown once.
             sda1 = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
             sda1.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            GoDownDt.Clear();
             sda1.Fill(GoDownDt);
             GlobalClass.DgvClmSortDisable(DGV_Purchase);
             SchemClmHeaderText();
