@@ -228,14 +228,14 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        // This branch reads the clicked row instead. Here the tax number order is
-                        // Pan/Lic/Tin, the reverse of the master-table branch.
+                        // This branch reads the clicked row instead, with the tax numbers in the
+                        // same Tin/Pan/Lic order as the master-table branch.
                         Fn_sysid = Convert.ToInt32(DgvParty.Rows[currid].Cells["fn_sysid"].Value.ToString());
                         mobile = DgvParty.Rows[currid].Cells["Mobile"].Value.ToString();
                         txtPartyName.Text = DgvParty.Rows[currid].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[currid].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[currid].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[currid].Cells["Town"].Value.ToString();
-                        txtTinPanLi.Text = DgvParty.Rows[currid].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[currid].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[currid].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[currid].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[currid].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[currid].Cells["Lic"].Value.ToString();
                     }
                     txtPartyName.SelectionStart = 0;
                     txtPartyName.SelectionLength = GlobStr.Length;
