@@ -146,7 +146,7 @@ namespace Fenlevio.Entry
                 try
                 {
                     DataTable dt1 = GlobalDataTable.BillCnterDt;
-                    foundvarry = dt1.Select(" date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV);
+                    foundvarry = dt1.Select(" date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     VoucherCnt = Convert.ToInt32(foundvarry[0]["Counter"].ToString()) + 1;
                     vchcounter = VoucherCnt.ToString();
                 }
@@ -264,7 +264,7 @@ namespace Fenlevio.Entry
                 {
                     strexec = "update BillCounter set Counter='" + vchcounter + "' where date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
                     DataTable dt1 = GlobalDataTable.BillCnterDt;
-                    foundvarry = dt1.Select(" date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV);
+                    foundvarry = dt1.Select(" date ='" + YYYYMMDD + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     foundvarry[0]["Counter"] = vchcounter.ToString();
                 }
             }
