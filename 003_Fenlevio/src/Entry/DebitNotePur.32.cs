@@ -330,8 +330,8 @@ namespace Fenlevio.Entry
             {
                 txtUBarcode.Text = PrdLdrDt.Rows[0]["unqbarcd"].ToString();
                 // A unitid or box of "0" goes straight to 0, and every other value is parsed as an
-                // integer.
-                if (PrdLdrDt.Rows[0]["unitid"].ToString() != "0")
+                // integer; a unitid with no value stored (database null) goes to 0 as well.
+                if (PrdLdrDt.Rows[0]["unitid"].ToString() != "0" && PrdLdrDt.Rows[0]["unitid"] != DBNull.Value)
                 {
                     txtUnit.Value = Convert.ToInt32(PrdLdrDt.Rows[0]["unitid"].ToString());
                 }
