@@ -374,8 +374,15 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "PARACETAMOL|2|4", "AMOXYCILLIN|1|4" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2}"));
             Assert.Equal(Stock(stock, -1, -2), Stock());
 
-            Session.Call(dn, "BtnFind_Click");
+            // A find text with an apostrophe, as in a name like D'SOUZA, lists no note (the list's filter took it as SQL and threw).
             var found = (DataGridView)Session.Field(dn, "DGV_Invoice");
+            Session.Call(dn, "BtnFind_Click");
+            Put(dn, "txtFind", "D'S");
+            Session.Call(dn, "BtnFind_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(0, Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow)));
+            Put(dn, "txtFind", "");
+            Session.Call(dn, "BtnFind_Click");
             int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
             Session.Call(dn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(dn, "txtPartyName")).Text));
