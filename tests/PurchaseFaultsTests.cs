@@ -39,6 +39,26 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
+        /// Debit Note's column layout reset (the column chooser's title double-clicked) writes its Tax Amount and Net Amount rows
+        /// under the screen's own type (21), not under Purchase Return's (7); the rows of type 21 it wrote are removed again, as
+        /// the fresh company has none.
+        /// </summary>
+        [Fact]
+        public void DebitNoteLayoutResetKeepsItsTaxAndNetAmountRows()
+        {
+            const string rows = "select count(*) from config where vctype = @p0 and colname in ('ColumnTaxAmt', 'ColumnNetAmt')";
+            Control dn = Session.Open("Entry", "Purchase", "Debit Note");
+            object before = Session.Scalar(rows, 7);
+            Session.Call(dn, "panelClmSet_DoubleClick", null, EventArgs.Empty);
+            Session.Close(dn);
+            object own = Session.Scalar(rows, 21);
+            Session.Query("delete from config where vctype = 21");
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(2, Convert.ToInt32(own));
+            Assert.Equal(before, Session.Scalar(rows, 7));
+        }
+
+        /// <summary>
         /// Invoice Entry's column layout reset (the column chooser's title double-clicked) with the columns named ticked and
         /// saved; the action returned puts the layout back as the session's other tests find it: the chooser (an item a row
         /// of the layout read) ticks the columns shown before, and saves.
