@@ -171,7 +171,7 @@ namespace Fenlevio.Entry
             {
                 for (int j = 0; j < DGV_Invoice.Rows.Count; j++)
                 {
-                    if (DGV_Invoice.Rows[j].Cells["Bill Amount"].Value != null)
+                    if (DGV_Invoice.Rows[j].Cells["Bill Amount"].Value != null && DGV_Invoice.Rows[j].Cells["Bill Amount"].Value != DBNull.Value)
                     {
                         TotAmtSum += Convert.ToDecimal(DGV_Invoice.Rows[j].Cells["Bill Amount"].Value);
                     }
