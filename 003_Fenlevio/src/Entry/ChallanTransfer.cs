@@ -1405,6 +1405,7 @@ namespace Fenlevio.Entry
                         }
                         IAm = Convert.ToDecimal(decimal.Round(IAm, 0));
                         totIAm = totIAm + IAm;
+                        IAm = new decimal(0);
                         UpDt = "update invmaster set invno=@invno where  brnid='" + GlobalClass.GlobalBrID + "' and locide=@locid";
                         sqlcmd1.CommandText = UpDt;
                         sqlcmd1.Parameters.AddWithValue("@invno", invoNo);
@@ -1639,6 +1640,7 @@ namespace Fenlevio.Entry
                                     }
                                     Amt = Convert.ToDecimal(decimal.Round(Amt, 0));
                                     totAmt = totAmt + Amt;
+                                    Amt = new decimal(0);
 
                                     UpDt = "update invmaster set invno=@invno where  brnid='" + GlobalClass.GlobalBrID + "' and locide=@locid";
                                     sqlcmd1.CommandText = UpDt;
@@ -1703,6 +1705,31 @@ namespace Fenlevio.Entry
                         // By this point the inner loop has finished and i points at the null slot
                         // that ended the party list, so the party is taken from the header row.
                         sqlcmd1.Parameters.AddWithValue("@fn_sysid", dt.Rows[0].ItemArray[dt.Columns.IndexOf("fn_sysid")].ToString());
+                        sqlcmd1.ExecuteNonQuery();
+                    }
+                    else if (InvType == 5)
+                    {
+                        if (vchcounter == 1.ToString())
+                        {
+                            UpDt = "insert into BillCounter(brnid,Date,Counter,vctype)values(@brnid,@date,@counter,@vctype)";
+                            DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
+                            dr["brnid"] = GlobalClass.GlobalBrID;
+                            dr["Date"] = newDt;
+                            dr["Counter"] = vchcounter;
+                            dr["vctype"] = SaleTypeV;
+                            GlobalDataTable.BillCnterDt.Rows.Add(dr);
+                        }
+                        else
+                        {
+                            UpDt = "update BillCounter set Counter=@counter where date =@date and vctype=@vctype and brnid=@brnid";
+                            DataRow[] BillCnterDtRow = GlobalDataTable.BillCnterDt.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
+                            BillCnterDtRow[0]["Counter"] = vchcounter.ToString();
+                        }
+                        sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
+                        sqlcmd1.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+                        sqlcmd1.Parameters.AddWithValue("@date", newDt);
+                        sqlcmd1.Parameters.AddWithValue("@counter", vchcounter);
+                        sqlcmd1.Parameters.AddWithValue("@vctype", SaleTypeV);
                         sqlcmd1.ExecuteNonQuery();
                     }
                 }
