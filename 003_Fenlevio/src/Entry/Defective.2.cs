@@ -119,9 +119,9 @@ namespace Fenlevio.Entry
                         "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
                         "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
                         "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
                         "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
                         "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
@@ -492,9 +492,9 @@ namespace Fenlevio.Entry
                         "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
                         "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
                         "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
                         "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
                         "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
@@ -704,9 +704,9 @@ namespace Fenlevio.Entry
                         "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
                         "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
                         "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
                         "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
                         "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
@@ -884,9 +884,9 @@ namespace Fenlevio.Entry
                         "		saltax = case when x.invform =1 then x.tx2 else 0 end, \n" +
                         "		othtax = case when x.invform =2 then x.tx3 else 0 end, edcess = x.tx4, \n" +
                         "		invtran.amt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@iamt = case when x.ltincl = 1 then invtran.rq -(invtran.disamnt+invtran.sqamt+invtran.spldisamt)  \n" +
-                        "		else invtran.rq +(x.tx1+x.tx1+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
+                        "		else invtran.rq +(x.tx1+x.tx2+x.tx3+x.tx4) -(invtran.disamnt+invtran.sqamt+invtran.spldisamt) end, \n" +
                         "		@vctype = x.vctype, @macid = x.MacAbr from \n" +
                         "	 (select i.sysrec, im.invform, im.ltincl, Im.vctype,Im.MacAbr, \n" +
                         "		case when im.invform =1 then  dbo.txcal(i.taxid,i.stype,im.invform,i.disamnt+i.sqamt+i.spldisamt, i.txbfdis, \n" +
