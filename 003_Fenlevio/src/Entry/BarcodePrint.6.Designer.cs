@@ -279,9 +279,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCodeFind.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCodeFind.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.Down)
@@ -294,9 +294,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvBarCD.Rows.Count - 1;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCodeFind.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCodeFind.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.PageUp)
@@ -309,21 +309,21 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCodeFind.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCodeFind.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.PageDown)
             {
                 SelRowIndex = SelRowIndex + 10;
-                if (SelRowIndex > DgvBarCD.Rows.Count)
+                if (SelRowIndex >= DgvBarCD.Rows.Count)
                 {
                     SelRowIndex = DgvBarCD.Rows.Count - 1;
                 }
-                DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                DgvBarCD.CurrentCell = DgvBarCD.Rows[0].Cells["prdname"];
-                txtBarCodeFind.Text = DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                DgvBarCD.CurrentCell = DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                txtBarCodeFind.Text = DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
         }
