@@ -231,6 +231,10 @@ namespace Fenlevio.Tests
             int before = Count(6);
             Assert.Contains("message: Enter Cash Name", Save(cash, "BtnSaveNew_Click"));
             Assert.Equal(before, Count(6));
+            // A stored entry opened with the Top button and saved again stays one voucher.
+            Session.Call(cash, "btnnTop_Click");
+            Save(cash, "BtnSaveNew_Click");
+            Assert.Equal(before, Count(6));
         }
 
         [Fact]

@@ -316,6 +316,12 @@ namespace Fenlevio.Tests
             Control def = Session.Open(Menu("Defective Stock"));
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(new[] { "STK NEAR|5" }, shown(def));
+            // A click on another column's header (as to sort by it) leaves the rows' ticks as they are.
+            var defList = (DataGridView)Session.Field(def, "dgvExp");
+            Func<string[]> ticks = () => Session.Ui(() => defList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["ChkSelect"].Value)).ToArray());
+            string[] ticked = ticks();
+            Session.Call(def, "dgvExp_CellClick", defList, new DataGridViewCellEventArgs(Session.Ui(() => defList.Columns["Batchno"].Index), -1));
+            Assert.Equal(ticked, ticks());
             Session.Reports();
             Session.Call(def, "btnPrint_Click");
             Session.Close(def);
