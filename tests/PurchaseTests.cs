@@ -406,6 +406,10 @@ namespace Fenlevio.Tests
             Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
             var lines = (DataGridView)Session.Field(bp, "DGV_InvDetails");
             Assert.Equal("AMOXYCILLIN|2", Session.Ui(() => lines.Rows[0].Cells["ColumnPrdName1"].Value + "|" + lines.Rows[0].Cells["ColumnReQnty1"].Value));
+            // An apostrophe typed in the barcode find box matches no barcode and is dropped.
+            Session.Call(bp, "txtBarCodeFind_Enter");
+            Session.Call(bp, "txtBarCodeFind_KeyPress", Session.Field(bp, "txtBarCodeFind"), new KeyPressEventArgs('\''));
+            Assert.Equal("", Session.Ui(() => ((Control)Session.Field(bp, "txtBarCodeFind")).Text));
             string spool = System.IO.Path.Combine(Application.StartupPath, "TSCLib.prn");
             System.IO.File.Delete(spool);
             Session.Call(bp, "btnPrint_Click");
