@@ -1457,28 +1457,7 @@ namespace Fenlevio.Entry
                 }
                 else if (InvType == 5)
                 {
-                    if (vchcounter == 1.ToString())
-                    {
-                        UpDt = "insert into BillCounter(brnid,Date,Counter,vctype)values(@brnid,@date,@counter,@vctype)";
-                        DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
-                        dr["brnid"] = GlobalClass.GlobalBrID;
-                        dr["Date"] = newDt;
-                        dr["Counter"] = vchcounter;
-                        dr["vctype"] = SaleTypeV;
-                        GlobalDataTable.BillCnterDt.Rows.Add(dr);
-                    }
-                    else
-                    {
-                        UpDt = "update BillCounter set Counter=@counter where date =@date and vctype=@vctype and brnid=@brnid";
-                        DataRow[] BillCnterDtRow = GlobalDataTable.BillCnterDt.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
-                        BillCnterDtRow[0]["Counter"] = vchcounter.ToString();
-                    }
-                    sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
-                    sqlcmd1.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                    sqlcmd1.Parameters.AddWithValue("@date", newDt);
-                    sqlcmd1.Parameters.AddWithValue("@counter", vchcounter);
-                    sqlcmd1.Parameters.AddWithValue("@vctype", SaleTypeV);
-                    sqlcmd1.ExecuteNonQuery();
+                    SaveBillCounter(newDt);
                 }
                 i++;
             }
@@ -1709,34 +1688,46 @@ namespace Fenlevio.Entry
                     }
                     else if (InvType == 5)
                     {
-                        if (vchcounter == 1.ToString())
-                        {
-                            UpDt = "insert into BillCounter(brnid,Date,Counter,vctype)values(@brnid,@date,@counter,@vctype)";
-                            DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
-                            dr["brnid"] = GlobalClass.GlobalBrID;
-                            dr["Date"] = newDt;
-                            dr["Counter"] = vchcounter;
-                            dr["vctype"] = SaleTypeV;
-                            GlobalDataTable.BillCnterDt.Rows.Add(dr);
-                        }
-                        else
-                        {
-                            UpDt = "update BillCounter set Counter=@counter where date =@date and vctype=@vctype and brnid=@brnid";
-                            DataRow[] BillCnterDtRow = GlobalDataTable.BillCnterDt.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
-                            BillCnterDtRow[0]["Counter"] = vchcounter.ToString();
-                        }
-                        sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
-                        sqlcmd1.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                        sqlcmd1.Parameters.AddWithValue("@date", newDt);
-                        sqlcmd1.Parameters.AddWithValue("@counter", vchcounter);
-                        sqlcmd1.Parameters.AddWithValue("@vctype", SaleTypeV);
-                        sqlcmd1.ExecuteNonQuery();
+                        SaveBillCounter(newDt);
                     }
                 }
                 s++;
                 
             }
         }
+        /// <summary>
+        /// Stores the day's bill type 5 counter (vchcounter) of this branch and sale type for the date newDt:
+        /// the first bill of the day adds its row, later ones update it, in BillCounter and in the cached
+        /// GlobalDataTable.BillCnterDt.
+        /// </summary>
+        private void SaveBillCounter(string newDt)
+        {
+            string UpDt;
+            SqlCommand sqlcmd1;
+            if (vchcounter == 1.ToString())
+            {
+                UpDt = "insert into BillCounter(brnid,Date,Counter,vctype)values(@brnid,@date,@counter,@vctype)";
+                DataRow dr = GlobalDataTable.BillCnterDt.NewRow();
+                dr["brnid"] = GlobalClass.GlobalBrID;
+                dr["Date"] = newDt;
+                dr["Counter"] = vchcounter;
+                dr["vctype"] = SaleTypeV;
+                GlobalDataTable.BillCnterDt.Rows.Add(dr);
+            }
+            else
+            {
+                UpDt = "update BillCounter set Counter=@counter where date =@date and vctype=@vctype and brnid=@brnid";
+                DataRow[] BillCnterDtRow = GlobalDataTable.BillCnterDt.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
+                BillCnterDtRow[0]["Counter"] = vchcounter.ToString();
+            }
+            sqlcmd1 = new SqlCommand(UpDt, GlobalClassSqlSev.Sqlcon);
+            sqlcmd1.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
+            sqlcmd1.Parameters.AddWithValue("@date", newDt);
+            sqlcmd1.Parameters.AddWithValue("@counter", vchcounter);
+            sqlcmd1.Parameters.AddWithValue("@vctype", SaleTypeV);
+            sqlcmd1.ExecuteNonQuery();
+        }
+
         /// <summary>
         /// Recomputes one line's amounts and leaves them in the string fields DiscAmtG, SdamtG,
         /// TdAmtG, RQG, TaxamtG and AmountG, which the caller reads right after the call. All six
