@@ -372,6 +372,7 @@ namespace Fenlevio.Entry
 			// Discount, amount and tax cells are zeroed before the discount lookups, so values
 			// left from a product previously on this row do not carry over.
 			DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+			DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
 			DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
 			DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
 			DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -392,8 +393,8 @@ namespace Fenlevio.Entry
 			{
 				DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = stkprddt.Rows[0]["saldis"].ToString();
 			}
-			// Only the party rules set ColSDisc. It is not reset above, so without a party match
-			// it keeps whatever value the row already had.
+			// Only the party rules set ColSDisc. It is reset above, so without a party match
+			// it stays 0.
 			DataRow[] array3 = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + stkprddt.Rows[0]["sysprd"].ToString() + "' and distyp = '2'");
 			if (array3.Length > 0)
 			{
@@ -412,12 +413,15 @@ namespace Fenlevio.Entry
 				}
 			}
 			// Last purchase details for this party and product come from the first matching
-			// InvrecDt row. When there is no match, the label is not cleared and still shows the
-			// previous product's details.
+			// InvrecDt row. When there is no match, the label is cleared.
 			DataRow[] array5 = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
 			if (array5.Length > 0)
 			{
 				lblInvDiry.Text = "Bill No :- " + array5[0]["invno"].ToString() + ", Date :- " + array5[0]["invdt"].ToString() + ", Rate :- " + array5[0]["rate"].ToString() + ", Qnty :- " + array5[0]["qty"].ToString() + ", Free :- " + array5[0]["free"].ToString() + ", Disc% :- " + array5[0]["disper"].ToString() + ", SDisc% :- " + array5[0]["sqper"].ToString() + ", DiscAmt. :- " + array5[0]["disamt"].ToString() + ", BDisc% :- " + array5[0]["bdisper"].ToString();
+			}
+			else
+			{
+				lblInvDiry.Text = "";
 			}
 			// flgTax is set only after a product was found and the whole row was filled.
 			flgTax = 1;
