@@ -148,7 +148,7 @@ namespace Fenlevio.Entry
                         DGVSaleInv.Rows[intRowNo].Cells["ColTrnRate"].Value = Convert.ToDouble(dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("addr2")].ToString());
                         DGVSaleInv.Rows[intRowNo].Cells["Coltaxid"].Value = dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("crnote")].ToString();
                         // oldqut keeps the saved quantity and clonequt the QtyBack quantity for
-                        // the stock adjustment below. newqut is never assigned and stays 0.
+                        // the stock adjustment below. newqut takes the batch's current closing stock.
                         DGVSaleInv.Rows[intRowNo].Cells["ColQnty"].Value = oldqut = Convert.ToDouble(dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("invform")].ToString());
                         DGVSaleInv.Rows[intRowNo].Cells["ColExDt"].Value = dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("expmnth")].ToString();
                         DGVSaleInv.Rows[intRowNo].Cells["ColQntyClone"].Value = clonequt = Convert.ToDouble(dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("QtyBack")].ToString());
@@ -226,9 +226,9 @@ namespace Fenlevio.Entry
                             + Convert.ToDouble(dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("TdAmt")].ToString());
                         DGVSaleInv.Rows[intRowNo].Cells["ColNetAmt"].Value = Convert.ToDouble(dtSales.Rows[ndx].ItemArray[dtSales.Columns.IndexOf("RQ")].ToString()) - totalAmt;
                         double final = 0;
-                        // MBI sets the batch's closing stock to 0 - oldqut. MBIU sets it to 0 -
+                        // MBI lowers the batch's closing stock by oldqut. MBIU lowers it by
                         // (oldqut - clonequt), so only the change from the backed-up quantity
-                        // counts. For example, saved 5 and backup 3 gives -2. A batch id that is
+                        // counts. For example, saved 5 and backup 3 lowers it by 2. A batch id that is
                         // not in BatchInfoDt throws; it is ignored for MBI and shown in a message
                         // box for MBIU.
                         if (vtype == "MBI")
@@ -236,6 +236,7 @@ namespace Fenlevio.Entry
                             try
                             {
                                 DataRow[] drr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchid + "'");
+                                newqut = Convert.ToDouble(drr[0]["ClStk"]);
                                 final = newqut - oldqut;
                                 drr[0]["ClStk"] = final;
                             }
@@ -249,6 +250,7 @@ namespace Fenlevio.Entry
                             {
                                 final = oldqut - clonequt;
                                 DataRow[] drr = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchid + "'");
+                                newqut = Convert.ToDouble(drr[0]["ClStk"]);
                                 drr[0]["ClStk"] = newqut - final;
                             }
                             catch (Exception ex)
