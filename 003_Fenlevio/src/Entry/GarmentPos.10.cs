@@ -66,7 +66,7 @@ namespace Fenlevio.Entry
                     // several rows match.
                     object[] objArray = new object[5]
                     {
-            (object) "select addr1,addr2,orderno as ref,challan as invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype from invmaster where vctype=",
+            (object) "select addr1,addr2,orderno as ref,challan as invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype from invmaster where vctype=",
             (object) this.SaleTypeV,
             (object) " and brnid='",
             (object) GlobalClass.GlobalBrID,
@@ -78,7 +78,7 @@ namespace Fenlevio.Entry
                 {
                     object[] objArray = new object[5]
                     {
-            (object) "select addr1,addr2,orderno as ref,invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype from invmaster where vctype=",
+            (object) "select addr1,addr2,orderno as ref,invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype from invmaster where vctype=",
             (object) this.SaleTypeV,
             (object) " and brnid='",
             (object) GlobalClass.GlobalBrID,
@@ -126,7 +126,7 @@ namespace Fenlevio.Entry
                     this.txtrt.Value = Convert.ToDouble(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("transamt")].ToString());
                 string invType = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invtype")].ToString();
                 this.txtRemark.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rem")].ToString();
-                // Both the server query (style 103) and the local query (strftime) return the date
+                // Both the server query and the local query (style 103) return the date
                 // as dd/MM/yyyy text. ParseExact throws if none of GlobalClass.Formats matches
                 // that text.
                 this.txtInvDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, (IFormatProvider) System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
