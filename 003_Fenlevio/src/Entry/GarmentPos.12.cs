@@ -24,10 +24,12 @@ namespace Fenlevio.Entry
             {
                 if (DGVSaleInv.Rows.Count > 0)
                 {
-                    // Any conversion error in a row jumps to the empty catch, so the rows after it
-                    // are not recalculated. The total below is still refreshed.
+                    // A conversion error in a row skips only that row, and the rows after it are
+                    // still recalculated. The total below is still refreshed.
                     for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
                     {
+                        try
+                        {
                         decimal qnty = 0, free = 0, Tqnty = 0, rate = 0, mrp = 0, saleRate = 0, disc = 0, discamt = 0, sdisc = 0, bdisc = 0, txRt = 0, unit = 0;
                         decimal strte = 0, ttStk = 0, ffRt = 0, pRt = 0, fRt2 = 0;
                         int TxOQty = 0, TxORt = 0, TxBfDis = 0, ltIncl = 0, stype = 0;
@@ -111,7 +113,8 @@ namespace Fenlevio.Entry
                             // The loop index is passed so taxcal writes its results back into this
                             // row.
                             taxcal(qnty, Tqnty, rate, saleRate, discamt, disc, sdisc, bdisc, txRt, TxOQty, TxORt, TxBfDis, ltIncl, stype, i, unit);
-
+                        }
+                        catch { }
                     }
                 }
             }
