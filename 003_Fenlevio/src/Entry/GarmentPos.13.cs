@@ -347,7 +347,7 @@ namespace Fenlevio.Entry
             }
             // ColTxBfDis is always the inverse of txaftdisc. A txaftdisc of "1" gives 0, and any
             // other text gives 1, so exactly one of the two flags is set.
-            if (dr_Tax[0]["txaftdisc"].ToString() == 1.ToString())
+            if (dr_Tax.Length > 0 && dr_Tax[0]["txaftdisc"].ToString() == 1.ToString())
             {
                 DGVSaleInv.Rows[RwIndx].Cells["ColTxBfDis"].Value = 0.ToString();
             }
@@ -380,6 +380,10 @@ namespace Fenlevio.Entry
             DGVSaleInv.Rows[RwIndx].Cells["ColRQ"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColTaxamt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColAmount"].Value = 0;
+            if (dr_StockProduct.Length == 0)
+            {
+                return;
+            }
 
             // Discount precedence, from lowest to highest: manufacturer disper, then a non-zero
             // product saldis, then a DistranDt entry for this Fn_sysid. Each later step that finds
@@ -403,23 +407,23 @@ namespace Fenlevio.Entry
                 }
             }
             // The lookup order is deliberate. A discount entry for this product (distyp 2) is
-            // tried first. When there is none, Select returns an empty array, dis[0] throws, and
-            // the catch block tries the manufacturer entry (distyp 1) instead. A product entry
-            // therefore always wins over a manufacturer entry, and ColSDisc is set only from one
-            // of these two lookups.
+            // tried first. When there is none, Select returns an empty array, disPrd[0] throws,
+            // and the catch block tries the manufacturer entry (distyp 1) instead. A product entry
+            // therefore always wins over a manufacturer entry, even one whose discount does not
+            // convert, and ColSDisc is set only from one of these two lookups.
+            DataRow[] disPrd = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + dr_StockProduct[0]["sysprd"].ToString() + "' and distyp = '2'");
             try
             {
-                DataRow[] dis = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + dr_StockProduct[0]["sysprd"].ToString() + "' and distyp = '2'");
-                DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(dis[0]["disper"].ToString());
-                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(dis[0]["sqdisper"].ToString());
+                DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(disPrd[0]["disper"].ToString());
+                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(disPrd[0]["sqdisper"].ToString());
             }
             catch
             {
-                // This branch runs only after the product-level lookup threw. If no manufacturer
-                // entry matches either, ColDisc keeps whatever the steps above gave it and
-                // ColSDisc is left unchanged.
+                // This branch runs only after the product-level lookup threw. The manufacturer
+                // entry is used only when there is no product entry; otherwise, or when no
+                // manufacturer entry matches, ColSDisc is left unchanged.
                 DataRow[] dis = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + dr_StockProduct[0]["mfgid"].ToString() + "' and distyp = '1'");
-                if (dis.Length > 0)
+                if (disPrd.Length == 0 && dis.Length > 0)
                 {
                     DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(dis[0]["disper"].ToString());
                     DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(dis[0]["sqdisper"].ToString());
