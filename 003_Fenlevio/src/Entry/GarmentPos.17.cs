@@ -14,6 +14,17 @@ namespace Fenlevio.Entry
     {
         private void SaveUpDataSe(int sysno)
         {
+            for (int v = 0; v < DGVSaleInv.Rows.Count; v++)
+            {
+                if (DGVSaleInv.Rows[v].IsNewRow) continue;
+                int vBatch = 0;
+                object vCell = DGVSaleInv.Rows[v].Cells["ColBatchid"].Value;
+                if (vCell == null || !int.TryParse(vCell.ToString(), out vBatch) || vBatch == 0)
+                {
+                    MessageBox.Show("Blank Batch Should Not Allowed.Check Row " + (v + 1));
+                    return;
+                }
+            }
             CheckInvMast(dtSales);
             CheckInvTran(dtSales);
             DataTable getCPhrmscCashSales = dtSales;
@@ -82,16 +93,16 @@ namespace Fenlevio.Entry
             double Tax = txtTotalTax.Value;
             if (SaleTypeV == 2)
             {
-                sale = "orderno= '" + OrderNO + "',rem='" + rem1.Trim() + "',invno='" + invnoStr + "', town='" + PartyTown + "', addr1='" + add1Party + "',addr2='" + add2Party + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transamt='" + transport + "', name='" + Partyname + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
+                sale = "orderno= '" + OrderNO.Replace("'", "''") + "',rem='" + rem1.Trim().Replace("'", "''") + "',invno='" + invnoStr + "', town='" + PartyTown + "', addr1='" + add1Party.Replace("'", "''") + "',addr2='" + add2Party.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname.Replace("'", "''") + "',transamt='" + transport + "', name='" + Partyname.Replace("'", "''") + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
 
             }
             else if (SaleTypeV == 15)
             {
-                sale = "orderno= '" + OrderNO + "',rem='" + rem1.Trim() + "',invno='" + invnoStr + "', town='" + PartyTown + "',addr1='" + add1Party + "',addr2='" + add2Party + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transamt='" + transport + "',name='" + Partyname + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
+                sale = "orderno= '" + OrderNO.Replace("'", "''") + "',rem='" + rem1.Trim().Replace("'", "''") + "',invno='" + invnoStr + "', town='" + PartyTown + "',addr1='" + add1Party.Replace("'", "''") + "',addr2='" + add2Party.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname.Replace("'", "''") + "',transamt='" + transport + "',name='" + Partyname.Replace("'", "''") + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
             }
             else
             {
-                sale = "orderno= '" + OrderNO + "',rem='" + rem1.Trim() + "',invno='" + invnoStr + "', town='" + PartyTown + "',addr1='" + add1Party + "',addr2='" + add2Party + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname + "',transamt='" + transport + "',name='" + Partyname + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
+                sale = "orderno= '" + OrderNO.Replace("'", "''") + "',rem='" + rem1.Trim().Replace("'", "''") + "',invno='" + invnoStr + "', town='" + PartyTown + "',addr1='" + add1Party.Replace("'", "''") + "',addr2='" + add2Party.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + tinnoParty + "',licno='" + licnoParty + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname='" + tranname.Replace("'", "''") + "',transamt='" + transport + "',name='" + Partyname.Replace("'", "''") + "',invamt='" + invamt + "',discper='" + Disc + "',invform='" + flag + "',fn_sysid='" + PartyId + "',slm_id='" + slmidGlobal + "',crid='" + GCrNoteId2 + "',cramt='0',drid='" + GDrNoteId2 + "',dramt='0',saletax='" + Tax + "'";
             }
 
             DataRow[] dr1 = QblDs.Tables["SalesFind"].Select("sysno = '" + sysno + "'");
@@ -279,7 +290,7 @@ namespace Fenlevio.Entry
                         {
                             if (transno != "" && Selbilqty + Freeqty == 0)
                             {
-                                string strupdate = "unitid='" + selunit + "',Remarks='" + Remarkstr.Trim() + "',stype='" + Selstype + "',slno='" + srno + "',batchno='" + selBatch + "',qty=" + Selbilqty + ",retrate=" + Selretrate + ",mrp=" + Selmrp + ",disamnt =" + Seldiscamt + ",disper=" + discper + ",amt=" + SelAmount + " ,batchid=" + batchgobal + ",taxid='" + Taxid + "',rq='" + selrqqty + "',free='" + Freeqty + "',fn_sysid='" + Fn_SysId + "',sqper='" + SdPer + "',sqamt='" + SdAmt + "',spldisamt='" + SplDiscAmt + "',othtax='" + SelVAT + "',RateVar='" + RateVar + "',ActualRt='" + ActualRt + "',slmid='" + slmidGlobal + "',expmnth='" + expdate + "'";
+                                string strupdate = "unitid='" + selunit + "',Remarks='" + Remarkstr.Trim().Replace("'", "''") + "',stype='" + Selstype + "',slno='" + srno + "',batchno='" + selBatch.Replace("'", "''") + "',qty=" + Selbilqty + ",retrate=" + Selretrate + ",mrp=" + Selmrp + ",disamnt =" + Seldiscamt + ",disper=" + discper + ",amt=" + SelAmount + " ,batchid=" + batchgobal + ",taxid='" + Taxid + "',rq='" + selrqqty + "',free='" + Freeqty + "',fn_sysid='" + Fn_SysId + "',sqper='" + SdPer + "',sqamt='" + SdAmt + "',spldisamt='" + SplDiscAmt + "',othtax='" + SelVAT + "',RateVar='" + RateVar + "',ActualRt='" + ActualRt + "',slmid='" + slmidGlobal + "',expmnth='" + expdate + "'";
                                 str[pcounter4] = "MBU~" + GlobalClass.GlobalMacAbr + "~" + strupdate + "~" + sysnoGlobal + "~" + srno + "~" + transno + "~0";
                                 pcounter4 = pcounter4 + 1;
                             }
@@ -287,7 +298,7 @@ namespace Fenlevio.Entry
                             {
                                 if (transno != "")
                                 {
-                                    string strupdate = "unitid='" + selunit + "',Remarks='" + Remarkstr.Trim() + "',stype='" + Selstype + "',slno='" + srno + "',batchno='" + selBatch + "',qty=" + Selbilqty + ",retrate=" + Selretrate + ",mrp=" + Selmrp + ",disamnt =" + Seldiscamt + ",disper=" + discper + ",amt=" + SelAmount + " ,batchid=" + batchgobal + ",taxid='" + Taxid + "',rq='" + selrqqty + "',free='" + Freeqty + "',fn_sysid='" + Fn_SysId + "',sqper='" + SdPer + "',sqamt='" + SdAmt + "',spldisamt='" + SplDiscAmt + "',othtax='" + SelVAT + "',RateVar='" + RateVar + "',ActualRt='" + ActualRt + "',slmid='" + slmidGlobal + "',expmnth='" + expdate + "'";
+                                    string strupdate = "unitid='" + selunit + "',Remarks='" + Remarkstr.Trim().Replace("'", "''") + "',stype='" + Selstype + "',slno='" + srno + "',batchno='" + selBatch.Replace("'", "''") + "',qty=" + Selbilqty + ",retrate=" + Selretrate + ",mrp=" + Selmrp + ",disamnt =" + Seldiscamt + ",disper=" + discper + ",amt=" + SelAmount + " ,batchid=" + batchgobal + ",taxid='" + Taxid + "',rq='" + selrqqty + "',free='" + Freeqty + "',fn_sysid='" + Fn_SysId + "',sqper='" + SdPer + "',sqamt='" + SdAmt + "',spldisamt='" + SplDiscAmt + "',othtax='" + SelVAT + "',RateVar='" + RateVar + "',ActualRt='" + ActualRt + "',slmid='" + slmidGlobal + "',expmnth='" + expdate + "'";
                                     str[pcounter4] = "MBU~" + GlobalClass.GlobalMacAbr + "~" + strupdate + "~" + sysnoGlobal + "~" + srno + "~" + transno + "~" + (Selbilqty + Freeqty);
                                     pcounter4 = pcounter4 + 1;
                                 }
@@ -297,7 +308,7 @@ namespace Fenlevio.Entry
                     if (transno == "" || transno == "0")
                     {
                         string fields = "batchno,qty,retrate,Usrid,mrp,disamnt,amt,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,othtax,Remarks,RateVar,ActualRt,slmid,unitid,expmnth";
-                        string strinsert = "'" + selBatch + "','" + Selbilqty + "','" + Selretrate + "'," + GlobalClass.GlobalUserID + "," + Selmrp + "," + Seldiscamt + "," + SelAmount + ",'" + Selstype + "'," + Taxid + "," + srno + "," + batchgobal + "," + discper + "," + Freeqty + "," + selrqqty + ",'" + Fn_SysId + "','" + GlobalClass.GlobalBrID + "','" + SdPer + "','" + SdAmt + "','" + SplDiscAmt + "','" + SelVAT + "','" + Remarkstr.Trim() + "','" + RateVar + "','" + ActualRt + "','" + slmidGlobal + "','" + selunit + "','" + expdate + "'";
+                        string strinsert = "'" + selBatch.Replace("'", "''") + "','" + Selbilqty + "','" + Selretrate + "'," + GlobalClass.GlobalUserID + "," + Selmrp + "," + Seldiscamt + "," + SelAmount + ",'" + Selstype + "'," + Taxid + "," + srno + "," + batchgobal + "," + discper + "," + Freeqty + "," + selrqqty + ",'" + Fn_SysId + "','" + GlobalClass.GlobalBrID + "','" + SdPer + "','" + SdAmt + "','" + SplDiscAmt + "','" + SelVAT + "','" + Remarkstr.Trim().Replace("'", "''") + "','" + RateVar + "','" + ActualRt + "','" + slmidGlobal + "','" + selunit + "','" + expdate + "'";
                         str[pcounter4] = "MBI~" + fields + "~" + strinsert + "~" + sysnoGlobal + "~" + srno + "~0~" + (Selbilqty + Freeqty);
                         pcounter4 = pcounter4 + 1;
                     }
