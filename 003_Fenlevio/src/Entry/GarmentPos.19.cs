@@ -129,17 +129,19 @@ public partial class GarmentPos : Form
         private void InvTaxInfoData(string CurrentSysNo)
         {
             SqlTransaction sqlTransaction = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
             SqlParameter sqlParameter = new SqlParameter();
             SqlCommand sqlComm = new SqlCommand();
             sqlComm.Connection = GlobalClassSqlSev.Sqlcon;
             sqlComm.Transaction = sqlTransaction;
             sqlComm.Parameters.AddWithValue("@sysno", CurrentSysNo ?? "");
+            sqlComm.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
 
             sqlParameter = sqlComm.CreateParameter();
             
-            sqlComm.CommandText = "delete from invtaxinfo  where  sysno=@sysno";
+            sqlComm.CommandText = "delete from invtaxinfo  where  sysno=@sysno and brnid=@brnid";
             
-            sqlComm.Parameters.Add(sqlParameter);
             sqlComm.ExecuteNonQuery();
 
             sqlParameter = sqlComm.CreateParameter();
@@ -147,7 +149,7 @@ public partial class GarmentPos : Form
             "select invtran.sysno, invtran.taxid, invtran.brnid, sum(invtran.amt-(Invtran.saltax+invtran.taxsuf+Invtran.othtax)) prdvalue, sum(Invtran.saltax+invtran.taxsuf+Invtran.othtax) taxamt, sum((Invtran.mrp/invtran.unitid)* round(qty*unitid +  (qty- round(qty))*1000)) mrpamt" +
             ",'0' as drnote,'0' as crnote " +
             "from Invtran, Invmaster " +
-            "where invmaster.brnid = 18 and invmaster.locide=@sysno " +
+            "where invmaster.brnid = @brnid and invmaster.locide=@sysno " +
             " and invmaster.vctype = 1 and invtran.sysno = invmaster.locide " +
             "group by invtran.sysno, invtran.taxid, invtran.brnid ";
 
@@ -155,6 +157,12 @@ public partial class GarmentPos : Form
             sqlComm.Parameters.Add(sqlParameter);
 
             sqlTransaction.Commit();
+            }
+            catch
+            {
+                sqlTransaction.Rollback();
+                throw;
+            }
 
         }
         private void UpdateSales(string LocalFile, string ServerRtnFile, string data, int sysno, int VcType, string RcvDt, string InvDt, string CurDt)
@@ -173,6 +181,8 @@ public partial class GarmentPos : Form
                                       InvDt + "~" + CurDt;
             FileStream fs = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs);
+            try
+            {
             sw.WriteLine(Msg);
             int x1 = 0;
             while (str[x1] != null)
@@ -232,7 +242,11 @@ public partial class GarmentPos : Form
                                       InvDt + "~" + CurDt;
                 sw.WriteLine(data2);
             }
-            sw.Close();
+            }
+            finally
+            {
+                sw.Close();
+            }
             FileInfo f = new FileInfo(LocalFile);
             GlobalClass.Compress(f);
             WebClient client = new WebClient();
@@ -285,7 +299,10 @@ public partial class GarmentPos : Form
                         GlobalClass.navi(e, txtPatient);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Message");
+                }
             }
         }
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
