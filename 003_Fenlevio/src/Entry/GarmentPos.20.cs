@@ -124,7 +124,7 @@ namespace Fenlevio.Entry
             // This query fills this.csDt with one row for each sale invoice (vctype 1) of the
             // current branch whose invdt lies in the range. The row count is kept right after it,
             // so that later rows can be told apart.
-            adapt = new SqlDataAdapter("select invno,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between @FrmDt and @ToDt and vctype=1 and brnid=@BrnId  order by sysno desc", GlobalClassSqlSev.Sqlcon);
+            adapt = new SqlDataAdapter("select invno,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,convert(nvarchar(20),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between @FrmDt and @ToDt and vctype=1 and brnid=@BrnId  order by sysno desc", GlobalClassSqlSev.Sqlcon);
             adapt.SelectCommand.Parameters.AddWithValue("@FrmDt", Convert.ToString(GlobalClass.DMY_To_YMD(FrmDt)));
             adapt.SelectCommand.Parameters.AddWithValue("@ToDt", Convert.ToString(GlobalClass.DMY_To_YMD(ToDt)));
             adapt.SelectCommand.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID));
@@ -162,10 +162,14 @@ namespace Fenlevio.Entry
             dataView.RowFilter = "Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%'";
             dgvsale.DataSource = dataView;
             // Only rows past the first query's count get the blue colour, and those come from the
-            // find query. This assumes the grid keeps the DataView's own order.
-            for (int i = rowCount; i < dgvsale.Rows.Count; i++)
+            // find query. Each grid row is matched to its table row, so filtering does not matter.
+            for (int i = 0; i < dgvsale.Rows.Count; i++)
             {
-                dgvsale.Rows[i].DefaultCellStyle.BackColor = Color.LightSkyBlue;
+                DataRowView drv = dgvsale.Rows[i].DataBoundItem as DataRowView;
+                if (drv != null && this.csDt.Rows.IndexOf(drv.Row) >= rowCount)
+                {
+                    dgvsale.Rows[i].DefaultCellStyle.BackColor = Color.LightSkyBlue;
+                }
             }
             // The headers are set only when the filter leaves at least one row. With no rows the
             // method returns false and the column setup stays as it was.
@@ -227,9 +231,8 @@ namespace Fenlevio.Entry
                     }
                     if (e.KeyCode == Keys.Down)
                     {
-                        // The upper bound lets rowindx reach Rows.Count, which is past the last
-                        // row. The exception this raises is swallowed by the empty catch below.
-                        if (rowindx < DGVSaleInv.Rows.Count)
+                        // The upper bound keeps rowindx on the last row at most.
+                        if (rowindx < DGVSaleInv.Rows.Count - 1)
                         {
                             rowindx += 1;
                         }
