@@ -59,16 +59,16 @@ namespace Fenlevio.Entry
 			}
 			if (this.SaleTypeV == 2)
 			{
-                sSql = "select LocIde,invmaster.Sys,challan as ChlNo, invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1,Name,Town,orderno,"
+                sSql = "select LocIde,invmaster.Sys,challan as ChlNo, invno,convert(nvarchar(20),chdt,103) as invdt,convert(nvarchar(20),chdt,101) as invdt1,Name,Town,orderno,"
 					+ "round(invamt,2) as invamt,case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,"
-					+ "invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac"
+					+ "invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, left(sys,1) as mac"
 					+ " from invmaster where chdt >= @FromDate and chdt <=@ToDate and vctype=@VcType and brnid=@BrnId   order by mac, sys desc";
 			}
 			else
 			{
-				sSql = "select LocIde,invmaster.Sys,challan as ChlNo,invno,strftime('%d/%m/%Y', invdt) as invdt,strftime('%m/%d/%Y', invdt) as invdt1,Name,Town,orderno,"
+				sSql = "select LocIde,invmaster.Sys,challan as ChlNo,invno,convert(nvarchar(20),invdt,103) as invdt,convert(nvarchar(20),invdt,101) as invdt1,Name,Town,orderno,"
 					+ "round(invamt,2) as invamt, case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,"
-					+ "invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac"
+					+ "invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, left(sys,1) as mac"
 					+ " from invmaster where invdt >= @FromDate and invdt <=@ToDate and vctype=@VcType and brnid=@BrnId  order by mac, sys desc";
 			}
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
@@ -271,9 +271,10 @@ namespace Fenlevio.Entry
 						// new 5 gives 3 put back.
 						if (d6 == 0m || d5 == d6)
 						{
-							// Here d4 is computed but not written, unlike the matching branch
-							// below that stores it.
+							// Here the new quantity is taken off the stock left after the
+							// reversal above.
 							d4 = d2 - d5;
+							array2[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(array2[0]["ClStk"].ToString()), d7) - d5, d7);
 						}
 						else if (d6 > d5)
 						{
@@ -315,10 +316,11 @@ namespace Fenlevio.Entry
 					{
 						DataRow[] array4 = null;
 						// Select returns an empty array rather than throwing when nothing matches,
-						// so this catch only runs if the filter itself fails.
+						// so the first row is read here to reach the catch when none is found.
 						try
 						{
 							array4 = GlobalDataTable.BatchInfoDt.Select("batchid = '" + this.BatchIDGlbOld + "'");
+							array4[0]["ClStk"].ToString();
 						}
 						catch
 						{
