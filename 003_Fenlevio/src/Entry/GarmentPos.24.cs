@@ -39,10 +39,11 @@ namespace Fenlevio.Entry
 			cacr = cmbcrd.SelectedIndex + 1;
 			int num2 = Fn_sysid;
 			string drid = txtDoctorName.Text.Trim();
-			// Convert.ToDecimal throws FormatException on an empty or non-numeric subtotal or
-			// transport amount. This happens before any row is touched.
+			// Convert.ToDecimal throws FormatException on an empty or non-numeric subtotal or a
+			// non-numeric transport amount; a blank transport amount counts as 0. This happens
+			// before any row is touched.
 			decimal num3 = Convert.ToDecimal(txtsubtotal.Text.ToString());
-			decimal cramt = Convert.ToDecimal(txtrt.Text);
+			decimal cramt = (txtrt.Text.Trim() == "") ? 0m : Convert.ToDecimal(txtrt.Text);
 			string text6 = txtPatient.Text.ToString();
 			decimal num4 = Convert.ToDecimal(txttot.Value);
 			int num5 = GlobalClass.GlobalAcYear;
