@@ -115,6 +115,7 @@ namespace Fenlevio.Entry
                             if (rowsInsertedlog[v]["Usrid"].ToString() == row["Usrid"].ToString())
                             {
                                 rrr[0]["LogRmk"] = rrr[0]["LogRmk"] + "Batch changed.  ^ ";
+                                c = 1;
                             }
                             else
                             {
@@ -265,9 +266,9 @@ namespace Fenlevio.Entry
                 {
                     // When the entered value is 0, strQty stays 0, so both case and loose are set
                     // to 0.
-                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                    if (e.FormattedValue.ToString() != "" && Convert.ToDouble(e.FormattedValue) != 0)
                     {
-                        strQty = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                        strQty = Convert.ToDecimal(e.FormattedValue);
                         // For example, with DecDvdr 100, an entry of 3.25 gives case 3 and loose
                         // 25.
                         qtyLtr = Convert.ToDouble((strQty - Decimal.Truncate(strQty)) * GlobalClass.DecDvdr);
