@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using Fenlevio.Reports;
@@ -63,6 +64,7 @@ namespace Fenlevio.Entry
                     Qry = "select invno, strftime('%d/%m/%Y', invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town, tin, licno, invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', OrderDt) as OrderDt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid as unitid,qty,free                ,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt,                 amt, chlno, strftime('%d/%m/%Y', chldt) as chldt,                remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,                 company ,compadd ,compadd1 ,compadd2 ,comptown,                 comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,                complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,                comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin,                 stockinfo.barcode as prdcode, unqbarcd,                 sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.locide as Id                from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype                where invmaster.brnid = @brnid  and                 invmaster.locIde in(" + SaleIdsLoc + ")and                 invmaster.locIde=invtran.sysno and batchinfo.batchid = invtran.batchid and                 stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid                 and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and                 stktype = stype and taxmast.taxid = invtran.taxid";
                 }
 
+                Qry = Regex.Replace(Qry, @"strftime\('%d/%m/%Y',\s*(\w+)\)", "convert(varchar(10), $1, 103)");
                 SqlDataAdapter ad = new SqlDataAdapter();
                 ad = new SqlDataAdapter(Qry, GlobalClassSqlSev.Sqlcon);
                 ad.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID + "");
@@ -94,6 +96,8 @@ namespace Fenlevio.Entry
             catch
             {
                 MessageBox.Show("Check Report Path");
+                rpt.Dispose();
+                repForm.Dispose();
                 return;
             }
             rpt.SetDataSource(DvPrint);
@@ -110,6 +114,9 @@ namespace Fenlevio.Entry
             {
                 rpt.PrintToPrinter(1, true, 1, 9999);
             }
+            rpt.Close();
+            rpt.Dispose();
+            repForm.Dispose();
 
         }
 
