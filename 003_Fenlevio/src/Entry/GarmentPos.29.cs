@@ -14,10 +14,12 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Moves the selection in the customer grid with the arrow and page keys and copies the
         /// chosen name into txtPatient. SelRowIndex stays between 0 and Rows.Count - 1 at each
-        /// step, so an empty grid would still index row 0.
+        /// step, and an empty grid is left as it is.
         /// </summary>
         private void txtDoctor_KeyDown(object sender, KeyEventArgs e)
         {
+            if (dgvDoctor.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
 
@@ -127,6 +129,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaleReturnToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (DGVSaleInv.CurrentRow == null)
+                return;
             StypeG = 8;
             decimal PackVal=0;
             if (DGVSaleInv.CurrentRow.Cells["ColUnit"].Value!=null)
