@@ -106,6 +106,7 @@ namespace Fenlevio.Entry
         int FlgEdit = 0;
         int DwAD = 0;
         bool SaveInvStatus = true;
+        Font headerFont = null;
 
         //------------------------------------ New Variables ------------------------------------------//
         DataTable csDt = new DataTable();
@@ -542,7 +543,7 @@ namespace Fenlevio.Entry
                     // empty grid has no row, and Rows.Count - 1 would be -1.
                     DGVSaleInv.AllowUserToAddRows = true;
                     DGVSaleInv.Enabled = true;
-                    Font style = new Font("Arial", 10, FontStyle.Bold);
+                    Font style = headerFont ?? (headerFont = new Font("Arial", 10, FontStyle.Bold));
                     DGVSaleInv.ColumnHeadersDefaultCellStyle.Font = style;
                     DGVSaleInv.Focus();
                     DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["ColPrdName"];
