@@ -557,8 +557,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// The name and id are taken from SelRowIndex, the keyboard selection, not from the clicked
-        /// row. The clicked row index is used only when the text comes out empty. Any exception is
+        /// The name and id are taken from the clicked row, not from SelRowIndex, the keyboard
+        /// selection. The clicked row index is used again when the text comes out empty. Any exception is
         /// swallowed, so a bad row just leaves the fields as they are.
         /// </summary>
         private void DgvDoctor_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -568,10 +568,10 @@ namespace Fenlevio.Entry
                 if (dgvDoctor.CurrentRow.Selected)
                 {
                     int index = e.RowIndex;
-                    txtDoctorName.Text = dgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    txtDoctorName.Text = dgvDoctor.Rows[index].Cells["Name"].Value.ToString();
+                    if (dgvDoctor.Rows[index].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = Convert.ToInt32(dgvDoctor.Rows[index].Cells["DocId"].Value.ToString());
                     }
                     PanelDoc.Visible = false;
                     PanelDoctor.Visible = false;
