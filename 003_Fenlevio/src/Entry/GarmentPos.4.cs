@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
                     s = chklPrdLis.Items[chklPrdLis.CheckedIndices[j]].ToString();
                 }
                 catch
-                { }
+                { j1 = -1; }
                 if (i == j1)
                 {
                     switch (s)
@@ -287,6 +287,7 @@ namespace Fenlevio.Entry
                         case "Disc%":
                             
                             wd = Convert.ToInt32(DGVSaleInv.Columns["ColDisc"].FillWeight);
+                            DGVSaleInv.Columns["ColDisc"].Visible = false;
                             UpConfigQry = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='3' and ColName='ColDisc'";
                             UpConfigTx = "MU" + "~" + UpConfigQry + "~" + GlobalClass.GlobalBrID + "~" + MachineName + "~" + frstptn;
                             UpConfTx.WriteLine(UpConfigTx);
