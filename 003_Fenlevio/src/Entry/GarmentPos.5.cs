@@ -375,9 +375,10 @@ namespace Fenlevio.Entry
                     // The expiry cell is read as MM/YY. It is combined with the invoice day and
                     // the invoice year's century. For example, invoice 15/03/2024 with expiry
                     // "06/24" gives 15/06/2024. If that day does not exist in the expiry month
-                    // (such as the 31st in June), the parse fails and the entry is reported as
-                    // invalid.
-                    Dt1 = Convert.ToDateTime(exprday + "/" + exNewDt[0] + "/" + exprYr.Substring(0, 2) + exNewDt[1], Ci);
+                    // (such as the 31st in June), the last day of that month is used.
+                    int exLastDay = DateTime.DaysInMonth(Convert.ToInt32(exprYr.Substring(0, 2) + exNewDt[1]), Convert.ToInt32(exNewDt[0]));
+                    string exDay = Convert.ToInt32(exprday) > exLastDay ? exLastDay.ToString() : exprday;
+                    Dt1 = Convert.ToDateTime(exDay + "/" + exNewDt[0] + "/" + exprYr.Substring(0, 2) + exNewDt[1], Ci);
                 }
                 catch
                 {
