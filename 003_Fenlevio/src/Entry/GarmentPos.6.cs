@@ -160,10 +160,9 @@ namespace Fenlevio.Entry
                                 batchidGlobal = DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
                                 LocBatchidGlobal = DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
                             }
-                            // This reads ColBatchid.Value directly, so a null batch id throws here
-                            // and the handler stops in the catch; "" or "0" marks the row red as
+                            // A null batch id reads as "" here; "" or "0" marks the row red as
                             // having no batch.
-                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "" || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "0")
+                            if (Convert.ToString(DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value) == "" || Convert.ToString(DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value) == "0")
                             {
                                 DGVSaleInv.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Red;
                             }
@@ -174,9 +173,8 @@ namespace Fenlevio.Entry
                                 PrdClStk = Convert.ToDecimal(GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColClStk"].Value), PrdUnit));
                             }
                             // When the grid has no closing stock for the line, the stock in the
-                            // batch table is used instead; eNAl[0] needs at least one matching
-                            // batch row.
-                            if (PrdClStk == 0)
+                            // batch table is used instead when a matching batch row exists.
+                            if (PrdClStk == 0 && eNAl.Length > 0)
                             {
                                 PrdClStk = Convert.ToDecimal(GlobalClass.Qnty2Lose(Convert.ToDecimal(eNAl[0]["ClStk"].ToString()), PrdUnit));
                             }
@@ -185,15 +183,16 @@ namespace Fenlevio.Entry
                             BalQty = Netqtyqnty + SumQty;
                             // Available stock is the batch stock plus totQntyG, both in loose
                             // units; e.g. stock 6 and totQntyG 0 against a need of 10 goes into
-                            // the shortfall branch.
-                            if (!(BalQty <= Convert.ToDecimal(GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), PrdUnit)) + PrdClStk))
+                            // the shortfall branch. A line with no matching batch row has no
+                            // batch stock to adjust there.
+                            if (eNAl.Length > 0 && !(BalQty <= Convert.ToDecimal(GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), PrdUnit)) + PrdClStk))
                             {
                                 #region Batching
                                 // With negative stock allowed, the batch stock is just reduced by
                                 // the sold quantity and may go below zero.
                                 if (GlobalClass.AllowNegStk)
                                 {
-                                    eNAl[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColClStk"].Value), PrdUnit) - Netqtyqnty, PrdUnit);
+                                    eNAl[0]["ClStk"] = GlobalClass.Lose2Qnty(PrdClStk - Netqtyqnty, PrdUnit);
                                 }
                                 else if (StypeG == 1)
                                 {
@@ -310,12 +309,12 @@ namespace Fenlevio.Entry
                                 {
                                     // StypeG 8 adds the quantity back to the batch stock instead
                                     // of removing it.
-                                    eNAl[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(PrdClStk), PrdUnit) + BalQty, PrdUnit);
+                                    eNAl[0]["ClStk"] = GlobalClass.Lose2Qnty(PrdClStk + BalQty, PrdUnit);
                                 }
                                 else if (StypeG == 11)
                                 {
                                     // StypeG 11 updates cldfstk instead of ClStk.
-                                    eNAl[0]["cldfstk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(PrdClStk), PrdUnit) + BalQty, PrdUnit);
+                                    eNAl[0]["cldfstk"] = GlobalClass.Lose2Qnty(PrdClStk + BalQty, PrdUnit);
                                 }
                                 #endregion
                             }
