@@ -237,8 +237,8 @@ namespace Fenlevio.Entry
                         this.colindx = this.DGVSaleInv.Columns["ColPrdName"].Index;
                         GlobalClass.SetRowIndex = 0;
                     }
-                    // The search text is rebuilt from this key alone, so each key press searches
-                    // on one character, not on the text typed so far.
+                    // A key typed in the grid begins a new search: the focus then goes to
+                    // txtProduct, whose KeyPress adds the keys that follow to gbstr.
                     this.gbstr = "";
                     this.gbstr += e.KeyChar.ToString();
                     // A lone space repeats the last search that matched a product.
@@ -258,16 +258,13 @@ namespace Fenlevio.Entry
                     string filterText = (this.gbstr ?? "").Replace("'", "''");
                     if (this.SaleTypeV == 15)
                     {
-                        // The filter is only replaced while the view still has rows. Once a filter
-                        // matches nothing, later keys cannot change it from here.
-                        if (this.dvStkPrd.Count > 0)
+                        // The filter is replaced on every key, even after a filter matched nothing.
                         {
                             this.dvStkPrd.RowFilter = "prdname like '" + filterText + "%' and mfgid='" + this.mfridGlobal + "' ";
                         }
                     }
                     else
                     {
-                        if (this.dvStkPrd.Count > 0)
                         {
                             this.dvStkPrd.RowFilter = "prdname like '" + filterText + "%' ";
                         }
