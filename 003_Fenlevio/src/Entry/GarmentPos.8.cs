@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
 				{
 					taxId = Convert.ToInt32(row.Cells["Coltaxid"].Value);
 				}
-				if (row.Cells["Coltaxid"].Value.ToString().Equals(taxId.ToString()))
+				if (row.Cells["Coltaxid"].Value != null && row.Cells["Coltaxid"].Value.ToString().Equals(taxId.ToString()))
 				{
 					decimal amount = new decimal(0);
 					decimal taxAmount = new decimal(0);
@@ -270,7 +270,7 @@ namespace Fenlevio.Entry
 					return;
 				}
 				// Moving in the batch list updates the batch and product ids and the stock shown.
-				if (DgvBatch.Rows.Count > 0)
+				if (DgvBatch.Rows.Count > GlobalClass.SetRowIndex)
 				{
 					DgvBatch.Rows[GlobalClass.SetRowIndex].Cells["mrp"].Selected = true;
 					DgvBatch.CurrentCell = DgvBatch.Rows[GlobalClass.SetRowIndex].Cells["mrp"];
