@@ -35,7 +35,7 @@ namespace Fenlevio.Entry
             } 
             // These characters have special meaning inside a LIKE pattern in a RowFilter, so they
             // are dropped before they reach gbstr.
-            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')
+            if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '*')
             {
                 e.Handled = true;
                 return;
@@ -291,7 +291,8 @@ namespace Fenlevio.Entry
                 {
                     // No batch matches, so the last typed character is removed from gbstr and the
                     // grid keeps its previous filter.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    if (gbstr.Length > 0)
+                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
                 }
                 else
                 {
