@@ -45,9 +45,8 @@ namespace Fenlevio.Entry
                     string q1 = txtNote.Text;
                     // The note is expected to look like "a/b/c". addr1 and addr2 take parts 0 and
                     // 1, town and tin both take part 0, and licno takes part 2. A note with fewer
-                    // than three '/'-separated parts throws IndexOutOfRange here, and the outer
-                    // catch then skips the whole header write.
-                    words = q1.Split('/');
+                    // than three '/'-separated parts leaves the missing parts empty.
+                    words = (q1 + "//").Split('/');
                     string addr1G = words[0];
                     string addr2G = words[1];
                     string townG = "";
@@ -57,7 +56,7 @@ namespace Fenlevio.Entry
                     townG = r4[0];
                     string[] r5 = null;
                     string q3 = txtNote.Text;
-                    r5 = q3.Split('/');
+                    r5 = (q3 + "//").Split('/');
                     string tinG = r5[0];
                     string licnoG = r5[2];
                     int cridG = GCrNoteId;
