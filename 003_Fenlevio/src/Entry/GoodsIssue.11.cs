@@ -187,9 +187,14 @@ namespace Fenlevio.Entry
                         DGV_GodsIss.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
                 }
-                // RIndex is only set when a product matched. When nothing matches, the CSV values
-                // go into whatever row RIndex already pointed to, which is either the last added
-                // row or the row left by the key handler.
+                else
+                {
+                    DGV_GodsIss.AllowUserToAddRows = false;
+                    DGV_GodsIss.Rows.Add(1);
+                    RIndex = DGV_GodsIss.Rows.Count - 1;
+                }
+                // Every imported line gets its own row. When nothing matches, the row is left
+                // blank and the CSV values are written into it.
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_GodsIss, flgSm);
                 
                 gbstr = Mfg;
