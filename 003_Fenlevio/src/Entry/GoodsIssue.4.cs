@@ -58,7 +58,7 @@ namespace Fenlevio.Entry
 
 
                 // A unit id of 0 is stored as 1, so the unit column is never 0.
-                if ((drow[0]["unitid"] == null) || (Convert.ToDouble(drow[0]["unitid"].ToString()) == 0))
+                if ((drow[0]["unitid"] == null) || (drow[0]["unitid"] == DBNull.Value) || (Convert.ToDouble(drow[0]["unitid"].ToString()) == 0))
                 {
                     DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
                 }
@@ -198,9 +198,9 @@ namespace Fenlevio.Entry
                 // sysprd1 once and then resets the flag.
                 flag = 2;
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Message");
             }
         }
 
@@ -246,7 +246,7 @@ namespace Fenlevio.Entry
             {
                 try
                 {
-                    if (DGV_Prd.CurrentRow.Selected)
+                    if (((DataGridView)sender).CurrentRow.Selected)
                     {
                         DGV_GodsIss.Enabled = true;
                         PanelPrd.Visible = false;
@@ -341,13 +341,13 @@ namespace Fenlevio.Entry
             {
                 Godwnto = cmbGodwnTo.SelectedValue.ToString();
             }
-            catch { }
+            catch { MessageBox.Show("Godown To Is Not Valid", "Message"); cmbGodwnTo.Focus(); return; }
             string Godwnfrom = "0";
             try
             {
                 Godwnfrom = cmbGodwnFrom.SelectedValue.ToString();
             }
-            catch { }
+            catch { MessageBox.Show("Godown From Is Not Valid", "Message"); cmbGodwnFrom.Focus(); return; }
             int br = GlobalClass.GlobalBrID;
 
             string rem = txtNote.Text.Trim();
@@ -356,6 +356,8 @@ namespace Fenlevio.Entry
             // The master update and all line inserts and updates share one transaction, committed
             // only after the last row.
             trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
 
 
             SqlCommand sql_cmnd = new SqlCommand();
@@ -483,6 +485,12 @@ namespace Fenlevio.Entry
                 }
             }
             trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
             Clear();
         }
 
@@ -502,6 +510,9 @@ namespace Fenlevio.Entry
             }
             catch 
             { 
+                MessageBox.Show("Godown To Is Not Valid", "Message");
+                cmbGodwnTo.Focus();
+                return;
                 
             }
             string Godwnfrom = "0";
@@ -511,6 +522,9 @@ namespace Fenlevio.Entry
             }
             catch 
             { 
+                MessageBox.Show("Godown From Is Not Valid", "Message");
+                cmbGodwnFrom.Focus();
+                return;
                 
             }
             int br = GlobalClass.GlobalBrID;
@@ -533,7 +547,12 @@ namespace Fenlevio.Entry
             // column and becomes the IssId of every line.
             xyz = "insert into IssueMast(" + fields + ") values (" + value + ");select scope_identity() as LastId";
 
+            SqlTransaction trans;
+            trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
             SqlDa = new SqlDataAdapter(xyz, GlobalClassSqlSev.Sqlcon);
+            SqlDa.SelectCommand.Transaction = trans;
             SqlDa.SelectCommand.Parameters.AddWithValue("@usrid", (object)GlobalClass.GlobalUserID ?? "");
             SqlDa.SelectCommand.Parameters.AddWithValue("@BrnId", br);
             SqlDa.SelectCommand.Parameters.AddWithValue("@sys", vno);
@@ -543,15 +562,12 @@ namespace Fenlevio.Entry
             SqlDa.SelectCommand.Parameters.AddWithValue("@issdt", dt);
             SqlDa.SelectCommand.Parameters.AddWithValue("@usrdt", savedt);
 
-            // This master insert runs before the transaction starts, so it is kept even if the
+            // This master insert runs inside the transaction, so it is undone if the
             // line inserts below fail.
             SqlDa.Fill(DsID);
 
             LocIssIdGlobal = DsID.Tables[0].Rows[0].ItemArray[DsID.Tables[0].Columns.IndexOf("LastId")].ToString();
             
-            SqlTransaction trans;
-            trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
-
             SqlCommand sql_cmnd = new SqlCommand();
             sql_cmnd.Connection = GlobalClassSqlSev.Sqlcon;
             sql_cmnd.Transaction = trans;
@@ -633,6 +649,12 @@ namespace Fenlevio.Entry
                 }
             }
             trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
             DGV_GodsIss.AllowUserToAddRows = false;
             // The backup file is deleted only after a successful commit. If the save throws, the
             // file is left for restore.
