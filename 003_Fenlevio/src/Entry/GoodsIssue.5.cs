@@ -30,10 +30,11 @@ namespace Fenlevio.Entry
                         CIndex = e.ColumnIndex;
                         if (DGV_GodsIss.CurrentCell == DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"])
                         {
-                            if (DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"].Value == null && Convert.ToDouble(DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"].Value) == 0 && Convert.ToDouble(DGV_GodsIss.Rows[RIndex].Cells["ColumnFree"].Value) == 0)
+                            if ((DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"].Value == null || Convert.ToDouble(DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"].Value) == 0) && Convert.ToDouble(DGV_GodsIss.Rows[RIndex].Cells["ColumnFree"].Value) == 0)
                             {
                                 DGV_GodsIss.CurrentCell = DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"];
                                 CIndex = DGV_GodsIss.Columns["ColumnQnty"].Index;
+                                return;
                             }
                             if (DGV_GodsIss.Rows[RIndex].Cells["ColumnQnty"].Value != null)
                             {
@@ -397,8 +398,8 @@ namespace Fenlevio.Entry
                     // uamt starts at 1, so a txonrt value outside 1 to 7 taxes a base of 1, not
                     // the line value.
                     decimal uamt = 1; int taxon = Convert.ToInt32(dataRead["txonrt"].ToString());
-                    int tqty = 0; if (dataRead["txonqty"].ToString() != 0.ToString() || dataRead["txonqty"] != null) { tqty = Convert.ToInt32(dataRead["txonqty"].ToString()); }
-                    int taxbfdis = 0; if (dataRead["txaftdisc"].ToString() != 0.ToString() || dataRead["txaftdisc"] != null) { taxbfdis = Convert.ToInt32(dataRead["txaftdisc"].ToString()); }
+                    int tqty = 0; if (dataRead["txonqty"].ToString() != 0.ToString() && dataRead["txonqty"] != DBNull.Value) { tqty = Convert.ToInt32(dataRead["txonqty"].ToString()); }
+                    int taxbfdis = 0; if (dataRead["txaftdisc"].ToString() != 0.ToString() && dataRead["txaftdisc"] != DBNull.Value) { taxbfdis = Convert.ToInt32(dataRead["txaftdisc"].ToString()); }
 
                     // The source store's position in cmbGodwnFrom (index + 1) picks the rate
                     // column. For any other value taxrate is not set in this row, so it keeps the
