@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
                         dv = new DataView(GlobalDataTable.ProductPurchase);
                         // This default prefix filter on name or code is replaced by one of the
                         // filters below, which always also restrict to the current branch.
-                        dv.RowFilter = "Product like '" + gbstr + "%' or PrdCode like '" + gbstr + "%'";
+                        dv.RowFilter = "Product like '" + SqlLiteralText(gbstr) + "%' or PrdCode like '" + SqlLiteralText(gbstr) + "%'";
                         string strfind = "";
                         // A comma splits the search into a name part and a pack part. For example,
                         // "PARA 5,10" gives name "PARA 5" and pack "10".
@@ -74,14 +74,14 @@ namespace Fenlevio.Entry
                                 // mfgidG.
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + strNameOnly.Substring(0, Spcind1) + "%' and product like '%" + strfind
-                                                   + "%' and prdpack like '" + strPackOnly.Trim() + "%'"
+                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
+                                                   + "%' and prdpack like '" + SqlLiteralText(strPackOnly.Trim()) + "%'"
                                                    + " and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + strNameOnly.Substring(0, Spcind1) + "%' and product like '%" + strfind
-                                               + "%' and prdpack like '" + strPackOnly.Trim() + "%'"
+                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
+                                               + "%' and prdpack like '" + SqlLiteralText(strPackOnly.Trim()) + "%'"
                                                + " and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -89,12 +89,12 @@ namespace Fenlevio.Entry
                             {
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + strNameOnly.Trim() + "%' and prdpack like '%" + strPackOnly.Trim()
+                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Trim()) + "%' and prdpack like '%" + SqlLiteralText(strPackOnly.Trim())
                                                   + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + strNameOnly.Trim() + "%' and prdpack like '%" + strPackOnly.Trim()
+                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Trim()) + "%' and prdpack like '%" + SqlLiteralText(strPackOnly.Trim())
                                                    + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -111,12 +111,12 @@ namespace Fenlevio.Entry
                                 strfind = gbstr.Substring(Spcind1, gbstr.Length - Spcind1); 
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + gbstr.Substring(0, Spcind1) + "%' and product like '%" + strfind
+                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
                                                    + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + gbstr.Substring(0, Spcind1) + "%' and product like '%" + strfind
+                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
                                                + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -124,11 +124,11 @@ namespace Fenlevio.Entry
                             {
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + gbstr.Trim() + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Trim()) + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + gbstr.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Trim()) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
 
                                 // The selection length covers the auto-completed part after the
@@ -166,8 +166,8 @@ namespace Fenlevio.Entry
                             // The untyped remainder after the matched text is selected, so the
                             // next keystroke overwrites the auto-completion instead of appending
                             // to it.
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strfind.ToUpper()) + strfind.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strfind) + strfind.Length);
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strfind, StringComparison.OrdinalIgnoreCase) + strfind.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strfind, StringComparison.OrdinalIgnoreCase) + strfind.Length);
                         }
                         else
                         {
@@ -184,7 +184,7 @@ namespace Fenlevio.Entry
                             gbstr = gbstr.Substring(0, gbstr.Length - 2);
                         
                         dv = new DataView(GlobalDataTable.BatchInfoDt);
-                        dv.RowFilter = "Barcode like '" + gbstr + "%'";
+                        dv.RowFilter = "Barcode like '" + SqlLiteralText(gbstr) + "%'";
 
                         // As with products, a key that gives no matching barcode is discarded.
                         if (dv.Count == 0)
@@ -258,10 +258,12 @@ namespace Fenlevio.Entry
                 DateTime today_dt = Convert.ToDateTime(temp_dy + "/" + temp_m + "/" + temp_y, provider);
                 try
                 {
-                    // The expiry date uses the issue day, the expiry month and the issue century.
+                    // The expiry date uses the issue day (or the last day of a shorter expiry
+                    // month), the expiry month and the issue century.
                     // For example, with issue date 15/06/2024 and expiry "08/24", this gives
                     // 15/08/2024.
-                    exp = Convert.ToDateTime(temp_dy + "/" + temp_d[0] + "/" + temp_y.Substring(0, 2) + temp_d[1], provider);
+                    DateTime expMonth = Convert.ToDateTime("01/" + temp_d[0] + "/" + temp_y.Substring(0, 2) + temp_d[1], provider);
+                    exp = expMonth.AddDays(Math.Min(txtIssueDt.Value.Day, DateTime.DaysInMonth(expMonth.Year, expMonth.Month)) - 1);
                 }
                 catch
                 {
@@ -648,7 +650,7 @@ namespace Fenlevio.Entry
 
             // The date is returned as dd/mm/yyyy text so the find box can match it by prefix. The
             // newest local id comes first.
-            strsql = "select IssIdL,'0' as 'IssId',sys as 'System No',strftime('%d/%m/%Y', Issdt) as 'Issue Date' from IssueMast where " +
+            strsql = "select IssIdL,'0' as 'IssId',sys as 'System No',convert(varchar(10), Issdt, 103) as 'Issue Date' from IssueMast where " +
                     " brnid=@brnid order by IssIdL desc ";
 
 
@@ -668,7 +670,7 @@ namespace Fenlevio.Entry
             DataView dv = new DataView(dtInv);
 
             // The find text matches the start of either the issue date text or the system number.
-            dv.RowFilter = "[Issue Date] like '" + this.txtFind.Text.Trim() + "%' or [System No] like '" + this.txtFind.Text.Trim() + "%' ";
+            dv.RowFilter = "[Issue Date] like '" + SqlLiteralText(this.txtFind.Text.Trim()) + "%' or [System No] like '" + SqlLiteralText(this.txtFind.Text.Trim()) + "%' ";
 
             DGV_Invoice.DataSource = dv;
             if (dv.Count > 0)
