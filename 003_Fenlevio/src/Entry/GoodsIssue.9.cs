@@ -12,9 +12,9 @@ namespace Fenlevio.Entry
         /// already in dtPurU for the same key is overwritten in place; otherwise a new row is
         /// appended. Calling this again with the same grid rewrites the same rows instead of
         /// duplicating them, provided the lines keep their order. The whole body is wrapped in a
-        /// catch that swallows everything. If any cell conversion throws, for example non-numeric
-        /// text in a rate or quantity cell, the remaining grid lines are not copied and no message
-        /// is shown.
+        /// catch that shows the error. If any cell conversion throws, for example non-numeric text
+        /// in a rate or quantity cell, the remaining grid lines are not copied and a message is
+        /// shown.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
         {
@@ -649,8 +649,9 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
