@@ -418,16 +418,19 @@ namespace Fenlevio.Entry
             {
                 MessageBox.Show("Insert Customer Phone No");
                 txtCustmPhNo.Focus();
+                return;
             }
             if (txtCustName.Text == "")
             {
                 MessageBox.Show("Insert Customer Name");
                 txtCustmPhNo.Focus();
+                return;
             }
             if (txtCustmAddr.Text == "")
             {
                 MessageBox.Show("Insert Customer Address");
                 txtCustmAddr.Focus();
+                return;
             }
 
             string sql = "";
@@ -511,6 +514,7 @@ namespace Fenlevio.Entry
             // instead.
             if (DgvCustomer.Rows.Count > 0)
             {
+                DgvCustomer.Visible = true;
                 DgvCustomer.Columns["BrnId"].Visible = false;
                 DgvCustomer.Columns["CustId"].Visible = false;
                 DgvCustomer.Columns["CustName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
