@@ -300,7 +300,10 @@ namespace Fenlevio.Entry
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                GlobalClass.flgTax = 0;
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
@@ -447,17 +450,22 @@ namespace Fenlevio.Entry
             this.Invoke(new MyDelegate(PrgBarCaption));
 
             String CadId = GlobalCadMembId;
-            String CadNo = txtMembCadNo.Text.ToString().Trim();
-            String CadName = txtCadName.Text.Trim();
-            String CadAdd1 = txtCadAdd.Text.Trim();
-            String CadAdd2 = txtCadAdd1.Text.Trim();
-            String CadTown = txtCadTown.Text.Trim();
-            String CadMob = txtCadMob.Text.Trim();
-            String DtBirth1 = GlobalClass.YYYY_MM_DD(txtCadDate);
-            String DtIssue1 = GlobalClass.YYYY_MM_DD(txtCadIssueDate);
-            Double CadAmt = txtCadAmt.Value;
-            Double Disc = txtDisc.Value;
-            Double DiscAmt = txtCadDiscAmt.Value;
+            String CadNo = "", CadName = "", CadAdd1 = "", CadAdd2 = "", CadTown = "", CadMob = "", DtBirth1 = "", DtIssue1 = "";
+            Double CadAmt = 0, Disc = 0, DiscAmt = 0;
+            this.Invoke((MethodInvoker)delegate
+            {
+                CadNo = txtMembCadNo.Text.ToString().Trim();
+                CadName = txtCadName.Text.Trim();
+                CadAdd1 = txtCadAdd.Text.Trim();
+                CadAdd2 = txtCadAdd1.Text.Trim();
+                CadTown = txtCadTown.Text.Trim();
+                CadMob = txtCadMob.Text.Trim();
+                DtBirth1 = GlobalClass.YYYY_MM_DD(txtCadDate);
+                DtIssue1 = GlobalClass.YYYY_MM_DD(txtCadIssueDate);
+                CadAmt = txtCadAmt.Value;
+                Disc = txtDisc.Value;
+                DiscAmt = txtCadDiscAmt.Value;
+            });
             int locid = GlobalClass.GlobalBrID;
 
             SqlCommand cmd = new SqlCommand();
@@ -478,6 +486,8 @@ namespace Fenlevio.Entry
             cmd.Parameters.AddWithValue("@LocId", GlobalCadLocId ?? "");
             // Member id "0" with a location id set updates that local record. If both are "0" a
             // new card is inserted. Any other member id updates by CadId.
+            try
+            {
             if (GlobalCadMembId == "0" && GlobalCadLocId != "0")
             {
                 cmd.CommandText = "update cardmast set CadNo=@CadNo,CadName=@CadName,CadAdd1=@CadAdd1,CadAdd2=@CadAdd2,CadTown=@CadTown,CadMob=@CadMob,CadMrgAnv=@CadMrgAnv,CadIssueDt=@CadIssueDt,CadAmt=@CadAmt,CadDisc=@CadDisc,CadDiscAmt=@CadDiscAmt where brnid=@BrnId and LocId=@LocId";
@@ -505,6 +515,13 @@ namespace Fenlevio.Entry
                 // Editing an existing member also deletes all of that card's CardTran rows.
                 cmd.CommandText = "delete from CardTran  where brnid=@BrnId and CadId=@CadId";
                 cmd.ExecuteNonQuery();
+            }
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error); });
+                return;
             }
 
             // The dialog is closed first, then the fields are cleared and the member table is
@@ -555,17 +572,22 @@ namespace Fenlevio.Entry
 
         private void tscmUpdOrd_Click(object sender, EventArgs e)
         {
+            var prevLocIde = locIdeGlobal; var prevLocIde1 = locIdeGlobal1; var prevSaleType = SaleTypeV; var prevSrvSaleInv = GlobalClass.GlobalSrvSaleInv;
             try
             {
                 // Reloads the order on the selected dining row as a local invoice (SaleTypeV 2,
-                // not a server invoice). Any failure, for example having no current row, is
-                // ignored.
+                // not a server invoice). On any failure, for example having no current row, the
+                // previous order id and sale type are restored and the error is shown.
                 locIdeGlobal = DgvDinning.CurrentRow.Cells["ColLocIde"].Value.ToString();
                 locIdeGlobal1 = locIdeGlobal; SaleTypeV = 2; GlobalClass.GlobalSrvSaleInv = false;
                 DispSingleSaleInvLoc();
                 flg = 0;
             }
-            catch { }
+            catch (Exception ex)
+            {
+                locIdeGlobal = prevLocIde; locIdeGlobal1 = prevLocIde1; SaleTypeV = prevSaleType; GlobalClass.GlobalSrvSaleInv = prevSrvSaleInv;
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void DGV_Sale_CellEndEdit(object sender, DataGridViewCellEventArgs e)
