@@ -36,7 +36,7 @@ namespace Fenlevio.Entry
 
                 // The check runs against the cached table list rather than the database, so it
                 // only sees tables already loaded or added here.
-                DataRow[] drTest = GlobalDataTable.DinnTblDt.Select("TableNo = '" + txtTableNo.Text.Trim() + "'");
+                DataRow[] drTest = GlobalDataTable.DinnTblDt.Select("TableNo = '" + txtTableNo.Text.Trim().Replace("'", "''") + "'" + (FlagDinTbl == 0 ? " and not (TblNoId = '" + TblNoIdG + "' and brnid='" + GlobalClass.GlobalBrID + "')" : ""));
                 if (drTest.Length > 0)
                 {
                     MessageBox.Show("This Table No Already Exist");
@@ -74,7 +74,7 @@ namespace Fenlevio.Entry
                         NewRowTbl["TblNoId"] = CountDinTbl.ToString();
                         NewRowTbl["brnid"] = GlobalClass.GlobalBrID;
                         NewRowTbl["TableNo"] = txtTableNo.Text.Trim();
-                        NewRowTbl["slmid"] = cmbWaiter.SelectedValue.ToString();
+                        NewRowTbl["slmid"] = Convert.ToString(cmbWaiter.SelectedValue);
                         GlobalDataTable.DinnTblDt.Rows.Add(NewRowTbl);
                         // The item's image index is the new row's position in the cached list.
                         liViwDinTbl.Items.Add(CountDinTbl.ToString(), txtTableNo.Text.Trim(), GlobalDataTable.DinnTblDt.Rows.Count - 1);
@@ -84,7 +84,7 @@ namespace Fenlevio.Entry
                         qrry = "Update DinTable set TableNo= @TableNo,slmid=@slmid WHERE TblNoId = @TblNoId and BrnId =@BrnId";
                         da = new SqlDataAdapter(@qrry, GlobalClassSqlSev.Sqlcon);
                         da.SelectCommand.Parameters.AddWithValue("@TableNo", txtTableNo.Text.Trim());
-                        da.SelectCommand.Parameters.AddWithValue("@slmid", cmbWaiter.SelectedValue.ToString());
+                        da.SelectCommand.Parameters.AddWithValue("@slmid", (object)cmbWaiter.SelectedValue ?? "");
                         da.SelectCommand.Parameters.AddWithValue("@TblNoId", (object)TblNoIdG ?? "");
                         da.SelectCommand.Parameters.AddWithValue("@BrnId", (object)GlobalClass.GlobalBrID ?? "");
                         da.Fill(db);
@@ -96,7 +96,7 @@ namespace Fenlevio.Entry
                         if (foundRows.Length > 0)
                         {
                             foundRows[0]["TableNo"] = txtTableNo.Text.Trim();
-                            foundRows[0]["slmid"] = cmbWaiter.SelectedValue.ToString();
+                            foundRows[0]["slmid"] = Convert.ToString(cmbWaiter.SelectedValue);
                         }
                     }
                     // Resets to add mode so the next save inserts unless a table is chosen for
