@@ -165,8 +165,10 @@ namespace Fenlevio.Entry
             SqlDataReader sqlrdr = null;
             // Lists open orders only, with vctype 2 and chlntrnsf 0. Lines are joined on chlno to
             // the master sysno and their quantities are summed per order.
-            SqlCommand sqlcmd = new SqlCommand("select challan,chdt,tranname,lrno,slm_id,discper, sum(qty) tqty, invamt, invmaster.sysno from invmaster, invtran where invmaster.vctype = 2 and chlntrnsf= 0 and invtran.chlno =  invmaster.sysno group by challan,chdt,tranname,lrno,slm_id,discper, invamt order by locide", GlobalClassSqlSev.Sqlcon);
+            SqlCommand sqlcmd = new SqlCommand("select challan,chdt,tranname,lrno,slm_id,discper, sum(qty) tqty, invamt, invmaster.sysno, invmaster.locide from invmaster, invtran where invmaster.vctype = 2 and chlntrnsf= 0 and invtran.chlno =  invmaster.sysno group by challan,chdt,tranname,lrno,slm_id,discper, invamt, invmaster.sysno, invmaster.locide order by locide", GlobalClassSqlSev.Sqlcon);
             sqlrdr = sqlcmd.ExecuteReader();
+            try
+            {
             while (sqlrdr.Read())
             {
                 // Rows are appended without clearing the grid first, so each call adds to the rows
@@ -180,9 +182,13 @@ namespace Fenlevio.Entry
                 DgvDinning.Rows[DgvDinning.Rows.Count - 1].Cells["ColDiscPer"].Value = sqlrdr["discper"].ToString();
                 DgvDinning.Rows[DgvDinning.Rows.Count - 1].Cells["ColLocide"].Value = sqlrdr["locide"].ToString();
             }
-            // The reader is closed by hand, so an exception while reading leaves it open on the
-            // shared connection.
-            sqlrdr.Close();
+            }
+            finally
+            {
+                // The reader is closed here, so an exception while reading does not leave it open
+                // on the shared connection.
+                sqlrdr.Close();
+            }
         }
 
         /// <summary>
