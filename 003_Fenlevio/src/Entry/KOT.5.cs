@@ -164,6 +164,7 @@ namespace Fenlevio.Entry
                     // below. The values stay on sqlcmd, so the three updates that follow reuse the
                     // same parameters.
                     string chlParams = "";
+                    if (SelChlIds.Count == 0) { TR1.Rollback(); MessageBox.Show("No table selected"); return; }
                     for (int i = 0; i < SelChlIds.Count; i++)
                     {
                         chlParams += (i == 0 ? "" : ",") + "@chl" + i;
@@ -204,7 +205,7 @@ namespace Fenlevio.Entry
                 {
 
                     // Nothing to bill, so the method stops before any insert.
-                    if (DGV_Sale.Rows.Count == 0) { MessageBox.Show("KOT has no items"); return; }
+                    if (DGV_Sale.Rows.Count == 0) { TR1.Rollback(); MessageBox.Show("KOT has no items"); return; }
 
                     // Here the invtype column gets CahCrdt, not InvType.
                     if (CahCrdt == 1)
