@@ -66,6 +66,9 @@ namespace Fenlevio.Entry
                 {
                     frm.ShowDialog();
                 }
+                frm.Dispose();
+                ODoc.Close();
+                ODoc.Dispose();
             }
         }
     }
