@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                             ",comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd," +
                             " sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup," +
                             "mfgmast,company,stktype where invmaster.brnid in("+ GlobalClass.GlobalBrID +") " +
-                            " and  invmaster.sysno in (select locide from invmaster where vehno='" + SqlQuote(FindInvno) + "') and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid" +
+                            " and  invmaster.sysno in (select locide from invmaster where vehno='" + SqlQuote(FindInvno) + "') and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid" +
                             "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid " +
                             " and stktype = stype and taxmast.taxid = invtran.taxid";
 
@@ -174,7 +174,7 @@ namespace Fenlevio.Entry
                 "comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate," +
                 "invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo," +
                 "taxmast,stkgroup,mfgmast,company,stktype where invmaster.brnid in("+ GlobalClass.GlobalBrID +") " +
-                " and invmaster.sysno in ( select locide from invmaster where vehno='" + SqlQuote(FindInvno) + "') and batchinfo.batchid = invtran.batchid and" +
+                " and invmaster.sysno in ( select locide from invmaster where vehno='" + SqlQuote(FindInvno) + "') and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and" +
                 " stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid" +
                 " and stktype = stype and taxmast.taxid = invtran.taxid";
                         }
@@ -243,7 +243,7 @@ namespace Fenlevio.Entry
                 " unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt " +
                 "from invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,(select * from stktype group by stktype) as sktyp where  invmaster.sysno in ( select locide from invmaster where invtran.sysno=invmaster.sysno and " +
                 " batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and  invtran.taxid= stkgroup.staxid and invtran.sysno in (select locide from invmaster where vehno='" + SqlQuote(FindInvno) + "' ) "+
-                " order by invtran.slno";
+                " ) order by invtran.slno";
                         }
                     }
 
@@ -262,8 +262,9 @@ namespace Fenlevio.Entry
                     this.DvPrint = new DataView(this.QblDs.Tables["SaleBill"]);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }
