@@ -475,8 +475,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// An amount discount clears the percentage. It then subtracts from the value lblTotal
-        /// currently shows, not from a freshly computed item sum.
+        /// An amount discount clears the percentage. It then subtracts from a freshly computed item
+        /// sum, not from the value lblTotal currently shows.
         /// </summary>
         private void txtDiscAmt_ValueChanged(object sender, EventArgs e)
         {
@@ -484,9 +484,10 @@ namespace Fenlevio.Entry
             {
                 txtDiscP.Value = 0.0;
             }
-            if (txtDiscAmt.Value > 0.0)
+            if (DGV_Sale.Rows.Count > 0)
             {
-                lblTotal.Value = lblTotal.Value - txtDiscAmt.Value;
+                double num = Convert.ToDouble(GlobalClass.dtKotData.Compute("Sum(total)", "Total <> 0") as decimal? ?? 0);
+                lblTotal.Value = num - txtDiscAmt.Value;
             }
         }
 
@@ -537,7 +538,8 @@ namespace Fenlevio.Entry
             DgvCustomer.Dock = DockStyle.Fill;
             da = new SqlDataAdapter("select BrnId ,CustId ,CustName ,CustAddr ,CustPhone  from customer where BrnId =@brnid ", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-            // Fill adds rows to dtCustomer without clearing it first.
+            // dtCustomer is cleared first so Fill does not add the rows a second time.
+            dtCustomer.Clear();
             da.Fill(dtCustomer);
         }
 
