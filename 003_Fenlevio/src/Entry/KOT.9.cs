@@ -163,8 +163,8 @@ namespace Fenlevio.Entry
 
             foreach (DataGridViewRow row in DgvDinning.Rows)
             {
-                // Any non-null ColSelect value counts as selected, including an unchecked false.
-                if (row.Cells["ColSelect"].Value != null)
+                // Only a ticked ColSelect, which holds its TrueValue "1", counts as selected.
+                if (row.Cells["ColSelect"].Value != null && row.Cells["ColSelect"].Value.ToString() == 1.ToString())
                 {
                     check = true;
                 }
