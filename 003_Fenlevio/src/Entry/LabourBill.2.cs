@@ -12,6 +12,7 @@ namespace Fenlevio.Entry
 {
     public partial class LabourBill : Form
     {
+        private bool partySaved;
         /// <summary>
         /// The same button works as a toggle: "&amp;Edit" opens the party panel, and
         /// "Save&amp;Exit" saves and closes it. An empty party name does nothing.
@@ -65,6 +66,7 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(index1);
+                if (!partySaved) return;
                 btnEditParty.Text = "&Edit";
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
@@ -78,7 +80,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveParty(int index)
         {
-
+            partySaved = false;
             string Name = GlobalClass.ReplaceText(txtSuplName.Text.ToString());
             if (Name == "")
             {
@@ -163,6 +165,7 @@ namespace Fenlevio.Entry
                 // Sets the mode back to update, so a second save of the same party does not insert
                 // it again.
                 FlgParty = 0;
+                partySaved = true;
 
             }
         }
@@ -203,6 +206,7 @@ namespace Fenlevio.Entry
             {
                 // Runs with FlgParty still set to 1 from ClearParty, so the record is inserted.
                 SaveParty(0);
+                if (!partySaved) return;
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
@@ -456,6 +460,7 @@ namespace Fenlevio.Entry
                                 dgvLabour.AllowUserToAddRows = true;
                                 dgvLabour.CurrentCell = dgvLabour.Rows[currentrow + 1].Cells["ColParticulars"];
                                 dgvLabour.Focus();
+                                return;
                             }
                         }
                         else if (dgvLabour.CurrentCell == dgvLabour.CurrentRow.Cells["ColRate"] ||
