@@ -101,7 +101,11 @@ namespace Fenlevio.Entry
             }
             if (cmbcrd.SelectedIndex == 0)
             {
-                SqlCommand cmd1 = new SqlCommand("insert into invmaster (duedt,invno,invdt,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid) values (@duedt,@invno,@invdt,@cacr,@invamt,@usrid,23,@tranname,@drnote,@name,@town,@invtype,@discper,@acyear,@brnid,@transamt,@rcvdt,@chdt,@usrdt,@fn_sysid)", GlobalClassSqlSev.Sqlcon);
+                SqlCommand cmd1 = new SqlCommand("insert into invmaster (duedt,invno,invdt,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,tin,licno,addr1,addr2) values (@duedt,@invno,@invdt,@cacr,@invamt,@usrid,23,@tranname,@drnote,@name,@town,@invtype,@discper,@acyear,@brnid,@transamt,@rcvdt,@chdt,@usrdt,@fn_sysid,@tin,@licno,@addr1,@addr2)", GlobalClassSqlSev.Sqlcon);
+                cmd1.Parameters.AddWithValue("@tin", panNo);
+                cmd1.Parameters.AddWithValue("@licno", licNo);
+                cmd1.Parameters.AddWithValue("@addr1", tin);
+                cmd1.Parameters.AddWithValue("@addr2", addr1);
                 cmd1.Parameters.AddWithValue("@duedt", duedt);
                 cmd1.Parameters.AddWithValue("@invno", invno);
                 cmd1.Parameters.AddWithValue("@invdt", invdt);
@@ -126,7 +130,11 @@ namespace Fenlevio.Entry
             }
             if (cmbcrd.SelectedIndex == 1)
             {
-                SqlCommand cmd1 = new SqlCommand("insert into invmaster (duedt,invno,invdt,cacr,invamt,Usrid,vctype,tranname,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,chdt,usrdt) values (@duedt,@invno,@invdt,@cacr,@invamt,@usrid,23,@tranname,@drnote,@name,@invtype,@acyear,@brnid,@town,@discper,@transamt,@rcvdt,@chdt,@usrdt)", GlobalClassSqlSev.Sqlcon);
+                SqlCommand cmd1 = new SqlCommand("insert into invmaster (duedt,invno,invdt,cacr,invamt,Usrid,vctype,tranname,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,chdt,usrdt,tin,licno,addr1,addr2) values (@duedt,@invno,@invdt,@cacr,@invamt,@usrid,23,@tranname,@drnote,@name,@invtype,@acyear,@brnid,@town,@discper,@transamt,@rcvdt,@chdt,@usrdt,@tin,@licno,@addr1,@addr2)", GlobalClassSqlSev.Sqlcon);
+                cmd1.Parameters.AddWithValue("@tin", panNo);
+                cmd1.Parameters.AddWithValue("@licno", licNo);
+                cmd1.Parameters.AddWithValue("@addr1", tin);
+                cmd1.Parameters.AddWithValue("@addr2", addr1);
                 cmd1.Parameters.AddWithValue("@duedt", duedt);
                 cmd1.Parameters.AddWithValue("@invno", invno);
                 cmd1.Parameters.AddWithValue("@invdt", invdt);
