@@ -225,7 +225,7 @@ namespace Fenlevio.Entry
                     {
                         // A stored row whose quantity is now zero is not deleted. Its sysno is set
                         // to 0, which unlinks it from this bill so later reads by sysno skip it.
-                        if (qnty.ToString() == 0.ToString())
+                        if (qnty == 0)
                         {
                             String Query1 = "update invtran set sysno=0 where slno=@slno and sysno=@sysno ";
                             SqlCommand sq = new SqlCommand(Query1, GlobalClassSqlSev.Sqlcon);
@@ -238,7 +238,7 @@ namespace Fenlevio.Entry
                         {
                             //line update
 
-                            String Query = "Update invtran set remarks=@remarks,slno=@newslno,qty=@qty,retrate=@retrate,amt=@amt ,chldt=@chldt,"
+                            String Query = "Update invtran set remarks=@remarks,slno=@newslno,qty=@qty,retrate=@retrate,amt=@amt ,rq=@rq,chldt=@chldt,"
                                + "usrdt=@usrdt"
                                + ",updt=@updt"
                                + " where slno=@slno and sysno=@sysno ";
@@ -252,6 +252,7 @@ namespace Fenlevio.Entry
                             sq.Parameters.AddWithValue("@qty", qnty);
                             sq.Parameters.AddWithValue("@retrate", rate1);
                             sq.Parameters.AddWithValue("@amt", amt);
+                            sq.Parameters.AddWithValue("@rq", rt);
                             sq.Parameters.AddWithValue("@chldt", date_put2);
                             sq.Parameters.AddWithValue("@usrdt", dt2);
                             sq.Parameters.AddWithValue("@updt", dt2);
@@ -618,6 +619,9 @@ namespace Fenlevio.Entry
 					menu.ShowDialog();
 					cryRpt.Refresh();
 				}
+				cryRpt.Close();
+				cryRpt.Dispose();
+				menu.Dispose();
 				#endregion
             }
         }
