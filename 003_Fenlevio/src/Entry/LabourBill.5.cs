@@ -28,10 +28,10 @@ namespace Fenlevio.Entry
             if (dtbl.Rows.Count > 0)
             {
                 txtcash.Text = dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("name")].ToString();
-                // This branch is chosen by the combo's current index, i.e. before cacr from this
-                // invoice is applied further down. So the party fields follow the mode the screen
-                // was already in.
-                if (cmbcrd.SelectedIndex == 1)
+                // This branch is chosen by cacr from this invoice, read here because the combo's
+                // index is only set from it further down. So the party fields follow the invoice's
+                // own mode.
+                if (Convert.ToInt32(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("cacr")].ToString()) - 1 == 1)
                 {
                     txtPartyName.Text = dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("name")].ToString();
                     txttown.Text = GlobalClass.RetriveText(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("town")].ToString());
@@ -54,15 +54,15 @@ namespace Fenlevio.Entry
                 txttras.Text = dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("tranname")].ToString();
                 // A zero transport amount is set directly. Any other value goes through
                 // Convert.ToInt32, which rounds to the nearest integer (banker's rounding), so
-                // 12.5 becomes 12. Text with a fractional part, such as "12.50", throws instead of
-                // rounding.
+                // 12.5 becomes 12. Text with a fractional part, such as "12.50", is parsed as a
+                // number first and then rounded.
                 if (Convert.ToDouble(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("transamt")].ToString()) == 0)
                 {
                     txtrt.Value = 0;
                 }
                 else
                 {
-                    txtrt.Value = Convert.ToInt32(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("transamt")].ToString());
+                    txtrt.Value = Convert.ToInt32(Convert.ToDouble(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("transamt")].ToString()));
                 }
 
                 txtInvDate.Value = DateTime.ParseExact(dtbl.Rows[0].ItemArray[dtbl.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
@@ -144,7 +144,7 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Fills the header from the current search row's cells, then appends line items queried by
-        /// invoice number. Unlike disp_Sales, this method does not clear dgvLabour first.
+        /// invoice number. Like disp_Sales, this method clears dgvLabour first.
         /// </summary>
         private void datafetch(string sysno)
         {
@@ -214,6 +214,7 @@ namespace Fenlevio.Entry
             ad1.SelectCommand.Parameters.AddWithValue("@sysno", sysno ?? "");
             ad1.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
             ad1.Fill(PtblTrn1);
+            dgvLabour.Rows.Clear();
             for (int j = 0; j < PtblTrn1.Rows.Count; j++)
             {
                 dgvLabour.Rows.Add(1);
