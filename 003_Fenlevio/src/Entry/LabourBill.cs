@@ -335,6 +335,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (this.DgvParty.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (this.SelRowIndex != this.DgvParty.Rows.Count - 1)
                 {
                     this.SelRowIndex += 1;
@@ -549,6 +553,10 @@ namespace Fenlevio.Entry
                         txtadd.Text = "";
                         txttown.Text = "";
                         txtpan.Text = "";
+                        if (DgvParty.Rows[rowindex].Cells[0].Value.ToString() != "")
+                        {
+                            Fn_sysid = Convert.ToInt32(DgvParty.Rows[rowindex].Cells[0].Value.ToString());
+                        }
                         if (txtPartyName.Text != "")
                         {
                             DataRow[] dr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid + "'");
