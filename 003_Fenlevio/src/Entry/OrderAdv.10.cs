@@ -47,7 +47,7 @@ namespace Fenlevio.Entry
             // "12.0". By then the name, id and LocSysprd cells have already been written.
             sysprdGlobal = Convert.ToInt32((drSrch[0]["sysprd"].ToString()));
             DGVOrdInv.Rows[RwIndx].Cells["ColPacking"].Value = drSrch[0]["prdpack"].ToString();
-            if ((drSrch[0]["unitid"] == null) || (Convert.ToDouble(drSrch[0]["unitid"].ToString()) == 0))
+            if ((drSrch[0]["unitid"] == null) || Convert.IsDBNull(drSrch[0]["unitid"]) || (Convert.ToDouble(drSrch[0]["unitid"].ToString()) == 0))
             {
                 DGVOrdInv.Rows[RwIndx].Cells["ColUnit"].Value = 1.ToString();
             }
@@ -382,9 +382,10 @@ namespace Fenlevio.Entry
                 DGVOrdInv.Rows[RwIndx].DefaultCellStyle.BackColor = Color.LightGoldenrodYellow;
             }
             // Amount, tax and discount cells are reset to zero so that nothing from a product
-            // picked earlier on this row carries over. ColSDisc is not reset here, so it keeps its
-            // old value unless a DistranDt match below sets it.
+            // picked earlier on this row carries over. ColSDisc stays at zero unless a DistranDt
+            // match below sets it.
             DGVOrdInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+            DGVOrdInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
             DGVOrdInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
             DGVOrdInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
             DGVOrdInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -444,11 +445,11 @@ namespace Fenlevio.Entry
                 DataRow[] drInvRec;
                 // Only the first matching receipt row is shown. Which receipt that is depends on
                 // the row order in InvrecDt, because the Select has no sort. If there is no match,
-                // lblInvDiry keeps the text from the previous product.
+                // lblInvDiry is cleared.
                 drInvRec = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
                 lblInvDiry.Text = "Bill No :- " + drInvRec[0]["invno"].ToString() + ", Date :- " + drInvRec[0]["invdt"].ToString() + ", Rate :- " + drInvRec[0]["rate"].ToString() + ", Qnty :- " + drInvRec[0]["qty"].ToString() + ", Free :- " + drInvRec[0]["free"].ToString() + ", Disc% :- " + drInvRec[0]["disper"].ToString() + ", SDisc% :- " + drInvRec[0]["sqper"].ToString() + ", DiscAmt. :- " + drInvRec[0]["disamt"].ToString() + ", BDisc% :- " + drInvRec[0]["bdisper"].ToString();
             }
-            catch { }
+            catch { lblInvDiry.Text = ""; }
             // This flag is reached only when every step above that is not wrapped in a try has
             // succeeded.
             flgTax = 1;
