@@ -33,7 +33,7 @@ namespace Fenlevio.Entry
             
             if (y == true)//using clickone, true
             {
-                // Style 103 gives the date as dd/mm/yyyy, the same shape as strftime in the local
+                // Style 103 gives the date as dd/mm/yyyy, the same shape as the local
                 // query, so one ParseExact call below handles both sources.
                 st = "select OrdNo,name,town,round(OrdAmt,2) as OrdAmt,cacr,Convert(nvarchar(10),OrdDt,103) as OrdDt,invform,ltincl,discper,tin,licno,fn_sysid,slm_id,doc,vctype "
                    + " from OrderMast where brnid='" + GlobalClass.GlobalBrID + "' and Ordid='" + SqlLiteral(locIde) + "' and vctype=1 order by OrdNo desc";
@@ -42,9 +42,9 @@ namespace Fenlevio.Entry
             }
             else //using db ,false
             {
-                // Uses strftime('%d/%m/%Y') so the date string matches the server's style 103
+                // Uses style 103 so the date string matches the server's style 103
                 // output.
-                st = "select OrdNo,name,town,round(OrdAmt,2) as OrdAmt,cacr,strftime('%d/%m/%Y', OrdDt) as OrdDt,invform,ltincl,discper,tin,licno,fn_sysid,slm_id,doc,vctype"
+                st = "select OrdNo,name,town,round(OrdAmt,2) as OrdAmt,cacr,Convert(nvarchar(10),OrdDt,103) as OrdDt,invform,ltincl,discper,tin,licno,fn_sysid,slm_id,doc,vctype"
                  + " from OrderMast where brnid=@brnid and locIde=@locIde  and vctype=1 order by OrdNo desc";
                 SqlDataAdapter da = new SqlDataAdapter(st, GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
