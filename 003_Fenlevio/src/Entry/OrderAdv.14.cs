@@ -21,14 +21,14 @@ namespace Fenlevio.Entry
             decimal totQnty = totQntyG;
             decimal bUnit = 1;
             decimal frsUnit = 1;
-            // The entered total is turned into loose pieces with a unit of 1, not the row's unit,
-            // so for a one-piece unit it stays unchanged.
-            totQnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG),bUnit);
             
             if (DGVOrdInv.CurrentRow.Cells["ColUnit"].Value != null)
             {
                 frsUnit = Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColUnit"].Value);
             }
+            // The entered total is turned into loose pieces with the row's unit, like the old
+            // quantities below.
+            totQnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG),frsUnit);
             if (DGVOrdInv.CurrentRow.Cells["ColQnty"].Value != null)
             {
                 oldQnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColQnty"].Value), frsUnit);
@@ -163,6 +163,7 @@ namespace Fenlevio.Entry
                         try
                         {
                             drset = GlobalDataTable.BatchInfoDt.Select("batchid = '" + BatchIDGlbOld + "'");
+                            string aa = drset[0]["ClStk"].ToString();
                         }
                         catch
                         {
@@ -448,7 +449,7 @@ namespace Fenlevio.Entry
                     DGVOrdInv.AllowUserToAddRows = false;
                     for (int i = 0; i < DGVOrdInv.Rows.Count; i++)
                     {
-                        decimal Qty = 0, Free = 0, TotalQty = 0, Rate = 0, MRP = 0, taxableRate = 0, DiscAmt = 0, Disc = 0, SDisc = 0, PRate = 0, TaxPer = 0,unit=0;
+                        decimal Qty = 0, Free = 0, TotalQty = 0, Rate = 0, MRP = 0, taxableRate = 0, DiscAmt = 0, Disc = 0, SDisc = 0, PRate = 0, TaxPer = 0,unit=1;
                         decimal StkRate = 0, TrnRate = 0, Rate1 = 0, Rate2 = 0;
                         int SType = 0, TxOnQty = 0, TxOnRt = 0, TxBfDis = 0, LtInc = 0;
                         if (DGVOrdInv.Rows[i].Cells["ColQnty"].Value != null)
@@ -561,8 +562,9 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
                 
             }
                
@@ -596,7 +598,7 @@ namespace Fenlevio.Entry
             if (Loose > Unit)
             {
                 DGVOrdInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(Loose % Unit);
-                DGVOrdInv.Rows[rinxd].Cells["ColCase"].Value = Cs + Convert.ToInt32(Loose / Unit);
+                DGVOrdInv.Rows[rinxd].Cells["ColCase"].Value = Cs + Convert.ToInt32(Math.Floor(Loose / Unit));
 
                 // Quantity is stored as cases plus loose / DecDvdr, so the loose count sits in the
                 // fractional digits and must stay below DecDvdr.
