@@ -88,7 +88,7 @@ namespace Fenlevio.Entry
                     return;
                 }
             }
-            if (vrcnt == 0 && (SaleTypeV == 16 || SaleTypeV == 15))
+            if (drprdset.Length == 0 && (SaleTypeV == 16 || SaleTypeV == 15))
             {
                 foreach (string strs in strVal)
                 {
@@ -139,7 +139,7 @@ namespace Fenlevio.Entry
                     }
                 }
 
-                if (vrcnt == 0 && (SaleTypeV == 16 || SaleTypeV == 15))
+                if (drprdset.Length == 0 && (SaleTypeV == 16 || SaleTypeV == 15))
                 {
                     foreach (string strs in strVal)
                     {
@@ -261,7 +261,7 @@ namespace Fenlevio.Entry
                     }
                     if (e.KeyCode == Keys.Down)
                     {
-                        if (rowindx < DGVOrdInv.Rows.Count)
+                        if (rowindx < DGVOrdInv.Rows.Count - 1)
                         {
                             rowindx = rowindx + 1;
                         }
@@ -403,7 +403,7 @@ namespace Fenlevio.Entry
                                 // The list is filtered by prefix on the typed name within the
                                 // current branch. For example, "PARA" matches every product whose
                                 // name starts with "PARA".
-                                dv.RowFilter = "prdname like '" + DGVOrdInv.CurrentRow.Cells["ColPrdName"].Value.ToString() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + DGVOrdInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 txtProduct.Text = DGVOrdInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Trim();
                             }
                             else
