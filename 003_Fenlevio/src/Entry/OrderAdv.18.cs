@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
             StreamWriter swblTemp = new StreamWriter(fs);
             try
             {
-                string cmdTr = "select LocIde,sysno,OrdId,ToId,invform,cacr,ltincl,name,addr1,addr2,town,mobile,tin,licno,slm_id,fn_sysid,OrdNo,strftime('%m/%d/%Y',OrdDt) as OrdDt,OrdAmt,Doc,OrdDwn,OrdDel,discper,Brnid,Usrid,Acyear,Delflg,vctype from OrderMast where vctype=1";
+                string cmdTr = "select LocIde,sysno,OrdId,ToId,invform,cacr,ltincl,name,addr1,addr2,town,mobile,tin,licno,slm_id,fn_sysid,OrdNo,CONVERT(varchar(10),OrdDt,101) as OrdDt,OrdAmt,Doc,OrdDwn,OrdDel,discper,Brnid,Usrid,Acyear,Delflg,vctype from OrderMast where vctype=1";
                 SqlDataAdapter dadttr = new SqlDataAdapter(cmdTr, GlobalClassSqlSev.Sqlcon);
                 DataTable dttr = new DataTable();
                 dadttr.Fill(dttr);
@@ -129,10 +129,12 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
                 swblTemp.Close();
                 GlobalClass.DeleteAFW(LocalFile, ServerRtnFile, TempTerm);
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message + "\nData Uploading Error", "Error Message");
             }
         }
 
