@@ -469,13 +469,13 @@ namespace Fenlevio.Entry
             // Focus goes to the first cell still needing input. With no rate and no type it goes
             // to the type cell. With a type but no rate it goes to the rate cell. Otherwise it
             // goes to quantity. colindx is kept in step with the chosen column.
-            if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVOrdInv.CurrentRow.Cells["ColType"].Value.ToString() == "")
+            if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value) == 0 && Convert.ToString(DGVOrdInv.CurrentRow.Cells["ColType"].Value) == "")
             {
                 DGVOrdInv.CurrentCell = DGVOrdInv.CurrentRow.Cells["ColType"];
                 colindx = DGVOrdInv.Columns["ColType"].Index;
 
             }
-            else if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVOrdInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+            else if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value) == 0 && Convert.ToString(DGVOrdInv.CurrentRow.Cells["ColType"].Value) != "")
             {
                 DGVOrdInv.CurrentCell = DGVOrdInv.CurrentRow.Cells["ColRate"];
                 colindx = DGVOrdInv.Columns["ColRate"].Index;
