@@ -92,6 +92,7 @@ Progress prg1 = new Progress();
 bool RackOrdBillPrint = false;
 string RackPrintPath = "";
 bool Dragging = false;
+System.Drawing.Font HeaderFontG = null;
 #endregion
 #region"Constructor"
 public OrderAdv()
@@ -363,7 +364,7 @@ CmbGrpName.Text = 0.ToString();
 flgConfig = 0;
 DgvParty.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 DgvOrdFind.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-System.Drawing.Font BiggerFont = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold);
+System.Drawing.Font BiggerFont = HeaderFontG ?? (HeaderFontG = new System.Drawing.Font("Arial", 9, System.Drawing.FontStyle.Bold));
 DGVOrdInv.ColumnHeadersDefaultCellStyle.Font = BiggerFont;
 // colindx is set to the product name column, so editing starts there.
 colindx = this.DGVOrdInv.Columns["ColPrdName"].Index;
