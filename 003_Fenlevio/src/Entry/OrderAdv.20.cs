@@ -484,7 +484,7 @@ namespace Fenlevio.Entry
                     gbstr = txtSalesMan.Text.Trim();
                     // A partly typed salesman narrows the list by prefix. An empty box shows all
                     // salesmen sorted by name.
-                    Dv3.RowFilter = "salesman like '" + gbstr + "%'";
+                    Dv3.RowFilter = "salesman like '" + gbstr.Replace("'", "''") + "%'";
 
                 }
                 else
