@@ -72,7 +72,8 @@ namespace Fenlevio.Entry
         if (!DgvSalesMan.CurrentRow.Selected)
           return;
         int index = DgvSalesMan.CurrentRow.Index;
-        // A salesman already chosen in slmidGlobal takes priority over the grid's current row.
+        // The salesman on the grid's current row is looked up in SalesMenDt.
+        this.slmidGlobal = Convert.ToInt32(DgvSalesMan.Rows[index].Cells["slmid"].Value.ToString());
         if (this.slmidGlobal != 0)
         {
           DataRow[] dataRowArray = GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'");
@@ -130,6 +131,8 @@ namespace Fenlevio.Entry
       else
       {
         this.SaveSalesMan(this.index1);
+        if (this.txtSaleMName.Text == "")
+          return;
         this.btnEditSM.Text = "&Edit";
         this.PanelSales.Visible = false;
         this.PanelSalesMan.Visible = false;
@@ -215,12 +218,15 @@ namespace Fenlevio.Entry
           this.slmidGlobal = Convert.ToInt32(GlobalClass.GId);
           GlobalClass.GId = "";
         }
-        // The salesman grid is refreshed before the lookup below, which expects a row for
-        // slmidGlobal in SalesMenDt.
+        // The salesman grid is refreshed before the lookup below, which reads the row for
+        // slmidGlobal from SalesMenDt.
         GlobalClass.DgvSMCustom(this.DgvSalesMan, false);
         DataRow[] dataRowArray = GlobalDataTable.SalesMenDt.Select("slmid = '" + (object) this.slmidGlobal + "'");
-        this.slmidGlobal = Convert.ToInt32(dataRowArray[0]["slmid"].ToString());
-        this.txtSalesMan.Text = dataRowArray[0]["SalesMan"].ToString();
+        if (dataRowArray.Length > 0)
+        {
+          this.slmidGlobal = Convert.ToInt32(dataRowArray[0]["slmid"].ToString());
+          this.txtSalesMan.Text = dataRowArray[0]["SalesMan"].ToString();
+        }
         this.txtSalesMan.SelectionStart = 0;
         this.txtSalesMan.SelectionLength = this.GlobStr.Length;
         this.PanelSalesMan.Visible = false;
@@ -315,7 +321,10 @@ namespace Fenlevio.Entry
             num2 = 1.0 * Convert.ToDouble(d);
           }
           else
+          {
             DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr));
+            num4 = 0.0;
+          }
         }
         // ColCase always takes the whole part of the entry, even after the loose part is capped.
         DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(d);
