@@ -30,20 +30,24 @@ namespace Fenlevio.Entry
 
             for (int iloop = 0; iloop < dtOrderMast.Rows.Count; iloop++)
             {
-                SqlTransaction Sqltrn = GlobalClassSqlSev.Sqlcon.BeginTransaction();
-                SqlParameter trn = new SqlParameter();
-                
                 Fn_sysid = Convert.ToInt32(dtOrderMast.Rows[iloop].ItemArray[dtOrderMast.Columns.IndexOf("fn_sysid")]); 
                 string tin = dtOrderMast.Rows[iloop].ItemArray[dtOrderMast.Columns.IndexOf("tin")].ToString();                                
                 string billNo = FetchLBillNo(2, tin);
+                SqlTransaction Sqltrn = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                SqlParameter trn = new SqlParameter();
+                sqcm.Transaction = Sqltrn;
+                try
+                {
+                
                 DataRow[] dr = dtOrderMast.Select("OrdId = '" + dtOrderMast.Rows[iloop].ItemArray[dtOrderMast.Columns.IndexOf("OrdId")] + "'");
                 OrdIdGlobal = dr[0]["OrdId"].ToString();
                 DataSet ds = new DataSet();
                 string InvMast = "insert into invmaster (invdt,duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,name,town,invtype,acyear,brnid,rcvdt,chdt,usrdt,fn_sysid,slm_id) values ('" + currDate + "','" + currDate + "','" +
                     billNo + "','" + dr[0]["invform"].ToString() + "','" + dr[0]["ltincl"].ToString() + "','" + dr[0]["cacr"].ToString() + "','" + dr[0]["OrdAmt"].ToString() + "'," +
                     GlobalClass.GlobalUserID + "," + SaleTypeV + ",'" + dr[0]["name"].ToString().Replace("'", "''") + "','" + dr[0]["town"].ToString().Replace("'", "''") + "'," + InvType + ",'" + GlobalClass.GlobalAcYear +
-                    "'," + GlobalClass.GlobalBrID + ",'" + currDate + "','" + currDate + "','" + currDate + "','" + Fn_sysid + "','" + dr[0]["slm_id"].ToString() + "');select scope_identity()";
+                    "'," + GlobalClass.GlobalBrID + ",'" + currDate + "','" + currDate + "','" + currDate + "','" + Fn_sysid + "','" + dr[0]["slm_id"].ToString() + "');select scope_identity() as LastId";
                 sda = new SqlDataAdapter(InvMast, GlobalClassSqlSev.Sqlcon);
+                sda.SelectCommand.Transaction = Sqltrn;
                 sda.Fill(ds);
                 locIdeGlobalSale = ds.Tables[0].Rows[0].ItemArray[ds.Tables[0].Columns.IndexOf("LastId")].ToString();
                 if (lastids == "")
@@ -111,6 +115,13 @@ namespace Fenlevio.Entry
                     sqcm.ExecuteNonQuery();
                 }
                 Sqltrn.Commit();
+                }
+                catch
+                {
+                    Sqltrn.Rollback();
+                    Sqltrn.Dispose();
+                    throw;
+                }
                 Sqltrn.Dispose();
                 
                 DataRow[] dr1 = dtOrderTran.Select("OrdId = '" + dtOrderMast.Rows[iloop].ItemArray[dtOrderMast.Columns.IndexOf("OrdId")] + "'");
@@ -170,8 +181,10 @@ namespace Fenlevio.Entry
                         trn = new SqlParameter();
                         sqcm = new SqlCommand();
                         sqcm.Connection = GlobalClassSqlSev.Sqlcon;
+                        sqcm.Transaction = Sqltrn;
                         foreach (DataRow spndr in foundNewBatch)
                         {
+                            batchid = spndr["batchid"].ToString();
                             if (Convert.ToDouble(spndr["CLSTK"]) < tqty)
                             {
                                 string SvTran = "insert into invtran (batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid) values ('" +
@@ -217,6 +230,8 @@ namespace Fenlevio.Entry
                                 trn = sqcm.CreateParameter();
                                 sqcm.Parameters.Add(trn);
                                 sqcm.ExecuteNonQuery();
+                                tqty = 0;
+                                break;
                             }
                         }
                         Sqltrn.Commit();
@@ -231,6 +246,7 @@ namespace Fenlevio.Entry
                         sqcm.Connection = GlobalClassSqlSev.Sqlcon;
 
 
+                        sqcm.Transaction = Sqltrn;
                         batchid = NewDt.Rows[NewDt.Rows.Count - 1].ItemArray[NewDt.Columns.IndexOf("batchid")].ToString();
                         String SrTran = "insert into invtran (batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid) values ('" +
                                 drow["batchno"].ToString() + "','" + tqty + "','" + drow["retrate"].ToString() + "'," + GlobalClass.GlobalUserID + "," + drow["mrp"].ToString() + "," +
