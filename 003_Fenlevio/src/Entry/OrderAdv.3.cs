@@ -329,7 +329,7 @@ namespace Fenlevio.Entry
                     chklPrdLis.Items.Add(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("DisName")].ToString(), false);
                 }
 
-                if (DGVOrdInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight > 65535)
+                if (configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmSize")].ToString().Trim() != "")
                 {
                     DGVOrdInv.Columns[configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("ColName")].ToString()].FillWeight = Convert.ToInt32(configDtGlobal.Rows[i].ItemArray[configDtGlobal.Columns.IndexOf("clmSize")]);
                 }
