@@ -178,6 +178,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DgvParty.Rows.Count == 0)
+                    return;
                 if (SelRowIndex == DgvParty.Rows.Count - 1)
                 {
                     SelRowIndex = DgvParty.Rows.Count - 1;
@@ -216,6 +218,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageDown)
             {
+                if (DgvParty.Rows.Count == 0)
+                    return;
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvParty.Rows.Count)
                 {
@@ -336,7 +340,7 @@ namespace Fenlevio.Entry
                     btnOrder2Sale.Visible = false;
                 }
             }
-            query = "select LocIde,OrdNo,strftime('%d/%m/%Y', OrdDt) as OrdDt,strftime('%m/%d/%Y', OrdDt) as OrdDt1,Name,Town,round(OrdAmt,2) as OrdAmt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,sysno,'' as OrdId,discper,cacr as cacr1,tin,licno,addr1,addr2,fn_sysid,slm_id from OrderMast where OrdDt >= @bgdate and OrdDt <=@enddate and (sysno is null or sysno='')  and brnid=@brnid and vctype=1 and DelFlg <>1 order by OrdNo desc";
+            query = "select LocIde,OrdNo,convert(nvarchar(20),OrdDt,103) as OrdDt,convert(nvarchar(20),OrdDt,101) as OrdDt1,Name,Town,round(OrdAmt,2) as OrdAmt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,sysno,'' as OrdId,discper,cacr as cacr1,tin,licno,addr1,addr2,fn_sysid,slm_id from OrderMast where OrdDt >= @bgdate and OrdDt <=@enddate and (sysno is null or sysno='')  and brnid=@brnid and vctype=1 and DelFlg <>1 order by OrdNo desc";
 
             SqlDataAdapter da = new SqlDataAdapter();
             da = new SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
@@ -348,7 +352,7 @@ namespace Fenlevio.Entry
 
             da.Fill(QblDs.Tables["OrderFind"]);
 
-            string findText = (find ?? "").Replace("'", "''");
+            string findText = EscapeLikeValue((find ?? "").Replace("'", "''"));
             DataView dv = new DataView(QblDs.Tables["OrderFind"]);
             dv.Sort = "LocIde desc";
             dv.RowFilter = "OrdNo like '" + findText + "%' or name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([OrdAmt],System.String) like '%" + findText + "%'";
@@ -358,6 +362,19 @@ namespace Fenlevio.Entry
                 flg = true;
             }
             return flg;
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
     }
 }
