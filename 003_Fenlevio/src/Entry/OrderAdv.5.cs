@@ -78,25 +78,25 @@ namespace Fenlevio.Entry
                 String Addr3 = "";
                 string wper = "";
 
-                // The tax field must hold at least three '/'-separated parts in the order
-                // tin/middle/licno, or the indexing throws. disp_BackUpSale writes it back as tin
+                // The tax field holds up to three '/'-separated parts in the order
+                // tin/middle/licno; missing parts are left empty. disp_BackUpSale writes it back as tin
                 // + "//" + licno, so "AB12//L9" splits into "AB12", "" and "L9".
                 if (txtpan.Text != "")
                 {
                     string[] TinLic = txtpan.Text.Split('/');
                     Addr3 = TinLic[0];
-                    wper = TinLic[2];
-                    PanPart3 = TinLic[1];
+                    wper = TinLic.Length > 2 ? TinLic[2] : "";
+                    PanPart3 = TinLic.Length > 1 ? TinLic[1] : "";
 
                 }
 
-                // The address field must hold at least two '/'-separated parts, addr1/addr2. This
-                // matches how disp_BackUpSale rebuilds it with a single "/".
+                // The address field holds two '/'-separated parts, addr1/addr2; a missing addr2 is
+                // left empty. This matches how disp_BackUpSale rebuilds it with a single "/".
                 if (txtadd.Text != "")
                 {
                     addrString = txtadd.Text.Split('/');
                     Addr = addrString[0];
-                    Addr1 = addrString[1];
+                    Addr1 = addrString.Length > 1 ? addrString[1] : "";
                 }
 
                 else
