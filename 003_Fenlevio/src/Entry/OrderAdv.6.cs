@@ -424,7 +424,7 @@ namespace Fenlevio.Entry
 
             // The draft order is removed only while the order-to-sale button is hidden. When it is
             // visible, the order under this number is kept.
-            if (this.locIdeGlobal != "" & this.locIdeGlobal != "0" & !this.btnOrder2Sale.Visible)
+            if (dt.Rows.Count > 0 & this.locIdeGlobal != "" & this.locIdeGlobal != "0" & !this.btnOrder2Sale.Visible)
             {
                 vchsqlb = "delete from OrderMast where brnid=@brnid and locIde=@locide";
                 SqlDataAdapter da1 = new SqlDataAdapter(vchsqlb, GlobalClassSqlSev.Sqlcon);
