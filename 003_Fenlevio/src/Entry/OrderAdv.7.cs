@@ -68,10 +68,10 @@ namespace Fenlevio.Entry
             }
  
             var DRS = "";
-            var str15 = "town='" + str8 +
-                        "',OrdNo= '" + str1 + "' , Doc='" + str2 + "',addr1='" + str10 +
-                        "',addr2='" + str11 + "',mobile='" + mobile + "',tin='" + str12 + "',licno='" + str13 +
-                        "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',name='" + str7 + "',ordamt='" + num6 +
+            var str15 = "town='" + str8.Replace("'", "''") +
+                        "',OrdNo= '" + str1.Replace("'", "''") + "' , Doc='" + str2.Replace("'", "''") + "',addr1='" + str10.Replace("'", "''") +
+                        "',addr2='" + str11.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + str12 + "',licno='" + str13 +
+                        "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',name='" + str7.Replace("'", "''") + "',ordamt='" + num6 +
                         "',discper='" + num1 + "',invform='" + num2 + "',fn_sysid='" + num4 + "',slm_id='" + slmidGlobal +
                         "'";
             var dataRowArray1 = QblDs.Tables["OrderFind"].Select("OrdId = '" + OrdIdGlobal + "'");
@@ -297,8 +297,8 @@ namespace Fenlevio.Entry
                             if (str17 != "" && num14 + num23 == 0)
                             {
 
-                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18 + "',slno='" + num9 +
-                                    "',batchno='" + str16 + "',qty=" + num14 + ",retrate=" + num13 +
+                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18.Replace("'", "''") + "',slno='" + num9 +
+                                    "',batchno='" + str16.Replace("'", "''") + "',qty=" + num14 + ",retrate=" + num13 +
                                     ",mrp=" + num15 + ",disamnt =" + num20 + ",disper=" + num19 + ",amt="
                                     + num21 + " ,batchid=" + num11 + ",taxid='" + num29 + "',rq='" + num28 +
                                     "',free='" + num23 + "',fn_sysid='" + num27 + "',sqper='" + num26
@@ -313,8 +313,8 @@ namespace Fenlevio.Entry
                             }
                             else if (str17 != "")
                             {
-                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18 + "',slno='" + num9 +
-                                    "',batchno='" + str16 + "',qty=" + num14 + ",retrate=" + num13 +
+                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18.Replace("'", "''") + "',slno='" + num9 +
+                                    "',batchno='" + str16.Replace("'", "''") + "',qty=" + num14 + ",retrate=" + num13 +
                                      ",mrp=" + num15 + ",disamnt =" + num20 + ",disper=" + num19 + ",amt="
                                     + num21 + " ,batchid=" + num11 + ",taxid='" + num29 + "',rq='" + num28 +
                                     "',free='" + num23 + "',fn_sysid='" + num27 + "',sqper='" + num26
@@ -334,12 +334,12 @@ namespace Fenlevio.Entry
                     {
                         DRS =
                             "batchno,qty,retrate,Usrid,mrp,disamnt,amt,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,othtax,Remarks,RateVar,ActualRt,slmid,unitid,stype,prate,stkrate,trnrate";
-                        var str21 = "'" + str16 + "','" + num14 + "','" +
+                        var str21 = "'" + str16.Replace("'", "''") + "','" + num14 + "','" +
                                     num13 + "'," + GlobalClass.GlobalUserID + "," + num15 + "," + num20 + "," +
                                     num21 + "," + num29 + "," + num9 + "," + num11 + "," + num19 + "," + num23 + "," +
                                     num28 + ",'" + num27 +
                                     "','" + GlobalClass.GlobalBrID + "','" + num26 + "','" + num24 + "','" +
-                                    num25 + "','" + num22 + "','" + str18 + "','" + num31 + "','" + num30 + "','" + slmidGlobal + "','" + num12 + "','" + str19 + "','" + num16 + "','" + num17 + "','" + num18 + "'";
+                                    num25 + "','" + num22 + "','" + str18.Replace("'", "''") + "','" + num31 + "','" + num30 + "','" + slmidGlobal + "','" + num12 + "','" + str19 + "','" + num16 + "','" + num17 + "','" + num18 + "'";
                         var str22 = str;
                         var num32 = num10;
                         str22[num32] = "MBI~" + DRS + "~" + str21 + "~" + OrdIdGlobal +
