@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.Editors;
 using DevComponents.AdvTree;
@@ -325,20 +326,20 @@ namespace Fenlevio.Entry
                     {
                         p++;
 
-                        // Most values are joined into the SQL as text in the current culture's
+                        // Most values are joined into the SQL as text in the invariant culture's
                         // number format, and only batchno and remarks go in as parameters. proid
                         // goes into the batchid column and ColType into batchno. The OrderTran
                         // slmid column takes slmidGlobal, not the line's own slmid.
                         command = "insert into OrderTran "
                                  + "(batchno,qty,retrate,Usrid,mrp,disamnt,amt,OrdId,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,othtax,remarks,RateVar,ActualRt,slmid,unitid,SType,prate,stkrate,trnrate) "
                                  + "values (@batchno"
-                                 + ",'" + qty + "','" + retrate + "'," + GlobalClass.GlobalUserID + "," + mrp + ","
-                                 + discamt + "," + amt + ",'"
-                                 + locIdeGlobal + "'," + taxid + "," + p + "," + proid + "," + disc + "," + free + ""
-                                 + ",'" + rq + "'"
+                                 + ",'" + qty.ToString(CultureInfo.InvariantCulture) + "','" + retrate.ToString(CultureInfo.InvariantCulture) + "'," + GlobalClass.GlobalUserID + "," + mrp.ToString(CultureInfo.InvariantCulture) + ","
+                                 + discamt.ToString(CultureInfo.InvariantCulture) + "," + amt.ToString(CultureInfo.InvariantCulture) + ",'"
+                                 + locIdeGlobal + "'," + taxid + "," + p + "," + proid + "," + disc.ToString(CultureInfo.InvariantCulture) + "," + free.ToString(CultureInfo.InvariantCulture) + ""
+                                 + ",'" + rq.ToString(CultureInfo.InvariantCulture) + "'"
                                  + ",'" + slmid + "'," + GlobalClass.GlobalBrID
-                                 + ",'" + sdiscper + "','" + sdamt + "','" + spldisamt + "','" + Nyear2 + "','" + taxamt + "',@remarks,'" + ratevar + "','" + actualrt + "','" + slmidGlobal + "'"
-                                 + ",'" + unitid + "','" + SType + "','" + prate + "','" + stkrate + "','" + trnrate + "')";
+                                 + ",'" + sdiscper.ToString(CultureInfo.InvariantCulture) + "','" + sdamt.ToString(CultureInfo.InvariantCulture) + "','" + spldisamt.ToString(CultureInfo.InvariantCulture) + "','" + Nyear2 + "','" + taxamt.ToString(CultureInfo.InvariantCulture) + "',@remarks,'" + ratevar + "','" + actualrt.ToString(CultureInfo.InvariantCulture) + "','" + slmidGlobal + "'"
+                                 + ",'" + unitid.ToString(CultureInfo.InvariantCulture) + "','" + SType + "','" + prate.ToString(CultureInfo.InvariantCulture) + "','" + stkrate.ToString(CultureInfo.InvariantCulture) + "','" + trnrate.ToString(CultureInfo.InvariantCulture) + "')";
                         cmd.CommandText = command;
                         // cmd is reused for every line, so the parameters from the last statement
                         // must be cleared before new ones are added.
