@@ -261,6 +261,8 @@ namespace Fenlevio.Entry
                 // fails afterwards, the counter already stays advanced.
                 SqlTransaction trans0 = GlobalClassSqlSev.Sqlcon.BeginTransaction();
                 vcmd.Transaction = trans0;
+                try
+                {
                 DataRow Datar;
                 DataRow[] Selrow1;
 
@@ -277,7 +279,10 @@ namespace Fenlevio.Entry
                     vcmd.Parameters.AddWithValue("@vchcounter", Convert.ToString(vchcounter));
                     vcmd.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     vcmd.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
-                    vcmd.ExecuteNonQuery();
+                    if (query != "")
+                    {
+                        vcmd.ExecuteNonQuery();
+                    }
                 }
                 else if (InvType == 1 || InvType == 3)
                 {
@@ -326,7 +331,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        query = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                        query = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype and brnid=@brnid";
 
                         // Throws if the cache has no row for this date and sale type.
                         Selrow1 = GlobalDataTable.BillCnterDt.Select("date ='" + date + "' and vctype=" + SaleTypeV);
@@ -342,6 +347,13 @@ namespace Fenlevio.Entry
                 }
 
                 trans0.Commit();
+                }
+                catch
+                {
+                    trans0.Rollback();
+                    trans0.Dispose();
+                    throw;
+                }
                 trans0.Dispose();
                 //1110 BILL COUNTER SAVE
 
@@ -444,7 +456,10 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
 
         }
 
