@@ -490,7 +490,7 @@ namespace Fenlevio.Entry
 
         private void txtSrchX_TextChanged(object sender, EventArgs e)
         {
-            string srch = txtSrchX.Text.Trim().Replace("'", "''");
+            string srch = string.Concat(txtSrchX.Text.Trim().Replace("'", "''").Select(c => "*%[]".IndexOf(c) >= 0 ? "[" + c + "]" : c.ToString()));
             // Replaces any filter set in Display, including the ordqty one, so typing in the
             // search box can bring back rows with zero order quantity. Doubled single quotes keep
             // a typed apostrophe from ending the string literal in the filter.
