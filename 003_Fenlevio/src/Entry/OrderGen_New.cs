@@ -166,13 +166,13 @@ namespace Fenlevio.Entry
                         // mrp and frate both come from stkrate, so the line rate and amount both
                         // use the stock rate.
                         mrp = 0;
-                        if (dtpur.Rows[i]["stkrate"].ToString() != null)
+                        if (dtpur.Rows[i]["stkrate"] != DBNull.Value)
                         {
                             mrp = Convert.ToDecimal(dtpur.Rows[i]["stkrate"].ToString());
                         }
                         retrate = 0;
                         Decimal frate = 0;
-                        if (dtpur.Rows[i]["stkrate"].ToString() != null)
+                        if (dtpur.Rows[i]["stkrate"] != DBNull.Value)
                         {
                             frate = Convert.ToDecimal(dtpur.Rows[i]["stkrate"].ToString());
                         }
@@ -209,7 +209,7 @@ namespace Fenlevio.Entry
                             }
 
                             strSql = "insert into OrderTran (sysprd,qty,retrate,Usrid,mrp,OrdId,slno,free,brnid,usrdt,remarks,unitid,POSysrec) values ('" + sysprd +
-                            "','" + qty + "','" + frate + "'," + GlobalClass.GlobalUserID + "," + retrate + ",'" + OrdIdGlobal + "'" +
+                            "','" + qty + "','" + frate + "'," + GlobalClass.GlobalUserID + "," + frate + ",'" + OrdIdGlobal + "'" +
                             "," + slno + "," + free + "," + GlobalClass.GlobalBrID + ",getdate(),'','" + unitid + "','" + POSysrec + "')";
                             strgen = strSql;
                             mycmdupdlg.CommandText = strgen;
@@ -616,6 +616,10 @@ namespace Fenlevio.Entry
             DgvOrd.Columns["Clmq1"].HeaderText = colheadertext;
             DgvOrd.Columns["Clmq2"].HeaderText = DgvOrd.Rows[0].Cells["ClmMh2"].Value.ToString();
             DgvOrd.Columns["Clmq3"].HeaderText = DgvOrd.Rows[0].Cells["ClmMh3"].Value.ToString();
+            for (int m = 4; m <= 12; m++)
+            {
+                DgvOrd.Columns["Clmq" + m].Visible = true;
+            }
             if (txtMonth.Value > 3)
             {
                 colheadertext = DgvOrd.Rows[0].Cells["ClmMh4"].Value.ToString();
@@ -990,6 +994,7 @@ namespace Fenlevio.Entry
                 if (configDtGlobal.Rows[i]["active"].ToString() == 1.ToString())
                 {
                     this.dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value = 1;
+                    this.DgvOrd.Columns[configDtGlobal.Rows[i]["ColName"].ToString()].Visible = true;
                     this.DgvOrd.Columns[configDtGlobal.Rows[i]["ColName"].ToString()].Width = Convert.ToInt32(configDtGlobal.Rows[i]["clmSize"]);
                     this.DgvOrd.Columns[configDtGlobal.Rows[i]["ColName"].ToString()].HeaderText = configDtGlobal.Rows[i]["DisName"].ToString();
                     // clmord is used directly as DisplayIndex, so its values must be lower than
