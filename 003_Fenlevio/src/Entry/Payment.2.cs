@@ -285,12 +285,13 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Arrow and page keys move the grid selection while focus stays in the text box. Up stops
         /// at 0 and Down stops at the last row; PageUp and PageDown jump 10 rows and are clamped to
-        /// the same limits. All of these index rows directly, so the grid must not be empty.
+        /// the same limits. Down and PageDown index rows directly, so the grid must not be empty for them.
         /// </summary>
         private void txtFname_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up)
+            if (e.KeyCode == Keys.Up && DgvParty.Rows.Count > 0)
             {
+                SelRowIndex = Math.Min(SelRowIndex, DgvParty.Rows.Count);
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex = SelRowIndex - 1;
@@ -322,9 +323,9 @@ namespace Fenlevio.Entry
                 txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageUp)
+            else if (e.KeyCode == Keys.PageUp && DgvParty.Rows.Count > 0)
             {
-                SelRowIndex = SelRowIndex - 10;
+                SelRowIndex = Math.Min(SelRowIndex - 10, DgvParty.Rows.Count - 1);
                 if (SelRowIndex > 0)
                 {
 
@@ -547,10 +548,9 @@ namespace Fenlevio.Entry
                     // the form is still cleared.
                     if (IdeGlobal != "0")
                     {
-                        // The date is passed as month/day/year text, so SQL Server reads it
-                        // according to the session's date format. cheaqueDate2 is built but not
-                        // used.
-                        String cheaqueDate = MskDate1.Value.Month.ToString() + "/" + MskDate1.Value.Day.ToString() + "/" + MskDate1.Value.Year.ToString();
+                        // The date is passed as year-month-day text, as in savedata. cheaqueDate2
+                        // is built but not used.
+                        String cheaqueDate = GlobalClass.MDY_To_YMD(MskDate1.Value.Month.ToString() + "/" + MskDate1.Value.Day.ToString() + "/" + MskDate1.Value.Year.ToString());
                         String cheaqueDate2 = MskDate1.Value.Day.ToString() + "/" + MskDate1.Value.Month.ToString() + "/" + MskDate1.Value.Year.ToString();
 
                         // The accounts table is loaded fresh here and includes cash, bank and
@@ -570,12 +570,12 @@ namespace Fenlevio.Entry
                              string voucherNo;
                              if (VchrArry[0]["grpid"].ToString() == "1")
                              {
-                                fSql = "update Fintran set sys=@sys, slmid=@slmid,fn_sysid=@fn_sysid,BilDt=@billdt,Fdate=@billdt,dueDt=@billdt,remarks=@remarks, VoucherNo=@voucherno,disamnt=@disc,cacr=0,dramt=@amount,Bankid=@bankid where ide=@ide and brnid=@brnid";
+                                fSql = "update Fintran set sys=@sys, slmid=@slmid,fn_sysid=@fn_sysid,BilDt=@billdt,Fdate=@billdt,dueDt=@billdt,remarks=@remarks, VoucherNo=@voucherno,disamnt=@disc,cadr=0,dramt=@amount,Bankid=@bankid where ide=@ide and brnid=@brnid";
                                 voucherNo = txtVchNo.Text.Trim();
                              }
                              else
                              {
-                                fSql = "update Fintran set  sys=@sys,slmid=@slmid,fn_sysid=@fn_sysid,BilDt=@billdt,Fdate=@billdt,dueDt=@billdt,remarks=@remarks, VoucherNo=@voucherno,disamnt=@disc,cramt=0,cadr=@amount,Bankid=@bankid where ide=@ide and  brnid=@brnid";
+                                fSql = "update Fintran set  sys=@sys,slmid=@slmid,fn_sysid=@fn_sysid,BilDt=@billdt,Fdate=@billdt,dueDt=@billdt,remarks=@remarks, VoucherNo=@voucherno,disamnt=@disc,cramt=0,dramt=0,cadr=@amount,Bankid=@bankid where ide=@ide and  brnid=@brnid";
                                 voucherNo = txtVchNo.Text.ToString();
                              }
                         
@@ -680,6 +680,7 @@ namespace Fenlevio.Entry
                 BtnCancel.Visible = true;
                 btnPrint.Visible = false;
                 brnDelete.Visible = true;
+                txtFname.Visible = true;
                 panelTop.Visible = true;
                 panelStatus.Text = "";
             }
