@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
                         {
                             // Select builds a filter expression from slmidGlobal; the quotes let
                             // the int compare against the column. If no row matches, _dRow[0]
-                            // throws and the empty catch below swallows it, leaving the panel
+                            // throws and the catch below reports it, leaving the panel
                             // open.
                             DataRow[] _dRow = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal + "'");
                             slmidGlobal = Convert.ToInt32( _dRow[0]["slmid"].ToString()); 
@@ -53,8 +53,9 @@ namespace Fenlevio.Entry
                         SelRowIndex = 0;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Salesman could not be selected: " + ex.Message, "Salesman", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
