@@ -416,11 +416,11 @@ namespace Fenlevio.Entry
                 {
                     DgvParty.CurrentCell = DgvParty.Rows[0].Cells["fname"];
                 }
-                // DisplyDetails runs while Fn_sysidGlobal still holds the previous party, so that
-                // party's grid is reloaded. Fn_sysidGlobal is set to "0" only afterwards, which is
-                // not empty, so later calls still query with the id "0".
+                // Fn_sysidGlobal is emptied before DisplyDetails runs, so no party's bills are
+                // queried after the reset, and the bills shown are taken away.
+                Fn_sysidGlobal = "";
+                dgvXFind.DataSource = null;
                 DisplyDetails();
-                Fn_sysidGlobal = "0";
                 // CompDefSetting needs the bank and cash list to be loaded. On the first Clear
                 // from Load, CmbTypeItems has not run yet, so it is skipped here and called later
                 // from CmbTypeItems.
