@@ -191,9 +191,8 @@ namespace Fenlevio.Entry
                         // Only the grid's current row is saved on each call. Every other row must
                         // already have been written by earlier saves.
                         int slno = 0; if (DGV_Sale.CurrentRow.Cells["ColSlNo"].Value != null && DGV_Sale.CurrentRow.Cells["ColSlNo"].Value.ToString() != "") slno = Convert.ToInt32(DGV_Sale.CurrentRow.Cells["ColSlNo"].Value);
-                        // A null batch cell gives 0. An empty string throws here; batchid below is
-                        // guarded against both.
-                        int bathid = 0; if (DGV_Sale.CurrentRow.Cells["ColBatchid"].Value != null) bathid = Convert.ToInt32(DGV_Sale.CurrentRow.Cells["ColBatchid"].Value.ToString());
+                        // A null or empty batch cell gives 0, as for batchid below.
+                        int bathid = 0; if (DGV_Sale.CurrentRow.Cells["ColBatchid"].Value != null && DGV_Sale.CurrentRow.Cells["ColBatchid"].Value.ToString() != "") bathid = Convert.ToInt32(DGV_Sale.CurrentRow.Cells["ColBatchid"].Value.ToString());
                         string type = ""; if (DGV_Sale.CurrentRow.Cells["ColType"].Value != null) type = DGV_Sale.CurrentRow.Cells["ColType"].Value.ToString();
                         string size1 = ""; if (DGV_Sale.CurrentRow.Cells["ColSize"].Value != null) size1 = DGV_Sale.CurrentRow.Cells["ColSize"].Value.ToString();
                         string hsn = ""; if (DGV_Sale.CurrentRow.Cells["Colhsncode"].Value != null) hsn = DGV_Sale.CurrentRow.Cells["Colhsncode"].Value.ToString();
@@ -350,12 +349,12 @@ namespace Fenlevio.Entry
                             }
                         }
                     }
-                // Recomputes GST for the invoice keyed by sysnoGlobal with mode 3. It runs once
+                // Recomputes GST for the invoice keyed by Locide with mode 3. It runs once
                 // per branch pass, after that pass's line write.
                 dt = "exec GstSaleTaxUpdSingle @brid,3,@sysnoglobal";
                 Scmd = new SqlCommand(dt, GlobalClassSqlSev.Sqlcon);
                 Scmd.Parameters.AddWithValue("@brid", (object)Convert.ToString(GlobalClass.GlobalBrID) ?? "");
-                Scmd.Parameters.AddWithValue("@sysnoglobal", (object)Convert.ToString(sysnoGlobal) ?? "");
+                Scmd.Parameters.AddWithValue("@sysnoglobal", (object)Locide ?? "");
                 Scmd.ExecuteNonQuery();
                           // Moves to the next branch id. The loop only ends when a null entry is
                           // reached.
