@@ -12,6 +12,7 @@ using System.Security.Policy;
 using CrystalDecisions.Shared;
 using CrystalDecisions.Windows.Forms;
 using System.Resources;
+using System.Globalization;
 
 namespace Fenlevio.Entry
 {
@@ -33,9 +34,9 @@ namespace Fenlevio.Entry
                 for (int J = 0; J < DGV_Sale.Rows.Count; J++)
                 {
                     int ColBatchid = 0;
-                    if (DGV_Sale.Rows[J].Cells["ColBatchid"].Value != null)
+                    if (DGV_Sale.Rows[J].Cells["ColBatchid"].Value != null && DGV_Sale.Rows[J].Cells["ColBatchid"].Value.ToString() != "")
                     {
-                        // Only null is checked here, so an empty string in ColBatchid throws.
+                        // An empty string in ColBatchid is treated as no batch.
                         // ColStkbatchid below reads the same cell with a blank check.
                         ColBatchid = Convert.ToInt32(DGV_Sale.Rows[J].Cells["ColBatchid"].Value.ToString());
                     }
@@ -250,9 +251,12 @@ namespace Fenlevio.Entry
                     }
 
 
-                    // Convert.ToInt32 turns a null cell into 0, but a blank string here throws.
-                    // The other numeric cells are checked for blank first; this one is not.
-                    int ColTaxid = Convert.ToInt32(DGV_Sale.Rows[J].Cells["Coltaxid"].Value);
+                    // A null or blank cell gives 0, as for the other numeric cells.
+                    int ColTaxid = 0;
+                    if (DGV_Sale.Rows[J].Cells["Coltaxid"].Value != null && DGV_Sale.Rows[J].Cells["Coltaxid"].Value.ToString() != "")
+                    {
+                        ColTaxid = Convert.ToInt32(DGV_Sale.Rows[J].Cells["Coltaxid"].Value);
+                    }
 
 
 
@@ -399,16 +403,15 @@ namespace Fenlevio.Entry
                         // command then carries just the delete.
                         if (flg == 1)
                         {
-                            cmdText1 = cmdText1 + "insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@Sysno,'" + CTaxid1 + "','" + ColPrdVal1 + "','" + ColTaxVal1 + "','" + ColMRP11 + "','" + ColDrNote1 + "','" + ColCrNote1 + "','" + Brnid + "');";
+                            cmdText1 = cmdText1 + "insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@Sysno,'" + CTaxid1 + "','" + ColPrdVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColTaxVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColMRP11.ToString(CultureInfo.InvariantCulture) + "','" + ColDrNote1.ToString(CultureInfo.InvariantCulture) + "','" + ColCrNote1.ToString(CultureInfo.InvariantCulture) + "','" + Brnid + "');";
                         }
                         else if (flg == 0 && sysnoGlobal != 0.ToString())
                         {
                             String cmdText2 = "taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid";
 
 
-                            // The decimals are turned into text with the current culture, and the
-                            // SQL literals depend on that formatting.
-                            String cmdText3 = "'" + CTaxid1 + "','" + ColPrdVal1 + "','" + ColTaxVal1 + "','" + ColMRP11 + "','" + ColDrNote1 + "','" + ColCrNote1 + "','" + Brnid + "'";
+                            // The decimals are written with the invariant culture, as in the inserts.
+                            String cmdText3 = "'" + CTaxid1 + "','" + ColPrdVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColTaxVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColMRP11.ToString(CultureInfo.InvariantCulture) + "','" + ColDrNote1.ToString(CultureInfo.InvariantCulture) + "','" + ColCrNote1.ToString(CultureInfo.InvariantCulture) + "','" + Brnid + "'";
 
                             // Each queued entry holds a column list, a value list, and then "0",
                             // the tax id, "0", "0", all joined by "~". For tax id 5 the entry ends
@@ -421,7 +424,7 @@ namespace Fenlevio.Entry
                         }
                         else
                         {
-                            cmdText1 = cmdText1 + "insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@Sysno,'" + CTaxid1 + "','" + ColPrdVal1 + "','" + ColTaxVal1 + "','" + ColMRP11 + "','" + ColDrNote1 + "','" + ColCrNote1 + "','" + Brnid + "');";
+                            cmdText1 = cmdText1 + "insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@Sysno,'" + CTaxid1 + "','" + ColPrdVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColTaxVal1.ToString(CultureInfo.InvariantCulture) + "','" + ColMRP11.ToString(CultureInfo.InvariantCulture) + "','" + ColDrNote1.ToString(CultureInfo.InvariantCulture) + "','" + ColCrNote1.ToString(CultureInfo.InvariantCulture) + "','" + Brnid + "');";
                         }
 
 
