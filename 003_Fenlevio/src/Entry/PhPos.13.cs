@@ -30,7 +30,12 @@ namespace Fenlevio.Entry
 			if (e.KeyCode == Keys.Down)
 			{
 				// Down stops at the last row instead of wrapping. On an empty grid Count - 1 is
-				// -1, so RowIndex becomes -1 and the indexing below throws.
+				// -1, so an empty grid resets RowIndex and leaves before any row is read.
+				if (Grid.Rows.Count == 0)
+				{
+					RowIndex = 0;
+					return;
+				}
 				if (RowIndex != Grid.Rows.Count - 1)
 				{
 					RowIndex = checked(RowIndex + 1);
@@ -65,8 +70,7 @@ namespace Fenlevio.Entry
 					}
 					else if (!DGV_Batch.Visible)
 					{
-						// This is always true after the clamp above, except on an empty grid,
-						// where RowIndex is -1.
+						// This is always true after the clamp above.
 						if (RowIndex < Grid.Rows.Count)
 						{
 							Grid.Rows[RowIndex].Cells["prdname"].Selected = true;
@@ -137,8 +141,8 @@ namespace Fenlevio.Entry
 			}
 			else if (e.KeyCode == Keys.Up)
 			{
-				// Up stops at row 0 and never goes negative. Unlike the Down path, the branches
-				// below guard against an empty grid.
+				// Up stops at row 0 and never goes negative. The branches below guard against
+				// an empty grid.
 				if (RowIndex != 0)
 				{
 					RowIndex = checked(RowIndex - 1);
@@ -410,9 +414,16 @@ namespace Fenlevio.Entry
 			DGV_Batch.Columns["SchQty"].Visible = false;
 			DGV_Batch.Columns["SchFree"].Visible = false;
 			DGV_Batch.Columns["cldfstk"].Visible = false;
-			// A new Font is made on every call and is not disposed here.
+			// A new Font is made on every call and is disposed when an equal one is already set.
 			Font font = new Font("Arial", 9f, FontStyle.Bold);
-			DGV_Batch.ColumnHeadersDefaultCellStyle.Font = font;
+			if (font.Equals(DGV_Batch.ColumnHeadersDefaultCellStyle.Font))
+			{
+				font.Dispose();
+			}
+			else
+			{
+				DGV_Batch.ColumnHeadersDefaultCellStyle.Font = font;
+			}
 			DGV_Batch.Columns["retrate"].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
 			DGV_Batch.Columns["batchno"].AutoSizeMode = DataGridViewAutoSizeColumnMode.NotSet;
 			DGV_Batch.Columns["retrate"].HeaderText = "Rate";
