@@ -426,11 +426,11 @@ namespace Fenlevio.Entry
             }
 
             // A negative item discount is not applied as an item discount. It is folded into the
-            // scheme discount together with the bill discount, and the item discount amount is
+            // scheme discount, and the item discount amount is
             // cleared.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
