@@ -53,7 +53,7 @@ namespace Fenlevio.Entry
                     // every branch are listed.
                     if (GlobalClass.ActiveMultiCompany == true)
                     {
-                        batText = "select top 200 x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,StkGrpName,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid,'' prdSumry from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where active=0 and prdname like @srch or unqbarcd like @srch ) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid";
+                        batText = "select top 200 x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,StkGrpName,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid,'' prdSumry from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where active=0 and (prdname like @srch or unqbarcd like @srch) ) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid";
                         daS = new SqlDataAdapter(batText, GlobalClassSqlSev.Sqlcon);
                         // The trailing % makes this a prefix match: "PAR" finds "PARA 500" but not
                         // "XPARA".
@@ -63,7 +63,7 @@ namespace Fenlevio.Entry
 
                     else
                     {
-                        batText = "select top 200 x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,StkGrpName,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid,'' prdSumry from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where active=0 and prdname like @srch or unqbarcd like @srch ) x, mfgmast,StkGroup where x.brnid=@brnid and   mfgmast.MfgId = x.mfgid  and StkGroup.StkGrpId = x.stkgrpid";
+                        batText = "select top 200 x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,StkGrpName,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid,'' prdSumry from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where active=0 and (prdname like @srch or unqbarcd like @srch) ) x, mfgmast,StkGroup where x.brnid=@brnid and   mfgmast.MfgId = x.mfgid  and StkGroup.StkGrpId = x.stkgrpid";
                         daS = new SqlDataAdapter(batText, GlobalClassSqlSev.Sqlcon);
                         daS.SelectCommand.Parameters.AddWithValue("@srch", gbstr + "%");
                         // Convert.ToString on the branch id returns a string for any non-null
