@@ -36,9 +36,9 @@ namespace Fenlevio.Entry
                         this.DvFilterBatchs.RowFilter = string.Concat(new string[]
                         {
                             "(barcode like '",
-                            this.txtBarcdPrd.Text.Trim(),
+                            this.txtBarcdPrd.Text.Trim().Replace("'", "''"),
                             "%' or prdbarcd like '",
-                            this.txtBarcdPrd.Text.Trim(),
+                            this.txtBarcdPrd.Text.Trim().Replace("'", "''"),
                             "%') and clstk > 0 "
                         });
                     }
@@ -49,9 +49,9 @@ namespace Fenlevio.Entry
                         this.DvFilterBatchs.RowFilter = string.Concat(new string[]
                         {
                             "barcode like '",
-                            this.txtBarcdPrd.Text.Trim(),
+                            this.txtBarcdPrd.Text.Trim().Replace("'", "''"),
                             "%' or prdbarcd like '",
-                            this.txtBarcdPrd.Text.Trim(),
+                            this.txtBarcdPrd.Text.Trim().Replace("'", "''"),
                             "%'"
                         });
                     }
