@@ -78,8 +78,8 @@ namespace Fenlevio.Entry
                     }
                     // When TaxesOn is 2, the tax id copied from the batch is replaced by the one
                     // DispStaxId loads for the stock group. This assumes dtSTaxId has at least one
-                    // row afterwards, otherwise Rows[0] throws. The tax query further down still
-                    // uses the batch's staxid, not this replaced id.
+                    // row afterwards, otherwise Rows[0] throws. The tax query further down uses
+                    // this replaced id.
                     if (GlobalClass.TaxesOn == 2)
                     {
                         DispStaxId(Dr[0]["stkgrpid"].ToString());
@@ -460,7 +460,7 @@ namespace Fenlevio.Entry
                     Da = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt," +
                                             "taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid " +
                                             "from taxmast,taxinfo where taxmast.taxid = @taxid and taxmast.taxid=taxinfo.taxid ", GlobalClassSqlSev.Sqlcon);
-                    Da.SelectCommand.Parameters.AddWithValue("@taxid", Dr[0]["staxid"].ToString());
+                    Da.SelectCommand.Parameters.AddWithValue("@taxid", DGV_Sale.Rows[RwIndx].Cells["ColTaxid"].Value.ToString());
                     Da.Fill(Dt);
                 }
                 if (Dt.Rows.Count > 0)
