@@ -111,7 +111,7 @@ namespace Fenlevio.Entry
 
                             if (dgvDetailsLedger.Rows[i].Cells["fn_sysid"].Value.ToString() != dgvDetailsLedger.Rows[i - 1].Cells["fn_sysid"].Value.ToString())
                             {
-                                Bal = Convert.ToDouble(dgvDetailsLedger.Rows[i].Cells["OBal"].Value);
+                                Bal = dgvDetailsLedger.Rows[i].Cells["OBal"].Value.ToString() != "" ? Convert.ToDouble(dgvDetailsLedger.Rows[i].Cells["OBal"].Value) : 0;
                             }
                       
                     }
