@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
                 // 430 shows 70. When nothing is received it shows 0, not a negative figure.
                 if (txtReceiveAmt.Value == 0)
                     lblDue.Text = "0";
-                else
+                else if (txtTotAmt.Text != "")
                     lblDue.Text = (Convert.ToDouble((txtReceiveAmt.Value) - (Convert.ToDouble(txtTotAmt.Text)))).ToString();
 
                 ContNo = txt_ContactNo.Text.Trim();
@@ -392,6 +392,9 @@ namespace Fenlevio.Entry
             // One copy, collated, pages 1 to 99, sent straight to the default printer.
             report.PrintToPrinter(1, true, 1, 99);
             report.Refresh();
+            report.Close();
+            report.Dispose();
+            RF.Dispose();
         }
 
 		/// <summary>
