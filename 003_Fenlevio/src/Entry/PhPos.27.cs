@@ -51,10 +51,10 @@ namespace Fenlevio.Entry
                 // text.
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Down)
+            else if (e.KeyCode == Keys.Down && DGV_Smen.Rows.Count > 0)
             {
-                // Down stops at the last row. An empty grid gives -1 here, and no row exists at
-                // that index.
+                // Down stops at the last row. An empty grid is skipped, since no row exists to
+                // move to.
                 if (SelRowIndex != DGV_Smen.Rows.Count - 1)
                 {
                     SelRowIndex++;
@@ -253,8 +253,8 @@ namespace Fenlevio.Entry
                 // GlobStr is used here as the length of the text to select.
                 txtSMan.SelectionStart = 0;
                 txtSMan.SelectionLength = GlobStr.Length;
-                // The sale line is written before txtSMan is cleared below. Clearing the box fires
-                // TextChanged, which may blank the line again when the panel is collapsed.
+                // The sale line is written before txtSMan is cleared below. The box is cleared with
+                // TextChanged detached, so the line keeps the chosen salesman.
                 if (DGV_Sale.Rows.Count > 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
@@ -270,7 +270,10 @@ namespace Fenlevio.Entry
                 // next item.
                 tabControl1.SelectedTabIndex = 2;
                 txtBarcdPrd.Focus();
+                txtSMan.TextChanged -= txtSMan_TextChanged;
                 txtSMan.Text = "";
+                txtSMan.TextChanged += txtSMan_TextChanged;
+                GlobStr = "";
                 lblSmanCode.Text = "";
             }
         }
@@ -284,7 +287,7 @@ namespace Fenlevio.Entry
             da1.Fill(dt1);
             // The double-click is acted on only when the grid's current row is selected. The row
             // used is the one clicked, not necessarily the current one.
-            if (DGV_Smen.CurrentRow.Selected == true)
+            if (e.RowIndex >= 0 && DGV_Smen.CurrentRow.Selected == true)
             {
                 int rowindex = e.RowIndex;
                 txtSMan.Text = DGV_Smen.Rows[rowindex].Cells["salesman"].Value.ToString();
@@ -324,7 +327,10 @@ namespace Fenlevio.Entry
                 SelRowIndex = 0;
                 tabControl1.SelectedTabIndex = 2;
                 txtBarcdPrd.Focus();
+                txtSMan.TextChanged -= txtSMan_TextChanged;
                 txtSMan.Text = "";
+                txtSMan.TextChanged += txtSMan_TextChanged;
+                GlobStr = "";
                 lblSmanCode.Text = "";
             }
         }
