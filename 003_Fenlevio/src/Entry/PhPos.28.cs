@@ -67,6 +67,11 @@ namespace Fenlevio.Entry
             // A null counter is sent as an empty string. With AddWithValue, a null value would
             // leave the parameter without a value and the batch would fail.
             cmdMast.Parameters.AddWithValue("@vchcounter", vchcounter ?? "");
+            SqlTransaction trnRem = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            cmdMast.Transaction = trnRem;
+            cmsql.Transaction = trnRem;
+            try
+            {
             // If the header insert fails, the exception stops the method here, so no item lines
             // are written without a header.
             object o = cmdMast.ExecuteScalar();
@@ -333,6 +338,13 @@ namespace Fenlevio.Entry
                     #endregion
                     }
                 }
+            }
+                trnRem.Commit();
+            }
+            catch
+            {
+                trnRem.Rollback();
+                throw;
             }
             // The barcode panel is hidden only after every line has been written. An exception on
             // any row leaves it open.
