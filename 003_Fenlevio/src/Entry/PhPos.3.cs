@@ -563,7 +563,6 @@ namespace Fenlevio.Entry
             this.btnSalesMan.Location = new System.Drawing.Point(0, 145);
             this.btnSalesMan.Name = "btnSalesMan";
             this.btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlR);
             this.btnSalesMan.Size = new System.Drawing.Size(136, 29);
             this.btnSalesMan.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnSalesMan.TabIndex = 8;
