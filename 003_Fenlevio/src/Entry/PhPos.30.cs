@@ -80,8 +80,6 @@ namespace Fenlevio.Entry
             ",'Doctor Name',1,@brnid,'0',28,1);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerName'" +
             ",'Customer Name',1,@brnid,'0',29,1);" +
-            "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerAddr'" +
-            ",'CustomerAddr',0,@brnid,'30',31,0);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'ColUnit'" +
             ",'Unit',1,@brnid,'30',30,0);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerAddr'" +
