@@ -49,6 +49,10 @@ namespace Fenlevio.Entry
                     // was found.
                     Fn_sysid = Convert.ToInt32(SqlSrchdt.Rows[0]["fn_sysid"].ToString());
                 }
+                else
+                {
+                    return;
+                }
                 Pname = SqlSrchdt.Rows[0]["Name"].ToString();
                 addr1G = SqlSrchdt.Rows[0]["Address1"].ToString();
                 // When the billing-name box is shown, the typed address is kept in place of the
@@ -68,8 +72,8 @@ namespace Fenlevio.Entry
                 licnoG = SqlSrchdt.Rows[0]["Lic"].ToString();
                 txtPosCustName.Text = SqlSrchdt.Rows[0]["Name"].ToString();
                 // The address is taken from the current row of DGV_Find, but the guard checks
-                // dgvfindinv. Both grids need a current row for this to work.
-                if (dgvfindinv.Rows.Count > 0)
+                // dgvfindinv. The address is copied only when DGV_Find also has a current row.
+                if (dgvfindinv.Rows.Count > 0 && DGV_Find.CurrentRow != null)
                 {
                     txtCustAddr.Text = DGV_Find.CurrentRow.Cells["addr2"].Value.ToString();
                 }
@@ -357,7 +361,7 @@ namespace Fenlevio.Entry
             {
                 // Doubles single quotes so the text stays one literal inside the RowFilter
                 // expression, e.g. O'Neil becomes O''Neil.
-                string srch = txtYrInvSrch.Text.Trim().Replace("'", "''");
+                string srch = EscapeLikeValue(txtYrInvSrch.Text.Trim()).Replace("'", "''");
                 // Text columns match by prefix, but amount is converted to a string and matched
                 // anywhere in it. Typing "50" therefore also matches 150 and 250.5.
                 dvYearInv.RowFilter = "Mobile like '"
@@ -369,6 +373,19 @@ namespace Fenlevio.Entry
                 + " or Convert([amount],System.String) like '%" + srch + "%'";
                 dgvYearInv.DataSource = dvYearInv;
             }
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void dgvYearInv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -428,10 +445,14 @@ namespace Fenlevio.Entry
             DgvSrchInvDtls.Visible = true;
             DgvSrchInvDtls.BringToFront();
             // DataSource is replaced only when the invoice has lines. With an empty result, the
-            // previous invoice's lines stay bound and still get laid out below.
+            // grid is cleared and no layout runs below.
             if (dtInvTran.Rows.Count > 0)
             {
                 DgvSrchInvDtls.DataSource = dtInvTran;
+            }
+            else
+            {
+                DgvSrchInvDtls.DataSource = null;
             }
             if (DgvSrchInvDtls.Rows.Count > 0)
             {
