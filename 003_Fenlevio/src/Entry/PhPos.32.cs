@@ -564,15 +564,15 @@ namespace Fenlevio.Entry
             string ide = "";
 
             // Looks for an existing cash voucher (vctype 9) for this account in the current year
-            // whose remarks start with "Cash Paid on Invoice no : " plus the invoice number. If
+            // whose remarks equal "Cash Paid on Invoice no : " plus the invoice number. If
             // one exists it is updated in place, so paying again on the same invoice replaces the
             // amount instead of adding a second entry.
-            SqlDataAdapter da1 = new SqlDataAdapter("select top 1 ide from fintran where acyear=@acyear and vctype='9' and fn_sysid=@fn_sysid and remarks like @remarks", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da1 = new SqlDataAdapter("select top 1 ide from fintran where acyear=@acyear and vctype='9' and fn_sysid=@fn_sysid and remarks = @remarks", GlobalClassSqlSev.Sqlcon);
             da1.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             da1.SelectCommand.Parameters.AddWithValue("@fn_sysid", Convert.ToString(Fn_sysid));
-            // The trailing "%" makes this a prefix match, so invoice "12" also matches remarks for
-            // invoice "123"; top 1 then takes whichever row comes first.
-            da1.SelectCommand.Parameters.AddWithValue("@remarks", remarks + "%");
+            // The remarks must match exactly, so invoice "12" does not match remarks for
+            // invoice "123".
+            da1.SelectCommand.Parameters.AddWithValue("@remarks", remarks);
             DataTable dt = new DataTable();
             da1.Fill(dt);
             // A new voucher is inserted only when no earlier one is found, and only then is the
