@@ -130,8 +130,8 @@ namespace Fenlevio.Entry
             // being executed.
             string st = "";
             // i is the cursor into CheckedIndices. n holds the index it points at, and it starts
-            // at 0.
-            int i = 0, n = 0;
+            // at -1, which matches no item.
+            int i = 0, n = -1;
             string strM = "";
             // Walks every list item in order, pairing it with the checked items through the cursor
             // i into CheckedIndices. CheckedIndices is in ascending order, so item n1 is checked
@@ -466,6 +466,11 @@ namespace Fenlevio.Entry
                         case "ExDt":
                             this.DGV_Sale.Columns["ColExDt"].Visible = false;
                             st = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='ColExDt'";
+                            GlobalClass.QueryExec(st);
+                            break;
+                        case "Total":
+                            this.DGV_Sale.Columns["ColAmount"].Visible = false;
+                            st = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='ColAmount'";
                             GlobalClass.QueryExec(st);
                             break;
                         case "Sales Man":
