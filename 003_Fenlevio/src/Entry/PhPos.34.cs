@@ -254,6 +254,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveParty(string SendFn_Sysid)
         {
+            partySaved = false;
 
             string SuppName = txtSuplName.Text.ToString();
             // The name is checked untrimmed, so a name made only of spaces gets past this check.
@@ -325,8 +326,9 @@ namespace Fenlevio.Entry
                     COM_billfmasterV.Parameters.AddWithValue("@fnsysid", Fn_sysid);
                     COM_billfmasterV.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                     COM_billfmasterV.ExecuteNonQuery();
-                    txtSuplName.Visible = false;
+                    txtSuplName.Visible = true;
                     txtSuplName.Text = "";
+                    partySaved = true;
                 }
             }
             else if (FlgParty == 0)
@@ -334,8 +336,7 @@ namespace Fenlevio.Entry
 
                 SqlCommand COM_editFmasterV = new SqlCommand();
                 COM_editFmasterV.Connection = GlobalClassSqlSev.Sqlcon;
-                // The edit is written first and the duplicate check runs after it. Rows are
-                // therefore already changed whatever the check finds.
+                // The edit is only written once the duplicate check below finds no other party.
                 COM_editFmasterV.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid=@usrid,updt=getdate() where Fn_sysId=@fnsysid and brnid=@brnid";
                 COM_editFmasterV.Parameters.AddWithValue("@fname", SuppName);
                 COM_editFmasterV.Parameters.AddWithValue("@add1", add1);
@@ -351,7 +352,6 @@ namespace Fenlevio.Entry
                 COM_editFmasterV.Parameters.AddWithValue("@usrid", GlobalClass.UserID);
                 COM_editFmasterV.Parameters.AddWithValue("@fnsysid", SendFn_Sysid);
                 COM_editFmasterV.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                COM_editFmasterV.ExecuteNonQuery();
                 DataTable dtFmaster = new DataTable();
                 // ChkDuplPartyU is given the branch, name, party id and town. If it returns any
                 // row, its first column is taken as the id of another party.
@@ -363,32 +363,27 @@ namespace Fenlevio.Entry
                 adpFmaster.Fill(dtFmaster);
                 if (dtFmaster.Rows.Count > 0)
                 {
-                    // When a duplicate is found, the entered details are also written over that
-                    // other party's record, matched by its id only and not by branch. The message
-                    // is shown afterwards.
-                    COM_editFmasterV.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where fn_sysid= @dupid";
-                    COM_editFmasterV.Parameters.AddWithValue("@dupid", dtFmaster.Rows[0].ItemArray[0]);
-                    COM_editFmasterV.ExecuteNonQuery();
+                    // When a duplicate is found, nothing is written.
                     MessageBox.Show("Party Name Already Exists");
                 }
                 else
                 {
-                    // With no duplicate, the same values are written to the edited party a second
-                    // time.
-                    COM_editFmasterV.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where Fn_sysId=@fnsysid and brnid=@brnid";
+                    // With no duplicate, the values are written to the edited party.
                     COM_editFmasterV.ExecuteNonQuery();
+                    partySaved = true;
                 }
             }
         }
         /// <summary>
-        /// The panel is hidden after saving even when the save stopped early on a blank or
-        /// duplicate name.
+        /// The panel is hidden only when the save succeeded.
         /// </summary>
         private void btnEditParty_Click(object sender, EventArgs e)
         {
             SaveParty(txtEditFnsysid.Text);
-            PanelParty.Visible = false;
+            if (partySaved)
+                PanelParty.Visible = false;
         }
+        private bool partySaved;
         private void btnNewParty_Click(object sender, EventArgs e)
         {
 
