@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
         {
             OpenFileDialog Myform1 = new OpenFileDialog();
             Myform1.InitialDirectory = "c:\\";
-            Myform1.Filter = "Csv files (*.csv)|*.zip|All files (*.zip)|*.csv";
+            Myform1.Filter = "Csv files (*.csv)|*.csv|All files (*.*)|*.*";
             Myform1.FilterIndex = 2;
             Myform1.RestoreDirectory = true;
             if (Myform1.ShowDialog() == DialogResult.OK)
@@ -48,9 +48,13 @@ namespace Fenlevio.Entry
                         if (dtCadImp.Rows.Count > 0)
                         {
                             SqlCommand cmd = new SqlCommand();
+                            SqlTransaction tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                            try
+                            {
                             for (int i = 0; i < dtCadImp.Rows.Count; i++)
                             {
                                 cmd = new SqlCommand("Insert into cardmast (Brnid,CadNo,CadName,CadAdd1,CadMob) values(@Brnid,@CadNo,@CadName,@CadAdd1,@CadMob)", GlobalClassSqlSev.Sqlcon);
+                                cmd.Transaction = tran;
                                 cmd.Parameters.AddWithValue("@Brnid", GlobalClass.GlobalBrID.ToString());
                                 cmd.Parameters.AddWithValue("@CadNo", dtCadImp.Rows[i]["CadNo"].ToString());
                                 cmd.Parameters.AddWithValue("@CadName", dtCadImp.Rows[i]["CadName"].ToString());
@@ -58,6 +62,13 @@ namespace Fenlevio.Entry
                                 cmd.Parameters.AddWithValue("@CadMob", dtCadImp.Rows[i]["CadMob"].ToString());
                                 cmd.ExecuteNonQuery();
                             }                          
+                            tran.Commit();
+                            }
+                            catch (Exception ExImp)
+                            {
+                                tran.Rollback();
+                                MessageBox.Show("Error: Could not import cards. Original error: " + ExImp.Message);
+                            }
                         }
                     }
 
@@ -206,7 +217,7 @@ namespace Fenlevio.Entry
                                 barlni = resultString[1];
                                 try
                                 {
-                                    double dblrate = Convert.ToDouble(QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlnh)].ToString());
+                                    double dblrate = Convert.ToDouble(QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlni)].ToString());
                                     if (dblrate > 0)
                                     {
                                         barlni = resultString[0] + QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlni)].ToString();
@@ -323,8 +334,8 @@ namespace Fenlevio.Entry
         private void label5_Click(object sender, EventArgs e)
         {
             ColorDialog ColorDlg = new ColorDialog();
-            ColorDlg.ShowDialog();
-            if (ColorDlg.Color.R.ToString() != "0" && ColorDlg.Color.G.ToString() != "0" && ColorDlg.Color.B.ToString() != "0")
+            DialogResult colorResult = ColorDlg.ShowDialog();
+            if (colorResult == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "PosColorR", ColorDlg.Color.R.ToString());
                 GlobalClass.SaveSetting("section", "PosColorG", ColorDlg.Color.G.ToString());
@@ -377,6 +388,7 @@ namespace Fenlevio.Entry
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
