@@ -58,10 +58,10 @@ namespace Fenlevio.Entry
                     // expression. Without multi-company mode, matches are limited to the current
                     // branch.
                     if (GlobalClass.ActiveMultiCompany )
-                    { DvAllPrds.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' or unqbarcd like '" + gbstr.Replace("'", "''") + "%'"; }
+                    { DvAllPrds.RowFilter = "prdname like '" + EscapeLikeValue(gbstr).Replace("'", "''") + "%' or unqbarcd like '" + EscapeLikeValue(gbstr).Replace("'", "''") + "%'"; }
                     else {
-                        DvAllPrds.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "' and (prdname like '" + gbstr.Replace("'", "''") +
-                                        "%' or unqbarcd like '" + gbstr.Replace("'", "''") + "%')";
+                        DvAllPrds.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "' and (prdname like '" + EscapeLikeValue(gbstr).Replace("'", "''") +
+                                        "%' or unqbarcd like '" + EscapeLikeValue(gbstr).Replace("'", "''") + "%')";
                     }
                 
                     itemgrd.DataSource = DvAllPrds;
