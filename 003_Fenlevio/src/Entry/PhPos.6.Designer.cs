@@ -199,7 +199,7 @@ namespace Fenlevio.Entry
             this.btn1.Shape = new DevComponents.DotNetBar.EllipticalShapeDescriptor();
             this.btn1.Size = new System.Drawing.Size(60, 56);
             this.btn1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.btn1.TabIndex = 5;
+            this.btn1.TabIndex = 0;
             this.btn1.Text = "1";
             this.btn1.Click += new System.EventHandler(this.btn1_Click);
             // 
