@@ -398,7 +398,7 @@ namespace Fenlevio.Entry
                     decInvamt = Convert.ToDecimal(decimal.Round(decInvamt, 0));
                     GlbBillAmt = decInvamt.ToString();
                     string strUpdQry = ("Update invmaster set tin='" + tinNo + "',crnote='',formdt='" + invdt + "',"
-                            + " mobile='" + mobileG + "', invamt='" + decInvamt + "',rndof='" + decRoundOff + "',saletax='" + decTaxAmt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=1 and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'");
+                            + " mobile='" + mobileG + "', invamt='" + decInvamt + "',rndof='" + decRoundOff + "',saletax='" + decTaxAmt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=" + SaleTypeV + " and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'");
                     TaxQryUpd = "exec GstSaleTaxUpdSingle '" + GlobalClass.GlobalBrID + "',3,'" + sysnoGlobal + "'";
                     if (InvQry != "")
                     {
