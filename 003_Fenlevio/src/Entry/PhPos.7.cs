@@ -33,10 +33,11 @@ namespace Fenlevio.Entry
             decimal totAmt = Convert.ToDecimal(txtTotAmt.Text);
             for (int i = 0; strBrnids[i] != null; i++)
             {
-                decimal Total = 0;
+                decimal Total = totAmt;
                 decimal SaleTax = 0;
                 decimal txtTotalSum = 0;
                 BrnidG = Convert.ToInt32(strBrnids[i]);
+                if (i > 0) { sysnoGlobal = "0"; }
 
                 if (sysnoGlobal == "0")
                 {
@@ -123,8 +124,8 @@ namespace Fenlevio.Entry
                             {
                                 InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                                 Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv) 
-                                values (@custname,@custaddr,'" + mobileG + "','" + PartyTin + "','" + licnoG + "','" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1','1','" + paytypeQB +
-                                "','" + totAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party,'" + townG + "'," + payType + ",'" + discpercentage + "','" + GlobalClass.GlobalAcYear +
+                                values (@custname,@custaddr,@mobile,'" + PartyTin + "',@licno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1','1','" + paytypeQB +
+                                "','" + totAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party,@town," + payType + ",'" + discpercentage + "','" + GlobalClass.GlobalAcYear +
                                 "'," + BrnidG + ",'" + discamt + "','" + datetimenew + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + discID + "','" +
                                 discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                                 "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "','" + BalPaid + "');select SCOPE_IDENTITY()  as LastId;update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "';";
@@ -133,8 +134,8 @@ namespace Fenlevio.Entry
                             {
                                 InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                                 Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv) 
-                                values (@custname,@custaddr,'" + mobileG + "','" + PartyTin + "','" + licnoG + "','" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1','1','" + paytypeQB +
-                                "','" + totAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party,'" + townG + "'," + payType + ",'" + discpercentage + "','" + GlobalClass.GlobalAcYear +
+                                values (@custname,@custaddr,@mobile,'" + PartyTin + "',@licno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1','1','" + paytypeQB +
+                                "','" + totAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party,@town," + payType + ",'" + discpercentage + "','" + GlobalClass.GlobalAcYear +
                                 "'," + BrnidG + ",'" + discamt + "','" + datetimenew + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + discID + "','" +
                                 discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                                 "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "','" + BalPaid + "');select SCOPE_IDENTITY()  as LastId;update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';";
@@ -153,10 +154,10 @@ namespace Fenlevio.Entry
                         {
                             InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                             Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid) 
-                            values (@custname,@custaddr,'" + mobileG + "','" + tinG + "','" + licnoG + "','" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
+                            values (@custname,@custaddr,@mobile,'" + tinG + "',@licno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
                             "'," + totAmt + "," + GlobalClass.GlobalUserID +
                             "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party," + payType + ",'" + GlobalClass.GlobalAcYear +
-                            "'," + BrnidG + ",'" + townG + "','" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
+                            "'," + BrnidG + ",@town,'" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
                             discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                             "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "');select SCOPE_IDENTITY() as LastId;update sysinfo set vchcounter = '" + vchcounter + "' where brnid = '" + BrnidG + "' and vchname = 'RETAILINVCE' and acyear = '" + GlobalClass.GlobalAcYear + "';";
                         }
@@ -164,9 +165,9 @@ namespace Fenlevio.Entry
                         {
                             InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                             Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid) 
-                            values (@custname,@custaddr,'" + mobileG + "','" + tinG + "','" + licnoG + "','" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
+                            values (@custname,@custaddr,@mobile,'" + tinG + "',@licno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
                             "'," + totAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party," + payType + ",'" + GlobalClass.GlobalAcYear +
-                            "'," + BrnidG + ",'" + townG + "','" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
+                            "'," + BrnidG + ",@town,'" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
                             discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                             "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "');select SCOPE_IDENTITY() as LastId;update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';";
                         }
@@ -177,9 +178,9 @@ namespace Fenlevio.Entry
                         {
                             InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                             Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid) 
-                            values (@custname,@custaddr,'" + mobileG + "','" + tinG + "',@cardno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
+                            values (@custname,@custaddr,@mobile,'" + tinG + "',@cardno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
                             "'," + totAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party," + payType + ",'" + GlobalClass.GlobalAcYear +
-                            "'," + BrnidG + ",'" + townG + "','" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
+                            "'," + BrnidG + ",@town,'" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
                             discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                             "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "');select SCOPE_IDENTITY() as LastId;update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "';";
                         }
@@ -187,9 +188,9 @@ namespace Fenlevio.Entry
                         {
                             InvCmd = @"insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,
                             Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid) 
-                            values (@custname,@custaddr,'" + mobileG + "','" + tinG + "',@cardno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
+                            values (@custname,@custaddr,@mobile,'" + tinG + "',@cardno,'" + ContNo + "','" + kstdt + "','" + InvNo + "','" + datetimenew + @"','1',1,'" + paytypeQB +
                             "'," + totAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@doctor,'" + SendBillNo + "','',@party," + payType + ",'" + GlobalClass.GlobalAcYear +
-                            "'," + BrnidG + ",'" + townG + "','" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
+                            "'," + BrnidG + ",@town,'" + discpercentage + "','" + discamt + "','" + datetimenew + "',getdate(),'" + slmidGlobal + "','" + discID + "','" +
                             discamt + "','0','0','" + GrdTot.Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),''," +
                             "'" + datetimenew + "',@drvname,'POS','" + DocidGlobal + "');select SCOPE_IDENTITY() as LastId;update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';";
                         }
@@ -204,7 +205,16 @@ namespace Fenlevio.Entry
                         da.SelectCommand.Parameters.AddWithValue("@party", partyName);
                         da.SelectCommand.Parameters.AddWithValue("@cardno", cardNo);
                         da.SelectCommand.Parameters.AddWithValue("@drvname", lblSlMn.Text.Trim());
+                        da.SelectCommand.Parameters.AddWithValue("@mobile", mobileG == null ? "" : mobileG.ToString());
+                        da.SelectCommand.Parameters.AddWithValue("@licno", licnoG == null ? "" : licnoG.ToString());
+                        da.SelectCommand.Parameters.AddWithValue("@town", townG == null ? "" : townG.ToString());
                         da.Fill(ds1);
+                    }
+                    else
+                    {
+                        txtBarcdPrd.Focus();
+                        MessageBox.Show("Bill not saved");
+                        return;
                     }
                     QblDs.Tables["POS1"].Rows.Clear();
                     sysnoGlobal = ds1.Tables[0].Rows[0]["LastId"].ToString();
@@ -331,7 +341,7 @@ namespace Fenlevio.Entry
                             poundsch7 = Convert.ToDecimal(DGV_Sale.CurrentRow.Cells["ColRQ"].Value);
                         }
                         decimal SplDisamt = 0;
-                        if (DGV_Sale.CurrentRow.Cells["ColSplDisamt"].Value != null)
+                        if (DGV_Sale.CurrentRow.Cells["ColSplDisamt"].Value != null && DGV_Sale.CurrentRow.Cells["ColSplDisamt"].Value.ToString() != "")
                         {
                             SplDisamt = Convert.ToDecimal(DGV_Sale.CurrentRow.Cells["ColSplDisamt"].Value);
                         }
@@ -425,8 +435,8 @@ namespace Fenlevio.Entry
                     Total = Convert.ToDecimal(decimal.Round(Total, 0));
                     GlbBillAmt = Total.ToString();
 
-                    InvCmd = @"Update invmaster set tin='" + PartyTin + "',crnote='',formdt='" + datetimenew + "', mobile='" + mobileG
-                        + "', invamt='" + Total + "',rndof='" + roundoff + "',saletax='" + SaleTax + "',"
+                    InvCmd = @"Update invmaster set tin='" + PartyTin + "',crnote='',formdt='" + datetimenew + "', mobile=@mobile"
+                        + ", invamt='" + Total + "',rndof='" + roundoff + "',saletax='" + SaleTax + "',"
                  + "Name=@custname,addr1=@custname,"
                   + "tranname=@doctor,"
                   + "drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=1 and acyear='"
@@ -441,12 +451,13 @@ namespace Fenlevio.Entry
                         cmdt.Parameters.AddWithValue("@custname", txtPosCustName.Text.Trim());
                         cmdt.Parameters.AddWithValue("@doctor", txtDoctorName.Text.Trim());
                         cmdt.Parameters.AddWithValue("@drvname", lblSlMn.Text.Trim());
+                        cmdt.Parameters.AddWithValue("@mobile", mobileG == null ? "" : mobileG.ToString());
                         cmdt.ExecuteNonQuery();
                         QryUpdR = "";
                     }
 
                     {
-                        TaxQryUpd = "exec GstSaleTaxUpdSingle '" + GlobalClass.GlobalBrID +
+                        TaxQryUpd = "exec GstSaleTaxUpdSingle '" + BrnidG +
                        "',3,'" + sysnoGlobal + "';";
 
                         Thread Thrd1 = new Thread(delegate () { UpdTaxQuery(); });
