@@ -151,8 +151,9 @@ namespace Fenlevio.Entry
                 string tinNo = "";
                 if (iSType == 1)
                 {
-                    SqlDataAdapter da1 = new SqlDataAdapter("select fn_sysid,fname,town,Srin,telno,gst from fmaster where brnid = '" + BrnidG + "' and fname=@fname and town='" + townG + "'", GlobalClassSqlSev.Sqlcon);
+                    SqlDataAdapter da1 = new SqlDataAdapter("select fn_sysid,fname,town,Srin,telno,gst from fmaster where brnid = '" + BrnidG + "' and fname=@fname and town=@town", GlobalClassSqlSev.Sqlcon);
                     da1.SelectCommand.Parameters.AddWithValue("@fname", strCustomerName);
+                    da1.SelectCommand.Parameters.AddWithValue("@town", townG == null ? "" : townG.ToString());
                     DataTable dt1 = new DataTable();
                     da1.Fill(dt1);
                     if (dt1.Rows.Count > 0)
@@ -162,12 +163,12 @@ namespace Fenlevio.Entry
 
                         if (InvType == 2 && SaleTypeV == 1)
                         {
-                            d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinNo + "','" + licnoG + "','" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1','1','" + iSType + "','" + decNetAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,'" + townG + "'," + invtype + ",'" + decDisP + "','" + intAcyear + "'," + BrnidG + ",'" + decDiscAmt + "','" + invdt + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "','" + strRcvd + "')" + ";" + "select SCOPE_IDENTITY()  as LastId" +
+                            d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv)" + " values (@addr1,@addr2,@mobile,'" + tinNo + "',@licno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1','1','" + iSType + "','" + decNetAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,@town," + invtype + ",'" + decDisP + "','" + intAcyear + "'," + BrnidG + ",'" + decDiscAmt + "','" + invdt + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "','" + strRcvd + "')" + ";" + "select SCOPE_IDENTITY()  as LastId" +
                             ";" + "update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "';");
                         }
                         else if (InvType == 2 && SaleTypeV == 2)
                         {
-                            d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinNo + "','" + licnoG + "','" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1','1','" + iSType + "','" + decNetAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,'" + townG + "'," + invtype + ",'" + decDisP + "','" + intAcyear + "'," + BrnidG + ",'" + decDiscAmt + "','" + invdt + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "','" + strRcvd + "')" + ";" + "select SCOPE_IDENTITY()  as LastId" +
+                            d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid,transadv)" + " values (@addr1,@addr2,@mobile,'" + tinNo + "',@licno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1','1','" + iSType + "','" + decNetAmt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,@town," + invtype + ",'" + decDisP + "','" + intAcyear + "'," + BrnidG + ",'" + decDiscAmt + "','" + invdt + "',getdate(),'" + Fn_sysid + "','" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "','" + strRcvd + "')" + ";" + "select SCOPE_IDENTITY()  as LastId" +
                             ";" + "update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';");
                         }
                     }
@@ -182,14 +183,14 @@ namespace Fenlevio.Entry
                 {
                     if (InvType == 2 && SaleTypeV == 1)
                     {
-                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinG + "','" + licnoG + "','" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,"
-                            + invtype + ",'" + intAcyear + "'," + BrnidG + ",'" + townG + "','" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
+                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,@mobile,'" + tinG + "',@licno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,"
+                            + invtype + ",'" + intAcyear + "'," + BrnidG + ",@town,'" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
                             ";" + "update sysinfo set vchcounter = '" + vchcounter + "' where brnid = '" + BrnidG + "' and vchname = 'RETAILINVCE' and acyear = '" + GlobalClass.GlobalAcYear + "';");
                     }
                     else if (InvType == 2 && SaleTypeV == 2)
                     {
-                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinG + "','" + licnoG + "','" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,"
-                            + invtype + ",'" + intAcyear + "'," + BrnidG + ",'" + townG + "','" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
+                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,@mobile,'" + tinG + "',@licno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name,"
+                            + invtype + ",'" + intAcyear + "'," + BrnidG + ",@town,'" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
                             ";" + "update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';");
                     }
                 }
@@ -197,12 +198,12 @@ namespace Fenlevio.Entry
                 {
                     if (InvType == 2 && SaleTypeV == 1)
                     {
-                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinG + "',@cardno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name," + invtype + ",'" + intAcyear + "'," + BrnidG + ",'" + townG + "','" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
+                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,@mobile,'" + tinG + "',@cardno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name," + invtype + ",'" + intAcyear + "'," + BrnidG + ",@town,'" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
                             ";" + "update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='RETAILINVCE' and acyear='" + GlobalClass.GlobalAcYear + "';");
                     }
                     else if (InvType == 2 && SaleTypeV == 2)
                     {
-                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,'" + mobileG + "','" + tinG + "',@cardno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name," + invtype + ",'" + intAcyear + "'," + BrnidG + ",'" + townG + "','" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
+                        d2 = ("insert into invmaster (addr1,addr2,mobile,tin,licno,rem,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,vehno,drnote,name,invtype,acyear,brnid,town,discper,transamt,rcvdt,usrdt,slm_id,crid,cramt,drid,dramt,rndof,tendcash,chdt,orderdt,lrdt,crnote,formdt,drvname,waybilno,doctid)" + " values (@addr1,@addr2,@mobile,'" + tinG + "',@cardno,'" + ContNo + "','" + d3 + "','" + InvNo + "','" + invdt + "','1',1,'" + iSType + "'," + decNetAmt + "," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,'" + SendBillNo + "','',@name," + invtype + ",'" + intAcyear + "'," + BrnidG + ",@town,'" + decDisP + "','" + decDiscAmt + "','" + invdt + "',getdate(),'" + slmidGlobal + "','" + strDiscLedgId + "','" + decDiscAmt + "','0','0','" + ((DataGridView)GrdTot).Rows[3].Cells["ColAmt"].Value + "','" + TendCash + "',getdate(),getdate(),getdate(),'','" + invdt + "',@drvname,'POS','" + DocidGlobal + "');" + "select SCOPE_IDENTITY() as LastId" +
                             ";" + "update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + BrnidG + "' and vchname='SALECHALLAN' and acyear='" + GlobalClass.GlobalAcYear + "';");
                     }
 
@@ -217,6 +218,9 @@ namespace Fenlevio.Entry
                     da.SelectCommand.Parameters.AddWithValue("@name", strCustomerName);
                     da.SelectCommand.Parameters.AddWithValue("@drvname", lblSlMn.Text.Trim());
                     da.SelectCommand.Parameters.AddWithValue("@cardno", strcardno);
+                    da.SelectCommand.Parameters.AddWithValue("@mobile", mobileG == null ? "" : mobileG.ToString());
+                    da.SelectCommand.Parameters.AddWithValue("@licno", licnoG == null ? "" : licnoG.ToString());
+                    da.SelectCommand.Parameters.AddWithValue("@town", townG == null ? "" : townG.ToString());
                     da.Fill(DsInv);
                 }
 
@@ -325,7 +329,7 @@ namespace Fenlevio.Entry
                             decimal decReqQty = 0;
                             if (DGV_Sale.Rows[J].Cells["ColRQ"].Value != null && DGV_Sale.Rows[J].Cells["ColRQ"].Value.ToString() != "") { decReqQty = Convert.ToDecimal(DGV_Sale.Rows[J].Cells["ColRQ"].Value); }
                             decimal decSplDisAmt = 0;
-                            if (DGV_Sale.Rows[J].Cells["ColSplDisamt"].Value != null)
+                            if (DGV_Sale.Rows[J].Cells["ColSplDisamt"].Value != null && DGV_Sale.Rows[J].Cells["ColSplDisamt"].Value.ToString() != "")
                             {
                                 decSplDisAmt = Convert.ToDecimal(DGV_Sale.Rows[J].Cells["ColSplDisamt"].Value);
                             }
@@ -398,8 +402,8 @@ namespace Fenlevio.Entry
                     decInvamt = Convert.ToDecimal(decimal.Round(decInvamt, 0));
                     GlbBillAmt = decInvamt.ToString();
                     string strUpdQry = ("Update invmaster set tin='" + tinNo + "',crnote='',formdt='" + invdt + "',"
-                            + " mobile='" + mobileG + "', invamt='" + decInvamt + "',rndof='" + decRoundOff + "',saletax='" + decTaxAmt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=" + SaleTypeV + " and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'");
-                    TaxQryUpd = "exec GstSaleTaxUpdSingle '" + GlobalClass.GlobalBrID + "',3,'" + sysnoGlobal + "'";
+                            + " mobile=@mobile, invamt='" + decInvamt + "',rndof='" + decRoundOff + "',saletax='" + decTaxAmt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=" + SaleTypeV + " and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'");
+                    TaxQryUpd = "exec GstSaleTaxUpdSingle '" + BrnidG + "',3,'" + sysnoGlobal + "'";
                     if (InvQry != "")
                     {
                         cmdSql.CommandText = InvQry;
@@ -416,6 +420,7 @@ namespace Fenlevio.Entry
                         cmdSql.Parameters.AddWithValue("@addr1", txtPosCustName.Text.Trim());
                         cmdSql.Parameters.AddWithValue("@tranname", txtDoctorName.Text.Trim());
                         cmdSql.Parameters.AddWithValue("@drvname", lblSlMn.Text.Trim());
+                        cmdSql.Parameters.AddWithValue("@mobile", mobileG == null ? "" : mobileG.ToString());
                         cmdSql.ExecuteNonQuery();
                         cmdSql.Parameters.Clear();
                         strUpdQry = "";
