@@ -439,7 +439,7 @@ namespace Fenlevio.Entry
                         + ", invamt='" + Total + "',rndof='" + roundoff + "',saletax='" + SaleTax + "',"
                  + "Name=@custname,addr1=@custname,"
                   + "tranname=@doctor,"
-                  + "drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=1 and acyear='"
+                  + "drvname=@drvname,doctid='" + DocidGlobal + "' where vctype=" + SaleTypeV + " and acyear='"
                      + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'";
                     QryUpdR = InvCmd;
 
