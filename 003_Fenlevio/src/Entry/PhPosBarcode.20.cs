@@ -523,7 +523,6 @@ namespace Fenlevio.Entry
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'PosF6Disc','F6 Discount',1,@brnid,'0',27,1);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'Doctor Name','Doctor Name',1,@brnid,'0',28,1);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'CustomerName','Customer Name',1,@brnid,'0',29,1);" +
-            "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'CustomerAddr','CustomerAddr',0,@brnid,'30',31,0);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'ColUnit','Unit',1,@brnid,'30',30,0);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'CustomerAddr','CustomerAddr',0,@brnid,'30',31,0);" +
             "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (19,'','PanelLWidth',0,@brnid,'450',32,0);" +

@@ -587,7 +587,6 @@ namespace Fenlevio.Entry
                   "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'PosF6Disc','F6 Discount',1,@brnid,'0',27,1);" +
                   "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'Doctor Name','Doctor Name',1,@brnid,'0',28,1);" +
                   "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerName','Customer Name',1,@brnid,'0',29,1);" +
-                  "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerAddr','CustomerAddr',0,@brnid,'30',31,0);" +
                   "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'ColUnit','Unit',0,@brnid,'30',30,0);" +
                   "INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (1,'CustomerAddr','CustomerAddr',0,@brnid,'30',31,0);";
 
