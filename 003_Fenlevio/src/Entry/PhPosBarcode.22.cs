@@ -518,11 +518,10 @@ namespace Fenlevio.Entry
             string billno = GlobalClass.GetBillNo(9);
             string voucherno = InvNo;
             string sql = "";
-            // Looks for an existing payment voucher (vctype 9) for this party whose remarks start
-            // with the narration. This makes a second run update that voucher rather than post a
-            // duplicate. The LIKE pattern is narration + '%', so invoice 12 also matches a voucher
-            // for invoice 123.
-            string cmdText2 = "select top 1 ide from fintran where acyear=@acyear and vctype='9' and fn_sysid=@fn_sysid and remarks like @nar + '%'";
+            // Looks for an existing payment voucher (vctype 9) for this party whose remarks equal
+            // the narration. This makes a second run update that voucher rather than post a
+            // duplicate; invoice 12 does not match a voucher for invoice 123.
+            string cmdText2 = "select top 1 ide from fintran where acyear=@acyear and vctype='9' and fn_sysid=@fn_sysid and remarks = @nar";
             SqlDataAdapter da = new SqlDataAdapter(cmdText2, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             da.SelectCommand.Parameters.AddWithValue("@fn_sysid", Convert.ToString(Fn_sysid));
