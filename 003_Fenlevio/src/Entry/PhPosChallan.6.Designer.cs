@@ -90,7 +90,6 @@ namespace Fenlevio.Entry
             this.btnSalesMan.Location = new System.Drawing.Point(504, 0);
             this.btnSalesMan.Name = "btnSalesMan";
             this.btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlR);
             this.btnSalesMan.Size = new System.Drawing.Size(97, 25);
             this.btnSalesMan.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnSalesMan.TabIndex = 9;
