@@ -64,7 +64,7 @@ namespace Fenlevio.Entry
             // CheckedItem holds the label being handled.
             string SqlCommandText = "";
             int row = 0;
-            int CItm = 0;
+            int CItm = -1;
             string CheckedItem = "";
             // Items and CheckedIndices are walked side by side. CheckedIndices is in ascending
             // order, so an item is checked exactly when va reaches the index under the cursor. For
@@ -82,8 +82,7 @@ namespace Fenlevio.Entry
                 try
                 {
                     // With nothing checked, the lookup throws on the first pass and CItm keeps its
-                    // starting value of 0. Index 0 therefore takes the checked branch with an
-                    // empty label. That label matches no case, so the pass only advances row.
+                    // starting value of -1, which matches no item, so every item is unchecked.
                     CItm = chklPrdLis.CheckedIndices[row];
                     CheckedItem = chklPrdLis.Items[chklPrdLis.CheckedIndices[row]].ToString();
                 }
@@ -223,8 +222,6 @@ namespace Fenlevio.Entry
                             SqlCommandText = "update config set active=1,clmsize='" + clmwidth + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 19 and ColName='ColExDt'";
                             GlobalClass.QueryExec(SqlCommandText);
                             break;
-                        // "Total" appears only in this branch. When it is unchecked, no case
-                        // matches, so neither its grid column nor its config row is touched.
                         case "Total":
                             DGV_Sale.Columns["ColAmount"].Visible = true;
                             clmwidth = DGV_Sale.Columns["ColAmount"].Width;
@@ -411,6 +408,11 @@ namespace Fenlevio.Entry
                         case "ExDt":
                             DGV_Sale.Columns["ColExDt"].Visible = false;
                             SqlCommandText = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 19 and ColName='ColExDt'";
+                            GlobalClass.QueryExec(SqlCommandText);
+                            break;
+                        case "Total":
+                            DGV_Sale.Columns["ColAmount"].Visible = false;
+                            SqlCommandText = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 19 and ColName='ColAmount'";
                             GlobalClass.QueryExec(SqlCommandText);
                             break;
                         case "Sales Man":
