@@ -168,6 +168,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveParty(string SendFn_Sysid)
         {
+            partySaved = false;
             string pname = txtSuplName.Text.ToString();
             if (pname == "")
             {
@@ -246,8 +247,9 @@ namespace Fenlevio.Entry
                         cmdNewGroupID.Parameters.AddWithValue("@fnsysid", Fn_sysid);
                         cmdNewGroupID.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                         cmdNewGroupID.ExecuteNonQuery();
-                        txtSuplName.Visible = false;
+                        txtSuplName.Visible = true;
                         txtSuplName.Text = "";
+                        partySaved = true;
                     }
                 }
                 #endregion "New Party End"
@@ -272,10 +274,8 @@ namespace Fenlevio.Entry
                     cmdNewGroupID.Parameters.AddWithValue("@usrid", Convert.ToString(GlobalClass.UserID));
                     cmdNewGroupID.Parameters.AddWithValue("@fnsysid", SendFn_Sysid ?? "");
                     cmdNewGroupID.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                    // The first update runs before the duplicate check, so the edited values are
-                    // already saved whatever ChkDuplPartyU returns.
+                    // The update is only run once the duplicate check below finds no other party.
                     cmdNewGroupID.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid=@usrid,updt=getdate() where Fn_sysId=@fnsysid and brnid=@brnid";
-                    cmdNewGroupID.ExecuteNonQuery();
 
                     DataTable dtUpdt = new DataTable();
                     // ChkDuplPartyU is given the branch, name, current id and town. A returned row
@@ -289,20 +289,14 @@ namespace Fenlevio.Entry
                     dad.Fill(dtUpdt);
                     if (dtUpdt.Rows.Count > 0)
                     {
-                        // The parameters from the first update are still on the command, so only
-                        // @dupid is added here.
-                        cmdNewGroupID.Parameters.AddWithValue("@dupid", dtUpdt.Rows[0].ItemArray[0].ToString());
-                        // Writes the same values onto the duplicate's record, found by id alone
-                        // without the branch filter. After that the message is shown.
-                        cmdNewGroupID.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where fn_sysid= @dupid";
-                        cmdNewGroupID.ExecuteNonQuery();
+                        // When a duplicate is found, nothing is written.
                         MessageBox.Show("Party Name Already Exists");
                     }
                     else
                     {
-                        // This repeats the update already run above with the same parameters.
-                        cmdNewGroupID.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where Fn_sysId=@fnsysid and brnid=@brnid";
+                        // With no duplicate, the values are written to the edited party.
                         cmdNewGroupID.ExecuteNonQuery();
+                        partySaved = true;
                     }
                 }
                 #endregion "Edit Party End"
@@ -313,13 +307,15 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// The panel is hidden even when SaveParty rejected a blank or duplicate name.
+        /// The panel is hidden only when the save succeeded.
         /// </summary>
         private void btnEditParty_Click(object sender, EventArgs e)
         {
             SaveParty(txtEditFnsysid.Text);
-            PanelParty.Visible = false;
+            if (partySaved)
+                PanelParty.Visible = false;
         }
+        private bool partySaved;
 
         private void btnNewParty_Click(object sender, EventArgs e)
         {
