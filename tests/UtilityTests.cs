@@ -245,10 +245,10 @@ namespace Fenlevio.Tests
             Assert.Equal("10,20,30", SavedColour());
             Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), Session.Ui(() => ((DevComponents.DotNetBar.PanelEx)Session.Field(Session.Menu, "panelEx1")).Style.BackColor1.Color.ToArgb()));
 
-            // A colour with a zero channel is not taken.
+            // A colour with a zero channel is taken too.
             PickColour(Color.FromArgb(255, 0, 0));
             Session.Open("Utility", "Window Colour");
-            Assert.Equal("10,20,30", SavedColour());
+            Assert.Equal("255,0,0", SavedColour());
 
             Session.Open("Utility", "Default Colour");
             Assert.Equal("139,181,214", SavedColour());

@@ -492,11 +492,9 @@ namespace Fenlevio.Entry
         private void label5_Click(object sender, EventArgs e)
         {
             ColorDialog oDlg = new ColorDialog();
-            oDlg.ShowDialog();
-            // The colour is saved only when all three channels are non-zero. A colour with any
-            // channel at 0, black included, is ignored, and so is a cancelled dialog that leaves
-            // that colour.
-            if (oDlg.Color.R.ToString() != "0" && oDlg.Color.G.ToString() != "0" && oDlg.Color.B.ToString() != "0")
+            // The colour is saved only when the dialog is closed with OK; a cancelled dialog is
+            // ignored.
+            if (oDlg.ShowDialog() == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "PosColorR", oDlg.Color.R.ToString());
                 GlobalClass.SaveSetting("section", "PosColorG", oDlg.Color.G.ToString());

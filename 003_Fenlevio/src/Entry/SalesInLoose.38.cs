@@ -413,8 +413,7 @@ namespace Fenlevio.Entry
         {
 
             ColorDialog clrDlg = new ColorDialog();
-            clrDlg.ShowDialog();
-            if (clrDlg.Color.R.ToString() != "0" && clrDlg.Color.G.ToString() != "0" && clrDlg.Color.B.ToString() != "0")
+            if (clrDlg.ShowDialog() == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "SaleGridColorR", clrDlg.Color.R.ToString().Trim());
                 GlobalClass.SaveSetting("section", "SaleGridColorG", clrDlg.Color.G.ToString().Trim());

@@ -501,12 +501,9 @@ namespace Fenlevio.Entry
         private void changeSaleGridColurToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorDialog dlg = new ColorDialog();
-            // Cancelling leaves Color at its default of black, which the test below ignores.
-            dlg.ShowDialog();
-            // A colour is saved only when all three channels are non-zero. Any colour with a zero
-            // channel, such as pure red, is not saved, and the grid is repainted with the old
-            // setting.
-            if (dlg.Color.R.ToString() != "0" && dlg.Color.G.ToString() != "0" && dlg.Color.B.ToString() != "0")
+            // A colour is saved only when the dialog is closed with OK; a cancelled dialog is
+            // ignored and the grid is repainted with the old setting.
+            if (dlg.ShowDialog() == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "SaleGridColorR", dlg.Color.R.ToString());
                 GlobalClass.SaveSetting("section", "SaleGridColorG", dlg.Color.G.ToString());

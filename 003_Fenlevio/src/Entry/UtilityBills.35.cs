@@ -384,8 +384,7 @@ namespace Fenlevio.Entry
         private void changeSaleGridColurToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ColorDialog clr = new ColorDialog();
-            clr.ShowDialog();
-            if (clr.Color.R.ToString() != "0" && clr.Color.G.ToString() != "0" && clr.Color.B.ToString() != "0")
+            if (clr.ShowDialog() == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "SaleGridColorR", clr.Color.R.ToString().Trim());
                 GlobalClass.SaveSetting("section", "SaleGridColorG", clr.Color.G.ToString().Trim());

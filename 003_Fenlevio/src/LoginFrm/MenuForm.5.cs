@@ -113,13 +113,10 @@ namespace Fenlevio.LoginFrm
 
         private void WinColorClick(object sender, EventArgs e)
         {
-            // An ColorDialog that is cancelled keeps its initial Color, which is black.
             ColorDialog c = new ColorDialog();
-            c.ShowDialog();
-            // A colour is saved only when all three channels are non-zero, so a cancelled dialog
-            // (black) is ignored, and so is any pure or mixed colour with one zero channel, for
-            // example 255,0,0 or 0,128,255.
-            if (c.Color.R.ToString() != "0" && c.Color.G.ToString() != "0" && c.Color.B.ToString() != "0")
+            // A colour is saved only when the dialog is closed with OK; a cancelled dialog is
+            // ignored.
+            if (c.ShowDialog() == DialogResult.OK)
             {
                 GlobalClass.SaveSetting("section", "ColorR", c.Color.R.ToString());
                 GlobalClass.SaveSetting("section", "ColorG", c.Color.G.ToString());
