@@ -498,6 +498,7 @@ namespace Fenlevio
 
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

@@ -556,6 +556,7 @@ namespace Fenlevio.Entry
             form.CancelButton = buttonCancel;
             DialogResult dialogResult = form.ShowDialog();
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 
