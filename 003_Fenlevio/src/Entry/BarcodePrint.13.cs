@@ -329,10 +329,9 @@ namespace Fenlevio.Entry
                             }
                             catch { }
 
-                            // barlni is printed only when the value in the column named by barlnh
-                            // is positive. This reads barlnh after it has been rewritten above, so
-                            // the lookup uses the rewritten text as a column name. When that
-                            // lookup fails, the inner catch prints barlni without the check.
+                            // barlni is printed only when the value in its own column is
+                            // positive. When that lookup fails, the inner catch prints barlni
+                            // without the check.
                             try
                             {
                                 char[] sz = new char[] { '<', '>' };
@@ -340,7 +339,7 @@ namespace Fenlevio.Entry
                                 barlni = allValues[1];
                                 try
                                 {
-                                    double tp = Convert.ToDouble(QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlnh)].ToString());
+                                    double tp = Convert.ToDouble(QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlni)].ToString());
                                     if (tp > 0)
                                     {
                                         barlni = allValues[0] + QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(barlni)].ToString();
