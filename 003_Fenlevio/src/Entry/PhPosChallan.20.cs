@@ -501,7 +501,7 @@ namespace Fenlevio.Entry
 
             // Rows with CadId 0 are cards not yet given a CadId. They are resent as inserts,
             // without CadId.
-            da = new SqlDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,strftime('%m/%d/%Y',CadMrgAnv)  as CadMrgAnv,strftime('%m/%d/%Y',CadIssueDt) as CadIssueDt,CadAmt,CadDisc,CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
+            da = new SqlDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,convert(varchar(10),CadMrgAnv,101)  as CadMrgAnv,convert(varchar(10),CadIssueDt,101) as CadIssueDt,CadAmt,CadDisc,CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DataTable dt = new DataTable();
             da.Fill(dt);
             for (int i = 0; i <= dt.Rows.Count - 1; i++)
