@@ -462,7 +462,7 @@ namespace Fenlevio.Entry
                           GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'";
 
                     creditNote = creditNote + Qry + ";";
-                    creditNote = creditNote + @"exec GstSaleTaxUpdSingle '" + GlobalClass.GlobalBrID + "',3,'" + sysnoGlobal + "';";
+                    creditNote = creditNote + @"exec GstSaleTaxUpdSingle '" + BrnidG + "',3,'" + sysnoGlobal + "';";
 
                     if (creditNote != "")
                     {
