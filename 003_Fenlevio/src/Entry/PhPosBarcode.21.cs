@@ -541,7 +541,8 @@ namespace Fenlevio.Entry
                 // Single quotes are doubled so that search text cannot break the RowFilter string
                 // literal. The amount is converted to text so it can be matched anywhere inside
                 // the number, while the other fields match only from the start.
-                string srch = txtYrInvSrch.Text.Trim().Replace("'", "''");
+                // [, ], * and % are bracketed so that they are matched as typed.
+                string srch = System.Text.RegularExpressions.Regex.Replace(txtYrInvSrch.Text.Trim(), @"[\[\]*%]", "[$0]").Replace("'", "''");
                 dvYearInv.RowFilter = "Mobile like '" + srch + "%' or invdate like '" + srch + "%' or Billno like '" + srch + "%' or Name like '" + srch + "%' or Doctor like '" + srch + "%'  or Convert([amount],System.String) like '%" + srch + "%'";
                 dgvYearInv.DataSource = dvYearInv;
             }
