@@ -28,11 +28,15 @@ namespace Fenlevio.Entry
             this.dgvYearInv.SendToBack();
             this.DgvSrchInvDtls.Visible = true;
             this.DgvSrchInvDtls.BringToFront();
-            // When dtInvTran is empty, the grid keeps its previous DataSource, so the rows of the
-            // last invoice shown can stay on screen.
+            // When dtInvTran is empty, the grid is cleared, so no rows of the last invoice shown
+            // stay on screen.
             if (this.dtInvTran.Rows.Count > 0)
             {
                 this.DgvSrchInvDtls.DataSource = this.dtInvTran;
+            }
+            else
+            {
+                this.DgvSrchInvDtls.DataSource = null;
             }
             // The column setup runs only when rows exist, because the columns are generated from
             // the data source. Each name used here must exist in dtInvTran, or the indexer returns

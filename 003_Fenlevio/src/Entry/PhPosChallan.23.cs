@@ -182,6 +182,10 @@ namespace Fenlevio.Entry
         {
           Fn_sysid = Convert.ToInt32(bdt.Rows[0]["fn_sysid"].ToString());
         }
+        else
+        {
+          return;
+        }
         Pname = bdt.Rows[0]["Name"].ToString();
         addr1G = bdt.Rows[0]["Address1"].ToString();
         
@@ -199,7 +203,7 @@ namespace Fenlevio.Entry
         licnoG = bdt.Rows[0]["Lic"].ToString();
         txtParty.Text = bdt.Rows[0]["Name"].ToString();
         
-        if (dgvfindinv.Rows.Count > 0)
+        if (dgvfindinv.Rows.Count > 0 && DGV_Find.CurrentRow != null)
         {
           txtBillingName.Text = DGV_Find.CurrentRow.Cells["addr2"].Value.ToString();
         }

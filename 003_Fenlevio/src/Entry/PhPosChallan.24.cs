@@ -20,9 +20,8 @@ namespace Fenlevio.Entry
             dgvYearInv.SendToBack();
             DgvSrchInvDtls.Visible = true;
             DgvSrchInvDtls.BringToFront();
-            // An empty dtInvTran is not bound, so the grid keeps whatever DataSource it had before
-            // and the column setup below runs against that earlier data.
-            if (dtInvTran.Rows.Count > 0) { DgvSrchInvDtls.DataSource = dtInvTran; }
+            // An empty dtInvTran clears the grid, so no earlier invoice's lines stay shown.
+            if (dtInvTran.Rows.Count > 0) { DgvSrchInvDtls.DataSource = dtInvTran; } else { DgvSrchInvDtls.DataSource = null; }
 
             // Column setup runs only when the grid has rows to show.
             if (DgvSrchInvDtls.Rows.Count > 0)
