@@ -362,6 +362,14 @@ namespace Fenlevio.Tests
             PosReceive(pos, 0);
             Assert.Equal(counter + 2, Counter("RETAILINVCE"));
 
+            // With the Invoice switch off the bill is a challan (vctype 2): its amount and tax are written to it too.
+            Put(pos, "BtnSwitchInv", false);
+            PosLine(pos, "PARACIP 500", "2");
+            Session.Call(pos, "BtnCash_Click");
+            PosReceive(pos, 100);
+            Assert.Equal("80 8.57", string.Join(",", Rows("select top 1 invamt, saletax from invmaster where vctype = 2 and waybilno = 'POS' order by sysno desc")
+                .Select().Select(r => Dec(r["invamt"]).ToString("0.##") + " " + Dec(r["saletax"]).ToString("0.##"))));
+
             // The card goes to the payment terminal (Jio Money on the bill's menu), which declines it.
             Session.Call(pos, "cmJioMoney_Click");
             var pay = Session.OpenForms().OfType<Jio.Payment>().Last();
