@@ -410,7 +410,7 @@ namespace Fenlevio.Entry
                             {
                                 // With no name in the cell, the filter uses the text held in
                                 // gbstr.
-                                dv.RowFilter = "prdname like '" + gbstr + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
 
                             if (gbstr == "")
