@@ -119,11 +119,11 @@ namespace Fenlevio.Entry
                                 int nindx = 0;
                                 nindx = o.IndexOf(" ", nindx);
                                 srem = gbstr.Substring(nindx, gbstr.IndexOf(",") - nindx);
-                                dv.RowFilter = "prdname like '" + o.Substring(0, nindx) + "%' and prdname like '%" + srem + "%' and prdpack like '" + p.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + o.Substring(0, nindx).Replace("'", "''") + "%' and prdname like '%" + srem.Replace("'", "''") + "%' and prdpack like '" + p.Trim().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             else
                             {
-                                dv.RowFilter = "prdname like '" + o.Trim() + "%' and prdpack like '%" + p.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + o.Trim().Replace("'", "''") + "%' and prdpack like '%" + p.Trim().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                         }
                         else
@@ -133,11 +133,11 @@ namespace Fenlevio.Entry
                                 int nindx = 0;
                                 nindx = gbstr.IndexOf(" ", nindx);
                                 srem = gbstr.Substring(nindx, gbstr.Length - nindx);
-                                dv.RowFilter = "prdname like '" + gbstr.Substring(0, nindx) + "%' and prdname like '%" + srem + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + gbstr.Substring(0, nindx).Replace("'", "''") + "%' and prdname like '%" + srem.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             else
                             {
-                                dv.RowFilter = "prdname like '" + gbstr.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + gbstr.Trim().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 if (gbstr.Length == 1)
                                 {
                                     txtProduct.SelectionLength = 0;
