@@ -495,7 +495,7 @@ namespace Fenlevio.Entry
             // This follows the same focus order as the OK button, but also checks column
             // visibility. If the type column is hidden, the rate column is used instead. Cancel
             // does not write the remark or recolour the rate.
-            if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVOrdInv.CurrentRow.Cells["ColType"].Value.ToString() == "")
+            if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value) == 0 && Convert.ToString(DGVOrdInv.CurrentRow.Cells["ColType"].Value) == "")
             {
                 if (DGVOrdInv.Columns["ColType"].Visible == true)
                 {
@@ -508,7 +508,7 @@ namespace Fenlevio.Entry
                     colindx = DGVOrdInv.Columns["ColRate"].Index;
                 }
             }
-            else if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVOrdInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+            else if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value) == 0 && Convert.ToString(DGVOrdInv.CurrentRow.Cells["ColType"].Value) != "")
             {
                 DGVOrdInv.CurrentCell = DGVOrdInv.CurrentRow.Cells["ColRate"];
                 colindx = DGVOrdInv.Columns["ColRate"].Index;
