@@ -158,6 +158,8 @@ namespace Fenlevio.Entry
       else
       {
         this.SaveSalesMan(0);
+        if (this.txtSaleMName.Text == "")
+          return;
         this.btnNewSM.Text = "&New SMan";
         this.FlgSM = 0;
         this.PanelSales.Visible = false;
