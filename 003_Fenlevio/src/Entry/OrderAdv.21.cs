@@ -353,7 +353,10 @@ namespace Fenlevio.Entry
           num2 = 1.0 * Convert.ToDouble(d);
         }
         else
+        {
           DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr));
+          num4 = 0.0;
+        }
       }
       DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(d);
       DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) num4;
