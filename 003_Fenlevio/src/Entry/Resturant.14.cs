@@ -435,7 +435,7 @@ namespace Fenlevio.Entry
                 {
                     gbstr = txtSMan.Text.Trim();
 
-                    dtv.RowFilter = "SmanCode <> ''" + " and salesman like '" + gbstr + "%'";
+                    dtv.RowFilter = "SmanCode <> ''" + " and salesman like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
