@@ -336,7 +336,7 @@ namespace Fenlevio.Entry
             if (txtSalesMan.Text != "")//if textbox is not empty
             {
                 gbstr = txtSalesMan.Text.Trim();
-                mdv4.RowFilter = "salesman like '" + gbstr + "%'";
+                mdv4.RowFilter = "salesman like '" + gbstr.Replace("'", "''") + "%'";
 
             }
             else
