@@ -474,7 +474,7 @@ namespace Fenlevio.Entry
                 {
 
                     gbstr = txtSalesMan.Text.Trim();
-                    viewdt.RowFilter = "salesman like '" + gbstr + "%'";
+                    viewdt.RowFilter = "salesman like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
