@@ -143,6 +143,12 @@ namespace Fenlevio.Tests
             SaleTests.Keys(ord, "DGVOrdInv_KeyPress", "DGVOrdInv", "\r");
             OrderLine(ord, "PARACIP 500", "2");
             Assert.Equal(new List<string> { "PARACIP 500 2 80", "AZITHRAL 250 2 160", "PARACIP 500 2 80" }, OrderLines(grid));
+            // A quote typed in the product list (as in a name such as D'COLD) matches no product and is dropped: the list's
+            // filter took it unquoted and threw, so the product was never picked.
+            KeyTypingTests.Click(grid, Session.Ui(() => grid.NewRowIndex), "ColPrdName");
+            SaleTests.Keys(ord, "DGVOrdInv_KeyPress", "DGVOrdInv", "A");
+            SaleTests.Keys(ord, "txtProduct_KeyPress", "txtProduct", "'ZITHRAL 250\r");
+            Assert.Equal("AZITHRAL 250", Session.Ui(() => grid.Rows[3].Cells["ColPrdName"].Value));
             Session.Answer(DialogResult.Yes);
             Session.Call(ord, "btncancel_Click");
             Session.Close(ord);
