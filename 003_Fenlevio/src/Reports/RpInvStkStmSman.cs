@@ -628,14 +628,14 @@ namespace Fenlevio.Reports
             {
                 // Filters the salesman list by leading text. When the statement grid is also
                 // visible, the statement is filtered on salesman too.
-                dvMfgAll.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim() + "%' ";
+                dvMfgAll.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim().Replace("'", "''") + "%' ";
                 dgvSman.DataSource = dvMfgAll;
             }
             else if (dgvSman.Visible == true && DGV_StkInv.Visible == true)
             {
-                dvMfgAll.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim() + "%' ";
+                dvMfgAll.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim().Replace("'", "''") + "%' ";
                 dgvSman.DataSource = dvMfgAll;
-                dvmfgfilter.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim() + "%' ";
+                dvmfgfilter.RowFilter = "salesman like '" + txtmfgSearch.Text.Trim().Replace("'", "''") + "%' ";
                 DGV_StkInv.DataSource = dvmfgfilter;
             }
             for (int i = 0; i < dgvSman.Rows.Count; i++)
