@@ -317,7 +317,7 @@ namespace Fenlevio.Entry
 
 
                 // A unit of 0 is stored as "1", so the row never carries a zero unit.
-                if (dt.Rows[0]["unitid"] == null || Convert.ToDouble(dt.Rows[0]["unitid"].ToString()) == 0)
+                if (dt.Rows[0]["unitid"] == null || dt.Rows[0]["unitid"] == DBNull.Value || Convert.ToDouble(dt.Rows[0]["unitid"].ToString()) == 0)
                 {
                     DGV_Pur.CurrentRow.Cells["ColUnit"].Value = "1";
                 }
