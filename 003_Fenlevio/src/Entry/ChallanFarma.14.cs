@@ -47,7 +47,7 @@ namespace Fenlevio.Entry
                 // if the stored id is not a whole number.
                 sysprdGlobal = Convert.ToInt32(dr[0]["sysprd"].ToString());
                 DGVSaleInv.Rows[RwIndx].Cells["ColPacking"].Value = dr[0]["prdpack"].ToString();
-                if (dr[0]["unitid"] == null || Convert.ToDouble(dr[0]["unitid"].ToString()) == 0)
+                if (dr[0]["unitid"] == null || dr[0]["unitid"] == DBNull.Value || Convert.ToDouble(dr[0]["unitid"].ToString()) == 0)
                 {
                     DGVSaleInv.Rows[RwIndx].Cells["ColUnit"].Value = 1.ToString();
                 }
