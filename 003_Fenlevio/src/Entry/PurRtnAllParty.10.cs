@@ -78,7 +78,7 @@ namespace Fenlevio.Entry
             DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = this.dtFilterPrd.Rows[0]["Packing"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = this.dtFilterPrd.Rows[0]["PrdCode"].ToString();
             // A unit id of 0 is stored as 1, so the unit column never holds 0.
-            if ((this.dtFilterPrd.Rows[0]["unitid"] == null) || (System.Convert.ToDouble(this.dtFilterPrd.Rows[0]["unitid"].ToString()) == 0.0))
+            if ((this.dtFilterPrd.Rows[0]["unitid"] == null) || (this.dtFilterPrd.Rows[0]["unitid"] == DBNull.Value) || (System.Convert.ToDouble(this.dtFilterPrd.Rows[0]["unitid"].ToString()) == 0.0))
             {
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
             }
