@@ -169,7 +169,7 @@ namespace Fenlevio.Entry
             DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = TdtFilterPrd[0]["Packing"].ToString();
             DGV_Pur.Rows[rowndx].Cells["Columnprdcat" + x].Value = TdtFilterPrd[0]["Pckid"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = TdtFilterPrd[0]["PrdCode"].ToString();
-            if (TdtFilterPrd[0]["unitid"] == null || Convert.ToDouble(TdtFilterPrd[0]["unitid"].ToString()) == 0)
+            if (TdtFilterPrd[0]["unitid"] == null || TdtFilterPrd[0]["unitid"] == DBNull.Value || Convert.ToDouble(TdtFilterPrd[0]["unitid"].ToString()) == 0)
             {
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
             }
