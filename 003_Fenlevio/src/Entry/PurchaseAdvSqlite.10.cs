@@ -69,7 +69,7 @@ namespace Fenlevio.Entry
                 DGV_Pur.Rows[rowndx].Cells["ColumnStkgrpid" + x].Value = dt_taxSqlite.Rows[0]["Stkgrpid"].ToString();
                 DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = dt_taxSqlite.Rows[0]["Packing"].ToString();
                 DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = dt_taxSqlite.Rows[0]["PrdCode"].ToString();
-                if (dt_taxSqlite.Rows[0]["unitid"] == null || Convert.ToDouble(dt_taxSqlite.Rows[0]["unitid"].ToString()) == 0)
+                if (dt_taxSqlite.Rows[0]["unitid"] == null || dt_taxSqlite.Rows[0]["unitid"] == DBNull.Value || Convert.ToDouble(dt_taxSqlite.Rows[0]["unitid"].ToString()) == 0)
                 {
                     DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
                 }
