@@ -185,7 +185,7 @@ namespace Fenlevio.Entry
             DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = dtFilterPrd.Rows[0]["Packing"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = dtFilterPrd.Rows[0]["PrdCode"].ToString();
             // A unit id of zero falls back to unit 1, so every line has a usable unit.
-            if (dtFilterPrd.Rows[0]["unitid"] == null || Convert.ToDouble(dtFilterPrd.Rows[0]["unitid"].ToString()) == 0)
+            if (dtFilterPrd.Rows[0]["unitid"] == null || dtFilterPrd.Rows[0]["unitid"] == DBNull.Value || Convert.ToDouble(dtFilterPrd.Rows[0]["unitid"].ToString()) == 0)
             {
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
             }
