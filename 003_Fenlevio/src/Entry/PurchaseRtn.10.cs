@@ -101,7 +101,7 @@ namespace Fenlevio.Entry
 			DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = foundRows[0]["Packing"].ToString();
 			DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = foundRows[0]["PrdCode"].ToString();
 			// A unit id of zero is stored as 1, so the unit cell never holds zero.
-			if (foundRows[0]["unitid"] == null || Convert.ToDouble(foundRows[0]["unitid"].ToString()) == 0.0)
+			if (foundRows[0]["unitid"] == null || foundRows[0]["unitid"] == DBNull.Value || Convert.ToDouble(foundRows[0]["unitid"].ToString()) == 0.0)
 			{
 				DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
 			}
