@@ -172,7 +172,7 @@ namespace Fenlevio.Entry
             DGV_Pur.Rows[rowndx].Cells["ColPrdPack" + x].Value = RowsGetStk[0]["Packing"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnPrdCode" + x].Value = RowsGetStk[0]["PrdCode"].ToString();
             // A unit of 0 is stored as 1.
-            if (RowsGetStk[0]["unitid"] == null || Convert.ToDouble(RowsGetStk[0]["unitid"].ToString()) == 0)
+            if (RowsGetStk[0]["unitid"] == null || RowsGetStk[0]["unitid"] == DBNull.Value || Convert.ToDouble(RowsGetStk[0]["unitid"].ToString()) == 0)
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = 1.ToString();
             else
                 DGV_Pur.Rows[rowndx].Cells["ColUnit"].Value = RowsGetStk[0]["unitid"].ToString();
