@@ -35,7 +35,7 @@ namespace Fenlevio.Entry
             DGVSaleInv.Rows[RwIndx].Cells["ColPacking"].Value = dr[0]["prdpack"].ToString();
             // A unit of zero is shown as "1", so a product without a unit is handled as a
             // single-unit item.
-            if (dr[0]["unitid"] == null || Convert.ToDouble(dr[0]["unitid"].ToString()) == 0)
+            if (dr[0]["unitid"] == null || dr[0]["unitid"] == DBNull.Value || Convert.ToDouble(dr[0]["unitid"].ToString()) == 0)
             {
                 DGVSaleInv.Rows[RwIndx].Cells["ColUnit"].Value = "1";
             }
