@@ -46,7 +46,7 @@ namespace Fenlevio.Entry
                 this.sysprdGlobal = Convert.ToInt32(this.dtstkPrd.Rows[0]["sysprd"].ToString().Trim());
                 DGVSaleInv.Rows[rowindx].Cells["ColPacking"].Value = dtstkPrd.Rows[0]["prdpack"].ToString().Trim();
 
-                if (dtstkPrd.Rows[0]["unitid"] == null || Convert.ToDouble(dtstkPrd.Rows[0]["unitid"].ToString()) == 0)
+                if (dtstkPrd.Rows[0]["unitid"] == null || dtstkPrd.Rows[0]["unitid"] == DBNull.Value || Convert.ToDouble(dtstkPrd.Rows[0]["unitid"].ToString()) == 0)
                 {
                     DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value = 1.ToString();
                 }
