@@ -116,10 +116,10 @@ namespace Fenlevio.Entry
             QblDs.Tables["POS1"].Rows.Clear();
             QblDs.Tables["SaleBill"].Rows.Clear();
             bool chkTcksr = false;
-            // Any non-null ColSelect cell counts as a line selected for a kitchen ticket.
+            // Only a ticked ColSelect cell, holding its TrueValue "1", counts as a line selected for a kitchen ticket.
             foreach (DataGridViewRow GridR in DgvDinning.Rows)
             {
-                if (GridR.Cells["ColSelect"].Value != null)
+                if (GridR.Cells["ColSelect"].Value != null && GridR.Cells["ColSelect"].Value.ToString() == 1.ToString())
                 {
                     chkTcksr = true;
                 }
