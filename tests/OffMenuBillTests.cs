@@ -72,6 +72,8 @@ namespace Fenlevio.Tests
                 if (credit)
                 {
                     Assert.Equal(Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString(), m["fn_sysid"].ToString());
+                    // The party's TIN, shown in the bill's TIN box, is kept with the new bill.
+                    Assert.Equal("27AAAPL1234C1Z5", Session.Scalar("select tin from invmaster where sysno = @p0", m["sysno"]).ToString());
                 }
                 // The lines stand under the bill's number (datafetch reads them so).
                 Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
