@@ -45,6 +45,7 @@ namespace Fenlevio.Tests
             SaleTests.Masters();
             Control bill = Session.OpenTab("Labour Bill");
             Assert.IsType<Entry.LabourBill>(bill);
+            string creditNo = null;
             foreach (bool credit in new[] { false, true })
             {
                 Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
@@ -59,6 +60,7 @@ namespace Fenlevio.Tests
                     SaleTests.Put(bill, "txtcash", "SL LABOUR CASH");
                 }
                 string no = SaleTests.Text(bill, "txtbill");
+                creditNo = credit ? no : null;
                 int counter = SaleTests.Counter("LBRBILL");
                 SaleTests.Keys(bill, "txtJobDt_KeyPress", "txtJobDt", "\r");
                 Labour(bill, "SL WIRING", "2", "150");
@@ -79,6 +81,17 @@ namespace Fenlevio.Tests
                 Assert.Equal(new[] { "SL WIRING 2 300", "SL FITTING 3 120" }, Session.Query("select remarks, qty, amt from invtran where sysno = @p0 and stype = 23 order by slno", no).Select()
                     .Select(r => r["remarks"] + " " + Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
             }
+
+            // Find opens the credit bill; its first line goes to 4, and the saved line's rq follows it (4 x 150).
+            Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
+            var list = (DataGridView)Session.Field(bill, "dgvLabourDtl");
+            int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["invno"].Value.ToString() == creditNo).Index);
+            Assert.Empty(SaleTests.Click(bill, "dgvLabourDtl_CellDoubleClick", list, new DataGridViewCellEventArgs(0, at)));
+            var lines = (DataGridView)Session.Field(bill, "dgvLabour");
+            Session.Ui(() => { lines.CurrentCell = lines.Rows[0].Cells["ColQnty"]; lines.BeginEdit(true); lines.EditingControl.Text = "4"; });
+            Session.Call(lines, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Assert.Equal(new[] { 4m, 600m, 600m }, Session.Query("select qty, amt, rq from invtran where sysno = @p0 and stype = 23 and slno = 1", creditNo).Rows[0].ItemArray.Select(Convert.ToDecimal));
             Session.Close(bill);
         }
     }
