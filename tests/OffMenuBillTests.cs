@@ -92,6 +92,24 @@ namespace Fenlevio.Tests
             Session.Call(lines, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
             Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
             Assert.Equal(new[] { 4m, 600m, 600m }, Session.Query("select qty, amt, rq from invtran where sysno = @p0 and stype = 23 and slno = 1", creditNo).Rows[0].ItemArray.Select(Convert.ToDecimal));
+
+            // A cash bill with a transport of 25, opened from Find's date search (a right click on Find) while the screen is
+            // in credit mode: its cash party and its transport come back.
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 1);
+            SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+            SaleTests.Put(bill, "txtcash", "SL TRANSPORT CASH");
+            string cashNo = SaleTests.Text(bill, "txtbill");
+            SaleTests.Keys(bill, "txtJobDt_KeyPress", "txtJobDt", "\r");
+            Labour(bill, "SL CARTAGE", "1", "100");
+            SaleTests.Put(bill, "txtrt", 25);
+            SaleTests.Keys(bill, "dgvLabour_KeyPress", "dgvLabour", "\r");
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Assert.Equal(0, Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex));
+            Session.Call(bill, "btnFind_MouseDown", Session.Field(bill, "btnFind"), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Assert.Empty(SaleTests.Click(bill, "btnFind_Click"));
+            at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Last(r => r.Cells["invno"].Value.ToString() == cashNo).Index);
+            Assert.Empty(SaleTests.Click(bill, "dgvLabourDtl_CellDoubleClick", list, new DataGridViewCellEventArgs(0, at)));
+            Assert.Equal(new[] { "SL TRANSPORT CASH", "25" }, new[] { SaleTests.Text(bill, "txtPartyName"), SaleTests.Text(bill, "txtrt") });
             Session.Close(bill);
         }
     }
