@@ -219,10 +219,10 @@ namespace Fenlevio.Entry
                 if (dgvDoctor.CurrentRow.Selected)
                 {
                     int inc = e.RowIndex;
-                    // The name and id come from SelRowIndex, not from the clicked row e.RowIndex.
-                    // The clicked row is used only when the name ends up empty.
-                    txtDoctorName.Text = dgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    // The name and id come from the clicked row e.RowIndex.
+                    // Its cells are read again when the name ends up empty.
+                    txtDoctorName.Text = dgvDoctor.Rows[inc].Cells["Name"].Value.ToString();
+                    if (dgvDoctor.Rows[inc].Cells["DocId"].Value.ToString() != "")
                     {
                         DocId = Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
                     }

@@ -471,10 +471,10 @@ namespace Fenlevio.Entry
                 if (dgvDoctor.CurrentRow.Selected == true)
                 {
                     int RowIndex = e.RowIndex;
-                    txtDoctorName.Text = dgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    txtDoctorName.Text = dgvDoctor.Rows[RowIndex].Cells["Name"].Value.ToString();
+                    if (dgvDoctor.Rows[RowIndex].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = Convert.ToInt32(dgvDoctor.Rows[RowIndex].Cells["DocId"].Value.ToString());
                     }
                     PanelDoc.Visible = false;
                     PanelDoctor.Visible = false;

@@ -493,10 +493,10 @@ namespace Fenlevio.Entry
                 if (dgvDoctor.CurrentRow.Selected)
                 {
                     int index1 = e.RowIndex;
-                    txtDoctorName.Text = dgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    txtDoctorName.Text = dgvDoctor.Rows[index1].Cells["Name"].Value.ToString();
+                    if (dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = System.Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = System.Convert.ToInt32(dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString());
                     }
                     PanelDoc.Visible = false;
                     PanelDoctor.Visible = false;

@@ -245,13 +245,13 @@ namespace Fenlevio.Entry
                 {
                     int index1 = e.RowIndex;
 
-                    txtDoctorName.Text = dgvDoctor.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    txtDoctorName.Text = dgvDoctor.Rows[index1].Cells["Name"].Value.ToString();
 
                     // An empty DocId cell leaves the previous DocId in place instead of failing
                     // the conversion.
-                    if (dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString() != "")
+                    if (dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = Convert.ToInt32(dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString());
                     }
 
                     PanelDoc.Visible = false;
@@ -276,8 +276,8 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        // A blank name here means the SelRowIndex row had no name, so the
-                        // double-clicked row is used instead.
+                        // A blank name here means the clicked row had no name; its cells are
+                        // read again.
                         DocId = Convert.ToInt32(dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString());
                         txtDoctorName.Text = dgvDoctor.Rows[index1].Cells["Name"].Value.ToString();
                     }
