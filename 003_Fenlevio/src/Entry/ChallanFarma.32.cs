@@ -861,11 +861,12 @@ namespace Fenlevio.Entry
                                     str += "update config set active=0,usrdt=getdate() where brnid='" + brnId + "' and vctype='18' and ColName='ColFree';";
                                     break;
                                 }
-                            // This case saves the fill weight into cc but does not change the
-                            // column's visibility. cc is overwritten in the width loop below.
+                            // This case saves the fill weight into cc, which the width loop below
+                            // overwrites.
                             case "Disc%":
                                 {
                                     cc = Convert.ToInt32(DGVSaleInv.Columns["ColDisc"].FillWeight);
+                                    DGVSaleInv.Columns["ColDisc"].Visible = false;
                                     str += "update config set active=0,usrdt=getdate() where brnid='" + brnId + "' and vctype='18' and ColName='ColDisc';";
                                     break;
                                 }

@@ -338,6 +338,7 @@ namespace Fenlevio.Entry
                             break;
 
                         case "Disc%":
+                            DGVSaleInv.Columns["ColDisc"].Visible = false;
                             qry = qry + "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and ColName='ColDisc';";
                             break;
 

@@ -324,10 +324,8 @@ namespace Fenlevio.Entry
                                 Qr = Qr + "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and " +
                                     "ColName='ColFree';";
                                 break;
-                            // Unchecking "Disc%" writes active=0 but does not change the grid
-                            // column, so ColDisc stays as it is on screen until the settings are
-                            // reapplied.
                             case "Disc%":
+                                DGVSaleInv.Columns["ColDisc"].Visible = false;
                                 Qr = Qr + "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and " +
                                     "ColName='ColDisc';";
                                 break;

@@ -433,6 +433,7 @@ namespace Fenlevio.Entry
                                 GlobalClass.QueryExec(strQry);
                                 break;
                             case "Disc%":
+                                DGVSaleInv.Columns["ColDisc"].Visible = false;
                                 strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColDisc"].DisplayIndex + "',DisName='" + Nyt +
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColDisc'";
                                 GlobalClass.QueryExec(strQry);

@@ -370,10 +370,8 @@ namespace Fenlevio.Entry
                                 sql = sql + "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and ColName='ColFree';";
                                 break;
 
-                            // Unlike every other column, unchecking "Disc%" stores active=0 but
-                            // does not change ColDisc's Visible on the grid. The column stays as
-                            // it is until the settings are loaded again.
                             case "Disc%":
+                                this.DGVSaleInv.Columns["ColDisc"].Visible = false;
                                 sql = sql + "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and ColName='ColDisc';";
                                 break;
 
