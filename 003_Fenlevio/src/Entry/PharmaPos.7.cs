@@ -306,9 +306,11 @@ namespace Fenlevio.Entry
                 {
                     // The expiry cell is read as "MM/YY". The day is taken from the invoice date
                     // and the century from the invoice year. Example: invoice 15/06/2024 and
-                    // expiry "09/25" give 15/09/2025. A value without a '/' throws here, and the
-                    // catch reports it as an invalid expiry.
-                    string expiryText = day + "/" + expiryParts[0] + "/" + year.Substring(0, 2) + expiryParts[1] + "";
+                    // expiry "09/25" give 15/09/2025; a day past the expiry month's last day takes
+                    // that last day. A value without a '/' throws here, and the catch reports it
+                    // as an invalid expiry.
+                    int lastDay = DateTime.DaysInMonth(Convert.ToInt32(year.Substring(0, 2) + expiryParts[1]), Convert.ToInt32(expiryParts[0]));
+                    string expiryText = (Convert.ToInt32(day) > lastDay ? lastDay.ToString() : day) + "/" + expiryParts[0] + "/" + year.Substring(0, 2) + expiryParts[1] + "";
                     expiryDate = Convert.ToDateTime(expiryText, cultureInfo);
                 }
                 catch
