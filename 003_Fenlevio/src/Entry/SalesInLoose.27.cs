@@ -189,7 +189,7 @@ namespace Fenlevio.Entry
 				}
 				return;
 			}
-			if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')
+			if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '*')
 			{
 				e.Handled = true;
 				return;

@@ -24,7 +24,7 @@ namespace Fenlevio.Entry
                 // These characters have special meaning inside a DataView RowFilter LIKE pattern
                 // or quoted literal, so they are dropped before they can reach the filter strings
                 // built below.
-                if (((e.KeyChar == '[') || (e.KeyChar == ']')) || ((e.KeyChar == '\'') || (e.KeyChar == '%')) || ((e.KeyChar == '(') || (e.KeyChar == ')')))
+                if (((e.KeyChar == '[') || (e.KeyChar == ']')) || ((e.KeyChar == '\'') || (e.KeyChar == '%') || (e.KeyChar == '*')) || ((e.KeyChar == '(') || (e.KeyChar == ')')))
                 {
                     e.Handled = true;
                     return;
