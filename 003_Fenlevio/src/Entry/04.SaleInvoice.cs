@@ -532,9 +532,9 @@ namespace Fenlevio.Entry
                     {
                         // Calculate CountCase **************
 
-                        if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                        if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                         {
-                            ColValue = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                            ColValue = Convert.ToDecimal(e.FormattedValue);
                             // The fractional part of the quantity, scaled by GlobalClass.DecDvdr,
                             // is read as loose units. For example, with DecDvdr 100, a quantity of
                             // 3.07 gives 3 cases and 7 loose units.

@@ -585,9 +585,9 @@ namespace Fenlevio.Entry
                 }
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColQnty"])
                 {
-                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                    if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                     {
-                        qty = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                        qty = Convert.ToDecimal(e.FormattedValue);
                         // The fractional part, scaled by GlobalClass.DecDvdr, is read as a count
                         // of loose units. For example, with DecDvdr 100, a quantity of 3.05 gives
                         // 3 cases and 5 loose units.

@@ -514,9 +514,9 @@ namespace Fenlevio.Entry
                 {
                     // A zero or empty quantity leaves chQnty and colind1 at 0, so ColCase and
                     // ColLoose are both reset to 0.
-                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                    if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                     {
-                        chQnty = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                        chQnty = Convert.ToDecimal(e.FormattedValue);
                         colind1 = Convert.ToDouble((chQnty - decimal.Truncate(chQnty)) * GlobalClass.DecDvdr);
                     }
                     // Loose units at or above the pack size are capped at one less than the pack

@@ -355,9 +355,9 @@ namespace Fenlevio.Entry
                     {
                         // A zero or empty quantity leaves dec and Loose at 0, so both case and
                         // loose are written as 0.
-                        if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                        if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                         {
-                            dec = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                            dec = Convert.ToDecimal(e.FormattedValue);
                             // The fraction scaled by DecDvdr is the loose count. With a divisor of
                             // 100, 3.05 gives 3 cases and 5 loose.
                             Loose = Convert.ToDouble((dec - decimal.Truncate(dec)) * GlobalClass.DecDvdr);

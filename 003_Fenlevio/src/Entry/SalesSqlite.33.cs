@@ -403,9 +403,9 @@ namespace Fenlevio.Entry
                     }
                     if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColQnty"])
                     {
-                        if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                        if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                         {
-                            _ColQnty = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                            _ColQnty = Convert.ToDecimal(e.FormattedValue);
                             _ColLoose = Convert.ToDouble(((_ColQnty - Decimal.Truncate(_ColQnty)) * GlobalClass.DecDvdr));
                         }
                         // Loose units may never reach a full unit. They are clamped to ColUnit -

@@ -504,9 +504,9 @@ namespace Fenlevio.Entry
                 }
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColQnty"])
                 {
-                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value) != 0)
+                    if (Convert.ToString(e.FormattedValue) != "" && Convert.ToDouble(e.FormattedValue) != 0)
                     {
-                        inPut = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+                        inPut = Convert.ToDecimal(e.FormattedValue);
                         // Example with DecDvdr 100: an input of 3.05 gives 3 cases and 0.05 × 100
                         // = 5 loose.
                         ls = Convert.ToDouble((inPut - decimal.Truncate(inPut)) * GlobalClass.DecDvdr);
