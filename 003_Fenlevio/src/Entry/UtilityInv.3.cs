@@ -27,6 +27,7 @@ namespace Fenlevio.Entry
         int flg = 0, DocId = 0;
         int rowindexDocGrd = 0;
         int FlgDoc = 0;
+        Font headerFont = null;
         string PartyTown = "";
         string DoctorId = "";
 
@@ -482,7 +483,7 @@ namespace Fenlevio.Entry
                 DGVSaleInv.AllowUserToAddRows = true;
 
                 DGVSaleInv.Enabled = true;
-                Font font1 = new Font("Arial", 10, FontStyle.Bold);
+                Font font1 = headerFont ?? (headerFont = new Font("Arial", 10, FontStyle.Bold));
                 DGVSaleInv.ColumnHeadersDefaultCellStyle.Font = font1;
 
                 DGVSaleInv.Focus();
