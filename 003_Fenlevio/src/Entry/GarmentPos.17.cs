@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
 
             string Invdate = invdate;
 
-            decimal transport = Convert.ToDecimal(txtrt.Text.ToString());
+            decimal transport = (txtrt.Text.Trim() == "") ? 0m : Convert.ToDecimal(txtrt.Text.ToString());
             double Disc = txtdsc.Value;
             int flag = 1;
             ltinclGobal = cmbsale.SelectedIndex + 1;
