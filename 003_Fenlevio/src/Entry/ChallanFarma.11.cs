@@ -49,7 +49,7 @@ namespace Fenlevio.Entry
 
 
             string tranname = txtDoctorName.Text.ToString();
-            decimal transadv = Convert.ToDecimal(txtrt.Text.ToString());
+            decimal transadv = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
 
             string town = txtPartyName.Text.ToString();
             string towncd = GlobalClass.ReplaceText(txttown.Text.ToString());

@@ -55,11 +55,11 @@ namespace Fenlevio.Entry
                 this.cacr = cmbcrd.SelectedIndex + 1;
                 int fn_sysid = Fn_sysid;
                 // Convert.ToDecimal throws FormatException on empty or non-numeric text. This runs
-                // before any try, so a blank subtotal, transport amount or total aborts the method
-                // and no row is written.
+                // before any try, so a blank subtotal or total aborts the method and no row is
+                // written; a blank transport amount counts as 0.
                 decimal invamt = Convert.ToDecimal(txtsubtotal.Text.ToString());
                 string crid = txtDoctorName.Text.Trim();
-                decimal cramt = Convert.ToDecimal(txtrt.Text);
+                decimal cramt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text);
                 string remarks = txtPartyName.Text.ToString();
                 string town = GlobalClass.ReplaceText(txttown.Text.ToString());
                 decimal crnotes = Convert.ToDecimal(txttot.Value);

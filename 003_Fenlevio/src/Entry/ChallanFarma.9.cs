@@ -38,7 +38,7 @@ namespace Fenlevio.Entry
             string strInvDtDB = this.txtInvDt.Value.Day.ToString() + "/" + this.txtInvDt.Value.Month.ToString() + "/" + this.txtInvDt.Value.Year.ToString();
             string strLastTDate = DateTime.Now.Day.ToString() + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString();
             string strTranDtDB = strInvDtDB;
-            decimal InvDis = Convert.ToDecimal(this.txtrt.Text.ToString());
+            decimal InvDis = this.txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(this.txtrt.Text.ToString());
             double InvDisPer = (double)this.txtdsc.Value;
             int Invform = 1;
             ltinclGobal = 1;

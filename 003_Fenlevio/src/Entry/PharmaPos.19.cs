@@ -69,8 +69,8 @@ namespace Fenlevio.Entry
             Int32 sub_ledger = Fn_sysid;
             decimal subtotal = Convert.ToDecimal(txtsubtotal.Value);
             string Tranname = txtDoctorName.Text.Trim();
-            // Throws if the text is empty or not a number, before anything is written.
-            decimal transamt = Convert.ToDecimal(txtrt.Text.ToString());
+            // A blank box counts as 0; text that is not a number throws, before anything is written.
+            decimal transamt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
             decimal invamt = Convert.ToDecimal(txttot.Value);
 
             if (cmbcrd.SelectedItem.ToString() == "Cash" || cmbcrd.SelectedItem.ToString() == "Card")

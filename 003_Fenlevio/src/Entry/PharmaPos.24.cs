@@ -46,9 +46,9 @@ namespace Fenlevio.Entry
                 int fnsyid = Fn_sysid;
                 string crid = txtDoctorName.Text.Trim();
                 // Convert.ToDecimal throws FormatException on empty or non-numeric text, so these
-                // boxes must hold a number before this runs.
+                // boxes must hold a number before this runs; a blank transport amount counts as 0.
                 decimal subtotaldec = Convert.ToDecimal(txtsubtotal.Text.ToString());
-                decimal cramt = Convert.ToDecimal(txtrt.Text);
+                decimal cramt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text);
                 string Patient = txtPatient.Text.ToString();
                 decimal invamtd = Convert.ToDecimal(txttot.Value);
                 int acyear = GlobalClass.GlobalAcYear;

@@ -48,10 +48,10 @@ namespace Fenlevio.Entry
                 int fn_sysid = Fn_sysid;
                 string crid = txtDoctorName.Text.Trim();
                 // Convert.ToDecimal on Text throws FormatException when a box holds empty or
-                // non-numeric text. That exception is not caught here, so the header row is left
-                // unchanged.
+                // non-numeric text (a blank transport amount counts as 0). That exception is not
+                // caught here, so the header row is left unchanged.
                 decimal TotalAmt = Convert.ToDecimal(txtsubtotal.Text.ToString());
-                decimal cramt = Convert.ToDecimal(txtrt.Text);
+                decimal cramt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text);
                 string patient = txtPatient.Text.ToString();
                 decimal TotalInAmt = Convert.ToDecimal(txttot.Value);
                 int fcalno = GlobalClass.GlobalAcYear;

@@ -210,7 +210,7 @@ namespace Fenlevio.Entry
 
             decimal SaleAmt = Convert.ToDecimal(txtsubtotal.Value);
             string TranName = txtDoctorName.Text.Trim();
-            decimal TransAmt = Convert.ToDecimal(txtrt.Text.ToString());
+            decimal TransAmt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
             decimal InvAmt = Convert.ToDecimal(txttot.Value);
 
             // Cash and Card bills take the name and town from the patient fields. Other payment

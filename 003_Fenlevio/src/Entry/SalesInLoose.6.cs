@@ -31,7 +31,7 @@ namespace Fenlevio.Entry
             String InvDate = txtInvDt.Value.Day.ToString() + "/" + txtInvDt.Value.Month.ToString() + "/" + txtInvDt.Value.Year.ToString();
             String ChequeDt = System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString();
             String InvDt = InvDate;
-            decimal t = Convert.ToDecimal(txtrt.Text.ToString().Trim());
+            decimal t = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString().Trim());
             double LcDisc = txtdsc.Value;
             int Invform = cmbstype.SelectedIndex + 1;
             ltinclGobal = cmbsale.SelectedIndex + 1;

@@ -118,7 +118,7 @@ namespace Fenlevio.Entry
             {
                 tras = txttras.Text.ToString().Trim();
             }
-            decimal Trans = Convert.ToDecimal(txtrt.Text.ToString().Trim());
+            decimal Trans = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString().Trim());
             string PartyName = txtPartyName.Text.ToString().Trim();
             string Town = GlobalClass.ReplaceText(txttown.Text.ToString().Trim());
             decimal Total = Convert.ToDecimal(txttot.Value);

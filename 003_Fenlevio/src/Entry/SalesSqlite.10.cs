@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
             cacr = cmbcrd.SelectedIndex + 1;
             decimal totAmt = Convert.ToDecimal(txtsubtotal.Value);
             string tranname = txttras.Text.ToString();
-            decimal tranamt = Convert.ToDecimal(txtrt.Text.ToString());
+            decimal tranamt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
             string name = txtPartyName.Text.ToString();
             string town = GlobalClass.ReplaceText(txttown.Text.ToString());
             decimal netAmt = Convert.ToDecimal(txttot.Value);

@@ -264,7 +264,7 @@ namespace Fenlevio.Entry
                 // box holds non-numeric text, and it uses the current culture's number format.
                 decimal billamount = Convert.ToDecimal(this.txtsubtotal.Text.ToString());
                 string Crdid = this.txttras.Text.ToString();
-                decimal Crdamt = Convert.ToDecimal(this.txtrt.Text);
+                decimal Crdamt = this.txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(this.txtrt.Text);
                 string DName = this.txtPartyName.Text.ToString();
                 string DTown = GlobalClass.ReplaceText(this.txttown.Text.ToString());
                 // The amount stored as invamt is the txttot total, not the subtotal read above.

@@ -45,7 +45,7 @@ namespace Fenlevio.Entry
             InvdtDMY = txtInvDt.Value.Day.ToString() + "/" + txtInvDt.Value.Month.ToString() + "/" + txtInvDt.Value.Year.ToString();
             transdt = System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString();
             xRcvDt = InvdtDMY;
-            xTranCharge = Convert.ToDecimal(txtrt.Text.ToString());
+            xTranCharge = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
             xDiscPer = txtdsc.Value;
             xStype = cmbstype.SelectedIndex + 1;
             ltinclGobal = cmbsale.SelectedIndex + 1;

@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
             string retdat = txtInvDt.Value.Day.ToString() + "/" + txtInvDt.Value.Month.ToString() + "/" + txtInvDt.Value.Year.ToString();
             string entryDt = System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString();
             string Invdt = retdat;
-            decimal REtRate = Convert.ToDecimal(txtrt.Text.ToString().Trim());
+            decimal REtRate = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString().Trim());
             double discount = txtdsc.Value;
             int stype = cmbstype.SelectedIndex + 1;
             ltinclGobal = cmbsale.SelectedIndex + 1;

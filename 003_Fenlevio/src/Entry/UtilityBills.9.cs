@@ -135,7 +135,7 @@ namespace Fenlevio.Entry
             {
                 tranName = txttras.Text.ToString().Trim();
             }
-            decimal transAmt = System.Convert.ToDecimal(txtrt.Text.ToString().Trim());
+            decimal transAmt = txtrt.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtrt.Text.ToString().Trim());
             string bname = txtPartyName.Text.ToString().Trim();
             string town = SqlText(GlobalClass.ReplaceText(txttown.Text.ToString().Trim()));
             decimal invAmt = System.Convert.ToDecimal(txttot.Value);

@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
             string BillDt = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
             string invdtN = invdt;
 
-            var ltincl = Convert.ToDecimal(txtrt.Text.ToString());
+            var ltincl = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
 
             var discper = txtdsc.Value;
 

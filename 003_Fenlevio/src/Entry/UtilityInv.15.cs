@@ -52,7 +52,7 @@ namespace Fenlevio.Entry
 			{
 				decimal subTotal = Convert.ToDecimal(txtsubtotal.Value);
 				string doctorName = txtDoctorName.Text.Trim();
-				decimal transAmt = Convert.ToDecimal(txtrt.Text.ToString());
+				decimal transAmt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
 				decimal orderAmt = Convert.ToDecimal(txttot.Value);
 				if (cmbcrd.SelectedItem.ToString() == "Cash" | cmbcrd.SelectedItem.ToString() == "Card")
 				{

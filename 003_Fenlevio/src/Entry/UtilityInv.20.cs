@@ -51,7 +51,7 @@ namespace Fenlevio.Entry
                 // Despite the name, discAmt holds the subtotal box; it is read but never written
                 // to the header row.
                 decimal discAmt = Convert.ToDecimal(txtsubtotal.Text.ToString());
-                decimal rt = Convert.ToDecimal(txtrt.Text);
+                decimal rt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text);
                 string patName = txtPatient.Text.ToString();
                 decimal invAmt = Convert.ToDecimal(txttot.Value);
                 int acYear = GlobalClass.GlobalAcYear;

@@ -139,9 +139,9 @@ namespace Fenlevio.Entry
             {
                 decimal InvoiceAmt = Convert.ToDecimal(txtsubtotal.Value);
                 string DoctorName = txtDoctorName.Text.Trim();
-                // txtrt must hold a number. Empty or non-numeric text throws here, before any row
-                // is built.
-                decimal Taxamt = Convert.ToDecimal(txtrt.Text.ToString());
+                // A blank txtrt counts as 0; non-numeric text throws here, before any row is
+                // built.
+                decimal Taxamt = txtrt.Text.Trim() == "" ? 0 : Convert.ToDecimal(txtrt.Text.ToString());
                 decimal GrandTotal = Convert.ToDecimal(txttot.Value);
 
                 // SelectedItem is null when nothing is selected, so this line throws unless a
