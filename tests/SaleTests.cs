@@ -512,6 +512,11 @@ namespace Fenlevio.Tests
                 Line(bill, "PARACIP 500", "2");
                 Line(bill, "AZITHRAL 250", "1");
                 Assert.Equal("160", Text(bill, "txtsubtotal"));
+                if (!credit)
+                {
+                    // The cashier clears the transport amount: a blank box counts as no transport charge.
+                    Put(bill, "txtrt", "");
+                }
                 Assert.Empty(Click(bill, "btnsave_Click"));
             }
             // The cash bill is booked to CASH IN HAND.
