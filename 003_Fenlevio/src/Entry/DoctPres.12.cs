@@ -295,8 +295,8 @@ namespace Fenlevio.Entry
                         {
                             if ((rtrin != "") && ((qtytrin + freetrin) == 0))
                             {
-                                string exps = "unitid='" + unittrin + "',Remarks='" + ColIremarks.Trim() + "',stype='" + stretrin
-                                            + "',slno='" + slnoe + "',batchno='" + btchnotrnin + "',qty=" + qtytrin
+                                string exps = "unitid='" + unittrin + "',Remarks='" + ColIremarks.Trim().Replace("'", "''") + "',stype='" + stretrin
+                                            + "',slno='" + slnoe + "',batchno='" + btchnotrnin.Replace("'", "''") + "',qty=" + qtytrin
                                             + ",retrate=" + ratetrin + ",mrp=" + mrptrin + ",disamnt =" + disktramtul + ",disper=" + disktrin + ",amt="
                                             + amttramtul + " ,batchid=" + batchidtrin + ",taxid='" + taxidtrlbl + "',rq='" + ExtraExpColEtrbl
                                             + "',free='" + freetrin + "',fn_sysid='" + ssyys + "',sqper='" + Scdisctrbl
@@ -307,8 +307,8 @@ namespace Fenlevio.Entry
                             }
                             else if (rtrin != "")
                             {
-                                string exps = "unitid='" + unittrin + "',Remarks='" + ColIremarks.Trim() + "',stype='" + stretrin
-                                            + "',slno='" + slnoe + "',batchno='" + btchnotrnin + "',qty=" + qtytrin
+                                string exps = "unitid='" + unittrin + "',Remarks='" + ColIremarks.Trim().Replace("'", "''") + "',stype='" + stretrin
+                                            + "',slno='" + slnoe + "',batchno='" + btchnotrnin.Replace("'", "''") + "',qty=" + qtytrin
                                             + ",retrate=" + ratetrin + ",mrp=" + mrptrin + ",disamnt =" + disktramtul + ",disper=" + disktrin + ",amt="
                                             + amttramtul + " ,batchid=" + batchidtrin + ",taxid='" + taxidtrlbl + "',rq='" + ExtraExpColEtrbl
                                             + "',free='" + freetrin + "',fn_sysid='" + ssyys + "',sqper='" + Scdisctrbl
@@ -322,10 +322,10 @@ namespace Fenlevio.Entry
                     if ((rtrin == "") || (rtrin == "0"))
                     {
                         string exps = "batchno,qty,retrate,Usrid,mrp,disamnt,amt,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,othtax,Remarks,RateVar,ActualRt,slmid,unitid,expmnth";
-                        string exps1 = "'" + btchnotrnin + "','" + qtytrin + "','" + ratetrin + "'," + GlobalClass.GlobalUserID + "," + mrptrin + "," + disktramtul + ","
+                        string exps1 = "'" + btchnotrnin.Replace("'", "''") + "','" + qtytrin + "','" + ratetrin + "'," + GlobalClass.GlobalUserID + "," + mrptrin + "," + disktramtul + ","
                                      + amttramtul + ",'" + stretrin + "'," + taxidtrlbl + "," + slnoe + "," + batchidtrin + "," + disktrin + "," + freetrin
                                      + "," + ExtraExpColEtrbl + ",'" + ssyys + "','" + GlobalClass.GlobalBrID + "','" + Scdisctrbl + "','" + schemepertrbl + "','" + udisctrbl
-                                     + "','" + taxamt + "','" + ColIremarks.Trim() + "','" + ratevar + "','" + actualratetrl + "','" + slmidGlobal + "','" + unittrin + "','" + expdatetrin + "'";
+                                     + "','" + taxamt + "','" + ColIremarks.Trim().Replace("'", "''") + "','" + ratevar + "','" + actualratetrl + "','" + slmidGlobal + "','" + unittrin + "','" + expdatetrin + "'";
                         str[l] = "MBI~" + exps + "~" + exps1 + "~" + OrdIdGlobal + "~" + slnoe + "~0~" + ((qtytrin + freetrin));
                         l++;
                     }
