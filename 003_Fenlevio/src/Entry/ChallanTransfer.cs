@@ -1057,7 +1057,7 @@ namespace Fenlevio.Entry
                 int cnt1 = 0;
                 locIdeGlobal = "";
                 DataTable dt = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter("select strftime('%Y-%m-%d', duedt) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
+                SqlDataAdapter da = new SqlDataAdapter("select convert(nvarchar(10),duedt,23) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@fn_sysid", strLocFnSys1[i]);
                 da.Fill(dt);
                 // Rows[0] assumes the party still has an open invmaster row. If it has none, this
@@ -1299,7 +1299,7 @@ namespace Fenlevio.Entry
                 // into this one.
                 locIdeGlobal = "";
                 DataTable dt = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter("select strftime('%Y-%m-%d', duedt) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
+                SqlDataAdapter da = new SqlDataAdapter("select convert(nvarchar(10),duedt,23) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@fn_sysid", strSaleFnSys1[i]);
                 da.Fill(dt);
                 string tin = dt.Rows[0].ItemArray[dt.Columns.IndexOf("tin")].ToString();
@@ -1518,7 +1518,7 @@ namespace Fenlevio.Entry
                                     dt = new DataTable();
                                     // Unlike the other generators, this one matches on locide as
                                     // well, so the header comes from that challan's own row.
-                                    da = new SqlDataAdapter("select strftime('%Y-%m-%d', duedt) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and locide=@locid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
+                                    da = new SqlDataAdapter("select convert(nvarchar(10),duedt,23) as duedt,invno,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,locide,tin from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and Fn_sysid=@fn_sysid and locide=@locid and status=0 order by invno desc", GlobalClassSqlSev.Sqlcon);
                                     da.SelectCommand.Parameters.AddWithValue("@fn_sysid", StrFn);
                                     da.SelectCommand.Parameters.AddWithValue("@locid", locid);
                                     da.Fill(dt);
@@ -1874,7 +1874,7 @@ namespace Fenlevio.Entry
                     {
                         // The party view returns empty slno and mfgid, so only the whole-challan
                         // path in GenerateSale can use these rows.
-                        Sqlstr = "select LocIde,challan as invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1,'' as Company ,'' as Product,'' as Pack,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,'' as slno,'' as mfgid" +
+                        Sqlstr = "select LocIde,challan as invno,convert(nvarchar(10),chdt,103) as invdt,convert(nvarchar(10),chdt,101) as invdt1,'' as Company ,'' as Product,'' as Pack,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,'' as slno,'' as mfgid" +
                                   " from invmaster,invtran where chdt between '" + FrmDt + "' and '" + ToDt + "' and status=0 and vctype=2" +
                                   " and invmaster.brnid='" + GlobalClass.GlobalBrID + "' and  invtran.chladjsysid = invmaster.locIde and Invtran.chladjsysid = Invtran.sysno group by " +
                                   " name, challan, chdt,invmaster.fn_sysid,name,town,cacr, invmaster.sysno,invamt,invform,ltincl,discper,tin,licno,addr1,addr2,transamt,tranname,slm_id,mfrid,crid,cramt,drid,dramt order by challan,name";
@@ -1882,7 +1882,7 @@ namespace Fenlevio.Entry
                     }
                     else if (Flag == 1)
                     {
-                        Sqlstr = "select LocIde,challan as invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1, mfgname as Company, '' as Product, '' as Pack,Name,Town,round(sum(invtran.amt),2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,slno,mfgmast.mfgid" +
+                        Sqlstr = "select LocIde,challan as invno,convert(nvarchar(10),chdt,103) as invdt,convert(nvarchar(10),chdt,101) as invdt1, mfgname as Company, '' as Product, '' as Pack,Name,Town,round(sum(invtran.amt),2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,slno,mfgmast.mfgid" +
                                   " from invmaster, invtran, batchinfo," +
                                   "stockinfo, mfgmast where invmaster.brnid='" + GlobalClass.GlobalBrID + "' and vctype=2 and status=0 and " +
                                   " invtran.chladjsysid = invmaster.locIde and Invtran.chladjsysid = Invtran.sysno and batchinfo.batchid " +
@@ -1893,7 +1893,7 @@ namespace Fenlevio.Entry
                     }
                     else if (Flag == 2)
                     {
-                        Sqlstr = "select LocIde,challan as invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1, mfgname as Company, prdname as Product, prdpack as Pack,Name,Town,round(sum(invtran.amt),2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,slno,mfgmast.mfgid" +
+                        Sqlstr = "select LocIde,challan as invno,convert(nvarchar(10),chdt,103) as invdt,convert(nvarchar(10),chdt,101) as invdt1, mfgname as Company, prdname as Product, prdpack as Pack,Name,Town,round(sum(invtran.amt),2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,invform,ltincl,invmaster.sysno,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,invmaster.fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,SUM (1) as Challan,slno,mfgmast.mfgid" +
                                   " from invmaster, invtran, batchinfo,stockinfo, mfgmast where " +
                                   " invmaster.brnid='" + GlobalClass.GlobalBrID + "' and vctype=2 and status=0 and  invtran.chladjsysid = invmaster.locIde and Invtran.chladjsysid = Invtran.sysno and batchinfo.batchid = invtran.batchid and " +
                                   " stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and chdt between '" + FrmDt + "' and '" + ToDt + "' group by " +

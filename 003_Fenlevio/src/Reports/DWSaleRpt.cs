@@ -46,7 +46,7 @@ namespace Fenlevio.Reports
 
             // The range is returned as two constant columns, frmdt and todt, on every row, so the
             // report can show it; invdt comes back month first.
-            da = new SqlDataAdapter("select invno,name,town,invamt, cacr,strftime('%m/%d/%Y',invdt) as invdt,'" + dt6 + "' as 'frmdt','" + dt7 + "' as 'todt' from invmaster where vctype=1  and invdt between  '" + dt1 + "'  and '" + dt2 + "'", GlobalClassSqlSev.Sqlcon);
+            da = new SqlDataAdapter("select invno,name,town,invamt, cacr,convert(nvarchar(10),invdt,101) as invdt,'" + dt6 + "' as 'frmdt','" + dt7 + "' as 'todt' from invmaster where vctype=1  and invdt between  '" + dt1 + "'  and '" + dt2 + "'", GlobalClassSqlSev.Sqlcon);
             da.Fill(QblDs.Tables["sale"]);
             dv = new DataView(QblDs.Tables["sale"]);
             DGV_Sale.DataSource = dv;
