@@ -95,7 +95,7 @@ namespace Fenlevio.Entry
             command = "insert into OrderMast "
                 + "(name,town,addr1,addr2,mobile,tin,licno,invform,ltincl,cacr,OrdNo,OrdDt,ordamt,Doc,discper,fn_sysid,slm_id,acyear,Usrid,brnid,usrdt,vctype) "
                 + "values (@name,@town,@addr1,@addr2,@mobile,@tin,@licno,'" + bal + "','" + ltinclGobal + "','" + cacr + "',@ordno,'"
-                + Nyear1 + "','" + Bill_subtot + "',@doc,'" + dis2 + "','" + Fn_sysid + "','" + slmidGlobal + "','" + year + "',"
+                + Nyear1 + "','" + Bill_subtot.ToString(CultureInfo.InvariantCulture) + "',@doc,'" + dis2.ToString(CultureInfo.InvariantCulture) + "','" + Fn_sysid + "','" + slmidGlobal + "','" + year + "',"
                 + GlobalClass.GlobalUserID + "," + GlobalClass.GlobalBrID + ",'" + Nyear2 + "','1');select scope_identity() as LastId";
 
             // The batch runs through a data adapter rather than ExecuteNonQuery, so the LastId
