@@ -303,12 +303,12 @@ namespace Fenlevio.Entry
             for (int i = 0; i <= DgvOrd.Rows.Count - 1; i++)
             {
                 mrp = 0;
-                if (DgvOrd.Rows[i].Cells["ClmRate"].Value != null)
+                if (DgvOrd.Rows[i].Cells["ClmRate"].Value != null && DgvOrd.Rows[i].Cells["ClmRate"].Value != DBNull.Value)
                 {
                     mrp = Convert.ToDecimal(DgvOrd.Rows[i].Cells["ClmRate"].Value.ToString());
                 }
                 Decimal frate = 0;
-                if (DgvOrd.Rows[i].Cells["ClmRate"].Value != null)
+                if (DgvOrd.Rows[i].Cells["ClmRate"].Value != null && DgvOrd.Rows[i].Cells["ClmRate"].Value != DBNull.Value)
                 {
                      frate = Convert.ToDecimal(DgvOrd.Rows[i].Cells["ClmRate"].Value.ToString());
                 }
