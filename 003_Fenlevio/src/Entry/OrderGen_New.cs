@@ -756,7 +756,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtSrchX_TextChanged(object sender, EventArgs e)
         {
-            this.dv.RowFilter = "mfgname like '%" + this.txtSrchX.Text.Trim().Replace("'", "''") + "%' or prdname like '%" + this.txtSrchX.Text.Trim().Replace("'", "''") + "%'";
+            string srch = System.Text.RegularExpressions.Regex.Replace(this.txtSrchX.Text.Trim().Replace("'", "''"), @"[\[\]*%]", "[$0]");
+            this.dv.RowFilter = "mfgname like '%" + srch + "%' or prdname like '%" + srch + "%'";
             DgvOrd.DataSource = dv;
         }
 
