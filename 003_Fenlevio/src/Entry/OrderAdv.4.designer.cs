@@ -159,6 +159,8 @@ namespace Fenlevio.Entry
         {
             if (e.KeyCode == Keys.Up)
             {
+                if (DgvParty.Rows.Count == 0)
+                    return;
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex = SelRowIndex - 1;
@@ -199,6 +201,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageUp)
             {
+                if (DgvParty.Rows.Count == 0)
+                    return;
                 SelRowIndex = SelRowIndex - 10;
                 if (SelRowIndex > 0)
                 {
