@@ -52,6 +52,12 @@ namespace Fenlevio.Tests
                 Control ord = Session.Open("Entry", "Sale Invoice", "Order Entry");
                 Assert.IsType<Entry.OrderAdv>(ord);
                 Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(ord, "btnsave_Click"));
+                // A name no party bears lists none: the arrow and page keys leave the empty list alone (they read a row of it and threw).
+                SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "ZZQ");
+                foreach (Keys key in new[] { Keys.Down, Keys.PageDown, Keys.Up, Keys.PageUp })
+                {
+                    Session.Call(ord, "txtPartyName_KeyDown", Session.Field(ord, "txtPartyName"), new KeyEventArgs(key));
+                }
 
                 SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
                 string no = "D1" + (counter + 1).ToString("000000");
