@@ -60,6 +60,9 @@ namespace Fenlevio.Tests
                 }
 
                 SaleTests.Keys(ord, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
+                // An address typed without a '/' goes into the draft as its first line when Disc % is left (the split read a second part and threw).
+                SaleTests.Put(ord, "txtadd", "MG ROAD");
+                Session.Call(ord, "txtdsc_Leave");
                 string no = "D1" + (counter + 1).ToString("000000");
                 Assert.Equal(no, SaleTests.Text(ord, "txtbill"));
                 var grid = (DataGridView)Session.Field(ord, "DGVOrdInv");
