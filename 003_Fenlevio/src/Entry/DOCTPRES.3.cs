@@ -162,9 +162,10 @@ namespace Fenlevio.Entry
                 {
                     // The expiry cell is read as month/two-digit-year: res[0] is the month and
                     // res[1] is appended to the first two digits of the invoice year, so "08/27"
-                    // with a 2025 invoice becomes 2027. The invoice day is reused as the day, so
-                    // an expiry month shorter than that day throws and is reported as invalid.
-                    Edate = Convert.ToDateTime(InvDay + "/" + res[0] + "/" + InvYear.Substring(0, 2) + res[1], ci);
+                    // with a 2025 invoice becomes 2027. The invoice day is reused as the day, or
+                    // the last day of an expiry month shorter than that day.
+                    DateTime expMonth = Convert.ToDateTime("01/" + res[0] + "/" + InvYear.Substring(0, 2) + res[1], ci);
+                    Edate = expMonth.AddDays(Math.Min(txtInvDt.Value.Day, DateTime.DaysInMonth(expMonth.Year, expMonth.Month)) - 1);
                 }
                 catch
                 {
