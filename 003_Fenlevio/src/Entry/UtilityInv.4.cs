@@ -726,8 +726,9 @@ namespace Fenlevio.Entry
                     // Uses the invoice day, the expiry month, and a century taken from the first
                     // two digits of the invoice year. For example, invoice 15/03/2024 with expiry
                     // "06/25" gives 15/06/2025. A day that does not exist in the expiry month
-                    // fails to parse and is reported as an invalid expiry.
-                    expdt2 = System.Convert.ToDateTime(invdtDay + "/" + datepart[0] + "/" + invdtYear.Substring(0, 2) + datepart[1], culture);
+                    // gives that month's last day.
+                    System.DateTime expMonth = System.Convert.ToDateTime("01/" + datepart[0] + "/" + invdtYear.Substring(0, 2) + datepart[1], culture);
+                    expdt2 = expMonth.AddDays(Math.Min(txtInvDt.Value.Day, System.DateTime.DaysInMonth(expMonth.Year, expMonth.Month)) - 1);
                 }
                 catch
                 {
