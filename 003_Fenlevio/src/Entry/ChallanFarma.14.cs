@@ -410,6 +410,7 @@ namespace Fenlevio.Entry
                 // Discount, tax and amount cells are reset to zero before the discount sources
                 // below, so none carry over from the product that was in this row before.
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -463,14 +464,13 @@ namespace Fenlevio.Entry
                 }
 
                 // Shows the last purchase line for this product and Fn_sysid. If none is found,
-                // the exception is swallowed and lblInvDiry keeps its previous text, which may
-                // belong to another product.
+                // the exception is swallowed and lblInvDiry is cleared.
                 try
                 {
                     DataRow[] dr5 = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
                     lblInvDiry.Text = "Bill No :- " + dr5[0]["invno"].ToString() + ", Date :- " + dr5[0]["invdt"].ToString() + ", Rate :- " + dr5[0]["rate"].ToString() + ", Qnty :- " + dr5[0]["qty"].ToString() + ", Free :- " + dr5[0]["free"].ToString() + ", Disc% :- " + dr5[0]["disper"].ToString() + ", SDisc% :- " + dr5[0]["sqper"].ToString() + ", DiscAmt. :- " + dr5[0]["disamt"].ToString() + ", BDisc% :- " + dr5[0]["bdisper"].ToString();
                 }
-                catch { }
+                catch { lblInvDiry.Text = ""; }
                 // flgTax is set only after a product was actually loaded, not on the early return.
                 flgTax = 1;
 
