@@ -378,6 +378,7 @@ namespace Fenlevio.Entry
             // Zeroes the discount and amount cells before the discount sources below are applied,
             // so a new product never inherits the old line's figures.
             DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+            DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -414,19 +415,22 @@ namespace Fenlevio.Entry
             if (dr1.Length > 0)
             {
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(dr1[0]["disper"].ToString());
-                // ColSDisc is written only when a discount entry exists. Otherwise it is not reset
-                // above and keeps its previous value.
+                // ColSDisc is written only when a discount entry exists. Otherwise it keeps the 0
+                // set above.
                 DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(dr1[0]["sqdisper"].ToString());
             }
             DataRow[] dr3;
             // Looks up a purchase record for this product in the same Fn_sysid for the info label.
             // Only the first match is shown.
             dr3 = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
-            // With no purchase record the label is left as is, so it may still show the previously
-            // picked product's details.
+            // With no purchase record the label is cleared.
             if (dr3.Length > 0)
             {
                 lblInvDiry.Text = "Bill No :- " + dr3[0]["invno"].ToString() + ", Date :- " + dr3[0]["invdt"].ToString() + ", Rate :- " + dr3[0]["rate"].ToString() + ", Qnty :- " + dr3[0]["qty"].ToString() + ", Free :- " + dr3[0]["free"].ToString() + ", Disc% :- " + dr3[0]["disper"].ToString() + ", SDisc% :- " + dr3[0]["sqper"].ToString() + ", DiscAmt. :- " + dr3[0]["disamt"].ToString() + ", BDisc% :- " + dr3[0]["bdisper"].ToString();
+            }
+            else
+            {
+                lblInvDiry.Text = "";
             }
 
             // Set last, once the row is fully populated, so anything reading flgTax sees tax
