@@ -385,6 +385,7 @@ namespace Fenlevio.Entry
             // Discount and amount cells are cleared before the discount rules below, so no value
             // is carried over from a product previously on this row.
             DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+            DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -411,8 +412,8 @@ namespace Fenlevio.Entry
             if (dr1.Length > 0)
             {
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(dr1[0]["disper"].ToString());
-                // ColSDisc is set only when a scheme row matches. Otherwise it keeps whatever
-                // value the row held before.
+                // ColSDisc is set only when a scheme row matches. Otherwise it keeps the 0 set
+                // above.
                 DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(dr1[0]["sqdisper"].ToString());
             }
             else
@@ -425,11 +426,15 @@ namespace Fenlevio.Entry
                 }
             }
             // Shows the first matching purchase row for this product in the current Fn_sysid. With
-            // no match the label keeps its previous text, which may describe another product.
+            // no match the label is cleared.
             DataRow[] dr3 = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
             if (dr3.Length > 0)
             {
                 lblInvDiry.Text = "Bill No :- " + dr3[0]["invno"].ToString() + ", Date :- " + dr3[0]["invdt"].ToString() + ", Rate :- " + dr3[0]["rate"].ToString() + ", Qnty :- " + dr3[0]["qty"].ToString() + ", Free :- " + dr3[0]["free"].ToString() + ", Disc% :- " + dr3[0]["disper"].ToString() + ", SDisc% :- " + dr3[0]["sqper"].ToString() + ", DiscAmt. :- " + dr3[0]["disamt"].ToString() + ", BDisc% :- " + dr3[0]["bdisper"].ToString();
+            }
+            else
+            {
+                lblInvDiry.Text = "";
             }
             // Set after every successful load; the empty-result return above skips it.
             flgTax = 1;
