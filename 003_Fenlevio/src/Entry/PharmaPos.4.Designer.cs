@@ -345,6 +345,7 @@ namespace Fenlevio.Entry
                     DGVSaleInv.Rows[RwIndx].DefaultCellStyle.BackColor = Color.LightGoldenrodYellow;
                 }
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -388,6 +389,10 @@ namespace Fenlevio.Entry
             if (BDisc.Length > 0)
             {
                 lblInvDiry.Text = "Bill No :- " + BDisc[0]["invno"] + ", Date :- " + BDisc[0]["invdt"] + ", Rate :- " + BDisc[0]["rate"] + ", Qnty :- " + BDisc[0]["qty"] + ", Free :- " + BDisc[0]["free"] + ", Disc% :- " + BDisc[0]["disper"] + ", SDisc% :- " + BDisc[0]["sqper"] + ", DiscAmt. :- " + BDisc[0]["disamt"] + ", BDisc% :- " + BDisc[0]["bdisper"];
+            }
+            else
+            {
+                lblInvDiry.Text = "";
             }
             flgTax = 1;
         }
