@@ -402,6 +402,7 @@ namespace Fenlevio.Entry
                 // with no discount of any kind therefore starts at 0 and does not inherit values
                 // from the product this row held before.
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -438,8 +439,8 @@ namespace Fenlevio.Entry
                 if (fndDist.Length > 0)
                 {
                     DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(fndDist[0]["disper"].ToString());
-                    // ColSDisc is written only when a DistranDt entry matches. Otherwise the
-                    // method leaves ColSDisc as it was.
+                    // ColSDisc is written only when a DistranDt entry matches. Otherwise it
+                    // keeps the 0 set above.
                     DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(fndDist[0]["sqdisper"].ToString());
                 }
                 else
@@ -459,9 +460,12 @@ namespace Fenlevio.Entry
                 fndRows = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
                 if (fndRows.Length > 0)
                 {
-                    // The label is overwritten only when a record is found. For a product with no
-                    // purchase history, the previous product's line stays visible.
+                    // The label is overwritten when a record is found, and cleared otherwise.
                     lblInvDiry.Text = "Bill No :- " + fndRows[0]["invno"].ToString() + ", Date :- " + fndRows[0]["invdt"].ToString() + ", Rate :- " + fndRows[0]["rate"].ToString() + ", Qnty :- " + fndRows[0]["qty"].ToString() + ", Free :- " + fndRows[0]["free"].ToString() + ", Disc% :- " + fndRows[0]["disper"].ToString() + ", SDisc% :- " + fndRows[0]["sqper"].ToString() + ", DiscAmt. :- " + fndRows[0]["disamt"].ToString() + ", BDisc% :- " + fndRows[0]["bdisper"].ToString();
+                }
+                else
+                {
+                    lblInvDiry.Text = "";
                 }
 
                 // flgTax is set only after a product has been found and the line fully filled.
