@@ -423,6 +423,7 @@ namespace Fenlevio.Entry
                 }
                 //fill Discount
                 DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value = 0;
+                DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Value = 0;
                 DGVSaleInv.Rows[rowindx].Cells["ColDiscAmt"].Value = 0;
                 DGVSaleInv.Rows[rowindx].Cells["ColSdamt"].Value = 0;
                 DGVSaleInv.Rows[rowindx].Cells["ColTdAmt"].Value = 0;
@@ -447,8 +448,8 @@ namespace Fenlevio.Entry
                 }
                 DataRow[] dr2 = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + dtstkPrd.Rows[0]["sysprd"].ToString() + "' and distyp = '2'");
 
-                // ColSDisc is set only from the discount table. When neither entry matches, it is
-                // left as it was.
+                // ColSDisc is set only from the discount table. When neither entry matches, it
+                // stays 0.
                 if (dr2.Length > 0)
                 {
                     DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value = Convert.ToDouble(dr2[0]["disper"].ToString().Trim());
