@@ -502,6 +502,7 @@ namespace Fenlevio.Entry
                 // Discount and amount cells are reset before the discount rules run, so a row
                 // reused for another product does not carry its old values.
                 DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+                DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
                 DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
@@ -536,7 +537,7 @@ namespace Fenlevio.Entry
                 {
                     DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(cdistrndtrw[0]["disper"].ToString());
                     // ColSDisc is set only when a discount-table entry matches. If none does, it
-                    // keeps its previous value.
+                    // stays 0.
                     DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(cdistrndtrw[0]["sqdisper"].ToString());
                 }
                 else
