@@ -550,12 +550,16 @@ namespace Fenlevio.Entry
                 }
 
                 // Only the first matching record is shown, so which earlier invoice appears
-                // depends on the row order of InvrecDt. When nothing matches, PaneOldInv keeps its
-                // previous text.
+                // depends on the row order of InvrecDt. When nothing matches, PaneOldInv is
+                // cleared.
                 DataRow[] drinv = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + this.Fn_sysid + "' and sysprd = '" + sysprd + "'");
                 if (drinv.Length > 0)
                 {
                     this.PaneOldInv.Text = ("Bill No :- " + drinv[0]["invno"].ToString() + ", Date :- " + drinv[0]["invdt"].ToString() + ", Rate :- " + drinv[0]["rate"].ToString() + ", Qnty :- " + drinv[0]["qty"].ToString() + ", Free :- " + drinv[0]["free"].ToString() + ", Disc% :- " + drinv[0]["disper"].ToString() + ", SDisc% :- " + drinv[0]["sqper"].ToString() + ", DiscAmt. :- " + drinv[0]["disamt"].ToString() + ", BDisc% :- " + drinv[0]["bdisper"].ToString().Trim());
+                }
+                else
+                {
+                    this.PaneOldInv.Text = "";
                 }
 
             }
