@@ -40,6 +40,19 @@ namespace Fenlevio.Tests
                 Assert.Empty(SaleTests.Click(screen, "BtnSaveNew_Click"));
                 Assert.Equal("1 1 40", string.Join(" ", Session.Query("select count(*), sum(case when remarks like 'FOUND AGAIN' then 1 else 0 end), sum(cacr + cadr + cramt + dramt) from fintran where fn_sysid = @p0 and vctype = @p1 and bankid = @p2",
                     party, int.Parse(s[3]), bank).Rows[0].ItemArray));
+                // A payment opened again and moved from the bank (a BANK ACCOUNTS account: dramt) to the cash (cadr) and
+                // back keeps one amount of 40: the side it leaves is zeroed, not left beside the new one.
+                for (int i = 0; s[0] == "Payment  Entry" && i < 2; i++)
+                {
+                    Session.Call(screen, "BtnFind_Click");
+                    Session.Set(screen, "txtSrchX", "FIND PARTY");
+                    Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["Name"]);
+                    Session.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.Columns["Name"].Index, 0));
+                    Session.Ui(() => box.Text = i == 0 ? "CASH IN HAND" : "FIND BANK");
+                    Assert.Empty(SaleTests.Click(screen, "BtnSaveNew_Click"));
+                    Assert.Equal(i == 0 ? "1 0 40 40" : "1 40 0 40", string.Join(" ", Session.Query("select count(*), sum(dramt), sum(cadr), sum(cacr + cadr + cramt + dramt) from fintran where fn_sysid = @p0 and vctype = 19",
+                        party).Rows[0].ItemArray));
+                }
                 Session.Close(screen);
             }
         }
