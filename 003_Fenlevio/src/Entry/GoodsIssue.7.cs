@@ -311,15 +311,12 @@ namespace Fenlevio.Entry
             VisibleBtn();
         }
         /// <summary>
-        /// Filters the issue list by prefix on date, system number, bill number, name and town.
-        /// Single quotes are doubled so the text stays inside the RowFilter string literals.
+        /// Filters the issue list that Find loaded (dtInv) by prefix on the issue date and system
+        /// number, as DGVInvoiceData does.
         /// </summary>
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
-                string findText = txtFind.Text.Trim().Replace("'", "''");
-                DataView view = new DataView(dtInvFill);
-                view.RowFilter = "[Bill Date] like '" + findText + "%' or [System No] like '" + findText + "%' or BillNo like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%'";
-                DGV_Invoice.DataSource = view;
+                DGVInvoiceData();
                 FindGridRowColour();
 
             BtnVisible();
