@@ -536,6 +536,12 @@ namespace Fenlevio.Entry
                         DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
                 }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
+                }
                 GetDataFCsvDt(dtPur, k, RIndex, DGV_Purchase, ChkPrdWhole);
                 gbstr = MFG;
                 Found = false;
