@@ -437,8 +437,8 @@ namespace Fenlevio.Entry
 
                 }
 
-                // A grid row is added only when some product matched. RIndex changes only here,
-                // and the steps below write to the row at RIndex.
+                // A grid row is added for every line, blank when no product matched, and the
+                // steps below write to the row at RIndex.
                 if (founditem == true)
                 {
                     DGV_Purchase.AllowUserToAddRows = false;
@@ -453,6 +453,12 @@ namespace Fenlevio.Entry
                         DGV_Purchase.CurrentRow.DefaultCellStyle.BackColor = Color.FromArgb(255, 180, 140);
                         DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value= gbstr;
                     }                    
+                }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
                 }
 
                 // Copies quantities, rates and batch data from the file row, then derives the
