@@ -508,9 +508,14 @@ namespace Fenlevio.Entry
                         DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
                 }
-                // This runs for every file row, even when no product matched. In that case RIndex
-                // still points at the row added for an earlier file line, or at whatever it held
-                // before the import.
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
+                }
+                // This runs for every file row; a row with no product match gets a blank grid
+                // line of its own.
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, blnFlag);
                 gbstr = strval2;
                 blnshow = false;
