@@ -409,9 +409,14 @@ namespace Fenlevio.Entry
                         DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
                 }
-                // Called even when no product was found, in which case RIndex still points at the
-                // previous row or at its initial value. That row then receives this CSV line's
-                // values.
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
+                }
+                // Called even when no product was found, in which case RIndex points at a blank
+                // row added for this CSV line, which then receives its values.
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, matched);
                 gbstr = mfg;
                 productSearch = false;
