@@ -507,6 +507,12 @@ namespace Fenlevio.Entry
                         this.DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
                 }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
+                }
                 // Runs for every invoice row, matched or not, after the product columns are
                 // filled.
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, vmatch);
