@@ -565,9 +565,15 @@ namespace Fenlevio.Entry
                     // NewProductInfo later reads ColMatch to prefill the product panel.
                     if (fillbillno == false) { DGV_Purchase.CurrentRow.DefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(255, 192, 192); DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr; }
                 }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
+                }
 
-                // RIndex is the last row added. For a line with no product match, it still refers
-                // to the previous line's row.
+                // RIndex is the last row added. A line with no product match has a blank row of
+                // its own.
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, fillbillno);
 
                 // Each pass filters on the full strMFG, so the manufacturer is either an exact
