@@ -401,8 +401,7 @@ namespace Fenlevio.Entry
                     DGV_Purchase.AllowUserToAddRows = false;
                     DGV_Purchase.Rows.Add(1);
                     // RIndex points at the row just added. It must be set before GetDataFCsvDt and
-                    // the mfg and VAT cells use it. With no match, no row is added and RIndex
-                    // keeps its previous value.
+                    // the mfg and VAT cells use it. With no match, a blank row is added below.
                     RIndex = DGV_Purchase.Rows.Count - 1;
                     DGV_Purchase.CurrentCell = DGV_Purchase.Rows[RIndex].Cells["ColumnPrdName"];
                     GetDataFromStockInfo(DGV_Purchase, sysprd, "", RIndex);
@@ -413,6 +412,12 @@ namespace Fenlevio.Entry
                         DGV_Purchase.CurrentRow.DefaultCellStyle.BackColor = Color.LightSalmon;
                         DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                     }
+                }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
                 }
 
                 GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, FND1);
