@@ -494,6 +494,12 @@ namespace Fenlevio.Entry
                             DGV_Purchase.Rows[RIndex].Cells["ColMatch"].Value = gbstr;
                         }
                     }
+                    else
+                    {
+                        DGV_Purchase.AllowUserToAddRows = false;
+                        DGV_Purchase.Rows.Add(1);
+                        RIndex = DGV_Purchase.Rows.Count - 1;
+                    }
                     // This runs for every file row, matched or not, and copies the remaining file
                     // values into row RIndex.
                     GetDataFCsvDt(dtPur, i, RIndex, DGV_Purchase, isMatch);
