@@ -443,8 +443,7 @@ switch (chek)
                     // exactly as read.
                     gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
                 }
-                // A row with no match on any prefix adds no grid line. The steps below then use
-                // the RIndex left from the previous row.
+                // A row with no match on any prefix adds a blank grid line of its own.
                 if (flow)
                 {
                     // Turning off the new-row placeholder keeps Rows.Count - 1 pointing at the
@@ -463,6 +462,12 @@ switch (chek)
                     }
 
                     
+                }
+                else
+                {
+                    DGV_Purchase.AllowUserToAddRows = false;
+                    DGV_Purchase.Rows.Add(1);
+                    RIndex = DGV_Purchase.Rows.Count - 1;
                 }
 
 
