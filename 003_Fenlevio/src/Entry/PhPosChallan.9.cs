@@ -46,7 +46,7 @@ namespace Fenlevio.Entry
                     SqlDataAdapter daDAMT = new SqlDataAdapter();
                     String strDAMT = "    select x.prdname, x.prdpack, x.unqbarcd,Staxid, MfgName , x.sysprd , x.txbfdis, x.saldis, x.Brnid, ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate, StkGrpName , altprd , srack , prdremark , clstk ,x.mfgid,x.box,x.unitid,x.stkgrpid, '' prdSumry " +
                                      " from (select prdname, prdpack,unqbarcd ,sysprd , txbfdis, saldis , Brnid, stkgrpid , altprd , SRack , prdremark , clstk ,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate  from stockInfo " +
-                                     " where active=0 and prdname like @srch or unqbarcd like @srch ) x, mfgmast , StkGroup where mfgmast.MfgId = x.mfgid and x.brnid=@brnid" +
+                                     " where active=0 and (prdname like @srch or unqbarcd like @srch) ) x, mfgmast , StkGroup where mfgmast.MfgId = x.mfgid and x.brnid=@brnid" +
                                      " and StkGroup.StkGrpId = x.stkgrpid ";
                     daDAMT = new SqlDataAdapter(strDAMT, GlobalClassSqlSev.Sqlcon);
                     // The trailing % makes this a prefix match. For example, "PAR" matches names
