@@ -31,7 +31,7 @@ namespace Fenlevio.Entry
                         DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
                         // Prefix match against the batches already loaded in DvFilterBatchs, so
                         // "890" also matches "8901234".
-                        DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim() + "%' ";
+                        DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim().Replace("'", "''") + "%' ";
 
                         // With several matching batches the user must pick one. Setting focpos to
                         // 1 makes the next Enter take the picker branch instead of searching
