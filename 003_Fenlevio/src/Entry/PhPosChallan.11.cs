@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
                     // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
                     DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
                     // Prefix match against either barcode column.
-                    DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim() + "%' or prdbarcd like '" + txtBarcdPrd.Text.Trim() + "%'";
+                    DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim().Replace("'", "''") + "%' or prdbarcd like '" + txtBarcdPrd.Text.Trim().Replace("'", "''") + "%'";
                     // With more than one match, the picker opens and focpos becomes 1. The next
                     // Enter then takes the focpos == 1 branch and adds the chosen batch.
                     if (DvFilterBatchs.Count > 1)
