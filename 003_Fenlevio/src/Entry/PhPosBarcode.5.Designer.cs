@@ -483,7 +483,7 @@ namespace Fenlevio.Entry
                 if (dr.Length > 0)
                 {
                     sda = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
-                    sda.SelectCommand.Parameters.AddWithValue("@taxid", dr[0]["staxid"].ToString());
+                    sda.SelectCommand.Parameters.AddWithValue("@taxid", DGV_Sale.Rows[RwIndx].Cells["ColTaxid"].Value.ToString());
                    
                     sda.Fill(dt1);
                 }
