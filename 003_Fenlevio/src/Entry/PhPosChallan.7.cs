@@ -176,7 +176,13 @@ namespace Fenlevio.Entry
             if (e.KeyCode == Keys.Down)
             {
                 // Down stops at the last row rather than wrapping. RowIndex is shared state, so it
-                // must already be valid for Grid when this is called.
+                // must already be valid for Grid when this is called. An empty grid has no row to
+                // move to.
+                if (Grid.Rows.Count == 0)
+                {
+                    RowIndex = 0;
+                    return;
+                }
                 if (RowIndex != Grid.Rows.Count - 1)
                     RowIndex += 1;
                 else
