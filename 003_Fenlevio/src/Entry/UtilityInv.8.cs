@@ -399,11 +399,11 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = cal * Pdisc / 100;
             }
-            // A negative Pdisc is folded into Sdisc together with Bdisc, and the first discount is
-            // dropped to zero. Bdisc is still applied again on its own below.
+            // A negative Pdisc is folded into Sdisc, and the first discount is dropped to zero.
+            // Bdisc is applied on its own below.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
