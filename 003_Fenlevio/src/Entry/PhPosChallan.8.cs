@@ -475,12 +475,11 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = 0;
             }
-            // A negative line discount is not used as a line discount. It is added to the bill
-            // discount and used as the scheme percent, which replaces any scheme percent read from
-            // the row.
+            // A negative line discount is not used as a line discount. It is added to the scheme
+            // percent read from the row.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
