@@ -339,7 +339,7 @@ namespace Fenlevio.Entry
             }
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
