@@ -426,12 +426,11 @@ namespace Fenlevio.Entry
 
                 DiscAmt = (Gross * Pdisc) / 100;
             }
-            // A negative item percentage is moved into the special discount together with the bill
-            // percentage, and the item amount is cleared. For example, Pdisc -5 with Bdisc 2 gives
-            // Sdisc -3 and DiscAmt 0.
+            // A negative item percentage is moved into the special discount, and the item amount is
+            // cleared. For example, Pdisc -5 with Sdisc 2 gives Sdisc -3 and DiscAmt 0.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             // The discounts apply one after another. With Gross 100, item 10 %, special 5 % and
