@@ -351,11 +351,11 @@ namespace Fenlevio.Entry
                 {
                     DiscAmt = spTaxRetailRt * Pdisc / 100;
                 }
-                // A negative Pdisc replaces Sdisc with Pdisc+Bdisc and drops the flat discount.
-                // Bdisc is still applied again below.
+                // A negative Pdisc is added to Sdisc and drops the flat discount. Bdisc is applied
+                // below.
                 if (Pdisc < 0)
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 // The discounts cascade. Sdisc applies to what is left after DiscAmt, and Bdisc to
