@@ -56,11 +56,11 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = amt * Pdisc / 100;
             }
-            // A negative Pdisc switches to the second discount: Sdisc becomes Pdisc + Bdisc, and
+            // A negative Pdisc switches to the second discount: Sdisc becomes Sdisc + Pdisc, and
             // the first discount is dropped.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
