@@ -344,10 +344,10 @@ namespace Fenlevio.Entry
                     DiscAmt = 0;
                 }
                 // A negative item discount is not applied as an item discount. Instead it is added
-                // to the bill discount and used as the special discount.
+                // to the special discount.
                 if (Pdisc < 0)
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 if (Sdisc != 0)
