@@ -390,11 +390,10 @@ namespace Fenlevio.Entry
                 DiscAmt = Amnt * Pdisc / 100;
 
             }
-            // A negative Pdisc drops the line discount and is added to Bdisc to give the scheme
-            // percentage, which replaces the Sdisc passed in.
+            // A negative Pdisc drops the line discount and is added to the Sdisc passed in.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc+Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
             if (Sdisc != 0)
