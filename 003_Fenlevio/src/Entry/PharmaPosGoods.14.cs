@@ -378,7 +378,7 @@ namespace Fenlevio.Entry
             }
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
 
