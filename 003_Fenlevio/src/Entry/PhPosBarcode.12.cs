@@ -37,13 +37,12 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = 0;
             }
-            // A negative product discount is not taken as a percent off. It is turned into a
-            // scheme percent by adding Bdisc, and the plain discount is dropped. For example,
-            // Pdisc -5 and Bdisc 2 give Sdisc -3, so scf comes out negative and raises the net
-            // amount.
+            // A negative product discount is not taken as a percent off. It is added to the
+            // scheme percent, and the plain discount is dropped. For example, Pdisc -5 and Sdisc 2
+            // give Sdisc -3, so scf comes out negative and raises the net amount.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
             }
 
