@@ -383,11 +383,11 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = TRtAmt * Pdisc / 100;
             }
-            // A negative product discount is not taken as an amount. It is added to the bill
-            // discount and used as the second-tier percentage instead.
+            // A negative product discount is not taken as an amount. It is added to the
+            // second-tier percentage instead.
             if (Pdisc < 0)
             {
-                Sdisc = Pdisc+Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0;
                 
             }
