@@ -320,11 +320,11 @@ namespace Fenlevio.Entry
             {
                 DiscAmt = num * Pdisc / 100m;
             }
-            // A negative Pdisc is folded into the second-stage rate together with Bdisc, and the
-            // first-stage discount is set to zero.
+            // A negative Pdisc is folded into the second-stage rate, and the first-stage discount
+            // is set to zero.
             if (Pdisc < 0m)
             {
-                Sdisc = Pdisc + Bdisc;
+                Sdisc = Sdisc + Pdisc;
                 DiscAmt = 0.0m;
             }
             if (Sdisc != 0m)
