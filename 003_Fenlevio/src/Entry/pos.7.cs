@@ -246,11 +246,10 @@ namespace Fenlevio.Entry
                 {
                     DiscAmt = 0;
                 }
-                // A negative Pdisc is folded into Sdisc together with Bdisc, and the item discount
-                // is then dropped.
+                // A negative Pdisc is folded into Sdisc, and the item discount is then dropped.
                 if (Pdisc < 0)
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 if (Sdisc != 0)
