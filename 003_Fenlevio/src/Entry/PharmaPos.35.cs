@@ -74,6 +74,11 @@ namespace Fenlevio.Entry
 			sqlCommand2.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
 			sqlCommand2.Parameters.AddWithValue("@usrdt", Convert.ToString(text3));
 			sqlCommand2.Parameters.AddWithValue("@vchcounter", Convert.ToString(this.vchcounter));
+			System.Data.SqlClient.SqlTransaction trnRem = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+			sqlCommand2.Transaction = trnRem;
+			sqlCommand.Transaction = trnRem;
+			try
+			{
 			object obj = sqlCommand2.ExecuteScalar();
 			// A null result here would throw, so the header insert must return a row before any
 			// line items are written.
@@ -264,8 +269,15 @@ namespace Fenlevio.Entry
 					}
 				}
 			}
+				trnRem.Commit();
+			}
+			catch
+			{
+				trnRem.Rollback();
+				throw;
+			}
 			// The reminder panel is hidden only after every line item is written; an exception in
-			// the loop leaves it open with the header already saved.
+			// the loop leaves it open, with the header and lines rolled back.
 			this.panelReminder.Visible = false;
 		}
 		private void txttot_ValueChanged(object sender, EventArgs e)
