@@ -63,6 +63,11 @@ namespace Fenlevio.Entry
             // joined into the SQL text.
             cmdll.Parameters.AddWithValue("@name", strname.Trim());
             cmdll.Parameters.AddWithValue("@mobile", rmobile);
+            SqlTransaction trnRem = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            cmdll.Transaction = trnRem;
+            cmd.Transaction = trnRem;
+            try
+            {
             dsl = cmdll.ExecuteScalar();
 
             // inid is the identity of the new OrderMast row. Each OrderTran line stores it in
@@ -262,6 +267,13 @@ namespace Fenlevio.Entry
                         cmd.ExecuteNonQuery();
                     }
                 }
+            }
+                trnRem.Commit();
+            }
+            catch
+            {
+                trnRem.Rollback();
+                throw;
             }
             panelReminder.Visible = false;
 
