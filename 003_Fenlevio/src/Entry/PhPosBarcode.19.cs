@@ -48,6 +48,11 @@ namespace Fenlevio.Entry
             SqlCommand cmd = new SqlCommand("insert into OrderMast (name,town,addr1,addr2,mobile,tin,licno,ltincl,cacr,OrdNo,OrdDt,ordamt,Doc,discper,fn_sysid,slm_id,acyear,Usrid,brnid,usrdt,vctype,ordtype,toid) values (@name,'" + _pan.Trim() + "','" + _customertype.Trim() + "','" + _licno.Trim() + "',@mobile,'" + _panv.Trim() + "','" + _redeemable.Trim() + "','" + ltInclG + "','" + "2" + "','" + _BillNo + "','" + _InvDt + "','" + _adrs1 + "','" + _AckYear + "','" + _tdsper + "','" + Fn_sysid + "','" + "0" + "','" + GlobalClass.GlobalAcYear + "'," + GlobalClass.GlobalUserID + "," + GlobalClass.GlobalBrID + ",'" + _ordDt + "','" + "6" + "','" + "5" + "','" + "0" + "');select scope_identity();update sysinfo set vchcounter='" + vchcounter + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='" + "REMINDER" + "'  and acyear='" + GlobalClass.GlobalAcYear + "';", GlobalClassSqlSev.Sqlcon);
             cmd.Parameters.AddWithValue("@name", _custname.Trim());
             cmd.Parameters.AddWithValue("@mobile", _mobile);
+            SqlTransaction trnRem = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            cmd.Transaction = trnRem;
+            cmd1.Transaction = trnRem;
+            try
+            {
             object count = cmd.ExecuteScalar();
             string _locId = count.ToString();
 
@@ -336,6 +341,13 @@ namespace Fenlevio.Entry
                         cmd1.ExecuteNonQuery();
                     }
                 }
+            }
+                trnRem.Commit();
+            }
+            catch
+            {
+                trnRem.Rollback();
+                throw;
             }
 
             panelBarcodeDwn.Visible = false;
