@@ -392,7 +392,7 @@ namespace Fenlevio.Reports
                         {
                             if (dgvXFind.Rows[i].Cells["fn_sysid"].Value.ToString() != dgvXFind.Rows[i - 1].Cells["fn_sysid"].Value.ToString())
                             {
-                                bal = Convert.ToDouble(dgvXFind.Rows[i].Cells["OBal"].Value);
+                                bal = dgvXFind.Rows[i].Cells["OBal"].Value.ToString() != "" ? Convert.ToDouble(dgvXFind.Rows[i].Cells["OBal"].Value) : 0;
                             }
                         }
                     }
