@@ -602,7 +602,7 @@ namespace Fenlevio.Reports
                     {
                         if (dgvXFind.Rows[i].Cells["OBal"].Value != null && dgvXFind.Rows[i].Cells["fn_sysid"].Value.ToString() != dgvXFind.Rows[i - 1].Cells["fn_sysid"].Value.ToString())
                         {
-                            Opbal = Convert.ToDouble(dgvXFind.Rows[i].Cells["OBal"].Value);
+                            Opbal = dgvXFind.Rows[i].Cells["OBal"].Value.ToString() != "" ? Convert.ToDouble(dgvXFind.Rows[i].Cells["OBal"].Value) : 0;
                         }
                     }
                     string fn_sysid = dgvXFind.Rows[i].Cells["fn_sysid"].Value.ToString();
