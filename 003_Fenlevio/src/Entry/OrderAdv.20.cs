@@ -438,9 +438,9 @@ namespace Fenlevio.Entry
             // the grid after this starts from zero.
             TotAmtSum = 0;
             DataView Dv = new DataView(QblDs.Tables["OrderFind"]);
-            // Single quotes are doubled so that a typed quote cannot break the RowFilter
-            // expression.
-            string findTxt = txtfind.Text.Trim().Replace("'", "''");
+            // Single quotes are doubled and *, %, [ and ] are bracketed so that a typed quote or
+            // wildcard cannot break the RowFilter expression.
+            string findTxt = EscapeLikeValue(txtfind.Text.Trim().Replace("'", "''"));
             // The filter is applied only when the find table has rows. With an empty table the
             // unfiltered view is bound as is.
             if (Dv.Count > 0)
