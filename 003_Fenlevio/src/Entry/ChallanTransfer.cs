@@ -1757,12 +1757,11 @@ namespace Fenlevio.Entry
                 // and Pdisc = 5, DiscAmt becomes 50.
                 if (Pdisc != new decimal(0) && Pdisc > new decimal(0))
                     DiscAmt = bDss1 * Pdisc / 100;
-                // A negative Pdisc folds into the second-level discount together with Bdisc, and
-                // the flat discount amount is dropped. Bdisc itself keeps its value, so it is
-                // still applied again below.
+                // A negative Pdisc folds into the second-level discount, and the flat discount
+                // amount is dropped.
                 if (Pdisc < new decimal(0))
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
 

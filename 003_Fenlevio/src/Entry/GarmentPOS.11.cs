@@ -308,14 +308,14 @@ namespace Fenlevio.Entry
                 decimal netAmt = 0;
                 amount = rate * unit * qnty;
                 // A positive Pdisc is a percentage and replaces the DiscAmt passed in. A negative
-                // Pdisc drops the item discount and is added into Sdisc together with Bdisc.
+                // Pdisc drops the item discount and is added into Sdisc.
                 if (Pdisc != 0 && Pdisc > 0)
                 {
                     DiscAmt = (amount * Pdisc / 100);
                 }
                 if (Pdisc < 0)
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 if (Sdisc != 0)

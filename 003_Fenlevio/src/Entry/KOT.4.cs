@@ -38,12 +38,11 @@ namespace Fenlevio.Entry
                 {
                     DiscAmt = (totAmt * Pdisc) / 100;
                 }
-                // A negative Pdisc is folded into Sdisc together with Bdisc, and the flat discount
-                // is dropped. Because of this, the second discount is taken on the full totAmt in
-                // that case.
+                // A negative Pdisc is folded into Sdisc, and the flat discount is dropped. Because
+                // of this, the second discount is taken on the full totAmt in that case.
                 if (Pdisc < 0)
                 {
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 // The discounts cascade: each one is taken on what remains after the earlier ones.

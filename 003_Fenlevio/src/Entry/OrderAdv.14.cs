@@ -308,13 +308,10 @@ namespace Fenlevio.Entry
                     DiscAmt = baseAmt * Pdisc / 100;
                 }
                 // A negative item discount is not applied as an amount. It is folded into the
-                // scheme discount together with the bill discount, and the item discount amount
-                // becomes zero.
+                // scheme discount, and the item discount amount becomes zero.
                 if (Pdisc < 0)
                 {
-                    // With a negative Pdisc the scheme percentage is replaced, not added to. Any
-                    // Sdisc passed in is lost on this path.
-                    Sdisc = Pdisc + Bdisc;
+                    Sdisc = Sdisc + Pdisc;
                     DiscAmt = 0;
                 }
                 if (Sdisc != 0)
