@@ -92,7 +92,7 @@ namespace Fenlevio.Entry
             decimal subtot = System.Convert.ToDecimal(txtsubtotal.Value);
 
             string RecNoValue = txtDoctorName.Text.Trim();
-            decimal consAmt = System.Convert.ToDecimal(txtrt.Text.ToString());
+            decimal consAmt = txtrt.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtrt.Text.ToString());
             decimal TotNetVAmt = System.Convert.ToDecimal(txttot.Value);
 
             // This compares the displayed text. Renaming the "Cash" or "Card" entries changes

@@ -54,7 +54,7 @@ namespace Fenlevio.Entry
             string transname;
             transname = txttras.Text.ToString();
             decimal rtgrate;
-            rtgrate = System.Convert.ToDecimal(txtrt.Text);
+            rtgrate = txtrt.Text.Trim() == "" ? 0 : System.Convert.ToDecimal(txtrt.Text);
             string partyname;
 
             partyname = txtPartyName.Text.ToString();
