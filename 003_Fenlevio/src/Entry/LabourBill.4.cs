@@ -304,7 +304,7 @@ namespace Fenlevio.Entry
             csDt = new DataTable();
             bool fl = false;
             SqlDataAdapter adp = new SqlDataAdapter();
-            adp = new SqlDataAdapter("select invno,name,town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,strftime('%d/%m/%Y', chdt) as chdt from invmaster where  vctype=23 and brnid='" + GlobalClass.GlobalBrID + "' and status=0 order by sysno desc", GlobalClassSqlSev.Sqlcon);
+            adp = new SqlDataAdapter("select invno,name,town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,Convert(nvarchar(10),chdt,103) as chdt from invmaster where  vctype=23 and brnid='" + GlobalClass.GlobalBrID + "' and status=0 order by sysno desc", GlobalClassSqlSev.Sqlcon);
 
             DataColumn[] key = new DataColumn[1];
             csDt.Clear();
@@ -524,8 +524,8 @@ namespace Fenlevio.Entry
 						   " tranname,lrno, pydis,slno,'prdname' as prdname,'prdpack' as prdpack,'unqbarcd' as unqbarcd,'batchno' as batchno," +
 						   " invtran.expmnth, invtran.mrp,invtran.retrate, invtran.stkrate,qty,free,invtran.exdty,saltax,taxsuf,rq,disper,disamnt,sqper,sqamt,spldisamt,amt," +
 						   " case when stype =23 then 'Labour Bill' when stype =8 then 'Sales Returns' end as 'sale_type'," +
-						   "'taxhdr' as taxhdr,invmaster.discper,othtax as 'taxrate',strftime('%d/%m/%Y', invdt) as invdt,remarks,'0.00' as taxrt,invmaster.ltincl,invtran.prate" +
-						",strftime('%d/%m/%Y', invmaster.chdt) as chdt,fmaster.srin from invmaster,invtran,fmaster where invmaster.fn_sysid=fmaster.fn_sysid and invmaster.invno = @invno" +
+						   "'taxhdr' as taxhdr,invmaster.discper,othtax as 'taxrate',Convert(nvarchar(10),invdt,103) as invdt,remarks,'0.00' as taxrt,invmaster.ltincl,invtran.prate" +
+						",Convert(nvarchar(10),invmaster.chdt,103) as chdt,fmaster.srin from invmaster,invtran,fmaster where invmaster.fn_sysid=fmaster.fn_sysid and invmaster.invno = @invno" +
 						   "  and invtran.sysno = invmaster.invno and invmaster.brnid=" + GlobalClass.GlobalBrID + " and status=0 order by slno";
                         
 						adp = new SqlDataAdapter(instr, GlobalClassSqlSev.Sqlcon);
@@ -569,8 +569,8 @@ namespace Fenlevio.Entry
 						   " tranname,lrno, pydis,slno,'prdname' as prdname,'prdpack' as prdpack,'unqbarcd' as unqbarcd,'batchno' as batchno," +
 						   " invtran.expmnth, invtran.mrp,invtran.retrate, invtran.stkrate,qty,free,invtran.exdty,saltax,taxsuf,rq,disper,disamnt,sqper,sqamt,spldisamt,amt," +
 						   " case when stype =23 then 'Labour Bill' when stype =8 then 'Sales Returns' end as 'sale_type'," +
-						   "'taxhdr' as taxhdr,invmaster.discper,othtax as 'taxrate',strftime('%d/%m/%Y', invdt) as invdt,remarks,'0.00' as taxrt,invmaster.ltincl,invtran.prate" +
-						",strftime('%d/%m/%Y', invmaster.chdt) as chdt,fmaster.srin from invmaster,invtran,fmaster where invmaster.fn_sysid=fmaster.fn_sysid and invmaster.invno = @invno" +
+						   "'taxhdr' as taxhdr,invmaster.discper,othtax as 'taxrate',Convert(nvarchar(10),invdt,103) as invdt,remarks,'0.00' as taxrt,invmaster.ltincl,invtran.prate" +
+						",Convert(nvarchar(10),invmaster.chdt,103) as chdt,fmaster.srin from invmaster,invtran,fmaster where invmaster.fn_sysid=fmaster.fn_sysid and invmaster.invno = @invno" +
 						   "  and invtran.sysno = invmaster.invno and invmaster.brnid=" + GlobalClass.GlobalBrID + " and status=0 order by slno";
                         
 						adp = new SqlDataAdapter(instr, GlobalClassSqlSev.Sqlcon);
