@@ -358,7 +358,7 @@ namespace Fenlevio.Entry
                 gbstr = txtSalesMan.Text.Trim();
                 // The existing text is used as a prefix filter, and gbstr is seeded with it so
                 // further typing extends it.
-                searchDataView.RowFilter = "salesman like '" + gbstr + "%'";
+                searchDataView.RowFilter = "salesman like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {

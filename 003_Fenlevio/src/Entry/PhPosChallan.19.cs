@@ -330,9 +330,7 @@ namespace Fenlevio.Entry
                 if (txtSMan.Text != "")
                 {
                     gbstr = txtSMan.Text.Trim();
-                    // The typed text goes into the filter unescaped, so a quote in the name breaks
-                    // the filter. The catch below then leaves the grid unchanged.
-                    dvSalesMan.RowFilter = "SmanCode <> '' and salesman like '" + gbstr + "%'";
+                    dvSalesMan.RowFilter = "SmanCode <> '' and salesman like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
