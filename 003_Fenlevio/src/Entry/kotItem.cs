@@ -118,7 +118,7 @@ namespace Fenlevio.Entry
             de[0]["sysprd"] = ddr[0]["sysprd"].ToString();
             de[0]["Packing"] = ddr[0]["prdpack"].ToString();
             // A missing or zero unit id is stored as 1, so the line never carries a zero unit.
-            if (ddr[0]["unitid"] == null || Convert.ToDouble(ddr[0]["unitid"].ToString()) == 0)
+            if (ddr[0]["unitid"] == null || Convert.IsDBNull(ddr[0]["unitid"]) || Convert.ToDouble(ddr[0]["unitid"].ToString()) == 0)
             {
                 de[0]["unitid"] = 1.ToString();
             }
