@@ -374,6 +374,7 @@ namespace Fenlevio.Entry
             // previously on this row carries over. The amounts are recalculated elsewhere, with
             // flgTax set at the end.
             DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = 0;
+            DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColDiscAmt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColSdamt"].Value = 0;
             DGVSaleInv.Rows[RwIndx].Cells["ColTdAmt"].Value = 0;
