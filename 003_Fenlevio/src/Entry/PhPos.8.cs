@@ -71,7 +71,7 @@ namespace Fenlevio.Entry
                         + " and invmaster.vctype=2 and batchinfo.batchid = invtran.batchid and "
                         + "stockinfo.sysprd = batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and "
                         + "mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid and "
-                        + "stktype = stype and taxmast.taxid = invtran.taxid";
+                        + "stktype = stype and taxmast.taxid = invtran.taxid and invmaster.sysno = invtran.sysno";
                     }
                 }
                 else if (SaleTypeV == 2)
@@ -91,8 +91,8 @@ namespace Fenlevio.Entry
                    + "invtran.unitid,dbo.q2l(qty,invtran.unitid,3) qty,free,saltax,taxsuf,othtax,"
                    + "rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, "
                    + "convert(varchar(10), chldt, 101) as chldt, batchinfo.remarks, batchinfo.barcode,"
-                   + "batchinfo.size, Brack, StkGrpName,'NORTHWIND PHARMACY' as company "
-                   + ",' WISHING U A FASTEST RECOVERY' as compadd ,compadd1 ,compadd2 ,'RIVERTOWN' as comptown, comppin "
+                   + "batchinfo.size, Brack, StkGrpName,@CompanyName as company "
+                   + ",@CompPrintAddr as compadd ,compadd1 ,compadd2 ,@CompanyTown as comptown, comppin "
                    + ",compstate ,compdist,compemail ,complicno,complicno1 "
                    + ",complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds"
                    + ",comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,stkrem, "
@@ -379,7 +379,7 @@ namespace Fenlevio.Entry
                              + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                              + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                             + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                            + "invmaster.brnid in(" + BrnidG + ")  and  invmaster.sysno in (select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                            + "invmaster.brnid in(" + BrnidG + ")  and  invmaster.sysno in (select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                 + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                 + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                 + "	 and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -488,7 +488,7 @@ namespace Fenlevio.Entry
                              + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                              + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                             + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                            + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                            + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                 + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                 + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                 + "	and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -661,7 +661,7 @@ namespace Fenlevio.Entry
                                 + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                                 + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                                + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                               + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno=@Sysno and invmaster.sysno=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                               + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno=@Sysno1 and invmaster.sysno=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                    + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                    + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                    + "	and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -717,7 +717,7 @@ namespace Fenlevio.Entry
                                 + ",comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,"
                                 + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                                 + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
-                               + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,(select * from stktype group by stktype) as sktyp where "
+                               + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,(select * from stktype group by stktype) as sktyp where company.brnid = invmaster.brnid and "
                                + " invmaster.sysno in ( select sysno from invmaster where invtran.sysno=invmaster.sysno and  batchinfo.batchid=invtran.batchid and "
                                + " stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid"
                                + " and  invtran.taxid= stkgroup.staxid"
@@ -798,7 +798,7 @@ namespace Fenlevio.Entry
             prm.AddWithValue("@CompPrintAddr", PrintParamValue(GlobalClass.CompPrintAddr));
             prm.AddWithValue("@CompanyTown", PrintParamValue(GlobalClass.CompanyTown));
             // @Sysno and @Sysno1 are both always bound. First-group queries and the
-            // non-sale-type-2, non-BOSlno queries use @Sysno. The other unmerged queries in the
+            // decimal-quantity unmerged non-sale-type-2, non-BOSlno query use @Sysno. The other unmerged queries in the
             // else-group use @Sysno1. Branches that read @Sysno1 can run with sysnoGlobal equal to
             // "0".
             prm.AddWithValue("@Sysno", PrintParamValue(sysnoGlobal));
