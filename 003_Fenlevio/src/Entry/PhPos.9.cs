@@ -96,6 +96,9 @@ namespace Fenlevio.Entry
 
                 }
                 else { MessageBox.Show("Invalid Bill File", "Message"); }
+                sale.Dispose();
+                SalbillActual.Close();
+                SalbillActual.Dispose();
             }
 
             // The form is cleared even when flEx is not 1 or the bill file is missing, unless
@@ -206,6 +209,9 @@ namespace Fenlevio.Entry
                 }
 
                 else { MessageBox.Show("Invalid Bill File", "Message"); }
+                sale.Dispose();
+                SalbillActual.Close();
+                SalbillActual.Dispose();
             }
 
             if (!GlobalClass.AutoSavePos)
@@ -231,12 +237,12 @@ namespace Fenlevio.Entry
             string strindholo = "";
             DataView dv = new DataView();
 
-            strindholo = "select '' as invno,'01/01/2012' as date,'0' as  invform,'0' as  invtype,'0' as cacr,'' as challan,'01/01/2012' as chdt,'' as  name,'' as addr1,'' as addr2,'' as town,'' as tin,'' as licno," +
+            strindholo = "select top 1 '' as invno,'01/01/2012' as date,'0' as  invform,'0' as  invtype,'0' as cacr,'' as challan,'01/01/2012' as chdt,'' as  name,'' as addr1,'' as addr2,'' as town,'' as tin,'' as licno," +
             "@invamt as invamt,'0' as rndof,'0' as  nocase,'' as crnote,'0' as cramt,'' as drnote,'0' as dramt,orderno," +
             "'01/01/2012' as orderdt,'0' as freight,'0' as transamt,'0' as transadv,'0' as waybilno,'' as tranname,'' as lrno," +
             "'01/01/2012' as lrdt,'' as taxhdr,'0' as taxrate,vehno,'' as drvname,'' as drvlicno,'0' as discper,'0' as site,'' as document,'0' as pydis," +
             "'' as prdname,'' as prdpack,'' as prdremark,'' as  mfgname,'0' as  Box,'' as srack,'0' as slno,'' as batchno,'' as expmnth,'0' as mrp,'0' as prate,'0' as retrate," +
-            "'0' as unitid,'0' as qty,'0' as free,'0' as saltax,'0' as taxsuf,'0' as othtax,'0' as rq,'0' as disper,'0' as disamnt,'0' as sqper,'0' as sqamt,'0' as spldisamt,'0' as amt,'' as chlno,'01/01/2012' as chldt,'' as remarks,'' as  barcode,'0' as size,'' as  Brack,'' as StkGrpName,'' as company ,'' as compadd ,'' as compadd1 ,'' as compadd2 ,'' as comptown,'' as comppin ,'' as compstate ,'' as compdist,'' as compemail ,'' as complicno,'' as complicno1 ,'' as complicno2 ,'' as complicno3,'' as complicno4,'' as complicno5,'' as comptin,'' as comppan,'' as comptds,'' as comptelno,'' as comptelno1,'' as comptelno2,'' as compmob,'' as compmob1,'' as compmob2,'' as compfax,'' as stkrem,'' as stype,'' as ltincl,'' as srin,'' as  prdcode,'' as  unqbarcd,'' as sys,'0' as stkrate,'0' as trnrate,'0' as rate1,'0' as rate2,'0' as tendcash,'' as  rem from invmaster where  and status=0 LIMIT 1";
+            "'0' as unitid,'0' as qty,'0' as free,'0' as saltax,'0' as taxsuf,'0' as othtax,'0' as rq,'0' as disper,'0' as disamnt,'0' as sqper,'0' as sqamt,'0' as spldisamt,'0' as amt,'' as chlno,'01/01/2012' as chldt,'' as remarks,'' as  barcode,'0' as size,'' as  Brack,'' as StkGrpName,'' as company ,'' as compadd ,'' as compadd1 ,'' as compadd2 ,'' as comptown,'' as comppin ,'' as compstate ,'' as compdist,'' as compemail ,'' as complicno,'' as complicno1 ,'' as complicno2 ,'' as complicno3,'' as complicno4,'' as complicno5,'' as comptin,'' as comppan,'' as comptds,'' as comptelno,'' as comptelno1,'' as comptelno2,'' as compmob,'' as compmob1,'' as compmob2,'' as compfax,'' as stkrem,'' as stype,'' as ltincl,'' as srin,'' as  prdcode,'' as  unqbarcd,'' as sys,'0' as stkrate,'0' as trnrate,'0' as rate1,'0' as rate2,'0' as tendcash,'' as  rem from invmaster where status=0";
 
             da = new SqlDataAdapter(strindholo, GlobalClassSqlSev.Sqlcon);
             // The amount is sent as text, so the report receives invamt in the same string form as
@@ -257,6 +263,9 @@ namespace Fenlevio.Entry
             sale.crystalReportViewer1.Refresh();
             SalbillActual.PrintToPrinter(1, true, 1, 99);
             SalbillActual.Refresh();
+            sale.Dispose();
+            SalbillActual.Close();
+            SalbillActual.Dispose();
         }
 
 
