@@ -337,11 +337,11 @@ namespace Fenlevio.Entry
                     int j = (int)0;
                     j = f1.IndexOf(" ", j);
                     gbRevStr = gbstr.Substring(j, (gbstr.IndexOf(",") - j));
-                    dv.RowFilter = F1 + " like '" + f1.Substring(0, j) + "%' and " + F1 + " like '%" + gbRevStr + "%' and " + F2 + " like '" + f2.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + f1.Substring(0, j).Replace("'", "''") + "%' and " + F1 + " like '%" + gbRevStr.Replace("'", "''") + "%' and " + F2 + " like '" + f2.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + f1.Trim() + "%' and " + F2 + " like '%" + f2.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + f1.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + f2.Trim().Replace("'", "''") + "%'";
                 }
             }
             else
@@ -353,11 +353,11 @@ namespace Fenlevio.Entry
                     // The remainder keeps its leading space. "RA KU" gives F1 like 'RA%' and F1
                     // like '% KU%', so the second word must start a word inside the name.
                     gbRevStr = gbstr.Substring(i, gbstr.Length - i);
-                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, i) + "%' and " + F1 + " like '%" + gbRevStr + "%'";
+                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, i).Replace("'", "''") + "%' and " + F1 + " like '%" + gbRevStr.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
                     if (gbstr.Length == 1)
                     {
                         txtName.SelectionLength = 0;
@@ -403,8 +403,8 @@ namespace Fenlevio.Entry
                     // The selection starts after the second word inside the completed name. With a
                     // comma or a space in the input, the selection runs from there to the end of
                     // the text.
-                    txtName.SelectionStart = txtName.Text.IndexOf(gbRevStr.ToUpper()) + gbRevStr.Length;
-                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(gbRevStr) + gbRevStr.Length);
+                    txtName.SelectionStart = txtName.Text.IndexOf(gbRevStr, StringComparison.OrdinalIgnoreCase) + gbRevStr.Length;
+                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(gbRevStr, StringComparison.OrdinalIgnoreCase) + gbRevStr.Length);
                 }
                 else if (txtName.Text.Length > 0)
                 {
