@@ -160,6 +160,10 @@ namespace Fenlevio.Entry
                 // RowIndex 4 stays at 4.
                 if (e.KeyCode == Keys.Down)
                 {
+                    if ((Grid).Rows.Count == 0)
+                    {
+                        return;
+                    }
                     if (RowIndex != (Grid).Rows.Count - 1)
                     {
                         RowIndex = RowIndex + 1;
