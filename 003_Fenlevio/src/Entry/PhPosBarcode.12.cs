@@ -230,7 +230,7 @@ namespace Fenlevio.Entry
                             "SRack,prdremark,clstk,mfgid,box,unitid, " +
                             "mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo " +
                             "where active=0 " +
-                            "and prdname like '" + srchStr + "%' or unqbarcd like '" + srchStr + "%' ) x, mfgmast,StkGroup " +
+                            "and (prdname like '" + srchStr + "%' or unqbarcd like '" + srchStr + "%') ) x, mfgmast,StkGroup " +
                             "where mfgmast.MfgId = x.mfgid " +
                             "and StkGroup.StkGrpId = x.stkgrpid";
 
@@ -244,8 +244,8 @@ namespace Fenlevio.Entry
                             "prate,StkGrpName,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid,'' prdSumry from " +
                             "(select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk," +
                             "mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate " +
-                            "from stockInfo where active=0 and prdname like '" + srchStr + "%'" +
-                            " or unqbarcd like '" + srchStr + "%' ) x, mfgmast,StkGroup " +
+                            "from stockInfo where active=0 and (prdname like '" + srchStr + "%'" +
+                            " or unqbarcd like '" + srchStr + "%') ) x, mfgmast,StkGroup " +
                             "where mfgmast.MfgId = x.mfgid and x.brnid='" + GlobalClass.GlobalBrID + "' and StkGroup.StkGrpId = x.stkgrpid";
 
                         sda1 = new SqlDataAdapter(sql1, GlobalClassSqlSev.Sqlcon);
@@ -568,7 +568,10 @@ namespace Fenlevio.Entry
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Value = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColQnty"].Value) + btn.Text;
                 }
-                cnt++;
+                if (DGV_Sale.Rows.Count > 0)
+                {
+                    cnt++;
+                }
             }
             if (focpos == 3)
             {
