@@ -55,9 +55,14 @@ namespace Fenlevio.Entry
                             PanelHideShortExp.Visible = true;
                             DgvHideShortExp.DataSource = dtExprd;
                         }
-                        // This checks the grid's rows, not the query result, so when no
-                        // shorter-expiry batch is found, rows left bound from an earlier lookup
-                        // are still reformatted.
+                        else
+                        {
+                            PanelHideShortExp.Visible = false;
+                            DgvHideShortExp.DataSource = null;
+                        }
+                        // This checks the grid's rows, not the query result; when no
+                        // shorter-expiry batch is found, the grid has already been cleared
+                        // above.
                         if (DgvHideShortExp.Rows.Count > 0)
                         {
                             DgvHideShortExp.Columns["Batchno"].HeaderText = "Batch.No";
