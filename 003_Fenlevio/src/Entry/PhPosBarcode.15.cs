@@ -126,8 +126,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Each key press sums ColTdAmt over all sale rows and adds that sum to the discount in
-        /// totals row 2. On Enter, focus moves to the first visible customer field and focpos
+        /// Each key press sums ColTdAmt over all sale rows and sets totals row 2 to that sum plus
+        /// the bill discount amount. On Enter, focus moves to the first visible customer field and focpos
         /// becomes 6.
         /// </summary>
         private void PercentIP_KeyPress(object sender, KeyPressEventArgs e)
@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                 tax1 = tax1 + Convert.ToDouble(DGV_Sale.Rows[i].Cells["ColTdAmt"].Value);
             }
 
-            GrdTot.Rows[2].Cells["ColAmt"].Value = Convert.ToDouble(GrdTot.Rows[2].Cells["ColAmt"].Value) + tax1;
+            GrdTot.Rows[2].Cells["ColAmt"].Value = Convert.ToDouble(txtDiscAmt.Value) + tax1;
 
             if (e.KeyChar == 13)
             {
@@ -273,7 +273,7 @@ namespace Fenlevio.Entry
 
         private void txtMrk_MouseEnter(object sender, EventArgs e)
         {
-            focpos = 0; cnt = 0;
+            focpos = 9; cnt = 0;
         }
 
         /// <summary>
