@@ -58,6 +58,8 @@ namespace Fenlevio.Entry
                         }
                     }
                     string fnno=dgvDetailsLedger.Rows[j].Cells["fn_sysid"].Value.ToString();
+                    Dbt = 0;
+                    Crd = 0;
                     if (dgvDetailsLedger.Rows[j].Cells["Debit"].Value.ToString() != "")
                     {
                         Dbt = Convert.ToDouble(dgvDetailsLedger.Rows[j].Cells["Debit"].Value);
@@ -482,7 +484,7 @@ namespace Fenlevio.Entry
                         string rtype = "0";
                         string sqamt = "0";
                         string dis_rate = dt1.Rows[d]["coldisc"].ToString();
-                        string disamnt = dt1.Rows[d]["colamount"].ToString();
+                        string disamnt = dt1.Rows[d]["coldiscamt"].ToString();
                         string rate11 = "0";
                         string rate2 = "0";
                         string spldiscnt = "0";
@@ -507,6 +509,8 @@ namespace Fenlevio.Entry
                         // Every synced row gets the current date.
                         string chdt = GlobalClass.YYYY_MM_DD(DateTime.Now);
                         string gdsname = dt1.Rows[d]["colprd"].ToString();
+                        // By position slno takes the branch id, sys the line's sysno and VCTYPE 1 (sale),
+                        // as POS's Syncdata writes them.
                         string[] values = new string[] { brnid, acyear, vctype, slno, sys, sprd, sysbat, unit, batchno, expmnth, mfrmnth, mrp, prate, rate1, qty, free, sqdis, rtype,
                             sqamt, dis_rate, disamnt, rate11, rate2, spldiscnt, spldiscnt1, taxid, rq,
                             taxsuf, saltax, surchar, amt, stype, adjon, empl_id, shq, shf, stkdis,
