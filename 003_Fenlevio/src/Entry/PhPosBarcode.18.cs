@@ -90,7 +90,7 @@ namespace Fenlevio.Entry
         }
         private void SaveData(KeyPressEventArgs e)
         {
-            if (PmtTyp == "crdt" && Fn_sysid != 0)
+            if (e.KeyChar == 13 && PmtTyp == "crdt" && Fn_sysid != 0)
             {
                 if (GlobalClass.CompulsoryCreditPartyMobile == true)
                 {
@@ -266,8 +266,9 @@ namespace Fenlevio.Entry
                 string str = GlobalClass.YYYY_MM_DD(txtCurDt);
                 DataTable tmp1 = new DataTable();
                 SqlDataAdapter sda1 = new SqlDataAdapter();
-                string str1 = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice',round(sum(invamt),2) as 'Amount' from invmaster where invdt = @InvDt and vctype = 1  group by invdt, cacr";
+                string str1 = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice',round(sum(invamt),2) as 'Amount' from invmaster where brnid = @BrnId and invdt = @InvDt and vctype = 1  group by invdt, cacr";
                 sda1 = new SqlDataAdapter(str1, GlobalClassSqlSev.Sqlcon);
+                sda1.SelectCommand.Parameters.AddWithValue("@BrnId", BrnidG);
                 sda1.SelectCommand.Parameters.AddWithValue("@InvDt", str);
                 sda1.Fill(tmp1);
                 string str2 = "";
@@ -358,7 +359,7 @@ namespace Fenlevio.Entry
             else
             {
                 panleRemind.Visible = true;
-                dateRemind.Value = dateRemind.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
+                dateRemind.Value = txtInvDt.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
             }
         }
 
