@@ -333,7 +333,7 @@ namespace Fenlevio.Entry
                         }
                         _cmdGen =
                            "insert into ordertran (stkgrpid,batchno,hsncode,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth,chldt,chladjsysid,prdbarcd,moddt,macaddr,stkdis,shq,shf,taxsuf,saltax) " +
-                           "values ('" + _stkgrpid + "','" + _BatchNo + "','" + _hsncode + "',dbo.l2q(" + _Qty + "," + _unitid + ",3),'" + _rate + "'," + GlobalClass.GlobalUserID + "," + _mrp + "," + _discAmt + "," + _amt + ",'" + _locId + "','" + _SType + "'," + _taxid + "," + _slno + "," + _sysslno + "," + _disc + "," + _free + ",'" + _pAmount + "','" + _ssysid + "'," + GlobalClass.GlobalBrID + ",'" + _sdisp + "','" + _sdamt + "','" + _mrptotal + "',getdate(),'" + _Taxamt + "',@remarks,'" + _rateVar + "','" + _actualrt + "','" + slmidGlobal + "','" + _Unit + "','" + _TrnExpDt + "',getdate(),'" + _mChasis + "','" + _bCode + "',getdate(),'" + GlobalClass.MacAddrLocal + "','" + _othtax + "','" + _mModel + "','" + _mColor + "','" + _localtaxsurcharge + "','" + _othtaxamt + "');select SCOPE_IDENTITY() as astId";
+                           "values ('" + SqlQuote(_stkgrpid) + "','" + _BatchNo + "','" + SqlQuote(_hsncode) + "',dbo.l2q(" + _Qty + "," + _unitid + ",3),'" + _rate + "'," + GlobalClass.GlobalUserID + "," + _mrp + "," + _discAmt + "," + _amt + ",'" + _locId + "','" + _SType + "'," + _taxid + "," + _slno + "," + _sysslno + "," + _disc + "," + _free + ",'" + _pAmount + "','" + _ssysid + "'," + GlobalClass.GlobalBrID + ",'" + _sdisp + "','" + _sdamt + "','" + _mrptotal + "',getdate(),'" + _Taxamt + "',@remarks,'" + _rateVar + "','" + _actualrt + "','" + slmidGlobal + "','" + _Unit + "','" + SqlQuote(_TrnExpDt) + "',getdate(),'" + _mChasis + "','" + SqlQuote(_bCode) + "',getdate(),'" + GlobalClass.MacAddrLocal + "','" + _othtax + "','" + _mModel + "','" + _mColor + "','" + _localtaxsurcharge + "','" + _othtaxamt + "');select SCOPE_IDENTITY() as astId";
 
                         cmd1.CommandText = _cmdGen;
                         cmd1.Parameters.Clear();
@@ -384,8 +384,8 @@ namespace Fenlevio.Entry
         private void txtBatch_TextChanged(object sender, EventArgs e)
         {
 
-            DvFilterBatchs.RowFilter = " barcode like '" + txtBatch.Text + "%' or BillDate like '" + txtBatch.Text + "%' or batchno like '" + txtBatch.Text + "%' or " +
-                                "Convert([mrp],System.String) like '%" + txtBatch.Text.Trim() + "%'";
+            DvFilterBatchs.RowFilter = " barcode like '" + SqlQuote(txtBatch.Text) + "%' or BillDate like '" + SqlQuote(txtBatch.Text) + "%' or batchno like '" + SqlQuote(txtBatch.Text) + "%' or " +
+                                "Convert([mrp],System.String) like '%" + SqlQuote(txtBatch.Text.Trim()) + "%'";
             DGV_Batch.DataSource = DvFilterBatchs;
         }
 
@@ -458,6 +458,8 @@ namespace Fenlevio.Entry
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = GlobalClassSqlSev.Sqlcon;
             cmd.Transaction = Trans;
+            try
+            {
 
             if (Dt.Rows.Count > 0)
             {
@@ -492,6 +494,16 @@ namespace Fenlevio.Entry
             {
                 Trans.Commit();
             }
+            }
+            catch
+            {
+                Trans.Rollback();
+                throw;
+            }
+            finally
+            {
+                Trans.Dispose();
+            }
             this.Invoke(new MyDelegate(this.FetchCardMembData));
             this.Invoke(new MyDelegate(this.ProgFrmClose));
         }
@@ -501,7 +513,7 @@ namespace Fenlevio.Entry
             string _cmdUpd = "";
             SqlDataAdapter da = new SqlDataAdapter();
             da = new SqlDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob," +
-                "strftime('%m/%d/%Y',CadMrgAnv)  as CadMrgAnv,strftime('%m/%d/%Y',CadIssueDt) as CadIssueDt,CadAmt,CadDisc," +
+                "CONVERT(nvarchar(10),CadMrgAnv,101)  as CadMrgAnv,CONVERT(nvarchar(10),CadIssueDt,101) as CadIssueDt,CadAmt,CadDisc," +
                 "CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DataTable dtbl = new DataTable();
             da.Fill(dtbl);
@@ -519,7 +531,7 @@ namespace Fenlevio.Entry
             }
             _cmdUpd = _cmdNew;
             SqlDataAdapter da2 = new SqlDataAdapter();
-            da2 = new SqlDataAdapter("select Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
+            da2 = new SqlDataAdapter("select SlId,Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
             DataTable dt2 = new DataTable();
             da2.Fill(dt2);
             for (int i = 0; i < dt2.Rows.Count; i++)
@@ -532,9 +544,14 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.QueryExec(_cmdUpd, "CadUpdLoc.txt", "CadUpdSrv.txt");
                 SqlCommand cmd2 = new SqlCommand();
-                cmd2.CommandText = "update CardTran set status = 1";
+                cmd2.CommandText = "update CardTran set status = 1 where SlId = @SlId";
                 cmd2.Connection = GlobalClassSqlSev.Sqlcon;
-                cmd2.ExecuteNonQuery();
+                for (int i = 0; i < dt2.Rows.Count; i++)
+                {
+                    cmd2.Parameters.Clear();
+                    cmd2.Parameters.AddWithValue("@SlId", dt2.Rows[i]["SlId"]);
+                    cmd2.ExecuteNonQuery();
+                }
             }
         }
 
