@@ -319,9 +319,9 @@ namespace Fenlevio.Entry
                         // Backspace is first appended as a character, so two characters are
                         // removed: the backspace itself and the last typed character. For example,
                         // "abc" followed by backspace becomes "abc\b", and then "ab".
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
+                        if (e.KeyChar == 8)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(0, gbstr.Length - 2));
                         }
                         gbstr = SearchText2(gbstr, dvDocts.ToTable(), "Name", "Town", this.txtDoctorName, dgvDocts, e, "Docid");
                     }
@@ -376,11 +376,11 @@ namespace Fenlevio.Entry
                     last2 = a.IndexOf(" ", last2);
                     // strstr starts at the space, so the space is part of the inner match.
                     strstr = gbstr.Substring(last2, (gbstr.IndexOf(",") - last2));
-                    RefDrBil111.RowFilter = F1 + " like '" + a.Substring(0, last2) + "%' and " + F1 + " like '%" + strstr + "%' and " + F2 + " like '" + b.Trim() + "%'";
+                    RefDrBil111.RowFilter = F1 + " like '" + a.Substring(0, last2).Replace("'", "''") + "%' and " + F1 + " like '%" + strstr.Replace("'", "''") + "%' and " + F2 + " like '" + b.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    RefDrBil111.RowFilter = F1 + " like '" + a.Trim() + "%' and " + F2 + " like '%" + b.Trim() + "%'";
+                    RefDrBil111.RowFilter = F1 + " like '" + a.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + b.Trim().Replace("'", "''") + "%'";
                 }
             }
             else
@@ -391,11 +391,11 @@ namespace Fenlevio.Entry
                     last2 = 0;
                     last2 = gbstr.IndexOf(" ", last2);
                     strstr = gbstr.Substring(last2, gbstr.Length - last2);
-                    RefDrBil111.RowFilter = F1 + " like '" + gbstr.Substring(0, last2) + "%' and " + F1 + " like '%" + strstr + "%'";
+                    RefDrBil111.RowFilter = F1 + " like '" + gbstr.Substring(0, last2).Replace("'", "''") + "%' and " + F1 + " like '%" + strstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    RefDrBil111.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    RefDrBil111.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
                     // For a single character, nothing is selected yet, so the next key replaces
                     // nothing.
                     if (gbstr.Length == 1)
@@ -439,8 +439,8 @@ namespace Fenlevio.Entry
             {
                 if (strstr != "" && txtName.Text.Length > 0)
                 {
-                    txtName.SelectionStart = txtName.Text.IndexOf(strstr.ToUpper()) + strstr.Length;
-                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(strstr) + strstr.Length);
+                    txtName.SelectionStart = txtName.Text.IndexOf(strstr, StringComparison.CurrentCultureIgnoreCase) + strstr.Length;
+                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(strstr, StringComparison.CurrentCultureIgnoreCase) + strstr.Length);
                 }
                 else if (txtName.Text.Length > 0)
                 {
