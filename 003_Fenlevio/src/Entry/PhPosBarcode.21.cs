@@ -342,14 +342,14 @@ namespace Fenlevio.Entry
                 panelPrdSrch.Visible = false;
                 focpos = 1;
                 // Panel height grows by 23 pixels for each batch row. With 5 rows it is 100 + 115
-                // = 215. Above 15 rows the height is fixed at 400. With exactly 15 rows, or with
-                // one row or none, the size is left as it is.
+                // = 215. From 15 rows up the height is fixed at 400. With one row or none, the
+                // size is left as it is.
                 if (DGV_Batch.Rows.Count > 1 && DGV_Batch.Rows.Count < 15)
                 {
                     RowIndex = 0;
                     GlobalClass.CtrlSizeLocation(panelBat, 850, 100 + (23 * DGV_Batch.Rows.Count), DGV_Sale.Width / 15, 200);//ctrlX, ctrlY, panelWdth, panelHgt);
                 }
-                if (DGV_Batch.Rows.Count > 15)
+                if (DGV_Batch.Rows.Count >= 15)
                 {
                     RowIndex = 0;
                     GlobalClass.CtrlSizeLocation(panelBat, 850, 400, DGV_Sale.Width / 15, 200);//ctrlX, ctrlY, panelWdth, panelHgt);
