@@ -24,15 +24,14 @@ namespace Fenlevio.Entry
 				{
 					if (GlobalClass.ActiveMultiCompany)
 					{
-						// gbstr is placed inside the RowFilter literal as typed, so a quote in the
-						// input changes the filter expression; only the SQL query below takes it
-						// as a parameter.
+						// gbstr is placed inside the RowFilter literal with quotes doubled; only
+						// the SQL query below takes it as a parameter.
 						this.DvAllPrds.RowFilter = string.Concat(new string[]
 						{
 							"prdname like '",
-							this.gbstr,
+							this.gbstr.Replace("'", "''"),
 							"%' or unqbarcd like '",
-							this.gbstr,
+							this.gbstr.Replace("'", "''"),
 							"%'"
 						});
 					}
@@ -45,9 +44,9 @@ namespace Fenlevio.Entry
 							"brnid='",
 							GlobalClass.GlobalBrID,
 							"' and (prdname like '",
-							this.gbstr,
+							this.gbstr.Replace("'", "''"),
 							"%' or unqbarcd like '",
-							this.gbstr,
+							this.gbstr.Replace("'", "''"),
 							"%')"
 						});
 					}
