@@ -19,7 +19,7 @@ namespace Fenlevio.Entry
             double TotDiscAmt = DiscAmt;
 
 
-            while (strBrnids[k] != null)
+            while (k == 0 && k < strBrnids.Length && strBrnids[k] != null)
             {
 
                 DGV_Sale.AllowUserToAddRows = false;
