@@ -32,6 +32,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 1)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     // Deselects the cell before replacing its value so the first digit is not
@@ -48,11 +49,9 @@ namespace Fenlevio.Entry
             }
             if (focpos == 2)
             {
-
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
-                    // Only this branch checks for rows; in the others CurrentRow is used directly
-                    // and is null when the grid is empty.
                     if (DGV_Sale.Rows.Count > 0)
                     {
                         DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -67,6 +66,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 3)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -80,6 +80,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 4)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColRate"].Selected = false;
@@ -93,6 +94,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 5)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColDisc"].Selected = false;
@@ -134,13 +136,12 @@ namespace Fenlevio.Entry
             {
                 if (cnt == 0)
                 {
-                    // Both branches set the remark to the single key pressed, so each key replaces
-                    // the remark rather than extending it.
+                    // The first key replaces the remark; later keys extend it.
                     txtMrk.Text = Convert.ToString(btn.Text);
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
@@ -152,7 +153,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
