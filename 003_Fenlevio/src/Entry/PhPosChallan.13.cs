@@ -84,10 +84,9 @@ namespace Fenlevio.Entry
 
                         // ColType receives the batch number, the same value as ColBatchNo.
                         DGV_Sale.Rows[RwIndx].Cells["ColType"].Value = Sqlbtits[0]["batchno"].ToString();
-                        // The check is for a column named "Size", but the cell written is
-                        // "ColSize". A grid with a "Size" column and no "ColSize" column throws
-                        // here.
-                        if ((DGV_Sale.Columns.Contains("Size") == true))
+                        // The batch size is written when the grid has a "ColSize" column and the
+                        // batch query read the size (the return-item queries, stype 8, read none).
+                        if ((DGV_Sale.Columns.Contains("ColSize") == true) && Sqlbtits[0].Table.Columns.Contains("Size"))
                         {
                             DGV_Sale.Rows[RwIndx].Cells["ColSize"].Value = Sqlbtits[0]["Size"].ToString();
                         }
@@ -407,15 +406,15 @@ namespace Fenlevio.Entry
 
                 }
 
-                // The tax lookup uses the batch's staxid even when the stock-group rule above has
-                // put a different id in ColTaxid.
+                // The tax lookup uses the tax id in ColTaxid, which is the stock-group id when
+                // the stock-group rule above applies.
                 DataTable dtStx = new DataTable();
                 if ((Sqlbtits.Length > 0))
                 {
                     // The query joins taxmast to taxinfo on taxid. The rate is the tax's whole rate
                     // (taxmast.taxrate, as PhPos reads it); the other settings come from the first row.
                     SqlDataAdapter Sqltax = new SqlDataAdapter("select taxmast.taxid,taxmast.taxdesc,taxmast.taxtype,taxinfo.taxrt,taxmast.taxrate,taxinfo.txonrt,taxinfo.txonqty,taxinfo.txsysid,taxinfo.txaftdisc,taxmast.brnid from taxmast,taxinfo where taxmast.taxid=taxinfo.taxid and taxmast.taxid = @taxid", GlobalClassSqlSev.Sqlcon);
-                    Sqltax.SelectCommand.Parameters.AddWithValue("@taxid", Sqlbtits[0]["staxid"].ToString());
+                    Sqltax.SelectCommand.Parameters.AddWithValue("@taxid", DGV_Sale.Rows[RwIndx].Cells["ColTaxid"].Value.ToString());
                     Sqltax.Fill(dtStx);
                 }
 
