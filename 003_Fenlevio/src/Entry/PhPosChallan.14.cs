@@ -212,13 +212,13 @@ namespace Fenlevio.Entry
                 str = Convert.ToString(this.DGV_Sale.CurrentRow.Cells["ColQnty"].Value);
                 // This drops the last character of the cell's text form. The cell then holds a
                 // string, not a number.
-                this.DGV_Sale.CurrentRow.Cells["ColQnty"].Value = str.Substring(0, str.Length - 1);
+                this.DGV_Sale.CurrentRow.Cells["ColQnty"].Value = str.Length > 0 ? str.Substring(0, str.Length - 1) : str;
             }
             if (this.focpos == 4)
             {
                 str = "";
                 str = Convert.ToString(this.DGV_Sale.CurrentRow.Cells["ColRate"].Value);
-                this.DGV_Sale.CurrentRow.Cells["ColRate"].Value = str.Substring(0, str.Length - 1);
+                this.DGV_Sale.CurrentRow.Cells["ColRate"].Value = str.Length > 0 ? str.Substring(0, str.Length - 1) : str;
             }
             if (this.focpos == 2)
             {
@@ -229,12 +229,12 @@ namespace Fenlevio.Entry
             if (this.focpos == 5)
             {
                 str = Convert.ToString(this.txtDiscP.Value);
-                this.txtDiscP.Value = Convert.ToDouble(str.Substring(0, str.Length - 1));
+                this.txtDiscP.Value = str.Length > 1 ? Convert.ToDouble(str.Substring(0, str.Length - 1)) : 0.0;
             }
             if (this.focpos == 6)
             {
                 str = Convert.ToString(this.txtDiscAmt.Value);
-                this.txtDiscAmt.Value = Convert.ToDouble(str.Substring(0, str.Length - 1));
+                this.txtDiscAmt.Value = str.Length > 1 ? Convert.ToDouble(str.Substring(0, str.Length - 1)) : 0.0;
             }
             this.ShowAmt(this.btnBckSpc);
         }
@@ -300,7 +300,7 @@ namespace Fenlevio.Entry
 
         private void txtMrk_MouseEnter(object sender, EventArgs e)
         {
-            this.focpos = 0;
+            this.focpos = 9;
             this.cnt = 0;
         }
 
