@@ -551,9 +551,9 @@ namespace Fenlevio.Entry
 
             }
             // The total quantity is converted to lower units before it is subtracted, then
-            // converted back, always with 3 decimal places. The quantity text follows the current
-            // culture's decimal format.
-            SqlDataAdapter da = new SqlDataAdapter("select      dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + Qty + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
+            // converted back, always with 3 decimal places. The quantity text always uses a dot as
+            // the decimal separator.
+            SqlDataAdapter da = new SqlDataAdapter("select      dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + Qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@sysprd", Convert.ToString(CheckSysprd));
 
             DataTable dt = new DataTable();
