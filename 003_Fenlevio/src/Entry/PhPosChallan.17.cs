@@ -79,7 +79,7 @@ namespace Fenlevio.Entry
                                            "sum(case when txorder= 4 then  taxinfo.taxrt else 0.00 end) cess " +
                                            "from taxinfo, Invmaster where Invmaster.sysno = @sysno" +
                                            "  group by taxinfo.taxid) txqry " +
-                                           "where txqry.taxid  = invqry.Staxid and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid in (" + GlobalClass.AllBrnchIds + ")) " +
+                                           "where txqry.taxid  = invqry.Staxid and exists (select 1 from invmaster where invmaster.sysno = invqry.sysno and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid in (" + GlobalClass.AllBrnchIds + ")) " +
                                            "order by invqry.slno";
                 }
                 else
@@ -93,7 +93,7 @@ namespace Fenlevio.Entry
                                             "sum(case when txorder= 4 then  taxinfo.taxrt else 0.00 end) cess " +
                                             "from taxinfo, Invmaster where Invmaster.sysno = @sysno" +
                                             "  group by taxinfo.taxid) txqry " +
-                                            "where txqry.taxid  = invqry.Staxid and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid in (" + GlobalClass.AllBrnchIds + ")) " +
+                                            "where txqry.taxid  = invqry.Staxid and exists (select 1 from invmaster where invmaster.sysno = invqry.sysno and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid in (" + GlobalClass.AllBrnchIds + ")) " +
                                             "order by invqry.slno";
                 }
 
@@ -541,6 +541,10 @@ namespace Fenlevio.Entry
         {
             // The first column's name shows whether the item list is keyed by product name or by
             // barcode, and the clicked row's value goes into the search box in the same form.
+            if (itemgrd.CurrentRow == null)
+            {
+                return;
+            }
             if (itemgrd.Columns[0].Name == "prdname")
             {
                 itemgrd.CurrentRow.Cells["prdname"].Selected = true;
