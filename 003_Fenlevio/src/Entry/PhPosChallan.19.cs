@@ -17,6 +17,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DailyPosPrint(string BillPath, bool srv, string date1, string date2, string sdate1, string sdate2)
         {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument reportObj = null;
             try
             {
                 string theQuery = "";
@@ -60,7 +61,7 @@ namespace Fenlevio.Entry
                     myAdapter.Fill(QblDs.Tables["PosBillFind"]);
                 }
                 ReportForm theRepPage = new ReportForm();
-                CrystalDecisions.CrystalReports.Engine.ReportDocument reportObj = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+                reportObj = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 string filePath = GlobalClass.ActualPathForReports(BillPath);
                 reportObj.Load(filePath);
                 // The data source must be set after Load, because setting it on an unloaded
@@ -74,6 +75,14 @@ namespace Fenlevio.Entry
                 reportObj.Refresh();
             }
             catch { }
+            finally
+            {
+                if (reportObj != null)
+                {
+                    reportObj.Close();
+                    reportObj.Dispose();
+                }
+            }
         }
 
         /// <summary>
@@ -391,6 +400,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DGV_Smen.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != (DGV_Smen.Rows.Count - 1))
                 {
                     SelRowIndex = SelRowIndex + 1;
