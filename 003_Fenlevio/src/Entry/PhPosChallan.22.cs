@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
             // depends on this order, because it reads items by position.
             SqlDataAdapter daconfig = new SqlDataAdapter("select Vctype, ColName,DisName,active,clmSize,clmord,clmlck from config where BrnId=" + GlobalClass.GlobalBrID.ToString() + " and vctype='1' order by clmord", GlobalClassSqlSev.Sqlcon);
             daconfig.Fill(configDtGlobal);
-            for (int i = 0; i < configDtGlobal.Rows.Count - 1; i++)
+            for (int i = 0; i < configDtGlobal.Rows.Count; i++)
             {
                 // active and clmlck are compared as the strings "1" and "0". Any other value
                 // matches none of these branches. Unlocked active rows index DGV_Sale by ColName
@@ -275,7 +275,7 @@ namespace Fenlevio.Entry
             // Moving it forward only when position i matches lets one pass handle both ticked and
             // unticked items.
             int indx = 0;
-            int rpt1 = 0;
+            int rpt1 = -1;
             string rpt = "";
             for (int i = 0; i < chklPrdLis.Items.Count; i++)
             {
