@@ -146,7 +146,7 @@ namespace Fenlevio.Entry
             btn1.Shape = new EllipticalShapeDescriptor();
             btn1.Size = new System.Drawing.Size(60, 56);
             btn1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            btn1.TabIndex = 5;
+            btn1.TabIndex = 0;
             btn1.Text = "1";
             btn1.Click += new System.EventHandler(this.btn1_Click);
             PanelSerchInvoice.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
