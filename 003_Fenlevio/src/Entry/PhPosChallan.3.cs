@@ -395,7 +395,7 @@ namespace Fenlevio.Entry
                     Amt = Convert.ToDecimal(decimal.Round(Amt, 0));
 
                     GlbBillAmt = Amt.ToString();
-                    strQry = "Update invmaster set crnote='',formdt='" + CurDtYYYYMMDD + "', mobile=@mobile,transadv='" + this.txtAdvanceAmt.Value + "' ,invamt='" + Amt + "',rndof='" + Rndof + "',saletax='" + taxamt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname where vctype=1 and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'";
+                    strQry = "Update invmaster set crnote='',formdt='" + CurDtYYYYMMDD + "', mobile=@mobile,transadv='" + this.txtAdvanceAmt.Value + "' ,invamt='" + Amt + "',rndof='" + Rndof + "',saletax='" + taxamt + "',Name=@name,addr1=@addr1,tranname=@tranname,drvname=@drvname where vctype=" + SaleTypeV + " and acyear='" + GlobalClass.GlobalAcYear + "' and sysno='" + sysnoGlobal + "'";
                     cmd.Parameters.AddWithValue("@mobile", "" + mobileG);
                     cmd.Parameters.AddWithValue("@name", this.txtParty.Text.Trim());
                     cmd.Parameters.AddWithValue("@addr1", this.txtParty.Text.Trim());
