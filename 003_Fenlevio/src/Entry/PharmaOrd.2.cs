@@ -93,7 +93,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                qry = "select OrdNo,name,town,round(OrdAmt,2) as OrdAmt,cacr,strftime('%d/%m/%Y', OrdDt) as OrdDt,invform,ltincl,discper,tin,licno,fn_sysid,slm_id,doc,vctype from OrderMast where brnid=@brnid and locIde=@locIde  and vctype=1 order by OrdNo desc";
+                qry = "select OrdNo,name,town,round(OrdAmt,2) as OrdAmt,cacr,Convert(nvarchar(10),OrdDt,103) as OrdDt,invform,ltincl,discper,tin,licno,fn_sysid,slm_id,doc,vctype from OrderMast where brnid=@brnid and locIde=@locIde  and vctype=1 order by OrdNo desc";
 
                 SqlDataAdapter da = new SqlDataAdapter(qry, GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
@@ -461,7 +461,7 @@ namespace Fenlevio.Entry
             // The source row in dtInvMast has no single key here, so it is found by matching every
             // shown value. Numbers are compared as strings, so a cell showing 5 does not match a
             // stored 5.00. Duplicate rows with identical values all match and are all reassigned.
-            DataRow[] drow1 = dtInvMast.Select("fn_sysid ='"+fn_sysid+"' and Town ='"+Town+"' and Name ='"+Name+"' and unitid ='"+Unit+"' and prdpack ='"+prdpack+"' and prdname ='"+prdname+"' and mfgname ='"+mfgname+"' and sysprd ='"+sysprd+"' and  Convert([clstk],System.String) ='"+clstk+"' and  Convert([slqty],System.String) ='"+slqty+"' and  Convert([prate],System.String) ='"+prate+"' and  Convert([oqty],System.String) ='"+OQty+"'");
+            DataRow[] drow1 = dtInvMast.Select("fn_sysid ='"+fn_sysid.Replace("'", "''")+"' and Town ='"+Town.Replace("'", "''")+"' and Name ='"+Name.Replace("'", "''")+"' and unitid ='"+Unit.Replace("'", "''")+"' and prdpack ='"+prdpack.Replace("'", "''")+"' and prdname ='"+prdname.Replace("'", "''")+"' and mfgname ='"+mfgname.Replace("'", "''")+"' and sysprd ='"+sysprd.Replace("'", "''")+"' and  Convert([clstk],System.String) ='"+clstk+"' and  Convert([slqty],System.String) ='"+slqty+"' and  Convert([prate],System.String) ='"+prate+"' and  Convert([oqty],System.String) ='"+OQty+"'");
             foreach (DataRow dr in drow1)
             {
                 // Each matched line takes the name, town and fn_sysid of the supplier row selected
