@@ -518,6 +518,7 @@ namespace Fenlevio.Entry
                 // Escape (27) goes back from the batch list to the product list.
                 if (e.KeyChar == (char)27)
                 {
+                    gbstr = gbstr.TrimEnd((char)27);
                     DgvBatch.Visible = false;
                     DgvPrd.Visible = true;
                     txtPrd.Focus();
