@@ -326,8 +326,7 @@ namespace Fenlevio.Entry
                 DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["ColPrdName"];
             }
 
-            PharmaPos p = new PharmaPos();
-            p.MaximizeBox = true;
+            this.MaximizeBox = true;
             DGVSaleInv.Focus();
         }
 
