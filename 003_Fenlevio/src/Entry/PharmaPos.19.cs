@@ -342,8 +342,7 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Rebuilds the per-tax summary for a bill by deleting and reinserting it. The insert is
-        /// limited to branch 18 and voucher type 30, so other bills lose their rows and get none
-        /// back.
+        /// limited to the bill's own sysno, matching the delete.
         /// </summary>
         private void InvTaxInfoData(string CurrentSysNo)
         {
@@ -354,7 +353,7 @@ namespace Fenlevio.Entry
             // The sum works out mrpamt as MRP per unit times whole units, where the fraction of
             // qty is read as thousandths of a unit. For example, qty 2.005 with unitid 10 gives
             // round(20.05 + 5) = 25 units.
-            SqlCommand myCommand1 = new SqlCommand("insert into invtaxinfo (sysno,taxid,brnid,prdvalue,taxamt,mrpamt,drnote,crnote) select invtran.sysno, invtran.taxid, invtran.brnid, sum(invtran.amt-(Invtran.saltax+invtran.taxsuf+Invtran.othtax)) prdvalue, sum(Invtran.saltax+invtran.taxsuf+Invtran.othtax) taxamt, sum((Invtran.mrp/invtran.unitid)* round(qty*unitid +  (qty- round(qty,0))*1000,0)) mrpamt,'0' as drnote,'0' as crnote from Invtran, Invmaster where invmaster.brnid = 18 and invmaster.Sysno=@sysno  and invmaster.vctype = 30 and invtran.sysno = invmaster. Sysno    group by invtran.sysno, invtran.taxid, invtran.brnid ", GlobalClassSqlSev.Sqlcon);
+            SqlCommand myCommand1 = new SqlCommand("insert into invtaxinfo (sysno,taxid,brnid,prdvalue,taxamt,mrpamt,drnote,crnote) select invtran.sysno, invtran.taxid, invtran.brnid, sum(invtran.amt-(Invtran.saltax+invtran.taxsuf+Invtran.othtax)) prdvalue, sum(Invtran.saltax+invtran.taxsuf+Invtran.othtax) taxamt, sum((Invtran.mrp/invtran.unitid)* round(qty*unitid +  (qty- round(qty,0))*1000,0)) mrpamt,'0' as drnote,'0' as crnote from Invtran, Invmaster where invmaster.Sysno=@sysno and invtran.sysno = invmaster. Sysno    group by invtran.sysno, invtran.taxid, invtran.brnid ", GlobalClassSqlSev.Sqlcon);
             myCommand1.Parameters.AddWithValue("@sysno", CurrentSysNo);
             myCommand1.ExecuteScalar();
 
@@ -435,17 +434,23 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = ItemMasterdt.Rows[0]["fname"].ToString();
                             txt_TIN1.Text = ItemMasterdt.Rows[0]["tin"].ToString();
                         }
-                        // Both branches below and the mobile read index row 0, so a party with no
-                        // fmtran row for this year throws here.
+                        // The party discount and the mobile read row 0 only when the party has an
+                        // fmtran row for this year.
                         if (GlobalClass.SalesPosFixedDisc == false)
                         {
-                            txtdsc.Text = ItemMasterdt.Rows[0]["discntper"].ToString();
+                            if (ItemMasterdt.Rows.Count > 0)
+                            {
+                                txtdsc.Text = ItemMasterdt.Rows[0]["discntper"].ToString();
+                            }
                         }
                         else
                         {
                             txtdsc.Value = Convert.ToDouble(GlobalClass.SalesPosFixedDiscValue);
                         }
-                        mobile = ItemMasterdt.Rows[0]["Mobile"].ToString();
+                        if (ItemMasterdt.Rows.Count > 0)
+                        {
+                            mobile = ItemMasterdt.Rows[0]["Mobile"].ToString();
+                        }
                     }
                     txtPartyName.SelectionStart = 0;
                     // Selects the length of GlobStr, not of the party name, so the highlight can
