@@ -811,7 +811,7 @@ namespace Fenlevio.Entry
             this.MskTDt.FocusHighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
             this.MskTDt.FocusHighlightEnabled = true;
             this.MskTDt.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.MskTDt.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.MskTDt.Format = DevComponents.Editors.eDateTimePickerFormat.Short;
             this.MskTDt.Location = new System.Drawing.Point(181, 0);
             // 
             // 
