@@ -240,7 +240,7 @@ namespace Fenlevio.Entry
             string fields = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,Size,clstk";
             // Values must stay in the same order as the names in fields, because the two are
             // joined one-to-one. Text columns are quoted and numeric ones are not.
-            string values = "'" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','','','','" + batchNo + "'," + savedPrate + "," + stkrate2 + "," + transrate + "," + mrp + "," + prate + "," + disc.ToString() + ",0,0,'','" + rate + "','" + retRate + "','','0'";
+            string values = "'" + prdId + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','','','','" + batchNo + "'," + savedPrate + "," + stkrate2 + "," + transrate + "," + mrp + "," + prate + "," + disc.ToString() + ",0,0,'','" + rate + "','" + retRate + "','','0'";
             // The field list and the value list are separated by '~', and the record ends in "~~".
             string batchData = fields + "~" + values + "~~";
             string batchLog = prdId + "," + GlobalClass.GlobalAcYear + ",,,," + batchNo + "," + savedPrate + "," + stkrate2 + "," + transrate + "," + mrp + "," + prate + "," + disc.ToString() + ",0,0,," + rate + "," + retRate + ",,0";
