@@ -379,8 +379,11 @@ namespace Fenlevio.Entry
             return recordstatus;
         }
 
+        private bool invoiceSaveStopped;
+
         void SaveInvoice()
         {
+            invoiceSaveStopped = true;
             // A credit sale must have a party before anything else is checked.
             if (cmbcrd.SelectedItem.ToString() == "Credit" && Fn_sysid == 0)
             {
@@ -410,8 +413,8 @@ namespace Fenlevio.Entry
                 }
             }
 
-            // When a salesman is required but missing, nothing is saved. The caller still goes on
-            // afterwards and checks btnAdd.Visible on its own.
+            // When a salesman is required but missing, nothing is saved. The caller sees this
+            // through invoiceSaveStopped and does not go on.
             if (GlobalClass.CompulsorySalesManName && txtSalesMan.Text == "")
             {
                 txtSalesMan.Text = "";
@@ -420,6 +423,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                invoiceSaveStopped = false;
                 PrintSave = false;
                 // callBfrSave may save and clear an empty invoice, which is why sysnoGlobal is
                 // checked again after it.
@@ -437,9 +441,9 @@ namespace Fenlevio.Entry
         private void btnsave_Click(object sender, EventArgs e)
         {
             SaveInvoice();
-            // A hidden Add button is taken to mean the invoice is still in progress. Only then are
-            // the SMS sent and the screen cleared.
-            if (!btnAdd.Visible)
+            // A hidden Add button is taken to mean the invoice is still in progress. Only then, and
+            // only if the save went ahead, are the SMS sent and the screen cleared.
+            if (!btnAdd.Visible && !invoiceSaveStopped)
             {
                 lblInvDiry.Text = "";
                 if (cmbcrd.SelectedItem.ToString() == "Credit")
