@@ -256,9 +256,9 @@ namespace Fenlevio.Entry
             if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColQnty"] || DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
             {
                 // unit and BOXTRUNC default to 1 so a zero or empty cell never leaves them at 0.
-                // The other values default to 0.
+                // The other values default to 0, and CASE is read from the edited cell.
                 double unit = 1, CASETRUNC = 0, BOXTRUNC = 1, LOOSTRUNC = 0, QNTY1 = 0;
-                decimal CASE = 0;
+                decimal CASE = Convert.ToDecimal(DGVSaleInv.CurrentCell.Value);
 
                 // A zero cell leaves the default in place. A null cell converts to 0 and is also
                 // skipped, while non-numeric text throws.
@@ -296,6 +296,8 @@ namespace Fenlevio.Entry
                 }
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                 {
+                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
+                        LOOSTRUNC = Convert.ToDouble((CASE - Decimal.Truncate(CASE)) * GlobalClass.DecDvdr);
                     if (LOOSTRUNC >= unit)
                     {
                         if (unit > 1)
