@@ -236,7 +236,7 @@ namespace Fenlevio.Entry
                             // The new master's id is read straight after the insert on the same
                             // connection, and is used as sysno for the copied detail lines; any
                             // other insert placed in between would change which id comes back.
-                            da = new SqlDataAdapter("select last_insert_rowid() as LastId", GlobalClassSqlSev.Sqlcon);
+                            da = new SqlDataAdapter("select @@IDENTITY as LastId", GlobalClassSqlSev.Sqlcon);
                             da.Fill(dt);
                             // dt is reused, so this reads the first row the id query added; if
                             // that query returns no row, this line throws.
@@ -359,7 +359,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    UpQry = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                    UpQry = "update BillCounter set Counter=@vchcounter where brnid=@brnid and date =@date and vctype=@vctype";
 
 
                     // Assumes today's row for this type is already cached; if none matches, drw[0]
