@@ -165,7 +165,7 @@ namespace Fenlevio.Entry
 
                 if (Rate11 > 0)
                 {
-                    if (cmbStkRt.SelectedIndex == 0 && salrt != 0)
+                    if (cmbSRt.SelectedIndex == 0 && salrt != 0)
                     {
                         Rate55 = Convert.ToDouble(Rate11 + (Rate11 * (salrt / 100)));
                     }
@@ -189,7 +189,7 @@ namespace Fenlevio.Entry
 
                 if (Rate55 > 0)
                 {
-                    if (cmbStkRt.SelectedIndex == 2 && salrt != 0)
+                    if (cmbSRt.SelectedIndex == 2 && salrt != 0)
                     {
                         Rate55 = Convert.ToDouble(Rate55 - (Rate55 * (salrt / 100)));
                     }
@@ -213,7 +213,7 @@ namespace Fenlevio.Entry
 
                 if (Rate44 > 0)
                 {
-                    if (cmbStkRt.SelectedIndex == 1 && salrt != 0)
+                    if (cmbSRt.SelectedIndex == 1 && salrt != 0)
                     {
                         Rate55 = Convert.ToDouble(Rate44 - (Rate44 * (salrt / 100)));
                     }
@@ -277,7 +277,7 @@ namespace Fenlevio.Entry
                     DataTable chkdt1 = new DataTable();
                     if (GlobalClass.AlowFarma == false)
                     {
-                        sda = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",''," + Convert.ToDecimal(Rate11) + "," + Convert.ToDecimal(Rate55) + "," + Convert.ToDecimal(Rate44) + "," + Convert.ToDecimal(Rate22) + "," + sysprdGlobal + ",'" + Size + "','','" + GlobalClass.GlobalAcYear + "',@Ubarcode", GlobalClassSqlSev.Sqlcon);
+                        sda = new SqlDataAdapter("exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",''," + Convert.ToDecimal(Rate11) + "," + Convert.ToDecimal(Rate55) + "," + Convert.ToDecimal(Rate44) + "," + Convert.ToDecimal(Rate22) + "," + sysprdGlobal + ",'','','" + GlobalClass.GlobalAcYear + "',@Ubarcode", GlobalClassSqlSev.Sqlcon);
                         sda.SelectCommand.Parameters.AddWithValue("@Ubarcode", Ubarcode1);
                     }
                     else
