@@ -59,15 +59,24 @@ namespace Fenlevio.Entry
             decimal prodBox = 0;
             if (txtBox.Text != "")
             {
-                // Convert.ToDecimal throws FormatException on non-numeric text, so box and unit
-                // must hold plain numbers.
-                prodBox = Convert.ToDecimal(txtBox.Text.Trim());
+                // Non-numeric text in box or unit stops the save with a message.
+                if (!decimal.TryParse(txtBox.Text.Trim(), out prodBox))
+                {
+                    MessageBox.Show("Box Should Be Numeric", "Message");
+                    txtBox.Focus();
+                    return;
+                }
             }
             string prodSlRack = txtSRack.Text.Trim();
             int prodUnit = 0;
             if (txtUnit.Text != "")
             {
-                prodUnit = Convert.ToInt32(txtUnit.Text.Trim());
+                if (!int.TryParse(txtUnit.Text.Trim(), out prodUnit))
+                {
+                    MessageBox.Show("Unit Should Be Numeric", "Message");
+                    txtUnit.Focus();
+                    return;
+                }
             }
             int prodTaxBDisc = 0;
             if (chkTaxBDisc.Checked == true)
@@ -303,8 +312,11 @@ namespace Fenlevio.Entry
             DGVSaleInv.Enabled = false;
             PanelStkDtlB.Visible = false;
             // Copies the edited values into the current product-grid row so the list shows them
-            // without a reload.
-            DgvPrd.CurrentRow.Cells["prdname"].Value = txtPrd.Text.Trim();
+            // without a reload. The name is copied only when it was saved.
+            if (dtbl.Rows.Count == 0)
+            {
+                DgvPrd.CurrentRow.Cells["prdname"].Value = txtPrd.Text.Trim();
+            }
             DgvPrd.CurrentRow.Cells["prdpack"].Value = txtPack.Text.Trim();
             DgvPrd.CurrentRow.Cells["unitid"].Value = txtUnit.Text.Trim();
             DgvPrd.CurrentRow.Cells["mrp"].Value = numMrp.Text.Trim();
