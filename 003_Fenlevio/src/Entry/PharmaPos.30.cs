@@ -352,9 +352,9 @@ namespace Fenlevio.Entry
                     if (dgvDoctor.CurrentRow.Selected)
                     {
                         index1 = dgvDoctor.CurrentRow.Index;
-                        // The id is read from the grid's first column by position, not by name.
-                        // The column order of the grid matters here.
-                        DocId = Convert.ToInt32(dgvDoctor.Rows[index1].Cells[0].Value.ToString());
+                        // The id is read from the grid's DocId column by name, so the column
+                        // order of the grid does not matter here.
+                        DocId = Convert.ToInt32(dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString());
                         SqlDataAdapter adbtr = new SqlDataAdapter("select type,Name,Town,addr1,addr2,Phno,DocId,Brnid  from DocPec where Brnid=@Brnid and DocId = @DocId", GlobalClassSqlSev.Sqlcon);
                         adbtr.SelectCommand.Parameters.AddWithValue("@Brnid", GlobalClass.GlobalBrID.ToString());
                         adbtr.SelectCommand.Parameters.AddWithValue("@DocId", DocId.ToString());
