@@ -265,9 +265,9 @@ namespace Fenlevio.Entry
                 {
                     if (dvFind.Count > 0)
                     {
-                        // The upper bound is checked against all rows of the table, not only the
-                        // filtered rows in the view.
-                        if (CurRowIndex < dvFind.Table.Rows.Count - 1)
+                        // The upper bound is checked against the filtered rows in the view, not
+                        // all rows of the table.
+                        if (CurRowIndex < dvFind.Count - 1)
                         {
                             // Both branches do the same thing: they show the current row first and
                             // then advance the index, so the first "Prev" press shows the current
