@@ -12,8 +12,8 @@ namespace Fenlevio.Entry
     public partial class PharmaPos : Form
     {
         /// <summary>
-        /// Swaps the year-invoice grid for the line-detail grid and binds dtInvTran only when it
-        /// has rows. When it is empty, the grid keeps whatever it was bound to before.
+        /// Swaps the year-invoice grid for the line-detail grid and binds dtInvTran. When it is
+        /// empty, the grid shows no lines.
         /// </summary>
         private void DispInvTranData()
         {
@@ -21,10 +21,7 @@ namespace Fenlevio.Entry
             dgvYearInv.SendToBack();
             DgvSrchInvDtls.Visible = true;
             DgvSrchInvDtls.BringToFront();
-            if (dtInvTran.Rows.Count > 0)
-            {
-                DgvSrchInvDtls.DataSource = dtInvTran;
-            }
+            DgvSrchInvDtls.DataSource = dtInvTran;
             // Column setup runs only when rows are present, because the named columns exist only
             // after a table has been bound.
             if (DgvSrchInvDtls.Rows.Count > 0)
@@ -118,7 +115,7 @@ namespace Fenlevio.Entry
             {
                 // Single quotes are doubled so the typed text cannot end the string literal inside
                 // the RowFilter expression.
-                string srch = txtYrInvSrch.Text.Trim().Replace("'", "''");
+                string srch = EscapeLikeValue(txtYrInvSrch.Text.Trim()).Replace("'", "''");
                 // Mobile, date, bill number, name and doctor match on prefix only, while the
                 // amount is turned into a string and matched anywhere inside. Example: typing "50"
                 // finds amount 1250.
@@ -127,6 +124,19 @@ namespace Fenlevio.Entry
                 // The total shows the rows left after the filter, not the full year.
                 panelYearInvDown.Text = "Total Row(s) : " + dgvYearInv.Rows.Count.ToString();
             }
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         private void btnClmSetSave_Click(object sender, EventArgs e)
@@ -515,14 +525,13 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// The offset is added to the date already in the picker, not to the invoice date, so each
-        /// reopening pushes the date further out.
+        /// The offset is added to the invoice date, so reopening keeps the same reminder date.
         /// </summary>
         private void panelReminder_VisibleChanged(object sender, EventArgs e)
         {
             if (panelReminder.Visible == true)
             {
-                dateRemind.Value = dateRemind.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
+                dateRemind.Value = txtInvDt.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
             }
         }
 
@@ -597,9 +606,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private string GenerateBillno(string VoucherName)
         {
-            // State.ToString() gives "Closed" with a capital C, so the comparison is
-            // case-sensitive against "closed".
-            if (GlobalClassSqlSev.Sqlcon.State.ToString() == "closed")
+            // The shared connection is opened here when its state is Closed.
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
             {
                 GlobalClassSqlSev.OpenSqlCon();
 
