@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
 
         private void cancelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PanelChkLDgv.Visible = true;
+            PanelChkLDgv.Visible = false;
         }
 
         private void SetClmWidth()
