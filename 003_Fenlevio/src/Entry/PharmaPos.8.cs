@@ -299,7 +299,8 @@ namespace Fenlevio.Entry
 
                 if (DGVSaleInv.Columns["ColAmount"].Index == colindx)
                 {
-                    rowindx += 1;
+                    if (rowindx < DGVSaleInv.Rows.Count - 1)
+                        rowindx += 1;
                     colindx = DGVSaleInv.Columns["ColPrdName"].Index;
                 }
 
