@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                 e.Handled = true;
                 return;
             }
-            else if (e.KeyChar != '\r')
+            else if (e.KeyChar != '\r' && e.KeyChar != 18)
             {
                 // Typing any character while the product-name cell of the current row is selected
                 // opens the product panel over the invoice. The invoice grid is disabled until a
@@ -196,7 +196,7 @@ namespace Fenlevio.Entry
                 // With no match, the last character is dropped and the previous list stays bound.
                 if (stkprddt.Rows.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Length > 0 ? gbstr.Substring(0, gbstr.Length - 1) : gbstr;
                 }
                 else
                 {
@@ -238,12 +238,12 @@ namespace Fenlevio.Entry
                 {
                     if (!GlobalClass.AllowMultiRate)
                     {
-                        DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["Colqnty"];
+                        DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 2].Cells["Colqnty"];
                         colindx = DGVSaleInv.Columns["ColQnty"].Index;
                     }
                     else
                     {
-                        DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["ColRate"];
+                        DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 2].Cells["ColRate"];
                         colindx = DGVSaleInv.Columns["ColRate"].Index;
                     }
                     // No new row is offered while the invoice is being finished. It is switched
