@@ -141,7 +141,7 @@ namespace Fenlevio.Entry
                     _SqlCommand.CommandText = "update fmtran set updt=getdate(),discntper='" + dblDisc.Value + "' where fn_sysid= " + dtParty.Rows[0].ItemArray[0].ToString() + " and acyear='" + GlobalClass.GlobalAcYear + "'";
                     _SqlCommand.ExecuteNonQuery();
 
-                    str1 = dtParty.Rows[0].ItemArray[0].ToString();
+                    GId = dtParty.Rows[0].ItemArray[0].ToString();
                     str1 = "Party Name Already Exists";
                 }
                 else
@@ -151,7 +151,7 @@ namespace Fenlevio.Entry
                     _SqlCommand.CommandText = "update fmtran set updt=getdate(),discntper='" + dblDisc.Value + "' where fn_sysid= " + FnSysid + " and acyear='" + GlobalClass.GlobalAcYear + "'";
                     _SqlCommand.ExecuteNonQuery();
                 }
-                str1 = FnSysid.ToString();
+                if (dtParty.Rows.Count == 0) { str1 = FnSysid.ToString(); }
             }
             else
             {
