@@ -206,7 +206,8 @@ namespace Fenlevio.Entry
 					// As with products, a character that leaves no batch is discarded.
 					if (BatchInfoDt.Rows.Count == 0)
 					{
-						gbstr = gbstr.Substring(0, gbstr.Length - 1);
+						if (gbstr != "")
+							gbstr = gbstr.Substring(0, gbstr.Length - 1);
 					}
 					else
 					{
