@@ -309,7 +309,7 @@ namespace Fenlevio.Entry
                 DateTime TwoDt = CurrentDate;
                 TimeSpan ts = TwoDt.Subtract(OneDt);
 
-                if (dgvsale.Rows.Count > 0)
+                if (dgvsale.Rows.Count > 0 && dgvsale.CurrentRow != null)
                 {
                     LineSlno = Convert.ToInt32(dgvsale.CurrentRow.Cells["RowSlno"].Value);
                 }
@@ -324,7 +324,7 @@ namespace Fenlevio.Entry
                     lblInvDiry.Text = "Invoice Locked";
                     lblInvDiry.Enabled = false;
                 }
-                else if (dgvsale.Rows.Count > 0 && dgvsale.CurrentRow.Cells["gstchkd"].Value != null && dgvsale.CurrentRow.Cells["gstchkd"].Value.ToString() == "1")
+                else if (dgvsale.Rows.Count > 0 && dgvsale.CurrentRow != null && dgvsale.CurrentRow.Cells["gstchkd"].Value != null && dgvsale.CurrentRow.Cells["gstchkd"].Value.ToString() == "1")
                 {
                     btn_Print.ForeColor = Color.PaleVioletRed;
                     DGVSaleInv.Columns["ColQnty"].ReadOnly = true;
@@ -337,6 +337,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
+                    btn_Print.ForeColor = Color.Maroon;
                     btnsave.Enabled = true;
                     panelTot.Enabled = true;
                     panelInvMast.Enabled = true;
@@ -349,7 +350,14 @@ namespace Fenlevio.Entry
             }
             catch
             {
-
+                btn_Print.ForeColor = Color.PaleVioletRed;
+                DGVSaleInv.Columns["ColQnty"].ReadOnly = true;
+                DGVSaleInv.Columns["ColFree"].ReadOnly = true;
+                btnsave.Enabled = false;
+                panelTot.Enabled = false;
+                panelInvMast.Enabled = false;
+                lblInvDiry.Text = "Invoice Locked";
+                lblInvDiry.Enabled = false;
             }
 
         }
