@@ -63,7 +63,7 @@ namespace Fenlevio.Entry
 			decimal num5 = default(decimal);
 			decimal num6 = default(decimal);
 			int num7 = 1;
-			int num8 = 0;
+			decimal num8 = default(decimal);
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value.ToString() != "")
 			{
 				num2 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value);
@@ -74,7 +74,7 @@ namespace Fenlevio.Entry
 			}
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value.ToString() != "")
 			{
-				num8 = Convert.ToInt32(this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
+				num8 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
 			}
 			// A unit of 0 would divide by zero. The cost then stays 0, so the whole net amount
 			// counts as margin.
