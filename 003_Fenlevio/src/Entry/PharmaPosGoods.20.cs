@@ -306,8 +306,7 @@ namespace Fenlevio.Entry
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["ColPrdName"];
             }
-            PharmaPosGoods p = new PharmaPosGoods();
-            p.MaximizeBox = true;
+            this.MaximizeBox = true;
             txtRefNo.Focus();
 
         }
