@@ -126,11 +126,11 @@ namespace Fenlevio.Entry
                     int index = DgvParty.CurrentRow.Index;
                     PanelPart.Visible = false; PanelParty.Visible = false;
                     // When a name is already present the party is looked up in the cached
-                    // FMastersale table by the current Fn_sysid, not by the highlighted row;
+                    // FMastersale table by the id of the highlighted row;
                     // result[0] assumes that id exists there.
                     if (txtPartyName.Text != "")
                     {
-                        var result = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid + "'");
+                        var result = GlobalDataTable.FMastersale.Select("fn_sysid = '" + DgvParty.Rows[index].Cells["fn_sysid"].Value + "'");
                         Fn_sysid = Convert.ToInt32(result[0]["fn_sysid"].ToString());
                         txtPartyName.Text = result[0]["Name"].ToString();
                         txt_TIN1.Text = result[0]["tin"].ToString();
