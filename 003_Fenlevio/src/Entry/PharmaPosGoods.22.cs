@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
                 DataTable dtFS1 = new DataTable();
                 string F1 = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
                 string F2 = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-                string str1 = "select invno,Name,Town,case when invamt is null then 0 else invamt end as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr ,convert(nvarchar(20),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + F1 + "' and '" + F2 + "' and brnid='" + GlobalClass.GlobalBrID + "' and vctype=  order by sysno desc";
+                string str1 = "select invno,Name,Town,case when invamt is null then 0 else invamt end as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr ,convert(nvarchar(20),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + F1 + "' and '" + F2 + "' and brnid='" + GlobalClass.GlobalBrID + "' and vctype=30 order by sysno desc";
                 string[] col1 = { "invno", "Name", "Town", "invamt", "cacr", "invdt", "invform", "ltincl", "sysno", "drnote", "discper", "cacr1", "tin", "licno", "addr1", "addr2", "transamt", "tranname" };
                 dtFS1 = GlobalClass.FindDataServerF(str1, col1, dtFS1, 0);
                 for (int i = 0; i < dtFS1.Rows.Count; i++)
@@ -41,9 +41,10 @@ namespace Fenlevio.Entry
             string findText = (find ?? "").Replace("'", "''");
             dv.RowFilter = "Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%'";
             dgvsale.DataSource = dv;
-            for (int i = ss; i < dgvsale.Rows.Count; i++)
+            for (int i = 0; i < dgvsale.Rows.Count; i++)
             {
-                dgvsale.Rows[i].DefaultCellStyle.BackColor = Color.LightSkyBlue;
+                if (dgvsale.Rows[i].DataBoundItem is DataRowView drv && csDt.Rows.IndexOf(drv.Row) >= ss)
+                    dgvsale.Rows[i].DefaultCellStyle.BackColor = Color.LightSkyBlue;
             }
             if (dv.Count > 0)
             {
