@@ -113,10 +113,10 @@ namespace Fenlevio.Entry
                 cmd.Fill(FMastersale);
 
                 DataView dv = new DataView(FMastersale);
-                // The prefix is spliced into a DataView filter expression as text, so a quote or
-                // bracket in gbstr changes the expression. LockCharacter above is what limits
-                // which keys get here.
-                dv.RowFilter = ("Name" + " LIKE '" + gbstr + "%'");
+                // The prefix is spliced into a DataView filter expression as text, with its quotes
+                // doubled, as a name picked earlier (txtPartyName_Enter) may hold one. A bracket
+                // in gbstr still changes the expression.
+                dv.RowFilter = ("Name" + " LIKE '" + gbstr.Replace("'", "''") + "%'");
                 // When no party starts with the new prefix, the last character is taken back off,
                 // so gbstr always stays a prefix that matches at least one name.
                 if (dv.Count == 0)
@@ -238,8 +238,9 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                // With an empty grid, Rows.Count - 1 is -1, and the row access below throws.
-                if (SelRowIndex != (DgvParty.Rows.Count - 1))
+                // An empty grid has no row to move to.
+                if (DgvParty.Rows.Count == 0) return;
+                if (SelRowIndex < (DgvParty.Rows.Count - 1))
                     SelRowIndex++;
                 else
                     SelRowIndex = DgvParty.Rows.Count - 1;
@@ -318,7 +319,7 @@ namespace Fenlevio.Entry
             if (txtPartyName.Text != "")
             {
                 gbstr = txtPartyName.Text.Trim();
-                dv.RowFilter = "Name" + " LIKE '" + gbstr + "%'";
+                dv.RowFilter = "Name" + " LIKE '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
