@@ -15,12 +15,16 @@ namespace Fenlevio.Entry
 {
     public partial class PharmaPosGoods : Form
     {
+        private bool invoiceNotSaved;
+
         private void SaveInvoice()
         {
+            invoiceNotSaved = false;
             if (cmbcrd.SelectedItem.ToString() == "Credit" && Fn_sysid == 0)
             {
                 MessageBox.Show("Party Name Not Selected.", "Message");
                 txtPartyName.Focus();
+                invoiceNotSaved = true;
             }
             else
             {
@@ -32,12 +36,14 @@ namespace Fenlevio.Entry
                     {
                         MessageBox.Show("Party Name Not Entered.", "Message");
                         txtRefNo.Focus();
+                        invoiceNotSaved = true;
                         return;
                     }
                     if (txtMobno.Text.Trim() == "")
                     {
                         MessageBox.Show("Party Mobile No Not Entered.", "Message");
                         txtMobno.Focus();
+                        invoiceNotSaved = true;
                         return;
                     }
                 }
@@ -46,6 +52,7 @@ namespace Fenlevio.Entry
                     txtSalesMan.Text = "";
                     MessageBox.Show("Salesman Name Not Entered.", "Message");
                     txtSalesMan.Focus();
+                    invoiceNotSaved = true;
                     return;
                 }
                 callBfrSave();
@@ -88,6 +95,10 @@ namespace Fenlevio.Entry
         private void btnsave_Click(object sender, EventArgs e)
         {
             SaveInvoice();
+            if (invoiceNotSaved)
+            {
+                return;
+            }
             if (GlobalClass.AllowProductPhoto && AddImageFlg)
             {
                 SaveImageLocaly(GlobalClass.GlobalBrID.ToString(), InvnoGlobal + "-" + GlobalClass.GlobalAcYear);
