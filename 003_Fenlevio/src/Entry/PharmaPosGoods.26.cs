@@ -299,9 +299,8 @@ namespace Fenlevio.Entry
             {
                 // Unit and box default to 1 so a blank or zero cell never yields a unit of 0.
                 double unit = 1, BCase = 0, BBox = 1, loose = 0, lse = 0;
-                // qnty stays 0 throughout, so lse computes to 0 and the checks that follow compare
-                // 0 against unit.
-                decimal qnty = 0;
+                // qnty holds the value of the cell being validated, quantity or free.
+                decimal qnty = Convert.ToDecimal(DGVSaleInv.CurrentCell.Value);
                 if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColUnit"].Value) != 0)
                 {
                     unit = Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
@@ -358,6 +357,10 @@ namespace Fenlevio.Entry
                 // This applies the same loose-piece cap to the free quantity.
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                 {
+                    if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
+                    {
+                        lse = Convert.ToDouble((qnty - decimal.Truncate(qnty)) * GlobalClass.DecDvdr);
+                    }
                     if (lse >= unit)
                     {
                         if (unit > 1)
@@ -462,8 +465,8 @@ namespace Fenlevio.Entry
         #region Invoice Menu Click
 
         /// <summary>
-        /// The first call sorts by invoice date ascending and sets DwAD to 1. DwAD is never reset
-        /// here, so every later call sorts descending.
+        /// The first call sorts by invoice date ascending and sets DwAD to 1. Later calls toggle
+        /// between descending and ascending.
         /// </summary>
         private void dateWiseSortInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -479,6 +482,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 dv.Sort = "invdt1 desc";
             }
             dgvsale.DataSource = dv;
@@ -615,8 +619,17 @@ namespace Fenlevio.Entry
                     if (System.IO.File.Exists(imagepath))
                     {
                         // The Bitmap keeps its file open until it is disposed.
-                        Bitmap Flg = new Bitmap(imagepath);
+                        Bitmap Flg;
+                        using (Bitmap src = new Bitmap(imagepath))
+                        {
+                            Flg = new Bitmap(src);
+                        }
+                        Image oldImg = dgvsale.Rows[i].Cells["ColImgPrec"].Value as Image;
                         dgvsale.Rows[i].Cells["ColImgPrec"].Value = Flg;
+                        if (oldImg != null)
+                        {
+                            oldImg.Dispose();
+                        }
                     }
                 }
 
