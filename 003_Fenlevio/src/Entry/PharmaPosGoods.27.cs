@@ -270,7 +270,7 @@ namespace Fenlevio.Entry
                             da.SelectCommand.Parameters.AddWithValue("@locide", SqlParamText(isso));
                             da.Fill(dt);
 
-                            da = new SqlDataAdapter("select last_insert_rowid() as LastId", GlobalClassSqlSev.Sqlcon);
+                            da = new SqlDataAdapter("select @@IDENTITY as LastId", GlobalClassSqlSev.Sqlcon);
                             da.Fill(dt);
 
                             string lastid = dt.Rows[0]["LastId"].ToString();
