@@ -143,6 +143,7 @@ namespace Fenlevio.Entry
             catch
             {
                 MessageBox.Show("Check Report Path");
+                rpt.Dispose();
                 return;
             }
           
@@ -175,6 +176,8 @@ namespace Fenlevio.Entry
                     MessageBox.Show(ex.ToString());
                 }
             }
+            rpt.Close();
+            rpt.Dispose();
         }
         #endregion
         #region SqlText...
