@@ -594,8 +594,6 @@ namespace Fenlevio.Entry
             this.btnNext.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnNext.Location = new Point(75, 0);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Shortcuts.Add(eShortcut.F3);
-            this.btnNext.Shortcuts.Add(eShortcut.CtrlF);
             this.btnNext.Size = new Size(75, 22);
             this.btnNext.Style = eDotNetBarStyle.VS2005;
             this.btnNext.TabIndex = 234;
@@ -609,8 +607,6 @@ namespace Fenlevio.Entry
             this.btnPrevious.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnPrevious.Location = new Point(0, 0);
             this.btnPrevious.Name = "btnPrevious";
-            this.btnPrevious.Shortcuts.Add(eShortcut.F3);
-            this.btnPrevious.Shortcuts.Add(eShortcut.CtrlF);
             this.btnPrevious.Size = new Size(75, 22);
             this.btnPrevious.Style = eDotNetBarStyle.VS2005;
             this.btnPrevious.TabIndex = 233;
@@ -677,8 +673,6 @@ namespace Fenlevio.Entry
             this.btnClear.Font = new Font("Arial", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.btnClear.Location = new Point(694, 0);
             this.btnClear.Name = "btnClear";
-            this.btnClear.Shortcuts.Add(eShortcut.F3);
-            this.btnClear.Shortcuts.Add(eShortcut.CtrlF);
             this.btnClear.Size = new Size(63, 22);
             this.btnClear.Style = eDotNetBarStyle.VS2005;
             this.btnClear.TabIndex = 235;
