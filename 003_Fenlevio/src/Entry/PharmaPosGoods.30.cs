@@ -156,7 +156,7 @@ namespace Fenlevio.Entry
                 double rt2Rt = this.txtR2Rt.Value;
                 if (pRate > 0.0)
                 {
-                    if (this.cmbStkRt.SelectedIndex == 0 && slRt != 0.0)
+                    if (this.cmbSRt.SelectedIndex == 0 && slRt != 0.0)
                     {
                         saleRate = Convert.ToDouble(pRate + pRate * (slRt / 100.0));
                     }
@@ -180,7 +180,7 @@ namespace Fenlevio.Entry
 
                 if (saleRate > 0.0)
                 {
-                    if (this.cmbStkRt.SelectedIndex == 2 && slRt != 0.0)
+                    if (this.cmbSRt.SelectedIndex == 2 && slRt != 0.0)
                     {
                         saleRate = Convert.ToDouble(saleRate - saleRate * (slRt / 100.0));
                     }
@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
 
                 if (mrp > 0.0)
                 {
-                    if (this.cmbStkRt.SelectedIndex == 1 && slRt != 0.0)
+                    if (this.cmbSRt.SelectedIndex == 1 && slRt != 0.0)
                     {
                         saleRate = Convert.ToDouble(mrp - mrp * (slRt / 100.0));
                     }
@@ -302,7 +302,7 @@ namespace Fenlevio.Entry
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrp));
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(stkRate));
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@sysprd", this.sysprdGlobal);
-                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@size", Convert.ToString(this.Size));
+                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@size", "");
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@unqbarcd", uBarcode);
                         sqlDataAdapter2.Fill(dupBatchTable);
