@@ -34,9 +34,9 @@ namespace Fenlevio.Entry
         {
             var prDName = txtPrd.Text.ToString();
 
-            // Only an exactly empty name is rejected here. The name is not trimmed, so the text is
+            // A name that is empty or only spaces is rejected here. The name is not trimmed, so the text is
             // used as typed in the duplicate check and in the rename.
-            if (prDName == "")
+            if (prDName.Trim() == "")
             {
                 MessageBox.Show("Product Name Should Not Be Blank", "Message");
                 txtPrd.Focus();
@@ -429,7 +429,10 @@ namespace Fenlevio.Entry
 
             // Writes the edits back into the selected product-list row, so the list shows them
             // without a reload. This needs DgvPrd to have a current row.
-            DgvPrd.CurrentRow.Cells["prdname"].Value = txtPrd.Text.Trim();
+            if (dt.Rows.Count == 0)
+            {
+                DgvPrd.CurrentRow.Cells["prdname"].Value = txtPrd.Text.Trim();
+            }
             DgvPrd.CurrentRow.Cells["prdpack"].Value = txtPack.Text.Trim();
             DgvPrd.CurrentRow.Cells["unitid"].Value = txtUnit.Text.Trim();
             DgvPrd.CurrentRow.Cells["mrp"].Value = numMrp.Text.Trim();
