@@ -125,11 +125,12 @@ namespace Fenlevio.Entry
             TotAmtSum = 0;
             // The filter matches the search text anywhere in any of these columns; the amount is
             // converted to text so partial digits match, e.g. "125" finds an invoice of 1250.50.
-            dvFind.RowFilter = "Mobile like '%" + txtfind.Text.Trim() + "%' or Billno like '%" + txtfind.Text.Trim() + "%' " +
-                               "or addr1 like '%" + txtfind.Text.Trim() + "%' or orderno like '%" + txtfind.Text.Trim() + "%' " +
-                               "or invdt like '%" + txtfind.Text.Trim() + "%' " +
-                               "or Name like '%" + txtfind.Text.Trim() + "%' or Town like '%" + txtfind.Text.Trim() + "%' " +
-                               "or cacr like '%" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%'";
+            string findText = txtfind.Text.Trim().Replace("'", "''");
+            dvFind.RowFilter = "Mobile like '%" + findText + "%' or Billno like '%" + findText + "%' " +
+                               "or addr1 like '%" + findText + "%' or orderno like '%" + findText + "%' " +
+                               "or invdt like '%" + findText + "%' " +
+                               "or Name like '%" + findText + "%' or Town like '%" + findText + "%' " +
+                               "or cacr like '%" + findText + "%' or Convert([invamt],System.String) like '%" + findText + "%'";
 
             dgvsale.DataSource = dvFind;
             TotAmtSum = FindGridRowColour(dgvsale, TotAmtSum, SaleTypeV);
@@ -369,8 +370,8 @@ namespace Fenlevio.Entry
             {
                 if (dataviewname.Count > 0)
                 {
-                    // The upper bound uses the full table's row count, not the filtered view's.
-                    if (dvFind.Count > 0 && CurRowIndex < dvFind.Table.Rows.Count - 1)
+                    // The upper bound uses the filtered view's row count.
+                    if (dvFind.Count > 0 && CurRowIndex < dvFind.Count - 1)
                     {
                         if (CurRowIndex == 0)
                         {
