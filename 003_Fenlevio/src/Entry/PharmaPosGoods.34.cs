@@ -346,6 +346,11 @@ namespace Fenlevio.Entry
                         copyBatch.Parameters.AddWithValue("@prevyear", previousYear);
                         copyBatch.Parameters.AddWithValue("@batchid", batchId);
                         object newBatchId = copyBatch.ExecuteScalar();
+                        if (newBatchId == null || newBatchId == DBNull.Value)
+                        {
+                            MessageBox.Show("Blank Batch Should Not Allowed.Check Row " + (CurRowIndex + 1));
+                            return;
+                        }
                         batchId = Convert.ToInt32(newBatchId);
                         // The grid is updated with the new batch id so later saves reference the
                         // current-year batch. Because createInsert captures batchId, the insert
