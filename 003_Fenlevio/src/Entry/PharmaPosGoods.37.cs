@@ -16,8 +16,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Swaps the yearly invoice list for the line-item grid of the chosen invoice. The data
-        /// source is replaced only when dtInvTran has rows, so an empty result leaves the grid
-        /// showing its previous lines.
+        /// source is replaced when dtInvTran has rows; an empty result clears the grid of its
+        /// previous lines.
         /// </summary>
         void DispInvTranData()
         {
@@ -30,6 +30,10 @@ namespace Fenlevio.Entry
             if (dtInvTran.Rows.Count > 0)
             {
                 DgvSrchInvDtls.DataSource = dtInvTran;
+            }
+            else
+            {
+                DgvSrchInvDtls.DataSource = null;
             }
 
             // Columns are looked up by name. A name absent from dtInvTran makes the indexer return
@@ -133,7 +137,7 @@ namespace Fenlevio.Entry
             {
                 // A single quote is doubled so that it is read as a literal inside the DataView
                 // filter string rather than ending it.
-                string srch = txtYrInvSrch.Text.Trim().Replace("'", "''");
+                string srch = EscapeLikeValue(txtYrInvSrch.Text.Trim().Replace("'", "''"));
                 // Mobile, date, bill number, name and doctor match on a prefix. The amount is
                 // converted to text and matches anywhere, so "50" finds 150.00 as well as 50.75.
                 dvYearInv.RowFilter = "Mobile like '" + srch + "%' or invdate like '" + srch + "%' or Billno like '" + srch + "%' or Name like '" + srch + "%' or Doctor like '" + srch + "%'  or Convert([amount],System.String) like '%" + srch + "%'";
@@ -141,6 +145,19 @@ namespace Fenlevio.Entry
                 panelYearInvDown.Text = "Total Row(s) : " + dgvYearInv.Rows.Count.ToString();
             }
         }
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         private void btnClmSetSave_Click(object sender, EventArgs e)
         {
             clmSettingSave();
@@ -546,15 +563,14 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Each time the panel is shown, the day count is added to the date already in dateRemind,
-        /// not to the invoice date. Showing it repeatedly therefore pushes the date further out.
-        /// nmUpDown_ValueChanged instead recomputes from txtInvDt.
+        /// Each time the panel is shown, the reminder date is recomputed as the invoice date plus
+        /// the day count, the same as nmUpDown_ValueChanged.
         /// </summary>
         private void panelReminder_VisibleChanged(object sender, EventArgs e)
         {
             if (panelReminder.Visible)
             {
-                dateRemind.Value = dateRemind.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
+                dateRemind.Value = txtInvDt.Value.AddDays(Convert.ToInt32(nmUpDown.Value));
             }
         }
 
