@@ -338,7 +338,7 @@ namespace Fenlevio.Entry
             this.txtInvDt.Dock = System.Windows.Forms.DockStyle.Right;
             this.txtInvDt.Enabled = false;
             this.txtInvDt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
-            this.txtInvDt.Format = DevComponents.Editors.eDateTimePickerFormat.Long;
+            this.txtInvDt.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.txtInvDt.Location = new System.Drawing.Point(164, 0);
             this.txtInvDt.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
             this.txtInvDt.MonthCalendar.BackgroundStyle.BackColor = System.Drawing.SystemColors.Window;
