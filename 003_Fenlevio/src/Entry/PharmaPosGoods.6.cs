@@ -157,6 +157,10 @@ namespace Fenlevio.Entry
         DataView dvFind = new DataView();
         DataTable dtfind = new DataTable();
 
+        readonly Font prdHdrFont = new Font("Arial", 9, FontStyle.Bold);
+        readonly Font clrHdrFont = new Font("Arial", 11, FontStyle.Bold);
+        Font clrRowFont = null;
+
         /// <summary>
         /// This shows the product lookup grid in front of the batch grid and lays out its columns.
         /// If the grid has no rows, it is simply hidden. The caller must have bound a source that
@@ -223,7 +227,7 @@ namespace Fenlevio.Entry
                 DgvPrd.Columns["mfgid"].Visible = false;
                 DgvPrd.Columns["stkgrpid"].Visible = false;
                 DgvPrd.Columns["box"].Visible = false;
-                Font fnt = new Font("Arial", 9, FontStyle.Bold);
+                Font fnt = prdHdrFont;
                 DgvPrd.ColumnHeadersDefaultCellStyle.Font = fnt;
 
 
@@ -553,11 +557,15 @@ namespace Fenlevio.Entry
                     DGVSaleInv.AllowUserToAddRows = true;
                     DGVSaleInv.Enabled = true;
 
-                    Font hdrFont = new Font("Arial", 11, FontStyle.Bold);
+                    Font hdrFont = clrHdrFont;
                     DGVSaleInv.ColumnHeadersDefaultCellStyle.Font = hdrFont;
                     DgvPrd.ColumnHeadersDefaultCellStyle.Font = hdrFont;
                     DgvBatch.ColumnHeadersDefaultCellStyle.Font = hdrFont;
-                    Font rowFont = new Font("Arial", RowFont, FontStyle.Bold);
+                    if (clrRowFont == null || clrRowFont.Size != RowFont)
+                    {
+                        clrRowFont = new Font("Arial", RowFont, FontStyle.Bold);
+                    }
+                    Font rowFont = clrRowFont;
                     DGVSaleInv.RowTemplate.DefaultCellStyle.Font = rowFont;
                     DgvPrd.DefaultCellStyle.Font = rowFont;
                     DgvBatch.DefaultCellStyle.Font = rowFont;
