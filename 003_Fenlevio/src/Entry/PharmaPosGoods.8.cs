@@ -33,7 +33,7 @@ namespace Fenlevio.Entry
 
 		private void cancelToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			this.PanelChkLDgv.Visible = true;
+			this.PanelChkLDgv.Visible = false;
 		}
 
 		/// <summary>
