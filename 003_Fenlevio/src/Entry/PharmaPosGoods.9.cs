@@ -184,10 +184,8 @@ namespace Fenlevio.Entry
                                 {
                                     Freeqty = Convert.ToDecimal(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value));
                                 }
-                                // A null batch id clears batchidGlobal. An empty-string cell
-                                // changes neither branch, so batchidGlobal keeps its value from
-                                // the previous line that was handled.
-                                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null)
+                                // A null or empty batch id clears batchidGlobal.
+                                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "")
                                 {
                                     batchidGlobal = "";
                                 }
@@ -362,6 +360,10 @@ namespace Fenlevio.Entry
                         // Leaving Amount wraps to the next row's ProductName.
                         if (DGVSaleInv.Columns["ColAmount"].Index == colindx)
                         {
+                            if (rowindx == DGVSaleInv.Rows.Count - 1)
+                            {
+                                DGVSaleInv.AllowUserToAddRows = true;
+                            }
                             rowindx++;
                             colindx = DGVSaleInv.Columns["ColPrdName"].Index;
                         }
