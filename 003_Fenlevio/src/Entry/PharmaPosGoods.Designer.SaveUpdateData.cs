@@ -218,7 +218,7 @@ namespace Fenlevio.Entry
             // case.
             if (cmbcrd.SelectedItem.ToString() == "Cash" || cmbcrd.SelectedItem.ToString() == "Card")
             {
-                PatientName = txtPatient.Text.ToString();
+                PName = PatientName = txtPatient.Text.ToString();
                 PatientAdd = txtPatientTown.Text.ToString();
             }
             else
@@ -246,16 +246,16 @@ namespace Fenlevio.Entry
 
             if (SaleTypeV == 30)
             {
-                sql = "Update invmaster set cntchk=0, stid=@tin, sessnid='" + SessnId + "', drvname=@name,orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "', name=@PatientName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
+                sql = "Update invmaster set cntchk=0, stid=@tin, sessnid='" + SessnId + "', drvname=@name,orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "', name=@PName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
             }
             else if (SaleTypeV == 15)
             {
                 // Type 15 differs from the others only by also writing mfrid from mfridGlobal.
-                sql = "Update invmaster set cntchk=0,stid=@tin, sessnid='" + SessnId + "', drvname=@name,orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "',name=@PatientName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
+                sql = "Update invmaster set cntchk=0,stid=@tin, sessnid='" + SessnId + "', drvname=@name,orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',mfrid='" + mfridGlobal + "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "',name=@PName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
             }
             else
             {
-                sql = "Update invmaster set cntchk=0,stid=@tin, sessnid='" + SessnId + "', drvname=@name, orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "',name=@PatientName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
+                sql = "Update invmaster set cntchk=0,stid=@tin, sessnid='" + SessnId + "', drvname=@name, orderno= @adr1,invno= @BillNo,invdt='" + InvDt + "',rcvdt='" + InvDt + "', town=@PartyTown , rem=@DrvName,addr1=@PatientName,mobile=@mobile,addr2=@PatientAdd,tin=@adr2,licno='',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',tranname=@TranName,transamt='" + TransAmt + "',name=@PName,invamt='" + InvAmt + "',discper='" + disper + "',invform='" + disType + "',chdt='" + InvDt + "',fn_sysid='" + Fn_sysid + "',slm_id='" + slmidGlobal + "',crid='" + crid + "',cramt='" + txtDisAmt.Value + "',drid='" + drid + "',dramt='0',saletax='" + saletax + "',doctId='" + DoctorId + "',lrno=@lrno,formno=@formno,document=@OrderNo where Sysno='" + sysnoGlobal + "'";
             }
 
             cmd.CommandText = sql;
@@ -269,6 +269,7 @@ namespace Fenlevio.Entry
             cmd.Parameters.AddWithValue("@mobile", mobile + "");
             cmd.Parameters.AddWithValue("@PatientAdd", PatientAdd);
             cmd.Parameters.AddWithValue("@adr2", adr2);
+            cmd.Parameters.AddWithValue("@PName", PName);
             cmd.Parameters.AddWithValue("@TranName", TranName);
             cmd.Parameters.AddWithValue("@lrno", lrno);
             cmd.Parameters.AddWithValue("@formno", formno);
