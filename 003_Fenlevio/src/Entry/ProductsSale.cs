@@ -73,7 +73,7 @@ namespace Fenlevio.Entry
             }
             AllCompany();
             clear();
-            // The thread runs Display, which touches controls only through Invoke. prg1 must be
+            // The thread runs Display on the UI thread through Invoke. prg1 must be
             // the dialog shown here, because ProgFrmClose closes whatever prg1 refers to.
             System.Threading.Thread td = new Thread(DispDtls);
             td.Start();
@@ -135,8 +135,8 @@ namespace Fenlevio.Entry
             DtFilterRow = dv.ToTable();
         }
         /// <summary>
-        /// Runs on a worker thread from Load and the date buttons, and on the UI thread from
-        /// btnGen. It returns true only when OrdReq returned at least one row.
+        /// Runs on the UI thread, through Invoke from the worker started by Load and the date
+        /// buttons, and directly from btnGen. It returns true only when OrdReq returned at least one row.
         /// </summary>
         private bool Display()
         {
@@ -145,8 +145,9 @@ namespace Fenlevio.Entry
             bool vpDt = false;
             DgvOrd.AutoGenerateColumns = false;
             dtOrdGen = new DataTable();
-            // An unchecked box sends 1 for @show and @shw. A checked box leaves the field at its
-            // previous value, because nothing here sets it back to 0.
+            // An unchecked box sends 1 for @show and @shw. A checked box sends 0.
+            show = 0;
+            shw = 0;
             if (chkSch.Checked == false)
             {
                 show = 1;
@@ -192,8 +193,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Expects at least one row in DgvOrd, because every month header is read from the
-        /// mh1..mh12 cells of row 0.
+        /// With no rows in DgvOrd it only updates the status, because every month header is read
+        /// from the mh1..mh12 cells of row 0.
         /// </summary>
         private void DispOrdType()
         {
@@ -222,6 +223,11 @@ namespace Fenlevio.Entry
             DgvOrd.Columns["ClmMh11"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DgvOrd.Columns["ClmMh12"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             DgvOrd.Columns["ClmTwn"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            if (dv.Count == 0)
+            {
+                panelStatus.Text = "Total Number of row(s) : " + DgvOrd.Rows.Count.ToString();
+                return;
+            }
             // The month labels come as data in hidden columns mh1..mh12. Row 0 supplies the header
             // text for the quantity columns q1..q12.
             string head = DgvOrd.Rows[0].Cells["ClmMh1"].Value.ToString();
@@ -229,12 +235,13 @@ namespace Fenlevio.Entry
             DgvOrd.Columns["Clmq2"].HeaderText = DgvOrd.Rows[0].Cells["ClmMh2"].Value.ToString();
             DgvOrd.Columns["Clmq3"].HeaderText = DgvOrd.Rows[0].Cells["ClmMh3"].Value.ToString();
             // txtMonth has a minimum of 3, so q1..q3 are always shown and only q4..q12 depend on
-            // it. For example, Months = 5 shows q1..q5 and hides q6..q12. A hidden column is never
-            // made visible again in this method.
+            // it. For example, Months = 5 shows q1..q5 and hides q6..q12. A hidden column is shown
+            // again when Months covers it.
             if (txtMonth.Value > 3)
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh4"].Value.ToString();
                 DgvOrd.Columns["Clmq4"].HeaderText = head;
+                DgvOrd.Columns["Clmq4"].Visible = true;
 
             }
             else
@@ -245,6 +252,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh5"].Value.ToString();
                 DgvOrd.Columns["Clmq5"].HeaderText = head;
+                DgvOrd.Columns["Clmq5"].Visible = true;
 
             }
             else
@@ -255,6 +263,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh6"].Value.ToString();
                 DgvOrd.Columns["Clmq6"].HeaderText = head;
+                DgvOrd.Columns["Clmq6"].Visible = true;
 
             }
             else
@@ -265,6 +274,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh7"].Value.ToString();
                 DgvOrd.Columns["Clmq7"].HeaderText = head;
+                DgvOrd.Columns["Clmq7"].Visible = true;
 
             }
             else
@@ -275,6 +285,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh8"].Value.ToString();
                 DgvOrd.Columns["Clmq8"].HeaderText = head;
+                DgvOrd.Columns["Clmq8"].Visible = true;
 
             }
             else
@@ -285,6 +296,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh9"].Value.ToString();
                 DgvOrd.Columns["Clmq9"].HeaderText = head;
+                DgvOrd.Columns["Clmq9"].Visible = true;
 
             }
             else
@@ -295,6 +307,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh10"].Value.ToString();
                 DgvOrd.Columns["Clmq10"].HeaderText = head;
+                DgvOrd.Columns["Clmq10"].Visible = true;
 
             }
             else
@@ -305,6 +318,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh11"].Value.ToString();
                 DgvOrd.Columns["Clmq11"].HeaderText = head;
+                DgvOrd.Columns["Clmq11"].Visible = true;
 
             }
             else
@@ -315,6 +329,7 @@ namespace Fenlevio.Entry
             {
                 head = DgvOrd.Rows[0].Cells["ClmMh12"].Value.ToString();
                 DgvOrd.Columns["Clmq12"].HeaderText = head;
+                DgvOrd.Columns["Clmq12"].Visible = true;
 
             }
             else
@@ -341,7 +356,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DispDtls()
         {
-            bool ProgDesc = Display();//Display data in dtgreid
+            bool ProgDesc = (bool)this.Invoke(new Func<bool>(Display));//Display data in dtgreid
             this.Invoke(new MyDelegate(ProgFrmClose));
         }
         private void ProgFrmClose()
@@ -372,7 +387,7 @@ namespace Fenlevio.Entry
         {
             // The same text is matched against the supplier name and the product name. The ordqty
             // filter is not combined here, so searching drops it.
-            dv.RowFilter = "name like '%" + txtSrchX.Text.Trim() + "%' or prdname like '%" + txtSrchX.Text.Trim() + "%'";
+            dv.RowFilter = "name like '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or prdname like '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
             DgvOrd.DataSource = dv;
             panelStatus.Text = "Total Rows : " + DgvOrd.Rows.Count.ToString();
             DtFilterRow = new DataTable();
@@ -422,7 +437,7 @@ namespace Fenlevio.Entry
 
             // Reapplies the search and copies the filtered rows into a fresh table, so the report
             // columns added below never touch dtOrdGen.
-            dv.RowFilter = "name like '%" + txtSrchX.Text.Trim() + "%' or prdname like '%" + txtSrchX.Text.Trim() + "%'";
+            dv.RowFilter = "name like '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or prdname like '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
             DgvOrd.DataSource = dv;
             DtFilterRow = new DataTable();
             DtFilterRow = dv.ToTable();
@@ -509,8 +524,8 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Toggles all manufacturers from the state of the first row. If row 0 is unchecked or
-        /// null, every row is set to "1"; otherwise every row is set to "0". The grid and dtmfg are
-        /// written by the same index i, so the two must list rows in the same order.
+        /// null, every row is set to "1"; otherwise every row is set to "0". dtmfg is written
+        /// through the row bound to each grid index i.
         /// </summary>
         private void CheckAllMfg()
         {
@@ -533,7 +548,8 @@ namespace Fenlevio.Entry
                 {
                     dgvMfg.Rows[i].Cells["ColChk"].Value = b.ToString();
                     dgvMfg.Rows[i].Cells["ChkFlg"].Value = b.ToString();
-                    dtmfg.Rows[i]["ChkFlg"] = b.ToString();
+                    if (dgvMfg.Rows[i].DataBoundItem is DataRowView)
+                        ((DataRowView)dgvMfg.Rows[i].DataBoundItem).Row["ChkFlg"] = b.ToString();
                 }
 
             }
@@ -549,7 +565,7 @@ namespace Fenlevio.Entry
                     // A click on the check column marks the manufacturer in dtmfg as "1". A click
                     // on any other column marks it "0". Only the first row with the same name is
                     // updated.
-                    dr1 = dtmfg.Select(" Mfgname in('" + dgvMfg.CurrentRow.Cells["Mfgname"].Value + "')");
+                    dr1 = dtmfg.Select(" Mfgname in('" + Convert.ToString(dgvMfg.CurrentRow.Cells["Mfgname"].Value).Replace("'", "''") + "')");
                     if (dr1.Length > 0)
                     {
                         j = dtmfg.Rows.IndexOf(dr1[0]);
@@ -559,7 +575,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    dr1 = dtmfg.Select("Mfgname ='" + dgvMfg.CurrentRow.Cells["Mfgname"].Value + "'");
+                    dr1 = dtmfg.Select("Mfgname ='" + Convert.ToString(dgvMfg.CurrentRow.Cells["Mfgname"].Value).Replace("'", "''") + "'");
                     if (dr1.Length > 0)
                     {
                         j = dtmfg.Rows.IndexOf(dr1[0]);
@@ -570,6 +586,7 @@ namespace Fenlevio.Entry
 
             }
             dvmfg = new DataView(dtmfg);
+            dvmfg.Sort = "MfgName";
         }
         private void txtMfgSrch_TextChanged(object sender, EventArgs e)
         {
@@ -694,7 +711,6 @@ namespace Fenlevio.Entry
         /// </summary>
         private void textSuplName_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int SetRowIndex = 0;
             if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')
             {
                 e.Handled = true;
@@ -704,13 +720,13 @@ namespace Fenlevio.Entry
 
                 // The key is appended first, even backspace, so a backspace removes itself and the
                 // character before it. For example, "AB" plus backspace becomes "AB\b" and is cut
-                // to "A". With one character left, the backspace stays in the string.
+                // to "A". With nothing before it, the backspace leaves the string empty.
                 gbstr = gbstr + e.KeyChar.ToString();
                 if (e.KeyChar == (char)8)
                 {
-                    if (gbstr.Length > 1)
+                    if (gbstr.Length > 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                 }
 
@@ -726,7 +742,7 @@ namespace Fenlevio.Entry
 
                 da1.Fill(dt1);
                 gbstr = GlobalClass.SearchText2(gbstr, dt1, "Name", "Town", textSuplName, dgvSupl, e, "Fn_sysid");
-                if (GlobalClass.GId != "") { SetRowIndex = Convert.ToInt32(GlobalClass.GId); }
+                if (GlobalClass.GId != "") { SetRowIndex = GlobalClass.SetRowIndex; }
                 showPartyPanel();
             }
 
@@ -943,13 +959,13 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// The row is ticked when either the order quantity or the free quantity is above zero. A
-        /// null cell converts to 0. Clearing both values does not untick the row.
+        /// null or empty cell counts as 0. Clearing both values does not untick the row.
         /// </summary>
         private void RowChecked()
         {
             if (DgvOrd.CurrentRow.Cells["ClmOq"].Value != null || DgvOrd.CurrentRow.Cells["ClmOf"].Value != null)
             {
-                if (Convert.ToInt32(DgvOrd.CurrentRow.Cells["ClmOq"].Value) > 0 || Convert.ToInt32(DgvOrd.CurrentRow.Cells["ClmOf"].Value) > 0)
+                if ((!(DgvOrd.CurrentRow.Cells["ClmOq"].Value is DBNull) && Convert.ToInt32(DgvOrd.CurrentRow.Cells["ClmOq"].Value) > 0) || (!(DgvOrd.CurrentRow.Cells["ClmOf"].Value is DBNull) && Convert.ToInt32(DgvOrd.CurrentRow.Cells["ClmOf"].Value) > 0))
                 {
                     DgvOrd.CurrentRow.Cells["ChkSelectPrd"].Value = "1";
                 }
