@@ -187,9 +187,9 @@ namespace Fenlevio.Entry
                                     DGV_PurOrd.Rows[RIndex].Cells["ColumnMRP"].Style.BackColor = Color.White;
                                 }
                                 // The retail rate is shaded pink when it is below the purchase
-                                // rate, or above a non-zero MRP. Only the values read before the
-                                // derivation are compared, so a retail rate just recomputed above
-                                // is not checked against its new value.
+                                // rate, or above a non-zero MRP. The retail rate is read again
+                                // here, so a value just recomputed above is checked as it now is.
+                                p = Convert.ToDouble(DGV_PurOrd.Rows[RIndex].Cells["ColumnReRate"].Value);
                                 if ((p < i)||(r<p&&r!=0))
                                 {
                                     DGV_PurOrd.Rows[RIndex].Cells["ColumnReRate"].Style.BackColor = Color.LightPink;
@@ -251,12 +251,10 @@ namespace Fenlevio.Entry
 
                                     // The loop counter only moves after the first row. The first
                                     // row holds n1, and each later row holds the next step, until
-                                    // the counter reaches n2. For "6-10" this gives 6, 7, 8, 9,
-                                    // 10. For "6-10,3" it gives 6, 9, 12: the last size can pass
-                                    // n2 because the check happens before adding the step. Equal
-                                    // bounds produce no rows, and then selecting row 0 throws
-                                    // inside the silent catch.
-                                    for (int i = n1; i < n2;)
+                                    // the next size would pass n2. For "6-10" this gives 6, 7, 8,
+                                    // 9, 10. For "6-10,3" it gives 6, 9. Equal bounds give a
+                                    // single row.
+                                    for (int i = n1; (c1 == 0 ? i : i + (n3 > 0 ? n3 : 1)) <= n2;)
                                     {
                                         DGV_SizeD.Rows.Add(1);
                                         DGV_SizeD.Rows[c1].Cells["ColumnType3"].Value = DGV_PurOrd.Rows[RIndex].Cells["ColumnType"].Value;
@@ -302,10 +300,10 @@ namespace Fenlevio.Entry
                                 catch { }
                             }
                             // Leaving the total cell moves the cursor to the product name cell of
-                            // the next row.
+                            // the next row, or of the same row when it is the last.
                             if (DGV_PurOrd.Columns["ColumnTotal"].Index == CIndex)
                             {
-                                RIndex = RIndex + 1;
+                                RIndex = Math.Min(RIndex + 1, DGV_PurOrd.Rows.Count - 1);
                                 CIndex = DGV_PurOrd.Columns["ColumnPrdName"].Index;
                             }
                             else
@@ -406,7 +404,7 @@ namespace Fenlevio.Entry
                         {
                             RIndex = DGV_PurOrd.Rows.Count - 1;
                             DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[RIndex].Cells["ColumnQnty"];
-                            CIndex = DGV_PurOrd.Columns["ColumnTotal"].Index;
+                            CIndex = DGV_PurOrd.Columns["ColumnQnty"].Index;
                             DGV_PurOrd.AllowUserToAddRows = false;
                             txtNote.Focus();
                             return;
@@ -447,7 +445,7 @@ namespace Fenlevio.Entry
                         }
                         if (DGV_PurOrd.Columns["ColumnTotal"].Index == CIndex)
                         {
-                            RIndex = RIndex + 1;
+                            RIndex = Math.Min(RIndex + 1, DGV_PurOrd.Rows.Count - 1);
                             CIndex = DGV_PurOrd.Columns["ColumnPrdName"].Index;
                         }
                         else
