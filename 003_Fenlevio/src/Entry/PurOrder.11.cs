@@ -48,7 +48,7 @@ namespace Fenlevio.Entry
                             if (dr1[0]["retrate"].ToString() == "")
                                 DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value = 0;
                             else
-                                DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value = dr1[0]["Sale Rate"].ToString();
+                                DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value = dr1[0]["retrate"].ToString();
 
                             if (dr1[0]["stkrate"].ToString() == "")
                                 DGV_PurOrd.CurrentRow.Cells["ColumnStkRate"].Value = 0;
@@ -239,7 +239,9 @@ namespace Fenlevio.Entry
             prt = MRP * Qnty;
 
             // Tax is worked out before the percentage branch below rewrites ColumnDiscAmt. A rule
-            // that taxes after discount therefore uses the amount the cell already held.
+            // that taxes after discount uses the amount from the percentage when one is set.
+            if (Perdisc != 0)
+                DiscAmt = (prt) * (Perdisc / 100);
             decimal TaxAmt = taxcal(SRate, MRP, PRate, StkRt, Rt1, Rt2, TrnRt, Qnty, TotQty, DiscAmt, txid, txbfdis, ltexin, StType, saltype);
             DGV_PurOrd.Rows[indx].Cells["ColumnTaxAmt"].Value = TaxAmt.ToString();
 
