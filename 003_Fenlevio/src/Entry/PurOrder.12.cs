@@ -69,10 +69,11 @@ namespace Fenlevio.Entry
                 // The expiry cell is read as "MM/YY": the month goes first and the century is
                 // taken from the current year, so "07/26" becomes 01/07/2026 when the current year
                 // starts with "20". Any other shape (no slash, or non-numeric parts) fails to
-                // parse below, or throws before the try when the split yields a single part.
-                string todt = D + "/" + ds[0] + "/" + Y.Substring(0, 2) + ds[1];
+                // build or parse inside the try below.
+                string todt;
                 try
                 {
+                    todt = D + "/" + ds[0] + "/" + Y.Substring(0, 2) + ds[1];
                     dt = Convert.ToDateTime(todt, enUS);
                 }
                 catch
@@ -414,7 +415,7 @@ namespace Fenlevio.Entry
                     SelRowIndex = 0;
                 }
                 // With an empty grid the Up and Down branches leave the selection alone. The
-                // PageUp and PageDown branches have no such guard.
+                // PageUp and PageDown branches are not entered.
                 if (SelRowIndex < DgvParty.Rows.Count)
                 {
                     DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
@@ -449,7 +450,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageUp)
+            else if (e.KeyCode == Keys.PageUp && DgvParty.Rows.Count > 0)
             {
 
                 // PageUp moves ten rows but never goes below row 0.
@@ -471,7 +472,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageDown)
+            else if (e.KeyCode == Keys.PageDown && DgvParty.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvParty.Rows.Count)
@@ -564,7 +565,8 @@ namespace Fenlevio.Entry
                     // characters drops both the backspace and the character before it.
                     if (e.KeyChar == 8 && gbstr.Length > 1)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("''", "'");
+                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
                     }
                     DataTable dt1;
                     SqlDataAdapter da1;
