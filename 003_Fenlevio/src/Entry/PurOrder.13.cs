@@ -60,9 +60,9 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[index].Cells["Name"].Value.ToString();
                             txtAddress.Text = DgvParty.Rows[index].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[index].Cells["Address2"].Value.ToString();
                             txtTownCity.Text = DgvParty.Rows[index].Cells["Town"].Value.ToString();
-                            // In this branch the ID field is built as Pan/Lic/Tin, while the other
-                            // paths build Tin/Pan/Lic.
-                            txtTinPanLi.Text = DgvParty.Rows[index].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[index].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[index].Cells["Tin"].Value.ToString();
+                            // In this branch the ID field is built as Tin/Pan/Lic, like the other
+                            // paths.
+                            txtTinPanLi.Text = DgvParty.Rows[index].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[index].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[index].Cells["Lic"].Value.ToString();
                         }
 
                         txtPartyName.SelectionStart = 0;
@@ -146,13 +146,12 @@ namespace Fenlevio.Entry
              decimal grtot = 0;
              for (int i = 0; i < DGV_PurOrd.Rows.Count; i++)
              {
-                 decimal prate = 1;
+                 decimal prate = 0;
                  decimal qty = 0;
                  decimal dpr = 0;
                  decimal totamt = 0;
                  decimal taxtotal = 0;
-                 // A zero or empty rate leaves prate at 1, so such a line is priced as if each
-                 // unit cost 1 rather than 0.
+                 // A zero or empty rate leaves prate at 0, so such a line is priced at 0.
                  if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value) != 0)
                  {
                      prate = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value);
@@ -358,7 +357,7 @@ namespace Fenlevio.Entry
 
             DataView dv = new DataView(QblDs.Tables["OrderFind"]);
             // Quotes are doubled so typed text cannot break the RowFilter expression.
-            string findText = (find ?? "").Replace("'", "''");
+            string findText = LikeText((find ?? "").Replace("'", "''"));
             // Text matches the start of number, name, town or sale type, but matches anywhere in
             // the amount, so "50" finds 150.00 and 2500.
             dv.RowFilter = "OrdNo like '" + findText + "%'" + " or " + "name like '" + findText + "%'" + " or " + "Town like '" + findText + "%'" + " or " + "cacr like '" + findText + "%'" + " or " + "Convert([OrdAmt],System.String) like '%" + findText + "%'";
@@ -446,6 +445,23 @@ namespace Fenlevio.Entry
             // Null becomes an empty string through Convert.ToString, and each quote is doubled for
             // use inside a SQL string literal.
             return Convert.ToString(value).Replace("'", "''");
+        }
+        private static string LikeText(string value)
+        {
+            // Wildcard and bracket characters are wrapped in brackets so they match literally.
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
         }
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
