@@ -8,6 +8,8 @@ namespace Fenlevio.Entry
 {
     public partial class PurOrder : Form
     {
+        private bool partySaveSucceeded;
+
         /// <summary>
         /// The button caption doubles as the mode flag. "&amp;Edit" with a party chosen opens the
         /// supplier panel for editing, and any other caption saves the panel's contents and closes
@@ -56,6 +58,10 @@ namespace Fenlevio.Entry
                 // Reached both from "Save&Exit" and from "&Edit" with an empty party name. In both
                 // cases SaveParty runs with the current FlgParty.
                 SaveParty(index1);
+                if (!partySaveSucceeded)
+                {
+                    return;
+                }
                 this.btnEditParty.Text = "&Edit";
                 this.PanelPart.Visible = false;
                 this.PanelParty.Visible = false;
@@ -90,6 +96,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveParty(int index)
         {
+            partySaveSucceeded = false;
 
             string supname = GlobalClass.ReplaceText(txtSuplName.Text.ToString());
 
@@ -187,6 +194,7 @@ namespace Fenlevio.Entry
                 // Leaves the form in update mode, so further saves edit this supplier until
                 // ClearParty runs.
                 FlgParty = 0;
+                partySaveSucceeded = true;
             }
         }
 
