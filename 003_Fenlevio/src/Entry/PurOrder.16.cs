@@ -184,9 +184,10 @@ namespace Fenlevio.Entry
 
 
 
-                    // The tax id is read again here without the null check above. A non-empty cell
-                    // is needed at this point.
-                    ptaxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    // The tax id is read again here with the same null check as above. An empty
+                    // cell leaves it at 0.
+                    if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value != null)
+                        ptaxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
 
 
                     decimal tAmount = new decimal(0);
