@@ -49,7 +49,7 @@ namespace Fenlevio.Entry
                     {
                         #region 1.to take ordermast fields and store to string
 
-                        string cmdText1 = "select LocIde,sysno,OrdId,ToId,cacr,ltincl,name,addr1,addr2,town,mobile,tin,licno,slm_id,fn_sysid,OrdNo,strftime('%m/%d/%Y',OrdDt) as OrdDt,OrdAmt,Doc,OrdDwn,OrdDel,discper,Brnid,Usrid,Acyear,Delflg,vctype from OrderMast where vctype=5";
+                        string cmdText1 = "select LocIde,sysno,OrdId,ToId,cacr,ltincl,name,addr1,addr2,town,mobile,tin,licno,slm_id,fn_sysid,OrdNo,convert(varchar(10),OrdDt,101) as OrdDt,OrdAmt,Doc,OrdDwn,OrdDel,discper,Brnid,Usrid,Acyear,Delflg,vctype from OrderMast where vctype=5";
                         SqlDataAdapter datAdap = new SqlDataAdapter(cmdText1, GlobalClassSqlSev.Sqlcon);
                         DataTable tblordermast = new DataTable();
                         datAdap.Fill(tblordermast);
@@ -73,10 +73,10 @@ namespace Fenlevio.Entry
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("ToId")].ToString().Trim()  + "','" +
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("cacr")].ToString().Trim()    + "','" +
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("ltincl")].ToString().Trim()  + "','" +
-                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("name")].ToString().Trim()    + "','" +
-                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("addr1")].ToString().Trim()   + "','" +
-                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("addr2")].ToString().Trim()   + "','" +
-                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("town")].ToString().Trim()     + "','" +
+                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("name")].ToString().Trim().Replace("'", "''")    + "','" +
+                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("addr1")].ToString().Trim().Replace("'", "''")   + "','" +
+                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("addr2")].ToString().Trim().Replace("'", "''")   + "','" +
+                                tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("town")].ToString().Trim().Replace("'", "''")     + "','" +
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("mobile")].ToString().Trim()   + "','" +
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("tin")].ToString().Trim()      + "','" +
                                 tblordermast.Rows[j].ItemArray[tblordermast.Columns.IndexOf("licno")].ToString().Trim()    + "','" +
@@ -134,7 +134,7 @@ namespace Fenlevio.Entry
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("spldisamt")].ToString().Trim() + "','" +
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("amt")].ToString().Trim() + "','" +
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("taxid")].ToString().Trim() + "','" +
-                            ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("remarks")].ToString().Trim() + "','" +
+                            ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("remarks")].ToString().Trim().Replace("'", "''") + "','" +
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("fn_sysid")].ToString().Trim() + "','" +
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("txbfdis")].ToString().Trim() + "','" +
                             ordtran.Rows[i].ItemArray[ordtran.Columns.IndexOf("slmid")].ToString().Trim() + "','" +
@@ -240,11 +240,14 @@ namespace Fenlevio.Entry
 
                         #endregion
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         myfile.Close();
 
                         GlobalClass.DeleteAFW(LocalFile, ServerRtnFile, ZipFileName);
+
+                        this.Invoke(new MyDelegate(ProgFrmClose));
+                        MessageBox.Show(ex.Message + "\nData Uploading Error", "Error Message");
 
                     }
         }
