@@ -83,11 +83,11 @@ namespace Fenlevio.Entry
 
                 // A zero or blank rate keeps the default of 0, so a line with both retrate and
                 // ActualRt at zero counts as matching and falls into the RateVar colouring.
-                if (Convert.ToDouble(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("retrate")].ToString()) != 0)
+                if (Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("retrate")].ToString() != "" && Convert.ToDouble(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("retrate")].ToString()) != 0)
                 {
                     SelectedRate = Convert.ToDecimal(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("retrate")].ToString());
                 }
-                if (Convert.ToDouble(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("ActualRt")].ToString()) != 0)
+                if (Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("ActualRt")].ToString() != "" && Convert.ToDouble(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("ActualRt")].ToString()) != 0)
                 {
                     ActualRate = Convert.ToDecimal(Dtbl.Rows[i].ItemArray[Dtbl.Columns.IndexOf("ActualRt")].ToString());
                 }
@@ -232,7 +232,8 @@ namespace Fenlevio.Entry
                     }
                     // If the product has no purchase row for this branch, the exception is
                     // swallowed and ColumnTaxid and ColumnTaxType stay empty; the TaxDt lookup
-                    // below then finds no row, and dr[0] throws.
+                    // below then finds no row, and the half-filled row is removed and the line
+                    // is not copied.
                     try
                     {
                         DataRow[] dProd = GlobalDataTable.ProductPurchase.Select("sysprd = '" + DGVOrdPend.Rows[i].Cells["ColPrdid"].Value.ToString() + "' and brnid='" + GlobalClass.GlobalBrID + "'");
@@ -245,6 +246,11 @@ namespace Fenlevio.Entry
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnDiscp"].Value = DGVOrdPend.Rows[i].Cells["ColDisc"].Value.ToString();
                     DataRow[] dr;
                     dr = GlobalDataTable.TaxDt.Select("taxid = '" + DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnTaxid"].Value + "'");
+                    if (dr.Length == 0)
+                    {
+                        DGV_PurOrd.Rows.RemoveAt(DGV_PurOrd.Rows.Count - 1);
+                        continue;
+                    }
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxRt"].Value = dr[0]["taxrt"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxOnQty"].Value = dr[0]["txonqty"].ToString();
                     DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColTxOnRt"].Value = dr[0]["txonrt"].ToString();
