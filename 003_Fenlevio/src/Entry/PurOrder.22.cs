@@ -55,6 +55,10 @@ namespace Fenlevio.Entry
                 // Upper casing applies only while this editing control serves these three columns.
                 txt.CharacterCasing = CharacterCasing.Upper;
             }
+            else if (e.Control is TextBox)
+            {
+                ((TextBox)e.Control).CharacterCasing = CharacterCasing.Normal;
+            }
         }
 
         private void btnOrderFile_Click(object sender, EventArgs e)
