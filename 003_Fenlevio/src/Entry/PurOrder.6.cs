@@ -20,7 +20,7 @@ using DevComponents.DotNetBar.Controls;
             private void saveToolStripMenuItem_Click(object sender, EventArgs e)
             {
                 String SqlStr = "";
-                int i = 0, j = 0, m = 0;
+                int i = 0, j = 0, m = -1;
                 String FilterStr = "";
                 int ColxSize = 0;
                 SqlCommand cmd = new SqlCommand();
@@ -38,9 +38,8 @@ using DevComponents.DotNetBar.Controls;
                         // Once j passes the last checked index, this line throws and the catch
                         // leaves m and FilterStr at their previous values. Because m is then less
                         // than i, all remaining items take the hide branch. When nothing is
-                        // checked, the first read throws with m still 0 and FilterStr empty. Item
-                        // 0 then enters this branch, matches no case, and both its column and its
-                        // config row stay as they were.
+                        // checked, the first read throws with m still -1, so no item matches it
+                        // and every item, item 0 included, takes the hide branch.
                         m = chklPrdLis.CheckedIndices[j];
                         FilterStr = chklPrdLis.Items[chklPrdLis.CheckedIndices[j]].ToString();
                     }
