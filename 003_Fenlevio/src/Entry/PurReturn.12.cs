@@ -217,6 +217,10 @@ namespace Fenlevio.Entry
 
         private void txtPartyName_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvParty.Rows.Count == 0 && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown))
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -284,8 +288,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageDown)
             {
-                // PageDown can move past the end and is then clamped to the last row. With an
-                // empty party grid this gives -1 and the index lookup fails.
+                // PageDown can move past the end and is then clamped to the last row. An empty
+                // party grid returns early above.
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvParty.Rows.Count)
                 {
@@ -426,8 +430,8 @@ namespace Fenlevio.Entry
 
 
                             txtTownCity.Text = result[0]["Town"].ToString();
-                            // The order here is Tin/Pan/Lic, while the grid branch below builds
-                            // Pan/Lic/Tin.
+                            // The order here is Tin/Pan/Lic, and the grid branch below builds
+                            // the same order.
                             txtTinPanLi.Text = result[0]["Tin"].ToString() + "/" + result[0]["Pan"].ToString() + "/" + result[0]["Lic"].ToString();
 
                         }
@@ -444,7 +448,7 @@ namespace Fenlevio.Entry
 
 
                             txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                            txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                            txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
 
                         }
 
@@ -459,8 +463,8 @@ namespace Fenlevio.Entry
                 catch
                 {
                     // If reading the grid fails, the fill-in is tried again from the master table
-                    // using the current party id. Any second failure is ignored and the fields
-                    // stay partly cleared.
+                    // using the current party id. Any second failure reopens the party list so
+                    // a party can be chosen again.
                     try
                     {
                         DataTable dtmastpm = FMasterPurchase;
@@ -486,6 +490,7 @@ namespace Fenlevio.Entry
                     }
                     catch
                     {
+                        showPartyPanel();
                     }
                 }
 
@@ -562,9 +567,9 @@ namespace Fenlevio.Entry
             decimal grossTotal = 0;
             for (int row = 0; row < DGV_Purchase.Rows.Count; row++)
             {
-                // The rate defaults to 1 when the cell reads as zero, so a row with a blank rate
-                // is still charged at qty × 1 rather than 0.
-                decimal rate = 1;
+                // The rate defaults to 0 when the cell reads as zero, so a row with a blank rate
+                // is charged nothing.
+                decimal rate = 0;
                 decimal qty = 0;
                 decimal itemDisc = 0;
                 decimal amount = 0;
@@ -666,7 +671,7 @@ namespace Fenlevio.Entry
             adapter.Fill(dtInv);
             DGV_Invoice.DataSource = null;
             DataView view = new DataView(dtInv);
-            string findText = txtFind.Text.Trim().Replace("'", "''");
+            string findText = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
             // The filter matches from the start of the text in any of the five listed columns, so
             // typing a date prefix, bill number, name or town all narrow the list. The single
             // quotes were doubled above so they stay inside the filter literal.
@@ -691,6 +696,19 @@ namespace Fenlevio.Entry
                 found = true;
             }
             return found;
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
     }
