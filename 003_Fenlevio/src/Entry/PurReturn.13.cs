@@ -237,6 +237,10 @@ namespace Fenlevio.Entry
                     {
                         tax = Convert.ToInt32(rows.Cells["ColumnTaxid"].Value);
                     }
+                    else
+                    {
+                        continue;
+                    }
                     if (rows.Cells["ColumnTaxid"].Value.ToString().Equals(tax.ToString()))
                     {
                         decimal prodamt = 0;
