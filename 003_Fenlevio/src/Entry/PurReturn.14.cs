@@ -29,7 +29,7 @@ namespace Fenlevio.Entry
                 {
                     v_cTaxid = Convert.ToInt32(row.Cells["ColumnTaxid"].Value);
                 }
-                if (row.Cells["ColumnTaxid"].Value.ToString().Equals(v_cTaxid.ToString()))
+                if (row.Cells["ColumnTaxid"].Value != null && row.Cells["ColumnTaxid"].Value.ToString().Equals(v_cTaxid.ToString()))
                 {
                     decimal v_total, v_taxAmt, v_mrp, v_qnty, v_free, taxOnRt;
                     v_total = 0;
@@ -151,6 +151,7 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(0);
+                if (!partySaved) return;
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
@@ -164,8 +165,9 @@ namespace Fenlevio.Entry
         #region Method For Edit Party
         private void btnEditParty_Click(object sender, EventArgs e)
         {
-            if (btnEditParty.Text == "&Edit" && txtPartyName.Text != "")
+            if (btnEditParty.Text == "&Edit")
             {
+                if (txtPartyName.Text == "") return;
                 FlgParty = 0;
                 if (DgvParty.CurrentRow.Selected)
                 {
@@ -197,6 +199,7 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(index1);
+                if (!partySaved) return;
                 btnEditParty.Text = "&Edit";
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
@@ -220,8 +223,10 @@ namespace Fenlevio.Entry
             FlgParty = 1;
         }
         #region Method For Save Party
+        private bool partySaved;
         private void SaveParty(int index)
         {
+            partySaved = false;
             string name = GlobalClass.ReplaceText(txtSuplName.Text.ToString());
             if (name == "")
             {
@@ -285,6 +290,7 @@ namespace Fenlevio.Entry
                 SelRowIndex = 0;
                 txtBillNo.Focus();
                 FlgParty = 0;
+                partySaved = true;
 
             }
         }
