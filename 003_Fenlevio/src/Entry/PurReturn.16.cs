@@ -118,7 +118,9 @@ namespace Fenlevio.Entry
                 // New-row entry is switched off once editing starts, so the user cannot add size
                 // lines by hand.
                 DGV_SizeD.AllowUserToAddRows = false;
-                if (e.ColumnIndex >= 7 || e.ColumnIndex <= 13)
+                // Only edits from the purchase rate (column 2) to the mark (column 13) recalculate
+                // the line; the type and size columns and the hidden ones after the mark do not.
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal aRt = 0;
                     decimal SRt = 0;
@@ -185,7 +187,8 @@ namespace Fenlevio.Entry
                     {
                         DiscAmt = Convert.ToDecimal(DGV_SizeD.CurrentRow.Cells["ColumnDiscAmt3"].Value);
                     }
-                    StkNo = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value != null)
+                        StkNo = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
 
                     var mNetqnty = 0M;
                     // Net amount is the purchase rate times the paid quantity. For example, a rate
