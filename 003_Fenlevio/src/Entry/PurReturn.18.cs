@@ -107,7 +107,7 @@ namespace Fenlevio.Entry
         private void CheckInvTran()
         {
             // Any exception thrown outside the inner blocks, such as a failed number conversion,
-            // ends the whole pass silently. Lines handled before the failing one stay written, and
+            // ends the whole pass and is passed on to the caller. Lines handled before the failing one stay written, and
             // the failing line and all later lines are left untouched.
             try
             {
@@ -613,7 +613,7 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch { }
+            catch { throw; }
         }
     }
 }
