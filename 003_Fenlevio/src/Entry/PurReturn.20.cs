@@ -33,8 +33,9 @@ namespace Fenlevio.Entry
             DataView dv = new DataView(dtInvFill);
             // Each search term is matched as a prefix against date, system number, bill number,
             // name and town. Single quotes are doubled so that a name like O'Neil stays inside the
-            // filter literal.
-            dv.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim().Replace("'", "''") + "%' or [System No] like '" + txtFind.Text.Trim().Replace("'", "''") + "%' or BillNo like '" + txtFind.Text.Trim().Replace("'", "''") + "%' or Name like '" + txtFind.Text.Trim().Replace("'", "''") + "%' or Town like '" + txtFind.Text.Trim().Replace("'", "''") + "%'";
+            // filter literal, and pattern characters are bracketed so they match literally.
+            string findText = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
+            dv.RowFilter = "[Bill Date] like '" + findText + "%' or [System No] like '" + findText + "%' or BillNo like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%'";
             DGV_Invoice.DataSource = dv;
             // The column layout is applied only when rows match. These columns come from the bound
             // view, so with no rows the layout is skipped.
@@ -71,7 +72,7 @@ namespace Fenlevio.Entry
             {
                 // These characters are special inside a RowFilter LIKE pattern, so they are
                 // swallowed before they reach gbstr.
-                if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%')
+                if (e.KeyChar == '[' || e.KeyChar == ']' || e.KeyChar == '%' || e.KeyChar == '*')
                 {
                     e.Handled = true;
                     return;
@@ -122,10 +123,9 @@ namespace Fenlevio.Entry
                 {
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     dv.Sort = "barcode";
-                    // AND binds tighter than OR here. The nonzero-id condition therefore applies
-                    // only to the barcode branch, and mrp or batchno matches pass regardless of
-                    // it.
-                    dv.RowFilter = "mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%' or barcode like '" + gbstr.Replace("'", "''") + "%' and (Convert([bfn_sysid],System.Int64)<>'0' and Convert([bsysno],System.Int64)<>'0')";
+                    // The prefix branches are grouped, so the nonzero-id condition applies to
+                    // mrp, batchno and barcode matches alike.
+                    dv.RowFilter = "(mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%' or barcode like '" + gbstr.Replace("'", "''") + "%') and (Convert([bfn_sysid],System.Int64)<>'0' and Convert([bsysno],System.Int64)<>'0')";
                     if (dv.Count == 0)
                     {
                         gbstr = gbstr.Substring(0, gbstr.Length - 1);
