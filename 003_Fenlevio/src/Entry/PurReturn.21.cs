@@ -192,6 +192,7 @@ namespace Fenlevio.Entry
                                 // The retail rate is marked pink when it is below the purchase
                                 // rate. It is also marked when it exceeds an MRP that has been
                                 // entered. An MRP of 0 is ignored for the upper bound.
+                                reRate = Convert.ToDouble(DGV_PurRet.Rows[RIndex].Cells["ColumnReRate1"].Value);
                                 if (reRate < pRate || (Remrp != 0 && Remrp < reRate))
                                 {
                                     DGV_PurRet.Rows[RIndex].Cells["ColumnReRate1"].Style.BackColor = Color.LightPink;
@@ -220,7 +221,10 @@ namespace Fenlevio.Entry
                             // next row.
                             if (DGV_PurRet.Columns["ColumnTotal1"].Index == CIndex)
                             {
-                                RIndex = RIndex + 1;
+                                if (RIndex + 1 < DGV_PurRet.Rows.Count)
+                                {
+                                    RIndex = RIndex + 1;
+                                }
                                 CIndex = DGV_PurRet.Columns["ColumnPrdName1"].Index;
                             }
                             else
