@@ -295,7 +295,7 @@ namespace Fenlevio.Entry
                                     // The insert runs through a data adapter's select command and
                                     // Fill. The insert returns no rows, so ds stays empty.
                                     sda = new SqlDataAdapter(cmdText, GlobalClassSqlSev.Sqlcon);
-                                    sda.SelectCommand.Parameters.AddWithValue("@sysno", SqlValue(locIdeGlobal));
+                                    sda.SelectCommand.Parameters.AddWithValue("@sysno", sysnoGlobal);
                                     sda.SelectCommand.Parameters.AddWithValue("@batchid", colBatchId1);
                                     sda.SelectCommand.Parameters.AddWithValue("@batchno", SqlValue(stockType));
                                     sda.SelectCommand.Parameters.AddWithValue("@qty", ColumnQty);
