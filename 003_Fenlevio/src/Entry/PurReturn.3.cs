@@ -156,7 +156,7 @@ namespace Fenlevio.Entry
 			string Add2;
 			Add = this.txtAddress.Text.Split('/');
 			Add1 = Add[0];
-			Add2 = Add[1];
+			Add2 = Add.Length > 1 ? Add[1] : "";
 			string[] Town;
 			string town;
 			Town = this.txtTownCity.Text.Split('/');
@@ -166,7 +166,7 @@ namespace Fenlevio.Entry
 			string Pan;
 			TIN = this.txtTinPanLi.Text.Split('/');
 			TinNo = TIN[0];
-			Pan = TIN[2];
+			Pan = TIN.Length > 2 ? TIN[2] : "";
 			string tranId = "0";
 			if (this.cmbTransAc.SelectedValue != null)
 			{
