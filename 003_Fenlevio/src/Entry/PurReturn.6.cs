@@ -30,14 +30,14 @@ namespace Fenlevio.Entry
             string Tinfno = mobile;
             string[] lstadres = txtAddress.Text.Split('/');
             string add1 = lstadres[0];
-            string add2 = lstadres[1];
+            string add2 = lstadres.Length > 1 ? lstadres[1] : "";
             string[] lstTractType = txtTownCity.Text.Split('/');
             string TownName = lstTractType[0];
 
 
             string[] MobTinNo = txtTinPanLi.Text.Split('/');
             string Mob = MobTinNo[0];
-            string Tin = MobTinNo[2];
+            string Tin = MobTinNo.Length > 2 ? MobTinNo[2] : "";
            
             int jFundCrNote = GCrNoteId;
             int jFundDrNote = GDrNoteId;
@@ -78,10 +78,15 @@ namespace Fenlevio.Entry
             sqlCommand0.Parameters.AddWithValue("@invdt", dt0 ?? "");
             sqlCommand0.Parameters.AddWithValue("@usrdt", dt00 ?? "");
             sqlCommand0.Parameters.AddWithValue("@chdt", dt00 ?? "");
+            SqlTransaction tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
+            sqlCommand0.Transaction = tran;
             object o1 = sqlCommand0.ExecuteScalar();
             sysnoGlobal = Convert.ToInt32(o1.ToString());
             string cmdStr00 = "update sysinfo set vchcounter='" + int4 + "' where  brnid='" + GlobalClass.GlobalBrID + "' and vchname='PURCHRETURN' and acyear='" + GlobalClass.GlobalAcYear + "' ";
             SqlCommand sqlCommand00 = new SqlCommand(cmdStr00, GlobalClassSqlSev.Sqlcon);
+            sqlCommand00.Transaction = tran;
 
             sqlCommand00.ExecuteNonQuery();
             int bcount = 0;
@@ -260,6 +265,7 @@ namespace Fenlevio.Entry
                         string cmdStr4 = "Insert into invtran(sysno,BatchId,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,saltax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,unitId,chldt,usrdt) values " +
                               "(@sysno,@BatchId,@batchno,@qty,@free,@retrate,@prate,@stkrate,@trnrate,@mrp,@disper,@rq,@disamnt,@amt,@stype,@taxid,@fn_sysid,@saltax,@Usrid,@brnid,@slno,@expmnth,@remarks,@sqper,@rate1,@rate2,@unitId,@chldt,@usrdt)";
                         SqlCommand sqlCommand4 = new SqlCommand(cmdStr4, GlobalClassSqlSev.Sqlcon);
+                        sqlCommand4.Transaction = tran;
                         sqlCommand4.Parameters.AddWithValue("@sysno", sysnoGlobal);
                         sqlCommand4.Parameters.AddWithValue("@BatchId", Batchid);
                         sqlCommand4.Parameters.AddWithValue("@batchno", Expmth ?? "");
@@ -292,6 +298,13 @@ namespace Fenlevio.Entry
                         sqlCommand4.ExecuteNonQuery();
                     }
                 }
+            }
+            tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
             }
         }
         private void instD(int Brnid, string currDt, string invdt)
