@@ -278,8 +278,9 @@ namespace Fenlevio.Entry
                     SelRowIndex = 0;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -476,8 +477,11 @@ namespace Fenlevio.Entry
                 txtCompany.Focus();
                 flgCom = 0;
             }
-            catch
+            catch (Exception ex)
             {
+                PanelCompany.Visible = false;
+                PanelStkTop.Enabled = true;
+                MessageBox.Show(ex.Message, "message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
