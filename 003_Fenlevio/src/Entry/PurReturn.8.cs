@@ -438,11 +438,12 @@ namespace Fenlevio.Entry
             decimal BillDiscount;
             BillDiscount = Convert.ToDecimal(txtDiscp.Value);
 
-            // With no line discount, the total is gross plus tax less the computed discount, and
-            // that discount is 0 here. The bill discount is not applied on this path.
+            // With no line discount, the bill percentage comes off the gross value and the tax is
+            // added on top. The line discount amount is 0 here.
             if (Disc == 0)
             {
-                DGV_Pur.Rows[indx].Cells["ColumnTotal" + x].Value = discAmt + (taxamt - TxDis);
+                DGV_Pur.Rows[indx].Cells["ColumnTotal" + x].Value = discAmt - (discAmt * (BillDiscount / 100)) + taxamt;
+                DGV_Pur.Rows[indx].Cells["ColumnDiscAmt" + x].Value = TxDis;
             }
             else
             {
@@ -570,9 +571,9 @@ namespace Fenlevio.Entry
                     // Decimal division keeps 100/(100+rate) exact enough here. The rate is a
                     // percentage, such as 18 for 18%.
                     if (ltexin == 0)
-                        eff = calamt - (calamt * (100 / (100 + rate)));
+                        eff += calamt - (calamt * (100 / (100 + rate)));
                     else
-                        eff = calamt * (rate / 100);
+                        eff += calamt * (rate / 100);
 
                 }
 
