@@ -404,7 +404,7 @@ namespace Fenlevio.Entry
                              + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                              + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                             + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                            + "invmaster.brnid in(" + BrnidG + ")  and  invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate)  and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                            + "invmaster.brnid in(" + BrnidG + ")  and  invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                 + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                 + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                 + "	and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -513,7 +513,7 @@ namespace Fenlevio.Entry
                              + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                              + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                             + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                            + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                            + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno in ( select sysno from invmaster where vehno=@FindInvno and invno=@BillNo and invdt=@InvDate) and invmaster.sysno=invtran.chladjsysid and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                 + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                 + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                 + "	and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -687,7 +687,7 @@ namespace Fenlevio.Entry
                                 + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                                 + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
                                + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,stktype where "
-                               + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno=@Sysno and invmaster.sysno=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
+                               + "invmaster.brnid in(" + BrnidG + ")  and invmaster.sysno=@Sysno1 and invmaster.sysno=invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and "
                                    + "stkgroup.stkgrpid = stockinfo.stkgrpid"
                                    + "	and mfgmast.mfgid = stockinfo.mfgid and company.brnid = invmaster.brnid"
                                    + "	and stktype = stype and taxmast.taxid = invtran.taxid";
@@ -745,7 +745,7 @@ namespace Fenlevio.Entry
                                 + ",comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,"
                                 + "stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd,sys, invtran.stkrate,invtran.trnrate, invtran.rate1,invtran.rate2,"
                                 + "invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt,invmaster.mobile from "
-                               + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,(select * from stktype group by stktype) as sktyp where "
+                               + "invmaster,invtran,batchinfo,stockinfo,taxmast,stkgroup,mfgmast,company,(select * from stktype group by stktype) as sktyp where company.brnid = invmaster.brnid and "
                                + " invmaster.sysno in ( select sysno from invmaster where invtran.sysno=invmaster.sysno and  batchinfo.batchid=invtran.batchid and "
                                + " stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid"
                                + " and  invtran.taxid= stkgroup.staxid"
@@ -797,10 +797,9 @@ namespace Fenlevio.Entry
             prm.AddWithValue("@CompanyName", PrintParamValue(GlobalClass.CompanyName));
             prm.AddWithValue("@CompPrintAddr", PrintParamValue(GlobalClass.CompPrintAddr));
             prm.AddWithValue("@CompanyTown", PrintParamValue(GlobalClass.CompanyTown));
-            // @Sysno and @Sysno1 are both always bound. First-group queries and the
-            // decimal-quantity unmerged non-sale-type-2, non-BOSlno query use @Sysno. The other unmerged queries in the
-            // else-group use @Sysno1. Branches that read @Sysno1 can run with sysnoGlobal equal to
-            // "0".
+            // @Sysno and @Sysno1 are both always bound. First-group queries use @Sysno. The
+            // unmerged queries in the else-group use @Sysno1. Branches that read @Sysno1 can run
+            // with sysnoGlobal equal to "0".
             prm.AddWithValue("@Sysno", PrintParamValue(sysnoGlobal));
             prm.AddWithValue("@Sysno1", PrintParamValue(sysnoGlobal1));
             prm.AddWithValue("@AcYear", PrintParamValue(GlobalClass.GlobalAcYear));
