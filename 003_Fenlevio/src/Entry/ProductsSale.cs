@@ -593,7 +593,7 @@ namespace Fenlevio.Entry
 
             // This is a prefix match on the manufacturer name, unlike the product search, which
             // matches anywhere in the text.
-            dvmfg.RowFilter = "Mfgname like '" + txtMfgSrch.Text + "%'";
+            dvmfg.RowFilter = "Mfgname like '" + txtMfgSrch.Text.Replace("'", "''") + "%'";
             dgvMfg.DataSource = dvmfg;
 
         }
