@@ -369,6 +369,32 @@ namespace Fenlevio.Tests
             PosReceive(pos, 100);
             Assert.Equal("80 8.57", string.Join(",", Rows("select top 1 invamt, saletax from invmaster where vctype = 2 and waybilno = 'POS' order by sysno desc")
                 .Select().Select(r => Dec(r["invamt"]).ToString("0.##") + " " + Dec(r["saletax"]).ToString("0.##"))));
+            // Found again and printed, the challan carries the company's own name and only its own line: in the bill order by
+            // serial number, in whole and in decimal quantities, and in another bill order.
+            object challan = Session.Scalar("select top 1 sysno from invmaster where vctype = 2 and waybilno = 'POS' order by sysno desc");
+            Session.Call(pos, "Findtab_Click", pos, EventArgs.Empty);
+            var found = (DataGridView)Session.Field(pos, "DGV_Find");
+            int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["sysno"].Value.ToString() == challan.ToString()).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
+            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            var slno = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClassQbills").GetField("GlobalBOSlno");
+            var decimals = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClass").GetField("PosQntyDecial");
+            foreach (var mode in new[] { Tuple.Create("Y", false), Tuple.Create("Y", true), Tuple.Create("N", false) })
+            {
+                object oldSlno = slno.GetValue(null), oldDecimals = decimals.GetValue(null);
+                slno.SetValue(null, mode.Item1); decimals.SetValue(null, mode.Item2);
+                try
+                {
+                    Session.Ui(() => ((DataSet)Session.Field(pos, "QblDs")).Tables["SaleBill"].Rows.Clear());
+                    Session.Call(pos, "SbillPrint", "");
+                }
+                finally
+                {
+                    slno.SetValue(null, oldSlno); decimals.SetValue(null, oldDecimals);
+                }
+                Assert.Equal(new[] { Session.Company + " PARACIP 500" }, Session.Ui(() => ((DataView)Session.Field(pos, "DvPrint")).Cast<DataRowView>()
+                    .Select(r => r["company"] + " " + r["prdname"]).ToArray()));
+            }
 
             // The card goes to the payment terminal (Jio Money on the bill's menu), which declines it.
             Session.Call(pos, "cmJioMoney_Click");
