@@ -516,8 +516,7 @@ namespace Fenlevio.Entry
             decimal cramt = new decimal(0);
             decimal cacr = new decimal(0);
             // The "CASH IN HAND" match is on the display name, not the sysid. If the name differs
-            // by case or spacing, r is empty, and the insert branch below then fails when it reads
-            // r[0].
+            // by spacing, r is empty, and the insert branch below then posts no bank id.
             DataRow[] r = dtbl.Select("fname = 'CASH IN HAND'");
             string billno = GlobalClass.GetBillNo(9);
             string voucherno = InvNo;
@@ -545,7 +544,7 @@ namespace Fenlevio.Entry
                 // it goes into cacr. Both statements take their value from the same @cramt
                 // parameter.
                 sql = ((r.Length <= 0 || !(r[0]["grpid"].ToString() == "1")) ? "insert into Fintran (fn_sysid,Brnid,vctype,fdate,bildt,duedt,remarks,sys,VoucherNo,Acyear,Usrid,cacr ,disamnt,Bankid,slmid) values (@fn_sysid,@brnid,9,@fdate,@fdate,@fdate,@nar,@billno,@voucherno,@acyear,@usrid,@cramt,@disamnt,@bankid,@slmid);" : "insert into Fintran (fn_sysid,Brnid,vctype,fdate,bildt,duedt,remarks,sys,voucherno,Acyear,Usrid,cramt ,disamnt,Bankid,slmid) values (@fn_sysid,@brnid,9,@fdate,@fdate,@fdate,@nar,@billno,@voucherno,@acyear,@usrid,@cramt,@disamnt,@bankid,@slmid);");
-                command.Parameters.AddWithValue("@bankid", r[0]["fn_sysid"].ToString());
+                command.Parameters.AddWithValue("@bankid", r.Length > 0 ? (object)r[0]["fn_sysid"].ToString() : DBNull.Value);
                 // The counter increment is batched into the same command text, so it runs only
                 // when a new voucher is inserted and never on the update path.
                 sql = sql + "update sysinfo set vchcounter=vchcounter+1 where brnid=@brnid and Vchtype=9 and acyear=@acyear;";
