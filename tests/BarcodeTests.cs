@@ -143,6 +143,13 @@ namespace Fenlevio.Tests
             TypeKeys(Session.Field(pos, "txtBarcdPrd"), Session.Scalar("select barcode from batchinfo where batchid = @p0", other) + "\r");
             var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
             Assert.Equal(new[] { batch + " 2", other + " 1" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ColBatchID"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            // Down in the batch list's search box, whose text matches no batch, leaves the empty list as it is (it moved
+            // past the list's end and indexed a row that is not there).
+            Session.Ui(() => ((Control)Session.Field(pos, "txtBarcdPrd")).Focus());
+            TypeKeys(Session.Field(pos, "txtBarcdPrd"), "PARACE\r");
+            Session.Set(pos, "txtBatch", "ZZ");
+            Session.Call(Session.Field(pos, "txtBatch"), "OnKeyDown", new KeyEventArgs(Keys.Down));
+            Assert.Equal(0, Session.Ui(() => ((DataGridView)Session.Field(pos, "DGV_Batch")).Rows.Count));
             Session.Close(pos);
         }
 
