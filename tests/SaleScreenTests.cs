@@ -121,6 +121,14 @@ namespace Fenlevio.Tests
         public void BarcodeInvoiceSavesFromF4OrItsSavePanelByTheAmountReceived()
         {
             SaleTests.Masters();
+            // A product hidden in Product Information (its Hide ticked), with a product code of its own.
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtPrd", "QXHIDE 5"); SaleTests.Put(prd, "txtPack", "10 TAB"); SaleTests.Put(prd, "txtHSNCode", "3004"); SaleTests.Put(prd, "txtUBarcode", "QX77");
+            SaleTests.Put(prd, "CmbMFName", "SL PHARMA"); SaleTests.Put(prd, "CmbGrpName", "SL MEDICINE");
+            SaleTests.Put(prd, "numPRate", 20.0); SaleTests.Put(prd, "numSaleRate", 40.0); SaleTests.Put(prd, "numMrp", 40.0); SaleTests.Put(prd, "numOpStk", 20.0);
+            Session.Ui(() => ((CheckBox)Session.Field(prd, "chkActive")).Checked = true);
+            Assert.Empty(SaleTests.Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
             int counter = SaleTests.Counter("RETAILINVCE");
             var pos = (Form)Session.Open("Entry", "Sale Invoice", "Barcode Invoice");
             var box = (Control)Session.Field(pos, "txtReceiveAmt");
@@ -142,6 +150,11 @@ namespace Fenlevio.Tests
             }
             Assert.Equal(new[] { "40", "40" }, Session.Query("select invamt from invmaster where vctype = 1 and waybilno = 'POS' and invno in (@p0, @p1) order by invno",
                 "D1" + (counter + 1).ToString("000000"), "D1" + (counter + 2).ToString("000000")).Select().Select(r => Convert.ToDecimal(r[0]).ToString("0")));
+            // The first letter of the hidden product's code, typed in the scan box, does not offer it for sale (the search's
+            // "or" on the code passed over its active filter).
+            Session.Ui(() => ((Control)Session.Field(pos, "txtBarcdPrd")).Focus());
+            BarcodeTests.TypeKeys(Session.Field(pos, "txtBarcdPrd"), "Q");
+            Assert.NotEqual("QXHIDE 5", SaleTests.Text(pos, "txtBarcdPrd"));
             Session.Close(pos);
         }
 
