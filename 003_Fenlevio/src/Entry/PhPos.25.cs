@@ -434,7 +434,7 @@ namespace Fenlevio.Entry
                         string drate = "0";
                         string sqamt = "0";
                         string coldisc = dt.Rows[i]["coldisc"].ToString();
-                        string colamount = dt.Rows[i]["colamount"].ToString();
+                        string coldiscamt = dt.Rows[i]["coldiscamt"].ToString();
                         string subamt = "0";
                         string frate = "0";
                         string dprate = "0";
@@ -450,7 +450,7 @@ namespace Fenlevio.Entry
                         // below. Both lists have 44 items, and they must grow or shrink together.
                         string[] values = { colbrnid, GlobalAcYear, colbrnid1, colsysno, vctype, colsysprd, sprd, colunit, colbatchno, colexdt,
                             cexd, colmrp, colprate, subamt, colqnty, colfree, sqdis, drate, sqamt, coldisc,
-                            colamount, subamt, frate, dprate, dfree, coltaxid, colrq, taxsuf, saltax, surcharge,
+                            coldiscamt, subamt, frate, dprate, dfree, coltaxid, colrq, taxsuf, saltax, surcharge,
                             colamount2, colstype, adjon, employee, shq, shf, stkdis, taxaftdis, genmem, rtntx,
                             slmid, chno, chdt, gdsname };
 
