@@ -224,7 +224,7 @@ namespace Fenlevio.Entry
             {
                 str = "";
                 str = Convert.ToString(this.DGV_Sale.CurrentRow.Cells["ColDisc"].Value);
-                this.DGV_Sale.CurrentRow.Cells["ColDisc"].Value = str.Substring(0, str.Length - 1);
+                this.DGV_Sale.CurrentRow.Cells["ColDisc"].Value = str.Length > 0 ? str.Substring(0, str.Length - 1) : str;
             }
             if (this.focpos == 5)
             {
