@@ -254,7 +254,7 @@ namespace Fenlevio.Entry
                                     // stockInfo.
                                     if (GlobalClass.ActiveMultiCompany)
                                     {
-                                        dtAdp = new System.Data.SqlClient.SqlDataAdapter("select CONVERT(nvarchar(10),bt.binvdt,103) BillDate,bt.HSNCode,bt.Brack,bt.retrate, Batchno,bt.size, expmnth, bt.mrp,bt.clstk as clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis,bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid,stockInfo.stkgrpid,bt.stkgrpid as bstkgrpid,box,stockinfo.unitid,stkgroup.StkGrpName,bt.SchQty,bt.SchFree from Batchinfo as bt,stockInfo,StkGroup where acyear =@acyear and BT.sysprd  = @sysprd and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid", GlobalClassSqlSev.Sqlcon);
+                                        dtAdp = new System.Data.SqlClient.SqlDataAdapter("select CONVERT(nvarchar(10),bt.binvdt,103) BillDate,bt.HSNCode,bt.Brack,bt.retrate, Batchno,bt.size, expmnth, bt.mrp,bt.clstk as clstk,bt.barcode,bt.prdbarcd,batchid,bt.sysprd,bt.brnid,acyear,bt.prate,bt.stkrate,bt.transrate,bt.rate1,bt.rate2,bt.rate3,bt.saldis,bt.cldfstk as cldfstk,prdname,prdpack,mfgid,Ssysid,Staxid,stockInfo.stkgrpid,bt.stkgrpid as bstkgrpid,box,stockinfo.unitid,stkgroup.StkGrpName,bt.SchQty,bt.SchFree from Batchinfo as bt,stockInfo,StkGroup where acyear =@acyear and BT.sysprd  = @sysprd and stockInfo.sysprd = bt.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid order by bt.binvdt ", GlobalClassSqlSev.Sqlcon);
                                     }
                                     else
                                     {
