@@ -294,16 +294,17 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// The filter is applied only while the grid has rows, otherwise the unfiltered view is
+        /// The filter is applied only while the table has rows, otherwise the unfiltered view is
         /// bound. Amount is converted to text so LIKE can match digits anywhere in it, and the
         /// other columns match by prefix.
         /// </summary>
         private void txtSaleFind_TextChanged(object sender, EventArgs e)
         {
             DataView dv = new DataView(QblDs.Tables["PosBillFind"]);
-            if (DGV_Find.Rows.Count > 0)
+            if (dv.Count > 0)
             {
-                dv.RowFilter = "Mobile like '" + txtSaleFind.Text.Trim() + "%' or Billno like '" + txtSaleFind.Text.Trim() + "%' or Name like '" + txtSaleFind.Text.Trim() + "%' or Doctor like '" + txtSaleFind.Text.Trim() + "%'  or Convert([amount],System.String) like '%" + txtSaleFind.Text.Trim() + "%'";
+                string sFind = txtSaleFind.Text.Trim().Replace("'", "''");
+                dv.RowFilter = "Mobile like '" + sFind + "%' or Billno like '" + sFind + "%' or Name like '" + sFind + "%' or Doctor like '" + sFind + "%'  or Convert([amount],System.String) like '%" + sFind + "%'";
             }
             DGV_Find.DataSource = dv;
         }
@@ -439,11 +440,11 @@ namespace Fenlevio.Entry
                     int j = 0;
                     j = sStr1.IndexOf(" ", j);
                     sStr = gbstr.Substring(j, gbstr.IndexOf(",") - j);
-                    dvFetch.RowFilter = F1 + " like '" + sStr1.Substring(0, j) + "%' and " + F1 + " like '%" + sStr + "%' and " + F2 + " like '" + sStr2.Trim() + "%'";
+                    dvFetch.RowFilter = F1 + " like '" + sStr1.Substring(0, j).Replace("'", "''") + "%' and " + F1 + " like '%" + sStr.Replace("'", "''") + "%' and " + F2 + " like '" + sStr2.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvFetch.RowFilter = F1 + " like '" + sStr1.Trim() + "%' and " + F2 + " like '%" + sStr2.Trim() + "%'";
+                    dvFetch.RowFilter = F1 + " like '" + sStr1.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + sStr2.Trim().Replace("'", "''") + "%'";
                 }
             }
             else
@@ -453,11 +454,11 @@ namespace Fenlevio.Entry
                     int j = 0;
                     j = gbstr.IndexOf(" ", j);
                     sStr = gbstr.Substring(j, gbstr.Length - j);
-                    dvFetch.RowFilter = F1 + " like '" + gbstr.Substring(0, j) + "%' and " + F1 + " like '%" + sStr + "%'";
+                    dvFetch.RowFilter = F1 + " like '" + gbstr.Substring(0, j).Replace("'", "''") + "%' and " + F1 + " like '%" + sStr.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvFetch.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    dvFetch.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
 
                     if (gbstr.Length == 1)
                     {
