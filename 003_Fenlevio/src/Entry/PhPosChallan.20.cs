@@ -76,7 +76,7 @@ namespace Fenlevio.Entry
             {
                 // Delete clears the salesman only when the cursor is on the ColSMan cell. An id of
                 // "0" marks a line with no salesman.
-                if (DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
+                if (DGV_Sale.CurrentRow != null && DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
                 {
                     slmidGlobal = 0;
                     SMCode = "";
@@ -463,27 +463,36 @@ namespace Fenlevio.Entry
             cmd.Transaction = tnx;
             // An empty result rolls back without deleting. Local cards stay as they were rather
             // than the branch being emptied.
-            if (dt.Rows.Count > 0)
+            try
             {
-                cmd.CommandText = "delete from cardmast where brnid ='" + GlobalClass.GlobalBrID + "'";
-                cmd.ExecuteNonQuery();
-                cmd.CommandText = "insert into cardmast (BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,CadMrgAnv,CadIssueDt,CadAmt,CadDisc,CadDiscAmt) values (@BrnId,@CadId,@CadNo,@CadName,@CadAdd1,@CadAdd2,@CadTown,@CadMob,@CadMrgAnv,@CadIssueDt,@CadAmt,@CadDisc,@CadDiscAmt)";
-                for (int i = 0; i < dt.Rows.Count; i++)
+                if (dt.Rows.Count > 0)
                 {
-                    // Parameters are cleared for each row; adding the same names twice to one
-                    // command would clash. Each value is passed as a string.
-                    cmd.Parameters.Clear();
-                    foreach (String col in cols)
-                    {
-                        cmd.Parameters.AddWithValue("@" + col, dt.Rows[i][col].ToString());
-                    }
+                    cmd.CommandText = "delete from cardmast where brnid ='" + GlobalClass.GlobalBrID + "'";
                     cmd.ExecuteNonQuery();
+                    cmd.CommandText = "insert into cardmast (BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,CadMrgAnv,CadIssueDt,CadAmt,CadDisc,CadDiscAmt) values (@BrnId,@CadId,@CadNo,@CadName,@CadAdd1,@CadAdd2,@CadTown,@CadMob,@CadMrgAnv,@CadIssueDt,@CadAmt,@CadDisc,@CadDiscAmt)";
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        // Parameters are cleared for each row; adding the same names twice to one
+                        // command would clash. Each value is passed as a string.
+                        cmd.Parameters.Clear();
+                        foreach (String col in cols)
+                        {
+                            cmd.Parameters.AddWithValue("@" + col, dt.Rows[i][col].ToString());
+                        }
+                        cmd.ExecuteNonQuery();
+                    }
+                    tnx.Commit();
                 }
-                tnx.Commit();
+                else
+                {
+                    tnx.Rollback();
+                }
             }
-            else
+            catch
             {
+                // A failed delete or insert leaves no open transaction on the shared connection.
                 tnx.Rollback();
+                throw;
             }
 
             this.Invoke(new MyDelegate(FetchCardMembData));
@@ -514,7 +523,7 @@ namespace Fenlevio.Entry
             strAllupd = strLocupd;
             // CardTran rows with status 0 are the transactions not yet applied. Each adds its
             // CadAmt and CadDiscAmt to the matching card.
-            da = new SqlDataAdapter("select Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
+            da = new SqlDataAdapter("select SlId,Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0 and Brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DataTable dt1 = new DataTable();
             da.Fill(dt1);
             for (int i = 0; i <= dt1.Rows.Count - 1; i++)
@@ -529,11 +538,16 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.QueryExec(strAllupd, "CadUpdLoc.txt", "CadUpdSrv.txt");
                 SqlCommand scmd = new SqlCommand();
-                // All CardTran rows are marked 1 after the send, so the same amounts are not added
-                // on the next run.
-                scmd.CommandText = "update CardTran set status = 1";
+                // The CardTran rows read above are marked 1 after the send, so the same amounts
+                // are not added on the next run.
+                scmd.CommandText = "update CardTran set status = 1 where SlId = @SlId";
                 scmd.Connection = GlobalClassSqlSev.Sqlcon;
-                scmd.ExecuteNonQuery();
+                for (int i = 0; i <= dt1.Rows.Count - 1; i++)
+                {
+                    scmd.Parameters.Clear();
+                    scmd.Parameters.AddWithValue("@SlId", dt1.Rows[i]["SlId"]);
+                    scmd.ExecuteNonQuery();
+                }
             }
         }
 
