@@ -44,6 +44,8 @@ namespace Fenlevio.Tests
             SaleTests.PosReceive(pos, 112);
             Session.Ui(() => pos.Close());
             Assert.Equal(112m, Convert.ToDecimal(Session.Scalar("select invamt from invmaster where vctype = 2 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
+            // The challan's header holds its tax too: the update after the lines looked for the header under vctype 1 and wrote none.
+            Assert.Equal(12m, Convert.ToDecimal(Session.Scalar("select saletax from invmaster where vctype = 2 and invno = @p0", "D1" + (counter + 1).ToString("000000"))));
         }
 
         /// <summary>
