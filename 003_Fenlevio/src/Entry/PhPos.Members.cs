@@ -265,7 +265,7 @@ namespace Fenlevio.Entry
         }
         public string GetBillNo(int InvType)
         {
-            if (GlobalClassSqlSev.Sqlcon.State.ToString() == "closed")
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
             {
                 GlobalClassSqlSev.OpenSqlCon();
             }
