@@ -23,7 +23,7 @@ namespace Fenlevio.Entry
         /// </summary>
         public string GetBillNo(int InvType)
         {
-            if (GlobalClassSqlSev.Sqlcon.State.ToString() == "closed")
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
             {
                 GlobalClassSqlSev.OpenSqlCon();
             }
