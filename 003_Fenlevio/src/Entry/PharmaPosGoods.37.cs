@@ -652,7 +652,7 @@ namespace Fenlevio.Entry
         private string GenerateBillno(string VoucherName)
         {
             
-            if (GlobalClassSqlSev.Sqlcon.State.ToString() == "closed")
+            if (GlobalClassSqlSev.Sqlcon.State == ConnectionState.Closed)
             {
                 GlobalClassSqlSev.OpenSqlCon();
             }
