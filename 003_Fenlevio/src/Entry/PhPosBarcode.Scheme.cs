@@ -94,7 +94,7 @@ namespace Fenlevio.Entry
                     Rstkgrp = 0;
                     Rsccount = Rssupd.Index;
 
-                    if (Rssupd.Cells["prdmkid"].Value.ToString().Equals(RsstkgrpId) && Rssupd.Cells["SON"].Value.ToString() == 2.ToString())//if Stock Group Match
+                    if (incr != 2 && Rssupd.Cells["prdmkid"].Value.ToString().Equals(RsstkgrpId) && Rssupd.Cells["SON"].Value.ToString() == 2.ToString())//if Stock Group Match
                     {
                         Rstkgrp = Convert.ToDouble(Rssupd.Cells["Schamt"].Value.ToString());
                         Rsschprd = Convert.ToDouble(Rssupd.Cells["Schper"].Value.ToString());
@@ -112,7 +112,7 @@ namespace Fenlevio.Entry
                     Rstkgrp = 0;
                     Rsccount = Rssupd.Index;
 
-                    if (Rssupd.Cells["prdmkid"].Value.ToString().Equals(RprdmstrId) && Rssupd.Cells["SON"].Value.ToString() == 1.ToString())//if Product Match
+                    if (incr != 2 && Rssupd.Cells["prdmkid"].Value.ToString().Equals(RprdmstrId) && Rssupd.Cells["SON"].Value.ToString() == 1.ToString())//if Product Match
                     {
                         Rstkgrp = Convert.ToDouble(Rssupd.Cells["Schamt"].Value.ToString());
                         Rsschprd = Convert.ToDouble(Rssupd.Cells["Schper"].Value.ToString());
@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
                     }
                 }
 
-                if (incr == 1)
+                if (incr != 2)
                 {
                     Rstkgrp = 0;
                     Rsschprd = 0;
