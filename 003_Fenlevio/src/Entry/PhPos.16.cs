@@ -472,7 +472,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
@@ -487,7 +487,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 } 
                 cnt++;
             }
