@@ -645,7 +645,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
@@ -658,7 +658,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
