@@ -512,7 +512,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 cnt++;
             }
@@ -524,7 +524,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    txtMrk.Text = Convert.ToString(btn.Text);  
+                    txtMrk.Text = txtMrk.Text + Convert.ToString(btn.Text);  
                 }
                 cnt++;
             }
