@@ -95,7 +95,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    this.txtMrk.Text = Convert.ToString(btn.Text);
+                    this.txtMrk.Text = this.txtMrk.Text + Convert.ToString(btn.Text);
                 }
                 this.cnt++;
             }
