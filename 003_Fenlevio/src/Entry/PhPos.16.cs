@@ -363,6 +363,7 @@ namespace Fenlevio.Entry
 
             if (focpos == 1) //Qty column
             {                
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;                    
@@ -378,10 +379,9 @@ namespace Fenlevio.Entry
 
             if (focpos == 2) //Qty col on tab key
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
-                    // Only the tab-key quantity path checks for rows before writing the first
-                    // digit. The other grid paths need a current row to exist.
                     if (DGV_Sale.Rows.Count > 0)
                     {
                         DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -397,6 +397,7 @@ namespace Fenlevio.Entry
 
             if (focpos == 3) //Qty col empty then
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -410,6 +411,7 @@ namespace Fenlevio.Entry
 
             if (focpos == 4) //Rate Columns
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColRate"].Selected = false;
@@ -424,6 +426,7 @@ namespace Fenlevio.Entry
 
             if (focpos == 5) //Discac col
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColDisc"].Selected = false;
