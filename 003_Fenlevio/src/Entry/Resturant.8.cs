@@ -409,9 +409,9 @@ namespace Fenlevio.Entry
             // Focus positions 1, 2 and 3 all edit the same ColQnty cell of the current row.
             if (focpos == 1)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
-                    // DGV_Sale.CurrentRow must not be null here, since it is read directly.
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Value = btn.Text;
                 }
@@ -425,6 +425,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 2)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -438,6 +439,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 3)
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -451,6 +453,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 4)//Rate-------------------------
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColRate"].Selected = false;
@@ -464,6 +467,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 5)//Disc-------------------
             {
+                if (DGV_Sale.CurrentRow == null) return;
                 if (cnt == 0)
                 {
                     DGV_Sale.CurrentRow.Cells["ColDisc"].Selected = false;
