@@ -26,6 +26,7 @@ namespace Fenlevio.Entry
             }
             if (this.focpos == 3)
             {
+                if (this.DGV_Sale.CurrentRow == null) return;
                 if (this.cnt == 0)
                 {
                     this.DGV_Sale.CurrentRow.Cells["ColQnty"].Selected = false;
@@ -39,6 +40,7 @@ namespace Fenlevio.Entry
             }
             if (this.focpos == 4)
             {
+                if (this.DGV_Sale.CurrentRow == null) return;
                 if (this.cnt == 0)
                 {
                     this.DGV_Sale.CurrentRow.Cells["ColRate"].Selected = false;
@@ -52,6 +54,7 @@ namespace Fenlevio.Entry
             }
             if (this.focpos == 2)
             {
+                if (this.DGV_Sale.CurrentRow == null) return;
                 if (this.cnt == 0)
                 {
                     this.DGV_Sale.CurrentRow.Cells["ColDisc"].Selected = false;
