@@ -322,32 +322,30 @@ namespace Fenlevio.Entry
             {
                 str = "";
                 str = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColQnty"].Value);
-                // An empty cell would make Substring throw. This path relies on the cell already
-                // having at least one character.
-                DGV_Sale.CurrentRow.Cells["ColQnty"].Value = str.Substring(0, (str.Length - 1));
+                DGV_Sale.CurrentRow.Cells["ColQnty"].Value = str.Length > 0 ? str.Substring(0, (str.Length - 1)) : str;
             }
             if (focpos == 4)
             {
                 str = "";
                 str = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColRate"].Value);
-                DGV_Sale.CurrentRow.Cells["ColRate"].Value = str.Substring(0, (str.Length - 1));
+                DGV_Sale.CurrentRow.Cells["ColRate"].Value = str.Length > 0 ? str.Substring(0, (str.Length - 1)) : str;
             }
             if (focpos == 2)
             {
                 str = "";
                 str = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColDisc"].Value);
-                DGV_Sale.CurrentRow.Cells["ColDisc"].Value = str.Substring(0, (str.Length - 1));
+                DGV_Sale.CurrentRow.Cells["ColDisc"].Value = str.Length > 0 ? str.Substring(0, (str.Length - 1)) : str;
             }
             if (focpos == 5)
             {
                 str = Convert.ToString(txtDiscP.Value);
                 // The value is trimmed as text. For example, 12.5 becomes "12." and parses to 12.
-                txtDiscP.Value = Convert.ToDouble(str.Substring(0, (str.Length - 1)));
+                txtDiscP.Value = str.Length > 1 ? Convert.ToDouble(str.Substring(0, (str.Length - 1))) : 0.0;
             }
             if (focpos == 6)
             {
                 str = Convert.ToString(txtDiscAmt.Value);
-                txtDiscAmt.Value = Convert.ToDouble(str.Substring(0, (str.Length - 1)));
+                txtDiscAmt.Value = str.Length > 1 ? Convert.ToDouble(str.Substring(0, (str.Length - 1))) : 0.0;
             }
             ShowAmt(btnBckSpc);
         }
