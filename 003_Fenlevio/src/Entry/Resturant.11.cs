@@ -301,39 +301,39 @@ namespace Fenlevio.Entry
                     txtBarcdPrd.Focus();
                 }
             }
-            // The grid branches below cut the last character of the cell's text; for these
-            // branches an empty cell makes Substring throw.
+            // The grid branches below cut the last character of the cell's text; an empty cell
+            // stays empty.
             string PrMt;
             if (focpos == 3)
             {
                 PrMt = "";
                 PrMt = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColQnty"].Value);
-                DGV_Sale.CurrentRow.Cells["ColQnty"].Value = PrMt.Substring(0, PrMt.Length - 1);
+                DGV_Sale.CurrentRow.Cells["ColQnty"].Value = PrMt.Length > 0 ? PrMt.Substring(0, PrMt.Length - 1) : PrMt;
             }
             if (focpos == 4)
             {
                 PrMt = "";
                 PrMt = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColRate"].Value);
-                DGV_Sale.CurrentRow.Cells["ColRate"].Value = PrMt.Substring(0, PrMt.Length - 1);
+                DGV_Sale.CurrentRow.Cells["ColRate"].Value = PrMt.Length > 0 ? PrMt.Substring(0, PrMt.Length - 1) : PrMt;
             }
             if (focpos == 2)
             {
                 PrMt = "";
                 PrMt = Convert.ToString(DGV_Sale.CurrentRow.Cells["ColDisc"].Value);
-                DGV_Sale.CurrentRow.Cells["ColDisc"].Value = PrMt.Substring(0, PrMt.Length - 1);
+                DGV_Sale.CurrentRow.Cells["ColDisc"].Value = PrMt.Length > 0 ? PrMt.Substring(0, PrMt.Length - 1) : PrMt;
             }
             if (focpos == 5)
             {
                 // Percent and amount are trimmed as text and parsed back; "12.5" becomes "12.",
                 // which parses as 12.
                 PrMt = Convert.ToString(txtDiscP.Value);
-                txtDiscP.Value = Convert.ToDouble(PrMt.Substring(0, PrMt.Length - 1));
+                txtDiscP.Value = PrMt.Length > 1 ? Convert.ToDouble(PrMt.Substring(0, PrMt.Length - 1)) : 0.0;
             }
             if (focpos == 6)
             {
 
                 PrMt = Convert.ToString(txtDiscAmt.Value);
-                txtDiscAmt.Value = Convert.ToDouble(PrMt.Substring(0, PrMt.Length - 1));
+                txtDiscAmt.Value = PrMt.Length > 1 ? Convert.ToDouble(PrMt.Substring(0, PrMt.Length - 1)) : 0.0;
             }
             ShowAmt(btnBckSpc);
         }
