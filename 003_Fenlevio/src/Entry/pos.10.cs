@@ -323,7 +323,7 @@ namespace Fenlevio.Entry
         }
         private void txtMrk_MouseEnter(object sender, EventArgs e)
         {
-            focpos = 0;
+            focpos = 9;
             cnt = 0;
         }
         private void PercentIP_MouseEnter(object sender, EventArgs e)
