@@ -453,6 +453,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void itemgrd_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (itemgrd.CurrentRow == null)
+            {
+                return;
+            }
             if (itemgrd.Columns[0].Name == "prdname")
             {
                 {
