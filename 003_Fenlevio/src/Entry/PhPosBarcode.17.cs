@@ -188,6 +188,10 @@ namespace Fenlevio.Entry
         }
         private void itemgrd_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (itemgrd.CurrentRow == null)
+            {
+                return;
+            }
             // The name of the first column tells whether the grid is listing products by name or
             // by barcode, so the matching cell is copied into the search box.
             if (itemgrd.Columns[0].Name == "prdname")
