@@ -149,6 +149,10 @@ namespace Fenlevio.Entry
         #region Grid
         private void itemgrd_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (itemgrd.CurrentRow == null)
+            {
+                return;
+            }
             // The product box takes the name or the barcode, depending on which column the item
             // grid shows first.
             if (itemgrd.Columns[0].Name == "prdname")
