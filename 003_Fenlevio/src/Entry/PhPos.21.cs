@@ -309,7 +309,7 @@ namespace Fenlevio.Entry
             }
             // The stock is converted with q2l and the unit id, reduced by the grid quantity, then
             // converted back with l2q, so the subtraction happens in the converted unit.
-            SqlDataAdapter dataAdapter = new SqlDataAdapter("select dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + OldStkQty + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter dataAdapter = new SqlDataAdapter("select dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + OldStkQty.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", CheckSysprd ?? "");
             DataTable dt = new DataTable();
             dataAdapter.Fill(dt);
