@@ -524,7 +524,7 @@ namespace Fenlevio.Entry
                        
             // Closing stock is converted with q2l, reduced by the grid total, and converted back
             // with l2q, all at 3 decimals. The grid total is joined into the SQL text as a number.
-            SqlDataAdapter da = new SqlDataAdapter("select      dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + Qnty + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter("select      dbo.l2q(dbo.q2l(clstk," + Unidid + ",3) -  " + Qnty.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + Unidid + ",3)   as stk from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@sysprd", CheckSysprd ?? "");
             DataTable DThh = new DataTable();
             da.Fill(DThh);
