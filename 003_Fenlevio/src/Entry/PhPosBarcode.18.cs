@@ -212,6 +212,8 @@ namespace Fenlevio.Entry
             objRep.crystalReportViewer1.Refresh();
             CryRpt.PrintToPrinter(1, true, 1, 99);
             CryRpt.Refresh();
+            CryRpt.Close();
+            CryRpt.Dispose();
         }
         private void MskFDt_ValueChanged(object sender, EventArgs e)
         {
