@@ -317,6 +317,7 @@ namespace Fenlevio.Entry
 
         private void DailyPosPrint(string BillPath, bool srv, string date1, string date2, string sdate1, string sdate2)
         {
+            CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = null;
             try
             {
                 string str = "";
@@ -357,7 +358,6 @@ namespace Fenlevio.Entry
                     da.Fill(QblDs.Tables["PosBillFind"]);
                 }
                 Fenlevio.Reports.ReportForm frmrpt;
-                CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt;
                 frmrpt = new Fenlevio.Reports.ReportForm();
                 cryRpt = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 string StrPrPth = GlobalClass.ActualPathForReports(BillPath);
@@ -371,6 +371,14 @@ namespace Fenlevio.Entry
                 cryRpt.Refresh();
             }
             catch { }
+            finally
+            {
+                if (cryRpt != null)
+                {
+                    cryRpt.Close();
+                    cryRpt.Dispose();
+                }
+            }
         }
     
         #endregion
