@@ -22,6 +22,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DailyPosPrint(string BillPath, bool srv, string date1, string date2, string sdate1, string sdate2)
         {
+            ReportDocument CustRpt = null;
             try
             {
                 string FindStr = "";
@@ -73,7 +74,7 @@ namespace Fenlevio.Entry
                 ReportForm RptViewer = new ReportForm();
 
                 // create object for crystal report
-                ReportDocument CustRpt = new ReportDocument();
+                CustRpt = new ReportDocument();
 
                 // Load Crystal Report
                 string Rptpath = GlobalClass.ActualPathForReports(BillPath);
@@ -100,6 +101,14 @@ namespace Fenlevio.Entry
             catch
             {
 
+            }
+            finally
+            {
+                if (CustRpt != null)
+                {
+                    CustRpt.Close();
+                    CustRpt.Dispose();
+                }
             }
         }
 
