@@ -509,6 +509,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DGV_Smen.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != DGV_Smen.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
