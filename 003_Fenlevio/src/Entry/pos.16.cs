@@ -56,6 +56,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DGV_Smen.Rows.Count == 0)
+                {
+                    return;
+                }
                 // At the last row Down stays on the last index instead of going past the end.
                 if (SelRowIndex != DGV_Smen.Rows.Count - 1)
                 {
