@@ -432,7 +432,7 @@ namespace Fenlevio.Entry
             this.btn1.Shape = new EllipticalShapeDescriptor();
             this.btn1.Size = new System.Drawing.Size(60, 0x38);
             this.btn1.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
-            this.btn1.TabIndex = 5;
+            this.btn1.TabIndex = 0;
             this.btn1.Text = "1";
             this.btn1.Click += new EventHandler(this.btn1_Click);
             this.TotSale.Name = "TotSale";
