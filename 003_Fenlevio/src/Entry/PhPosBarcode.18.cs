@@ -303,7 +303,7 @@ namespace Fenlevio.Entry
             {
                 if (DGV_Sale.Rows.Count > 0)
                 {
-                    if (DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
+                    if (DGV_Sale.CurrentRow != null && DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
                     {
                         slmidGlobal = 0;
                         SMCode = "";
