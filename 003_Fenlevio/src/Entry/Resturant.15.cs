@@ -91,7 +91,7 @@ namespace Fenlevio.Entry
             {
                 // Delete on the salesman cell clears the assignment. The id is stored as "0", not
                 // left blank.
-                if (DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
+                if (DGV_Sale.CurrentRow != null && DGV_Sale.CurrentCell == DGV_Sale.CurrentRow.Cells["ColSMan"])
                 {
                     slmidGlobal = 0;
                     SMCode = "";
