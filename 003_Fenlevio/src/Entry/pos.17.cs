@@ -163,7 +163,7 @@ namespace Fenlevio.Entry
              da = new SQLiteDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,strftime('%m/%d/%Y',CadMrgAnv)  as CadMrgAnv,strftime('%m/%d/%Y',CadIssueDt) as CadIssueDt,CadAmt,CadDisc,CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", con);
              DataTable dt = new DataTable();
              da.Fill(dt);
-             da = new SQLiteDataAdapter("select Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", con);
+             da = new SQLiteDataAdapter("select SlId,Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0 and Brnid='" + GlobalClass.GlobalBrID + "'", con);
              System.Data.DataTable dt1 = new DataTable();
              da.Fill(dt1);
 
@@ -198,9 +198,14 @@ namespace Fenlevio.Entry
                  }
                  SQLiteConnection conupd = GlobalClassSqliteCon.SqliteConStr();
                  SQLiteCommand cmdUpd = new SQLiteCommand();
-                 cmdUpd.CommandText = "update CardTran set status = 1";
+                 cmdUpd.CommandText = "update CardTran set status = 1 where SlId = @SlId";
                  cmdUpd.Connection = conupd;
-                 cmdUpd.ExecuteNonQuery();
+                 for (int i = 0; i < dt1.Rows.Count; i++)
+                 {
+                     cmdUpd.Parameters.Clear();
+                     cmdUpd.Parameters.AddWithValue("@SlId", dt1.Rows[i]["SlId"]);
+                     cmdUpd.ExecuteNonQuery();
+                 }
              }
          }
         
