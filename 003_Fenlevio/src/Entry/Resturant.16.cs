@@ -82,8 +82,8 @@ namespace Fenlevio.Entry
         private void txtSaleFind_TextChanged(object sender, EventArgs e)
         {
             DataView dv = new DataView(QblDs.Tables["PosBillFind"]);
-            // When the grid has no rows, no filter is set. The unfiltered view is bound instead.
-            if (DGV_Find.Rows.Count > 0)
+            // When the bills' table has no rows, no filter is set. The unfiltered view is bound instead.
+            if (dv.Count > 0)
             {
                 // Single quotes are doubled so they stay literal inside the RowFilter string
                 // literals. For example, O'Neil becomes O''Neil.
