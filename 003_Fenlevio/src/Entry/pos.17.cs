@@ -406,9 +406,10 @@ namespace Fenlevio.Entry
         private void txtSaleFind_TextChanged(object sender, EventArgs e)
         {
             DataView dv = new DataView(this.QblDs.Tables["PosBillFind"]);
-            if (DGV_Find.Rows.Count > 0)
+            if (dv.Count > 0)
             {
-                dv.RowFilter = ("Mobile like '" + this.txtSaleFind.Text.Trim() + "%' or Billno like '" + this.txtSaleFind.Text.Trim() + "%'  or Convert([amount],System.String) like '%" + this.txtSaleFind.Text.Trim() + "%'");
+                string sFind = this.txtSaleFind.Text.Trim().Replace("'", "''");
+                dv.RowFilter = ("Mobile like '" + sFind + "%' or Billno like '" + sFind + "%'  or Convert([amount],System.String) like '%" + sFind + "%'");
             }
             this.DGV_Find.DataSource = dv;
         }
