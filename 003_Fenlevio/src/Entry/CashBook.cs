@@ -579,11 +579,11 @@ namespace Fenlevio.Entry
                     int iofsty1 = 0;
                     iofsty1 = lockstr.IndexOf(" ", iofsty1);
                     str = gbstr.Substring(iofsty1, gbstr.IndexOf(",") - iofsty1);
-                    dvw.RowFilter = F1 + " like '" + lockstr.Substring(0, iofsty1) + "%' and " + F1 + " like '%" + str + "%' and " + F2 + " like '" + lokostr.Trim() + "%'";
+                    dvw.RowFilter = F1 + " like '" + lockstr.Substring(0, iofsty1).Replace("'", "''") + "%' and " + F1 + " like '%" + str.Replace("'", "''") + "%' and " + F2 + " like '" + lokostr.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvw.RowFilter = F1 + " like '" + lockstr.Trim() + "%' and " + F2 + " like '%" + lokostr.Trim() + "%'";
+                    dvw.RowFilter = F1 + " like '" + lockstr.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + lokostr.Trim().Replace("'", "''") + "%'";
                 }
 
             }
@@ -595,11 +595,11 @@ namespace Fenlevio.Entry
                     iofsty = gbstr.IndexOf(" ", iofsty);
 
                     str = gbstr.Substring(iofsty, gbstr.Length - iofsty);
-                    dvw.RowFilter = F1 + " like '" + gbstr.Substring(0, iofsty) + "%' and " + F1 + " like '%" + str + "%'";
+                    dvw.RowFilter = F1 + " like '" + gbstr.Substring(0, iofsty).Replace("'", "''") + "%' and " + F1 + " like '%" + str.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvw.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    dvw.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
                     if (gbstr.Length == 1)
                     {
                         txtName.SelectionLength = 0;
