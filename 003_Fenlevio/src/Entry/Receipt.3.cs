@@ -39,11 +39,11 @@ namespace Fenlevio.Entry
                     // MidStr keeps its leading space, so it only matches at the start of a later
                     // word in the name.
                     MidStr = gbstr.Substring(SpaceIndex, gbstr.IndexOf(",") - SpaceIndex);
-                   dvLocal.RowFilter = F1 + " like '" + str1.Substring(0, SpaceIndex) + "%' and " + F1 + " like '%" + MidStr + "%' and " + F2 + " like '" + str2.Trim() + "%'";
+                   dvLocal.RowFilter = F1 + " like '" + str1.Substring(0, SpaceIndex).Replace("'", "''") + "%' and " + F1 + " like '%" + MidStr.Replace("'", "''") + "%' and " + F2 + " like '" + str2.Trim().Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvLocal.RowFilter = F1 + " like '" + str1.Trim() + "%' and " + F2 + " like '%" + str2.Trim() + "%'";
+                    dvLocal.RowFilter = F1 + " like '" + str1.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + str2.Trim().Replace("'", "''") + "%'";
                 }
             }
             else
@@ -55,11 +55,11 @@ namespace Fenlevio.Entry
                     // With no comma, everything after the first space becomes the mid part. "RAM
                     // KU" filters on Fname like 'RAM%' and Fname like '% KU%'.
                     MidStr = gbstr.Substring(SpaceIndex, gbstr.Length - SpaceIndex);
-                    dvLocal.RowFilter = F1 + " like '" + gbstr.Substring(0, SpaceIndex) + "%' and " + F1 + " like '%" + MidStr + "%'";
+                    dvLocal.RowFilter = F1 + " like '" + gbstr.Substring(0, SpaceIndex).Replace("'", "''") + "%' and " + F1 + " like '%" + MidStr.Replace("'", "''") + "%'";
                }
                 else
                 {
-                    dvLocal.RowFilter = F1 + " like '" + gbstr.Trim() + "%'";
+                    dvLocal.RowFilter = F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
                     // These selection lengths are overwritten by the selection block below
                     // whenever the box has text.
                     if (gbstr.Length == 1)
