@@ -162,7 +162,6 @@ namespace Fenlevio.Entry
             btnSalesMan.Location = new System.Drawing.Point(0, 175);
             btnSalesMan.Name = "btnSalesMan";
             btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            btnSalesMan.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlR);
             btnSalesMan.Size = new System.Drawing.Size(122, 35);
             btnSalesMan.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             btnSalesMan.TabIndex = 8;
