@@ -262,7 +262,6 @@ namespace Fenlevio.Entry
                         // that the insert further down and any later read must use, spelled as it
                         // is.
                         case "RowHight":
-                            txtRefNo.Visible = false;
                             qry = qry + "update config set active=1,clmsize='" + nmRWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and disname='RowHight';";
                             break;
 
@@ -270,7 +269,6 @@ namespace Fenlevio.Entry
                         // checked further down to decide whether the three value rows still need
                         // inserting.
                         case "RowFont":
-                            txtRefNo.Visible = false;
                             qry = qry + "update config set active=1,clmsize='" + nmRFont.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and disname='RowFont';";
                             break;
                     }
@@ -464,12 +462,10 @@ namespace Fenlevio.Entry
                             break;
 
                         case "RowHight":
-                            txtRefNo.Visible = false;
                             qry = qry + "update config set active=0,clmsize='" + nmRWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and disname='RowHight';";
                             break;
 
                         case "RowFont":
-                            txtRefNo.Visible = false;
                             qry = qry + "update config set active=0,clmsize='" + nmRFont.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='13' and disname='RowFont';";
                             break;
                     }
