@@ -551,6 +551,12 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "1 " + Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'") + " 160 PPOS", "2 " + Session.Scalar("select fn_sysid from fmaster where sysid = 'CASHINHAND'") + " 160 PPOS" },
                 bills.Select().Select(r => r["cacr"] + " " + r["fn_sysid"] + " " + Dec(r["invamt"]).ToString("0.##") + " " + r["waybilno"]));
             Assert.Equal(new[] { para - 4, azi - 2 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+            // A credit bill whose party name is typed but not picked from the list is refused, and its line stays on the screen.
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+            Line(bill, "AZITHRAL 250", "1");
+            Put(bill, "txtPartyName", "WALK IN");
+            Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
+            Assert.Equal("80", Text(bill, "txtsubtotal"));
             Session.Close(bill);
         }
     }
