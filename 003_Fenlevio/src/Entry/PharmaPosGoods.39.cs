@@ -13,6 +13,10 @@ namespace Fenlevio.Entry
         private void btnWhatsAppMsr_Click(object sender, EventArgs e)
         {
             SaveInvoice();
+            if (invoiceNotSaved)
+            {
+                return;
+            }
             DataView Dv = new DataView();
             string SelStr = "";
             FlgDis = 0;
