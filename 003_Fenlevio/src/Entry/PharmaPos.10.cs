@@ -171,10 +171,10 @@ namespace Fenlevio.Entry
 				stkdataadp.SelectCommand.Parameters.AddWithValue("@prdname", gbstr + "%");
 				stkdataadp.Fill(stkprddt);
 				// A prefix with no match gives up its last character, so the filter falls back to
-				// the longest prefix that still matched. An empty prefix matches every product and
-				// so never reaches this step.
+				// the longest prefix that still matched. An empty prefix ("/" before any search)
+				// finds nothing only where the branch has no products, and stays empty.
 				if (stkprddt.Rows.Count == 0)
-					gbstr = gbstr.Substring(0, gbstr.Length - 1);
+					gbstr = gbstr.Length > 0 ? gbstr.Substring(0, gbstr.Length - 1) : gbstr;
 				else
 				{
 					DgvPrd.DataSource = stkprddt;
