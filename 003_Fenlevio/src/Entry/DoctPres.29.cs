@@ -132,7 +132,7 @@ namespace Fenlevio.Entry
 			{
 				e.Handled = true;
 			}
-			else if (!(e.KeyChar == 13))
+			else if (!(e.KeyChar == 13) && e.KeyChar != 18)
 			{
 				// Typing in the product cell of the tracked row opens the product panel and
 				// disables the sale grid until a product is chosen.
