@@ -352,6 +352,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                btn_Print.ForeColor = Color.Maroon;
                 panelTot.Enabled = true;
                 panelInvMast.Enabled = true;
                 DGVSaleInv.Columns["ColQnty"].ReadOnly = false;

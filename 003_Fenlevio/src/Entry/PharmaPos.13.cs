@@ -382,8 +382,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Locks or unlocks editing of the loaded invoice. The age and voucher limits come from the
-        /// user's menu rights, and the GST filing flag comes from the selected row in dgvsale. Any
-        /// exception is swallowed, which leaves the controls in their prior state.
+        /// user's menu rights, and the GST filing flag comes from the selected row in dgvsale. A
+        /// rights value that is not a number locks the invoice.
         /// </summary>
         private void UserSecurity(DateTime InvoiceDate,DateTime CurrentDate)
         {
@@ -407,9 +407,8 @@ namespace Fenlevio.Entry
                 TimeSpan time = CurrDt.Subtract(InvDt);
 
 
-                // CurrentRow can be null even when rows exist. The resulting exception lands in
-                // the empty catch, and the lock state is left unchanged.
-                if (dgvsale.Rows.Count > 0)
+                // CurrentRow can be null even when rows exist; the serial number then stays 0.
+                if (dgvsale.Rows.Count > 0 && dgvsale.CurrentRow != null)
                 {
                     SlNo = System.Convert.ToInt32(dgvsale.CurrentRow.Cells["RowSlno"].Value);
                 }
@@ -432,7 +431,7 @@ namespace Fenlevio.Entry
                 {
                     // An invoice already marked as filed for GST ("1") is locked even when it is
                     // within the user's limits.
-                    if (dgvsale.Rows.Count>0 && dgvsale.CurrentRow.Cells["gstchkd"].Value != null && dgvsale.CurrentRow.Cells["gstchkd"].Value.ToString() == "1")
+                    if (dgvsale.Rows.Count>0 && dgvsale.CurrentRow != null && dgvsale.CurrentRow.Cells["gstchkd"].Value != null && dgvsale.CurrentRow.Cells["gstchkd"].Value.ToString() == "1")
                     {
                         btn_Print.ForeColor = Color.PaleVioletRed;
 
@@ -446,9 +445,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-
-                        // The unlock path does not reset btn_Print.ForeColor, so the lock colour
-                        // from a previous invoice remains.
+                        btn_Print.ForeColor = Color.Maroon;
                         btnsave.Enabled = true;
                         panelTot.Enabled = true;
                         panelInvMast.Enabled = true;
@@ -461,7 +458,14 @@ namespace Fenlevio.Entry
             }
             catch
             {
-
+                btn_Print.ForeColor = Color.PaleVioletRed;
+                DGVSaleInv.Columns["ColQnty"].ReadOnly = true;
+                DGVSaleInv.Columns["ColFree"].ReadOnly = true;
+                btnsave.Enabled = false;
+                panelTot.Enabled = false;
+                panelInvMast.Enabled = false;
+                lblInvDiry.Text = "Invoice Locked";
+                lblInvDiry.Enabled = false;
             }
         }
 
