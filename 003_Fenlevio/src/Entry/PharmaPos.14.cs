@@ -207,7 +207,7 @@ namespace Fenlevio.Entry
             decimal Amount = 0;
             decimal Txtaxamt = 0;
             int unit = 1;
-            int Qty = 0;
+            decimal Qty = 0;
 
             if (DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value != null)
             {
@@ -221,7 +221,7 @@ namespace Fenlevio.Entry
                 if (DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value.ToString() != "")
                 {
                     // Convert.ToInt32 rounds to the nearest whole number, with halves going to
-                    // even, so fractional units or quantities do not stay fractional here.
+                    // even, so a fractional unit does not stay fractional here.
                     unit = Convert.ToInt32(DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value);
                 }
             }
@@ -229,7 +229,7 @@ namespace Fenlevio.Entry
             {
                 if (DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value.ToString() != "")
                 {
-                    Qty = Convert.ToInt32(DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
+                    Qty = Convert.ToDecimal(DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
                 }
             }
             // A zero unit skips the cost, which leaves it at 0, so the whole net amount shows as

@@ -29,25 +29,25 @@ namespace Fenlevio.Entry
             decimal invQnty = 0;
             decimal SaleRate = 0;
             int unit1 = 1;
-            int Quantity = 0;
-            int fredQnty = 0;
+            decimal Quantity = 0;
+            decimal fredQnty = 0;
             if (DGVSaleInv.Rows[RwIndex].Cells["ColStkRate"].Value != null && DGVSaleInv.Rows[RwIndex].Cells["ColStkRate"].Value.ToString() != "")
             {
                 purchasValue = Convert.ToDecimal(DGVSaleInv.Rows[RwIndex].Cells["ColStkRate"].Value);
             }
             if (DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value != null && DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value.ToString() != "")
             {
-                // Quantities are read as whole numbers here, unlike TaxCalcTot, which reads them
-                // as decimals.
+                // The unit is read as a whole number; the quantities below, as in TaxCalcTot, as
+                // decimals.
                 unit1 = Convert.ToInt32(DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value);
             }
             if (DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value != null && DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value.ToString() != "")
             {
-                Quantity = Convert.ToInt32(DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
+                Quantity = Convert.ToDecimal(DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
             }
             if (DGVSaleInv.Rows[RwIndex].Cells["ColFree"].Value != null && DGVSaleInv.Rows[RwIndex].Cells["ColFree"].Value.ToString() != "")
             {
-                fredQnty = Convert.ToInt32(DGVSaleInv.Rows[RwIndex].Cells["ColFree"].Value);
+                fredQnty = Convert.ToDecimal(DGVSaleInv.Rows[RwIndex].Cells["ColFree"].Value);
             }
             // With a unit of 0 no cost is taken off, so the margin equals the amount minus tax.
             if (unit1 != 0)
