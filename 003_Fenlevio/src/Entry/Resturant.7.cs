@@ -317,6 +317,7 @@ namespace Fenlevio.Entry
                     TxBfDisG = 0;
                     ltInclG = 0;
                     stypeG = 0;
+                    UnitG = 0;
                     flgTax = 0;
                 }
             }

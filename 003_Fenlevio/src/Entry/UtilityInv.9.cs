@@ -338,6 +338,7 @@ namespace Fenlevio.Entry
                     TxBfDisG = new int();
                     ltInclG = new int();
                     stypeG = new int();
+                    UnitG = new decimal();
                     // Clearing the flag means later calls rely only on the value comparison above
                     // until flgTax is set to 1 again.
                     flgTax = 0;
