@@ -229,8 +229,7 @@ namespace Fenlevio.Entry
         private void Pos2_Shown(object sender, EventArgs e)
         {
             DGVSaleInv.Enabled = true;
-            DoctPres box = new DoctPres();
-            box.MaximizeBox = true;
+            this.MaximizeBox = true;
             if (DGVSaleInv.Rows.Count > 0)
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count-1].Cells["ColPrdName"]; DGVSaleInv.Focus();

@@ -273,8 +273,7 @@ namespace Fenlevio.Entry
         private void Pos2_Shown(object sender, EventArgs e)
         {
             DGVSaleInv.Enabled = true;
-            UtilityInv f1 = new UtilityInv();
-            f1.MaximizeBox = true;
+            this.MaximizeBox = true;
             if (DGVSaleInv.Rows.Count > 0)
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.Rows[DGVSaleInv.Rows.Count - 1].Cells["ColPrdName"];
