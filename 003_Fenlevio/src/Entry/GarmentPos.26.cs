@@ -189,7 +189,7 @@ namespace Fenlevio.Entry
                                 adapter.Fill(dtinsert);
 
 
-                                adapter = new SqlDataAdapter("select last_insert_rowid() as LastId", GlobalClassSqlSev.Sqlcon);
+                                adapter = new SqlDataAdapter("select @@IDENTITY as LastId", GlobalClassSqlSev.Sqlcon);
 
                                 adapter.Fill(dtinsert);
                                 // Reads LastId from the first row of dtinsert. Because both fills

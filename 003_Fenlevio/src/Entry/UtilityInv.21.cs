@@ -409,7 +409,7 @@ namespace Fenlevio.Entry
                         if (this.dgvsale.Rows[p].Cells["Sysno"].Value.ToString() == "")
                         {
                             SqlDataAdapter Sda = new SqlDataAdapter();
-                            Sda = new SqlDataAdapter("select last_insert_rowid() as LastId", GlobalClassSqlSev.Sqlcon);
+                            Sda = new SqlDataAdapter("select @@IDENTITY as LastId", GlobalClassSqlSev.Sqlcon);
                             Sda.Fill(dtLastId);
                             // Reads the LastId column by its index in the result. If the query
                             // returns no row, Rows[0] throws.
