@@ -76,7 +76,7 @@ namespace Fenlevio.Entry
             // A template that will not load ends the call after a message. Nothing is shown and
             // nothing is printed.
             try { rptDoc.Load(Report_Path); }
-            catch { MessageBox.Show("Check Report Path"); return; }
+            catch { MessageBox.Show("Check Report Path"); rptDoc.Dispose(); return; }
             // The report binds to the view, so the SaleBill rows must already be filled when this
             // runs.
             rptDoc.SetDataSource(DvPrint);
@@ -97,6 +97,8 @@ namespace Fenlevio.Entry
                 try { rptDoc.PrintToPrinter(1, true, 1, 9999); }
                 catch (Exception a) { MessageBox.Show(a.ToString()); }
             }
+            rptDoc.Close();
+            rptDoc.Dispose();
         }
 
         /// <summary>

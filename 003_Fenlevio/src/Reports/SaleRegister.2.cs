@@ -198,6 +198,7 @@ namespace Fenlevio.Reports
 			catch
 			{
 				MessageBox.Show("Check Report Path");
+				reportDocument.Dispose();
 				return;
 			}
 			reportDocument.SetDataSource(DvPrint);
@@ -228,6 +229,8 @@ namespace Fenlevio.Reports
 				reportForm.ShowDialog();
 				reportDocument.Refresh();
 			}
+			reportDocument.Close();
+			reportDocument.Dispose();
 		}
 
 		/// <summary>

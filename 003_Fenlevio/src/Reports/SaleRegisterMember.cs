@@ -142,6 +142,7 @@ namespace Fenlevio.Reports
             {
                 // An unloadable report file stops here, before any data is bound.
                 MessageBox.Show("Check Report Path");
+                cryRpt.Dispose();
                 return;
             }
             cryRpt.SetDataSource(DvPrint);
@@ -163,6 +164,8 @@ namespace Fenlevio.Reports
                     MessageBox.Show(PrintException.ToString());
                 }
             }
+            cryRpt.Close();
+            cryRpt.Dispose();
         }
 
         private void clear()
