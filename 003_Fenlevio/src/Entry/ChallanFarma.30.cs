@@ -170,8 +170,7 @@ namespace Fenlevio.Entry
             DataView dv = new DataView();
             dgvsale.DataSource = null;
             dv = new System.Data.DataView(QblDs.Tables["SalesFind"]);
-            // The first use sorts ascending and every later use sorts descending, because DwAD is
-            // never reset to 0 here.
+            // The first use sorts ascending; later uses toggle between descending and ascending.
             if (DwAD == 0)
             {
                 DwAD = 1;
@@ -179,6 +178,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 dv.Sort = "invdt1 desc";
             }
             dgvsale.DataSource = dv;

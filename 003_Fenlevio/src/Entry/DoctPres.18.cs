@@ -731,8 +731,8 @@ namespace Fenlevio.Entry
             DataView view = new DataView();
             dgvsale.DataSource = null;
             view = new DataView(QblDs.Tables["SalesFind"]);
-            // The first click sorts by ascending date and sets DwAD to 1. Nothing here sets it
-            // back to 0, so every later click sorts by descending date.
+            // The first click sorts by ascending date and sets DwAD to 1. Later clicks toggle
+            // between descending and ascending.
             if (DwAD == 0)
             {
                 DwAD = 1;
@@ -740,6 +740,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 view.Sort = "invdt1 desc";
             }
             dgvsale.DataSource = view;

@@ -410,11 +410,12 @@ namespace Fenlevio.Entry
             var dvFind = new DataView();
             dgvsale.DataSource = null;
             dvFind = new DataView(QblDs.Tables["SalesFind"]);
-            // DwAD becomes 1 on the first sort, which is ascending by invdt1. After that, every
-            // sort is descending.
+            // DwAD becomes 1 on the first sort, which is ascending by invdt1. After that, the
+            // sorts toggle between descending and ascending.
             if (DwAD == 0) { DwAD = 1; dvFind.Sort = "invdt1 asc"; }
             else
             {
+                DwAD = 0;
                 dvFind.Sort = "invdt1 desc";
             }
             // The grid is rebound to the sorted view, then the column layout and row colours are

@@ -396,8 +396,8 @@ namespace Fenlevio.Entry
             // from the sorted view.
             dgvsale.DataSource = null;
             view = new DataView(QblDs.Tables["SalesFind"]);
-            // The first click sorts ascending and sets DwAD to 1. Nothing here resets it, so later
-            // clicks sort descending.
+            // The first click sorts ascending and sets DwAD to 1. Later clicks toggle between
+            // descending and ascending.
             if (DwAD == 0)
             {
                 DwAD = 1;
@@ -405,6 +405,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 view.Sort = "invdt1 desc";
             }
             dgvsale.DataSource = view;

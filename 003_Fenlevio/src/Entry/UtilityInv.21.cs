@@ -18,7 +18,7 @@ namespace Fenlevio.Entry
     {
         /// <summary>
         /// Switches the date sort on the SalesFind table. The first click sorts ascending and sets
-        /// DwAD to 1. Every later click sorts descending, because nothing here sets DwAD back to 0.
+        /// DwAD to 1. Later clicks toggle between descending and ascending.
         /// </summary>
         private void dateWiseSortInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -36,6 +36,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 view.Sort = "invdt1 desc";
             }
             this.dgvsale.DataSource = view;
