@@ -582,7 +582,7 @@ namespace Fenlevio.Entry
                     cmd.CommandText = "update fmtran set updt=getdate(),discntper=@disc where fn_sysid= @dupid and acyear=@acyear";
                     cmd.ExecuteNonQuery();
 
-                    status = dt.Rows[0].ItemArray[0].ToString();
+                    GlobalClass.GId = dt.Rows[0].ItemArray[0].ToString();
                     status = "Party Name Already Exists";
                 }
                 else
@@ -592,7 +592,7 @@ namespace Fenlevio.Entry
                     cmd.CommandText = "update fmtran set updt=getdate(),discntper=@disc where fn_sysid= @fnsysid and acyear=@acyear";
                     cmd.ExecuteNonQuery();
                 }
-                status = FnSysid.ToString();
+                if (dt.Rows.Count == 0) { status = FnSysid.ToString(); }
             }
             else
             {

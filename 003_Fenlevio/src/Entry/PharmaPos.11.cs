@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
                     cmd.CommandText = "update fmtran set updt=getdate(),discntper=@disc where fn_sysid= @dupid and acyear=@acyear";
                     cmd.ExecuteNonQuery();
 
-                    status = dt.Rows[0].ItemArray[0].ToString();
+                    GId = dt.Rows[0].ItemArray[0].ToString();
                     status = "Party Name Already Exists";
                 }
                 else
@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
                     cmd.CommandText = "update fmtran set updt=getdate(),discntper=@disc where fn_sysid= @fnsysid and acyear=@acyear";
                     cmd.ExecuteNonQuery();
                 }
-                status = FnSysid.ToString();
+                if (dt.Rows.Count == 0) { status = FnSysid.ToString(); }
             }
             else
             {
