@@ -558,6 +558,17 @@ namespace Fenlevio.Tests
             Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
             Assert.Equal("80", Text(bill, "txtsubtotal"));
             Session.Close(bill);
+
+            // Issue Products (PharmaPosGoods) refuses a credit bill whose party name was typed but not picked, and keeps the bill.
+            Control issue = Session.OpenTab("Issue Products");
+            var lines = (DataGridView)Session.Field(issue, "DGVSaleInv");
+            Session.Ui(() => { int r = lines.Rows.Add(); lines.Rows[r].Cells["ColPrdName"].Value = "PARACIP 500"; lines.Rows[r].Cells["ColQnty"].Value = "2"; });
+            Session.Ui(() => ((ComboBox)Session.Field(issue, "cmbcrd")).SelectedIndex = 0);
+            Put(issue, "txtPartyName", "RAMESH");
+            Assert.Equal(new List<string> { "message: Party Name Not Selected." }, Click(issue, "btnsave_Click"));
+            Assert.Equal("PARACIP 500", Session.Ui(() => lines.Rows[0].Cells["ColPrdName"].Value));
+            Assert.Equal("RAMESH", Text(issue, "txtPartyName"));
+            Session.Close(issue);
         }
     }
 }
