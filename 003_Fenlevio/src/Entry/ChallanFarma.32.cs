@@ -195,7 +195,7 @@ namespace Fenlevio.Entry
                         PanelPart.Visible = false; PanelParty.Visible = false;
                         if (txtPartyName.Text != "")
                         {
-                            DataRow[] filterarray = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
+                            DataRow[] filterarray = GlobalDataTable.FMastersale.Select("fn_sysid = '" + DgvParty.Rows[rw].Cells["fn_sysid"].Value + "'");
                             Fn_sysid = Convert.ToInt32(filterarray[0]["fn_sysid"].ToString());
                             txtPartyName.Text = filterarray[0]["Name"].ToString();
                             mobile = filterarray[0]["Mobile"].ToString();

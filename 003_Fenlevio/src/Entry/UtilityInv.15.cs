@@ -334,11 +334,11 @@ namespace Fenlevio.Entry
 						PanelPart.Visible = false;
 						PanelParty.Visible = false;
 						// With a name already typed, the party comes from the cached FMastersale
-						// list by the current Fn_sysid; otherwise it comes from the highlighted
+						// list by the highlighted row's id; otherwise it comes from the highlighted
 						// grid row.
 						if (txtPartyName.Text != "")
 						{
-							var TDV = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
+							var TDV = GlobalDataTable.FMastersale.Select("fn_sysid = '" + DgvParty.Rows[I].Cells["fn_sysid"].Value + "'");
 							Fn_sysid = Convert.ToInt32(TDV[0]["fn_sysid"]);
 							txtPartyName.Text = Convert.ToString(TDV[0]["Name"]);
 							mobile = Convert.ToString(TDV[0]["Mobile"]);
