@@ -126,6 +126,7 @@ namespace Fenlevio.Entry
             {
                 dvDoc.Sort = "Name";
             }
+            dgvDoctor.DataSource = dvDoc;
             // Columns are hidden by name only once the grid has columns. These names must match
             // the ones selected from DocPec.
             if (dgvDoctor.Columns.Count > 0)
@@ -337,10 +338,10 @@ namespace Fenlevio.Entry
                 FlgDoc = 0;
                 // The fields are only filled from the database when the grid's current row is
                 // selected. Otherwise the panel opens with whatever it held before.
-                if (dgvDoctor.CurrentRow.Selected)
+                if (dgvDoctor.CurrentRow != null && dgvDoctor.CurrentRow.Selected)
                 {
                     index1 = dgvDoctor.CurrentRow.Index;
-                    DocId = System.Convert.ToInt32(dgvDoctor.Rows[index1].Cells[0].Value.ToString());
+                    DocId = System.Convert.ToInt32(dgvDoctor.Rows[index1].Cells["DocId"].Value.ToString());
                     SqlDataAdapter da = new SqlDataAdapter("select type,Name,Town,addr1,addr2,Phno,DocId,Brnid  from DocPec where Brnid=@Brnid and DocId = @DocId", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@Brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     da.SelectCommand.Parameters.AddWithValue("@DocId", DocId.ToString());
@@ -393,6 +394,7 @@ namespace Fenlevio.Entry
             {
                 dvDoc.Sort = "Name";
             }
+            dgvDoctor.DataSource = dvDoc;
             if (dgvDoctor.Columns.Count > 0)
             {
                 dgvDoctor.Columns["type"].Visible = false;
@@ -454,7 +456,7 @@ namespace Fenlevio.Entry
             {
                 SqlDataAdapter adpt =
                     new SqlDataAdapter("Select mobile1 from fmaster where brnid=@Brnid and mobile1=@Mobile", GlobalClassSqlSev.Sqlcon);
-                adpt.SelectCommand.Parameters.AddWithValue("@Brnid", Convert.ToString(GlobalClass.GlobalAcYear));
+                adpt.SelectCommand.Parameters.AddWithValue("@Brnid", Convert.ToString(GlobalClass.GlobalBrID));
                 adpt.SelectCommand.Parameters.AddWithValue("@Mobile", txtRefNo.Text.Trim());
                 DataTable dt = new DataTable();
                 adpt.Fill(dt);
