@@ -355,6 +355,7 @@ namespace Fenlevio.Entry
                 // only the header row is hidden.
                 if (DgvParty.Rows.Count > 0)
                 {
+                    DgvParty.ColumnHeadersVisible = true;
                     DgvParty.Columns["fn_sysid"].Visible = false;
                     // Mobile1 is shown as FamilyId, add2 as Cadre and fn_sysparent as Age.
                     DgvParty.Columns["Mobile1"].HeaderText = "FamilyId";
