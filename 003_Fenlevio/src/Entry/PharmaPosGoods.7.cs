@@ -256,11 +256,9 @@ namespace Fenlevio.Entry
                                 Qr = Qr + "update config set active=1,clmsize='" + nmWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RightWidth';";
                                 break;
                             case "RowHight":
-                                txtRefNo.Visible = false;
                                 Qr = Qr + "update config set active=1,clmsize='" + nmRWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RowHight';";
                                 break;
                             case "RowFont":
-                                txtRefNo.Visible = false;
                                 Qr = Qr + "update config set active=1,clmsize='" + nmRFont.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RowFont';";
                                 break;
                         }
@@ -436,11 +434,9 @@ namespace Fenlevio.Entry
                                 Qr = Qr + "update config set active=0,clmsize='" + nmWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RightWidth';";
                                 break;
                             case "RowHight":
-                                txtRefNo.Visible = false;
                                 Qr = Qr + "update config set active=0,clmsize='" + nmRWidth.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RowHight';";
                                 break;
                             case "RowFont":
-                                txtRefNo.Visible = false;
                                 Qr = Qr + "update config set active=0,clmsize='" + nmRFont.Value + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='13' and disname='RowFont';";
                                 break;
                         }
