@@ -29,8 +29,6 @@ namespace Fenlevio.Entry
             this.btnAdd.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnAdd.Location = new System.Drawing.Point(757, 0);
             this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnAdd.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnAdd.Size = new System.Drawing.Size(63, 22);
             this.btnAdd.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnAdd.TabIndex = 10040;
@@ -46,8 +44,6 @@ namespace Fenlevio.Entry
             this.btnIssueRpt.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnIssueRpt.Location = new System.Drawing.Point(820, 0);
             this.btnIssueRpt.Name = "btnIssueRpt";
-            this.btnIssueRpt.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnIssueRpt.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnIssueRpt.Size = new System.Drawing.Size(63, 22);
             this.btnIssueRpt.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnIssueRpt.TabIndex = 10045;
@@ -63,8 +59,6 @@ namespace Fenlevio.Entry
             this.btnWhatsAppMsr.ForeColor = System.Drawing.Color.DarkGreen;
             this.btnWhatsAppMsr.Location = new System.Drawing.Point(883, 0);
             this.btnWhatsAppMsr.Name = "btnWhatsAppMsr";
-            this.btnWhatsAppMsr.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnWhatsAppMsr.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnWhatsAppMsr.Size = new System.Drawing.Size(63, 22);
             this.btnWhatsAppMsr.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnWhatsAppMsr.TabIndex = 10044;
@@ -513,8 +507,6 @@ namespace Fenlevio.Entry
             this.btnAddPrec.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnAddPrec.Location = new System.Drawing.Point(864, 0);
             this.btnAddPrec.Name = "btnAddPrec";
-            this.btnAddPrec.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnAddPrec.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnAddPrec.Size = new System.Drawing.Size(126, 21);
             this.btnAddPrec.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnAddPrec.TabIndex = 245;
