@@ -111,6 +111,22 @@ namespace Fenlevio.Tests
             Assert.Empty(SaleTests.Click(bill, "dgvLabourDtl_CellDoubleClick", list, new DataGridViewCellEventArgs(0, at)));
             Assert.Equal(new[] { "SL TRANSPORT CASH", "25" }, new[] { SaleTests.Text(bill, "txtPartyName"), SaleTests.Text(bill, "txtrt") });
             Session.Close(bill);
+
+            // Issue Products (PharmaPosGoods): Edit with a new doctor's name typed, the doctor list empty, opens the doctor's
+            // entry panel (Save) and Cancel closes it; Cancel in the column settings' menu closes the settings panel.
+            Control issue = Session.OpenTab("Issue Products");
+            Assert.IsType<Entry.PharmaPosGoods>(issue);
+            SaleTests.Put(issue, "txtDoctorName", "DR RAO");
+            Assert.Empty(SaleTests.Click(issue, "btnEditDoc_Click"));
+            Assert.Equal("&Save", SaleTests.Text(issue, "btnEditDoc"));
+            Assert.Empty(SaleTests.Click(issue, "btnDCancel_Click"));
+            Assert.Equal("&Edit", SaleTests.Text(issue, "btnEditDoc"));
+            var settings = (Control)Session.Field(issue, "PanelChkLDgv");
+            Assert.Empty(SaleTests.Click(issue, "CustClmSetting_Click"));
+            Assert.True(Session.Ui(() => settings.Visible));
+            Assert.Empty(SaleTests.Click(issue, "cancelToolStripMenuItem_Click"));
+            Assert.False(Session.Ui(() => settings.Visible));
+            Session.Close(issue);
         }
     }
 }
