@@ -76,7 +76,7 @@ namespace Fenlevio.Entry
             {
                 // purRate is initialised to 0 just above, so this block never runs as written;
                 // every derived rate stays 0 unless a later block assigns it.
-                if (cmbStkRt.SelectedIndex == 0 && slRt != 0) retRate = System.Convert.ToDouble(purRate + purRate * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 0 && slRt != 0) retRate = System.Convert.ToDouble(purRate + purRate * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 0 && stkRt != 0) stkRate = System.Convert.ToDouble(purRate + purRate * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 0 && trnRt != 0) trnRate = System.Convert.ToDouble(purRate + purRate * (trnRt / 100));
                 if (cmbR1Rt.SelectedIndex == 0 && rt1Rt != 0) rate1 = System.Convert.ToDouble(purRate + purRate * (rt1Rt / 100));
@@ -89,7 +89,7 @@ namespace Fenlevio.Entry
             {
                 // This line rewrites retRate before the lines below read it, so stkRate, trnRate,
                 // rate1 and rate2 are discounted from the reduced sale rate.
-                if (cmbStkRt.SelectedIndex == 2 && slRt != 0) retRate = System.Convert.ToDouble(retRate - retRate * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 2 && slRt != 0) retRate = System.Convert.ToDouble(retRate - retRate * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 2 && stkRt != 0) stkRate = System.Convert.ToDouble(retRate - retRate * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 2 && trnRt != 0) trnRate = System.Convert.ToDouble(retRate - retRate * (trnRt / 100));
                 if (cmbR1Rt.SelectedIndex == 2 && rt1Rt != 0) rate1 = System.Convert.ToDouble(retRate - retRate * (rt1Rt / 100));
@@ -99,7 +99,7 @@ namespace Fenlevio.Entry
             // Example: mrp 200 and trnRt 5 give trnRate 190.
             if (mrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1 && slRt != 0) retRate = System.Convert.ToDouble(mrp - mrp * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 1 && slRt != 0) retRate = System.Convert.ToDouble(mrp - mrp * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 1 && stkRt != 0) stkRate = System.Convert.ToDouble(mrp - mrp * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 1 && trnRt != 0) trnRate = System.Convert.ToDouble(mrp - mrp * (trnRt / 100));
                 if (cmbR1Rt.SelectedIndex == 1 && rt1Rt != 0) rate1 = System.Convert.ToDouble(mrp - mrp * (rt1Rt / 100));
@@ -230,7 +230,7 @@ namespace Fenlevio.Entry
 
             if (purRate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 0 && slRt != 0) retRate = System.Convert.ToDouble(purRate + purRate * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 0 && slRt != 0) retRate = System.Convert.ToDouble(purRate + purRate * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 0 && stkRt != 0) stkRate = System.Convert.ToDouble(purRate + purRate * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 0 && trnRt != 0) trnRate = System.Convert.ToDouble(purRate + purRate * (trnRt / 100));
                 // In this method the rate1 and rate2 rules write to rt1Rate and rt2Rate, but the
@@ -241,7 +241,7 @@ namespace Fenlevio.Entry
             }
             if (retRate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 2 && slRt != 0) retRate = System.Convert.ToDouble(retRate - retRate * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 2 && slRt != 0) retRate = System.Convert.ToDouble(retRate - retRate * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 2 && stkRt != 0) stkRate = System.Convert.ToDouble(retRate - retRate * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 2 && trnRt != 0) trnRate = System.Convert.ToDouble(retRate - retRate * (trnRt / 100));
                 if (cmbR1Rt.SelectedIndex == 2 && rt1Rt != 0) rt1Rate = System.Convert.ToDouble(retRate - retRate * (rt1Rt / 100));
@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
             }
             if (mrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1 && slRt != 0) retRate = System.Convert.ToDouble(mrp - mrp * (slRt / 100));
+                if (cmbSRt.SelectedIndex == 1 && slRt != 0) retRate = System.Convert.ToDouble(mrp - mrp * (slRt / 100));
                 if (cmbStkRt.SelectedIndex == 1 && stkRt != 0) stkRate = System.Convert.ToDouble(mrp - mrp * (stkRt / 100));
                 if (cmbTrRt.SelectedIndex == 1 && trnRt != 0) trnRate = System.Convert.ToDouble(mrp - mrp * (trnRt / 100));
                 if (cmbR1Rt.SelectedIndex == 1 && rt1Rt != 0) rt1Rate = System.Convert.ToDouble(mrp - mrp * (rt1Rt / 100));
