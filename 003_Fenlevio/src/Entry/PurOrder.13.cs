@@ -498,6 +498,10 @@ namespace Fenlevio.Entry
                 // SaveParty(0) saves the new supplier, then the panels close and FlgParty is
                 // reset.
                 SaveParty(0);
+                if (!partySaveSucceeded)
+                {
+                    return;
+                }
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
