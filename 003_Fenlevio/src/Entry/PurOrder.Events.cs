@@ -326,14 +326,14 @@ namespace Fenlevio.Entry
                     // Quotes are doubled because gbstr is placed inside single-quoted RowFilter
                     // literals.
                     gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                    if (e.KeyChar == (char)(Keys.Back) && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                    if (e.KeyChar == (char)(Keys.Back) && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     // A keystroke that leaves no batch match is undone by dropping the last
                     // character, and the grid keeps its previous rows.
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                     }
                     else
                     {
