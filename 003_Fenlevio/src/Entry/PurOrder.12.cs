@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
                 DGV_PurOrd.CurrentRow.Cells["ColumnDiscp"].Value =
                     dirws[0]["purdis"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnReRate"].Value =
-                    dirws[0]["Sale Rate"].ToString();
+                    dirws[0]["retrate"].ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColumnBatchId"].Value =
                     dirws[0]["batchid"].ToString();
 
