@@ -156,6 +156,10 @@ namespace Fenlevio.Tests
             Control ord = Session.Open("Entry", "Purchase", "Order Entry");
             // A supplier made in the screen's New Party panel is picked for the order.
             Session.Call(ord, "btnNewParty_Click");
+            // Save&Exit with no name yet saves nothing and leaves the panel open for the name.
+            Session.Call(ord, "btnNewParty_Click");
+            Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+            Assert.Equal("Save&Exit", Session.Ui(() => ((Control)Session.Field(ord, "btnNewParty")).Text));
             PurchaseTests.Put(ord, "txtSuplName", "J6 PANEL SUPPLIER"); PurchaseTests.Put(ord, "txtTwnCty", "NASIK"); PurchaseTests.Put(ord, "txtAddrr1", "2 HILL ROAD");
             Session.Call(ord, "btnNewParty_Click");
             Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
