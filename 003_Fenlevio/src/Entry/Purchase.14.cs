@@ -348,7 +348,7 @@ namespace Fenlevio.Entry
                             // Quotes are doubled because gbstr goes straight into a RowFilter
                             // literal.
                             gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                            if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                            if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                             DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                             // SysprdL is placed without quotes, so it must hold a numeric id. A
                             // non-numeric value breaks the filter expression.

@@ -34,7 +34,7 @@ namespace Fenlevio.Entry
                     // plus backspace is three characters, and cutting two leaves "a".
                     if (e.KeyChar == (char)8 && gbstr.Length > 1)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                     }
                     // After the trim, a backspace that leaves nothing clears the box and exits
                     // without querying, so an empty prefix never lists every supplier.

@@ -413,7 +413,7 @@ namespace Fenlevio.Entry
                 // together with the previous character, so "ab" plus backspace becomes "ab\b" and
                 // then "a".
                 gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                 DataView dv = new DataView(FnameAlldt);
                 dv.RowFilter = "fname like '" + gbstr + "%'";
                 {
@@ -463,7 +463,7 @@ namespace Fenlevio.Entry
                 // reload below.
                 GlobalClass.showDrNotePanel(FnameAlldt, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                 FlgNote = 2;
                 // This query returns fname and town without rtrim, unlike the debit-note query.
                 // Trailing spaces in names therefore reach the box.

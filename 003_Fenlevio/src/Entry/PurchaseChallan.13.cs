@@ -299,7 +299,7 @@ namespace Fenlevio.Entry
                 {
 
                     gbstr += e.KeyChar.ToString().Replace("'", "''");
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     // A key that matches no batch is taken off again, so the last matching filter

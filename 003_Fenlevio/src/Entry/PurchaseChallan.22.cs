@@ -389,7 +389,7 @@ namespace Fenlevio.Entry
                 this.gbstr = this.gbstr + e.KeyChar.ToString().Replace("'", "''");
                 if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                 }
                 this.FlgNote = 2;
                 // The list is refetched on every keystroke, so it reflects the current branch and
@@ -569,7 +569,7 @@ namespace Fenlevio.Entry
                 // before it. For example, "abc" becomes "abc\b" and then "ab".
                 if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                 }
                 DataView view = new DataView(this.FnameAlldt);
                 view.RowFilter = "fname like '" + this.gbstr + "%'";

@@ -505,7 +505,7 @@ namespace Fenlevio.Entry
                 // removed: the backspace itself and the character before it. For example, "abc"
                 // followed by backspace becomes "abc\b" and then "ab".
                 if ((e.KeyChar == 8)&&(gbstr.Length>1)) 
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                 gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
                 if (GlobalClass.GId != "")
                 {

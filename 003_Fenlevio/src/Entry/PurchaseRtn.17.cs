@@ -508,7 +508,7 @@ namespace Fenlevio.Entry
 							// Quotes are doubled because the RowFilter expression below puts gbstr
 							// inside single-quoted literals.
 							gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-							if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+							if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
 							DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
 
 							// For SysprdL 12 and gbstr "B1" the filter is: sysprd=12 and (mrp like

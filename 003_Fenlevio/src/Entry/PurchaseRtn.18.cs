@@ -477,7 +477,7 @@ namespace Fenlevio.Entry
                     {
                         if (gbstr.Length > 1)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''"); ;
+                            gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''"); ;
                         }
                     }
                     DataTable dt = new DataTable();

@@ -465,7 +465,7 @@ namespace Fenlevio.Entry
 				if (e.KeyChar == 8)
 				{
 					if (gbstr.Length > 1)
-						gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+						gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
 				}
 
 				DataView fView = new DataView(FnameAlldt);
@@ -529,7 +529,7 @@ namespace Fenlevio.Entry
 				if (e.KeyChar == 8)
 				{
 					if (gbstr.Length > 1)
-						gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+						gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
 				}
 
 				FlgNote=2;

@@ -390,7 +390,7 @@ namespace Fenlevio.Entry
 
                             if (e.KeyChar == 8)
                                 if (gbstr.Length > 1)
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
 
                             DataView dvBatchInfo = new DataView(GlobalDataTable.BatchInfoDt);
                             dvBatchInfo.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";

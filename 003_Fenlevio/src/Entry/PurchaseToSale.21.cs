@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
                 {
                     if (gbstr.Length > 1)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                     }
                 }
                 DataTable dtFetch = new DataTable();

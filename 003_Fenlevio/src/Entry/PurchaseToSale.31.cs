@@ -451,7 +451,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString().Replace("'", "''");
                     // A backspace removes its own control character plus the character before it.
                     if (e.KeyChar == 8 & gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
                     gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
                     // GlobalClass.GId is filled by SearchText2 with the matched party's fn_sysid.
                     // An empty value keeps the earlier Sfn_sysid.
