@@ -366,9 +366,7 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[RIndex].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[RIndex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[RIndex].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[RIndex].Cells["Town"].Value.ToString();
-                        // In this fallback branch the tax box is built in the order Pan/Lic/Tin,
-                        // which is not the Tin/Pan/Lic order used above.
-                        txtTinPanLi.Text = DgvParty.Rows[RIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[RIndex].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[RIndex].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[RIndex].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[RIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[RIndex].Cells["Lic"].Value.ToString();
                     }
 
                     txtPartyName.SelectionStart = 0;
