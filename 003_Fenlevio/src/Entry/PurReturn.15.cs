@@ -348,8 +348,8 @@ namespace Fenlevio.Entry
                     if (txtPartyName.Text != "")
                     {
                         // The supplier is looked up again by id in the full table to fill address
-                        // and tax details. If no row matches, dr1[0] throws and the empty catch
-                        // swallows it.
+                        // and tax details. If no row matches, dr1[0] throws and the catch reopens
+                        // the party list so a party can be chosen again.
                         DataRow[] dr1 = FMasterPurchase.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                         Fn_sysid = Convert.ToInt32(dr1[0]["fn_sysid"].ToString());
                         mobile = dr1[0]["Mobile"].ToString();
@@ -378,7 +378,10 @@ namespace Fenlevio.Entry
                     txtBillNo.Focus();
                 }
             }
-            catch { }
+            catch
+            {
+                showPartyPanel();
+            }
         }
         #endregion
 
