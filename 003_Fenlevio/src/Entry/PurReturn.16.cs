@@ -202,14 +202,14 @@ namespace Fenlevio.Entry
                     var TaxAmt = taxcal(SRt, MRP, aRt, StkRt, TrnRt, Rt3, Rt4, Qty, TotalQty, DiscAmt, StkNo, Flag, DNo, SType, saleType);
                     DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxAmt3"].Value = TaxAmt.ToString();
 
-                    // This is the bill-level discount percent. It is applied only on top of a line
-                    // discount.
+                    // This is the bill-level discount percent, applied to every line.
                     var cmdt = Convert.ToDecimal(txtDiscp.Value);
-                    // With no line discount, DiscAmt is 0, so the total is net plus tax and the
-                    // bill discount is not applied.
+                    // With no line discount, DiscAmt is 0, so the bill discount comes off the net
+                    // amount and tax is added on top.
                     if (Disc == 0)
                     {
-                        DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTotal3"].Value = mNetqnty + TaxAmt - DiscAmt;
+                        DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTotal3"].Value = mNetqnty - (mNetqnty * (cmdt / 100)) + TaxAmt;
+                        DGV_SizeD.Rows[e.RowIndex].Cells["ColumnDiscAmt3"].Value = DiscAmt;
                     }
                     else
                     {
