@@ -15,9 +15,8 @@ namespace Fenlevio.Entry
         #region Functions
         /// <summary>
         /// Writes the supplier header into dtPurReturn as a single row keyed by column M. It is
-        /// skipped when flag is 1. Any exception, including one from splitting the header text
-        /// boxes, is swallowed by the outer catch. In that case the table keeps whatever header it
-        /// held before.
+        /// skipped when flag is 1. Any exception is swallowed by the outer catch. In that case the
+        /// table keeps whatever header it held before.
         /// </summary>
         private void CheckInvMast()
         {
@@ -44,11 +43,10 @@ namespace Fenlevio.Entry
                     int acyr = GlobalClass.GlobalAcYear;
                     string gl = txtAddress.Text;//address
                     string[] arr1 = null;
-                    // The address box must hold at least one '/'. Without it arr1[1] throws, the
-                    // outer catch takes over, and no header field is written.
+                    // The address box is "line1/line2". Without a '/' the second line is empty.
                     arr1 = gl.Split('/');
                     string a1 = arr1[0];
-                    string a2 = arr1[1];
+                    string a2 = arr1.Length > 1 ? arr1[1] : "";
                     double dsc = txtDiscp.Value;
                     string sr = txtNote.Text.Trim();
                     int partyid = Fn_sysid;
@@ -58,12 +56,11 @@ namespace Fenlevio.Entry
                     arr11 = txtTownCity.Text.Split('/');
                     string tn = arr11[0];
                     string[] arr2 = null;
-                    // This box needs at least two '/' separators (three parts). Part 0 is stored
-                    // as tin and part 2 as licno, and part 1 is not used. With fewer parts arr2[2]
-                    // throws, and the whole header update is abandoned.
+                    // This box holds Tin/Pan/Lic. Part 0 is stored as tin and part 2 as licno, and
+                    // part 1 is not used. With fewer parts licno is empty.
                     arr2 = txtTinPanLi.Text.Split('/');
                     string a = arr2[0];
-                    string li = arr2[2];
+                    string li = arr2.Length > 2 ? arr2[2] : "";
                     int crid = GCrNoteId;
                     int drid = GDrNoteId;
 

@@ -44,19 +44,19 @@ namespace Fenlevio.Entry
                 var co = new string[2];
                 // Address is entered as "line1/line2". Split returns a new array, so the
                 // two-element allocation above is replaced. Text with no '/' yields one element,
-                // and co[1] then throws.
+                // and the second line is then empty.
                 co = txtAddress.Text.Split('/');
                 var Address1 = co[0];
-                var Address2 = co[1];
+                var Address2 = co.Length > 1 ? co[1] : "";
                 var TC = new string[2];
                 TC = txtTownCity.Text.Split('/');
                 var Town = TC[0];
                 var Tinpan = new string[3];
                 // The field is expected as "tin/x/pan". Only the first and third parts are used,
-                // and fewer than three parts throws at Tinpan[2].
+                // and with fewer than three parts the third is empty.
                 Tinpan = txtTinPanLi.Text.Split('/');
                 var Tin = Tinpan[0];
-                var Pan = Tinpan[2];
+                var Pan = Tinpan.Length > 2 ? Tinpan[2] : "";
 
                 var cr = GCrNoteId;
                 var dr = GDrNoteId;
@@ -277,19 +277,19 @@ namespace Fenlevio.Entry
             var note = txtNote.Text.Trim();
             var fnid = Fn_sysid;
             var No = mobile;
-            // Same "part/part" parsing as CheckInvMast. Input with no '/' throws here, before
-            // anything is written.
+            // Same "part/part" parsing as CheckInvMast. Input with no '/' leaves the second
+            // part empty.
             var co = new string[2];
             co = txtAddress.Text.Split('/');
             var Address1 = co[0].Trim();
-            var Address2 = co[1].Trim();
+            var Address2 = co.Length > 1 ? co[1].Trim() : "";
             var TC = new string[2];
             TC = txtTownCity.Text.Split('/');
             var Town = TC[0].Trim();
             var Tinpan = new string[3];
             Tinpan = txtTinPanLi.Text.Split('/');
             var Tin = Tinpan[0];
-            var Pan = Tinpan[2];
+            var Pan = Tinpan.Length > 2 ? Tinpan[2] : "";
             var cr = GCrNoteId;
             var dr = GDrNoteId;
             string cm1 = "update invmaster set vctype=@vctype,invno=@invno,invform=@invform,cacr=@cacr,fn_sysid=@fn_sysid,name=@name,addr1=@addr1," +
