@@ -166,7 +166,10 @@ namespace Fenlevio.Entry
 
                         if (DGV_Purchase.Columns["ColumnTotal"].Index == CIndex)
                         {
-                            RIndex = RIndex + 1;
+                            if (RIndex + 1 < DGV_Purchase.Rows.Count)
+                            {
+                                RIndex = RIndex + 1;
+                            }
 
                             CIndex = DGV_Purchase.Columns["ColumnPrdName"].Index;
                         }
