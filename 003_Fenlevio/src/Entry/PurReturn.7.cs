@@ -184,8 +184,9 @@ namespace Fenlevio.Entry
 							}
 							// The retail rate is flagged when it is below the purchase rate, or
 							// above a nonzero MRP. The MRP check is skipped when MRP is 0, so a
-							// missing MRP does not flag every rate. The values compared are the
-							// ones read before the recalculation above.
+							// missing MRP does not flag every rate. The retail rate is read again
+							// after the recalculation above.
+							num2 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value);
 							if (num2 < num || (num3 < num2 && num3 != 0.0))
 							{
 								DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Style.BackColor = Color.LightPink;
