@@ -75,7 +75,11 @@ namespace Fenlevio.Entry
                     // scope_identity() returns the identity created by this insert in the same
                     // batch, and ExecuteScalar reads it as the new header's system number.
                     cmdText = "Insert into invmaster(" + insertmaster + ") values (" + insertvalue + ");" + "select scope_identity()"; ;
+                    SqlTransaction tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    try
+                    {
                     SqlCommand SCmndIn = new SqlCommand(cmdText, GlobalClassSqlSev.Sqlcon);
+                    SCmndIn.Transaction = tran;
                     SCmndIn.Parameters.AddWithValue("@invno", SqlValue(nextbillno));
                     SCmndIn.Parameters.AddWithValue("@fnsysid", fnId);
                     SCmndIn.Parameters.AddWithValue("@name", Nm);
@@ -100,6 +104,7 @@ namespace Fenlevio.Entry
                     // voucher name only.
                     cmdText = "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid and vchname='PURCHRETURN' and acyear=@acyear";
                     SCmndIn = new SqlCommand(cmdText, GlobalClassSqlSev.Sqlcon);
+                    SCmndIn.Transaction = tran;
                     SCmndIn.Parameters.AddWithValue("@vchcounter", urefcnt);
                     SCmndIn.Parameters.AddWithValue("@brnid", SqlValue(GlobalClass.GlobalBrID));
                     SCmndIn.Parameters.AddWithValue("@acyear", SqlValue(GlobalClass.GlobalAcYear));
@@ -295,6 +300,7 @@ namespace Fenlevio.Entry
                                     // The insert runs through a data adapter's select command and
                                     // Fill. The insert returns no rows, so ds stays empty.
                                     sda = new SqlDataAdapter(cmdText, GlobalClassSqlSev.Sqlcon);
+                                    sda.SelectCommand.Transaction = tran;
                                     sda.SelectCommand.Parameters.AddWithValue("@sysno", sysnoGlobal);
                                     sda.SelectCommand.Parameters.AddWithValue("@batchid", colBatchId1);
                                     sda.SelectCommand.Parameters.AddWithValue("@batchno", SqlValue(stockType));
@@ -332,6 +338,13 @@ namespace Fenlevio.Entry
                                 }
                             }
                         }
+                    }
+                    tran.Commit();
+                    }
+                    catch
+                    {
+                        tran.Rollback();
+                        throw;
                     }
                     i = i + 1;
                 }
