@@ -242,7 +242,7 @@ namespace Fenlevio
         /// * % are wrapped in brackets so they match as literal characters rather than wildcards.
         /// For example, O'NEIL becomes O''NEIL and 50% becomes 50[%].
         /// </summary>
-        private static string EscapeFilterValue(string value)
+        internal static string EscapeFilterValue(string value)
         {
             StringBuilder sb = new StringBuilder();
             foreach (char c in value)

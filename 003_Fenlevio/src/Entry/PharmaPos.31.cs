@@ -14,7 +14,7 @@ namespace Fenlevio.Entry
             TotAmtSum = 0;
             // A single quote is doubled because RowFilter uses quoted string literals, and a lone
             // quote would end the literal and make the filter expression invalid.
-            string findText = EscapeLikeValue(txtfind.Text.Trim()).Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(txtfind.Text.Trim());
             // The typed text is matched in every listed column at once, so one box finds invoices
             // by phone, bill number, address, date, party name, town or amount; the invoice amount
             // is converted to text so that it can match with "like".

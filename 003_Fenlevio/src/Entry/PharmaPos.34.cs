@@ -115,7 +115,7 @@ namespace Fenlevio.Entry
             {
                 // Single quotes are doubled so the typed text cannot end the string literal inside
                 // the RowFilter expression.
-                string srch = EscapeLikeValue(txtYrInvSrch.Text.Trim()).Replace("'", "''");
+                string srch = GlobalClass.EscapeFilterValue(txtYrInvSrch.Text.Trim());
                 // Mobile, date, bill number, name and doctor match on prefix only, while the
                 // amount is turned into a string and matched anywhere inside. Example: typing "50"
                 // finds amount 1250.
@@ -124,19 +124,6 @@ namespace Fenlevio.Entry
                 // The total shows the rows left after the filter, not the full year.
                 panelYearInvDown.Text = "Total Row(s) : " + dgvYearInv.Rows.Count.ToString();
             }
-        }
-
-        private static string EscapeLikeValue(string value)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in value)
-            {
-                if (c == '[' || c == ']' || c == '*' || c == '%')
-                    sb.Append('[').Append(c).Append(']');
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
         }
 
         private void btnClmSetSave_Click(object sender, EventArgs e)

@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
             TotAmtSum = 0;
             // The filter matches the search text anywhere in any of these columns; the amount is
             // converted to text so partial digits match, e.g. "125" finds an invoice of 1250.50.
-            string findText = EscapeLikeValue(txtfind.Text.Trim().Replace("'", "''"));
+            string findText = GlobalClass.EscapeFilterValue(txtfind.Text.Trim());
             dvFind.RowFilter = "Mobile like '%" + findText + "%' or Billno like '%" + findText + "%' " +
                                "or addr1 like '%" + findText + "%' or orderno like '%" + findText + "%' " +
                                "or invdt like '%" + findText + "%' " +

@@ -137,7 +137,7 @@ namespace Fenlevio.Entry
             {
                 // A single quote is doubled so that it is read as a literal inside the DataView
                 // filter string rather than ending it.
-                string srch = EscapeLikeValue(txtYrInvSrch.Text.Trim().Replace("'", "''"));
+                string srch = GlobalClass.EscapeFilterValue(txtYrInvSrch.Text.Trim());
                 // Mobile, date, bill number, name and doctor match on a prefix. The amount is
                 // converted to text and matches anywhere, so "50" finds 150.00 as well as 50.75.
                 dvYearInv.RowFilter = "Mobile like '" + srch + "%' or invdate like '" + srch + "%' or Billno like '" + srch + "%' or Name like '" + srch + "%' or Doctor like '" + srch + "%'  or Convert([amount],System.String) like '%" + srch + "%'";
@@ -145,19 +145,6 @@ namespace Fenlevio.Entry
                 panelYearInvDown.Text = "Total Row(s) : " + dgvYearInv.Rows.Count.ToString();
             }
         }
-        private static string EscapeLikeValue(string value)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
-            foreach (char c in value)
-            {
-                if (c == '[' || c == ']' || c == '*' || c == '%')
-                    sb.Append('[').Append(c).Append(']');
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
         private void btnClmSetSave_Click(object sender, EventArgs e)
         {
             clmSettingSave();

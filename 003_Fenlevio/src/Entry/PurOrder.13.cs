@@ -357,7 +357,7 @@ namespace Fenlevio.Entry
 
             DataView dv = new DataView(QblDs.Tables["OrderFind"]);
             // Quotes are doubled so typed text cannot break the RowFilter expression.
-            string findText = LikeText((find ?? "").Replace("'", "''"));
+            string findText = GlobalClass.EscapeFilterValue(find ?? "");
             // Text matches the start of number, name, town or sale type, but matches anywhere in
             // the amount, so "50" finds 150.00 and 2500.
             dv.RowFilter = "OrdNo like '" + findText + "%'" + " or " + "name like '" + findText + "%'" + " or " + "Town like '" + findText + "%'" + " or " + "cacr like '" + findText + "%'" + " or " + "Convert([OrdAmt],System.String) like '%" + findText + "%'";
@@ -445,23 +445,6 @@ namespace Fenlevio.Entry
             // Null becomes an empty string through Convert.ToString, and each quote is doubled for
             // use inside a SQL string literal.
             return Convert.ToString(value).Replace("'", "''");
-        }
-        private static string LikeText(string value)
-        {
-            // Wildcard and bracket characters are wrapped in brackets so they match literally.
-            System.Text.StringBuilder sb = new System.Text.StringBuilder();
-            foreach (char c in value)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                {
-                    sb.Append('[').Append(c).Append(']');
-                }
-                else
-                {
-                    sb.Append(c);
-                }
-            }
-            return sb.ToString();
         }
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {

@@ -162,7 +162,7 @@ namespace Fenlevio.Entry
             {
                 // Single quotes are doubled so the search text cannot break the quoted RowFilter
                 // literal.
-                string find = LikeText(this.txtFind.Text.Trim().Replace("'", "''"));
+                string find = GlobalClass.EscapeFilterValue(this.txtFind.Text.Trim());
                 // The order number, name, town and cacr match only by prefix. The amount is
                 // converted to a string and matched anywhere, so typing "50" finds 150.00 as well
                 // as 50.

@@ -671,7 +671,7 @@ namespace Fenlevio.Entry
             adapter.Fill(dtInv);
             DGV_Invoice.DataSource = null;
             DataView view = new DataView(dtInv);
-            string findText = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
             // The filter matches from the start of the text in any of the five listed columns, so
             // typing a date prefix, bill number, name or town all narrow the list. The single
             // quotes were doubled above so they stay inside the filter literal.
@@ -696,19 +696,6 @@ namespace Fenlevio.Entry
                 found = true;
             }
             return found;
-        }
-
-        private static string EscapeLikeValue(string value)
-        {
-            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
-            foreach (char c in value)
-            {
-                if (c == '[' || c == ']' || c == '*' || c == '%')
-                    sb.Append('[').Append(c).Append(']');
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
         }
 
     }

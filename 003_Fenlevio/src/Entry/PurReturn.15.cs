@@ -244,7 +244,7 @@ namespace Fenlevio.Entry
             DataView DV_Find = new DataView(dtInv);
             // Single quotes are doubled so the typed text cannot end the string literal in the
             // RowFilter expression, and pattern characters are bracketed so they match literally.
-            string find = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
+            string find = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
             // This is a prefix match on five columns at once, so one search box finds bills by
             // date, number, receive date, name or town. An empty search matches every row.
             DV_Find.RowFilter = "[Bill Date] like '" + find + "%' or [BillNo] like '" + find + "%' or [Rcv Date] like '" + find + "%' or Name like '" + find + "%' or Town like '" + find + "%'";

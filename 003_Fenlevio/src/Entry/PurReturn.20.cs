@@ -34,7 +34,7 @@ namespace Fenlevio.Entry
             // Each search term is matched as a prefix against date, system number, bill number,
             // name and town. Single quotes are doubled so that a name like O'Neil stays inside the
             // filter literal, and pattern characters are bracketed so they match literally.
-            string findText = EscapeLikeValue(txtFind.Text.Trim()).Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
             dv.RowFilter = "[Bill Date] like '" + findText + "%' or [System No] like '" + findText + "%' or BillNo like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%'";
             DGV_Invoice.DataSource = dv;
             // The column layout is applied only when rows match. These columns come from the bound
