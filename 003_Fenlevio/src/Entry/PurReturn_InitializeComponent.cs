@@ -799,7 +799,7 @@ namespace Fenlevio.Entry
             this.buttonfind.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.buttonfind.Location = new System.Drawing.Point(897, 0);
             this.buttonfind.Name = "buttonfind";
-            this.buttonfind.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlP);
+            this.buttonfind.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.buttonfind.Size = new System.Drawing.Size(60, 21);
             this.buttonfind.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
             this.buttonfind.TabIndex = 102;
