@@ -410,11 +410,11 @@ namespace Fenlevio.Entry
 
 
             LineRemarks1 = "sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname";
-            LineRemarks2 = "'" + InvoiceNo + "','" + SalesType + "','" + PartyType + "','" + VcType + "','" + DebitSys + "','" + DebitAc + "','" + Add2 + "','" + add3 + "','" + town
-                + "','" + phone + "','" + tin + "','" + lic + "','" + TAmount + "','" + crid + "','" + Note
+            LineRemarks2 = "'" + SqlText(InvoiceNo) + "','" + SalesType + "','" + PartyType + "','" + VcType + "','" + DebitSys + "','" + SqlText(DebitAc) + "','" + SqlText(Add2) + "','" + SqlText(add3) + "','" + SqlText(town)
+                + "','" + SqlText(phone) + "','" + SqlText(tin) + "','" + SqlText(lic) + "','" + TAmount + "','" + crid + "','" + SqlText(Note)
                 + "','" + txtCrAmt.Value + "','" + drid + "','" + txtDrAmt.Value + "','" + acyear
                 + "','" + discper + "',0,0,'" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID
-                + "','" + WHouse + "','" + GlobalClass.GlobalMacAbr + "','" + NoCase + "','" + LrNo + "','" + WayBillNo + "','" + TransAcID + "','" + TransName + "','" + TransAmt + "','" + TypeOfGoods + "'";
+                + "','" + WHouse + "','" + GlobalClass.GlobalMacAbr + "','" + NoCase + "','" + SqlText(LrNo) + "','" + SqlText(WayBillNo) + "','" + TransAcID + "','" + SqlText(TransName) + "','" + TransAmt + "','" + SqlText(TypeOfGoods) + "'";
 
             DGV_Purchase.AllowUserToAddRows = false;
             if (DGV_Purchase.Rows.Count > 0)
@@ -455,6 +455,10 @@ namespace Fenlevio.Entry
                 Add1 = txtAddress.Text.Split('/');
                 Add2 = Add1[0].Trim();
                 add3 = Add1[1].Trim();
+            }
+            else
+            {
+                Add2 = txtAddress.Text.Trim();
             }
 
             string[] Town1 = null;
