@@ -425,12 +425,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
@@ -441,12 +444,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvParty.Rows.Count - 1;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
