@@ -476,7 +476,7 @@ namespace Fenlevio.Entry
                                     rowArray[0]["TxAftDis"] = txAftDis.Trim();
                                     rowArray[0]["TxOnRt"] = txOnRt.Trim();
                                     rowArray[0]["TxOnQty"] = txOnQty.Trim();
-                                    rowArray[0]["SlRtOn"] = stkRtOn.Trim();
+                                    rowArray[0]["SlRtOn"] = slRtOn.Trim();
                                     rowArray[0]["StkRtOn"] = stkRtOn.Trim();
                                     rowArray[0]["TrnRtOn"] = trnRtOn.Trim();
                                     rowArray[0]["Rt1RtOn"] = rt1RtOn.Trim();
@@ -624,6 +624,7 @@ namespace Fenlevio.Entry
                                     rowArray[0]["TrnRt"] = trnRt.Trim();
                                     rowArray[0]["Rt1Rt"] = rt1Rt.Trim();
                                     rowArray[0]["Rt2Rt"] = rt2Rt.Trim();
+                                    rowArray[0]["Rt3Rt"] = rt3Rt.Trim();
                                     rowArray[0]["UnitId"] = unit.Trim();
                                     rowArray[0]["expmnth"] = expDate.Trim();
                                     rowArray[0]["IsSaleTx"] = isSaleTax;
