@@ -45,12 +45,11 @@ namespace Fenlevio.Entry
                 string addr1 = "", addr2 = "";
                 if (txtAddress.Text != "")
                 {
-                    // A non-empty address must contain at least one '/'. The text before it
-                    // becomes addr1 and the text after it becomes addr2. Without a '/', o1 has a
-                    // single element and reading o1[1] throws.
+                    // The text before the first '/' becomes addr1 and the text after it becomes
+                    // addr2. Without a '/', addr2 stays empty.
                     o1 = txtAddress.Text.Split('/');
                     addr1 = o1[0];
-                    addr2 = o1[1];
+                    addr2 = o1.Length > 1 ? o1[1] : "";
                 }
 
                 string[] p1 = null;
@@ -63,12 +62,11 @@ namespace Fenlevio.Entry
                 string tinno = "", tpanno = "";
                 if (txtTinPanLi.Text != "")
                 {
-                    // A non-empty tax field must have at least three '/'-separated parts. For
-                    // "A/B/C", tin becomes "A" and licno becomes "C"; the middle part is not
-                    // stored. Fewer than three parts makes p2[2] throw.
+                    // For "A/B/C", tin becomes "A" and licno becomes "C"; the middle part is not
+                    // stored. With fewer than three parts, licno stays empty.
                     p2 = txtTinPanLi.Text.Split('/');
                     tinno = p2[0];
-                    tpanno = p2[2];
+                    tpanno = p2.Length > 2 ? p2[2] : "";
                 }
                 //Others function
                 int crid = GCrNoteId;
