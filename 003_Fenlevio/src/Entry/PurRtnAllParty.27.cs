@@ -594,8 +594,8 @@ namespace Fenlevio.Entry
                         // The chosen customer is looked up in FMastersale by Sfn_sysid. A missing
                         // row throws and is swallowed by the empty catch, but focus still moves to
                         // the discount field.
-                        DataRow[] rows = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(rows[0]["Sfn_sysid"].ToString());
+                        DataRow[] rows = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(rows[0]["fn_sysid"].ToString());
                         txtSPartyName.Text = rows[0]["Name"].ToString();
                     }
                     else
@@ -632,8 +632,8 @@ namespace Fenlevio.Entry
                         // arrow keys, so that customer wins over the grid's current row.
                         if (Sfn_sysid != 0)
                         {
-                            DataRow[] rows = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(rows[0]["Sfn_sysid"].ToString());
+                            DataRow[] rows = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(rows[0]["fn_sysid"].ToString());
                             txtSPartyName.Text = rows[0]["Name"].ToString();
 
                         }
