@@ -437,7 +437,7 @@ namespace Fenlevio.Entry
             {
                 if (SelRowIndex != 0)
                 {
-                    SelRowIndex = SelRowIndex - 1;
+                    SelRowIndex = Math.Min(SelRowIndex - 1, DgvMfg.Rows.Count - 1);
                 }
                 else
                 {
@@ -461,7 +461,7 @@ namespace Fenlevio.Entry
 
             else if (e.KeyCode == Keys.Down)
             {
-                if (SelRowIndex != DgvMfg.Rows.Count - 1)
+                if (SelRowIndex < DgvMfg.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
                 }
@@ -552,9 +552,9 @@ namespace Fenlevio.Entry
                     // therefore removes both itself and the previous character: "abc"+'\b' becomes
                     // "ab".
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // GId is read after SearchText1 runs. It is expected to hold the matched row's
                     // mfgid, and it is empty when there is no match.
