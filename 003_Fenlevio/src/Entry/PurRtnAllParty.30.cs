@@ -80,8 +80,8 @@ namespace Fenlevio.Entry
 
         void btnEditMfg_Click(object sender, EventArgs e)
         {
-            // Editing needs a manufacturer already shown. Otherwise this falls to the save branch,
-            // which saves whatever txtMfgName1 holds.
+            // Editing needs a manufacturer already shown. Otherwise the click does nothing until
+            // one is loaded.
             if (this.btnEditMfg.Text == "&Edit" && this.txtMfgName.Text != "")
             {
                 FlgMfg = 0;
@@ -103,7 +103,7 @@ namespace Fenlevio.Entry
                 this.btnEditMfg.Text = "&Save";
                 this.btnNewMfg.Enabled = false;
             }
-            else
+            else if (this.btnEditMfg.Text != "&Edit")
             {
                 // In the save branch this uses the mfgid left by the edit branch or by an earlier
                 // lookup, so the record being renamed is the last one loaded.
