@@ -198,13 +198,13 @@ namespace Fenlevio.Entry
 			string[] desiredColumns = new [] { "Colfn_sysid", "ColParty", "ColTown" };
 			DataView dv = new DataView(dt);
 			// Distinct on id, name and town together, so one id that appears with two spellings of
-			// name or town yields two rows and two vouchers.
+			// name or town yields two rows; only the first of them gets a voucher.
 			DataTable party = dv.ToTable(true, desiredColumns);
 			// The loop counter is a short, so the distinct supplier count must stay below 32768.
 			short i = 0;
 			for (i = 0; i < party.Rows.Count; i++)
 			{
-				if (party.Rows[i]["Colfn_sysid"].ToString() != "0")
+				if (party.Rows[i]["Colfn_sysid"].ToString() != "0" && party.Rows.IndexOf(party.Select("Colfn_sysid='" + party.Rows[i]["Colfn_sysid"].ToString().Replace("'", "''") + "'")[0]) == i)
 				{
 					var PartyName = party.Rows[i]["ColParty"].ToString();
 					var PartyTown = party.Rows[i]["ColTown"].ToString();
@@ -297,9 +297,9 @@ namespace Fenlevio.Entry
 					// The search buffer holds the typed text itself, so a backspace is first
 					// appended and then it and the character before it are cut off together.
 					gbstr = gbstr + e.KeyChar;
-					if (e.KeyChar == 8 && gbstr.Length > 1)
+					if (e.KeyChar == 8)
 					{
-						gbstr = gbstr.Substring(0, gbstr.Length - 2);
+						gbstr = gbstr.Substring(0, Math.Max(0, gbstr.Length - 2));
 					}
 					DataTable dt = new DataTable();
 					// Suppliers are ledgers of account type 7 in groups 17 or 18 for the current
@@ -426,7 +426,7 @@ namespace Fenlevio.Entry
 					suplrowIndex = suplrowIndex + 10;
 					if (suplrowIndex >= dgvSupl.Rows.Count)
 					{
-						suplrowIndex = dgvSupl.Rows.Count - 1;
+						suplrowIndex = Math.Max(0, dgvSupl.Rows.Count - 1);
 					}
 				}
 				if (e.KeyCode == Keys.Return)
