@@ -292,7 +292,7 @@ namespace Fenlevio.Entry
 
                 // The counter table updated here has to match the one GetBillNo read for the same
                 // InvType and SaleTypeV. Otherwise the next bill number repeats or skips.
-                if (InvType == 2)
+                if (InvType == 2 && SaleTypeV != 2)
                 {
                     if (SaleTypeV == 1)
                     {
@@ -308,12 +308,12 @@ namespace Fenlevio.Entry
                     qry = "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid and vchname='SALECHALLAN' and vchtype=2 and acyear=@acyear ";
                 }
                 else
-                if (SaleTypeV == 3)
+                if (SaleTypeV == 3 && InvType == 3)
                 {
                     qry = "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid and vchname='SALESRETURN' and vchtype=3 and acyear=@acyear ";
                 }
                 else
-                if (InvType == 1 || InvType == 3)
+                if (InvType == 1)
                 {
                     if (SaleTypeV == 1)
                     {
@@ -347,7 +347,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        qry = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                        qry = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype and brnid=@brnid";
                         DataTable dtbillCntr = GlobalDataTable.BillCnterDt;
                         DataRow[] DRW = dtbillCntr.Select("date ='" + CurrDate + "' and vctype=" + SaleTypeV + "");
                         DRW[0]["Counter"] = vchcounter.ToString();
