@@ -508,9 +508,9 @@ namespace Fenlevio.Entry
                             else if (DGV_Purchase.Rows[row].Cells["ColumnId"].Value.ToString() != "0")
                             {
                                 DGV_Purchase.Rows[row].Cells["ColumnBatchId"].Value = Convert.ToInt32(btchid).ToString();
-                                // This update leaves amt, taxid and the tax column as they are.
-                                // Those are written only by the other update paths.
-                                cmd.CommandText = "update invtran set sessnid=@sessnid, hsncode=@hsncode, stkgrpid=@stkgrpid,  batchid=@newbatchid,batchno=@batchno,prdbarcd=@prdbarcd,stype=@stype,slno=@slno,qty=@qty,free=@free,shq=@shq,shf=@shf,retrate=@retrate,prate=@prate,stkrate=@stkrate,trnrate=@trnrate,mrp=@mrp,disper=@disper,StkDis=@stkdis,rq=@rq,disamnt=@disamnt,fn_sysid=@fnsysid,expmnth=@expmnth,size=@size,remarks=@mark,sqper=@sqper,rate1=@rate1,rate2=@rate2,rate3=@rate3,UnitId=@unitid,GodwnId=@godwnid,Spldisamt=@spldisamt,chldt=@invdt,usrdt=getdate() where sysrec=@sysrec and sysno=@sid and brnid=@brnid";
+                                // This update also writes amt, taxid and the tax column, so the
+                                // stored line total follows the edited quantity and rates.
+                                cmd.CommandText = "update invtran set sessnid=@sessnid, hsncode=@hsncode, stkgrpid=@stkgrpid,  batchid=@newbatchid,batchno=@batchno,prdbarcd=@prdbarcd,stype=@stype,slno=@slno,qty=@qty,free=@free,shq=@shq,shf=@shf,retrate=@retrate,prate=@prate,stkrate=@stkrate,trnrate=@trnrate,mrp=@mrp,disper=@disper,StkDis=@stkdis,rq=@rq,disamnt=@disamnt,amt=@amt,taxid=@taxid,fn_sysid=@fnsysid," + dr + "=@taxamt,expmnth=@expmnth,size=@size,remarks=@mark,sqper=@sqper,rate1=@rate1,rate2=@rate2,rate3=@rate3,UnitId=@unitid,GodwnId=@godwnid,Spldisamt=@spldisamt,chldt=@invdt,usrdt=getdate() where sysrec=@sysrec and sysno=@sid and brnid=@brnid";
                                 cmd.ExecuteNonQuery();
                                 // Reused batches get the sale discount or purchase rate pushed
                                 // back only when that cell is the one being edited. Other edits
