@@ -412,6 +412,10 @@ namespace Fenlevio.Entry
 				address1 = addressParts[0].Trim();
 				address2 = addressParts[1].Trim();
 			}
+			else
+			{
+				address1 = txtAddress.Text.Trim();
+			}
 			string[] townParts = null;
 			townParts = txtTownCity.Text.Split('/');
 			string town = townParts[0].Trim();
