@@ -340,8 +340,8 @@ namespace Fenlevio.Entry
 										// existing batch id from the first row the lookup
 										// returned. The column list includes godwnid here, so a
 										// line saved against an existing batch carries the godown
-										// from GodownIdGlobal; a line that creates a new batch
-										// does not set it.
+										// from GodownIdGlobal, as does a line that creates a new
+										// batch.
 										SQLcmd.CommandText = "insert into invtran(hsncode,stkgrpid,sysno,Batchid,prdbarcd,batchno,size,qty,free,shq,shf,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid," + salestax + ",Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,unitId,Spldisamt,godwnid,chldt,usrdt,moddt,macaddr,stkdis) values(@hsncode,@stkgrpid,@sysno,@batchid,@prdbarcd,@batchno,@size,@qty,@free,@shq,@shf,@retrate,@prate,@stkrate,@trnrate,@mrp,@disper,@rq,@disamnt,@amt,@stype,@taxid,@fn_sysid,@taxamt,@usrid,@brnid,@slno,@expmnth,@remarks,'0',@rate1,@rate2,@rate3,@unitid,@spldisamt,@godwnid,@chldt,getdate(),getdate(),@macaddr,@stkdis);select scope_identity()";
 										SQLcmd.Parameters.AddWithValue("@hsncode", hsncode);
 										SQLcmd.Parameters.AddWithValue("@stkgrpid", stkgrpid);
@@ -472,7 +472,7 @@ namespace Fenlevio.Entry
 										// would stay attached to the same command, and names like
 										// @stkgrpid would be added a second time.
 										SQLcmd.Parameters.Clear();
-										SQLcmd.CommandText = "insert into invtran(hsncode,stkgrpid,prdbarcd,sysno,Batchid,batchno,size,qty,free,shq,shf,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,saltax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,unitId,Spldisamt,chldt,usrdt,moddt,macaddr,stkdis) values(@hsncode,@stkgrpid,@prdbarcd,@sysno,@batchid,@batchno,@size,@qty,@free,@shq,@shf,@retrate,@prate,@stkrate,@trnrate,@mrp,@disper,@rq,@disamnt,@amt,@stype,@taxid,@fn_sysid,@taxamt,@usrid,@brnid,@slno,@expmnth,@remarks,'0',@rate1,@rate2,@rate3,@unitid,@spldisamt,@chldt,getdate(),getdate(),@macaddr,@stkdis);select scope_identity()";
+										SQLcmd.CommandText = "insert into invtran(hsncode,stkgrpid,prdbarcd,sysno,Batchid,batchno,size,qty,free,shq,shf,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,saltax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,unitId,Spldisamt,godwnid,chldt,usrdt,moddt,macaddr,stkdis) values(@hsncode,@stkgrpid,@prdbarcd,@sysno,@batchid,@batchno,@size,@qty,@free,@shq,@shf,@retrate,@prate,@stkrate,@trnrate,@mrp,@disper,@rq,@disamnt,@amt,@stype,@taxid,@fn_sysid,@taxamt,@usrid,@brnid,@slno,@expmnth,@remarks,'0',@rate1,@rate2,@rate3,@unitid,@spldisamt,@godwnid,@chldt,getdate(),getdate(),@macaddr,@stkdis);select scope_identity()";
 										SQLcmd.Parameters.AddWithValue("@hsncode", hsncode);
 										SQLcmd.Parameters.AddWithValue("@stkgrpid", stkgrpid);
 										SQLcmd.Parameters.AddWithValue("@prdbarcd", prdbarcode);
@@ -510,6 +510,7 @@ namespace Fenlevio.Entry
 										SQLcmd.Parameters.AddWithValue("@rate3", xrate);
 										SQLcmd.Parameters.AddWithValue("@unitid", unitId);
 										SQLcmd.Parameters.AddWithValue("@spldisamt", spldiscamt);
+										SQLcmd.Parameters.AddWithValue("@godwnid", GodownIdGlobal);
 										SQLcmd.Parameters.AddWithValue("@chldt", invdt);
 										SQLcmd.Parameters.AddWithValue("@macaddr", GlobalClass.MacAddrLocal);
 										SQLcmd.Parameters.AddWithValue("@stkdis", itemdisc);
