@@ -200,7 +200,7 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Loads the products whose name starts with, or whose code starts with, the typed text
+        /// Loads the products whose name starts with, or whose code equals, the typed text
         /// gbstr, into dvPrdInfo sorted by product name. The row count is capped at
         /// GlobalClass.RowFilterRange.
         /// </summary>
@@ -222,7 +222,7 @@ namespace Fenlevio.Entry
                     + "from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, "
                     + "saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,"
                     + "stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,hsncode "
-                    + " from stockinfo where brnid = '" + GlobalClass.GlobalBrID + "' and active=0 and prdname like @prdname or unqbarcd=@unqbarcd) stk, "
+                    + " from stockinfo where brnid = '" + GlobalClass.GlobalBrID + "' and active=0 and (prdname like @prdname or unqbarcd=@unqbarcd)) stk, "
                     + "stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and "
                     + "taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = '" + GlobalClass.GlobalAcYear + "' and "
                     + "batchinfo.sysprd = vStDtl.sysprd group by vStDtl.stkgrpid,vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, "
@@ -242,7 +242,7 @@ namespace Fenlevio.Entry
                     + "from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, "
                     + "saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,"
                     + "stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,hsncode "
-                    + " from stockinfo where brnid = '" + GlobalClass.GlobalBrID + "' and active=0 and prdname like @prdname or unqbarcd=@unqbarcd) stk, "
+                    + " from stockinfo where brnid = '" + GlobalClass.GlobalBrID + "' and active=0 and (prdname like @prdname or unqbarcd=@unqbarcd)) stk, "
                     + "stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and "
                     + "taxmast.taxid= stkgroup.staxid) vstdtl left join batchinfo on batchinfo.acyear = '" + GlobalClass.GlobalAcYear + "' and "
                     + "batchinfo.sysprd = vStDtl.sysprd group by vStDtl.stkgrpid,vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, "
@@ -252,10 +252,10 @@ namespace Fenlevio.Entry
             }
             dtFilterPrd = new DataTable();
             SqlDataAdapter sda = new SqlDataAdapter(gbstrs, GlobalClassSqlSev.Sqlcon);
-            // Both parameters get a trailing %. For unqbarcd, which is compared with '=', the code
-            // must therefore include that literal % to match.
+            // Only the name parameter gets a trailing %. The code is compared with '=', so it
+            // must match the typed text exactly.
             sda.SelectCommand.Parameters.AddWithValue("@prdname", gbstr + "%");
-            sda.SelectCommand.Parameters.AddWithValue("@unqbarcd", gbstr + "%");
+            sda.SelectCommand.Parameters.AddWithValue("@unqbarcd", gbstr);
             sda.Fill(dtFilterPrd);
             dvPrdInfo = new DataView(dtFilterPrd);
             dvPrdInfo.Sort = "Product";
