@@ -222,7 +222,6 @@ namespace Fenlevio.Entry
                 txtReceDt.Value = DateTime.ParseExact(dtInvMast.Rows[0]["rcvdt"].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                 // The due date's floor is the loaded bill's date, not the one the screen opened with.
                 txtDueDt.MinDate = txtBillDt.Value;
-                txtDueDt.Value = DateTime.ParseExact(dtInvMast.Rows[0]["duedt"].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                 if (dtInvMast.Rows[0]["duedt"].ToString() != "")
                 {
                   txtDueDt.Value= DateTime.ParseExact(dtInvMast.Rows[0]["duedt"].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal); }
