@@ -333,6 +333,10 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(0);
+                if (FlgParty != 0)
+                {
+                    return;
+                }
                 btnNewParty.Text = "&New Party";
                 // After saving, FlgParty goes back to 0, the edit mode.
                 FlgParty = 0;
@@ -349,8 +353,12 @@ namespace Fenlevio.Entry
         /// </summary>
         private void btnEditParty_Click(object sender, EventArgs e)
         {
-            if (btnEditParty.Text == "&Edit" && txtPartyName.Text != "")
+            if (btnEditParty.Text == "&Edit")
             {
+                if (txtPartyName.Text == "")
+                {
+                    return;
+                }
                 FlgParty = 0;
 
                 // The fields are filled only when the current row is selected. Otherwise the form
