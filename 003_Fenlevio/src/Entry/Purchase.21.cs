@@ -345,7 +345,7 @@ namespace Fenlevio.Entry
                     txtPartyName.Text = DgvParty.Rows[checkIndex].Cells["Name"].Value.ToString();
                     txtAddress.Text = DgvParty.Rows[checkIndex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[checkIndex].Cells["Address2"].Value.ToString();
                     txtTownCity.Text = DgvParty.Rows[checkIndex].Cells["Town"].Value.ToString();
-                    txtTinPanLi.Text = DgvParty.Rows[checkIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[checkIndex].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[checkIndex].Cells["Tin"].Value.ToString();
+                    txtTinPanLi.Text = DgvParty.Rows[checkIndex].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[checkIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[checkIndex].Cells["Lic"].Value.ToString();
                 }
 
                 txtPartyName.SelectionStart = 0;
