@@ -514,7 +514,7 @@ namespace Fenlevio.Entry
                                 // The assignments from here to the end of the block mirror the
                                 // catch block. Any field added or changed here must be made the
                                 // same way there.
-                                dr[0]["SlRtOn"] = StkRtOn.Trim();
+                                dr[0]["SlRtOn"] = SlRtOn.Trim();
                                 dr[0]["StkRtOn"] = StkRtOn.Trim();
                                 dr[0]["TrnRtOn"] = TrnRtOn.Trim();
                                 dr[0]["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -585,7 +585,7 @@ namespace Fenlevio.Entry
                                 row["TxAftDis"] = TxAftDis.Trim();
                                 row["TxOnRt"] = TxOnRt.Trim();
                                 row["TxOnQty"] = TxOnQty.Trim();
-                                row["SlRtOn"] = StkRtOn.Trim();
+                                row["SlRtOn"] = SlRtOn.Trim();
                                 row["StkRtOn"] = StkRtOn.Trim();
                                 row["TrnRtOn"] = TrnRtOn.Trim();
                                 row["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -652,7 +652,7 @@ namespace Fenlevio.Entry
                                 dr[0]["TxAftDis"] = TxAftDis.Trim();
                                 dr[0]["TxOnRt"] = TxOnRt.Trim();
                                 dr[0]["TxOnQty"] = TxOnQty.Trim();
-                                dr[0]["SlRtOn"] = StkRtOn.Trim();
+                                dr[0]["SlRtOn"] = SlRtOn.Trim();
                                 dr[0]["StkRtOn"] = StkRtOn.Trim();
                                 dr[0]["TrnRtOn"] = TrnRtOn.Trim();
                                 dr[0]["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -663,6 +663,7 @@ namespace Fenlevio.Entry
                                 dr[0]["TrnRt"] = TrnRt.Trim();
                                 dr[0]["Rt1Rt"] = Rt1Rt.Trim();
                                 dr[0]["Rt2Rt"] = Rt2Rt.Trim();
+                                dr[0]["Rt3Rt"] = Rt3Rt.Trim();
                                 // This block and its catch write the same set of fields as each
                                 // other. Keep the two in step when fields are added.
                                 dr[0]["UnitId"] = UnitId.Trim();
@@ -717,7 +718,7 @@ namespace Fenlevio.Entry
                                 row["TxAftDis"] = TxAftDis.Trim();
                                 row["TxOnRt"] = TxOnRt.Trim();
                                 row["TxOnQty"] = TxOnQty.Trim();
-                                row["SlRtOn"] = StkRtOn.Trim();
+                                row["SlRtOn"] = SlRtOn.Trim();
                                 row["StkRtOn"] = StkRtOn.Trim();
                                 row["TrnRtOn"] = TrnRtOn.Trim();
                                 row["Rt1RtOn"] = Rt1RtOn.Trim();
@@ -728,6 +729,7 @@ namespace Fenlevio.Entry
                                 row["TrnRt"] = TrnRt.Trim();
                                 row["Rt1Rt"] = Rt1Rt.Trim();
                                 row["Rt2Rt"] = Rt2Rt.Trim();
+                                row["Rt3Rt"] = Rt3Rt.Trim();
                                 row["UnitId"] = UnitId.Trim();
                                 row["expmnth"] = ACExdt.Trim();
                                 row["IsSaleTx"] = IsSaleTx;
