@@ -188,10 +188,10 @@ namespace Fenlevio.Entry
 
                 daCount.Fill(dtCount);
 
-                // The update runs only when this product's batches carry more than one distinct
-                // unit. The "unitid <> @unitid" filter leaves rows that already have the chosen
+                // The update runs only when this product's batches carry at least one unit. The
+                // "unitid <> @unitid" filter leaves rows that already have the chosen
                 // unit untouched.
-                if (dtCount.Rows.Count > 1)
+                if (dtCount.Rows.Count > 0)
                 {
                     SqlCommand com1 = new SqlCommand("update Invtran set sessnid=@sessnid, unitid=@unitid from (select sysrec from invtran where batchid in (select batchid from batchinfo where sysprd=@sysprd)) x where x.sysrec = invtran.sysrec and unitid <> @unitid", GlobalClassSqlSev.Sqlcon);
                     com1.Parameters.AddWithValue("@sessnid", Convert.ToString(SessnId));
@@ -306,7 +306,7 @@ namespace Fenlevio.Entry
             if (txtMfgName.Text != "")
             {
                 gbstr = txtMfgName.Text.Trim();
-                dtview.RowFilter = "MfgName like '" + gbstr + "%'";
+                dtview.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
@@ -332,7 +332,7 @@ namespace Fenlevio.Entry
             if (txtMfgName.Text != "")
             {
                 gbstr = txtMfgName.Text.Trim();
-                dv.RowFilter = "MfgName like '" + gbstr + "%'";
+                dv.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
@@ -500,11 +500,11 @@ namespace Fenlevio.Entry
                 {
                     int rowindex = e.RowIndex;
 
+                    mfgid = Convert.ToInt32(DgvMfg.Rows[rowindex].Cells["mfgid"].Value.ToString());
+                    txtMfgName.Text = DgvMfg.Rows[rowindex].Cells["MfgName"].Value.ToString();
                     PanelMfg.Visible = false ;
                     PanelManufacture.Visible = false;
                     DgvMfg.Visible = false;
-                    mfgid = Convert.ToInt32(DgvMfg.Rows[rowindex].Cells["mfgid"].Value.ToString());
-                    txtMfgName.Text = DgvMfg.Rows[rowindex].Cells["MfgName"].Value.ToString();
                     txtMfgName.SelectionStart = 0;
                     // This selects the leading part of the name, as long as GlobStr.
                     txtMfgName.SelectionLength = GlobStr.Length;
