@@ -257,7 +257,8 @@ namespace Fenlevio.Entry
                         // MaxDate is set before Value so that a received date later than the old
                         // maximum is not rejected.
                         txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                        txtReceDt.Value = DateTime.ParseExact(dat, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime receDt = DateTime.ParseExact(dat, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        txtReceDt.Value = receDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : receDt;
                     }
                     else
                     {
@@ -265,9 +266,8 @@ namespace Fenlevio.Entry
                         txtReceDt.Value = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                     }
 
-                    // MinDate is set last. If today lies outside the accounting year range,
-                    // setting Value or MaxDate above can throw before this line runs, and the
-                    // catch then hides that.
+                    // MinDate is set last. A received date of today past the year's end is
+                    // taken as the end date above, so setting Value does not throw.
                     txtReceDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                 }
                 catch (Exception) { }
