@@ -105,7 +105,7 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text != "&Edit")
             {
                 // In save mode the edited name is stored under the same mfgid and copied back to
                 // the entry field. The local manufacturer table is not refreshed here.
