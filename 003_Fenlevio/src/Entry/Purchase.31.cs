@@ -33,9 +33,9 @@ namespace Fenlevio.Entry
 				{
 					DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
 					// A null Bill Amount is skipped rather than counted as zero. A DBNull value is
-					// not null, so it reaches Convert.ToDecimal, which returns 0 for DBNull.
+					// skipped in the same way.
 					// Example: amounts 100.50, null and 49.50 give a total of 150.00.
-					if (dataGridViewRow.Cells["Bill Amount"].Value != null)
+					if (dataGridViewRow.Cells["Bill Amount"].Value != null && dataGridViewRow.Cells["Bill Amount"].Value != DBNull.Value)
 					{
 						this.TotAmtSum += Convert.ToDecimal(dataGridViewRow.Cells["Bill Amount"].Value);
 					}
