@@ -225,7 +225,7 @@ namespace Fenlevio.Entry
             // The first click fixes the current party for following entries; the second click
             // releases it and clears the party fields. Resetting Fn_sysid to 0 also stops the
             // duplicate bill check from matching any supplier.
-            if (!FixPartySave)
+            if (!FixPartySave && Fn_sysid != 0)
             {
                 FixPartySave = true;
             }
