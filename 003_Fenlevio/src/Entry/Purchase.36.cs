@@ -68,7 +68,8 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        txtSaleMName.Text = "";
+                        txtGodownName.Text = "";
+                        GodownIdGlobal = "0";
                     }
 
                     // Clearing the buffer makes the next typing start a new search.
