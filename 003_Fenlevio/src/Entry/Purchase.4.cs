@@ -109,6 +109,11 @@ namespace Fenlevio.Entry
                             if (oldRow[ks]["Usrid"].ToString() == rnewRow["Usrid"].ToString())
                             {
                                 pr[0]["LogRmk"] = pr[0]["LogRmk"] + "Batch changed.  ^ "; ;
+                                if (oldRow[ks]["invform"].ToString() != rnewRow["invform"].ToString() && rnewRow["invform"].ToString() != 0.ToString())
+                                {
+                                    pr[0]["LogRmk"] = pr[0]["LogRmk"] + "Qnty changed. of:" + oldRow[ks]["brnid"] + ", From Qnty :" + oldRow[ks]["invform"] + ",Amount :" + oldRow[ks]["invamt"] + ", To Qnty :" + rnewRow["invform"] + ",Amount :" + rnewRow["invamt"] + " ^ ";
+                                }
+                                loop = 1;
                             }
                             else
                             {
