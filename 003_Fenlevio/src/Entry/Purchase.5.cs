@@ -19,9 +19,9 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveDataStock()
         {
-            // Only an exactly empty name is rejected here. A name of spaces passes, because it is
-            // not trimmed, unlike the other text fields.
-            string pName = txtPrd.Text.ToString();
+            // Only an empty name is rejected here. The name is trimmed like the other text fields,
+            // so a name of spaces is rejected too.
+            string pName = txtPrd.Text.ToString().Trim();
 
             if (pName=="")
             {
@@ -86,8 +86,8 @@ namespace Fenlevio.Entry
             double pEcom2rate = numRate2.Value;
             double pStock = Convert.ToDouble(numOpStk.Value);
 
-            double pSStkrt = 0;
-            double pEcom2Onrt = 0;
+            double pSStkrt = pEcomrate;
+            double pEcom2Onrt = pEcom2rate;
 
             // Percentages applied to the chosen base. A percentage of 0 means the typed rate is
             // kept as entered.
@@ -186,6 +186,9 @@ namespace Fenlevio.Entry
                         pEcom2Onrt = Convert.ToDouble(pMrp - (pMrp * (pE2Onrt / 100)));
                 }
             }
+
+            pEcomrate = pSStkrt;
+            pEcom2rate = pEcom2Onrt;
 
             int pBrid = GlobalClass.GlobalBrID;
 
@@ -364,7 +367,7 @@ namespace Fenlevio.Entry
             txt_prdName.Focus();
             // The new name is put in the search box so the picker lists the product just saved.
             txt_prdName.Text = pName;
-            txt_prdName.SelectionStart = gbstr.Length;
+            txt_prdName.SelectionStart = pName.Length;
             
             gbstr = pName;
 
