@@ -28,7 +28,7 @@ namespace Fenlevio.Entry
             Qrystr = "update config set clmord=0,clmlck=0 where vctype=5 and brnid='" + GlobalClass.GlobalBrID + "';";
             GlobalClass.QueryExec(Qrystr);
             int ischk = 0;
-            int chkidx = 0;
+            int chkidx = -1;
             string chkcol = "";
             int Clmsize = 0;
             // There is one pass per chooser item. The case labels must match the item text
