@@ -42,6 +42,7 @@ namespace Fenlevio.Entry
             {
                 MessageBox.Show("Select Sale Type", "Message");
                 this.cmbSaletype.Focus();
+                return;
             }
             int cashCredit = this.cmbcrd.SelectedIndex + 1;
             string godownId = "0";
