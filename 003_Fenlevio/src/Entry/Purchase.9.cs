@@ -338,6 +338,7 @@ namespace Fenlevio.Entry
                             command.Parameters.AddWithValue("@expdt", expmonth1);
                             command.Parameters.AddWithValue("@unitid", Unitid);
                             command.Parameters.AddWithValue("@chldt", invdt);
+                            command.Parameters.AddWithValue("@remarks", remarks);
                             DataTable dtchbatch = new DataTable();
                             if (GlobalClass.UniquePurchaseBatch)
                             {
@@ -379,7 +380,7 @@ namespace Fenlevio.Entry
                                 object idn = null;
 
                                 command.CommandText = "insert into invtran(HSNCode,stkgrpid,sysno,Batchid,prdbarcd,batchno,size,qty,free,shq,shf,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid," + ColSatax + ",Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,unitId,Spldisamt,chldt,usrdt,moddt,macaddr,stkdis) values(@hsncode,@stkgrpid," + sysnoGlobal + "," + batch + ",@prdbarcd,@batchno,@size,'" + qty + "','" + free + "','" + shq + "','" + shf + "','" + ColRetRate + "','" + ColPrate + "','" + stkrate +
-                                    "','" + TRPCalc + "','" + BatchMRP + "','" + Discp + "','" + basicamt + "','" + Discamt + "','" + amt + "','" + stype + "','" + taxid + "','" + psys + "','" + tax + "','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "','" + PQty + "',@expmnth,'','0','" + Rate1 + "','" + Rate2 +
+                                    "','" + TRPCalc + "','" + BatchMRP + "','" + Discp + "','" + basicamt + "','" + Discamt + "','" + amt + "','" + stype + "','" + taxid + "','" + psys + "','" + tax + "','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "','" + PQty + "',@expmnth,@remarks,'" + bmrp + "','" + Rate1 + "','" + Rate2 +
                                     "','" + Rate3 +"',@unitid,'"+ spldisp + "',@chldt,getdate(),getdate(),'"+ GlobalClass.MacAddrLocal+"','"+ Stkdis + "');select scope_identity()";
 
                                 GlobalClass.GlobalQry = command.CommandText;
@@ -401,7 +402,7 @@ namespace Fenlevio.Entry
 
                                 object idn = null;
                                 command.CommandText = "insert into invtran(HSNCode,stkgrpid,prdbarcd,sysno,Batchid,batchno,size,qty,free,shq,shf,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid," + ColSatax + ",Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,unitId,Spldisamt,chldt,usrdt,moddt,macaddr,stkdis) values(@hsncode,@stkgrpid,@prdbarcd," + sysnoGlobal + "," + Convert.ToInt32(nid.ToString()) + ",@batchno,@size,'" + qty + "','" + free + "','" + shq + "','" + shf + "','" + ColRetRate + "','" + ColPrate + "','" + stkrate +
-                                    "','" + TRPCalc + "','" + BatchMRP + "','" + Discp + "','" + basicamt + "','" + Discamt + "','" + amt + "','" + stype + "','" + taxid + "','" + psys + "','" + tax + "','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "','" + PQty + "',@expmnth,'','0','" + Rate1 + "','" + Rate2 +
+                                    "','" + TRPCalc + "','" + BatchMRP + "','" + Discp + "','" + basicamt + "','" + Discamt + "','" + amt + "','" + stype + "','" + taxid + "','" + psys + "','" + tax + "','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "','" + PQty + "',@expmnth,@remarks,'" + bmrp + "','" + Rate1 + "','" + Rate2 +
                                     "','" + Rate3 + "',@unitid,'"+ spldisp + "',@chldt,getdate(),getdate(),'"+ GlobalClass.MacAddrLocal +"','"+ Stkdis+"');select scope_identity()";
                                 GlobalClass.GlobalQry = command.CommandText;
                                 idn = command.ExecuteScalar();
@@ -418,6 +419,11 @@ namespace Fenlevio.Entry
                 {
                     cmd.CommandText = Updateqry + "update invtran set  sessnid='" + SessnId + "',qty=0,free=0 where sysrec not in (" + sysidString + ") and sysno='" + sysnoGlobal + "' and stype=4 and brnid='" + GlobalClass.GlobalBrID + "';" +
                          "update  invtran set sysno=0 where sysrec not in (" + sysidString + ") and sysno='" + sysnoGlobal + "' and stype=4 and brnid='" + GlobalClass.GlobalBrID + "';";
+                    cmd.ExecuteNonQuery();
+                }
+                else
+                {
+                    cmd.CommandText = Updateqry;
                     cmd.ExecuteNonQuery();
                 }
             }
