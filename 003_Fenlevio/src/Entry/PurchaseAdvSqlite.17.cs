@@ -199,7 +199,7 @@ namespace Fenlevio.Entry
                         // With a "contains" part, the caret goes after that part in the shown
                         // name, so the remainder is selected. The name is searched in upper case.
                         txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(prevstr.ToUpper()) + prevstr.Length;
-                        txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(prevstr) + prevstr.Length);
+                        txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(prevstr.ToUpper()) + prevstr.Length);
                     }
                     else
                     {
@@ -312,13 +312,16 @@ namespace Fenlevio.Entry
                 string todayDate=day + "/" + month + "/" + yr;
                 DateTime todayDateTime = Convert.ToDateTime(day + "/" + month + "/" + yr, provider);
                 // The expiry gets the bill's day number with the cell's month and year. For
-                // example, bill day 15 and expiry "06/25" give "15/06/25".
+                // example, bill day 15 and expiry "06/25" give "15/06/25". A day past the end of
+                // the expiry month is taken as that month's last day.
                 string stringexpDateTime = day+ "/" + expdt[0] + "/" + expdt[1];
 
-                // A malformed expiry, or a day missing from that month (such as 31 with month 02),
-                // fails to parse. The cell is then cleared.
+                // A malformed expiry fails to parse. The cell is then cleared.
                 try
                 {
+                     int expYear = provider.Calendar.ToFourDigitYear(Convert.ToInt32(expdt[1]));
+                     int expDay = Math.Min(txtBillDt.Value.Day, DateTime.DaysInMonth(expYear, Convert.ToInt32(expdt[0])));
+                     stringexpDateTime = expDay.ToString("00") + "/" + expdt[0] + "/" + expdt[1];
                      expDateTime = Convert.ToDateTime(stringexpDateTime, provider);
                 }
                 catch
@@ -690,6 +693,7 @@ namespace Fenlevio.Entry
             {
                 dv.Sort = "Name";
             }
+            DgvParty.DataSource = dv;
             // Columns are hidden only once the grid has them. Indexing by name earlier would
             // throw.
             if (DgvParty.Columns.Count > 0)
