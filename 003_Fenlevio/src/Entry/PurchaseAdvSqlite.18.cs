@@ -330,9 +330,9 @@ namespace Fenlevio.Entry
             DGV_Invoice.DataSource = null;
             DataView dvfilter = new DataView(dtInvFill);
             dvfilter.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim() + "%' or [System No] like '" + txtFind.Text.Trim() + "%' or BillNo like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%'";
-            // This second assignment replaces the filter set on the line above, so the grid is
-            // filtered by branch only and the typed search text has no effect on the rows shown.
-            dvfilter.RowFilter = "Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            // This second assignment adds the branch condition to the search filter set on the
+            // line above, so the grid is filtered by both the typed search text and the branch.
+            dvfilter.RowFilter = "(" + dvfilter.RowFilter + ") and Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
 
             DGV_Invoice.DataSource = dvfilter;
             // Column formatting runs only when rows are visible; with no rows the headers are
