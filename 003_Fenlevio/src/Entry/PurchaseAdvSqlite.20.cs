@@ -59,9 +59,9 @@ namespace Fenlevio.Entry
                         this.txtPartyName.Text = this.DgvParty.Rows[rowIndex].Cells["Name"].Value.ToString();
                         this.txtAddress.Text = this.DgvParty.Rows[rowIndex].Cells["Address1"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Address2"].Value.ToString();
                         this.txtTownCity.Text = this.DgvParty.Rows[rowIndex].Cells["Town"].Value.ToString();
-                        // This branch joins Pan/Lic/Tin, while the branch above joins Tin/Pan/Lic,
-                        // so the text shown depends on which path ran.
-                        this.txtTinPanLi.Text = this.DgvParty.Rows[rowIndex].Cells["Pan"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Lic"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Tin"].Value.ToString();
+                        // This branch joins Tin/Pan/Lic, the same order as the branch above,
+                        // so the text shown is the same whichever path ran.
+                        this.txtTinPanLi.Text = this.DgvParty.Rows[rowIndex].Cells["Tin"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Pan"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Lic"].Value.ToString();
                     }
                     this.txtPartyName.SelectionStart = 0;
                     // Selects the name from the start for a length of GlobStr. If GlobStr is
