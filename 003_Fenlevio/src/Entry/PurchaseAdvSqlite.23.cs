@@ -789,8 +789,9 @@ namespace Fenlevio.Entry
                                     foundRows2[0]["TrnRt"] = TrnRt.Trim();
                                     foundRows2[0]["Rt1Rt"] = Rt1Rt.Trim();
                                     foundRows2[0]["Rt2Rt"] = Rt2Rt.Trim();
-                                    // This block writes no Rt3Rt value, so an 'MBI' row keeps
-                                    // whatever Rt3Rt it had, or the column default for a new row.
+                                    // This block writes the Rt3Rt value too, so an 'MBI' row
+                                    // takes the grid value, as a new row does.
+                                    foundRows2[0]["Rt3Rt"] = Rt3Rt.Trim();
                                     foundRows2[0]["UnitId"] = UnId.Trim();
                                     foundRows2[0]["expmnth"] = expmnth.Trim();
                                     foundRows2[0]["IsSaleTx"] = ColIsSaleTax;
@@ -853,6 +854,7 @@ namespace Fenlevio.Entry
                                     dr["TrnRt"] = TrnRt.Trim();
                                     dr["Rt1Rt"] = Rt1Rt.Trim();
                                     dr["Rt2Rt"] = Rt2Rt.Trim();
+                                    dr["Rt3Rt"] = Rt3Rt.Trim();
                                     dr["UnitId"] = UnId.Trim();
                                     dr["expmnth"] = expmnth.Trim();
                                     dr["IsSaleTx"] = ColIsSaleTax;
