@@ -63,7 +63,7 @@ namespace Fenlevio.Entry
                 if (txtAddress.Text != "")
                 {
                     strarydiv = txtAddress.Text.Split('/');
-                    addr1 = strarydiv[0]; addr2 = strarydiv[1];
+                    addr1 = strarydiv[0]; addr2 = strarydiv.Length > 1 ? strarydiv[1] : "";
                 }
                 string[] strarydivct = null;
 
@@ -78,7 +78,7 @@ namespace Fenlevio.Entry
                 if (txtTinPanLi.Text != "")
                 {
                     strarydivtin = txtTinPanLi.Text.Split('/');
-                    tin = strarydivtin[0]; licno = strarydivtin[2];
+                    tin = strarydivtin[0]; licno = strarydivtin.Length > 2 ? strarydivtin[2] : "";
                 }
                 int crid = GCrNoteId;
                 int drid = GDrNoteId;
@@ -489,9 +489,9 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // When the box is empty the filter is set, but the view is never bound to the
-                    // grid on this path.
+                    // When the box is empty the grid shows every account whose type is not 7.
                     dv.RowFilter = "actype <> 7";
+                    DgvDrNote.DataSource = dv;
                 }
             }
             catch { }
