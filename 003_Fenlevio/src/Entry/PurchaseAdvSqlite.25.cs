@@ -249,12 +249,12 @@ namespace Fenlevio.Entry
                     int i = e.RowIndex;
                     DataRow[] dr;
 
-                    // The double-clicked row is read through SelRowIndex first. e.RowIndex is used
+                    // The double-clicked row, e.RowIndex, is read first. Its cells are read again
                     // only when that left the box empty.
                     if (FlgNote == 1)
                     {
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "") GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        txtDrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "") GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
 
                         if (txtDrNote.Text != "")
                         {
@@ -277,8 +277,8 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "") GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        txtCrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "") GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
 
                         if (txtCrNote.Text != "")
                         {
@@ -376,8 +376,11 @@ namespace Fenlevio.Entry
                         if (txtDrNote.Text != "")
                         {
                             DataRow[] dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GDrNoteId + "'");
-                            GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            txtDrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                txtDrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
                         txtDrNote.SelectionStart = 0;
                         txtDrNote.SelectionLength = GlobStr.Length;
@@ -388,8 +391,11 @@ namespace Fenlevio.Entry
                         if (txtCrNote.Text != "")
                         {
                             DataRow[] dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GCrNoteId + "'");
-                            GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            txtCrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                txtCrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
 
                         txtCrNote.SelectionStart = 0;
