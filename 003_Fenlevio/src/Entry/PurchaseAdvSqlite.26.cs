@@ -244,10 +244,10 @@ namespace Fenlevio.Entry
                     if ((this.txtSPartyName.Text != ""))
                     {
                         // The chosen party is re-read from the master table by id so the shown
-                        // name matches the stored record. The filter uses the column Sfn_sysid,
-                        // while the grid cell is fn_sysid.
-                        DataRow[] dr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(dr[0]["Sfn_sysid"].ToString());
+                        // name matches the stored record. The filter uses the column fn_sysid,
+                        // as the grid cell does.
+                        DataRow[] dr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
                         this.txtSPartyName.Text = dr[0]["Name"].ToString();
                     }
                     else
@@ -281,8 +281,8 @@ namespace Fenlevio.Entry
                         // row.
                         if ((Sfn_sysid != 0))
                         {
-                            DataRow[] dr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(dr[0]["Sfn_sysid"].ToString());
+                            DataRow[] dr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
                             this.txtSPartyName.Text = dr[0]["Name"].ToString();
                         }
                         else
