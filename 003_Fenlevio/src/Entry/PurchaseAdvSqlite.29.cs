@@ -16,6 +16,8 @@ namespace Fenlevio.Entry
             // The insert loop and AddManufacturers run inside this transaction; it is committed
             // only after both succeed, so an exception before the commit leaves it uncommitted.
             SQLiteTransaction transaction = con.BeginTransaction();
+            try
+            {
             SQLiteParameter parameter = new SQLiteParameter();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = con;
@@ -44,6 +46,16 @@ namespace Fenlevio.Entry
             LoginFrm.LoginSqlite ad = new LoginFrm.LoginSqlite();
             ad.AddManufacturers();
             transaction.Commit();
+            }
+            catch
+            {
+                transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                transaction.Dispose();
+            }
         }
         /// <summary>
         /// Appends a row to the in-memory manufacturer table with only MfgId, BRNID and MfgName
@@ -64,7 +76,7 @@ namespace Fenlevio.Entry
         private void btnEditMfg_Click(object sender, EventArgs e)
         {
             // Edit mode opens only when a manufacturer name is already present. Otherwise the
-            // click falls through to the save branch.
+            // click does nothing.
             if (btnEditMfg.Text == "&Edit" && txtMfgName.Text != "")
             {
                 // FlgMfg is set to 0 here, and SaveDataMCompany receives that value to mark an
@@ -89,7 +101,7 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "Save&Exit";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text != "&Edit")
             {
                 // Before saving, a server page is checked for reachability. If it cannot be
                 // reached, the panel stays open and nothing is saved.
