@@ -148,6 +148,8 @@ namespace Fenlevio.Entry
         int Clmindx = 0;
         int Rowindx = 0;
 
+        Font qlG = null;
+
         public PurchaseAdvSqlite()
         {
             InitializeComponent();
@@ -378,6 +380,7 @@ namespace Fenlevio.Entry
 
             SQLiteDataAdapter da = new SQLiteDataAdapter("select Vctype, ColName,DisName,active,clmSize,clmord,clmlck from config where BrnId=" + GlobalClass.GlobalBrID + " " + "and vctype='5' and clmord <> 0 order by clmord", con);
             da.Fill(configDtGlobal);
+            da.Dispose();
             //gridview column header size decimal places etc..set from fenlevio==option=grid==purchase configuration
             for (int i = 0; i < configDtGlobal.Rows.Count; i++)
             {
@@ -583,8 +586,12 @@ namespace Fenlevio.Entry
                 DgvDrNote.Visible = false;
                 PanelParty.Visible = false;
                 PanelPrd.Visible = false;
-                // A new bold font is created on each reset and shared by both grid headers.
-                Font ql = new Font("Arial", 9, FontStyle.Bold);
+                // A bold font is created once and shared by both grid headers.
+                if (qlG == null)
+                {
+                    qlG = new Font("Arial", 9, FontStyle.Bold);
+                }
+                Font ql = qlG;
                 DGV_Purchase.ColumnHeadersDefaultCellStyle.Font = ql;
                 DGV_InvTax.ColumnHeadersDefaultCellStyle.Font = ql;
                 DGV_InvTax.Rows.Clear();
