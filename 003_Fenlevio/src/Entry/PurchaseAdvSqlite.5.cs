@@ -237,6 +237,7 @@ namespace Fenlevio.Entry
                             if (drLTran[j]["Usrid"].ToString() == tag1["Usrid"].ToString())
                             {
                                 drLog[0]["LogRmk"] = drLog[0]["LogRmk"] + "Batch changed.  ^ ";
+                                l = 1;
                             }
                             else
                             {
