@@ -476,9 +476,9 @@ namespace Fenlevio.Entry
                 prdGrpId.ToString(), prdBox.ToString(), prdUnitId.ToString(), prdAllowDisc.ToString(),
                 prdAllowStock.ToString(), prdKeepStock.ToString(), prdBrnId.ToString(), prdRackNo,
                 prdSaleMRt.ToString(), prdStkMRt.ToString(), prdTrMRt.ToString(), prdR1MRt.ToString(),
-                prdR2MRt.ToString(), prdSalePer.ToString(), prdTrPer.ToString(), prdTrPer.ToString(),
+                prdR2MRt.ToString(), prdSalePer.ToString(), prdStkPer.ToString(), prdTrPer.ToString(),
                 prdR1Per.ToString(), prdR2Per.ToString(), prdPrate.ToString(), prdStkRate.ToString(),
-                prdTrPer.ToString(), prdMrp.ToString(), prdSaleRate.ToString(), prdOpStock.ToString(),
+                prdTrRate.ToString(), prdMrp.ToString(), prdSaleRate.ToString(), prdOpStock.ToString(),
                 prdFarRate1.ToString(), prdFarRate4.ToString(), Rate3G.ToString());
             // After the save, the bill panels are enabled again and the product picker opens over
             // the grid.
