@@ -194,11 +194,9 @@ namespace Fenlevio.Entry
                 AddPrm(com, "@rate3", rate3);
                 AddPrm(com, "@sysprd", sysprd.ToString());
                 AddPrm(com, "@Brnid", Brnid);
-                com.ExecuteNonQuery();
                 DataTable dtt = new DataTable();
-                // The duplicate check runs after the main update has already been saved. So when a
-                // clash is found, every change except the name is kept, and only the rename
-                // further down is skipped.
+                // The duplicate check runs before the main update is saved. So when a clash is
+                // found, no change is kept, and the rename further down is skipped.
                 SqlDataAdapter stt = new SqlDataAdapter("exec ChkDuplPrdU @Brnid,@prdname,@sysprd,@prdpack", GlobalClassSqlSev.Sqlcon);
                 AddPrm(stt.SelectCommand, "@Brnid", Brnid);
                 AddPrm(stt.SelectCommand, "@prdname", prdname);
@@ -218,6 +216,7 @@ namespace Fenlevio.Entry
                     MessageBox.Show("Product Already Exists", "Message");
                     return;
                 }
+                com.ExecuteNonQuery();
                 // The name is written as a separate step, and only once ChkDuplPrdU has returned
                 // no rows. This means an edit can never give a product the same name and packing
                 // as another product in the branch.
@@ -242,6 +241,8 @@ namespace Fenlevio.Entry
             // after every row is copied and FetchPRD1 has run. If an exception is thrown in
             // between, the commit is never reached.
             SQLiteTransaction sqltrans = con.BeginTransaction();
+            try
+            {
             SQLiteParameter param = new SQLiteParameter();
             SQLiteCommand sqlcom = new SQLiteCommand();
             sqlcom.Connection = con;
@@ -253,10 +254,13 @@ namespace Fenlevio.Entry
             sda.Fill(dt);
             if (dt.Rows.Count > 0)
             {
-                // For a new product this inserts the row. For an edited product the row may
-                // already exist locally, so the outcome depends on the local table's keys.
+                // For a new product this inserts the row. For an edited product any local row
+                // with the same sysprd is removed first, so the row is replaced.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
+                    SQLiteCommand delcom = new SQLiteCommand("delete from stockinfo where sysprd=@sysprd", con);
+                    delcom.Parameters.AddWithValue("@sysprd", dt.Rows[i]["sysprd"].ToString().Trim());
+                    delcom.ExecuteNonQuery();
                     // Each copied value goes through ToString and Trim before being wrapped in
                     // quotes, so every column lands as text. A DBNull value becomes an empty
                     // string here rather than a NULL in the local store.
@@ -271,6 +275,12 @@ namespace Fenlevio.Entry
             LoginFrm.LoginSqlite loginsql = new LoginFrm.LoginSqlite();
             loginsql.FetchPRD1();
             sqltrans.Commit();
+            }
+            catch
+            {
+                sqltrans.Rollback();
+                throw;
+            }
         }
     }
 }
