@@ -42,7 +42,7 @@ namespace Fenlevio.Entry
                     k = chklPrdLis.CheckedIndices[j];
                     s = chklPrdLis.Items[chklPrdLis.CheckedIndices[j]].ToString();
                 }
-                catch { }
+                catch { if (j == 0) k = -1; }
                 // The item at l is checked, so its column is shown and marked active=1. s holds
                 // its text from the lookup above.
                 if (l == k)
@@ -152,7 +152,7 @@ namespace Fenlevio.Entry
                             DGV_Purchase.Columns["Colshq"].Visible = true;
                             // Here the grid column is "Colshq", while the ColName in the where
                             // clause is written as 'colshq'.
-                            qry += "update config set active=1,DisName='" + s + "', usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshq';";
+                            qry += "update config set active=1,DisName='" + s + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='5' and ColName='colshq';";
                             break;
 
                         case "Sh.F":
@@ -427,8 +427,10 @@ namespace Fenlevio.Entry
             // The same batch is run against the local SQLite connection with the exact text
             // ",usrdt=getdate()" removed, so the local table gets only the active and DisName
             // changes. Any variation in that text, such as an extra space, is not removed.
-            SQLiteCommand myCommand = new SQLiteCommand(qry.Replace(",usrdt=getdate()", ""), con);
-            myCommand.ExecuteNonQuery();
+            using (SQLiteCommand myCommand = new SQLiteCommand(qry.Replace(",usrdt=getdate()", ""), con))
+            {
+                myCommand.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
