@@ -135,7 +135,7 @@ namespace Fenlevio.Entry
                                                    "mfgid  " +
                                                "from stockinfo " +
                                                "where " +
-                                               "brnid = @brnid and prdname like @prdname or unqbarcd=@prdname) stk, " +
+                                               "brnid = @brnid and (prdname like @prdname or unqbarcd=@prdcode)) stk, " +
                                                "stkgroup,taxmast,mfgmast where " +
                                                "mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid" +
                                                ") vstdtl " +
@@ -156,6 +156,7 @@ namespace Fenlevio.Entry
             // The prefix match uses gbstr followed by "%", so an empty gbstr matches every product
             // name, up to the top-N limit set by GlobalClass.RowFilterRange.
             da.SelectCommand.Parameters.AddWithValue("@prdname", gbstr + "%");
+            da.SelectCommand.Parameters.AddWithValue("@prdcode", gbstr);
             da.SelectCommand.Parameters.AddWithValue("@acyear", (object)GlobalClass.GlobalAcYear ?? DBNull.Value);
             da.Fill(dtFilterPrd);
 
@@ -522,9 +523,8 @@ namespace Fenlevio.Entry
                         // Exclusive: at 18%, an amount of 100 gives 100 × 0.18 = 18.
                         taxCalc = (chkqnt1 * (actuRt / 100));
                     }
-
+                    taxSum += taxCalc;
                 }
-                taxSum += taxCalc;
             }
             finally
             {
