@@ -67,7 +67,7 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[RowIndex].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = (DgvParty.Rows[RowIndex].Cells["Address1"].Value.ToString()) + "/" + (DgvParty.Rows[RowIndex].Cells["Address2"].Value).ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[RowIndex].Cells["Town"].Value.ToString().Trim();
-                            txtTinPanLi.Text = DgvParty.Rows[RowIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[RowIndex].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[RowIndex].Cells["Tin"].Value.ToString().Trim();
+                            txtTinPanLi.Text = DgvParty.Rows[RowIndex].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[RowIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[RowIndex].Cells["Lic"].Value.ToString().Trim();
 
                         }
 
@@ -277,16 +277,18 @@ namespace Fenlevio.Entry
         {
             DGV_Detail.DataSource = null;
             DataView dv = new DataView(dt);
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DGV_Detail.DataSource = dv;
-            // Bill Date is dd/mm/yyyy text (style 103), so this sort goes by day first, then
-            // month, as text.
-            dv.Sort = "[Bill Date] desc";
+            // Bill Date is dd/mm/yyyy text (style 103), so the sort is on a yyyyMMdd key built from it.
+            dv.Sort = "BillDtSort desc";
 
             // Column layout is applied only when there are rows. With none, the headers are
             // hidden.
             if (dv.Count > 0)
             {
                 DGV_Detail.Columns["sysprd"].Visible = false;
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
                 DGV_Detail.Columns["Bill Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["MRP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -351,8 +353,8 @@ namespace Fenlevio.Entry
         {
             DGV_Invoice.DataSource = null;
             DataView dv = new DataView(dtInvFill);
-            dv.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim() + "%' or [System No] like '" + txtFind.Text.Trim() + "%' or BillNo like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%'";
-            dv.RowFilter = "Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            dv.RowFilter = "([Bill Date] like '" + txtFind.Text.Trim() + "%' or [System No] like '" + txtFind.Text.Trim() + "%' or BillNo like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%')";
+            dv.RowFilter = dv.RowFilter + " and Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
             DGV_Invoice.DataSource = dv;
 
             if (dv.Count > 0)
