@@ -24,7 +24,7 @@ namespace Fenlevio.Entry
                 FlgParty = 0;
                 // The fields load only when the grid row is selected. Otherwise the panel opens
                 // showing whatever the text boxes already hold.
-                if (DgvParty.CurrentRow.Selected == true)
+                if (DgvParty.CurrentRow != null && DgvParty.CurrentRow.Selected == true)
                 {
                     // index1 is kept in a field so the later Save click can pass the same row
                     // index to SaveParty.
@@ -64,9 +64,10 @@ namespace Fenlevio.Entry
             }
             else
             {
-                // The captions and panels below reset even when SaveParty returns early, such as
-                // on a blank name, so the typed values are then hidden without being saved.
+                // The captions and panels below reset only when SaveParty runs to the end. On an
+                // early return, such as on a blank name, the panel stays open for another try.
                 SaveParty(index1);
+                if (!partySaveDone) { return; }
                 btnEditParty.Text = "&Edit";
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
@@ -90,6 +91,7 @@ namespace Fenlevio.Entry
         }
         private void SaveParty(int index)
         {
+            partySaveDone = false;
             string strSupName = GlobalClass.ReplaceText(txtSuplName.Text.ToString());
             if (strSupName == "")
             {
@@ -171,6 +173,13 @@ namespace Fenlevio.Entry
             // After any save the form is left in update mode, so a second Save on the same party
             // updates rather than inserts.
             FlgParty = 0;
+            partySaveDone = true;
+        }
+        private bool partySaveDone;
+        private static int RateBasisIndex(object value)
+        {
+            string text = value.ToString();
+            return text == "" ? -1 : Convert.ToInt32(text) - 1;
         }
         private static string SqlLiteral(string value)
         {
@@ -445,11 +454,11 @@ namespace Fenlevio.Entry
                 // Rate-basis codes are stored 1-based while the combo index is 0-based, so a
                 // stored 1 selects the first entry. A stored 0 gives -1, which clears the
                 // selection.
-                cmbSRt.SelectedIndex = Convert.ToInt32(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("SlRtOn")].ToString()) - 1;
-                cmbStkRt.SelectedIndex = Convert.ToInt32(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("StkRtOn")].ToString()) - 1;
-                cmbTrRt.SelectedIndex = Convert.ToInt32(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("TrnRtOn")].ToString()) - 1;
-                cmbR1Rt.SelectedIndex = Convert.ToInt32(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("Rt1RtOn")].ToString()) - 1;
-                cmbR2Rt.SelectedIndex = Convert.ToInt32(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("Rt2RtOn")].ToString()) - 1;
+                cmbSRt.SelectedIndex = RateBasisIndex(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("SlRtOn")]);
+                cmbStkRt.SelectedIndex = RateBasisIndex(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("StkRtOn")]);
+                cmbTrRt.SelectedIndex = RateBasisIndex(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("TrnRtOn")]);
+                cmbR1Rt.SelectedIndex = RateBasisIndex(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("Rt1RtOn")]);
+                cmbR2Rt.SelectedIndex = RateBasisIndex(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("Rt2RtOn")]);
                 if (dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("SlRt")] != null && dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("SlRt")].ToString() != "")
                 {
                     txtSlrt.Value = Convert.ToDouble(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("SlRt")].ToString());
