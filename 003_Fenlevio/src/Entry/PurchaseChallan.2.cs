@@ -293,8 +293,8 @@ namespace Fenlevio.Entry
             }
             expandTransport.Expanded = false;
 
-            // Rows are added to GoDownDt without clearing it first. Clear() fills the same table
-            // again, so godowns can show more than once in the combo.
+            // Rows are added to GoDownDt without clearing it first. Clear() empties the same table
+            // and fills it again.
             da4 = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
             da4.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
             da4.Fill(GoDownDt);
@@ -396,9 +396,10 @@ namespace Fenlevio.Entry
                 BtnSaveNew.Enabled = true;
                 AllowModify = true;
 
-                // Each call adds to GoDownDt without clearing it, so the list grows by one copy
-                // per call. The branch id is again joined straight into the SQL text.
+                // Each call empties GoDownDt before filling it, so the list holds one copy.
+                // The branch id is again joined straight into the SQL text.
                 SqlDataAdapter da = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")", GlobalClassSqlSev.Sqlcon);
+                GoDownDt.Clear();
                 da.Fill(GoDownDt);
                 DataView dv = new DataView(GoDownDt);
                 dv.Sort = "GodwnName";
@@ -486,8 +487,9 @@ namespace Fenlevio.Entry
                 {
                     // In the current year or later, the receive date starts at today, rebuilt as
                     // day/month/year and passed through d2ddDate to match Formats. When the
-                    // machine year is before GlobalAcYear it starts at the year-end date.
-                    if (!(System.DateTime.Now.Year < GlobalClass.GlobalAcYear))
+                    // machine year is before GlobalAcYear, or today is past the year-end, it
+                    // starts at the year-end date.
+                    if (!(System.DateTime.Now.Year < GlobalClass.GlobalAcYear) && System.DateTime.Now.Date <= System.DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal))
                     {
                         string receD = GlobalClass.d2ddDate(System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString());
                         // MaxDate comes before Value so that a year-end date is already allowed.
