@@ -545,8 +545,7 @@ namespace Fenlevio.Entry
                                 // new 'MBI' row for this line.
                                 DataRow[] foundRows2 = dtPurU.Select("M = 'MBI' and dramt='" + lineNo + "'");
                                 // The values written here follow the same column mapping as the
-                                // 'MBIU' branch. Readers can treat both row kinds alike, except
-                                // that here the Rate3 value is written but Rt3Rt is not.
+                                // 'MBIU' branch. Readers can treat both row kinds alike.
                                 foundRows2[0]["vctype"] = batchId.Trim();
                                 foundRows2[0]["invno"] = itemType.Trim();
                                 foundRows2[0]["invform"] = quantity.ToString().Trim();
@@ -593,6 +592,7 @@ namespace Fenlevio.Entry
                                 foundRows2[0]["TrnRt"] = transferRt.Trim();
                                 foundRows2[0]["Rt1Rt"] = rate1Rt.Trim();
                                 foundRows2[0]["Rt2Rt"] = rate2Rt.Trim();
+                                foundRows2[0]["Rt3Rt"] = rate3Rt.Trim();
                                 foundRows2[0]["UnitId"] = unitId.Trim();
                                 foundRows2[0]["expmnth"] = expiryDate.Trim();
                                 foundRows2[0]["IsSaleTx"] = isSaleTax;
@@ -656,6 +656,7 @@ namespace Fenlevio.Entry
                                 newRow2["TrnRt"] = transferRt.Trim();
                                 newRow2["Rt1Rt"] = rate1Rt.Trim();
                                 newRow2["Rt2Rt"] = rate2Rt.Trim();
+                                newRow2["Rt3Rt"] = rate3Rt.Trim();
                                 newRow2["UnitId"] = unitId.Trim();
                                 newRow2["expmnth"] = expiryDate.Trim();
                                 newRow2["IsSaleTx"] = isSaleTax;
