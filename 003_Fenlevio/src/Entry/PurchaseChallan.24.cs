@@ -279,7 +279,7 @@ namespace Fenlevio.Entry
 
                 #region "Bill Counter Update"
                 s = "";
-                if (InvType == 2)
+                if (InvType == 2 && SaleTypeV != 2)
                 {
                     if (SaleTypeV == 1)
                     {
