@@ -366,7 +366,7 @@ namespace Fenlevio.Entry
                 gbstr = txtMfgName.Text.Trim();
                 // This is a prefix match on the typed text. The characters [, ] and % are blocked
                 // in txtMfgName_KeyPress because LIKE treats them specially.
-                dv.RowFilter = "MfgName like '" + gbstr + "%'";
+                dv.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
@@ -393,7 +393,7 @@ namespace Fenlevio.Entry
             if (txtMfgName.Text != "")
             {
                 gbstr = txtMfgName.Text.Trim();
-                dv1.RowFilter = "MfgName like '" + gbstr + "%'";
+                dv1.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
@@ -417,7 +417,7 @@ namespace Fenlevio.Entry
                 // empty list throws.
                 if (SelRowIndex != 0)
                 {
-                    SelRowIndex = SelRowIndex - 1;
+                    SelRowIndex = Math.Min(SelRowIndex - 1, DgvMfg.Rows.Count - 1);
                 }
                 else
                 {
@@ -437,7 +437,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                if ((SelRowIndex) != (DgvMfg.Rows.Count - 1))
+                if ((SelRowIndex) < (DgvMfg.Rows.Count - 1))
                 {
                     SelRowIndex = SelRowIndex + 1;
                 }
