@@ -96,7 +96,7 @@ namespace Fenlevio.Entry
         private void btnEditMfg_Click(object sender, EventArgs e)
         {
             // Edit only starts when a manufacturer name is already chosen. Otherwise, a click
-            // takes the save branch below.
+            // does nothing until a name is chosen.
             if (btnEditMfg.Text == "&Edit" && txtMfgName.Text != "")
             {
                 FlgMfg = 0;
@@ -120,12 +120,17 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text == "&Save")
             {
                 // Saves with the FlgMfg and mfgid set when editing began. The display takes the
                 // typed name without reading it back.
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
                 txtMfgName.Text = txtMfgName1.Text.Trim();
+                DataRow[] drEdit = dtLoginCompMfg.Select("mfgid = '" + mfgid + "'");
+                if (drEdit.Length > 0)
+                {
+                    drEdit[0]["mfgname"] = txtMfgName1.Text.Trim();
+                }
 
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
