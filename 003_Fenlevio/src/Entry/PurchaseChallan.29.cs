@@ -487,8 +487,9 @@ namespace Fenlevio.Entry
                     // The first pass (i == 0) writes Sno1 without moving j. Each later pass steps
                     // j by Sno3, or by 1 when no step was given, and writes the new j. The loop
                     // ends once j reaches Sno2, so both ends are included: "5-8" gives 5, 6, 7, 8
-                    // and "4-10,2" gives 4, 6, 8, 10.
-                    for (int j = Sno1; j < (Sno2); )
+                    // and "4-10,2" gives 4, 6, 8, 10. A step that would pass Sno2 ends it too:
+                    // "4-9,2" gives 4, 6, 8.
+                    for (int j = Sno1; j < (Sno2) && j + (i == 0 ? 0 : (Sno3 > 0 ? Sno3 : 1)) <= Sno2; )
                     {
                         PanelSize.Visible = true;
                         PanelSize.Dock = DockStyle.Right;
