@@ -16,7 +16,7 @@ namespace Fenlevio.Entry
         {
             // L0 counts how many checked items have been handled so far. L1 holds the index of the
             // next checked item.
-            Int32 L0 = 0, L1 = 0, L2 = 0;
+            Int32 L0 = 0, L1 = -1, L2 = 0;
             string sGB = "", Q1 = "", Q2 = "", cn = "";
             Int32 W1 = 0;
             Int32 Irow = 0;
