@@ -15,11 +15,11 @@ namespace Fenlevio.Entry
 	{
 		/// <summary>
 		/// Every value is sent as text, so SQL Server converts it to the column type. Decimals and
-		/// dates are formatted with the current culture, and a null value becomes an empty string.
+		/// dates are formatted with the invariant culture, and a null value becomes an empty string.
 		/// </summary>
 		private static void AddSqlText(SqlParameterCollection parameters, string name, object value)
 		{
-			parameters.AddWithValue(name, Convert.ToString(value));
+			parameters.AddWithValue(name, Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture));
 		}
 				
 		/// <summary>
