@@ -111,7 +111,7 @@ namespace Fenlevio.Entry
                     "name=@name,addr1=@addr1,addr2=@addr2,town=@town,mobile=@mobile,tin=@tin,licno=@licno,invamt=@invamt," +
                     "crid=@crid,crnote=@crnote,cramt=@cramt,drid=@drid,dramt=@dramt,acyear=@acyear," +
                     "discper=@discper,GodwnId=@GodwnId,nocase=@nocase,lrno=@lrno,waybilno=@waybilno,tranid=@tranid," +
-                    "tranname=@tranname,transamt=@transamt,drvname=@drvname where sysno=@sysno and brnid=@brnid and acyear=@whereacyear";
+                    "tranname=@tranname,transamt=@transamt,drvname=@drvname,lrdt=@lrdt where sysno=@sysno and brnid=@brnid and acyear=@whereacyear";
             }
             else
             {
@@ -119,7 +119,7 @@ namespace Fenlevio.Entry
                     "name=@name,addr1=@addr1,addr2=@addr2,town=@town,mobile=@mobile,tin=@tin,licno=@licno,invamt=@invamt," +
                     "crid=@crid,crnote=@crnote,cramt=@cramt,drid=@drid,dramt=@dramt,acyear=@acyear," +
                     "discper=@discper,GodwnId=@GodwnId,nocase=@nocase,lrno=@lrno,waybilno=@waybilno,tranid=@tranid," +
-                    "tranname=@tranname,transamt=@transamt,drvname=@drvname where  sysno=@sysno and brnid=@brnid and acyear=@whereacyear";
+                    "tranname=@tranname,transamt=@transamt,drvname=@drvname,lrdt=@lrdt where  sysno=@sysno and brnid=@brnid and acyear=@whereacyear";
             }
             SqlCommand cmd = new SqlCommand() { Connection = GlobalClassSqlSev.Sqlcon, CommandText = tmp };
             // @sys is added for both statements, but only the first one uses it.
@@ -154,6 +154,7 @@ namespace Fenlevio.Entry
             cmd.Parameters.AddWithValue("@tranname", tranname);
             cmd.Parameters.AddWithValue("@transamt", transamt);
             cmd.Parameters.AddWithValue("@drvname", DrName);
+            cmd.Parameters.AddWithValue("@lrdt", LrDt);
             // The row is found by the global system number within the current branch and
             // accounting year. acyear is also rewritten with the same year, so the row stays in
             // the same year.
