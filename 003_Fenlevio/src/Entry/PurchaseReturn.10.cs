@@ -20,9 +20,9 @@ namespace Fenlevio.Entry
             // SlCtr is the position within CheckedIndices of the next checked item still to be
             // matched. It only advances when a checked item is consumed.
             int SlCtr = 0;
-            // With no items checked, index stays 0 and st stays empty. Item 0 then takes the show
-            // branch, matches no case, is neither shown nor hidden, and SlCtr becomes 1.
-            int index = 0;
+            // With no items checked, index stays -1 and matches no position, so every item takes
+            // the hide branch.
+            int index = -1;
             // st carries the item text between iterations. The show branch relies on this when
             // CheckedIndices runs out.
             string st = "";
