@@ -3,6 +3,7 @@ namespace Fenlevio.Entry
     using System;
     using System.Data;
     using System.Data.SqlClient;
+    using System.Globalization;
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;
@@ -383,16 +384,16 @@ namespace Fenlevio.Entry
                 this.cmbTransAc.Enabled = false;
             }
             columns = "sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname";
-            // Text fields pass through EscapeLiteral so embedded quotes survive. Numbers are
-            // joined as the current culture formats them, and the 0,0 pair fills discper's
+            // Text fields pass through EscapeLiteral so embedded quotes survive. Fractional numbers
+            // are joined in invariant culture format, and the 0,0 pair fills discper's
             // neighbours pydis and site. The value order must follow the column list exactly.
             values = "'" + EscapeLiteral(billNo) + "','" + saleType + "','" + creditType + "','" + EscapeLiteral(Convert.ToString(this.VcType)) + "','" + usrid + "','" +
                            EscapeLiteral(partyName) + "','" + EscapeLiteral(address1) + "','" + EscapeLiteral(address2) + "','" + EscapeLiteral(town) + "','" + EscapeLiteral(mobile) + "','" + EscapeLiteral(tinNo) + "','" +
-                           EscapeLiteral(licNo) + "','" + total + "','" + gCrNoteId + "','" + EscapeLiteral(remarks) + "','" + this.txtCrAmt.Value + "','" +
-                           gDrNoteId + "','" + this.txtDrAmt.Value + "','" + acYear + "','" + pDisc +
+                           EscapeLiteral(licNo) + "','" + total.ToString(CultureInfo.InvariantCulture) + "','" + gCrNoteId + "','" + EscapeLiteral(remarks) + "','" + this.txtCrAmt.Value.ToString(CultureInfo.InvariantCulture) + "','" +
+                           gDrNoteId + "','" + this.txtDrAmt.Value.ToString(CultureInfo.InvariantCulture) + "','" + acYear + "','" + pDisc.ToString(CultureInfo.InvariantCulture) +
                            "',0,0,'" + EscapeLiteral(Convert.ToString(GlobalClass.GlobalUserID)) + "','" + GlobalClass.GlobalBrID + "','" + EscapeLiteral(godownId) + "','" +
                            EscapeLiteral(Convert.ToString(GlobalClass.GlobalMacAbr)) + "','" + nCase + "','" + EscapeLiteral(lrNo) + "','" + EscapeLiteral(wayBillNo) + "','" +
-                           EscapeLiteral(transAc1) + "','" + EscapeLiteral(transName) + "','" + transAmt + "','" + EscapeLiteral(driverName) + "'";
+                           EscapeLiteral(transAc1) + "','" + EscapeLiteral(transName) + "','" + transAmt.ToString(CultureInfo.InvariantCulture) + "','" + EscapeLiteral(driverName) + "'";
             // The grid's blank new-entry row is switched off first so it is not read as a return
             // line.
             this.DGV_Purchase.AllowUserToAddRows = false;
@@ -440,14 +441,18 @@ namespace Fenlevio.Entry
             string address1 = "";
             string address2 = "";
             string[] addressParts = null;
-            // Here the address is split only when it contains "/". Text without a slash leaves
-            // both address lines empty. Text with a slash puts the trimmed first and second parts
+            // Here the address is split only when it contains "/". Text without a slash goes
+            // trimmed into the first address line. Text with a slash puts the trimmed first and second parts
             // into them.
             if (this.txtAddress.Text.Contains("/"))
             {
                 addressParts = this.txtAddress.Text.Split(new char[] {'/'});
                 address1 = addressParts[0].Trim();
                 address2 = addressParts[1].Trim();
+            }
+            else
+            {
+                address1 = this.txtAddress.Text.Trim();
             }
             string[] townParts = null;
             townParts = this.txtTownCity.Text.Split(new char[] {'/'});
