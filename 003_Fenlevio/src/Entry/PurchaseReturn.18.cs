@@ -44,11 +44,12 @@ namespace Fenlevio.Entry
                 DateTime dte1 = System.Convert.ToDateTime((strDt + "/" + mon + "/" + strYear), culture);
                 // The expiry cell holds "MM/YY". The first two digits of the current year are
                 // prefixed to the year part, so "07/25" becomes "01/07/2025" in the current
-                // century. A value with no '/' leaves dval with one element and throws here,
-                // outside the try block.
-                string strdts = (strDt + "/" + dval[0] + "/" + strYear.Substring(0, 2) + dval[1]);
+                // century. A value with no '/' leaves dval with one element and is reported as an
+                // invalid expiry by the catch below.
+                string strdts = "";
                 try
                 {
+                    strdts = (strDt + "/" + dval[0] + "/" + strYear.Substring(0, 2) + dval[1]);
                     d1 = System.Convert.ToDateTime(strdts, culture);
                 }
                 catch
@@ -197,7 +198,7 @@ namespace Fenlevio.Entry
         {
             DataTable dt = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter("select *, case when qty > 0 and free > 0 then (100/ ((qty+free)/free)) else 0.00 end sdis, " +
-            " case when invdt < '2017-07-01' then  ((amt+discnt)/qty) *100/(100+taxrt*2) else amt/qty end nrt from (select top 1 Invmaster.invno,Invmaster.invdt, invtran.amt, invtran.qty, invtran.free," +
+            " case when qty = 0 then 0.00 when invdt < '2017-07-01' then  ((amt+discnt)/qty) *100/(100+taxrt*2) else amt/qty end nrt from (select top 1 Invmaster.invno,Invmaster.invdt, invtran.amt, invtran.qty, invtran.free," +
             " invtran.disamnt+invtran.sqamt+invtran.spldisamt discnt, StkGroup.Staxid, taxrt, invtran.sqper+invtran.disper+Invmaster.Discper disc from Invmaster, invtran, Batchinfo, stockinfo,StkGroup, taxinfo " +
             " where Batchinfo.sysprd = @sysprd and batchinfo.batchno  =@batchno and stype = 6 and invtran.batchid = Batchinfo.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid" +
             " and Invmaster.Sysno = invtran.sysno and taxinfo.taxid = stkgroup.Staxid and getdate() between taxinfo.frmdt and case when TODT = '1900-01-01' then GETDATE() else TODT end order by invdt,invno) x", GlobalClassSqlSev.Sqlcon);
@@ -416,8 +417,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageUp)
             {
-                // PageUp and PageDown, unlike Up and Down, index DgvParty without first checking
-                // that it has rows.
+                // PageUp and PageDown, like Up and Down, index DgvParty only when it has rows.
                 if (SelRowIndex > 9)
                 {
                     SelRowIndex -= 10;
@@ -426,12 +426,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
@@ -442,12 +445,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvParty.Rows.Count - 1;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
