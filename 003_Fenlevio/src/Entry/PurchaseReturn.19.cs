@@ -55,9 +55,9 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[rowindex].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = DgvParty.Rows[rowindex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Address2"].Value.ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[rowindex].Cells["Town"].Value.ToString().Trim();
-                            // The grid path joins these fields as Pan/Lic/Tin, while the
-                            // master-table path joins them as Tin/Pan/Lic.
-                            txtTinPanLi.Text = DgvParty.Rows[rowindex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[rowindex].Cells["Tin"].Value.ToString().Trim();
+                            // The grid path joins these fields as Tin/Pan/Lic, the same as the
+                            // master-table path.
+                            txtTinPanLi.Text = DgvParty.Rows[rowindex].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[rowindex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Lic"].Value.ToString().Trim();
                         }
                         txtPartyName.SelectionStart = 0;
                         // The selection length comes from GlobStr, not from the party name text.
@@ -206,12 +206,12 @@ namespace Fenlevio.Entry
         /// </summary>
         private void PanelVisibility()
         {
-            VisibleBtn();
             PanelPrd.Visible = false;
             panelTop.Visible = false;
             panelGrd.Visible = false;
             PanelParty.Visible = false;
             PanelFind.Visible = true;
+            VisibleBtn();
         }
 
         private void BtnVisible()
@@ -376,11 +376,13 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dv1 = new DataView(dt);
             DGV_Detail.DataSource = dv1;
             // The sort is set after binding, and the grid follows it because it is bound to the
-            // view. Dates are dd/MM/yyyy text, so this sort is by string and not by date.
-            dv1.Sort = "[Bill Date] desc";
+            // view. Dates are dd/MM/yyyy text, so the sort is on a yyyyMMdd key built from them.
+            dv1.Sort = "BillDtSort desc";
 
             if (dv1.Count > 0)
             {
@@ -391,6 +393,7 @@ namespace Fenlevio.Entry
                 DGV_Detail.Columns["batchid"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["Bill Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["MRP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["PRate"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
