@@ -42,7 +42,7 @@ namespace Fenlevio.Entry
                 // is linked to that bill.
                 SearchString = "select *," +
 " case when qty > 0 and free > 0 then (100/ ((qty+free)/free)) else 0.00 end sdis," +
-" case when invdt < '2017-07-01' then " +
+" case when qty = 0 then 0.00 when invdt < '2017-07-01' then " +
 " ((amt+discnt)/qty) *100/(100+taxrt*2) else amt/qty end nrt" +
 " from (select top 1 batchinfo.stkgrpid,Batchinfo.prdbarcd,batchinfo.Barcode,batchinfo.batchid,round(batchinfo.prate,2) as PRate,round(batchinfo.mrp,2)" +
 " as MRP,round(batchinfo.retrate,2) as retrate,round(batchinfo.stkrate,2) as stkrate,round(batchinfo.transrate,2) as transrate,batchinfo.sysprd,batchinfo.batchno,round(batchinfo.rate1,2) as rate1,round(batchinfo.rate2,2)" +
