@@ -264,7 +264,7 @@ namespace Fenlevio.Entry
                         DGV_SizeD.Rows[e.RowIndex].Cells["ColumnRetRate3"].Style.BackColor = Color.White;
                     }
                 }
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal p1 = 0;
                     decimal p2 = 0;
@@ -334,7 +334,7 @@ namespace Fenlevio.Entry
                     {
                         q2 = Convert.ToDecimal(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnDiscAmt3"].Value);
                     }
-                    TaxId = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    TaxId = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value);
                     decimal p10 = new decimal(0);
                     // The line value is the purchase rate times the paid quantity. For example, 50
                     // × 4 gives 200.
