@@ -628,6 +628,7 @@ namespace Fenlevio.Entry
                                     rows[0]["TrnRt"] = tradeRt.Trim();
                                     rows[0]["Rt1Rt"] = rate1Rt.Trim();
                                     rows[0]["Rt2Rt"] = rate2Rt.Trim();
+                                    rows[0]["Rt3Rt"] = rate3Rt.Trim();
                                     rows[0]["UnitId"] = unitId.Trim();
                                     rows[0]["expmnth"] = expiry.Trim();
                                     rows[0]["IsSaleTx"] = isSaleTax.ToString();
@@ -689,6 +690,7 @@ namespace Fenlevio.Entry
                                     newRow["TrnRt"] = tradeRt.Trim();
                                     newRow["Rt1Rt"] = rate1Rt.Trim();
                                     newRow["Rt2Rt"] = rate2Rt.Trim();
+                                    newRow["Rt3Rt"] = rate3Rt.Trim();
                                     newRow["UnitId"] = unitId.Trim();
                                     newRow["expmnth"] = expiry.Trim();
                                     newRow["IsSaleTx"] = isSaleTax.ToString();
