@@ -65,7 +65,7 @@ namespace Fenlevio.Entry
 
                     AddLST = txtAddress.Text.Split('/');
                     Madd1 = AddLST[0];
-                    Madd2 = AddLST[1];
+                    Madd2 = AddLST.Length > 1 ? AddLST[1] : "";
                 }
 
                 string Mtown;
@@ -87,7 +87,7 @@ namespace Fenlevio.Entry
                 {
                     Lics = txtTinPanLi.Text.Split('/');
                     gstno = Lics[0];
-                    lnc = Lics[2];
+                    lnc = Lics.Length > 2 ? Lics[2] : "";
                 }
 
                 int Metcrid;
@@ -398,6 +398,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DgvDrNote.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != DgvDrNote.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
