@@ -28,12 +28,10 @@ namespace Fenlevio.Entry
                     // SelRowIndex is still reset.
                     if (FlgNote == 1)
                     {
-                        // The name is taken first from the row the arrow keys moved to
-                        // (SelRowIndex), not from the clicked row. The clicked row is used only
-                        // when that name is empty.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        // The name and id are taken from the clicked row.
+                        txtDrNote.Text = DgvDrNote.Rows[index].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[index].Cells["fn_sysid"].Value.ToString() != "")
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[index].Cells["fn_sysid"].Value.ToString());
                         if (txtDrNote.Text != "")
                         {
                             // The id is looked up again in the full name table, so the text box
@@ -54,9 +52,9 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        txtCrNote.Text = DgvDrNote.Rows[index].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[index].Cells["fn_sysid"].Value.ToString() != "")
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[index].Cells["fn_sysid"].Value.ToString());
                         if (txtCrNote.Text != "")
                         {
                             dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GCrNoteId.ToString() + "'");
@@ -140,8 +138,11 @@ namespace Fenlevio.Entry
                         if (txtDrNote.Text != "")
                         {
                             dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GDrNoteId.ToString() + "'");
-                            GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            txtDrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                txtDrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
                         txtDrNote.SelectionStart = 0;
                         txtDrNote.SelectionLength = GlobStr.Length;
@@ -152,8 +153,11 @@ namespace Fenlevio.Entry
                         if (txtCrNote.Text != "")
                         {
                             dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + GCrNoteId.ToString() + "'");
-                            GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            txtCrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                txtCrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
                         txtCrNote.SelectionStart = 0;
                         txtCrNote.SelectionLength = GlobStr.Length;
@@ -388,7 +392,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                if (SelRowIndex != DgvSaleParty.Rows.Count - 1)
+                if (DgvSaleParty.Rows.Count == 0) return;
+                if (SelRowIndex < DgvSaleParty.Rows.Count - 1)
                     SelRowIndex += 1;
                 else
                     SelRowIndex = DgvSaleParty.Rows.Count - 1;
@@ -418,6 +423,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageDown)
             {
+                if (DgvSaleParty.Rows.Count == 0) return;
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex > DgvSaleParty.Rows.Count - 1)
                 {
