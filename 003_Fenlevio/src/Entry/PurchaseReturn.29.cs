@@ -280,10 +280,9 @@ namespace Fenlevio.Entry
                 AddSqlText(p2s.SelectCommand, "@sfn_sysid", Sfn_sysid);
                 p2s.Fill(ddtq);
                 sql = "";
-                // The order of the checks here is not the same as in GetBillNo, where SaleTypeV 2
-                // came first. Here InvType 2 wins, so InvType 2 with SaleTypeV 2 sets no counter
-                // query at all.
-                if (InvType == 2)
+                // As in GetBillNo, where SaleTypeV 2 came first, InvType 2 with SaleTypeV 2 is
+                // left to the SALECHALLAN branch below.
+                if (InvType == 2 && SaleTypeV != 2)
                 {
                     if (SaleTypeV == 1)
                     {
@@ -303,7 +302,7 @@ namespace Fenlevio.Entry
                 {
                     sql = "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid and vchname='SALESRETURN' and vchtype=3 and acyear=@acyear ";
                 }
-                else if (InvType == 1 || InvType == 3)
+                else if (InvType == 1)
                 {
                     if (SaleTypeV == 1)
                     {
@@ -339,7 +338,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        sql = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                        sql = "update BillCounter set Counter=@vchcounter where brnid=@brnid and date =@date and vctype=@vctype";
                         DataTable a1dt = GlobalDataTable.BillCnterDt;
                         DataRow[] dr = a1dt.Select("date ='" + str + "' and vctype=" + SaleTypeV);
                         dr[0]["Counter"] = vchcounter.ToString();
@@ -352,21 +351,22 @@ namespace Fenlevio.Entry
                 // moved on.
                 if (sql != "")
                 {
-                    SqlTransaction sqTrans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
-
-                    SqlCommand qur = new SqlCommand();
-                    qur.Connection = GlobalClassSqlSev.Sqlcon;
-                    qur.Transaction = sqTrans;
-                    qur.CommandText = sql;
-                    AddSqlText(qur, "@vchcounter", vchcounter);
-                    AddSqlText(qur, "@brnid", GlobalClass.GlobalBrID);
-                    AddSqlText(qur, "@acyear", GlobalClass.GlobalAcYear);
-                    AddSqlText(qur, "@syscnt", sysCnt);
-                    AddSqlText(qur, "@fn_sysid", Fn_sysid);
-                    AddSqlText(qur, "@date", str);
-                    qur.Parameters.AddWithValue("@vctype", SaleTypeV);
-                    qur.ExecuteNonQuery();
-                    sqTrans.Commit();
+                    using (SqlTransaction sqTrans = GlobalClassSqlSev.Sqlcon.BeginTransaction())
+                    {
+                        SqlCommand qur = new SqlCommand();
+                        qur.Connection = GlobalClassSqlSev.Sqlcon;
+                        qur.Transaction = sqTrans;
+                        qur.CommandText = sql;
+                        AddSqlText(qur, "@vchcounter", vchcounter);
+                        AddSqlText(qur, "@brnid", GlobalClass.GlobalBrID);
+                        AddSqlText(qur, "@acyear", GlobalClass.GlobalAcYear);
+                        AddSqlText(qur, "@syscnt", sysCnt);
+                        AddSqlText(qur, "@fn_sysid", Fn_sysid);
+                        AddSqlText(qur, "@date", str);
+                        qur.Parameters.AddWithValue("@vctype", SaleTypeV);
+                        qur.ExecuteNonQuery();
+                        sqTrans.Commit();
+                    }
                 }
 
 
