@@ -80,8 +80,8 @@ namespace Fenlevio.Entry
 
         private void btnEditMfg_Click(object sender, EventArgs e)
         {
-            // The Edit button doubles as Save; an empty manufacturer box leaves it in save mode
-            // and falls through to saving whatever is in the edit field.
+            // The Edit button doubles as Save; an empty manufacturer box keeps the edit panel closed
+            // and a click in edit mode then does nothing.
             if (btnEditMfg.Text == "&Edit" && txtMfgName.Text != "")
             {
                 FlgMfg = 0;
@@ -106,7 +106,26 @@ namespace Fenlevio.Entry
             }
             else
             {
+                if (btnEditMfg.Text == "&Edit")
+                {
+                    return;
+                }
+                if (txtMfgName1.Text.Trim() == "")
+                {
+                    MessageBox.Show("Manufacture Name Should Not Be Blank.");
+                    txtMfgName1.Focus();
+                    return;
+                }
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
+                DataRow[] drMfg = dtLoginCompMfg.Select("mfgid = '" + mfgid + "'");
+                foreach (DataRow rowMfg in drMfg)
+                {
+                    rowMfg["mfgname"] = txtMfgName1.Text.Trim();
+                }
+                if (drMfg.Length == 0)
+                {
+                    AddToMfgDt(mfgid.ToString(), txtMfgName1.Text.Trim());
+                }
                 txtMfgName.Text = txtMfgName1.Text.Trim();
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
