@@ -52,7 +52,7 @@ namespace Fenlevio.Entry
                 {
                     // Rows whose bill amount is null add nothing to the total. For example, rows
                     // of 120.50, null and 79.50 give a total of 200.00.
-                    if (dr.Cells["Bill Amount"].Value != null)
+                    if (dr.Cells["Bill Amount"].Value != null && dr.Cells["Bill Amount"].Value != DBNull.Value)
                     {
                         TotAmtSum += Convert.ToDecimal(dr.Cells["Bill Amount"].Value);
                     }
