@@ -297,13 +297,14 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// The template name is stored in config without an extension, and ".rpt" is appended here.
-        /// If no PurchRtnPrintFile row exists, one is inserted with PurReturn, so later loads read
+        /// If no PurchRtnPrintFile row exists for this branch, one is inserted with PurReturn, so later loads read
         /// it back. Only the first returned row is used.
         /// </summary>
         private void PurRtnPrintFile()
         {
             DataTable dt1 = new DataTable();
-            SqlDataAdapter SqlSda = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile'", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter SqlSda = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile' and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
+            SqlSda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             SqlSda.Fill(dt1);
             if (dt1.Rows.Count > 0)
             {
@@ -313,7 +314,11 @@ namespace Fenlevio.Entry
             else
             {
                 // ExecuteNonQuery requires an open connection. This runs before the open at the
-                // end of Load.
+                // end of Load, so the connection is opened here when it is closed.
+                if ((GlobalClassSqlSev.Sqlcon.State).ToString() == "Closed")
+                {
+                    GlobalClassSqlSev.Sqlcon.Open();
+                }
                 SqlCommand SqlCmd = new SqlCommand("insert into config(brnid,vctype,colname,disname) values(@brnid,'0','PurchRtnPrintFile','PurReturn')", GlobalClassSqlSev.Sqlcon);
                 SqlCmd.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                 SqlCmd.ExecuteNonQuery();
