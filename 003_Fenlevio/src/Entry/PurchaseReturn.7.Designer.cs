@@ -292,9 +292,9 @@ namespace Fenlevio.Entry
                 if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "") { mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString()); }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Down)
+            else if (e.KeyCode == Keys.Down && DgvMfg.Rows.Count > 0)
             {
-                if (SelRowIndex != DgvMfg.Rows.Count - 1)
+                if (SelRowIndex < DgvMfg.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
                 }
@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
                 if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "") { mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString()); }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Next)
+            else if (e.KeyCode == Keys.Next && DgvMfg.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvMfg.Rows.Count)
