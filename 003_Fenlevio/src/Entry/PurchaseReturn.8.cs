@@ -245,7 +245,7 @@ namespace Fenlevio.Entry
                 if (pRate > 0)
                 {
                     //sle
-                    if (cmbStkRt.SelectedIndex == 0 && SlrtVal != 0)
+                    if (cmbSRt.SelectedIndex == 0 && SlrtVal != 0)
                     {
                         // Combo index 0 means a markup on the purchase rate. For example, a
                         // purchase rate of 100 with 20 gives 100 + 100 * 0.20 = 120.
@@ -283,7 +283,7 @@ namespace Fenlevio.Entry
                 if (saleRate > 0)
                 {
                     //sle
-                    if (cmbStkRt.SelectedIndex == 2 && SlrtVal != 0)
+                    if (cmbSRt.SelectedIndex == 2 && SlrtVal != 0)
                     {
                         // Combo index 2 means a discount off the sale rate. For example, a sale
                         // rate of 200 with 10 gives 200 - 200 * 0.10 = 180. The lines below then
@@ -322,7 +322,7 @@ namespace Fenlevio.Entry
                 if (mrp > 0)
                 {
                     //sle
-                    if (cmbStkRt.SelectedIndex == 1 && SlrtVal != 0)
+                    if (cmbSRt.SelectedIndex == 1 && SlrtVal != 0)
                     {
                         // For example, an MRP of 250 with 10 gives 250 - 250 * 0.10 = 225.
                         saleRate = Convert.ToDouble(mrp - mrp * (SlrtVal / 100));
