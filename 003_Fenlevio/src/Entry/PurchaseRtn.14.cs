@@ -362,6 +362,12 @@ namespace Fenlevio.Entry
             int SType = this.cmbSaletype.SelectedIndex + 1;
             int cr = this.cmbcrd.SelectedIndex + 1;
             string GodwnId = "0";
+            try
+            {
+                GodwnId = this.cmbGodwn.SelectedValue.ToString();
+            }
+            catch
+            { }
             string PrName = this.txtPartyName.Text.ToString();
             decimal NetAmt = Convert.ToDecimal(this.txttot.Value);
             int BrId = GlobalClass.GlobalBrID;
