@@ -112,7 +112,7 @@ namespace Fenlevio.Entry
                  "StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis," +
                  "stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,hsncode " +
                  " from stockinfo where brnid = @brnid and active=0 " +
-                 "and prdname like @gbstr + '%' or unqbarcd=@gbstr + '%') stk, stkgroup,taxmast,mfgmast " +
+                 "and (prdname like @gbstr + '%' or unqbarcd=@gbstr)) stk, stkgroup,taxmast,mfgmast " +
                  "where mfgmast.mfgid = stk.mfgid and " +
                  "stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid" +
                  ") vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                  "rate1,rate2,round(purdis,2) as PurDis," +
                  "stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,hsncode " +
                  " from stockinfo where brnid = @brnid and active=0 " +
-                 "and prdname like @gbstr + '%' or unqbarcd=@gbstr + '%') stk, stkgroup,taxmast,mfgmast " +
+                 "and (prdname like @gbstr + '%' or unqbarcd=@gbstr)) stk, stkgroup,taxmast,mfgmast " +
                  "where mfgmast.mfgid = stk.mfgid and " +
                  "stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.staxid" +
                  ") vstdtl left join batchinfo on batchinfo.acyear = @acyear" +
@@ -223,7 +223,7 @@ namespace Fenlevio.Entry
                 }
                 if (dgvTaxesOn.Rows.Count > 0)
                 {
-                    dgvTaxesOn.Columns["stkgrpname"].Visible = true;
+                    dgvTaxesOn.Columns["taxdesc"].Visible = true;
                 }
             }
         }
