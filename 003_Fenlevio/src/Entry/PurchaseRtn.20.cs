@@ -25,7 +25,7 @@ namespace Fenlevio.Entry
             string findText = EscapeLikeValue(txtFind.Text.Trim());
             vwInvFill.RowFilter = "[Bill Date] like '" + findText + "%' or [System No] like '" + findText + "%' or BillNo like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%'";
 
-            vwInvFill.RowFilter = "Brnid = '" + Convert.ToString(GlobalClass.GlobalBrID).Replace("'", "''") + "'";
+            vwInvFill.RowFilter = "(" + vwInvFill.RowFilter + ") and Brnid = '" + Convert.ToString(GlobalClass.GlobalBrID).Replace("'", "''") + "'";
             DGV_Invoice.DataSource = vwInvFill;
             if (vwInvFill.Count > 0)
             {
