@@ -62,7 +62,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        return;
+                        continue;
                     }
                     if (Row.Cells["ColumnTaxid"].Value.ToString().Equals(taxid.ToString()))
                     {
@@ -187,7 +187,7 @@ namespace Fenlevio.Entry
         #region updateToolStripMenuItem_Click
         private void updateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SqlDataAdapter da = new SqlDataAdapter("select sum(invtran.amt-(invtran.taxsuf+invtran.saltax+invtran.othtax+invtran.edcess)) prdval , invtran.taxid,taxdesc, SUM(taxsuf) cgst, SUM(saltax) sgst, sum(othtax) igst, SUM(edcess) cess from Invtran, taxmast where sysno = @sysno and taxmast.taxid = Invtran.taxid group by sysno, invtran.taxid, taxdesc", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter("select sum(invtran.amt-(invtran.taxsuf+invtran.saltax+invtran.othtax+invtran.edcess)) prdval , invtran.taxid,taxdesc, SUM(taxsuf) cgst, SUM(saltax) sgst, sum(othtax) igst, SUM(edcess) cess, sum(invtran.taxsuf+invtran.saltax+invtran.othtax+invtran.edcess) taxamt, sum(invtran.mrp*(invtran.qty+invtran.free)) mrpval from Invtran, taxmast where sysno = @sysno and taxmast.taxid = Invtran.taxid group by sysno, invtran.taxid, taxdesc", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@sysno", "" + sysnoGlobal);
             DataTable dt = new DataTable();
             da.Fill(dt);
@@ -204,6 +204,9 @@ namespace Fenlevio.Entry
                     DGV_InvTax.Rows[i].Cells["ColSgst"].Value = dt.Rows[i]["sgst"].ToString();
                     DGV_InvTax.Rows[i].Cells["ColIgst"].Value = dt.Rows[i]["igst"].ToString();
                     DGV_InvTax.Rows[i].Cells["ColCess"].Value = dt.Rows[i]["cess"].ToString();
+                    DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = dt.Rows[i]["taxamt"].ToString();
+                    DataRow[] drwTax = GlobalDataTable.TaxDt.Select("taxid='" + dt.Rows[i]["taxid"].ToString() + "'");
+                    DGV_InvTax.Rows[i].Cells["ColMRP"].Value = (drwTax.Length > 0 && drwTax[0]["txonrt"].ToString() == 2.ToString() && dt.Rows[i]["mrpval"] != DBNull.Value) ? dt.Rows[i]["mrpval"].ToString() : "0";
                 }
             }
         }
@@ -232,6 +235,10 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(0);
+                if (!partySaved)
+                {
+                    return;
+                }
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
@@ -280,7 +287,7 @@ namespace Fenlevio.Entry
                 btnEditParty.Text = "&Save";
                 btnNewParty.Enabled = false;
             }
-            else
+            else if (btnEditParty.Text == "&Save")
             {
                 SaveParty(index1);
                 btnEditParty.Text = "&Edit";
@@ -305,8 +312,10 @@ namespace Fenlevio.Entry
             Fn_sysid = 0;
             FlgParty = 1;
         }
+        private bool partySaved;
         void SaveParty(int index)
         {
+            partySaved = false;
             string Name = GlobalClass.ReplaceText(txtSuplName.Text.ToString());
             if (Name == "")
             {
@@ -379,6 +388,7 @@ namespace Fenlevio.Entry
                 SelRowIndex = 0;
                 txtBillNo.Focus();
                 FlgParty = 0;
+                partySaved = true;
             }
         }
 
