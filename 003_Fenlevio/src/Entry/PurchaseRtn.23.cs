@@ -301,8 +301,8 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Takes the chosen supplier from the list. It then re-reads that supplier's record by
-        /// fn_sysid and fills name, address, town and the Tin/Pan/Lic line. Any error is swallowed,
-        /// so a failed pick leaves the fields partly updated.
+        /// fn_sysid and fills name, address, town and the Tin/Pan/Lic line. Any error is reported
+        /// and the party fields are cleared, so the supplier has to be picked again.
         /// </summary>
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -365,8 +365,13 @@ namespace Fenlevio.Entry
                 }
             }
 
-            catch
+            catch (Exception ex)
             {
+                txtPartyName.Text = "";
+                txtAddress.Text = "";
+                txtTownCity.Text = "";
+                txtTinPanLi.Text = "";
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion
