@@ -661,6 +661,7 @@ namespace Fenlevio.Entry
                                     datarow[0]["TrnRt"] = TrnRt.Trim();
                                     datarow[0]["Rt1Rt"] = Rt1Rt.Trim();
                                     datarow[0]["Rt2Rt"] = Rt2Rt.Trim();
+                                    datarow[0]["Rt3Rt"] = Rt3Rt.Trim();
                                     datarow[0]["UnitId"] = UnitId.Trim();
                                     datarow[0]["expmnth"] = ExDT.Trim();
                                     datarow[0]["IsSaleTx"] = TaxOnline;
@@ -724,6 +725,7 @@ namespace Fenlevio.Entry
                                     dr22["TrnRt"] = TrnRt.Trim();
                                     dr22["Rt1Rt"] = Rt1Rt.Trim();
                                     dr22["Rt2Rt"] = Rt2Rt.Trim();
+                                    dr22["Rt3Rt"] = Rt3Rt.Trim();
                                     dr22["UnitId"] = UnitId.Trim();
                                     dr22["expmnth"] = ExDT.Trim();
                                     dr22["IsSaleTx"] = TaxOnline;
