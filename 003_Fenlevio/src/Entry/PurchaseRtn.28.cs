@@ -30,13 +30,11 @@ namespace Fenlevio.Entry
                     int selectedrowindex = e.RowIndex; DataRow[] foundRows;
                     if (FlgNote == 1)
                     {
-                        // The name is read from the row at SelRowIndex, which the keyboard
-                        // navigation keeps, not from the clicked row in e.RowIndex; the clicked
-                        // row is used only when the name comes out empty.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        // The name and id are read from the clicked row in e.RowIndex.
+                        txtDrNote.Text = DgvDrNote.Rows[selectedrowindex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[selectedrowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[selectedrowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -380,8 +378,7 @@ namespace Fenlevio.Entry
             {
                 // Arrow keys move one row and Page keys ten rows, clamped to the first and last
                 // row. Each move copies the row's name into the box and its id into Sfn_sysid, and
-                // clears GlobStr. An empty grid makes the Down and PageDown branches index row -1,
-                // which throws.
+                // clears GlobStr. On an empty grid the Down and PageDown keys do nothing.
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex -= 1;
@@ -400,7 +397,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Down)
+            else if (e.KeyCode == Keys.Down && DgvSaleParty.Rows.Count > 0)
             {
                 if (SelRowIndex != DgvSaleParty.Rows.Count - 1)
                 {
@@ -438,7 +435,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageDown)
+            else if (e.KeyCode == Keys.PageDown && DgvSaleParty.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvSaleParty.Rows.Count)
