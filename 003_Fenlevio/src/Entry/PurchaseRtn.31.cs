@@ -119,10 +119,12 @@ namespace Fenlevio.Entry
         }
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && DgvMfg.Rows.Count == 0)
+            { return; }
             if (e.KeyCode == Keys.Up)
             {
                 // Up and PageUp stop at row 0, and Down and PageDown stop at the last row. With an
-                // empty grid, Rows[SelRowIndex] throws.
+                // empty grid, Up and Down do nothing, and for PageUp and PageDown Rows[SelRowIndex] throws.
                 if (SelRowIndex != 0)
                 { SelRowIndex -= 1; }
                 else
@@ -199,6 +201,8 @@ namespace Fenlevio.Entry
                 {
                     if (gbstr.Length > 1)
                     { gbstr = gbstr.Substring(0, gbstr.Length - 2); }                
+                    else
+                    { gbstr = ""; }
                 }
                 // SearchText1 returns the search text to keep and sets GlobalClass.GId to the
                 // matched id. An empty GId leaves the current mfgid unchanged.
@@ -381,10 +385,12 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text != "&Edit")
             {
                 // On save, FlgMfg 0 updates the existing mfgid with the edited name.
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
+                foreach (DataRow drMfg in dtLoginCompMfg.Select("mfgid = '" + mfgid.ToString() + "'"))
+                { drMfg["MfgName"] = txtMfgName1.Text.Trim(); }
                 txtMfgName.Text = txtMfgName1.Text.Trim();
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
