@@ -315,12 +315,12 @@ public partial class PurchaseRtn : Form
             {
                 CmbGrpName.SelectedValue = tbl.Rows[0]["stkgrpid"].ToString();
             }
-            // This manufacturer lookup filters on the branch id only, not on the company id. A
-            // company-level product can therefore find no row, and txtMfgName and mfgid are then
-            // left as they were.
-            s                 = "select top 1 mfgname,stockinfo.mfgid from stockinfo,mfgmast where stockinfo.brnid=@brnid and  stockinfo.mfgid=mfgmast.mfgid and  sysprd=@sysprd";
+            // This manufacturer lookup accepts the branch id or the company id, as the main query
+            // does. If no row is found, txtMfgName and mfgid are left as they were.
+            s                 = "select top 1 mfgname,stockinfo.mfgid from stockinfo,mfgmast where stockinfo.brnid in (@brnid,@compid) and  stockinfo.mfgid=mfgmast.mfgid and  sysprd=@sysprd";
             page_ad_p         = new SqlDataAdapter(s, GlobalClassSqlSev.Sqlcon);
             page_ad_p.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
+            page_ad_p.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID) ?? "");
             page_ad_p.SelectCommand.Parameters.AddWithValue("@sysprd", sysprdGlobal.ToString());
             DataTable dt      = new DataTable();
             page_ad_p.Fill(dt);
@@ -427,7 +427,7 @@ public partial class PurchaseRtn : Form
         {
             foreach (DataGridViewRow Dr in DGV_Invoice.Rows)
             {
-                if (Dr.Cells["Bill Amount"].Value != null)
+                if (Dr.Cells["Bill Amount"].Value != null && Dr.Cells["Bill Amount"].Value != DBNull.Value)
                 { TotAmtSum += Convert.ToDecimal(Dr.Cells["Bill Amount"].Value); }
                 // Cash bills are coloured salmon and all other types light blue.
                 if (Dr.Cells["Type"].Value.ToString() == "Cash")
