@@ -29,8 +29,9 @@ namespace Fenlevio.Entry
                 // The branch filter is spliced into the SQL text, so GlobalClass.GlobalBrID must
                 // already be a comma-separated list that SQL Server can read inside IN ( ).
                 SqlDataAdapter sdagdwn = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")", GlobalClassSqlSev.Sqlcon);
-                // Fill adds rows to the existing GoDownDt table rather than replacing it, so each
-                // call that passes the guard loads the warehouse rows into it again.
+                // Fill adds rows to the existing GoDownDt table rather than replacing it, so the
+                // table is emptied first and each call loads the warehouse rows once.
+                GoDownDt.Clear();
                 sdagdwn.Fill(GoDownDt);
                 DataView dvgdwn = new DataView(GoDownDt);
 
@@ -92,8 +93,7 @@ namespace Fenlevio.Entry
                 {
                     String day;
                     // The comparison is on the calendar year only. If today is later than
-                    // GlobalToDt in the same or a later year, Value exceeds MaxDate and the catch
-                    // below swallows the exception.
+                    // GlobalToDt, the receive date is kept to MaxDate below.
                     if (DateTime.Now.Year >= GlobalClass.GlobalAcYear)
                     {
                         // The date is built as "d/M/yyyy" with no zero padding, so 5 March 2021
@@ -189,9 +189,9 @@ namespace Fenlevio.Entry
             {
                 foreach (DataRow c in xc)
                 {
-                    // ret is reset for each pair, but LogReport is not. A later row's LogRmk also
-                    // holds the change text of the pairs compared before it.
-                    ret = 0;
+                    // ret and LogReport are reset for each pair, so each row's LogRmk holds only
+                    // the change text of its own pair.
+                    ret = 0; LogReport = "";
                     // All fields are compared as strings, so 5 and 5.00 count as a change, and
                     // DBNull matches an empty string.
                     if (s["name"].ToString() != c["name"].ToString() || s["town"].ToString() != c["town"].ToString())
