@@ -89,9 +89,9 @@ namespace Fenlevio.Entry
                         double rtrat2 = numRate2.Value;
                         double rtopstk = Convert.ToDouble(numOpStk.Value);
 
-                        // Rate1 and Rate2 derived here are only held locally. Both inserts store
-                        // rate1 and rate2 from the numeric boxes, not these.
-                        double rt1an = 0.00, rt2n = 0.00;
+                        // Rate1 and Rate2 start from the numeric boxes and may be derived below.
+                        // Both inserts store rate1 and rate2 from these.
+                        double rt1an = rtrat1, rt2n = rtrat2;
 
                         double resaleon = txtSlrt.Value;
                         double restkon = txtStkrt.Value;
@@ -258,8 +258,8 @@ prdpack,hsncode,prdremark,unqbarcd,mfgid,stkgrpid,box,unitid,txbfdis,aldis,keeps
                             sc.Parameters.AddWithValue("@mrp", rtmrp);
                             sc.Parameters.AddWithValue("@retrate", rtretrt);
                             sc.Parameters.AddWithValue("@opstk", rtopstk);
-                            sc.Parameters.AddWithValue("@rate1", rtrat1);
-                            sc.Parameters.AddWithValue("@rate2", rtrat2);
+                            sc.Parameters.AddWithValue("@rate1", rt1an);
+                            sc.Parameters.AddWithValue("@rate2", rt2n);
 
                             object objVal;
                             objVal = sc.ExecuteScalar();
@@ -322,8 +322,8 @@ prdpack,hsncode,prdremark,unqbarcd,mfgid,stkgrpid,box,unitid,txbfdis,aldis,keeps
                                 sc.Parameters.AddWithValue("@retrate", rtretrt);
                                 sc.Parameters.AddWithValue("@opstk", rtopstk);
                                 sc.Parameters.AddWithValue("@srack", shRack);
-                                sc.Parameters.AddWithValue("@rate1", rtrat1);
-                                sc.Parameters.AddWithValue("@rate2", rtrat2);
+                                sc.Parameters.AddWithValue("@rate1", rt1an);
+                                sc.Parameters.AddWithValue("@rate2", rt2n);
                                 objVal = sc.ExecuteScalar();
                             }
 
