@@ -26,7 +26,7 @@ namespace Fenlevio.Entry
             // i walks CheckedIndices while k4 walks every item. j holds the item index of the i-th
             // checked entry, and j1 holds its caption.
             int i = 0;
-            int j = 0;
+            int j = -1;
             string j1 = "";
             Int32 wv;
             // This merge depends on CheckedIndices being in ascending order. Example: with 5 items
