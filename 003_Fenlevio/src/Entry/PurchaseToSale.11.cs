@@ -109,7 +109,8 @@ namespace Fenlevio.Entry
         }
         private void cmbcrd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            AddNewPurRow();
+            if (e.KeyChar == (char)Keys.Enter)
+                AddNewPurRow();
         }
         private void cmbstype_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -197,12 +198,11 @@ namespace Fenlevio.Entry
                 DGV_Pur.Rows[rowndx].Cells["ColumnRate2" + x].Value = 0;
             else
                 DGV_Pur.Rows[rowndx].Cells["ColumnRate2" + x].Value = RowsGetStk[0]["Rate2"].ToString();
-            // The test reads Rate3, but when Rate3 is not empty the cell gets the MRP value, not
-            // Rate3.
+            // The test reads Rate3, and when Rate3 is not empty the cell gets the Rate3 value.
             if (RowsGetStk[0]["Rate3"].ToString() == "")
                 DGV_Pur.Rows[rowndx].Cells["ColumnRate3" + x].Value = 0;
             else
-                DGV_Pur.Rows[rowndx].Cells["ColumnRate3" + x].Value = RowsGetStk[0]["M R P"].ToString();
+                DGV_Pur.Rows[rowndx].Cells["ColumnRate3" + x].Value = RowsGetStk[0]["Rate3"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnTaxid" + x].Value = RowsGetStk[0]["ptaxid"].ToString();
             DGV_Pur.Rows[rowndx].Cells["ColumnTaxType" + x].Value = RowsGetStk[0]["taxdesc"].ToString().Trim();
             DGV_Pur.Rows[rowndx].Cells["ColPSys" + x].Value = RowsGetStk[0]["psysid"].ToString();
