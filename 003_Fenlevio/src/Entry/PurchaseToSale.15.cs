@@ -500,9 +500,9 @@ namespace Fenlevio.Entry
                                 // Each branch adds them at most once.
                                 e.Parameters.AddWithValue("@rowbatchid", AsText(DGV_Purchase.Rows[rowSelected].Cells["ColumnBatchId"].Value));
                                 e.Parameters.AddWithValue("@rowsysrec", DGV_Purchase.Rows[rowSelected].Cells["ColumnId"].Value.ToString());
-                                // This update leaves amt, taxid and the tax column unchanged,
-                                // unlike the other update statements.
-                                e.CommandText = "update invtran set sessnid=@sessnid, hsncode=@hsncode, stkgrpid=@stkgrpid,  batchid=@rowbatchid,batchno=@batchno,prdbarcd=@prdbarcd,stype=@stype,slno=@slno,qty=@qty,free=@free,shq=@shq,shf=@shf,retrate=@retrate,prate=@prate,stkrate=@stkrate,trnrate=@trnrate,mrp=@mrp,disper=@disper,rq=@rq,disamnt=@disamnt,fn_sysid=@fn_sysid,expmnth=@expmnth,size=@size,remarks=@remarks,sqper=@sqper,rate1=@rate1,rate2=@rate2,rate3=@rate3,UnitId=@unitid,GodwnId=@godwnid,Spldisamt=@spldisamt,chldt=@chldt,usrdt=getdate() where sysrec=@rowsysrec and sysno=@rowsysno and brnid=@brnid";
+                                // This update sets amt, taxid and the tax column, like the other
+                                // update statements.
+                                e.CommandText = "update invtran set sessnid=@sessnid, hsncode=@hsncode, stkgrpid=@stkgrpid,  batchid=@rowbatchid,batchno=@batchno,prdbarcd=@prdbarcd,stype=@stype,slno=@slno,qty=@qty,free=@free,shq=@shq,shf=@shf,retrate=@retrate,prate=@prate,stkrate=@stkrate,trnrate=@trnrate,mrp=@mrp,disper=@disper,rq=@rq,disamnt=@disamnt,amt=@amt,taxid=@taxid,fn_sysid=@fn_sysid," + TaxText + "=@taxamt,expmnth=@expmnth,size=@size,remarks=@remarks,sqper=@sqper,rate1=@rate1,rate2=@rate2,rate3=@rate3,UnitId=@unitid,GodwnId=@godwnid,Spldisamt=@spldisamt,chldt=@chldt,usrdt=getdate() where sysrec=@rowsysrec and sysno=@rowsysno and brnid=@brnid";
                                 e.ExecuteNonQuery();
 
                                 // The matched batch's purchase rate is rewritten only when the
