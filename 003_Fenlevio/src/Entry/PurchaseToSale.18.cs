@@ -48,7 +48,10 @@ namespace Fenlevio.Entry
                         decimal sgst = 0;
                         decimal igst = 0;
                         decimal cess = 0;
-                        prdval = Convert.ToDecimal(DGV_InvTax.Rows[I].Cells["ColPrdVal"].Value);
+                        if ((DGV_InvTax.Rows[I].Cells["ColPrdVal"].Value != null) && DGV_InvTax.Rows[I].Cells["ColPrdVal"].Value.ToString() != "")
+                        {
+                            prdval = Convert.ToDecimal(DGV_InvTax.Rows[I].Cells["ColPrdVal"].Value);
+                        }
                         if ((DGV_InvTax.Rows[I].Cells["ColTaxVal"].Value != null) && DGV_InvTax.Rows[I].Cells["ColTaxVal"].Value.ToString() != "")
                         {
                             taxval = Convert.ToDecimal(DGV_InvTax.Rows[I].Cells["ColTaxVal"].Value);
@@ -225,7 +228,7 @@ namespace Fenlevio.Entry
                 }
                 if(dgvTaxesOn.Rows.Count > 0)
                 {
-                    dgvTaxesOn.Columns["stkgrpname"].Visible = true;
+                    dgvTaxesOn.Columns["taxdesc"].Visible = true;
                 }
             }
            
