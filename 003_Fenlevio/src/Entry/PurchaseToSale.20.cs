@@ -31,7 +31,7 @@ namespace Fenlevio.Entry
                 string[] words = null;
                 // words[0] is taken as the month and words[1] as the two-digit year. If there is
                 // no '/', words[1] does not exist and the IndexOutOfRangeException is thrown
-                // outside the try below, so it is not turned into the "Invalid Expiry" message.
+                // inside the try below, so it is turned into the "Invalid Expiry" message.
                 words = expiryDate.Split('/');
                 string month = DateTime.Now.Month.ToString();
                 string day = "01";
@@ -51,9 +51,10 @@ namespace Fenlevio.Entry
                 DateTime todaysDate = Convert.ToDateTime(day + "/" + month + "/" + year, new System.Globalization.CultureInfo(culture));
                 // The century is borrowed from the current year. For example, "08/27" in year 2025
                 // becomes "01/08/2027", the first day of the expiry month.
-                string eDate = day + "/" + words[0] + "/" + year.Substring(0, 2) + words[1];
+                string eDate = "";
                 try
                 {
+                    eDate = day + "/" + words[0] + "/" + year.Substring(0, 2) + words[1];
                     dt1 = Convert.ToDateTime(eDate, new System.Globalization.CultureInfo(culture));
                 }
                 catch
