@@ -153,13 +153,13 @@ namespace Fenlevio.Entry
         {
             for (int i = 0; i < DGV_Detail.Rows.Count; i++)
             {
-                // Both cells must convert to whole numbers. A DBNull value passes the null check,
-                // and Convert.ToInt32 turns it into 0.
-                if (DGV_Detail.Rows[i].Cells["Free"].Value != null && Convert.ToInt32(DGV_Detail.Rows[i].Cells["Free"].Value) > 0)
+                // Both cells must convert to whole numbers. A DBNull value is skipped like a null
+                // one.
+                if (DGV_Detail.Rows[i].Cells["Free"].Value != null && DGV_Detail.Rows[i].Cells["Free"].Value != DBNull.Value && Convert.ToInt32(DGV_Detail.Rows[i].Cells["Free"].Value) > 0)
                 {
                     DGV_Detail.Rows[i].DefaultCellStyle.BackColor = Color.LightGreen;
                 }
-                else if (DGV_Detail.Rows[i].Cells["stype"].Value != null && Convert.ToInt32(DGV_Detail.Rows[i].Cells["stype"].Value) == 4)
+                else if (DGV_Detail.Rows[i].Cells["stype"].Value != null && DGV_Detail.Rows[i].Cells["stype"].Value != DBNull.Value && Convert.ToInt32(DGV_Detail.Rows[i].Cells["stype"].Value) == 4)
                 {
                     DGV_Detail.Rows[i].DefaultCellStyle.BackColor = Color.Pink;
                 }
@@ -170,15 +170,15 @@ namespace Fenlevio.Entry
         {
             DGV_Invoice.DataSource = null;
             DataView dvfilter = new DataView(dtInvFill);
-            // The search text is placed straight into the filter expression. A leading match, such
-            // as "12", finds "12/..." dates and bill numbers starting with 12.
-            dvfilter.RowFilter = "[Bill Date] like '" + txtFind.Text.Trim() + "%'" +
-                                 " or [System No] like '" + txtFind.Text.Trim() + "%'" +
-                                 " or BillNo like '" + txtFind.Text.Trim() + "%'" +
-                                 " or Name like '" + txtFind.Text.Trim() + "%'" +
-                                 " or Town like '" + txtFind.Text.Trim() + "%'";
+            // The search text has its quotes doubled and is placed into the filter expression. A
+            // leading match, such as "12", finds "12/..." dates and bill numbers starting with 12.
+            dvfilter.RowFilter = "([Bill Date] like '" + txtFind.Text.Trim().Replace("'", "''") + "%'" +
+                                 " or [System No] like '" + txtFind.Text.Trim().Replace("'", "''") + "%'" +
+                                 " or BillNo like '" + txtFind.Text.Trim().Replace("'", "''") + "%'" +
+                                 " or Name like '" + txtFind.Text.Trim().Replace("'", "''") + "%'" +
+                                 " or Town like '" + txtFind.Text.Trim().Replace("'", "''") + "%')";
 
-            dvfilter.RowFilter = "Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            dvfilter.RowFilter += " and Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
             DGV_Invoice.DataSource = dvfilter;
 
             // The grid expects the columns named below to exist, including BillDtMDY and
