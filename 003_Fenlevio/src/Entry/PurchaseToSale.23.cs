@@ -218,11 +218,11 @@ namespace Fenlevio.Entry
 
             DispInvMastData();
             // The lines are ordered by slno, which sets the row order in the grid.
-            Filt1 = "select invtran.stkgrpid,invtran.saltax,invtran.Spldisamt,invtran.rq,invtran.sysrec,invtran.sysno,invtran.chladjsysid," +
+            Filt1 = "select invtran.hsncode,invtran.stkgrpid,invtran.taxsuf,invtran.saltax,invtran.othtax,invtran.edcess,invtran.Spldisamt,invtran.rq,invtran.sysrec,invtran.sysno,invtran.chladjsysid," +
                     "invtran.tqty,invtran.batchid,invtran.batchno,invtran.qty,invtran.free,invtran.shq,invtran.shf,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate," +
-                    "invtran.mrp,invtran.disper,invtran.disamnt,invtran.amt,invtran.taxid," +
+                    "invtran.mrp,invtran.disper,batchinfo.saldis,invtran.disamnt,invtran.amt,invtran.taxid," +
                     "stockinfo.prdname,stockinfo.unqbarcd,batchinfo.prdbarcd,stockinfo.sysprd,taxmast.taxdesc," +
-                    "invtran.fn_sysid,invtran.saltax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper,invtran.rate1,invtran.rate2,invtran.UnitId from invtran, batchinfo,stockinfo,taxmast " +
+                    "invtran.fn_sysid,invtran.saltax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.size,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper,invtran.rate1,invtran.rate2,invtran.rate3,invtran.UnitId from invtran, batchinfo,stockinfo,taxmast " +
                     "where invtran.taxid=taxmast.taxid and " +
                     " batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='" + this.sysnoGlobal + "' order by invtran.slno";
             dtInvTran = GlobalClass.QueryToDt(Filt1);
