@@ -285,6 +285,7 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(0);
+                if (FlgParty != 0) return;
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
@@ -297,6 +298,7 @@ namespace Fenlevio.Entry
 
         private void btnEditParty_Click(object sender, EventArgs e)
         {
+            if (btnEditParty.Text == "&Edit" && txtPartyName.Text == "") return;
             if (btnEditParty.Text == "&Edit" && txtPartyName.Text != "")
             {
                 FlgParty = 0;
@@ -430,7 +432,7 @@ namespace Fenlevio.Entry
                     txtAddress.Text = SqlTbl.Rows[0]["Address1"].ToString() + "/" + SqlTbl.Rows[0]["Address2"].ToString();
                     txtTownCity.Text = SqlTbl.Rows[0]["Town"].ToString();
                     txtTinPanLi.Text = SqlTbl.Rows[0]["Tin"].ToString() + "/" + SqlTbl.Rows[0]["Pan"].ToString() + "/" + SqlTbl.Rows[0]["Lic"].ToString();
-                    if (SqlTbl.Columns.Contains("discntper"))
+                    if (SqlTbl.Columns.Contains("discntper") && SqlTbl.Rows[0]["discntper"] != DBNull.Value)
                     {
                         DiscountSupl = Convert.ToDecimal(SqlTbl.Rows[0]["discntper"]);
                     }
