@@ -308,7 +308,7 @@ namespace Fenlevio.Entry
                 // detail boxes stay empty.
                 if (txtPartyName.Text != "")
                 {
-                    SqlDataAdapter in_read_billno_daptr = new SqlDataAdapter("select   fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid = @brnid and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) and fn_sysid = @fnsysid", GlobalClassSqlSev.Sqlcon);
+                    SqlDataAdapter in_read_billno_daptr = new SqlDataAdapter("select   fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid = @brnid and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) and fmaster.fn_sysid = @fnsysid", GlobalClassSqlSev.Sqlcon);
                     in_read_billno_daptr.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                     in_read_billno_daptr.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     in_read_billno_daptr.SelectCommand.Parameters.AddWithValue("@fnsysid", Fn_sysid.ToString());
@@ -336,7 +336,7 @@ namespace Fenlevio.Entry
                     txtPartyName.Text = DgvParty.Rows[aa].Cells["Name"].Value.ToString();
                     txtAddress.Text = DgvParty.Rows[aa].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[aa].Cells["Address2"].Value.ToString();
                     txtTownCity.Text = DgvParty.Rows[aa].Cells["Town"].Value.ToString();
-                    txtTinPanLi.Text = DgvParty.Rows[aa].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[aa].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[aa].Cells["Tin"].Value.ToString();
+                    txtTinPanLi.Text = DgvParty.Rows[aa].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[aa].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[aa].Cells["Lic"].Value.ToString();
                 }
                 txtPartyName.SelectionStart = 0;
                 txtPartyName.SelectionLength = GlobStr.Length;
