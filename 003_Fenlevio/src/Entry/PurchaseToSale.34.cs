@@ -267,10 +267,10 @@ namespace Fenlevio.Entry
                     "(select batchid from batchinfo where sysprd=@sysprd)", GlobalClassSqlSev.Sqlcon);
                 da.SelectCommand.Parameters.AddWithValue("@sysprd", (object)sysprdGlobal ?? DBNull.Value);
                 da.Fill(dtTemp);
-                // The update runs only when the product's batches already use more than one unit
-                // id. Rows whose unit already matches txtUnit are skipped by the unitid <> @unitid
+                // The update runs only when the product's batches have invtran rows. Rows whose
+                // unit already matches txtUnit are skipped by the unitid <> @unitid
                 // condition.
-                if (dtTemp.Rows.Count > 1)
+                if (dtTemp.Rows.Count > 0)
                 {
                     SqlCommand sqd = new SqlCommand("update Invtran set sessnid=@sessnid, unitid=@unitid" +
                         " from (select sysrec from invtran where batchid in (select batchid from batchinfo where sysprd=@sysprd)) x" +
@@ -448,7 +448,7 @@ namespace Fenlevio.Entry
                     mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Down)
+            else if (e.KeyCode == Keys.Down && DgvMfg.Rows.Count > 0)
             {
                 if (SelRowIndex != DgvMfg.Rows.Count - 1)
                 { SelRowIndex += 1; }
@@ -474,7 +474,7 @@ namespace Fenlevio.Entry
                     mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageDown)
+            else if (e.KeyCode == Keys.PageDown && DgvMfg.Rows.Count > 0)
             {
 
                 SelRowIndex += 10;
