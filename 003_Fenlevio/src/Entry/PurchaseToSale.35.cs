@@ -109,9 +109,13 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text == "&Save")
             {
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
+                foreach (DataRow mr in dtLoginCompMfg.Select("mfgid = '" + mfgid + "'"))
+                {
+                    mr["MfgName"] = txtMfgName1.Text.Trim();
+                }
                 txtMfgName.Text = txtMfgName1.Text.Trim();
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
