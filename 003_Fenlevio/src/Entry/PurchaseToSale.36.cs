@@ -795,7 +795,7 @@ namespace Fenlevio.Entry
                         }
                         int Ln = E - S;
                         int n = 0;
-                        for (int i = S; i < E; )
+                        for (int i = S; i < E && (n == 0 || i + (cn > 0 ? cn : 1) <= E); )
                         {
                             PanelSize.Visible = true;
                             PanelSize.Dock = DockStyle.Right;
@@ -812,8 +812,8 @@ namespace Fenlevio.Entry
                             else if (cn > 0)
                             {
                                 // With a step that does not divide the range evenly, the last size
-                                // can go past the end. For example, "6-11,2" gives 6, 8, 10 and
-                                // 12.
+                                // stays at or before the end. For example, "6-11,2" gives 6, 8 and
+                                // 10.
                                 DGV_SizeD.Rows[n].Cells["ColumnSize3"].Value = i + cn;
                                 i = i + cn;
                             }
