@@ -225,8 +225,8 @@ namespace Fenlevio.Entry
                 try
                 {
                     // The received date is limited to the year's start and end dates. Today is
-                    // used unless the accounting year starts after the current year, in which case
-                    // the year-end date is used.
+                    // used, capped at the year-end date, unless the accounting year starts after the
+                    // current year, in which case the year-end date is used.
                     if (!(System.DateTime.Now.Year < GlobalClass.GlobalAcYear))
                     {
                         CDT = GlobalClass.d2ddDate(System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString());
@@ -234,7 +234,8 @@ namespace Fenlevio.Entry
                         // throw.
                         txtReceDt.MaxDate = System.DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
 
-                        txtReceDt.Value = System.DateTime.ParseExact(CDT, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime rcvDt = System.DateTime.ParseExact(CDT, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        txtReceDt.Value = rcvDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : rcvDt;
                     }
                     else
                     {
