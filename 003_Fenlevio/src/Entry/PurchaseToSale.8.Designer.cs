@@ -93,7 +93,7 @@ namespace Fenlevio.Entry
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnExDt','ExDt','" + ExdC + "',@BrnId,'40',6,0);"  
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnPrdCode','Product Code',0,@BrnId,'40',7,0);"  
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnSize','Size','"+Sizec+"',@BrnId,'40',8,0);"  
-                 +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnMark','Mark',0,@BrnId,'40',9,0);"  
+                 +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnMark','Mark','"+Markc+"',@BrnId,'40',9,0);"  
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnPRate','P.Rate',1,@BrnId,'50',10,0);"  
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnMRP','MRP',1,@BrnId,'50',11,1);"  
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnMargin','Margin%',0,@BrnId,'63',24,0);" 
@@ -162,9 +162,11 @@ namespace Fenlevio.Entry
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnCess','CESS',0,@BrnId,'60',33,0);"                       
                  +"INSERT INTO config (Vctype, ColName,DisName,active, BRNID,clmsize,clmord,clmlck) VALUES (5,'ColumnTotal','Total',1,@BrnId,'70',34,1);";
 			}
-							SqlCommand cmd = new SqlCommand(SrtQnty, GlobalClassSqlSev.Sqlcon);
-			cmd.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID));
-			cmd.ExecuteNonQuery();
+			using (SqlCommand cmd = new SqlCommand(SrtQnty, GlobalClassSqlSev.Sqlcon))
+			{
+				cmd.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID));
+				cmd.ExecuteNonQuery();
+			}
 			if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline") {
 				GlobalClass.DwnConfigSqliteWithVctype("5");
 				this.SetClmWidthSqlite();
