@@ -384,7 +384,7 @@ namespace Fenlevio.Entry
                 DGV_Prd.BringToFront();
                 txt_prdName.Focus();
                 txt_prdName.Text = PrdName;
-                txt_prdName.SelectionStart = gbstr.Length;
+                txt_prdName.SelectionStart = PrdName.Length;
                 gbstr = PrdName;
                 // Focus goes back to the product-name cell of the row being edited (RIndex). That
                 // way the chosen product is filled into that row.
