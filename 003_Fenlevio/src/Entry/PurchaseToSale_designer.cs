@@ -125,7 +125,7 @@ namespace Fenlevio.Entry {
 
         private void DGV_Invoice_KeyDown(object sender, KeyEventArgs e) {
             GlobalClass.Find_GridView_KeyDown(sender, e, this.txtFind, this.DGV_Invoice);
-            if (e.KeyCode == Keys.Return) {
+            if ((e.KeyCode == Keys.Return) && (this.DGV_Invoice.CurrentRow != null)) {
                 // Unlike a double click, Enter does not refresh the subtotal or adjustment or show
                 // the tax grid.
                 this.sysnoGlobal = Convert.ToInt32(this.DGV_Invoice.CurrentRow.Cells["Sysno"].Value);
