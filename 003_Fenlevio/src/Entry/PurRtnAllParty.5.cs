@@ -29,9 +29,10 @@ namespace Fenlevio.Entry
                 BtnSaveNew.Enabled = true;
                 AllowModify = true;
                 // The branch id is put straight into the IN list, so GlobalBrID may hold one id or
-                // a comma-separated list. Fill adds to the rows already in GoDownDt, so calling
-                // Clear more than once can leave repeated warehouses in the list.
+                // a comma-separated list. GoDownDt is emptied before Fill so that calling Clear
+                // more than once does not repeat warehouses in the list.
                 SqlDataAdapter sda3 = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")", GlobalClassSqlSev.Sqlcon);
+                GoDownDt.Clear();
                 sda3.Fill(GoDownDt);
                 DataView dv3 = new DataView(GoDownDt);
                 dv3.Sort = "GodwnName";
