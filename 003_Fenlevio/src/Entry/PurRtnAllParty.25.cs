@@ -542,7 +542,7 @@ namespace Fenlevio.Entry
                                     row["TxAftDis"] = txAftDis.Trim();
                                     row["TxOnRt"] = txOnRt.Trim();
                                     row["TxOnQty"] = txOnQty.Trim();
-                                    row["SlRtOn"] = stkRtOn.Trim();
+                                    row["SlRtOn"] = slRtOn.Trim();
                                     row["StkRtOn"] = stkRtOn.Trim();
                                     row["TrnRtOn"] = trnRtOn.Trim();
                                     row["Rt1RtOn"] = rt1RtOn.Trim();
@@ -613,7 +613,7 @@ namespace Fenlevio.Entry
                                     rowArray[0]["TxAftDis"] = txAftDis.Trim();
                                     rowArray[0]["TxOnRt"] = txOnRt.Trim();
                                     rowArray[0]["TxOnQty"] = txOnQty.Trim();
-                                    rowArray[0]["SlRtOn"] = stkRtOn.Trim();
+                                    rowArray[0]["SlRtOn"] = slRtOn.Trim();
                                     rowArray[0]["StkRtOn"] = stkRtOn.Trim();
                                     rowArray[0]["TrnRtOn"] = trnRtOn.Trim();
                                     rowArray[0]["Rt1RtOn"] = rt1RtOn.Trim();
@@ -676,7 +676,7 @@ namespace Fenlevio.Entry
                                     row["TxAftDis"] = txAftDis.Trim();
                                     row["TxOnRt"] = txOnRt.Trim();
                                     row["TxOnQty"] = txOnQty.Trim();
-                                    row["SlRtOn"] = stkRtOn.Trim();
+                                    row["SlRtOn"] = slRtOn.Trim();
                                     row["StkRtOn"] = stkRtOn.Trim();
                                     row["TrnRtOn"] = trnRtOn.Trim();
                                     row["Rt1RtOn"] = rt1RtOn.Trim();
@@ -687,6 +687,7 @@ namespace Fenlevio.Entry
                                     row["TrnRt"] = trnRt.Trim();
                                     row["Rt1Rt"] = rt1Rt.Trim();
                                     row["Rt2Rt"] = rt2Rt.Trim();
+                                    row["Rt3Rt"] = rt3Rt.Trim();
                                     row["UnitId"] = unit.Trim();
                                     row["expmnth"] = expDate.Trim();
                                     row["IsSaleTx"] = isSaleTax;
