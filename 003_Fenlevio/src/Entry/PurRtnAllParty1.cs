@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
         /// 'O''Neil'. A null value becomes '' because Convert.ToString returns an empty string for
         /// null.
         /// </summary>
-        private static string SqlText(object value)
+        private static string SqlQuoted(object value)
         {
             return "'" + Convert.ToString(value).Replace("'", "''") + "'";
         }
@@ -285,9 +285,9 @@ namespace Fenlevio.Entry
                 string NewTempBillNo = FetchLBillNo(spTinno);
                 int RateonV = cmbRateOn.SelectedIndex + 1;
                 
-                // PurToSales is sent as literal SQL text, so every argument goes through SqlText
+                // PurToSales is sent as literal SQL text, so every argument goes through SqlQuoted
                 // for quoting.
-                string qry = "exec PurToSales " + SqlText(SysnoPurTransfer) + "," + SqlText(sysG) + "," + SqlText(GlobalClass.GlobalUserID) + "," + SqlText(RateonV) + "," + SqlText(Disc) + "," + SqlText(NewTempBillNo) + "," + SqlText(RetType) + "," + SqlText(Sfn_sysid);
+                string qry = "exec PurToSales " + SqlQuoted(SysnoPurTransfer) + "," + SqlQuoted(sysG) + "," + SqlQuoted(GlobalClass.GlobalUserID) + "," + SqlQuoted(RateonV) + "," + SqlQuoted(Disc) + "," + SqlQuoted(NewTempBillNo) + "," + SqlQuoted(RetType) + "," + SqlQuoted(Sfn_sysid);
                 DataTable Dt = new DataTable(); Dt = GlobalClass.QueryToTxtFile(qry, GlobalClass.fldsD, 0, Dt); qry = "";
 
                 // The counter table updated here has to match the one GetBillNo read for the same
