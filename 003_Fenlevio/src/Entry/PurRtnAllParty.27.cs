@@ -481,14 +481,17 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvSaleParty.CurrentCell = DgvSaleParty.Rows[SelRowIndex].Cells["Name"];
-
-                txtSPartyName.Text = DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-
-                if (DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvSaleParty.Rows.Count > 0)
                 {
-                    Sfn_sysid = Convert.ToInt32(DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvSaleParty.CurrentCell = DgvSaleParty.Rows[SelRowIndex].Cells["Name"];
+
+                    txtSPartyName.Text = DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+
+                    if (DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Sfn_sysid = Convert.ToInt32(DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
@@ -501,14 +504,17 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvSaleParty.Rows.Count - 1;
                 }
-                DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvSaleParty.CurrentCell = DgvSaleParty.Rows[SelRowIndex].Cells["Name"];
-
-                txtSPartyName.Text = DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-
-                if (DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvSaleParty.Rows.Count > 0)
                 {
-                    Sfn_sysid = Convert.ToInt32(DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvSaleParty.CurrentCell = DgvSaleParty.Rows[SelRowIndex].Cells["Name"];
+
+                    txtSPartyName.Text = DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+
+                    if (DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Sfn_sysid = Convert.ToInt32(DgvSaleParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }

@@ -493,15 +493,18 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Selected = true;
-
-                DgvMfg.CurrentCell = DgvMfg.Rows[SelRowIndex].Cells["MfgName"];
-                txtMfgName.Text = DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Value.ToString();
-
-
-                if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "")
+                if (DgvMfg.Rows.Count > 0)
                 {
-                    mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
+                    DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Selected = true;
+
+                    DgvMfg.CurrentCell = DgvMfg.Rows[SelRowIndex].Cells["MfgName"];
+                    txtMfgName.Text = DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Value.ToString();
+
+
+                    if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "")
+                    {
+                        mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
+                    }
                 }
 
                 GlobStr = "";
@@ -514,15 +517,18 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvMfg.Rows.Count - 1;
                 }
-                DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Selected = true;
-
-                DgvMfg.CurrentCell = DgvMfg.Rows[SelRowIndex].Cells["MfgName"];
-                txtMfgName.Text = DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Value.ToString();
-
-
-                if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "")
+                if (DgvMfg.Rows.Count > 0)
                 {
-                    mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
+                    DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Selected = true;
+
+                    DgvMfg.CurrentCell = DgvMfg.Rows[SelRowIndex].Cells["MfgName"];
+                    txtMfgName.Text = DgvMfg.Rows[SelRowIndex].Cells["MfgName"].Value.ToString();
+
+
+                    if (DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString() != "")
+                    {
+                        mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
+                    }
                 }
 
                 GlobStr = "";
