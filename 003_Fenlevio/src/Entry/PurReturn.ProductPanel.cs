@@ -497,7 +497,7 @@ namespace Fenlevio.Entry
             // rate as typed. Example: purchase rate 100 with 10% gives 110.
             if (prate1 > 0)
             {
-                if ((cmbStkRt.SelectedIndex) == 0 && (SlRt != 0))
+                if ((cmbSRt.SelectedIndex) == 0 && (SlRt != 0))
                     retrt = Convert.ToDouble((prate1 + (prate1 * (SlRt / 100))));
 
                 if ((cmbStkRt.SelectedIndex) == 0 && (StkRt != 0))
