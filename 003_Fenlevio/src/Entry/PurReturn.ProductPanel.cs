@@ -212,8 +212,8 @@ namespace Fenlevio.Entry
             double num17 = numRate1.Value;
             double num18 = numRate2.Value;
             double num19 = Convert.ToDouble(numOpStk.Value);
-            double num20 = 0.0;
-            double num21 = 0.0;
+            double num20 = num17;
+            double num21 = num18;
             double num22 = txtSlrt.Value;
             double num23 = txtStkrt.Value;
             double num24 = txtTrnRt.Value;
@@ -296,8 +296,8 @@ namespace Fenlevio.Entry
                 "," + box + "," + unit + "," + txBDisc + "," + alwDisc + "," + keepStock + "," + brnID + ",@srack,'" +
                 stSlRtOn + "','" + stStkRtOn + "','" + stTrnRtOn + "','" + stRt1RtOn + "','" +
                 stRt2RtOn + "','" + num22 + "','" + num23 + "','" + num24 + "','" + num25 + "','" + num26 + "'," +
-                num12 + "," + num13 + "," + num14 + "," + num15 + "," + num16 + "," + num19 + ",'" + num17 + "','" +
-                num18 + "','" + num19 + "',getdate());select scope_identity()", GlobalClassSqlSev.Sqlcon);
+                num12 + "," + num13 + "," + num14 + "," + num15 + "," + num16 + "," + num19 + ",'" + num20 + "','" +
+                num21 + "','" + num19 + "',getdate());select scope_identity()", GlobalClassSqlSev.Sqlcon);
             command.Parameters.AddWithValue("@prdname", productName);
             command.Parameters.AddWithValue("@prdpack", str3);
             command.Parameters.AddWithValue("@prdremark", remarks);
@@ -344,7 +344,7 @@ namespace Fenlevio.Entry
                     "insert into batchinfo(sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk,usrdt) values(" +
                     sysprdGlobal + "," + brnID + ",'" + GlobalClass.GlobalAcYear + "','','',@unqbarcd,'',"
                     + num12 + "," + num13 + "," + num14 + "," + num15 + "," + num16 + ",0,0," + num19 + ",@srack,'" +
-                    num17 + "','" + num18 + "','" + num19 + "',getdate());select scope_identity()";
+                    num20 + "','" + num21 + "','" + num19 + "',getdate());select scope_identity()";
                 // Sale and purchase discounts start at 0. Opening stock again also becomes closing
                 // stock.
                 obj2 = command.ExecuteScalar();
