@@ -272,24 +272,26 @@ namespace Fenlevio.Entry
             DataView dv = new DataView(FnameAlldt);
             if (txtCrNote.Text != "")
             {
-                // Single quotes are doubled so the typed text stays inside the RowFilter string
-                // literal.
-                gbstr = txtCrNote.Text.Trim().Replace("'", "''");
+                // The typed text is escaped where the filter is built, so it stays inside the
+                // RowFilter string literal.
+                gbstr = txtCrNote.Text.Trim();
                 // With text present, the list keeps names that start with it, excluding actype 7
                 // and other branches. With no text, only actype 7 is excluded.
-                dv.RowFilter = "fname like '" + gbstr + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
             }
             else { dv.RowFilter = "actype <> 7"; }
 
             // DgvDrNote is shared by the debit-note and credit-note lookups. FlgNote records which
             // one currently owns it.
             DgvDrNote.DataSource = dv;
+            SelRowIndex = 0;
             DgvDrNote.Visible = true;
         }
 
         private void txtDrNote_KeyDown(object sender, KeyEventArgs e)
         {
             FlgNote = 1;
+            if (DgvDrNote.Rows.Count == 0) { return; }
             // Up, Down, PageUp and PageDown move the grid selection. Each move copies the row's
             // name into the box and its fn_sysid into GDrNoteId.
             if (e.KeyCode == Keys.Up)
@@ -412,16 +414,16 @@ namespace Fenlevio.Entry
                 // gbstr builds up the typed prefix. A backspace is appended first and then removed
                 // together with the previous character, so "ab" plus backspace becomes "ab\b" and
                 // then "a".
-                gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                gbstr = gbstr + e.KeyChar.ToString();
+                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
                 DataView dv = new DataView(FnameAlldt);
-                dv.RowFilter = "fname like '" + gbstr + "%'";
+                dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                 {
                     // When nothing matches, the last character is dropped again. The prefix
                     // therefore stays at the longest one that still matches an account.
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
                     }
                     else
                     {
@@ -462,8 +464,8 @@ namespace Fenlevio.Entry
                 // The panel is shown with the list from the previous load, before this keystroke's
                 // reload below.
                 GlobalClass.showDrNotePanel(FnameAlldt, DgvDrNote, PanelPart, PanelDrNote);
-                gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                gbstr = gbstr + e.KeyChar.ToString();
+                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
                 FlgNote = 2;
                 // This query returns fname and town without rtrim, unlike the debit-note query.
                 // Trailing spaces in names therefore reach the box.
@@ -473,11 +475,11 @@ namespace Fenlevio.Entry
                 FnameAlldt = new DataTable();
                 FnameAlldt_SqlDataAdapter.Fill(FnameAlldt);
                 DataView dv = new DataView(FnameAlldt);
-                dv.RowFilter = "fname like '" + gbstr + "%'";
+                dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                 {
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
                     }
                     else
                     {
