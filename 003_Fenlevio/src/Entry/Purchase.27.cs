@@ -28,13 +28,12 @@ namespace Fenlevio.Entry
                     int i = e.RowIndex;  
                     if (FlgNote == 1)
                     {
-                        // The name is read from SelRowIndex, the keyboard-tracked row, not from
-                        // the clicked row e.RowIndex. The clicked row is used only when this text
-                        // comes out empty.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        // The name is read from the clicked row e.RowIndex. It is read again from
+                        // that row when this text comes out empty.
+                        txtDrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -59,10 +58,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtCrNote.Text != "")
                         {
@@ -471,9 +470,9 @@ namespace Fenlevio.Entry
                     // drops both it and the character before it. For example, "abc" plus backspace
                     // becomes "ab".
                     if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
-                    // SearchText2 filters the grid and returns the search text, which is escaped
-                    // again. GlobalClass.GId carries the id it matched.
-                    gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
+                    // SearchText2 filters the grid and returns the search text, still escaped.
+                    // GlobalClass.GId carries the id it matched.
+                    gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                     if (GlobalClass.GId != "")
                     {
                         Sfn_sysid = Convert.ToInt32(GlobalClass.GId);
@@ -520,11 +519,10 @@ namespace Fenlevio.Entry
                     PanelParty.Visible = false;
                     if (txtSPartyName.Text != "")
                     {
-                        // This lookup filters on Sfn_sysid while the grid column is fn_sysid. A
-                        // table without that column, or a missing match, throws and is swallowed
-                        // by the catch.
-                        DataRow[] MaxRows = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(MaxRows[0]["Sfn_sysid"].ToString());
+                        // This lookup filters on the fn_sysid column. A missing match throws and
+                        // is swallowed by the catch.
+                        DataRow[] MaxRows = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(MaxRows[0]["fn_sysid"].ToString());
                         txtSPartyName.Text = MaxRows[0]["Name"].ToString();
                     }
                     else
@@ -557,8 +555,8 @@ namespace Fenlevio.Entry
                         // arrow keys. That id takes priority over the grid's current row.
                         if (Sfn_sysid != 0)
                         {
-                            DataRow[] MaxRows = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(MaxRows[0]["Sfn_sysid"].ToString());
+                            DataRow[] MaxRows = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(MaxRows[0]["fn_sysid"].ToString());
                             txtSPartyName.Text = MaxRows[0]["Name"].ToString();
                         }
                         else
