@@ -287,21 +287,21 @@ namespace Fenlevio.Entry
 
 
         /// <summary>
-        /// Selects a supplier from the party list. The name comes from SelRowIndex, and the details
-        /// are then fetched again from the account master by fn_sysid.
+        /// Selects a supplier from the party list. The name comes from the clicked row, and the
+        /// details are then fetched again from the account master by fn_sysid.
         /// </summary>
         private void DgvParty_CellDoubleClick(Object sender, DataGridViewCellEventArgs e)
         {
-            if (DgvParty.CurrentRow.Selected)
+            if (DgvParty.CurrentRow.Selected && e.RowIndex >= 0)
             {
                 int checkIndex = e.RowIndex;
 
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                txtPartyName.Text = DgvParty.Rows[checkIndex].Cells["Name"].Value.ToString();
                 // An empty fn_sysid leaves Fn_sysid as it was, so the lookup below uses the
                 // earlier value.
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows[checkIndex].Cells["fn_sysid"].Value.ToString() != "")
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[checkIndex].Cells["fn_sysid"].Value.ToString());
                 }
 
                 PanelPart.Visible = false;
