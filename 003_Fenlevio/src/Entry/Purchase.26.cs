@@ -347,6 +347,7 @@ namespace Fenlevio.Entry
         {
             // Same navigation as the debit-note handler, but the name goes to txtCrNote and the id
             // to GCrNoteId.
+            if (DgvDrNote.Rows.Count == 0) { return; }
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0) { SelRowIndex = SelRowIndex - 1; }
