@@ -73,6 +73,10 @@ namespace Fenlevio.Tests
                 // The supplier, the manufacturers and the products from Invoice Entry's own panels (the products by Ctrl+N).
                 Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
                 Session.Call(pur, "btnNewParty_Click");
+                // Save with no name yet saves nothing and leaves the panel open for the name.
+                Session.Call(pur, "btnNewParty_Click");
+                Assert.Contains("message: Suplier Name Should Not Be Blank.", Session.Messages());
+                Assert.Equal("&Save", Session.Ui(() => ((Control)Session.Field(pur, "btnNewParty")).Text));
                 Put(pur, "txtSuplName", "ACME PHARMA"); Put(pur, "txtTwnCty", "PUNE"); Put(pur, "txtAddrr1", "1 MAIN ROAD");
                 Session.Call(pur, "btnNewParty_Click");
                 // On a bill line, as the panel takes its groups there.
