@@ -219,9 +219,8 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[TmpIndex].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[TmpIndex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[TmpIndex].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[TmpIndex].Cells["Town"].Value.ToString();
-                        // The order here is Pan/Lic/Tin, but the branch above writes Tin/Pan/Lic.
-                        txtTinPanLi.Text = DgvParty.Rows[TmpIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[TmpIndex].Cells["Lic"].Value.ToString() +
-                        "/" + DgvParty.Rows[TmpIndex].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[TmpIndex].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[TmpIndex].Cells["Pan"].Value.ToString() +
+                        "/" + DgvParty.Rows[TmpIndex].Cells["Lic"].Value.ToString();
                     }
 
                     txtPartyName.SelectionStart = 0; txtPartyName.SelectionLength = GlobStr.Length;
