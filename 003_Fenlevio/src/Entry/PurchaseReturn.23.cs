@@ -183,13 +183,12 @@ namespace Fenlevio.Entry
                 {
                     int TmpIndex = e.RowIndex;
 
-                    // Reads SelRowIndex, the row tracked by keyboard navigation, not the clicked
-                    // row. TmpIndex is used only when the name is blank.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    // The name and id are taken from the clicked row.
+                    txtPartyName.Text = DgvParty.Rows[TmpIndex].Cells["Name"].Value.ToString();
                     // A blank fn_sysid leaves any earlier supplier id in place.
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    if (DgvParty.Rows[TmpIndex].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[TmpIndex].Cells["fn_sysid"].Value.ToString());
                     }
 
                     PanelPart.Visible = false;
