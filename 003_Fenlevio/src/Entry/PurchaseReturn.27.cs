@@ -449,6 +449,10 @@ namespace Fenlevio.Entry
             {
 
 
+                if (DgvDrNote.Rows.Count == 0)
+                {
+                    return;
+                }
                 // Example: with 100 rows, PageDown from row 95 would reach 105, so it is clamped
                 // to row 99.
                 SelRowIndex = SelRowIndex + 10;
@@ -496,6 +500,10 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DgvDrNote.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != DgvDrNote.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
@@ -544,6 +552,10 @@ namespace Fenlevio.Entry
             {
 
 
+                if (DgvDrNote.Rows.Count == 0)
+                {
+                    return;
+                }
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvDrNote.Rows.Count)
                 {
