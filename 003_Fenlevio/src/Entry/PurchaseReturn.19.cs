@@ -180,7 +180,7 @@ namespace Fenlevio.Entry
                 {
                     // Rows with a null amount are skipped. The Type cell is read without a null
                     // check, so every row must have a Type value.
-                    if (DGV_Invoice.Rows[i].Cells["Bill Amount"].Value != null)
+                    if (DGV_Invoice.Rows[i].Cells["Bill Amount"].Value != null && DGV_Invoice.Rows[i].Cells["Bill Amount"].Value != DBNull.Value)
                     {
                         TotAmtSum = TotAmtSum + (Convert.ToDecimal(DGV_Invoice.Rows[i].Cells["Bill Amount"].Value));
                     }
