@@ -290,6 +290,10 @@ namespace Fenlevio.Entry
             else if (btnEditParty.Text == "&Save")
             {
                 SaveParty(index1);
+                if (!partySaved)
+                {
+                    return;
+                }
                 btnEditParty.Text = "&Edit";
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
