@@ -60,10 +60,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[selectedrowindex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[selectedrowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[selectedrowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtCrNote.Text != "")
                         {
