@@ -311,12 +311,11 @@ namespace Fenlevio.Entry
                 if (DgvParty.CurrentRow.Selected)
                 {
                     int i = e.RowIndex;
-                    // The row is read through SelRowIndex, not the clicked e.RowIndex. The
-                    // keyboard-tracked selection decides which supplier is taken.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    // The row is read from the clicked row in e.RowIndex.
+                    txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;
