@@ -476,7 +476,7 @@ namespace Fenlevio.Entry
 				// effect.
 				if (fView.Count == 0)
 				{
-					gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+					gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
 				}
 				else
 				{
@@ -542,7 +542,7 @@ namespace Fenlevio.Entry
 
 				if(fView.Count==0)
 				{
-					gbstr=gbstr.Substring(0,gbstr.Length-1).Replace("'","''");
+					gbstr=gbstr.Replace("''","'").Substring(0,gbstr.Replace("''","'").Length-1).Replace("'","''");
 				}
 				else
 				{
