@@ -312,6 +312,7 @@ namespace Fenlevio.Entry
         private void txtDrNote_KeyDown(object sender, KeyEventArgs e)
         {
             FlgNote = 1;
+            if (DgvDrNote.Rows.Count == 0) return;
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at row 0 rather than wrapping.
@@ -401,6 +402,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtCrNote_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvDrNote.Rows.Count == 0) return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -511,7 +513,7 @@ namespace Fenlevio.Entry
                 // grows while some name still fits.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                 }
                 else
                 {
@@ -589,7 +591,7 @@ namespace Fenlevio.Entry
                 dv.RowFilter = "fname like '" + gbstr + "%'";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                 }
                 else
                 {
