@@ -29,13 +29,11 @@ namespace Fenlevio.Entry
                     // share this one grid and panel.
                     if (FlgNote == 1)
                     {
-                        // The row is read at SelRowIndex, which the keyboard navigation keeps up
-                        // to date, and not at the clicked row. The clicked row (RIndex) is used
-                        // only when the name cell is empty.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        // The row is read at the clicked row (RIndex).
+                        txtDrNote.Text = DgvDrNote.Rows[RIndex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[RIndex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[RIndex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -61,10 +59,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[RIndex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[RIndex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[RIndex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtCrNote.Text != "")
                         {
@@ -351,11 +349,10 @@ namespace Fenlevio.Entry
 
         private void txtSPartyName_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up)
+            if (e.KeyCode == Keys.Up && DgvSaleParty.Rows.Count > 0)
             {
                 // Up and Down stop at the first and last rows. PageUp and PageDown move by ten
-                // rows and are clamped to the same limits. With an empty grid, Down and PageDown
-                // set the index to -1 and the row access throws.
+                // rows and are clamped to the same limits. With an empty grid the keys do nothing.
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex--;
@@ -375,7 +372,7 @@ namespace Fenlevio.Entry
                 // SelectionLength selects nothing.
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Down)
+            else if (e.KeyCode == Keys.Down && DgvSaleParty.Rows.Count > 0)
             {
                 if (SelRowIndex != DgvSaleParty.Rows.Count - 1)
                 {
@@ -394,7 +391,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Prior)
+            else if (e.KeyCode == Keys.Prior && DgvSaleParty.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex - 10;
                 if (SelRowIndex > 0)
@@ -413,7 +410,7 @@ namespace Fenlevio.Entry
                 }
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.Next)
+            else if (e.KeyCode == Keys.Next && DgvSaleParty.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvSaleParty.Rows.Count)
@@ -452,7 +449,7 @@ namespace Fenlevio.Entry
                     // A backspace removes its own control character plus the character before it.
                     if (e.KeyChar == 8 & gbstr.Length > 1)
                         gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
-                    gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
+                    gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("''", "'").Replace("'", "''");
                     // GlobalClass.GId is filled by SearchText2 with the matched party's fn_sysid.
                     // An empty value keeps the earlier Sfn_sysid.
                     if (GlobalClass.GId != "")
@@ -498,11 +495,11 @@ namespace Fenlevio.Entry
                     PanelParty.Visible = false;
                     if (txtSPartyName.Text != "")
                     {
-                        // The grid cell is named fn_sysid, but the master lookup here filters on
-                        // the column Sfn_sysid. If nothing matches, the catch leaves the name as
+                        // The master lookup here filters on the same fn_sysid column as the grid
+                        // cell. If nothing matches, the catch leaves the name as
                         // typed, and focus still moves on.
-                        DataRow[] drr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(drr[0]["Sfn_sysid"].ToString());
+                        DataRow[] drr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(drr[0]["fn_sysid"].ToString());
                         txtSPartyName.Text = drr[0]["Name"].ToString();
 
                     }
@@ -536,8 +533,8 @@ namespace Fenlevio.Entry
                         // over the highlighted row.
                         if (Sfn_sysid != 0)
                         {
-                            DataRow[] drr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(drr[0]["Sfn_sysid"].ToString());
+                            DataRow[] drr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(drr[0]["fn_sysid"].ToString());
                             txtSPartyName.Text = drr[0]["Name"].ToString();
 
                         }
