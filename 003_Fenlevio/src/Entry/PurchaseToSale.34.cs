@@ -431,12 +431,12 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// The arrow keys move one row and Page Up/Page Down move ten. The index is clamped to the
-        /// grid, and each move copies the highlighted name and id into the text box. An empty grid
-        /// makes these indexes invalid.
+        /// grid, and each move copies the highlighted name and id into the text box. On an empty
+        /// grid the keys do nothing.
         /// </summary>
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Up)
+            if (e.KeyCode == Keys.Up && DgvMfg.Rows.Count > 0)
             {
                 if (SelRowIndex != 0)
                 { SelRowIndex -= 1; }
@@ -460,7 +460,7 @@ namespace Fenlevio.Entry
                     mfgid = Convert.ToInt32(DgvMfg.Rows[SelRowIndex].Cells["mfgid"].Value.ToString());
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageUp)
+            else if (e.KeyCode == Keys.PageUp && DgvMfg.Rows.Count > 0)
             {
                 // If the index is 9 or less it goes to row 0, because moving back ten rows would
                 // pass the top.
