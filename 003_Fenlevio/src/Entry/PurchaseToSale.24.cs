@@ -343,6 +343,7 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(index1);
+                if (GlobalClass.ReplaceText(txtSuplName.Text.ToString()) == "") return;
                 btnEditParty.Text = "&Edit";
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
