@@ -525,6 +525,14 @@ namespace Fenlevio.Tests
             Assert.Equal(2, Session.Ui(() => ((DataGridView)Session.Field(p2s, "DGV_Purchase")).Rows.Count));
             Session.Call(p2s, "BtnSaveNew_Click");
             Assert.Equal(before + 1, Convert.ToInt32(Session.Scalar(sales)));
+
+            // Find with a bill number that no bill has: the list is empty, and Enter in it does nothing.
+            Put(p2s, "txtFind", "NO SUCH BILL");
+            Session.Call(p2s, "BtnFind_Click");
+            var bills = (DataGridView)Session.Field(p2s, "DGV_Invoice");
+            Assert.Equal(0, Session.Ui(() => bills.Rows.Count));
+            Session.Call(p2s, "DGV_Invoice_KeyDown", bills, new KeyEventArgs(Keys.Return));
+            Assert.Equal("", Errors());
             Session.Close(p2s);
         }
     
