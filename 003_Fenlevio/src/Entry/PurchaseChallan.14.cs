@@ -41,9 +41,9 @@ namespace Fenlevio.Entry
                 // The expiry cell holds "MM/YY". This builds the first day of that month, taking
                 // the century from the current year. For example, "07/26" read in 2025 becomes
                 // "01/07/2026".
-                string str7 = str3 + @"/" + strArray[0] + @"/" + str4.Substring(0, 2) + strArray[1];
                 try
                 {
+                    string str7 = str3 + @"/" + strArray[0] + @"/" + str4.Substring(0, 2) + strArray[1];
                     now = Convert.ToDateTime(str7, culture);
                 }
                 catch
