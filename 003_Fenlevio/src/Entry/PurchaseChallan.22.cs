@@ -289,6 +289,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtCrNote_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((this.DgvDrNote.Rows.Count == 0) && (e.KeyCode != Keys.Down))
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at row 0 rather than wrapping.
@@ -320,8 +324,8 @@ namespace Fenlevio.Entry
                 {
                     this.SelRowIndex = this.DgvDrNote.Rows.Count - 1;
                 }
-                // Only Down checks for an empty grid. Up and the Page keys index the grid
-                // directly.
+                // Down checks for an empty grid here. Up and the Page keys return before
+                // reaching the grid.
                 if (this.DgvDrNote.Rows.Count > 0)
                 {
                     this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"].Selected = true;
@@ -405,7 +409,7 @@ namespace Fenlevio.Entry
                 {
                     // A backspace on a one-character prefix is not trimmed above. "a\b" has no
                     // match and trims back to "a".
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                 }
                 else
                 {
@@ -472,6 +476,10 @@ namespace Fenlevio.Entry
         private void txtDrNote_KeyDown(object sender, KeyEventArgs e)
         {
             this.FlgNote = 1;
+            if (this.DgvDrNote.Rows.Count == 0)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 if (this.SelRowIndex != 0)
@@ -482,7 +490,6 @@ namespace Fenlevio.Entry
                 {
                     this.SelRowIndex = 0;
                 }
-                // Unlike the credit-note Down branch, Down here does not check for an empty grid.
                 this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"].Selected = true;
                 this.DgvDrNote.CurrentCell = this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"];
                 this.txtDrNote.Text = this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"].Value.ToString();
@@ -577,7 +584,7 @@ namespace Fenlevio.Entry
                 // prefix that matched.
                 if (view.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                 }
                 else
                 {
