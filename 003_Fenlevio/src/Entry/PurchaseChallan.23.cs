@@ -22,7 +22,7 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Double-click on the shared note-party grid. FlgNote chooses the target: 1 fills the
         /// debit note party, 2 fills the credit note party. The name and id are first taken from
-        /// SelRowIndex (the row moved to by keyboard). When a name results, the id is looked up
+        /// the double-clicked row. When a name results, the id is looked up
         /// again in FnameAlldt so that the text matches the master row. The empty catch swallows a
         /// missing row or a null cell, and in that case the panel stays open.
         /// </summary>
@@ -37,9 +37,9 @@ namespace Fenlevio.Entry
 
                     if ((FlgNote == 1))
                     {
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if ((DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != ""))
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        txtDrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if ((DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != ""))
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
                         if ((txtDrNote.Text != ""))
                         {
                             // The id is quoted as a string in the filter expression. foundRows[0]
@@ -51,8 +51,8 @@ namespace Fenlevio.Entry
                         }
                         else
                         {
-                            // This branch only runs when the SelRowIndex row gave an empty name;
-                            // it falls back to the row that was actually double-clicked.
+                            // This branch only runs when the double-clicked row gave an empty name;
+                            // it reads that same row again.
                             GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
                             txtDrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
                         }
@@ -63,9 +63,9 @@ namespace Fenlevio.Entry
                     }
                     else if ((FlgNote == 2))
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if ((DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != ""))
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        txtCrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString();
+                        if ((DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != ""))
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString());
                         if ((txtCrNote.Text != ""))
                         {
                             foundRows = FnameAlldt.Select("fn_sysid = '" + GCrNoteId + "'");
@@ -405,8 +405,8 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Arrow keys move one row and PageUp/PageDown move ten. The index is clamped to the grid
-        /// bounds, and each move copies the name and id into the box. With an empty grid, Down sets
-        /// the index to -1, and the row access that follows throws.
+        /// bounds, and each move copies the name and id into the box. With an empty grid, Down does
+        /// nothing.
         /// </summary>
         void txtSPartyName_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
@@ -431,6 +431,8 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.Down)
             {
+                if (DgvSaleParty.Rows.Count == 0)
+                    return;
                 if (!(SelRowIndex == (DgvSaleParty.Rows.Count - 1)))
                 {
                     SelRowIndex += 1;
@@ -506,7 +508,7 @@ namespace Fenlevio.Entry
                 // followed by backspace becomes "abc\b" and then "ab".
                 if ((e.KeyChar == 8)&&(gbstr.Length>1)) 
                     gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
-                gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
+                gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                 if (GlobalClass.GId != "")
                 {
                     Sfn_sysid = Convert.ToInt32(GlobalClass.GId);
