@@ -250,9 +250,12 @@ namespace Fenlevio.Tests
             var grid = (DataGridView)Session.Field(chl, "DGV_Purchase");
             Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells["ColumnQnty"]; grid.CurrentCell.Value = "6"; });
             Session.Call(chl, "DGV_Purchase_CellEndEdit", grid, new DataGridViewCellEventArgs(grid.Columns["ColumnQnty"].Index, 0));
+            // The lorry receipt's date, changed in the edit, is saved with it.
+            Put(chl, "txtLrDt", new DateTime(2026, 12, 1));
             Session.Call(chl, "BtnSaveNew_Click");
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "PARACETAMOL|6", "AMOXYCILLIN|3" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}"));
+            Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(Session.Scalar("select lrdt from invmaster where sysno = @p0", bill.Rows[0]["sysno"])));
             Session.Close(chl);
         }
 
