@@ -64,9 +64,7 @@ namespace Fenlevio.Entry
                             // Station".
                             txtAddress.Text = DtFMasterPurchase.Rows[0]["Address1"].ToString() + "/" + DtFMasterPurchase.Rows[0]["Address2"].ToString();
                             txtTownCity.Text = DtFMasterPurchase.Rows[0]["Town"].ToString();
-                            // This branch joins the tax fields as Tin/Pan/Lic; the grid fallback
-                            // below uses Pan/Lic/Tin. Code reading txtTinPanLi back has to allow
-                            // for both orders.
+                            // The tax fields are joined as Tin/Pan/Lic, here and in the grid fallback below.
                             txtTinPanLi.Text = DtFMasterPurchase.Rows[0]["Tin"].ToString() + "/" + DtFMasterPurchase.Rows[0]["Pan"].ToString() + "/" + DtFMasterPurchase.Rows[0]["Lic"].ToString();
                         }
                     }
@@ -79,7 +77,7 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[ind].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[ind].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[ind].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[ind].Cells["Town"].Value.ToString();
-                        txtTinPanLi.Text = DgvParty.Rows[ind].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[ind].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[ind].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[ind].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[ind].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[ind].Cells["Lic"].Value.ToString();
                     }
                     txtPartyName.SelectionStart = 0;
                     // Selects the first GlobStr.Length characters of the name, i.e. the part the
