@@ -423,6 +423,7 @@ namespace Fenlevio
                 else
                 {
                     SaveParty(0);
+                    if (!partySaveDone) { return; }
                     btnNewParty.Text = "&New Party";
                     FlgParty = 0;
                     PanelPart.Visible = false;
