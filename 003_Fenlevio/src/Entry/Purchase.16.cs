@@ -300,7 +300,7 @@ namespace Fenlevio.Entry
                                 txtPartyName.Text = DgvParty.Rows[rwIndex].Cells["Name"].Value.ToString().Trim();
                                 txtAddress.Text = DgvParty.Rows[rwIndex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[rwIndex].Cells["Address2"].Value.ToString().Trim();
                                 txtTownCity.Text = DgvParty.Rows[rwIndex].Cells["Town"].Value.ToString().Trim();
-                                txtTinPanLi.Text = DgvParty.Rows[rwIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rwIndex].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[rwIndex].Cells["Tin"].Value.ToString().Trim();
+                                txtTinPanLi.Text = DgvParty.Rows[rwIndex].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[rwIndex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rwIndex].Cells["Lic"].Value.ToString().Trim();
                             }
                             // Offering pending challans has to come after Fn_sysid is set, because
                             // the challan lookup is keyed on it.
