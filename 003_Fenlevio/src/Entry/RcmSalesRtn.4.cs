@@ -209,12 +209,13 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Reads the return print template from config, or creates the setting when it is missing.
-        /// Only the first row with this column name is used, whatever its branch.
+        /// Only the first row with this column name for this branch is used.
         /// </summary>
         void PurRtnPrintFile()
         {
             DataTable dtPurRtn = new DataTable();
-            SqlDataAdapter adPurRtn = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile'", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter adPurRtn = new SqlDataAdapter("select disname from config where colname='PurchRtnPrintFile' and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
+            adPurRtn.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
             adPurRtn.Fill(dtPurRtn);
             if (dtPurRtn.Rows.Count > 0)
             {
