@@ -23,14 +23,14 @@ namespace Fenlevio.Entry
                 + " ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,"
                 + " StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk, unitid,"
                 + " LocSysprd, stkgrpid,mfgid  from stockinfo "
-                + " where brnid = @brnid and prdname like @prdname or unqbarcd=@prdcode) stk, "
+                + " where brnid = @brnid and (prdname like @prdname or unqbarcd=@prdcode)) stk, "
                 + " stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo"
                 + " on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, "
                 + " vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis," +
                 "vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid", GlobalClassSqlSev.Sqlcon);
             da_all.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             da_all.SelectCommand.Parameters.AddWithValue("@prdname", gbstr + "%");
-            da_all.SelectCommand.Parameters.AddWithValue("@prdcode", gbstr + "%");
+            da_all.SelectCommand.Parameters.AddWithValue("@prdcode", gbstr);
             da_all.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
             da_all.Fill(dtFilterPrd);
             dvPrdInfo = new DataView(dtFilterPrd);
