@@ -326,14 +326,14 @@ namespace Fenlevio.Entry
 							num2 = 1;
 						}
 					}
-					// A vctype difference with the same Usrid is logged only as a batch change and
-					// does not set num2, so on its own it adds nothing to Slnos. A different Usrid
-					// is logged as a product change.
+					// A vctype difference with the same Usrid is logged as a batch change. A
+					// different Usrid is logged as a product change. Either sets num2.
 					if (source[num]["vctype"].ToString() != dataRow3["vctype"].ToString())
 					{
 						if (source[num]["Usrid"].ToString() == dataRow3["Usrid"].ToString())
 						{
 							array[0]["LogRmk"] = string.Concat(array[0]["LogRmk"], "Batch changed.  ^ ");
+							num2 = 1;
 						}
 						else
 						{
