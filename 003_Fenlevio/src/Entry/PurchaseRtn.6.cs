@@ -131,9 +131,8 @@ public partial class PurchaseRtn : Form
 					{
 						if (dr1[oldIndex]["Usrid"].ToString() == row["Usrid"].ToString())
 						{
-							// A batch change alone does not set changed, so that row's dramt is
-							// not added to Slnos.
 							drMach[0]["LogRmk"] = drMach[0]["LogRmk"] + "Batch changed.  ^ ";
+							changed = 1;
 						}
 						else
 						{
