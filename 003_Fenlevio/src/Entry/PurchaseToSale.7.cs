@@ -105,9 +105,8 @@ namespace Fenlevio.Entry
                         {
                             if (LDelRow[Count]["Usrid"].ToString() == dr["Usrid"].ToString())
                             {
-                                // This branch leaves flg unset, so a batch change alone does not
-                                // add the line to Slnos.
                                 LogRow[0]["LogRmk"] = LogRow[0]["LogRmk"] + "Batch changed.  ^ ";
+                                flg = 1;
                             }
                             else
                             {
