@@ -465,6 +465,11 @@ namespace Fenlevio.Entry
                             #endregion
 
                         }
+                        else
+                        {
+                            sc = new SqlCommand(SqlQry, GlobalClassSqlSev.Sqlcon);
+                            sc.ExecuteNonQuery();
+                        }
                     }
 
 
