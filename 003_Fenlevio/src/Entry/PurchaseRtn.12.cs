@@ -365,6 +365,11 @@ namespace Fenlevio.Entry
                     finalCommand.CommandText = updateSql + "update invtran set sysno=0 where sysrec not in (" + activeIds + ") and sysno='" + this.sysnoGlobal + "' and stype=4 and brnid='" + GlobalClass.GlobalBrID + "';";
                     sqlCommand.ExecuteNonQuery();
                 }
+                else
+                {
+                    sqlCommand.CommandText = updateSql;
+                    sqlCommand.ExecuteNonQuery();
+                }
             }
             if (this.RowInsert)
             {
