@@ -314,7 +314,7 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
                     }
                     txtPartyName.SelectionStart = 0;
                     txtPartyName.SelectionLength = GlobStr.Length;
@@ -374,7 +374,7 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                             txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString();
                             txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                            txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                            txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
                         }
                         txtPartyName.SelectionStart = 0;
                         txtPartyName.SelectionLength = GlobStr.Length;

@@ -269,8 +269,7 @@ namespace Fenlevio.Entry
                         this.txtPartyName.Text = rowArray[0]["Name"].ToString();
                         this.txtAddress.Text = rowArray[0]["Address1"].ToString() + "/" + rowArray[0]["Address2"].ToString();
                         this.txtTownCity.Text = rowArray[0]["Town"].ToString();
-                        // Supplier-master details are joined as Tin/Pan/Lic, while the grid branch
-                        // below joins them as Pan/Lic/Tin.
+                        // Supplier-master details are joined as Tin/Pan/Lic, as in the grid branch below.
                         textArray = new string[] { rowArray[0]["Tin"].ToString(), "/", rowArray[0]["Pan"].ToString(), "/", rowArray[0]["Lic"].ToString() };
                         this.txtTinPanLi.Text = string.Concat(textArray);
                     }
@@ -281,7 +280,7 @@ namespace Fenlevio.Entry
                         this.txtPartyName.Text = this.DgvParty.Rows[rowIndex].Cells["Name"].Value.ToString();
                         this.txtAddress.Text = this.DgvParty.Rows[rowIndex].Cells["Address1"].Value.ToString() + "/" + this.DgvParty.Rows[rowIndex].Cells["Address2"].Value.ToString();
                         this.txtTownCity.Text = this.DgvParty.Rows[rowIndex].Cells["Town"].Value.ToString();
-                        textArray = new string[] { this.DgvParty.Rows[rowIndex].Cells["Pan"].Value.ToString(), "/", this.DgvParty.Rows[rowIndex].Cells["Lic"].Value.ToString(), "/", this.DgvParty.Rows[rowIndex].Cells["Tin"].Value.ToString() };
+                        textArray = new string[] { this.DgvParty.Rows[rowIndex].Cells["Tin"].Value.ToString(), "/", this.DgvParty.Rows[rowIndex].Cells["Pan"].Value.ToString(), "/", this.DgvParty.Rows[rowIndex].Cells["Lic"].Value.ToString() };
                         this.txtTinPanLi.Text = string.Concat(textArray);
                     }
                     this.txtPartyName.SelectionStart = 0;

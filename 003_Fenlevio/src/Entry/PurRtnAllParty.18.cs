@@ -69,7 +69,7 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[rowindex].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = DgvParty.Rows[rowindex].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Address2"].Value.ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[rowindex].Cells["Town"].Value.ToString().Trim();
-                            txtTinPanLi.Text = DgvParty.Rows[rowindex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[rowindex].Cells["Tin"].Value.ToString().Trim();
+                            txtTinPanLi.Text = DgvParty.Rows[rowindex].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[rowindex].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[rowindex].Cells["Lic"].Value.ToString().Trim();
                         }
 
                         // The selection length is taken from GlobStr, not from the party name now

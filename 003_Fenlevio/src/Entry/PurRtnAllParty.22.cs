@@ -186,8 +186,8 @@ namespace Fenlevio.Entry
                     txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                     txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString();
                     txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                    // This order is Pan/Lic/Tin, while the branch above shows Tin/Pan/Lic.
-                    txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                    // This order is Tin/Pan/Lic, as the branch above shows.
+                    txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
                 }
                 txtPartyName.SelectionStart = 0;
                 // The selection length comes from GlobStr, not from the text just set. If GlobStr

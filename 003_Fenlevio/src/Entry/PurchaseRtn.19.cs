@@ -75,7 +75,7 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[slno].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = DgvParty.Rows[slno].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[slno].Cells["Address2"].Value.ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[slno].Cells["Town"].Value.ToString().Trim();
-                            txtTinPanLi.Text = DgvParty.Rows[slno].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[slno].Cells["Lic"].Value.ToString().Trim() + "/" + DgvParty.Rows[slno].Cells["Tin"].Value.ToString().Trim();
+                            txtTinPanLi.Text = DgvParty.Rows[slno].Cells["Tin"].Value.ToString().Trim() + "/" + DgvParty.Rows[slno].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[slno].Cells["Lic"].Value.ToString().Trim();
                         }
                         txtPartyName.SelectionStart = 0;
                         // The selection length comes from GlobStr, not from the name just written,

@@ -326,8 +326,7 @@ namespace Fenlevio.Entry
 
                     // The text is always non-empty here after a successful name copy, so the
                     // database reload is the normal path. The else branch reads the clicked row
-                    // instead, and its Tax field order differs, Pan/Lic/Tin instead of
-                    // Tin/Pan/Lic.
+                    // instead; both join the Tax field as Tin/Pan/Lic.
                     if (txtPartyName.Text != "")
                     {
                         SqlDataAdapter DaXX = new SqlDataAdapter("select   fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid = @brnid and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) and fmaster.fn_sysid = @fnsysid", GlobalClassSqlSev.Sqlcon);
@@ -354,7 +353,7 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
                     }
                     txtPartyName.SelectionStart = 0;
                     txtPartyName.SelectionLength = (GlobStr).Length;

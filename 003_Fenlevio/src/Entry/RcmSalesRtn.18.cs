@@ -60,13 +60,11 @@ namespace Fenlevio.Entry
                             txtPartyName.Text = DgvParty.Rows[rowindexPartyGrd].Cells["Name"].Value.ToString().Trim();
                             txtAddress.Text = DgvParty.Rows[rowindexPartyGrd].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[rowindexPartyGrd].Cells["Address2"].Value.ToString().Trim();
                             txtTownCity.Text = DgvParty.Rows[rowindexPartyGrd].Cells["Town"].Value.ToString().Trim();
-                            // The grid branch joins Pan/Lic/Tin, while the cache branches join
-                            // Tin/Pan/Lic. The same party can show its ids in a different order
-                            // depending on which path ran.
+                            // The grid branch joins Tin/Pan/Lic, as the cache branches do.
                             txtTinPanLi.Text =
-                                DgvParty.Rows[rowindexPartyGrd].Cells["Pan"].Value.ToString() + "/" +
-                                DgvParty.Rows[rowindexPartyGrd].Cells["Lic"].Value.ToString().Trim()
-                                + "/" + DgvParty.Rows[rowindexPartyGrd].Cells["Tin"].Value.ToString().Trim();
+                                DgvParty.Rows[rowindexPartyGrd].Cells["Tin"].Value.ToString().Trim() + "/" +
+                                DgvParty.Rows[rowindexPartyGrd].Cells["Pan"].Value.ToString()
+                                + "/" + DgvParty.Rows[rowindexPartyGrd].Cells["Lic"].Value.ToString().Trim();
                         }
                         // The selection length comes from GlobStr, not from the party name text.
                         // If GlobStr is longer than the text, the selection stops at the end of

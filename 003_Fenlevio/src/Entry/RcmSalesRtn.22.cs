@@ -203,9 +203,8 @@ namespace Fenlevio.Entry
                         txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                         txtAddress.Text = DgvParty.Rows[i].Cells["Address1"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Address2"].Value.ToString();
                         txtTownCity.Text = DgvParty.Rows[i].Cells["Town"].Value.ToString();
-                        // This path joins Pan/Lic/Tin, which is not the Tin/Pan/Lic order used
-                        // above.
-                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Tin"].Value.ToString();
+                        // This path joins Tin/Pan/Lic, the order used above.
+                        txtTinPanLi.Text = DgvParty.Rows[i].Cells["Tin"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Pan"].Value.ToString() + "/" + DgvParty.Rows[i].Cells["Lic"].Value.ToString();
                     }
 
                     txtPartyName.SelectionStart = 0;
