@@ -648,14 +648,14 @@ namespace Fenlevio.Entry
                     }
                     PanelParty.Visible = false;
 
-                    // This lookup filters on an "Sfn_sysid" column, while the grid's id column is
-                    // "fn_sysid". If no row matches, row[0] throws and the empty catch swallows
+                    // This lookup filters on the same "fn_sysid" column as the grid's id column.
+                    // If no row matches, row[0] throws and the empty catch swallows
                     // it. In that case the party panel is already hidden, but the selection and
                     // row index resets are skipped.
                     if (txtSPartyName.Text != "")
                     {
-                        DataRow[] row = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(row[0]["Sfn_sysid"].ToString());
+                        DataRow[] row = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(row[0]["fn_sysid"].ToString());
                         txtSPartyName.Text = row[0]["Name"].ToString();
                     }
                     else
@@ -688,8 +688,8 @@ namespace Fenlevio.Entry
                         // grid row.
                         if (Sfn_sysid != 0)
                         {
-                            DataRow[] row = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(row[0]["Sfn_sysid"].ToString());
+                            DataRow[] row = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(row[0]["fn_sysid"].ToString());
                             txtSPartyName.Text = row[0]["Name"].ToString();
 
                         }
