@@ -623,11 +623,9 @@ namespace Fenlevio.Entry
 
                     if (txtSPartyName.Text != "")
                     {
-                        // This filters on column Sfn_sysid, while the grid cell is named fn_sysid.
-                        // If FMastersale has no such column, Select throws, the catch skips the
-                        // rest, and only the focus move below still runs.
-                        DataRow[] dr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                        Sfn_sysid = Convert.ToInt32(dr[0]["Sfn_sysid"].ToString());
+                        // This filters on column fn_sysid, the same as the grid cell.
+                        DataRow[] dr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                        Sfn_sysid = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
                         txtSPartyName.Text = dr[0]["Name"].ToString();
                     }
                     else
@@ -662,8 +660,8 @@ namespace Fenlevio.Entry
                         // current row is used.
                         if (Sfn_sysid != 0)
                         {
-                            DataRow[] dr = GlobalDataTable.FMastersale.Select("Sfn_sysid = '" + Sfn_sysid.ToString() + "'");
-                            Sfn_sysid = Convert.ToInt32(dr[0]["Sfn_sysid"].ToString());
+                            DataRow[] dr = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Sfn_sysid.ToString() + "'");
+                            Sfn_sysid = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
                             txtSPartyName.Text = dr[0]["Name"].ToString();
                         }
                         else
