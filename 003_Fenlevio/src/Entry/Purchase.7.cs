@@ -85,7 +85,8 @@ namespace Fenlevio.Entry
         }
         private void cmbcrd_KeyPress(object sender, KeyPressEventArgs e)
         {
-            AddNewPurRow();
+            if (e.KeyChar == (char)Keys.Enter)
+                AddNewPurRow();
         }
         private void cmbstype_KeyPress(object sender, KeyPressEventArgs e)
         {
