@@ -68,19 +68,18 @@ namespace Fenlevio.Entry
             int fn_sysid = Fn_sysid;
             string macabr = mobile;
             string[] tempaddr1 = null;
-            // The address box must contain a '/'. With no '/', index 1 is out of range and the
-            // save throws before anything is written.
+            // With no '/' in the address box the second address line is empty.
             tempaddr1 = txtAddress.Text.Split('/');
             string addr1 = tempaddr1[0];
-            string addr2 = tempaddr1[1];
+            string addr2 = tempaddr1.Length > 1 ? tempaddr1[1] : "";
             string[] temptown = null;
             temptown = txtTownCity.Text.Split('/');
             string town = temptown[0];
             string[] temptinpanli = null;
-            // The TIN/PAN/licence box needs at least two '/' separators, because index 2 is read.
+            // With fewer than two '/' separators in the TIN/PAN/licence box the licence is empty.
             temptinpanli = txtTinPanLi.Text.Split('/');
             string tin = temptinpanli[0];
-            string licno = temptinpanli[2];
+            string licno = temptinpanli.Length > 2 ? temptinpanli[2] : "";
             int crid = GCrNoteId;
             int drid = GDrNoteId;
             string tranid = "0";
