@@ -105,6 +105,8 @@ namespace Fenlevio.Entry
             if (str != "")
             {
                 var result = con.BeginTransaction();
+                try
+                {
                 SQLiteParameter param = new SQLiteParameter();
                 SQLiteCommand cmd = new SQLiteCommand();
                 cmd.Connection = con;
@@ -113,6 +115,12 @@ namespace Fenlevio.Entry
                 cmd.Parameters.Add(param);
                 cmd.ExecuteNonQuery();
                 result.Commit();
+                }
+                catch
+                {
+                    result.Rollback();
+                    throw;
+                }
             }
             panelPur2Sale.Visible = false;
         }
