@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
                                         {
                                             if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
                                             {
-                                                gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                             }
                                         }
                                         else
@@ -356,7 +356,7 @@ namespace Fenlevio.Entry
                             // A key that leaves no batch match is taken back, so the filter keeps
                             // the last text that matched.
                             if (dv.Count == 0)
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                             else
                             {
                                 SelRowIndex = 0;
