@@ -222,7 +222,7 @@ namespace Fenlevio.Entry
                                 // If the new key gave no match, it is dropped from gbstr, so the
                                 // prefix stays at the last one that matched.
                                 if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                             }
                             else
                             {
@@ -304,7 +304,7 @@ namespace Fenlevio.Entry
                     dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     // A key that matches no batch is taken off again, so the last matching filter
                     // stays in place.
-                    if (dv.Count == 0) gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                    if (dv.Count == 0) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
                     else
                     {
                         SelRowIndex = 0;
