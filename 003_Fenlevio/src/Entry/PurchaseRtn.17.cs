@@ -393,7 +393,7 @@ namespace Fenlevio.Entry
 												// nothing matched, the last typed character is
 												// dropped. The next key then builds on the last text
 												// that matched.
-												gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+												gbstr = gbstr.Substring(0, gbstr.Length - 1);
 											}
 										}
 										else
@@ -519,7 +519,7 @@ namespace Fenlevio.Entry
 							// gbstr, so the filter never narrows to nothing.
 							if (dv.Count == 0)
 							{
-								gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+								gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
 							}
 							else
 							{
