@@ -238,7 +238,7 @@ namespace Fenlevio.Entry
                                     // search falls back to the last prefix that had matches.
                                     if ((dtFilterPrd.Rows.Count == 0) && gbstr.Length > 0)
                                     {
-                                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                     }
                                 }
                                 else
