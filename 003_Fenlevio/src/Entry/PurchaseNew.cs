@@ -438,7 +438,7 @@ namespace Fenlevio.Entry
                     {
                         break;
                     }
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
                 }
                 // A manufacturer not in the login company's list is left blank rather than kept as
                 // raw CSV text.
@@ -468,7 +468,7 @@ namespace Fenlevio.Entry
                     {
                         break;
                     }
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
                 }
                 if (!FND)
                 {
