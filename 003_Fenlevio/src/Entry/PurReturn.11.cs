@@ -298,13 +298,16 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView TranData = new DataView(dt);
             DGV_Detail.DataSource = TranData;
-            // Bill Date holds text in dd/mm/yyyy form (style 103), so this sort compares strings.
-            // Example: "02/01/2024" sorts after "01/12/2024".
-            TranData.Sort = "[Bill Date] desc";
+            // Bill Date holds text in dd/mm/yyyy form (style 103), so the sort is on a yyyyMMdd key
+            // built from it.
+            TranData.Sort = "BillDtSort desc";
             if (TranData.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
                 DGV_Detail.Columns["Bill Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 DGV_Detail.Columns["MRP"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

@@ -417,14 +417,18 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dtnew = new DataView(dt);
             DGV_Detail.DataSource = dtnew;
-            // The sort is set after binding, and the grid follows the view's order.
-            dtnew.Sort = "[Bill Date] desc";
+            // The sort is set after binding, and the grid follows the view's order. Bill Date is
+            // dd/MM/yyyy text, so the sort is on a yyyyMMdd key built from it.
+            dtnew.Sort = "BillDtSort desc";
             // Columns are formatted only when there are rows. An empty result hides the headers
             // instead.
             if (dtnew.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
                 DGV_Detail.Columns["Bill Amount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;

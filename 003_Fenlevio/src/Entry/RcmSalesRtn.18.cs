@@ -354,17 +354,20 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// The sort is set after binding, so the view reorders itself in place. [Bill Date] is a
-        /// dd/MM/yyyy text, so the descending sort is by day first, not by full date. For example,
-        /// "31/01/2023" sorts above "01/02/2024".
+        /// dd/MM/yyyy text, so the descending sort is on a yyyyMMdd key built from it: "01/02/2024"
+        /// sorts above "31/01/2023".
         /// </summary>
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dv1 = new DataView(dt);
             DGV_Detail.DataSource = dv1;
-            dv1.Sort = "[Bill Date] desc";
+            dv1.Sort = "BillDtSort desc";
             if (dv1.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["batchid"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;

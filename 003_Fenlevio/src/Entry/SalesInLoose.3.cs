@@ -149,15 +149,19 @@ namespace Fenlevio.Entry
             // The old binding is dropped first so the new view rebinds and regenerates columns
             // from the new table.
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dv = new DataView(dt);
             DGV_Detail.DataSource = dv;
             // Sorting is applied to the view after binding, so the grid shows rows in that order.
-            // The purchase grid instead relies on the SQL ORDER BY.
-            dv.Sort = "[Bill Date] desc";
+            // The purchase grid instead relies on the SQL ORDER BY. Bill Date is dd/MM/yyyy text,
+            // so the sort is on a yyyyMMdd key built from it.
+            dv.Sort = "BillDtSort desc";
             // Columns are styled only when rows came back. With no rows, the headers are just
             // hidden. The column names used below must match the aliases in the query.
             if (dv.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
                 DGV_Detail.Columns["Name"].Visible = false;

@@ -234,15 +234,17 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
             DataView dv = new DataView(dt);
 
             DGV_Detail.DataSource = dv;
-            // This sorts the dd/mm/yyyy text, not a date. For example, "20/12/2023" sorts above
-            // "05/01/2024", because the day is compared first.
-            dv.Sort = "[Bill Date] desc";
+            // Bill Date is dd/mm/yyyy text, so the sort is on a yyyyMMdd key built from it.
+            dv.Sort = "BillDtSort desc";
 
             if (dv.Count > 0)
             {
+                DGV_Detail.Columns["BillDtSort"].Visible = false;
                 DGV_Detail.Columns["sysprd"].Visible = false;
 
                 DGV_Detail.Columns["stype"].Visible = false;
