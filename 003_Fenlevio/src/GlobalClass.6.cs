@@ -264,6 +264,16 @@ namespace Fenlevio
         }
 
         /// <summary>
+        /// Adds to a history table the column BillDtSort, a yyyyMMdd key built from its
+        /// [Bill Date] text (dd/MM/yyyy, style 103), so that a view sorted on it follows the date.
+        /// </summary>
+        internal static void AddBillDateSortKey(DataTable dt)
+        {
+            if (!dt.Columns.Contains("BillDtSort"))
+                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+        }
+
+        /// <summary>
         /// Type-ahead search on column F1 of dtFetch, run from a key press. It fills txtName with
         /// the first match, selects the untyped tail and sets GId from column ID. If nothing
         /// matches, GId is "0" and the box keeps what was typed.

@@ -298,8 +298,7 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
-            if (!dt.Columns.Contains("BillDtSort"))
-                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+            GlobalClass.AddBillDateSortKey(dt);
             DataView TranData = new DataView(dt);
             DGV_Detail.DataSource = TranData;
             // Bill Date holds text in dd/mm/yyyy form (style 103), so the sort is on a yyyyMMdd key

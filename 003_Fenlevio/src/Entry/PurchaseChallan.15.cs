@@ -277,8 +277,7 @@ namespace Fenlevio.Entry
         {
             DGV_Detail.DataSource = null;
             DataView dv = new DataView(dt);
-            if (!dt.Columns.Contains("BillDtSort"))
-                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+            GlobalClass.AddBillDateSortKey(dt);
             DGV_Detail.DataSource = dv;
             // Bill Date is dd/mm/yyyy text (style 103), so the sort is on a yyyyMMdd key built from it.
             dv.Sort = "BillDtSort desc";

@@ -417,8 +417,7 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
-            if (!dt.Columns.Contains("BillDtSort"))
-                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+            GlobalClass.AddBillDateSortKey(dt);
             DataView dtnew = new DataView(dt);
             DGV_Detail.DataSource = dtnew;
             // The sort is set after binding, and the grid follows the view's order. Bill Date is

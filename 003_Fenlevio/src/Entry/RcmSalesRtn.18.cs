@@ -360,8 +360,7 @@ namespace Fenlevio.Entry
         private void DGVDetailData(DataTable dt)
         {
             DGV_Detail.DataSource = null;
-            if (!dt.Columns.Contains("BillDtSort"))
-                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+            GlobalClass.AddBillDateSortKey(dt);
             DataView dv1 = new DataView(dt);
             DGV_Detail.DataSource = dv1;
             dv1.Sort = "BillDtSort desc";

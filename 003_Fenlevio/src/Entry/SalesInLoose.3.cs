@@ -149,8 +149,7 @@ namespace Fenlevio.Entry
             // The old binding is dropped first so the new view rebinds and regenerates columns
             // from the new table.
             DGV_Detail.DataSource = null;
-            if (!dt.Columns.Contains("BillDtSort"))
-                dt.Columns.Add("BillDtSort", typeof(string), "SUBSTRING([Bill Date],7,4)+SUBSTRING([Bill Date],4,2)+SUBSTRING([Bill Date],1,2)");
+            GlobalClass.AddBillDateSortKey(dt);
             DataView dv = new DataView(dt);
             DGV_Detail.DataSource = dv;
             // Sorting is applied to the view after binding, so the grid shows rows in that order.
