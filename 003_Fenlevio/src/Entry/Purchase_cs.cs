@@ -140,12 +140,15 @@ namespace Fenlevio.Entry
 
                         if (prate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 0)
+                            if (cmbSRt.SelectedIndex == 0)
                             {
                                 if (SlRt != 0)
                                 {
                                     saleretrate = Convert.ToDouble(prate + (prate * (SlRt / 100)));
                                 }
+                            }
+                            if (cmbStkRt.SelectedIndex == 0)
+                            {
                                 if (StkRt != 0)
                                 {
                                     stkrate = Convert.ToDouble(prate + (prate * (StkRt / 100)));
@@ -179,12 +182,15 @@ namespace Fenlevio.Entry
 
                         if (saleretrate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 2)
+                            if (cmbSRt.SelectedIndex == 2)
                             {
                                 if (SlRt != 0)
                                 {
                                     saleretrate = Convert.ToDouble(saleretrate - (saleretrate * (SlRt / 100)));
                                 }
+                            }
+                            if (cmbStkRt.SelectedIndex == 2)
+                            {
                                 if (StkRt != 0)
                                 {
                                     stkrate = Convert.ToDouble(saleretrate - (saleretrate * (StkRt / 100)));
@@ -218,12 +224,15 @@ namespace Fenlevio.Entry
 
                         if (mrp > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 1)
+                            if (cmbSRt.SelectedIndex == 1)
                             {
                                 if (SlRt != 0)
                                 {
                                     saleretrate = Convert.ToDouble(mrp - (mrp * (SlRt / 100)));
                                 }
+                            }
+                            if (cmbStkRt.SelectedIndex == 1)
+                            {
                                 if (StkRt != 0)
                                 {
                                     stkrate = Convert.ToDouble(mrp - (mrp * (StkRt / 100)));
