@@ -307,8 +307,8 @@ namespace Fenlevio.Entry
                 DataTable dt = new DataTable();
                 dt = GlobalClass.QueryToTxtFile(str, GlobalClass.fldsD, 0, dt);
                 str = "";
-                // Branch order matters. InvType 2 is tested before SaleTypeV 2 and 3, so a retail
-                // invoice never updates the challan or return counter.
+                // A sale challan (SaleTypeV 2) stores the SALECHALLAN counter GetBillNo read for it,
+                // whatever InvType is.
                 if (InvType == 2)
                 {
                     if (SaleTypeV == 1)
@@ -323,6 +323,12 @@ namespace Fenlevio.Entry
                             "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid" +
                             " and vchname='LC_RETAILINVCE' and vchtype=16 and acyear=@acyear" +
                             " ";
+                    }
+                    else if (SaleTypeV == 2)
+                    {
+                        str =
+                            "update sysinfo set vchcounter=@vchcounter where  brnid=@brnid" +
+                            " and vchname='SALECHALLAN' and vchtype=2 and acyear=@acyear ";
                     }
                 }
                 else if (SaleTypeV == 2)
@@ -381,7 +387,7 @@ namespace Fenlevio.Entry
                     else
                     {
                         str = "update BillCounter set Counter=@vchcounter where date =@date" +
-                              " and vctype=@vctype";
+                              " and vctype=@vctype and brnid=@brnid";
                         DataTable blcnter = GlobalDataTable.BillCnterDt;
                         // The cached row is updated too, so GetBillNo reads the new value without
                         // reloading from the database.
