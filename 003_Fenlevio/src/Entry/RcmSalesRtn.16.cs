@@ -51,11 +51,11 @@ namespace Fenlevio.Entry
                         // Backspace was just appended to gbstr as a character. Cutting two
                         // characters removes both the control character and the last real
                         // character. For example "PARA" plus backspace is five characters, which
-                        // becomes "PAR". With only the backspace in gbstr the length is 1, so
-                        // nothing is cut and gbstr keeps the bare control character.
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
+                        // becomes "PAR". With only the backspace in gbstr the length is 1, and
+                        // gbstr becomes empty.
+                        if (e.KeyChar == 8)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         }
                         // Character 14 skips the broad search. The narrowing branches below still
                         // run for it.
@@ -64,15 +64,14 @@ namespace Fenlevio.Entry
                             dtFilterPrd = new DataTable();
                             // Broad search: products in the user's branch whose name starts with
                             // gbstr. The query is capped at GlobalClass.RowFilterRange rows.
-                            // Because AND binds tighter than OR, the unqbarcd test stands apart
-                            // from the brnid and active tests. Also, `=` with a trailing '%'
-                            // compares literally, so the '%' is not a wildcard there.
+                            // The name and barcode prefix tests are grouped, so the brnid and
+                            // active tests apply to both.
                             SqlDa = new SqlDataAdapter("select vstdtl.HSNCode,vstdtl.stkgrpid,vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,"
                         + "rtrim(taxdesc) taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,"
                          + "vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, rtrim(taxdesc) taxdesc, psysid, mfgname from ( "
                         + "select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,"
                        + "rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,opstk,clstk,clfrstk, unitid,LocSysprd, stkgrpid,mfgid,HSNCode from stockinfo where "
-                        + "brnid = @BrnId and active=0 and prdname like @Prd + '%' or unqbarcd=@Prd + '%') stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
+                        + "brnid = @BrnId and active=0 and (prdname like @Prd + '%' or unqbarcd like @Prd + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
                            + "and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @AcYear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.stkgrpid,vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd,"
                          + "vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,"
                          + "vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk,vStDtl.opstk,vStDtl.clstk,vstdtl.HSNCode", GlobalClassSqlSev.Sqlcon);
@@ -136,7 +135,7 @@ namespace Fenlevio.Entry
                                      + "vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, rtrim(taxdesc) taxdesc, psysid, mfgname from ( "
                                     + "select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,"
                                         + "rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,hsncode  from stockinfo where "
-                                    + "brnid = @BrnId and (prdname like @PrdFirst + '%' and prdname like '%' + @Sstr + '%' or prdpack=@Pack + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
+                                    + "brnid = @BrnId and (prdname like @PrdFirst + '%' and prdname like '%' + @Sstr + '%' or prdpack like @Pack + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
                                        + "and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @AcYear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.stkgrpid,vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd,"
                                         + "vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,"
                                         + "vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk,vstdtl.hsncode", GlobalClassSqlSev.Sqlcon);
@@ -188,7 +187,7 @@ namespace Fenlevio.Entry
                                      + "vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, rtrim(taxdesc) taxdesc, psysid, mfgname from ( "
                                     + "select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,"
                                         + "rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid,HsnCode  from stockinfo where "
-                                    + "brnid = @BrnId and (prdname like @PrdFirst + '%' and prdname like '%' + @Sstr + '%' or prdpack='%' + @Pack + '%') and mfgid=@MfgId) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
+                                    + "brnid = @BrnId and (prdname like @PrdFirst + '%' and prdname like '%' + @Sstr + '%' or prdpack like '%' + @Pack + '%') and mfgid=@MfgId) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid "
                                           + "and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @AcYear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.stkgrpid,vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd,"
                                         + "vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,"
                                         + "vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk,unitid,vStDtl.opstk,vstdtl.clstk,vstdtl.HsnCode", GlobalClassSqlSev.Sqlcon);
@@ -331,7 +330,7 @@ namespace Fenlevio.Entry
                                     // gbstr a prefix that still matches.
                                     if (txt_prdName.Text.Length > gbstr.Length)
                                     {
-                                        if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
+                                        if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0)
                                         {
                                             gbstr = gbstr.Substring(0, gbstr.Length - 1);
 
