@@ -46,9 +46,9 @@ namespace Fenlevio.Entry
                 string sDate = Day + "/" + Mo + "/" + Yr;
                 DateTime date = System.Convert.ToDateTime(Day + "/" + Mo + "/" + Yr, ukCulture);
                 // The two-digit year takes the current century from the current year. For example,
-                // "03/26" in 2025 becomes "01/03/2026". Any value without a '/' throws here,
-                // before the try block, because str1[1] does not exist.
-                string toDate = Day + "/" + str1[0] + "/" + Yr.Substring(0, 2) + str1[1];
+                // "03/26" in 2025 becomes "01/03/2026". Any value without a '/' leaves toDate
+                // empty, so the parse below fails and reports an invalid expiry.
+                string toDate = str1.Length > 1 ? Day + "/" + str1[0] + "/" + Yr.Substring(0, 2) + str1[1] : "";
                 try
                 {
                     expiredmonth = System.Convert.ToDateTime(toDate, ukCulture);
@@ -190,7 +190,7 @@ namespace Fenlevio.Entry
             // back the discount and remove tax at twice taxrt. For example, amt 1000, discnt 0,
             // qty 10 and taxrt 6 gives 100*100/112, about 89.29. Later invoices use amt/qty as it
             // stands.
-            SqlDataAdapter ta4 = new SqlDataAdapter("select *, case when qty > 0 and free > 0 then (100/ ((qty+free)/free)) else 0.00 end sdis, case when invdt < '2017-07-01' then  ((amt+discnt)/qty) *100/(100+taxrt*2) else amt/qty end nrt from (select top 1 Invmaster.invno,Invmaster.invdt, invtran.amt, invtran.qty, invtran.free,invtran.disamnt+invtran.sqamt+invtran.spldisamt discnt, StkGroup.Staxid, taxrt, invtran.sqper+invtran.disper+Invmaster.Discper disc from Invmaster, invtran, Batchinfo, stockinfo,StkGroup, taxinfo where Batchinfo.sysprd = @sysprd and batchinfo.batchno  =@batchno and stype = 6 and invtran.batchid = Batchinfo.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and Invmaster.Sysno = invtran.sysno and taxinfo.taxid = stkgroup.Staxid and getdate() between taxinfo.frmdt and case when TODT = '1900-01-01' then GETDATE() else TODT end order by invdt,invno) x", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter ta4 = new SqlDataAdapter("select *, case when qty > 0 and free > 0 then (100/ ((qty+free)/free)) else 0.00 end sdis, case when qty = 0 then 0.00 when invdt < '2017-07-01' then  ((amt+discnt)/qty) *100/(100+taxrt*2) else amt/qty end nrt from (select top 1 Invmaster.invno,Invmaster.invdt, invtran.amt, invtran.qty, invtran.free,invtran.disamnt+invtran.sqamt+invtran.spldisamt discnt, StkGroup.Staxid, taxrt, invtran.sqper+invtran.disper+Invmaster.Discper disc from Invmaster, invtran, Batchinfo, stockinfo,StkGroup, taxinfo where Batchinfo.sysprd = @sysprd and batchinfo.batchno  =@batchno and stype = 6 and invtran.batchid = Batchinfo.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and Invmaster.Sysno = invtran.sysno and taxinfo.taxid = stkgroup.Staxid and getdate() between taxinfo.frmdt and case when TODT = '1900-01-01' then GETDATE() else TODT end order by invdt,invno) x", GlobalClassSqlSev.Sqlcon);
             ta4.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd ?? "");
             ta4.SelectCommand.Parameters.AddWithValue("@batchno", batchno ?? "");
             ta4.Fill(dt4);
@@ -424,12 +424,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
@@ -440,12 +443,15 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvParty.Rows.Count - 1;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows.Count > 0)
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    DgvParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["Name"];
+                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    {
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    }
                 }
                 GlobStr = "";
             }
