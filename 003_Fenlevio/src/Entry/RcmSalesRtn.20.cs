@@ -400,13 +400,9 @@ namespace Fenlevio.Entry
         }
         private void SetDgvParty()
         {
-            SqlDataAdapter sda = new SqlDataAdapter("select " +
-               "  fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email" +
-               " from" +
-               " fmaster,groupinfo,fmtran" +
-               " where fmaster.fn_sysid = fmtran.fn_sysid and acyear = '" + GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid ='" + GlobalClass.GlobalBrID + "' and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14)", GlobalClassSqlSev.Sqlcon);
-
-            sda.Fill(GlobalDataTable.FMastersale);
+            // The shared party list is loaded again as the login and the party box load it,
+            // not appended to, so no party shows twice and the credit customers stay.
+            l1.fetchfname();
             DataView dv = new DataView(GlobalDataTable.FMastersale);
             if (dv.Count > 0)
             {
