@@ -268,7 +268,7 @@ namespace Fenlevio.Entry
                         }
                     
                 }
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     Decimal PRate = 0;
                     Decimal Rrt = 0;
@@ -332,7 +332,8 @@ namespace Fenlevio.Entry
                     {
                         DiscAmt = Convert.ToDecimal(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnDiscAmt3"].Value);
                     }
-                    taxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
+                    if (DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value != null)
+                        taxid = Convert.ToInt32(DGV_SizeD.Rows[e.RowIndex].Cells["ColumnTaxid3"].Value.ToString());
                     Decimal Total = 0;
                     // The discount amount is written back from the percentage, so any discount
                     // amount typed in the cell is replaced. For example, a purchase rate of 50 and
