@@ -720,6 +720,7 @@ namespace Fenlevio.Entry
                                     dr1[0]["TrnRt"] = TrnRt.Trim();
                                     dr1[0]["Rt1Rt"] = Rt1Rt.Trim();
                                     dr1[0]["Rt2Rt"] = Rt2Rt.Trim();
+                                    dr1[0]["Rt3Rt"] = Rt3Rt.Trim();
                                     // This update writes the columns listed here and no others.
                                     // Any column not assigned keeps its earlier value.
                                     dr1[0]["UnitId"] = fn_sysid.Trim();
@@ -785,6 +786,7 @@ namespace Fenlevio.Entry
                                     dr1["TrnRt"] = TrnRt.Trim();
                                     dr1["Rt1Rt"] = Rt1Rt.Trim();
                                     dr1["Rt2Rt"] = Rt2Rt.Trim();
+                                    dr1["Rt3Rt"] = Rt3Rt.Trim();
                                     dr1["UnitId"] = fn_sysid.Trim();
                                     dr1["expmnth"] = expmnth.Trim();
                                     dr1["IsSaleTx"] = vattype1;
