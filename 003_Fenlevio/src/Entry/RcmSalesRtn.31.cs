@@ -81,8 +81,8 @@ namespace Fenlevio.Entry
         }
         private void btnEditMfg_Click(object sender, EventArgs e)
         {
-            // An empty manufacturer box sends the click straight to the save branch, which saves
-            // the contents of the name field.
+            // An empty manufacturer box leaves the click without effect. The save branch runs
+            // only while the button shows Save.
             if (btnEditMfg.Text == "&Edit" && txtMfgName.Text != "")
             {
                 FlgMfg = 0;
@@ -106,10 +106,15 @@ namespace Fenlevio.Entry
                 btnEditMfg.Text = "&Save";
                 btnNewMfg.Enabled = false;
             }
-            else
+            else if (btnEditMfg.Text == "&Save")
             {
                 mfgid = Convert.ToInt32(GlobalClass.SaveDataMCompany(txtMfgName1.Text.Trim(), FlgMfg, mfgid.ToString()));
                 txtMfgName.Text = txtMfgName1.Text.Trim();
+                DataRow[] rows = dtLoginCompMfg.Select("mfgid = '" + mfgid + "'");
+                if (rows.Length > 0)
+                {
+                    rows[0]["MfgName"] = txtMfgName.Text;
+                }
                 btnEditMfg.Text = "&Edit";
                 PanelMfg.Visible = false;
                 PanelManufacture.Visible = false;
@@ -328,7 +333,14 @@ namespace Fenlevio.Entry
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
 
-                    txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString());
+                    if (dt.Rows[0]["SlRt"].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
 
                 }
             }
