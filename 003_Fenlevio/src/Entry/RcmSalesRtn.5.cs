@@ -142,6 +142,7 @@ namespace Fenlevio.Entry
                 string sqlstr = "SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")";
                 SqlDataAdapter Dap = new SqlDataAdapter(sqlstr, GlobalClassSqlSev.Sqlcon);
                 // Fill appends to GoDownDt and does not replace its rows.
+                GoDownDt.Clear();
                 Dap.Fill(GoDownDt);
                 DataView myDataView = new DataView(GoDownDt);
                 myDataView.Sort = "GodwnName";
@@ -431,7 +432,7 @@ namespace Fenlevio.Entry
                             if (Drlog["invform"].ToString() == "" + 1) { by = "Normal"; }
                             if (Drlog["invform"].ToString() == "" + 2) { by = "Against C form"; }
                             if (Drlog["invform"].ToString() == "" + 3) { by = "Without C Form"; }
-                            if (DrM["invform"].ToString() == "" + 8) { cr = "F form"; }
+                            if (Drlog["invform"].ToString() == "" + 8) { by = "F form"; }
                             if (DrM["invform"].ToString() == "" + 1) { cr = "Normal"; }
                             if (DrM["invform"].ToString() == "" + 2) { cr = "Against C form"; }
                             if (DrM["invform"].ToString() == "" + 3) { cr = "Without C Form"; }
