@@ -19,7 +19,7 @@ using Excel = Microsoft.Office.Interop.Excel;
             // format.
             string logDate = DateTime.Now.Day.ToString() + "/" + DateTime.Now.Month.ToString() + "/" + DateTime.Now.Year.ToString();
             string MAC = GlobalClass.GetMACAddress();
-            if (dtLog.Rows.Count > 0)
+            if (dtLog.Rows.Count >= 0)
             {
                 // Every later write goes to logDatar[0], so dtLog must already hold a row whose
                 // machid matches this machine's MAC address.
