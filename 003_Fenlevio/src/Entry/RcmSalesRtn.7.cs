@@ -259,9 +259,9 @@ namespace Fenlevio.Entry
             PanelPrd.Height = DGV_Purchase.Height;
             PanelPrd.Width = 455;
             txt_prdName.Focus();
-            txt_prdName.Text = prdname;
+            txt_prdName.Text = txtPrd.Text.ToString();
+            gbstr = txt_prdName.Text;
             txt_prdName.SelectionStart = gbstr.Length;
-            gbstr = prdname;
             DGV_Purchase.CurrentCell = DGV_Purchase.Rows[RIndex].Cells["ColumnPrdName"];
             CIndex = DGV_Purchase.Columns["ColumnPrdName"].Index;
 
