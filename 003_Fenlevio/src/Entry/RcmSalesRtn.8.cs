@@ -281,7 +281,7 @@ namespace Fenlevio.Entry
                         if (dt11.Rows.Count != 0)
                         {
                             String valuesbatch = "'" + sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','',"
-                                                                + prate + "," + stkrate + "," + rate + "," + saleRate + ",'" + Size + "'";
+                                                                + prate + "," + stkrate + "," + rate + "," + saleRate;
                             string insertintoBatch = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (" + valuesbatch + ")";
                             var cmd5 = new System.Data.SqlClient.SqlCommand();
                             cmd5.Connection = GlobalClassSqlSev.Sqlcon;
