@@ -354,9 +354,9 @@ namespace Fenlevio.Entry
             {
                 // The export starts before the modal progress form is shown, because ShowDialog
                 // blocks this thread until the form is closed.
-                Thread oThreadRcptUpload = new Thread(new ThreadStart(ReceiptUpload));
-                oThreadRcptUpload.Start();
                 prg1 = new Progress();
+                Thread oThreadRcptUpload = new Thread(new ThreadStart(RunReceiptUpload));
+                oThreadRcptUpload.Start();
                 prg1.ShowDialog();
             }
         }
@@ -368,10 +368,25 @@ namespace Fenlevio.Entry
         {
             prg1.Close();
         }
+        private void RunReceiptUpload()
+        {
+            try
+            {
+                ReceiptUpload();
+            }
+            catch (Exception ex)
+            {
+                BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message); }));
+            }
+            finally
+            {
+                BeginInvoke(new MethodInvoker(ProgFrmClose));
+            }
+        }
         /// <summary>
         /// Runs on a worker thread started by the upload menu item. It writes the voucher counters
-        /// first and then every branch receipt (vctype 9). If any step throws, the writer is never
-        /// closed and the file may be left incomplete.
+        /// first and then every branch receipt (vctype 9). If any step throws, the writer is still
+        /// closed but the file may be left incomplete.
         /// </summary>
         private void ReceiptUpload()
         {
@@ -397,6 +412,8 @@ namespace Fenlevio.Entry
             // run's lines, never lines added to an earlier export.
             FileStream fs = new FileStream(LocalFileName, FileMode.Create, FileAccess.Write);
             StreamWriter writeOpSyn = new StreamWriter(fs);
+            try
+            {
             string spName = "VchCounter";
             string strsql = "select distinct VchCounter from sysinfo where  brnid=@brnid and Vchtype=@vchtype  and acyear=@acyear ";
             DataTable dtInfo = new DataTable();
@@ -422,7 +439,7 @@ namespace Fenlevio.Entry
             // The dates are reformatted in SQL as month/day/year text, so the exported values do
             // not depend on the culture of the exporting machine. Rows are ordered by slid, which
             // gives a stable line order within the file.
-            SqlDataAdapter daFintran = new SqlDataAdapter("select sysno,stype,fintran.vctype, strftime('%m/%d/%Y',bildt) as bildt, fintran.fn_sysid,voucherno,Remarks,Fintran.acyear,fintran.Brnid,cadr, cacr ,Disamnt,fintran.usrid,fintran.slid,fintran.bankid,fintran.bankchar,fintran.compstate,strftime('%m/%d/%Y',fintran.fdate) as fdate,strftime('%m/%d/%Y',fintran.duedt) as duedt,cramt,dramt,sys,slmid from " + "fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=9  order by slid", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter daFintran = new SqlDataAdapter("select sysno,stype,fintran.vctype, convert(varchar(10),bildt,101) as bildt, fintran.fn_sysid,voucherno,Remarks,Fintran.acyear,fintran.Brnid,cadr, cacr ,Disamnt,fintran.usrid,fintran.slid,fintran.bankid,fintran.bankchar,fintran.compstate,convert(varchar(10),fintran.fdate,101) as fdate,convert(varchar(10),fintran.duedt,101) as duedt,cramt,dramt,sys,slmid from " + "fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=9  order by slid", GlobalClassSqlSev.Sqlcon);
             daFintran.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             daFintran.Fill(dtFintran);
             // With no receipts the file still holds the counter lines, or nothing at all when
@@ -457,7 +474,11 @@ namespace Fenlevio.Entry
                     writeOpSyn.WriteLine("M~" + Columns + "~" + Values + "~" + GlobalClass.GlobalBrID.ToString() + "~" + HardID + "~" + SerFilefullPath);
                 }
             }
-            writeOpSyn.Close();
+            }
+            finally
+            {
+                writeOpSyn.Close();
+            }
         }
         /// <summary>
         /// Doubles single quotes, the standard escape inside an SQL string literal. For example,
@@ -559,7 +580,7 @@ namespace Fenlevio.Entry
             BtnVisible();
             // e.RowIndex is -1 for a header double-click, which would make datafetch index out of
             // range.
-            if (dgvRecept.Rows.Count > 0)
+            if (dgvRecept.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 CurRowIndex = e.RowIndex;
                 datafetch(CurRowIndex);
