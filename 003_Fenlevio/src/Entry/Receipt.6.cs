@@ -94,8 +94,10 @@ namespace Fenlevio.Entry
         {
             if (e.KeyCode == Keys.Return)
             {
-                // CurrentRow is null when the grid has no current row, so this line then throws.
-                datafetch(dgvRecept.CurrentRow.Index);
+                // CurrentRow is null when the grid has no current row; the detail view then opens
+                // without loading a record.
+                if (dgvRecept.CurrentRow != null)
+                    datafetch(dgvRecept.CurrentRow.Index);
                 panelTop.Visible = true;
                 panelHead.Visible = true;
                 panelDgv.Visible = false;
