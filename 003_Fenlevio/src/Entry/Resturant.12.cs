@@ -382,8 +382,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Confirms the chosen customer, copies the customer's details into the form fields and
-        /// refreshes the received amount. Any exception is swallowed, so Enter never raises an
-        /// error here, and fields already set before the failure keep their new values.
+        /// refreshes the received amount. Any exception is shown in a message box, and fields
+        /// already set before the failure keep their new values.
         /// </summary>
         private void Customergrd_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -391,13 +391,14 @@ namespace Fenlevio.Entry
             {
                 try
                 {
-                    int RwIx = Customergrd.CurrentRow.Index;
+                    int RwIx = Customergrd.CurrentRow == null ? -1 : Customergrd.CurrentRow.Index;
                     // When the box has text, the details come from the master row with the
                     // matching Fn_sysid, not from the grid's current row. That row may differ from
                     // the highlighted one.
                     if (txtParty.Text != "")
                     {
                         DataRow[] FillRw = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
+                        if (FillRw.Length == 0) { MessageBox.Show("Customer not found."); return; }
                         Fn_sysid = Convert.ToInt32(FillRw[0]["fn_sysid"].ToString());
                         Pname = FillRw[0]["Name"].ToString();
                         addr1G = FillRw[0]["Address1"].ToString();
@@ -409,6 +410,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
+                        if (RwIx < 0) { MessageBox.Show("No customer selected."); return; }
                         Fn_sysid = Convert.ToInt32(Customergrd.Rows[RwIx].Cells["fn_sysid"].Value.ToString());
                         Pname = Customergrd.Rows[RwIx].Cells["Name"].Value.ToString();
                         addr1G = Customergrd.Rows[RwIx].Cells["Address1"].Value.ToString();
@@ -424,7 +426,7 @@ namespace Fenlevio.Entry
 
                     ShowRecAmt();
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
         /// <summary>
