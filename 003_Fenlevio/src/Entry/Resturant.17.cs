@@ -32,7 +32,7 @@ namespace Fenlevio.Entry
             // order, one pass over the items can pair each checked index with its item.
             string sql = "";
             int j = 0;
-            int X = 0;
+            int X = -1;
             string Y = "";
             for (int i = 0; i < chklPrdLis.Items.Count; i++)
             {
@@ -241,13 +241,13 @@ namespace Fenlevio.Entry
                             sql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosPament'";
                             GlobalClass.QueryExec(sql); break;
                         case "Contact No":
-                            sql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosContact'";
+                            sql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosContact'";
                             GlobalClass.QueryExec(sql); break;
                         case "Scheme":
                             sql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosScheme'";
                             GlobalClass.QueryExec(sql); break;
                         case "F2 Item Disc%":
-                            sql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosChangeRate'";
+                            sql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosChangeRate'";
                             GlobalClass.QueryExec(sql); break;
                         case "F6 Discount":
                             sql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype = 1 and ColName='PosF6Disc'";
