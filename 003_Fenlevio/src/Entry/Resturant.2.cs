@@ -234,8 +234,7 @@ namespace Fenlevio.Entry
             }
 
 
-            // Both branches set chkPament to checked, so the PosPament value does not change the
-            // check box.
+            // chkPament follows the PosPament value.
             drSlman = GlobalDataTable.Config.Select("ColName = 'PosPament'");
             if (drSlman.Length > 0)
                 if (drSlman[0]["active"].ToString() == 1.ToString())
@@ -244,11 +243,10 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    chkPament.Checked = true;
+                    chkPament.Checked = false;
                 }
 
-            // Only showContact follows the PosContact value; chkContact ends up checked either
-            // way.
+            // Both showContact and chkContact follow the PosContact value.
             drSlman = GlobalDataTable.Config.Select("ColName = 'PosContact'");
             if (drSlman.Length > 0)
                 if (drSlman[0]["active"].ToString() == 1.ToString())
@@ -259,7 +257,7 @@ namespace Fenlevio.Entry
                 else
                 {
                     showContact = 0;
-                    chkContact.Checked = true;
+                    chkContact.Checked = false;
                 }
 
             drSlman = GlobalDataTable.Config.Select("ColName = 'PosScheme'");
