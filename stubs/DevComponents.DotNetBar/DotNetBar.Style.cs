@@ -85,7 +85,7 @@ namespace DevComponents.DotNetBar
         CtrlP = (int)(Keys.Control | Keys.P), CtrlQ = (int)(Keys.Control | Keys.Q), CtrlR = (int)(Keys.Control | Keys.R),
         CtrlS = (int)(Keys.Control | Keys.S), CtrlDown = (int)(Keys.Control | Keys.Down),
         CtrlEnter = (int)(Keys.Control | Keys.Enter), CtrlF4 = (int)(Keys.Control | Keys.F4),
-        CtrlShiftS = (int)(Keys.Control | Keys.Shift | Keys.S)
+        CtrlShiftI = (int)(Keys.Control | Keys.Shift | Keys.I), CtrlShiftS = (int)(Keys.Control | Keys.Shift | Keys.S)
     }
 
     /// <summary>A color given either directly or as a part of the color scheme.</summary>

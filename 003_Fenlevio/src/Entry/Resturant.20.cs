@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
             btnItems.ForeColor = System.Drawing.Color.Red;
             btnItems.Location = new System.Drawing.Point(0, 245);
             btnItems.Name = "btnItems";
-            btnItems.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlShiftS);
+            btnItems.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlShiftI);
             btnItems.Size = new System.Drawing.Size(122, 35);
             btnItems.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             btnItems.TabIndex = 9;
