@@ -21,6 +21,13 @@ namespace Fenlevio.Entry
                 GlobalClassSqlSev.OpenSqlCon();
             }
 
+            if (PmtTyp == "crdt" && System.Convert.ToDecimal(txtReceiveAmt.Value) == 0)
+            {
+                MessageBox.Show("Enter Reciept Amount ");
+                txtReceiveAmt.Focus();
+                return;
+            }
+
             int i = 0;
             decimal decInvAmt = System.Convert.ToDecimal(txtTotAmt.Text);
             // One invoice is saved per branch id in strBrnids, stopping at the first null entry,
@@ -344,8 +351,8 @@ namespace Fenlevio.Entry
                     instInvTax(BrnidG, sysnoGlobal);
                 }
 
-                // A credit sale with a zero receipt amount stops here, after this branch's header
-                // and lines are already saved. Later branches and the final print are skipped.
+                // A credit sale with a zero receipt amount is stopped before any branch is saved,
+                // so this check does not stop a save part way through.
                 if (PmtTyp == "crdt")
                 {
                     if (System.Convert.ToDecimal(txtReceiveAmt.Value) == 0)
