@@ -88,6 +88,9 @@ namespace Fenlevio.Entry
                 {
                     f1.ShowDialog();
                 }
+                cryRpt.Close();
+                cryRpt.Dispose();
+                f1.Dispose();
             }
         }
         /// <summary>
@@ -106,7 +109,7 @@ namespace Fenlevio.Entry
             {
                 string stk = "";
                 DataView DvPrint = new DataView();
-                stk = "select '' as invno,'01/01/2012' as date," +
+                stk = "select top 1 '' as invno,'01/01/2012' as date," +
    "'0' as  invform,'0' as  invtype,'0' as cacr,'' as challan,'01/01/2012' as chdt," +
    "'' as  name," +
    "'' as addr1,'' as addr2,'' as town,'' as tin,'' as licno,'" + InvAmtG + "' as invamt," +
@@ -127,7 +130,7 @@ namespace Fenlevio.Entry
    "'' as compfax,'' as stkrem,'' as stype,'' as ltincl,'' as srin,"+
    "'' as  prdcode,'' as  unqbarcd,'' as sys,'0' as stkrate,'0' as trnrate,'0' as rate1,"+
    "'0' as rate2,'0' as tendcash,'' as  rem "+     
-   " from invmaster where  and status=0 LIMIT 1";
+   " from invmaster where status=0";
                 da = new SqlDataAdapter(stk, GlobalClassSqlSev.Sqlcon);
 
                 da.Fill(QblDs.Tables["SaleBill"]);
@@ -157,9 +160,9 @@ namespace Fenlevio.Entry
             catch { }
         }
         /// <summary>
-        /// Saves the bill header and its item lines for the bill whose sysno is Locide. The whole
-        /// pass repeats once for each entry in strBrnids up to the first null, and only then is the
-        /// itemised bill printed.
+        /// Saves the bill header and its item lines for the bill whose sysno is Locide. The pass
+        /// runs once, when the first entry in strBrnids is not null, and the itemised bill is
+        /// printed after it.
         /// </summary>
         void SaveUpdateData(String Locide)
         {
@@ -167,7 +170,7 @@ namespace Fenlevio.Entry
             int i = 0;
             decimal BillTot;
             BillTot = Convert.ToDecimal(txtTotAmt.Text);
-            while (strBrnids[i] != null)
+            if (strBrnids[i] != null)
             {
                 // Turning off the new-row placeholder has to happen before the count check,
                 // otherwise an empty grid would still count one row.
@@ -551,7 +554,7 @@ namespace Fenlevio.Entry
                                 str = "Update invtran set unitid='" + Unitid + "',remarks='" + brk + "'," +
                                     "rq='" + Rq + "'," + "stype='" + bSrate + "',slno='" + slno + "',"+                                    
                                  "batchno=@batchno," +
-                                 "qty= dbo.l2q(" + Qty + ",invtran.unitid,3),retrate=" + Pr + "," +
+                                 "qty= dbo.l2q(" + Qty + "," + Unitid + ",3),retrate=" + Pr + "," +
                                  "mrp=" + Mrp + ",disamnt =" + BDisamt + ",disper=" + BDis + "," +
                                 " amt=" + Am + "  ,batchid=" + Ssys +
                                 ",taxid='" + tax + "',free='" + Jowa +
