@@ -577,8 +577,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Runs SaleRateChage and then repeats the same steps. Here the rate cell is made current
-        /// even when it is hidden, and setting a hidden cell as current makes the grid throw.
+        /// Runs SaleRateChage and then repeats the same steps. Here too the rate cell is only made
+        /// current when it is visible, because a hidden cell cannot become the current cell.
         /// </summary>
         private void btnChangeRate_Click(object sender, EventArgs e)
         {
@@ -589,7 +589,10 @@ namespace Fenlevio.Entry
             if (DGV_Sale.Rows.Count > 0)
             {
                 DGV_Sale.CurrentRow.Cells["ColRate"].ReadOnly = false;
-                DGV_Sale.CurrentCell = DGV_Sale.CurrentRow.Cells["ColRate"];
+                if (DGV_Sale.CurrentRow.Cells["ColRate"].Visible == true)
+                {
+                    DGV_Sale.CurrentCell = DGV_Sale.CurrentRow.Cells["ColRate"];
+                }
 
                 DGV_Sale.Focus();
             }
