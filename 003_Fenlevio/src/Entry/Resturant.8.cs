@@ -126,10 +126,10 @@ namespace Fenlevio.Entry
                 }
                 else if (btn.Text == "Û")
                 {
-                    // The check is made on the box text, not the buffer, so Substring on the
-                    // buffer relies on the box mirroring it. Values shown as "0", ".0", ".00" or
+                    // The check is made on the box text and on the buffer, so Substring runs only
+                    // on a buffer that has characters. Values shown as "0", ".0", ".00" or
                     // empty are left as they are.
-                    if (txtReceiveAmt.Text == ".00" || txtReceiveAmt.Text == "0" || txtReceiveAmt.Text == ".0" || txtReceiveAmt.Text == "")
+                    if (txtReceiveAmt.Text == ".00" || txtReceiveAmt.Text == "0" || txtReceiveAmt.Text == ".0" || txtReceiveAmt.Text == "" || string.IsNullOrEmpty(GlbBillAmt))
                     { }
                     else
                     {
@@ -227,7 +227,7 @@ namespace Fenlevio.Entry
                     {
                         // Unlike the amount fields, an emptied mobile number stays empty and is
                         // not reset to "0".
-                        if (txt_ContactNo.Text == "")
+                        if (txt_ContactNo.Text == "" || string.IsNullOrEmpty(GlbMobNo))
                         { }
                         else
                         {
