@@ -53,10 +53,11 @@ namespace Fenlevio.Entry
                     // Expiry text is read as "MM/YY" split on '/': obdt[0] is the month and
                     // obdt[1] the two-digit year, prefixed with the current century. For example
                     // "07/26" in 2025 becomes "01/07/2026". A value with no '/' leaves obdt[1] out
-                    // of range, and that throws here, before the try block.
-                    String expirydt = invDay + "/" + obdt[0] + "/" + invYr.Substring(0, 2) + obdt[1];
+                    // of range, and that throws inside the try block, so it is reported as invalid.
+                    String expirydt;
                     try
                     {
+                        expirydt = invDay + "/" + obdt[0] + "/" + invYr.Substring(0, 2) + obdt[1];
                         // Month or year text that is not a valid date lands in the catch below.
                         // There the user is told, and the row is rejected.
                         MnthLastdt = Convert.ToDateTime(expirydt, engb);
@@ -564,10 +565,9 @@ namespace Fenlevio.Entry
                 }
                 else if (view1.Count > 0)
                 {
-                    // In RowFilter, "and" binds tighter than "or". So a Sys prefix match shows
-                    // rows from any manufacturer, and the other fields match only within the
+                    // All search fields, including the Sys prefix, match only within the
                     // selected manufacturer.
-                    view1.RowFilter = "Sys like '" + invno + "%' or mfrid='" + mill + "' and (invno like '" + invno + "%' or name like '" + invno + "%' or Town like '" + invno + "%' or cacr like '" + invno + "%')";
+                    view1.RowFilter = "mfrid='" + mill + "' and (Sys like '" + invno + "%' or invno like '" + invno + "%' or name like '" + invno + "%' or Town like '" + invno + "%' or cacr like '" + invno + "%')";
                 }
 
                 dgvsale.DataSource = view1;
