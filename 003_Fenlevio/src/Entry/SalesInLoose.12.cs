@@ -155,6 +155,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter da1 = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
             da1.Fill(QblDs.Tables["SalesFind"]);
             DataView dv = new DataView(QblDs.Tables["SalesFind"]);
+            find = find.Replace("'", "''");
             if (SaleTypeV == 15)
             {
                 cmbMfgName.Visible = true;
@@ -173,7 +174,7 @@ namespace Fenlevio.Entry
                 dv.RowFilter = "Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'";
                 cmbMfgName.Visible = false;
             }
-            dv.RowFilter = "Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            dv.RowFilter = "(" + dv.RowFilter + ") and Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
             dgvsale.DataSource = dv;
             if (dv.Count > 0)
             {
