@@ -134,9 +134,9 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        // The first line with no tax id stops the whole summary, so later lines
-                        // are left out of the grid.
-                        return;
+                        // A line with no tax id is skipped, so later lines are still totalled
+                        // in the grid.
+                        continue;
                        
                     }
                     // Always true once taxid was parsed from this same cell; every line with a tax
