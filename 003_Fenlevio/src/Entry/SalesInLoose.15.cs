@@ -566,8 +566,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Sets each row's special discount from txtdsc. By default it is txtdsc % of the gross
-        /// amount minus line, scheme and the current special discount, so the current special
-        /// amount is taken off before the new one is worked out. E.g. gross 1000, discounts 100 +
+        /// amount minus line and scheme discounts, so the current special amount does not
+        /// reduce the base for the new one. E.g. gross 1000, discounts 100 +
         /// 45, no special yet, 2% gives 17.10.
         /// </summary>
         private void SplDiscAmtSet()
@@ -582,8 +582,7 @@ namespace Fenlevio.Entry
                 {
                     colRQ = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
                     colDisc = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value)
-                              + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value)
-                              + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSplDisAmt"].Value);
+                              + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
                     colAmt = (colRQ - colDisc);
                     colDis = txtdsc.Value;
                     DGVSaleInv.Rows[i].Cells["ColSplDisAmt"].Value = (colAmt * (colDis / 100));
