@@ -50,12 +50,11 @@ namespace Fenlevio.Entry
             if (loose > Unit)
             {
                 // Example: Unit 12, ColCase 2, loose 30 gives 30 % 12 = 6 loose and 2 + 30/12 = 4
-                // cases. Convert.ToInt32 rounds half to even rather than truncating, so a
-                // fractional loose / Unit such as 2.5 becomes 2 here. Other values can round up,
-                // such as 20/12, which becomes 2 while only one case is full.
+                // cases. Math.Floor truncates loose / Unit, so only full cases are counted:
+                // 20/12 gives 1 case and 8 loose.
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(loose % Unit);
 
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = qty + Convert.ToInt32(loose / Unit );
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = qty + Convert.ToInt32(Math.Floor(loose / Unit));
 
                 // Reads back the values just written, so the quantity reflects the split case and
                 // loose values. For example, 4 cases and 6 loose with a DecDvdr of 100 give 4.06.
@@ -216,10 +215,10 @@ namespace Fenlevio.Entry
                         // or discount has been edited.
                         if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdName"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColMRP"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColRate"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColRate"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColDiscAmt"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdCode"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColSdamt"])
                         {
-                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColUnit"].Value != null)
+                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColUnit"].Value != null && Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColUnit"].Value) != 0)
                             {
                                 // Cr is the unit size used to turn stocks into loose terms. It
-                                // defaults to 1 when ColUnit is empty.
+                                // defaults to 1 when ColUnit is empty or zero.
                                 Cr = Convert.ToDecimal((DGVSaleInv.Rows[e.RowIndex].Cells["ColUnit"].Value));
                             }
 
@@ -233,7 +232,7 @@ namespace Fenlevio.Entry
                                 PrdFreeqty = Convert.ToDecimal((Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value)));
                             }
 
-                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null)
+                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "")
                             {
                                 batchidGlobal = "";
                             }
