@@ -433,13 +433,12 @@ namespace Fenlevio.Entry
             int num = 0;
             int num2 = 0;
             int num3 = 0;
-            System.Data.DataTable dt = GlobalDataTable.UsrMnuDt;
+            System.Data.DataTable dt = new System.Data.DataTable();
             string text = "";
             if (SaleTypeV == 1)
             {
                 // Each sale type reads its own menu command's limits. For a sale type other than
-                // 1, 16 or 3, no query runs and the limits come only from rows already in the
-                // shared table.
+                // 1, 16 or 3, no query runs and the limits stay 0.
                 text = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menucmnd='SaleInvClick'");
             }
             else if (SaleTypeV == 0x10)
@@ -455,9 +454,8 @@ namespace Fenlevio.Entry
                 SqlDataAdapter adapt = new SqlDataAdapter(text, GlobalClassSqlSev.Sqlcon);
                 adapt.SelectCommand.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
                 adapt.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                // The results are filled into the shared GlobalDataTable.UsrMnuDt, not into a
-                // local table, so rows from earlier calls can remain and row 0 may not belong to
-                // this query.
+                // The results are filled into a local table, so row 0 always belongs to this
+                // query.
                 adapt.Fill(dt);
             }
             if (dt.Rows.Count > 0)
