@@ -395,7 +395,7 @@ namespace Fenlevio.Entry
                                 rq = Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColRate"].Value) / unitid * Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColQnty"].Value);
                                 if (((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColSplDisAmt"].Value != null && ((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColSplDisAmt"].Value.ToString() != "")
                                 {
-                                    rq = Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColSplDisAmt"].Value);
+                                    rq = rq - Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColSplDisAmt"].Value);
                                 }
                                 ((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColRQ"].Value = rq.ToString();
                             }
@@ -456,7 +456,7 @@ namespace Fenlevio.Entry
                                     SqlCommand dq =
                                         new SqlCommand(
                                             "insert into invtran (hsncode,batchno,qty,retrate,Usrid,prate,stkrate,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,saltax,remarks,RateVar,ActualRt,slmid,unitid,expmnth,godwnid,prdbarcd,stkgrpid) values (@hsn,@batno,dbo.l2q(" + clstock + "," + unitid + "," + GlobalClass.QntyDecPp.Length + "),'" + retail + "'," + GlobalClass.GlobalUserID +
-                                            ",'" + prate + "','" + StkRate + "'," + mrp + "," + _disAmt + "," + nAmt + ",'" + sysnoGlobal + "','" + StypeG + "'," + taxid + "," + _sNo + "," + BatchID + "," + _DisPer + "," + _fQty + ",'" + rq + "','" + fn_sysid + "'," + GlobalClass.GlobalBrID + ",'" + _sDis + "','" + SdAmt + "','" + _disAmt1 + "',getdate(),'" + _SaleTax + "',@remarks,'" + RVar + "','" + actualrt + "','" + slmidGlobal + "','" + unitid +
+                                            ",'" + prate + "','" + StkRate + "'," + mrp + "," + _disAmt + "," + nAmt + ",'" + sysnoGlobal + "','" + StypeG + "'," + taxid + "," + _sNo + "," + BatchID + "," + _DisPer + ",dbo.l2q(" + _fQty + "," + unitid + "," + GlobalClass.QntyDecPp.Length + "),'" + rq + "','" + fn_sysid + "'," + GlobalClass.GlobalBrID + ",'" + _sDis + "','" + SdAmt + "','" + _disAmt1 + "',getdate(),'" + _SaleTax + "',@remarks,'" + RVar + "','" + actualrt + "','" + slmidGlobal + "','" + unitid +
                                             "',@expmnth,'',@prdbarcd,@stkgrp);select SCOPE_IDENTITY() as astId", GlobalClassSqlSev.Sqlcon);
                                     dq.Parameters.AddWithValue("@hsn", hsn);
                                     dq.Parameters.AddWithValue("@batno", batno);
