@@ -192,11 +192,11 @@ namespace Fenlevio.Entry
                             // When scheme discount comes first, the discount amount is rebuilt
                             // from RQ and the discount percent. For example, RQ 5 with ColDisc 10
                             // gives 5 * 100 / 10 = 50.
-                            disamt = (Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColRQ"].Value) * 100) / Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColDisc"].Value);
+                            disamt = disper1 == 0 ? 0 : (Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColRQ"].Value) * 100) / Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColDisc"].Value);
                         }
                         else if (DGVSaleInv.Rows[RRR].Cells["Colstype"].Value != null && DGVSaleInv.Rows[RRR].Cells["Colstype"].Value.ToString() == "8")
                         {
-                            disamt = 0 - ((Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColRQ"].Value) * 100) / Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColDisc"].Value));
+                            disamt = disper1 == 0 ? 0 : 0 - ((Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColRQ"].Value) * 100) / Convert.ToDecimal(DGVSaleInv.Rows[RRR].Cells["ColDisc"].Value));
                         }
                     }
                 }
@@ -320,11 +320,11 @@ namespace Fenlevio.Entry
                     }
                 }
 
-                // The saved-or-new test reads ColSysrec from the grid's current row. A value above
+                // The saved-or-new test reads ColSysrec from the row being saved. A value above
                 // zero takes the update path, and a null or empty value takes the insert path. Any
                 // other value, such as zero, takes neither path, so nothing is written for that
                 // row.
-                if (DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSysrec"].Value != null && Convert.ToInt32(DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSysrec"].Value) > 0)
+                if (DGVSaleInv.Rows[RRR].Cells["ColSysrec"].Value != null && Convert.ToInt32(DGVSaleInv.Rows[RRR].Cells["ColSysrec"].Value) > 0)
                 {
                     // The unit and the length of QntyDecPp are passed so the stock comes back in
                     // the same unit as the line's quantity.
@@ -337,9 +337,9 @@ namespace Fenlevio.Entry
                         if ((qtty+ FQty) > 0)
                         {
                             // The closing stock comes back through dbo.q2l with the unit and
-                            // decimal count. It is parsed as a whole number, so a fractional
-                            // result makes Convert.ToInt32 throw.
-                            int curstkk = Convert.ToInt32(dtTindsz.Rows[0]["clstk"].ToString().Trim());
+                            // decimal count. It is parsed as a decimal, so a fractional
+                            // result is kept.
+                            decimal curstkk = Convert.ToDecimal(dtTindsz.Rows[0]["clstk"].ToString().Trim());
                             // Qty and free together fit in the batch stock, so the line is updated
                             // as entered. Here qty is written as it stands, and only free goes
                             // through dbo.l2q with the unit and the number of quantity decimals.
@@ -386,7 +386,7 @@ namespace Fenlevio.Entry
                                 sTran = "Update invtran set  stkgrpid=@stkgrpid, hsncode=@hsncode," +
                                     "unitid='" + unts + "',remarks=@remarks,rq='" + ColRQ + "',stype='" + StypeG + "', batchno=@batchno,qty= dbo.l2q(" + qtty + "," + unts + "," + GlobalClass.QntyDecPp.Length + ")," +
                                     "free= dbo.l2q(" + FQty + "," + unts + "," + GlobalClass.QntyDecPp.Length + "),retrate=" + rtl + ",mrp=" + mrp1 + ",disamnt =" + disamt + ",disper=" + disper1 + "," +
-                                    "amt=" + amt + " ,batchid=" + cbid + ",taxid='" + TID + "',fn_sysid='" + fnsysid + "',usrdt=getdate(),sqper='" + sqperc + "',sqamt='" + sc1ampt + "',spldisamt='" + tardisc + "',saltax='" + saltax + "',RateVar='" + Rvar + "',ActualRt='" + Arate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth where sysrec=@sysrec";
+                                    "amt=" + amt + " ,batchid=" + cbid + ",taxid='" + TID + "',fn_sysid='" + fnsysid + "',usrdt=getdate(),sqper='" + sqperc + "',sqamt='" + sc1ampt + "',spldisamt='" + tardisc + "',saltax='" + saltax + "',RateVar='" + Rvar + "',ActualRt='" + Arate + "',slmid='" + slmidGlobal + "',expmnth=@expmnth,chlno=@chlno,chldt=@chldt where sysrec=@sysrec";
                                 cmdTran = new SqlCommand(sTran, GlobalClassSqlSev.Sqlcon);
                                 AddInvtranTextParameters(cmdTran, cd, dc, code, stkgrp, remarks, expmntn, chlno, chldt);
                                 cmdTran.Parameters.AddWithValue("@sysrec", DGVSaleInv.Rows[RRR].Cells["ColSysrec"].Value);
@@ -406,7 +406,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                else if(DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSysrec"].Value == null || DGVSaleInv.Rows[DGVSaleInv.CurrentRow.Index].Cells["ColSysrec"].Value.ToString() == "")
+                else if(DGVSaleInv.Rows[RRR].Cells["ColSysrec"].Value == null || DGVSaleInv.Rows[RRR].Cells["ColSysrec"].Value.ToString() == "")
                 {
                     // New lines are inserted only for type 1 (sale) and type 8 (return). A new
                     // line of any other type is skipped without a message.
