@@ -114,9 +114,8 @@ namespace Fenlevio.Entry
                 SqlDataAdapter padef = new SqlDataAdapter(@"select fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',fmaster.pan as 'Pan',fmaster.lic1,fmaster.lic2,fmaster.lic3 ,fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and fmtran.acyear = '" + GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid ='" + GlobalClass.GlobalBrID + "' and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14,18) and fmaster.fn_sysid = '" + Fn_sysid + "' ", GlobalClassSqlSev.Sqlcon);
                 padef.Fill(dtParty);
 
-                // When the lookup returns no rows, this goes to the else branch, and reading
-                // Rows[0] there throws.
-                if (dtParty.Rows.Count > 0 && Namef != dtParty.Rows[0]["Name"].ToString())
+                // When the lookup returns no rows, the link is dropped as well.
+                if (dtParty.Rows.Count == 0 || Namef != dtParty.Rows[0]["Name"].ToString())
                 {
                     Fn_sysid = 0;
                     PartyTown = "";
