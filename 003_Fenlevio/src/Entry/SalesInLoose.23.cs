@@ -80,8 +80,6 @@ namespace Fenlevio.Entry
                 cmd11.Parameters.AddWithValue("@lic2", lic2);
                 cmd11.Parameters.AddWithValue("@lic3", lic3);
                 cmd11.Parameters.AddWithValue("@mobile", mob);
-                cmd11.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid='" + GlobalClass.UserID + "',updt=getdate() where Fn_sysId='" + Fn_sysid + "' and brnid='" + GlobalClass.GlobalBrID + "'";
-                cmd11.ExecuteNonQuery();
 
 
                 DataTable dtdupl = new DataTable();
@@ -92,13 +90,15 @@ namespace Fenlevio.Entry
                 daupl.Fill(dtdupl);
                 if (dtdupl.Rows.Count > 0)
                 {
-                    cmd11.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where fn_sysid= " + dtdupl.Rows[0].ItemArray[0].ToString();
+                    cmd11.CommandText = "update fmaster set updt=getdate() where fn_sysid= " + dtdupl.Rows[0].ItemArray[0].ToString();
                     cmd11.ExecuteNonQuery();
                     cmd11.CommandText = "update fmtran set updt=getdate() where fn_sysid= " + dtdupl.Rows[0].ItemArray[0].ToString();
                     cmd11.ExecuteNonQuery();
                     MessageBox.Show("Party Name Already Exists");
                     return;
                 }
+                cmd11.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid='" + GlobalClass.UserID + "',updt=getdate() where Fn_sysId='" + Fn_sysid + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                cmd11.ExecuteNonQuery();
                 SqlCommand cmd2 = new SqlCommand();
                 cmd2.Connection = GlobalClassSqlSev.Sqlcon;
                 cmd2.CommandText = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where Fn_sysId='" + Fn_sysid + "' and brnid='" + GlobalClass.GlobalBrID + "'";
@@ -215,6 +215,8 @@ namespace Fenlevio.Entry
             else
             {
                 SaveParty(0);
+                if (FlgParty != 0)
+                    return;
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false; PanelParty.Visible = false;
@@ -236,7 +238,7 @@ namespace Fenlevio.Entry
                     DgvParty.Focus();
                     if (DgvParty.Rows.Count > 0)
                     {
-                        if (DgvParty.CurrentRow.Selected == true)
+                        if (DgvParty.CurrentRow != null)
                         {
                             index1 = DgvParty.CurrentRow.Index;
                             Fn_sysid = Convert.ToInt32(DgvParty.Rows[index1].Cells[0].Value.ToString().Trim());
