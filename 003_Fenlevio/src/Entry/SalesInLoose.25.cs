@@ -89,8 +89,9 @@ namespace Fenlevio.Entry
             }
             else
             {
-                sc.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate,@size)";
+                sc.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,@batchno,@prate,@stkrate,@mrp,@retrate)";
                 sc.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                sc.Parameters.AddWithValue("@batchno", batchno ?? "");
                 sc.Parameters.AddWithValue("@prate", prate);
                 sc.Parameters.AddWithValue("@stkrate", stkrate);
                 sc.Parameters.AddWithValue("@mrp", mrp);
@@ -481,6 +482,8 @@ namespace Fenlevio.Entry
                 cmbSRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["SlRtOn"].ToString()) - 1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["Rt2RtOn"].ToString()) - 1;
 
                 if (dtb.Rows[0]["SlRt"] != null && dtb.Rows[0]["SlRt"].ToString() != "")
                 {
