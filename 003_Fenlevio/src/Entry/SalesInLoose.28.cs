@@ -48,9 +48,8 @@ namespace Fenlevio.Entry
                 callBfrSave();
             }
             SmsMobNo = txtCustMobNo.Text.Trim();
-            // The amount is written by appending ".00" to the total's string form, so 250 becomes
-            // "250.00"; a total with decimals would get a second fraction part.
-            SmsInvAmt = (txttot.Value).ToString()+".00";
+            // The amount is written with two decimal places, so 250 becomes "250.00".
+            SmsInvAmt = (txttot.Value).ToString("0.00");
             SmsInvno = txtbill.Text.Trim();
             BtnPrintData();DataTable DtRePrn = new DataTable();
             DtRePrn = QblDs.Tables["SaleBill"];
@@ -234,7 +233,7 @@ namespace Fenlevio.Entry
                         dapt.SelectCommand.Parameters.AddWithValue("@brnid", "" + GlobalClass.GlobalBrID);
                         dapt.Fill(dtPrnt);
                         DataRow[] dr = dtPrnt.Select("fn_sysid = '" + accid + "'");
-                        int drCnt1 = 0;
+                        int drCnt1 = 0; mailid = ""; mailcheck = 0;
                         // In export mode a party without a stored e-mail is asked for one through
                         // GetEmailId, which reads GPartyName and GPartyTown and hands back
                         // GPartyEmail.
@@ -291,8 +290,7 @@ namespace Fenlevio.Entry
                         }
                         if (mailcheck == 1)
                         {
-                            // mailid is never reset between rows, so a row can carry the previous
-                            // row's address if no new one was found.
+                            // mailid is reset for each row, so a row carries only its own address.
                             str[indx] = dgvsale.Rows[i].Cells["sysno"].Value.ToString() + '~' + mailid; indx++;
                         }
                     }
@@ -302,7 +300,7 @@ namespace Fenlevio.Entry
                     DataRow[] dr; int sc = 0;
                     dr = GlobalDataTable.PrjSetDt.Select(" slno='" + SaleTypeV + "'");
                     foreach (DataRow dr1 in dr)
-                    { SalePrintMax(GlobalClass.CommonLocalSaleBillFormatName + ".rpt", sys1);
+                    { sc = sc + 1; SalePrintMax(GlobalClass.CommonLocalSaleBillFormatName + ".rpt", sys1);
                     }
                     // For sale types 15 and 16, when no print ran for the current settings row,
                     // the settings row with slno 1 is used instead.
