@@ -41,9 +41,9 @@ namespace Fenlevio.Entry
            else if (e.KeyCode == Keys.Down)
            {
 
-               // rowindx can reach Rows.Count here, one past the last row. The code below
-               // therefore checks rowindx < Rows.Count before indexing.
-               if (rowindx < DGVSaleInv.Rows.Count)
+               // rowindx stops at the last row, as the grid's own cursor does. The code below
+               // still checks rowindx < Rows.Count before indexing.
+               if (rowindx < DGVSaleInv.Rows.Count - 1)
                {
                    rowindx++;
                }
@@ -339,9 +339,9 @@ namespace Fenlevio.Entry
                        {
                           
                            // Under sale type 15 the list is also limited to the manufacturer in
-                           // mfridGlobal. Unlike the other branch, this one does not escape '%' in
+                           // mfridGlobal. Like the other branch, this one escapes '%' and quotes in
                            // the name.
-                           D1vew.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                           D1vew.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("%","[%]").Replace("'","''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                        }
                        else
                        {
@@ -349,7 +349,7 @@ namespace Fenlevio.Entry
                            // '%' is wrapped as '[%]' so a percent sign in a product name matches
                            // literally in the DataView LIKE pattern. The trailing '%' gives prefix
                            // matching.
-                           D1vew.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("%","[%]") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                           D1vew.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("%","[%]").Replace("'","''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                        }
                        txtProduct.Text = DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Trim();
                    }
@@ -359,11 +359,11 @@ namespace Fenlevio.Entry
                        {
                            // With no name on the line, the filter uses the typed text held in
                            // gbstr.
-                           D1vew.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "'";
+                           D1vew.RowFilter = "prdname like '" + gbstr.Replace("%","[%]").Replace("'","''") + "%' and mfgid='" + mfridGlobal + "'";
                        }
                        else
                        {
-                           D1vew.RowFilter = "prdname like '" + gbstr + "%'";
+                           D1vew.RowFilter = "prdname like '" + gbstr.Replace("%","[%]").Replace("'","''") + "%'";
                        }                      
                    }
                    // An empty gbstr clears the search box even when the line had a name set above.
