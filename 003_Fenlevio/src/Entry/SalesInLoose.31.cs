@@ -134,7 +134,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DgvParty.CurrentRow.Selected)
+            if (e.RowIndex >= 0 && DgvParty.CurrentRow.Selected)
             {
                 int i = e.RowIndex;
                 txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString().Trim();
