@@ -39,9 +39,9 @@ namespace Fenlevio.Entry
                 for (int l = 0; l < chklPrdLis.Items.Count; l++)
                 {
                     // After the last checked item has been handled, i equals CheckedIndices.Count,
-                    // so the indexer throws and the empty catch swallows it. itmindex then keeps
-                    // the last checked position, which l has already passed, so every later item
-                    // falls through to the hide branch.
+                    // so the indexer throws and the catch sets itmindex to -1, which l never
+                    // equals, so every later item (or every item, when none is checked) falls
+                    // through to the hide branch.
                     try
                     {
                         // itmindex has to be read before the comparison below. If it were not
@@ -55,7 +55,7 @@ namespace Fenlevio.Entry
                     }
                     catch
                     {
-
+                        itmindex = -1;
                     }
 
                     // l equals itmindex only when this list position is the next checked one.
