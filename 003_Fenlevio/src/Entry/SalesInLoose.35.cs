@@ -86,7 +86,7 @@ namespace Fenlevio.Entry
                 if (txtdsc.Value > 0) { dtot = Convert.ToDecimal(txtdsc.Value); }
 
                 //Assigning Global Values
-                qntyG = 0; freeG = 0; totQntyG = 0; rateG = 0; MRPG = 0; DiscAmtG = 0; PdiscG = 0; SdiscG = 0; BdiscG = 0; TxRtG = 0; TxOQtyG = 0; TxORtG = 0; TxBfDisG = 0; ltInclG = 0; StypeG = 0;
+                qntyG = Qnty; freeG = free; totQntyG = totQty; rateG = rate; MRPG = mrp; DiscAmtG = discAmt; PdiscG = disc; SdiscG = sdisc; BdiscG = dtot; TxRtG = taxRt; TxOQtyG = taxOnQty; TxORtG = taxOnRt; TxBfDisG = taxBfDis; ltInclG = inclExcl; StypeG = sType;
             }
         }
         private void DGVSaleInv_CellLeave(object sender, DataGridViewCellEventArgs e)
@@ -152,7 +152,7 @@ namespace Fenlevio.Entry
                 if (cmbMfgName.Text.Trim() == "-- All Manufacture --")
                 { dvSales.RowFilter = "Sys like '" + findTxt + "%' or invno like '" + findTxt + "%' or Name like '" + findTxt + "%' or Town like '" + findTxt + "%' or cacr like '" + findTxt + "%' or Convert([invamt],System.String) like '%" + findTxt + "%'"; }
                 else
-                { dvSales.RowFilter = "Sys like '" + findTxt + "%' or mfrid='" + val + "' and (invno like '" + findTxt + "%' or Name like '" + findTxt + "%' or Town like '" + findTxt + "%' or cacr like '" + findTxt + "%' or Convert([invamt],System.String) like '%" + findTxt + "%')"; }
+                { dvSales.RowFilter = "mfrid='" + val + "' and (Sys like '" + findTxt + "%' or invno like '" + findTxt + "%' or Name like '" + findTxt + "%' or Town like '" + findTxt + "%' or cacr like '" + findTxt + "%' or Convert([invamt],System.String) like '%" + findTxt + "%')"; }
             }
             else if (dvSales.Count > 0)
                 dvSales.RowFilter = "Sys like '" + findTxt + "%' or invno like '" + findTxt + "%' or invdt like '" + findTxt + "%' or Name like '" + findTxt + "%' or Town like '" + findTxt + "%' or cacr like '" + findTxt + "%' or Convert([invamt],System.String) like '%" + findTxt + "%'";
@@ -249,6 +249,7 @@ namespace Fenlevio.Entry
 
         private void txtSalesMan_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvSalesMan.Rows.Count == 0) return;
             // Up stops at the first row.
             if (e.KeyCode == Keys.Up)
             {
@@ -391,7 +392,7 @@ namespace Fenlevio.Entry
         }
         private void DgvSalesMan_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DgvSalesMan.CurrentRow.Selected == true)
+            if (e.RowIndex >= 0 && DgvSalesMan.CurrentRow.Selected == true)
             {
                 int l = e.RowIndex;
                 txtSalesMan.Text = DgvSalesMan.Rows[l].Cells["salesman"].Value.ToString().Trim();
