@@ -87,6 +87,10 @@ namespace Fenlevio.Entry
             else
             {
                 SaveSalesMan(index1);
+                if (txtSaleMName.Text.ToString() == "")
+                {
+                    return;
+                }
                 btnEditSM.Text = "Ed&it";
                 PanelSales.Visible = false;
                 btnNewSM.Enabled = true;
@@ -111,6 +115,10 @@ namespace Fenlevio.Entry
             else
             {
                 SaveSalesMan(0);
+                if (txtSaleMName.Text.ToString() == "")
+                {
+                    return;
+                }
                 btnNewSM.Text = "&New SMan";
                 FlgSM = 0;
                 PanelSales.Visible = false;
@@ -225,7 +233,7 @@ namespace Fenlevio.Entry
         {
             DataView dv = new DataView(GlobalDataTable.Manufacture);
             dv.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-            dv.RowFilter = "CmpType=2";
+            dv.RowFilter = dv.RowFilter + " and CmpType=2";
             dv.Sort = "MfgName";
             cmbCatagory.DataSource = dv;
             cmbCatagory.ValueMember = "Mfgid";
