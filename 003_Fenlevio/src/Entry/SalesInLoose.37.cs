@@ -308,8 +308,7 @@ namespace Fenlevio.Entry
             rowindexNoteGrd = e.RowIndex;
         }
         /// <summary>
-        /// A double click reads the keyboard position SelRowIndex first, not the clicked row. The
-        /// clicked row index is only used when the name read from that position is empty. Failures
+        /// A double click reads the clicked row, not the keyboard position SelRowIndex. Failures
         /// are ignored, and the panel then stays open.
         /// </summary>
         private void DgvDrNote_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -323,10 +322,10 @@ namespace Fenlevio.Entry
                     {
                         // The id is resolved again through the full account table so the box shows
                         // the table's name for that id.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtDrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString().Trim();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString().Trim());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -345,10 +344,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[i].Cells["fname"].Value.ToString().Trim();
+                        if (DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[i].Cells["fn_sysid"].Value.ToString().Trim());
                         }
                         if (txtCrNote.Text != "")
                         {
