@@ -119,18 +119,15 @@ namespace Fenlevio.Entry
                 "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColCess','CESS',0,@BrnId,38,30,0);" +
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColBillNo','Bill.No',0,@BrnId,38,30,0);" +
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColBillDate','Bill.Date',0,@BrnId,38,30,0);" +
-                "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColAmount','Amount',1,@BrnId,38,64,0);" +
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'BillFormat','locbil',0,@BrnId,38,0,1);" +
                 "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColMargin','Margin',0,@BrnId,60,39,0);";
             }
             else if (SaleTypeV == 3)
             {
-                // The wholesale branch (SaleTypeV 3) deletes and rewrites only vctype 10 rows, yet
-                // its last two inserts, BillFormat and ColMargin, target vctype 30. Each reset of
-                // type 3 therefore adds another BillFormat and ColMargin row under vctype 30
-                // without removing the earlier ones, so a repeated reset leaves duplicate rows
-                // that any lookup by ColName under vctype 30 will see.
-                strCon = "delete from config where vctype=10 and brnid=@BrnId;" +
+                // The wholesale branch (SaleTypeV 3) deletes and rewrites the vctype 10 rows,
+                // its ColMargin row included, and the one BillFormat row, which every sale type
+                // reads under vctype 30.
+                strCon = "delete from config where vctype=10 and brnid=@BrnId;delete from config where vctype=30 and ColName='BillFormat' and brnid=@BrnId;" +
                 "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColSlno','SL.',1,@BrnId,30,1,1);" +
                 "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColPrdName','Product Name',1,@BrnId,170,2,1);" +
                 "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColPacking','Pack',1,@BrnId,60,3,0);" +
@@ -165,7 +162,7 @@ namespace Fenlevio.Entry
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColBillNo','Bill.No',1,@BrnId,38,30,0);" +
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColBillDate','Bill.Date',1,@BrnId,38,30,0);" +
                 "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'BillFormat','locbil',0,@BrnId,38,0,1);" +
-                "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (30,'ColMargin','Margin',0,@BrnId,60,39,0);";
+                "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (10,'ColMargin','Margin',0,@BrnId,60,39,0);";
             }
             // The whole batch of one delete plus the inserts goes to the server as a single
             // command text with no explicit transaction. A failure partway through can leave the
