@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
                         }
                         // QtyBack and FreeClone copy the quantity and free quantity from the
                         // hidden clone columns, which are stored next to the current values. An
-                        // empty free-clone cell is not guarded, so it fails to parse.
+                        // empty clone cell leaves its value at 0.
                         decimal QtyBack = Convert.ToDecimal(0);
                         if (((DGVSaleInv.Rows[t].Cells["ColQntyClone"].Value != null)
                                     && (DGVSaleInv.Rows[t].Cells["ColQntyClone"].Value.ToString() != "")))
@@ -257,7 +257,8 @@ namespace Fenlevio.Entry
                             QtyBack = Convert.ToDecimal(DGVSaleInv.Rows[t].Cells["ColQntyClone"].Value.ToString().Trim());
                         }
                         decimal FreeClone = Convert.ToDecimal(0);
-                        if ((DGVSaleInv.Rows[t].Cells["ColFreeClone"].Value != null))
+                        if (((DGVSaleInv.Rows[t].Cells["ColFreeClone"].Value != null)
+                                    && (DGVSaleInv.Rows[t].Cells["ColFreeClone"].Value.ToString() != "")))
                         {
                             FreeClone = Convert.ToDecimal(DGVSaleInv.Rows[t].Cells["ColFreeClone"].Value.ToString().Trim());
                         }
