@@ -78,6 +78,8 @@ namespace Fenlevio.Entry
                 if (this.txtadd.Text != "")
                 {
                     words  = this.txtadd.Text.Split('/');
+                    txtSA1_3 = words[0];
+                    txtSA1_4 = words.Length > 1 ? words[1] : "";
                 }
             }
             else if(cmbcrd.SelectedIndex==1)
@@ -112,7 +114,7 @@ namespace Fenlevio.Entry
                     dr[0]["fn_sysid"] = Fn_sysid.ToString().Trim();
                     dr[0]["name"] = txtname.Trim();
                     dr[0]["addr1"] = txtSA1_3.Trim();
-                    // txtSA1_4 is never assigned, so addr2 is always written as an empty string.
+                    // txtSA1_4 is set only for a cash address with a '/', so addr2 is otherwise written as an empty string.
                     dr[0]["addr2"] = txtSA1_4.Trim();
                     dr[0]["town"] = HotTown.Trim();
                     dr[0]["tin"] = TIN.Trim();
@@ -452,7 +454,7 @@ namespace Fenlevio.Entry
                         getcounter = Convert.ToInt32(DT.Rows[0]["vchcounter"].ToString()) + 1;
                         vchcounter = getcounter.ToString();
                     }
-                    vchprefix = DT.Rows[0]["Vchprefix"].ToString().Trim();
+                    vchprefix = DT.Rows[0]["MacAbr"].ToString().Trim();
                     // Right-aligns the counter in six places and turns the padding into zeros. For
                     // prefix "R" and counter "42", "R    42" becomes "R000042". Any space inside
                     // the prefix also becomes '0'.
