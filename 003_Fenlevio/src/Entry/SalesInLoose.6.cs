@@ -266,11 +266,21 @@ namespace Fenlevio.Entry
                     {
                         CheckAdmin ad1 = new CheckAdmin();
                         ad1.ShowDialog();
-                        String Strup = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
-                        cmd.CommandText = Strup;
-                        cmd.ExecuteNonQuery();
-                        str[i] = "MSYS~" + Strup + "~a~b~c~1~1";
-                        i = i + 1;
+                        if (GlobalClass.ChkAdm == 1)
+                        {
+                            String Strup = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+                            cmd.CommandText = Strup;
+                            cmd.ExecuteNonQuery();
+                            str[i] = "MSYS~" + Strup + "~a~b~c~1~1";
+                            i = i + 1;
+                            GlobalClass.ChkAdm = 0;
+                        }
+                        else
+                        {
+                            String Strup1 = "update invmaster set invno='" + InvNo1 + "' where sysno='" + sysno + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+                            str[i] = "MSYS~" + Strup1 + "~a~b~c~1~1";
+                            i = i + 1;
+                        }
                     }
                     else
                     {
