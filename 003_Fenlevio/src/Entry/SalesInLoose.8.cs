@@ -12,6 +12,15 @@ namespace Fenlevio.Entry
     {
         private void SaveData()
         {
+            for (int k = 0; k < DGVSaleInv.Rows.Count; k++)
+            {
+                int bchk;
+                if (DGVSaleInv.Rows[k].Cells["ColBatchid"].Value != null && !int.TryParse(DGVSaleInv.Rows[k].Cells["ColBatchid"].Value.ToString().Trim(), out bchk))
+                {
+                    MessageBox.Show(DGVSaleInv.Rows[k].Cells["ColPrdName"].Value.ToString() + " Has Not Correct Batch");
+                    return;
+                }
+            }
             string path = ("Sale".Trim() + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV.ToString() + ".txt".Trim());
             string bkfilename = ("SaleRestoreData".Trim() + ".txt".Trim());
             // The restore copy is made before anything is written. The same name is rebuilt at the
@@ -135,11 +144,11 @@ namespace Fenlevio.Entry
             }
             else if (SaleTypeV == 15)
             {
-                query = "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr,drvlicno,formdt,delfgl,allowtax) values ('" + sysG + "',@addr1,@addr2,@mobile,@tin,@licno,'" + vchdate1 + "','" + FetchLBillNo() + "','" + InvDt1 + "','" + satyp + "','" + ltinclGobal + "','" + cacr + "','" + Invamt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,@rem,@name,@town," + invtype1 + ",'" + dis + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + transamt + "','" + cdt1 + "','" + InvDt1 + "','" + Fn_sysid + "','" + slmidGlobal + "','" + mfridGlobal + "','" + cnId + "','" + txtCrAmt.Value + "','" + dnId + "','" + txtDrAmt.Value + "','" + Tax + "','" + GlobalClass.GlobalMacAbr + "',@drvlicno,'" + InvDt1 + "','1','" + chkineliprice + "');select scope_identity()";
+                query = "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr,drvlicno,formdt,delfgl,allowtax) values ('" + sysG + "','" + InvDt1 + "',@addr1,@addr2,@mobile,@tin,@licno,'" + vchdate1 + "','" + FetchLBillNo() + "','" + satyp + "','" + ltinclGobal + "','" + cacr + "','" + Invamt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,@rem,@name,@town," + invtype1 + ",'" + dis + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + transamt + "','" + InvDt1 + "','" + cdt1 + "','" + InvDt1 + "','" + Fn_sysid + "','" + slmidGlobal + "','" + cnId + "','" + txtCrAmt.Value + "','" + dnId + "','" + txtDrAmt.Value + "','" + Tax + "','" + GlobalClass.GlobalMacAbr + "',@drvlicno,'" + InvDt1 + "','1','" + chkineliprice + "');select scope_identity()";
             }
             else if (SaleTypeV == 3)
             {
-                query = "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr,drvlicno,formdt,delfgl,allowtax) values ('" + sysG + "',@addr1,@addr2,@mobile,@tin,@licno,'" + vchdate1 + "','" + FetchLBillNo() + "','" + InvDt1 + "','" + satyp + "','" + ltinclGobal + "','" + cacr + "','" + Invamt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,@rem,@name,@town," + invtype1 + ",'" + dis + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + transamt + "','" + cdt1 + "','" + InvDt1 + "','" + Fn_sysid + "','" + slmidGlobal + "','" + mfridGlobal + "','" + cnId + "','" + txtCrAmt.Value + "','" + dnId + "','" + txtDrAmt.Value + "','" + Tax + "','" + GlobalClass.GlobalMacAbr + "',@drvlicno,'" + InvDt1 + "','1','" + chkineliprice + "');select scope_identity()";
+                query = "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr,drvlicno,formdt,delfgl,allowtax) values ('" + sysG + "','" + InvDt1 + "',@addr1,@addr2,@mobile,@tin,@licno,'" + vchdate1 + "','" + FetchLBillNo() + "','" + satyp + "','" + ltinclGobal + "','" + cacr + "','" + Invamt + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",@tranname,@rem,@name,@town," + invtype1 + ",'" + dis + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + transamt + "','" + InvDt1 + "','" + cdt1 + "','" + InvDt1 + "','" + Fn_sysid + "','" + slmidGlobal + "','" + cnId + "','" + txtCrAmt.Value + "','" + dnId + "','" + txtDrAmt.Value + "','" + Tax + "','" + GlobalClass.GlobalMacAbr + "',@drvlicno,'" + InvDt1 + "','1','" + chkineliprice + "');select scope_identity()";
             }
             else
             {
@@ -239,7 +248,7 @@ namespace Fenlevio.Entry
                     // Later bills update the existing row. result11[0] requires that the cache
                     // already holds a row for this date and vctype; if it doesn't, indexing throws
                     // after the header is saved.
-                    query = "update BillCounter set Counter='" + vchcounter + "' where date ='" + curdt1 + "' and vctype=" + SaleTypeV;
+                    query = "update BillCounter set Counter='" + vchcounter + "' where brnid='" + GlobalClass.GlobalBrID + "' and date ='" + curdt1 + "' and vctype=" + SaleTypeV;
                     DataRow[] result11 = GlobalDataTable.BillCnterDt.Select("date ='" + curdt1 + "' and vctype=" + SaleTypeV);
                     result11[0]["Counter"] = vchcounter.ToString();
                 }
@@ -269,10 +278,8 @@ namespace Fenlevio.Entry
                     int batchno1 = 0;
                     if (DGVSaleInv.Rows[i].Cells["ColBatchid"].Value != null)
                     {
-                        // A batch id that won't parse as an integer stops the save here. The
-                        // header, counter and earlier lines are already written, and the restore
-                        // files are left in place because the deletes at the end are never
-                        // reached.
+                        // A batch id that won't parse as an integer is caught at the start of the
+                        // save, before the header, counter or any line is written.
                         try
                         {
                             batchno1 = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColBatchid"].Value.ToString().Trim());
