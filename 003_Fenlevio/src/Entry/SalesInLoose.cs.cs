@@ -116,9 +116,9 @@ namespace Fenlevio.Entry
             {
                 // Entering edit on quantity, discount or discount amount zeroes qty and free for
                 // this line's invtran row at once, before the new value is committed. The
-                // parameter reads the row at CurRowIndex, not the row being edited.
+                // parameter reads the row being edited.
                 SqlCommand invqty2 = new SqlCommand("Update invtran set qty=0,free=0 where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
-                invqty2.Parameters.AddWithValue("@sysrec", DGVSaleInv.Rows[CurRowIndex].Cells["ColSysrec"].Value ?? DBNull.Value);
+                invqty2.Parameters.AddWithValue("@sysrec", DGVSaleInv.CurrentRow.Cells["ColSysrec"].Value ?? DBNull.Value);
                 invqty2.ExecuteNonQuery();
             }
             else if ((DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"] ||
@@ -127,7 +127,7 @@ namespace Fenlevio.Entry
                 && DGVSaleInv.CurrentRow.Cells["ColSysrec"].Value != null)
             {
                 SqlCommand invqty1 = new SqlCommand("Update invtran set qty=0,free=0 where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
-                invqty1.Parameters.AddWithValue("@sysrec", DGVSaleInv.Rows[CurRowIndex].Cells["ColSysrec"].Value ?? DBNull.Value);
+                invqty1.Parameters.AddWithValue("@sysrec", DGVSaleInv.CurrentRow.Cells["ColSysrec"].Value ?? DBNull.Value);
                 invqty1.ExecuteNonQuery();
             }
         }
