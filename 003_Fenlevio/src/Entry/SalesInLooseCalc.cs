@@ -38,13 +38,13 @@ namespace Fenlevio.Entry
                 if (!GlobalClass.AllowSchemeDiscFirst)
                 {
                     // Without scheme-first, every discount amount, scheme included, is subtracted
-                    // from the undiscounted gross. With scheme-first, only the trade amount is,
-                    // since the scheme is already out of the gross.
+                    // from the undiscounted gross. With scheme-first, only the trade and special
+                    // amounts are, since the scheme is already out of the gross.
                     SplDisAmt = Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColSdamt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColSplDisAmt"].Value);
                 }
                 else if (GlobalClass.AllowSchemeDiscFirst)
                 {
-                    SplDisAmt = Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDiscAmt"].Value);
+                    SplDisAmt = Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColSdamt"].Value);
                 }
                 // Net amount is taken before the discount amounts below are recomputed, so it uses
                 // the ColDiscAmt and ColSdamt values the row held on entry to this call.
