@@ -56,13 +56,15 @@ namespace Fenlevio.Entry
             string pan = "";
             int crid = GCrNoteId, drid = GDrNoteId;
             double _stax = txtTotalTax.Value;
+            if (con.State == ConnectionState.Closed)
+                con.Open();
             SQLiteTransaction tx = con.BeginTransaction();
+            try
+            {
             SQLiteParameter pr = new SQLiteParameter();
             SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = con;
 
-            if (con.State == ConnectionState.Closed)
-                con.Open();
             if (Fn_sysid != 0)
             {
                 DataRow[] dra = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid + "'");
@@ -76,6 +78,7 @@ namespace Fenlevio.Entry
                     tin = txt_TIN1.Text.Trim();
                     lic = txt_Lic1.Text.Trim();
                     addr1 = txtadd.Text.Trim();
+                    addr2 = "";
                     Fn_sysid = 0;
                 }
             }
@@ -381,7 +384,7 @@ namespace Fenlevio.Entry
                         {
 
                             if (SaleTypeV == (int)GlobalClass.Invoice.GIJ)
-                                trnum02 = "delete from invtran where LocRec='" + LocRec + "' and chlno='" + locIdeGlobal + "' ";
+                                trnum02 = "delete from invtran where LocRec='" + LocRec + "' and chladjsysid='" + locIdeGlobal + "' ";
                             else
                                 trnum02 = "delete from invtran where LocRec='" + LocRec + "' and sysno='" + locIdeGlobal + "'";
 
@@ -407,6 +410,16 @@ namespace Fenlevio.Entry
                 }
             }
             tx.Commit();
+            }
+            catch
+            {
+                tx.Rollback();
+                throw;
+            }
+            finally
+            {
+                tx.Dispose();
+            }
             if (DGV_InvTax.Rows.Count > 0)
             {
                 instInvTax(GlobalClass.GlobalBrID, locIdeGlobal);
