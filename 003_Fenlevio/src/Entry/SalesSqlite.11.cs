@@ -14,6 +14,8 @@ namespace Fenlevio.Entry
         private void GetSlno(string locide)
         {
             SQLiteTransaction transaction = this.con.BeginTransaction();
+            try
+            {
             SQLiteParameter parameter = new SQLiteParameter();
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = this.con;
@@ -47,6 +49,16 @@ namespace Fenlevio.Entry
             }
             // All updates are committed together here.
             transaction.Commit();
+            }
+            catch
+            {
+                transaction.Rollback();
+                throw;
+            }
+            finally
+            {
+                transaction.Dispose();
+            }
         }
     }
 }
