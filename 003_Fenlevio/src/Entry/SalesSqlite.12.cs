@@ -111,6 +111,9 @@ namespace Fenlevio.Entry
             sql = "";
             //Begin Transaction.
             SQLiteTransaction transaction = con.BeginTransaction();
+            bool committed = false;
+            try
+            {
             SQLiteParameter parameter = new SQLiteParameter();
             SQLiteCommand command = new SQLiteCommand();
             command.Connection = con;
@@ -130,11 +133,10 @@ namespace Fenlevio.Entry
                 }
                 case 15:
                 {
-                    // This branch lists six columns before challan but fills them with sysG, five
-                    // placeholders and lvDueDt, so the positional order differs from the other
-                    // branches. Any change to the column list must be matched against the values
+                    // This branch lists the columns of the default branch, with mfrid after
+                    // slm_id. Any change to the column list must be matched against the values
                     // and the ten bound parameters.
-                    sql = "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values ('" + sysG + "',?,?,?,?,?,'" + lvDueDt + "',?,'" + lvInvDt + "','" + lvChlNo + "','" + ltinclGobal + "','" + cacr + "','" + lvInvTol + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",?,?,?,?," + lvInvType + ",'" + lvPer + "','" + lvAcYear + "'," + GlobalClass.GlobalBrID + ",'" + lvTransAmt + "','" + lvInvDt + "','" + lvCurDt + "','" + Fn_sysid + "','" + slmidGlobal + "','" + mfridGlobal + "','" + lvCrID + "','" + txtCrAmt.Value + "','" + lvDrID + "','" + txtDrAmt.Value + "','" + lvTaxAmt + "','" + GlobalClass.GlobalMacAbr + "');select last_insert_rowid() as LastId";
+                    sql = "insert into invmaster (sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,saletax,MacAbr) values ('" + sysG + "',?,?,?,?,?,'" + lvDueDt + "',?,'" + lvInvDt + "','" + lvChlNo + "','" + ltinclGobal + "','" + cacr + "','" + lvInvTol + "'," + GlobalClass.GlobalUserID + "," + SaleTypeV + ",?,?,?,?," + lvInvType + ",'" + lvPer + "','" + lvAcYear + "'," + GlobalClass.GlobalBrID + ",'" + lvTransAmt + "','" + lvInvDt + "','" + lvCurDt + "','" + Fn_sysid + "','" + slmidGlobal + "','" + mfridGlobal + "','" + lvCrID + "','" + txtCrAmt.Value + "','" + lvDrID + "','" + txtDrAmt.Value + "','" + lvTaxAmt + "','" + GlobalClass.GlobalMacAbr + "');select last_insert_rowid() as LastId";
                     break;
                 }
                 default:
@@ -228,8 +230,8 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    sql = "update BillCounter set Counter='" + vchcounter + "' where date ='" + lvCurDt + "' and vctype=" + SaleTypeV;
-                    DataRow[] fillBilCDR = GlobalDataTable.BillCnterDt.Select("date ='" + lvCurDt + "' and vctype=" + SaleTypeV);
+                    sql = "update BillCounter set Counter='" + vchcounter + "' where date ='" + lvCurDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
+                    DataRow[] fillBilCDR = GlobalDataTable.BillCnterDt.Select("date ='" + lvCurDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     fillBilCDR[0]["Counter"] = vchcounter.ToString();
                 }
             }
@@ -265,9 +267,8 @@ namespace Fenlevio.Entry
                     int lvBatchId = 0;
                     if (DGVSaleInv.Rows[SlNo].Cells["ColBatchid"].Value != null)
                     {
-                        // A non-numeric batch id stops the save with a message. This returns
-                        // without commit or rollback after the header and earlier rows were
-                        // already written inside the transaction.
+                        // A non-numeric batch id stops the save with a message. The return
+                        // leaves the transaction uncommitted, and it is rolled back below.
                         try
                         {
                             lvBatchId = Convert.ToInt32(DGVSaleInv.Rows[SlNo].Cells["ColBatchid"].Value.ToString());
@@ -427,6 +428,15 @@ namespace Fenlevio.Entry
             // Everything above, the header, counter and lines, commits together. The tax insert
             // and the file removal run after commit, outside the transaction.
             transaction.Commit();
+            committed = true;
+            }
+            finally
+            {
+                if (!committed)
+                {
+                    transaction.Rollback();
+                }
+            }
 
             // Invoice tax rows are written only when the tax grid has rows, keyed by the new
             // header id.
