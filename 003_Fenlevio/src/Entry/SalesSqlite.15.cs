@@ -405,9 +405,10 @@ namespace Fenlevio.Entry
                 DateTime InvDt = DateTime.ParseExact(dt + "/" + mn + "/" + yr, "d/M/yyyy", enUS);
                 // The expiry text is read as "month/two-digit year". The century comes from the
                 // first two digits of the invoice year, and the day is borrowed from the invoice
-                // date. Example: invoice 15/4/2024 with expiry "6/24" gives 15/6/2024. A value
-                // without a '/' makes ss[1] fail.
-                DateTime ExDate = DateTime.ParseExact(dt + "/" + ss[0] + "/" + yr.Substring(0, 2) + ss[1], "d/M/yyyy", enUS);
+                // date, capped at the last day of the expiry month. Example: invoice 15/4/2024 with
+                // expiry "6/24" gives 15/6/2024. A value without a '/' makes ss[1] fail.
+                DateTime ExDate = DateTime.ParseExact("1/" + ss[0] + "/" + yr.Substring(0, 2) + ss[1], "d/M/yyyy", enUS);
+                ExDate = ExDate.AddDays(Math.Min(txtInvDt.Value.Day, DateTime.DaysInMonth(ExDate.Year, ExDate.Month)) - 1);
                 if (ExDate <= InvDt)
                 {
                     MessageBox.Show("Batch alredy Expired");
