@@ -367,7 +367,7 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar;
                     // Backspace was appended as a character, so two characters are removed: the
                     // backspace and the one before it.
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(0, gbstr.Length - 2));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtPartyName, DgvParty, e, "fn_sysid");
                     if (GlobalClass.GId != "")
                     {
@@ -455,12 +455,9 @@ namespace Fenlevio.Entry
             if (btnFind.Checked && dtSrvInv.Rows.Count == 0)
             {
                 GlobalClassSqlSev.OpenSqlCon();
-                // Dates are sent as month/day/year text, so the server parses them in that order
-                // rather than by its own locale.
-                string fdaytmp = MskFDt.Value.Month + "/" + MskFDt.Value.Day + "/" + MskFDt.Value.Year;
-                // The upper bound is the day after the "to" date, so invoices stamped with a time
-                // later on the last day still fall inside the range.
-                string tdaytmp = (MskTDt.Value.AddDays(1).Month) + "/" + MskTDt.Value.AddDays(1).Day + "/" + MskTDt.Value.AddDays(1).Year;
+                // Dates are sent as date values, so the server compares them without parsing text
+                // by its own locale. The upper bound is the day after the "to" date, so invoices
+                // stamped with a time later on the last day still fall inside the range.
 
                 // Sale type 2 is searched by chdt, every other type by invdt; the local query
                 // below keeps the same split.
@@ -476,8 +473,8 @@ namespace Fenlevio.Entry
                 }
 
                 SqlDataAdapter da = new SqlDataAdapter(sqlstr, GlobalClassSqlSev.Sqlcon);
-                da.SelectCommand.Parameters.AddWithValue("@fdt", fdaytmp);
-                da.SelectCommand.Parameters.AddWithValue("@tdt", tdaytmp);
+                da.SelectCommand.Parameters.AddWithValue("@fdt", MskFDt.Value.Date);
+                da.SelectCommand.Parameters.AddWithValue("@tdt", MskTDt.Value.Date.AddDays(1));
                 da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                 da.SelectCommand.Parameters.AddWithValue("@vctype", SaleTypeV);
                 da.Fill(QblDs.Tables["SalesFind"]);
@@ -489,12 +486,12 @@ namespace Fenlevio.Entry
 
             if (SaleTypeV == 2)
             {
-                sqlstr = "select '0' prntype,LocIde,invmaster.Sys,challan as ChlNo, invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1,Name,Town,round(invamt,2) as invamt,case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac "
+                sqlstr = "select '0' prntype,LocIde,invmaster.Sys,challan as ChlNo, invno,strftime('%d/%m/%Y', chdt) as invdt,strftime('%m/%d/%Y', chdt) as invdt1,Name,Town,round(invamt,2) as invamt,case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,1,1) as mac "
                           + " from invmaster where chdt >= '" + flstr + "' and chdt <='" + tlstr + "' and vctype=" + SaleTypeV + " and status=0 and brnid='" + GlobalClass.GlobalBrID + "' order by mac, sys desc";
             }
             else
             {
-                sqlstr = "select '0' prntype,LocIde,invmaster.Sys,challan as ChlNo,invno,strftime('%d/%m/%Y', invdt) as invdt,strftime('%m/%d/%Y', invdt) as invdt1,Name,Town,round(invamt,2) as invamt, case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,0,1) as mac "
+                sqlstr = "select '0' prntype,LocIde,invmaster.Sys,challan as ChlNo,invno,strftime('%d/%m/%Y', invdt) as invdt,strftime('%m/%d/%Y', invdt) as invdt1,Name,Town,round(invamt,2) as invamt, case when cacr=3 then 'Card' when cacr=1 then 'Credit' when cacr=2 then 'Cash' end as cacr,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt, substr(sys,1,1) as mac "
                          + " from invmaster where invdt >= '" + flstr + "' and invdt <='" + tlstr + "' and vctype=" + SaleTypeV + " and status=0 and brnid='" + GlobalClass.GlobalBrID + "' order by mac, sys desc";
             }
             SQLiteDataAdapter da2 = new SQLiteDataAdapter();
@@ -539,9 +536,9 @@ namespace Fenlevio.Entry
                 cmbMfgName.Visible = false;
             }
             dr.Sort = "mac,Sys desc";
-            // This assignment replaces the text and manufacturer filter set above, so the grid
-            // shows every row of this branch or of branch '0' regardless of the search text.
-            dr.RowFilter = "Brnid='0' or Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            // This assignment adds the branch condition to the text and manufacturer filter set
+            // above, so the grid shows matching rows of this branch or of branch '0'.
+            dr.RowFilter = "(" + dr.RowFilter + ") and (Brnid='0' or Brnid = '" + GlobalClass.GlobalBrID.ToString() + "')";
             dgvsale.DataSource = dr;
             if (dr.Count > 0)
             {
