@@ -257,14 +257,14 @@ namespace Fenlevio.Entry
                 // panels disabled.
                 if (SaleTypeV == 2 && InvnoGlobal != "")
                 {
-                    dgv.ReadOnly = true;
+                    DGVSaleInv.ReadOnly = true;
                     panelgrid.Enabled = false;
                     paneltop.Enabled = false;
                     panelend.Enabled = false;
                 }
                 else
                 {
-                    dgv.ReadOnly = false;
+                    DGVSaleInv.ReadOnly = false;
                     panelgrid.Enabled = true;
                     paneltop.Enabled = true;
                     panelend.Enabled = true;
