@@ -131,7 +131,7 @@ namespace Fenlevio.Entry
                 DataView dv = new DataView(GlobalDataTable.Manufacture);
                 dv.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
               
-                dv.RowFilter = "CmpType=2";
+                dv.RowFilter += " AND CmpType=2";
                 dv.Sort = "MfgName";
                 cmbCatagory.DataSource = dv;
 
