@@ -170,10 +170,10 @@ namespace Fenlevio.Entry
                                 DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value = dtLocstock.Rows[0]["batchid"].ToString();
                             }
                         }
-                        batchidGlobal = DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
+                        batchidGlobal = Convert.ToString(DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value);
                         // A row that still has no batch, or batch "0", is shown in red and its
                         // quantity is set to zero.
-                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "" || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "0")
+                        if (batchidGlobal == "" || batchidGlobal == "0")
                         {
                             DGVSaleInv.Rows[e.RowIndex].DefaultCellStyle.BackColor = System.Drawing.Color.Red;
                             DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"].Value = Convert.ToDouble(0);
@@ -213,7 +213,7 @@ namespace Fenlevio.Entry
                             {
                                 if (dr.Length > 0)
                                 {
-                                    dr[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColClStk"].Value), taxType) - A, taxType);
+                                    dr[0]["ClStk"] = GlobalClass.Lose2Qnty(B - A, taxType);
                                 }
                             }
                             else if ((StypeG == 1) && GlobalClass.ShowBatches == true)
@@ -225,7 +225,6 @@ namespace Fenlevio.Entry
                                 if (MessageBox.Show(" Do you want to adjust in next batch ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
                                     totQntyG = 0;
-                                    TaxCalculation(rowindx);
                                     if (B < 0)
                                     {
 
@@ -235,11 +234,15 @@ namespace Fenlevio.Entry
                                     {
                                         DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value = GlobalClass.Lose2Qnty(B, taxType);
                                     }
+                                    TaxCalculation(rowindx);
                                     // The first batch is treated as empty from here on, so the
                                     // batch filter below skips it when stock must stay positive.
-                                    dr[0]["ClStk"] = (0).ToString();
-                                    SysprdL = dr[0]["sysprd"].ToString();
-                                    LocSysprdL = dr[0]["Locsysprd"].ToString();
+                                    if (dr.Length > 0)
+                                    {
+                                        dr[0]["ClStk"] = (0).ToString();
+                                        SysprdL = dr[0]["sysprd"].ToString();
+                                        LocSysprdL = dr[0]["Locsysprd"].ToString();
+                                    }
                                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                                     dv.Sort = "batchno";
                                     if (!GlobalClass.AllowNegStk && StypeG == 1)
@@ -472,7 +475,7 @@ namespace Fenlevio.Entry
                     {
                         if (SetEnter)
                         {
-                            colindx = DGVSaleInv.Columns["ColSDisc"].Index;
+                            colindx = DGVSaleInv.Columns["ColAmount"].Index;
                         }
                     }
                     else if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDiscAmt"] || DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColSDisc"])
