@@ -43,11 +43,12 @@ namespace Fenlevio.Entry
             // Only the Enter key selects a customer; other keys fall through untouched.
             if (e.KeyChar == (char)13)
             {
-                // Any failure while filling the header, such as no current row, a missing column
-                // or an empty discount, is swallowed, so the key press does nothing visible.
+                // With no current row (no customer listed) nothing happens. Any failure while
+                // filling the header, such as a missing column or an empty discount, is reported
+                // in a message box.
                 try
                 {
-                    if (DgvParty.CurrentRow.Selected)
+                    if (DgvParty.CurrentRow != null && DgvParty.CurrentRow.Selected)
                     {
                         int Index = DgvParty.CurrentRow.Index;
                         PanelPart.Visible = false;
@@ -63,8 +64,7 @@ namespace Fenlevio.Entry
                             // Looks up the cached customer list by Fn_sysid rather than the grid
                             // row, because a customer saved from the party panel keeps its id here
                             // while the grid may show a stale or filtered view. If no cached row
-                            // matches, Rs[0] throws and the catch below leaves the header
-                            // unchanged.
+                            // matches, Rs[0] throws and the catch below reports the error.
                             DataRow[] Rs = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                             Fn_sysid = Convert.ToInt32(Rs[0]["fn_sysid"].ToString());
                             txtPartyName.Text = Rs[0]["Name"].ToString();
@@ -101,8 +101,9 @@ namespace Fenlevio.Entry
                         GlobalClass.navi(e, txtSalesMan);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -199,6 +200,11 @@ namespace Fenlevio.Entry
                         object Ob = Cmd.ExecuteScalar();
                         string Trnid = Convert.ToInt32(Ob).ToString();
                         Fn_sysid = Convert.ToInt32(Trnid);
+                        txtPartyName.Text = SupName;
+                        txtadd.Text = add1 + "/" + add2;
+                        txttown.Text = cty;
+                        mobile = "";
+                        txtpan.Text = tin + "//" + otherLic;
                         // Each customer also needs an fmtran row for the current accounting year;
                         // the cached list query joins on fmtran.acyear, so without it the customer
                         // would not show in the list.
@@ -262,7 +268,7 @@ namespace Fenlevio.Entry
                 // Runs after both the insert and the update branch, so the sale header is refilled
                 // from the cached list by Fn_sysid. If the list was not reloaded (any mode other
                 // than GarmentOnline) or the name already existed, no row matches and the header
-                // keeps its old text.
+                // keeps the text set by the insert, or its old text otherwise.
                 DataRow[] Rs = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                 if (Rs.Length > 0)
                 {
