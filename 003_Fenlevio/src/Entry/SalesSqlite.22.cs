@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
@@ -172,13 +173,13 @@ namespace Fenlevio.Entry
             string SI_Props = "prdname,prdpack,prdremark,unqbarcd,mfgid,stkgrpid,box,unitid,txbfdis,aldis,keepstk,Brnid,SRack,SlRtOn,StkRtOn,TrnRtOn "
                 + ",Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,prate,stkrate,trnrate,mrp,retrate,opstk,rate1,rate2,clstk";
             string SIData = "'" + PrdName.Replace("'", "''") + "','" + PrdPack.Replace("'", "''") + "','" + PrdRemark.Replace("'", "''") + "','" + PUnqBarcd.Replace("'", "''") + "'," + MFId + "," + StkGrpId + ","
-            + PBoxQty + "," + PrdUnitCd + "," + Txbfdis + "," + Aldis + "," + Keepstk + "," + Brnid + ",'" + SlfRack.Replace("'", "''") + "','" + SlRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','"
-             + R1RtOn + "','" + R2RtOn + "','" + SlRt + "','" + StkRt + "','" + TrnRt + "','" + R1Rt + "','" + R2Rt + "'," + PRate + "," + Stkrate + "," + Trnrate + "," + MRP + "," + Retrate + "," + OpStk + ",'"
-             + Rate1 + "','" + Rate2 + "','" + OpStk + "'";
+            + Inv(PBoxQty) + "," + PrdUnitCd + "," + Txbfdis + "," + Aldis + "," + Keepstk + "," + Brnid + ",'" + SlfRack.Replace("'", "''") + "','" + SlRtOn + "','" + StkRtOn + "','" + TrnRtOn + "','"
+             + R1RtOn + "','" + R2RtOn + "','" + Inv(SlRt) + "','" + Inv(StkRt) + "','" + Inv(TrnRt) + "','" + Inv(R1Rt) + "','" + Inv(R2Rt) + "'," + Inv(PRate) + "," + Inv(Stkrate) + "," + Inv(Trnrate) + "," + Inv(MRP) + "," + Inv(Retrate) + "," + Inv(OpStk) + ",'"
+             + Inv(Rate1) + "','" + Inv(Rate2) + "','" + Inv(OpStk) + "'";
 
             string BI_Props = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk";
             string BIData = Brnid + ",'" + GlobalClass.GlobalAcYear + "','','','" + PUnqBarcd.Replace("'", "''") + "','',"
-                + PRate + "," + Stkrate + "," + Trnrate + "," + MRP + "," + Retrate + ",0,0," + OpStk + ",'" + SlfRack.Replace("'", "''") + "','" + Rate1 + "','" + Rate2 + "','" + OpStk + "'";
+                + Inv(PRate) + "," + Inv(Stkrate) + "," + Inv(Trnrate) + "," + Inv(MRP) + "," + Inv(Retrate) + ",0,0," + Inv(OpStk) + ",'" + SlfRack.Replace("'", "''") + "','" + Inv(Rate1) + "','" + Inv(Rate2) + "','" + Inv(OpStk) + "'";
             string XPRD_Data = Brnid + "," + GlobalClass.GlobalAcYear + ",,," + PUnqBarcd + ",,"
                 + PRate + "," + Stkrate + "," + Trnrate + "," + MRP + "," + Retrate + ",0,0," + OpStk + "," + SlfRack + "," + Rate1 + "," + Rate2 + "," + OpStk;
             NewProduct(SI_Props,SIData ,BI_Props,BIData , PrdName, "", XPRD_Data, PrdPack, PRate, 0, MRP, Stkrate, "0", "", GlobalClass.GlobalAcYear.ToString());
@@ -203,11 +204,15 @@ namespace Fenlevio.Entry
             }
             else
             {
-                GenDv.RowFilter = "prdname like '" + PrdName + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                GenDv.RowFilter = "prdname like '" + PrdName.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
             }
             GenDv.Sort = "prdname";
             DgvPrd.DataSource = GenDv;
             GlobalClass.showPrdTableSales(DgvPrd, DgvBatch);
+        }
+        private static string Inv(IFormattable v)
+        {
+            return v.ToString(null, CultureInfo.InvariantCulture);
         }
         void NewProduct(string NewPrdFields, string NewPrdData, string NewBatchFields, string NewBatchData, string prdname
             , string BatchNo, string data2, string Pack, double Prate, double retrate, double mrp, double stkrate, string sysprd, string Size, string Acyear)
@@ -441,9 +446,9 @@ namespace Fenlevio.Entry
             SQLiteDataAdapter ad = new SQLiteDataAdapter("select stkgroup.ptaxid,taxmast.taxdesc,stkgroup.staxid from stockinfo,stkgroup,taxmast where stockinfo.stkgrpid=stkgroup.stkgrpid and stkgroup.ptaxid=taxmast.taxid and stockinfo.brnid='" + GlobalClass.GlobalBrID + "' and stockinfo.stkgrpid='" + StkGrpId + "' and stockinfo.sysprd='" + sysprd + "'", con);
             ad.Fill(dt);
             int Bid = GlobalClass.GlobalBrID;
-            string Sprops = "prdpack='" + PrdPack.Replace("'", "''") + "',prdremark='" + PrdRemark.Replace("'", "''") + "',unqbarcd='" + PUnqBarcd.Replace("'", "''") + "',mfgid=" + MFId + ",stkgrpid=" + StkGrpId + ",box=" + PBoxQty + ",unitid=" + PrdUnitCd + ",txbfdis=" + Txbfdis + ",aldis=" + Aldis + ",keepstk=" + Keepstk
-            + ",SRack='" + SlfRack.Replace("'", "''") + "',SlRtOn='" + SlRtOn + "',StkRtOn='" + StkRtOn + "',TrnRtOn='" + TrnRtOn + "' ,Rt1RtOn='" + R1RtOn + "',Rt2RtOn='" + R2RtOn + "',SlRt='" + SlRt + "',StkRt='" + StkRt + "',TrnRt ='" + TrnRt + "',Rt1Rt='" + R1Rt + "',Rt2Rt='"
-             + R2Rt + "',prate='" + PRate + "',stkrate='" + Stkrate + "',trnrate='" + Trnrate + "',mrp='" + MRP + "',retrate='" + Retrate + "',opstk='" + OpStk + "',rate1='" + Rate1 + "',rate2='" + Rate2 + "'";
+            string Sprops = "prdpack='" + PrdPack.Replace("'", "''") + "',prdremark='" + PrdRemark.Replace("'", "''") + "',unqbarcd='" + PUnqBarcd.Replace("'", "''") + "',mfgid=" + MFId + ",stkgrpid=" + StkGrpId + ",box=" + Inv(PBoxQty) + ",unitid=" + PrdUnitCd + ",txbfdis=" + Txbfdis + ",aldis=" + Aldis + ",keepstk=" + Keepstk
+            + ",SRack='" + SlfRack.Replace("'", "''") + "',SlRtOn='" + SlRtOn + "',StkRtOn='" + StkRtOn + "',TrnRtOn='" + TrnRtOn + "' ,Rt1RtOn='" + R1RtOn + "',Rt2RtOn='" + R2RtOn + "',SlRt='" + Inv(SlRt) + "',StkRt='" + Inv(StkRt) + "',TrnRt ='" + Inv(TrnRt) + "',Rt1Rt='" + Inv(R1Rt) + "',Rt2Rt='"
+             + Inv(R2Rt) + "',prate='" + Inv(PRate) + "',stkrate='" + Inv(Stkrate) + "',trnrate='" + Inv(Trnrate) + "',mrp='" + Inv(MRP) + "',retrate='" + Inv(Retrate) + "',opstk='" + Inv(OpStk) + "',rate1='" + Inv(Rate1) + "',rate2='" + Inv(Rate2) + "'";
             UpdateProduct(Sprops, PrdName, sysprdGlobal, PrdPack, txtPrd, "", batchidGlobal, PRate, 0, MRP, 0, "");
             DataView GenDv = new DataView(GlobalDataTable.stkprddt);
             try
