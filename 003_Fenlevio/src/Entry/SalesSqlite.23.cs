@@ -90,8 +90,13 @@ namespace Fenlevio.Entry
             }
             else
             {
-                Cmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','',"+ prate + "," + stkrate + "," + mrp + "," + retrate + ",@size)";
+                Cmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "',@batchno,@prate,@stkrate,@mrp,@retrate,@size)";
                 Cmd.Parameters.Clear();
+                Cmd.Parameters.AddWithValue("@batchno", batchno ?? "");
+                Cmd.Parameters.AddWithValue("@prate", prate);
+                Cmd.Parameters.AddWithValue("@stkrate", stkrate);
+                Cmd.Parameters.AddWithValue("@mrp", mrp);
+                Cmd.Parameters.AddWithValue("@retrate", retrate);
                 Cmd.Parameters.AddWithValue("@size", size ?? "");
                 Cmd.ExecuteNonQuery();
             }
