@@ -49,7 +49,7 @@ namespace Fenlevio.Entry
                     if (xBatchflg == 1)
                     {
                     }
-                    else
+                    else if (DgvPrd.CurrentRow != null)
                     {
                         SysprdL = DgvPrd.CurrentRow.Cells["sysprd"].Value.ToString();
                         LocSysprdL = DgvPrd.CurrentRow.Cells["Locsysprd"].Value.ToString();
