@@ -138,6 +138,8 @@ namespace Fenlevio.Entry
             catch
             {
                 MessageBox.Show("Check Report Path");
+                crystalReportDocument1.Dispose();
+                Rf.Dispose();
                 return;
             }
             crystalReportDocument1.SetDataSource(DvPrint);
@@ -172,7 +174,7 @@ namespace Fenlevio.Entry
                     string EmailTo = MailTo;
                     string Subject = GlobalClass.PrintName + " Attachmet";
                     string Msg = "Dowload Attachment";
-                    string File = "1-PurOrd.pdf";
+                    string File = filename;
                     WebClient client = new WebClient();
 
                     if (EmailFrom != "")
@@ -217,6 +219,9 @@ namespace Fenlevio.Entry
                     String message = GlobalClass.OwnSmsMessage + " Thank you visit again " + GlobalClass.GlobalCompname;
                 }
             }
+            crystalReportDocument1.Close();
+            crystalReportDocument1.Dispose();
+            Rf.Dispose();
         }
 
         private void btn_Print_Click(object sender, EventArgs e)
