@@ -106,11 +106,11 @@ namespace Fenlevio.Entry
                                 }
                                 return;
                             }
-                            locIdeGlobal1 = "";
-                            sysnoGlobal1 = "";
 
                         }
                     }
+                    locIdeGlobal1 = "";
+                    sysnoGlobal1 = "";
                 }
             }
             else
@@ -169,6 +169,11 @@ namespace Fenlevio.Entry
                                         {
                                             reciveEmailIds = GlobalClass.GPartyEmail;
                                             isReady = 1;
+                                        }
+                                        else
+                                        {
+                                            dgvsale.Rows[il1].Cells["ColSelect"].Value = 0.ToString();
+                                            isReady = 0;
                                         }
                                     }
                                     else
@@ -261,6 +266,11 @@ namespace Fenlevio.Entry
                                             isReady = 0;
                                         }
                                     }
+                                    else
+                                    {
+                                        reciveEmailIds = r["email"].ToString();
+                                        isReady = 1;
+                                    }
                                     il = 1;
                                 }
                             }
@@ -287,7 +297,7 @@ namespace Fenlevio.Entry
                             }
                             if (isReady == 1)
                             {
-                                str[loideCnt] = dgvsale.Rows[il1].Cells["LocIde"].Value.ToString() + "~" + reciveEmailIds;
+                                str1[loideCnt] = dgvsale.Rows[il1].Cells["LocIde"].Value.ToString() + "~" + reciveEmailIds;
                                 loideCnt = loideCnt + 1;
 
                             }
@@ -350,14 +360,20 @@ namespace Fenlevio.Entry
                                         return;
                                     }
                                 }
-                                catch
+                                catch (Exception ff)
                                 {
+                                    this.Invoke(new MyDelegate(ProgFrmClose));
+                                    MessageBox.Show(ff.ToString());
                                 }
                             }
                         }
+                        this.Invoke(new MyDelegate(ProgFrmClose));
+                        MessageBox.Show("Bill layout not found", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        this.Invoke(new MyDelegate(ProgFrmClose));
+                        MessageBox.Show(ex.ToString());
                     }
 
                 }
