@@ -69,7 +69,7 @@ namespace Fenlevio.Entry
             // row cannot get a tax group.
             if (e.KeyCode == Keys.T && e.Alt)
             {
-                if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
+                if (DGVSaleInv.CurrentRow != null && DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
                     panelTax.Visible = true;
                     panelTax.BringToFront();
@@ -137,28 +137,27 @@ namespace Fenlevio.Entry
                             // mfridGlobal.
                             if (SaleTypeV == 15)
                             {
-                                dv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString()
+                                dv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''")
                                     + "%' and mfgid='" + mfridGlobal +
                                     "' and brnid='"+GlobalClass.GlobalBrID+"'";
                             }
                             else
                             {
-                                dv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString()
+                                dv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''")
                                    +"%' and brnid='"+GlobalClass.GlobalBrID+"'";
                             }
                             txtProduct.Text = DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Trim();
                         }
                         else
                         {
-                            // With no product on the row, the search text in gbstr is used. This
-                            // branch has no brnid condition.
+                            // With no product on the row, the search text in gbstr is used.
                             if (SaleTypeV == 15)
                             {
-                                dv.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "'";
+                                dv.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             else
                             {
-                                dv.RowFilter = "prdname like '" + gbstr + "%'";
+                                dv.RowFilter = "prdname like '" + gbstr + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                         }
                         if (gbstr == "")
@@ -202,7 +201,14 @@ namespace Fenlevio.Entry
                 }
             }
 
-            catch { }
+            catch (Exception ex)
+            {
+                PanelPrd.Visible = false;
+                DgvPrd.Visible = false;
+                DGVSaleInv.Enabled = true;
+                PanelStkDtlB.Visible = true;
+                MessageBox.Show(ex.Message);
+            }
 
         }
         /// <summary>
@@ -252,8 +258,8 @@ namespace Fenlevio.Entry
                     stypeG = Convert.ToInt32(DGVSaleInv.Rows[e.RowIndex].Cells["ColStype"].Value.ToString());
                 }
             }
-            // Entering any figure cell reloads all the line values. A null cell leaves the old
-            // field value, which may still hold a figure from a row visited earlier.
+            // Entering any figure cell reloads all the line values. An empty quantity or free cell
+            // counts as zero; other null cells leave the old field value.
             if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColRate"] ||
                 DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"] ||
                 DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColMRP"] ||
@@ -268,9 +274,17 @@ namespace Fenlevio.Entry
                 {
                     qntyG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColQnty"].Value);
                 }
+                else
+                {
+                    qntyG = 0;
+                }
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value != null)
                 {
                     freeG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value);
+                }
+                else
+                {
+                    freeG = 0;
                 }
                 // Total quantity includes free items, e.g. qty 10 with 2 free gives 12.
                 totQntyG = qntyG + freeG;
@@ -344,8 +358,11 @@ namespace Fenlevio.Entry
                 catch
                 {
                     drwBtch = GlobalDataTable.stkprddt.Select("sysprd = '" + PrdID + "'  and  brnid='"+GlobalClass.GlobalBrID+"'");
-                    lblTaxPB.Text = drwBtch[0]["stkgrpName"].ToString().Trim();
-                    lblStockB.Text = drwBtch[0]["clstk"].ToString().Trim();
+                    if (drwBtch.Length > 0)
+                    {
+                        lblTaxPB.Text = drwBtch[0]["stkgrpName"].ToString().Trim();
+                        lblStockB.Text = drwBtch[0]["clstk"].ToString().Trim();
+                    }
                 }
 
 
@@ -485,11 +502,15 @@ namespace Fenlevio.Entry
                 {
                     int Rwindex = e.RowIndex;
                     txtPartyName.Text = DgvParty.Rows[Rwindex].Cells["Name"].Value.ToString();
-                    // An empty fn_sysid leaves the previous Fn_sysid, so the lookup then uses the
-                    // last chosen party.
+                    // An empty fn_sysid resets Fn_sysid, so the lookup does not reuse the last
+                    // chosen party.
                     if (DgvParty.Rows[Rwindex].Cells["fn_sysid"].Value.ToString() != "")
                     {
                         Fn_sysid = Convert.ToInt32(DgvParty.Rows[Rwindex].Cells["fn_sysid"].Value.ToString());
+                    }
+                    else
+                    {
+                        Fn_sysid = 0;
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;
