@@ -263,6 +263,11 @@ namespace Fenlevio.Entry
                     }
                 }
 
+                if (numMrp.Value != 0.0 && cmbSRt.SelectedIndex == 1 && txtSlrt.Value != 0.0)
+                {
+                    numSaleRate.Value = Convert.ToDouble(numMrp.Value - numMrp.Value * (txtSlrt.Value / 100.0));
+                }
+
                 // Combo index 2 means a markup on the sale rate. For example, sale 120 at 10%
                 // gives 132. The sale-rate combo has no index-2 case, since that would base the
                 // sale rate on itself.
@@ -304,8 +309,8 @@ namespace Fenlevio.Entry
                         mrp = numMrp.Value;
                     }
 
-                    // Only the index-1 sale rate is rewritten here. Other rates that took the sale
-                    // rate as their base above are not worked out again from this value.
+                    // Only the index-1 sale rate is rewritten here. It was also set before the
+                    // sale-rate block above, so rates based on the sale rate use this value.
                     if (cmbSRt.SelectedIndex == 1 && txtSlrt.Value != 0.0)
                     {
                         numSaleRate.Value = Convert.ToDouble(mrp - mrp * (txtSlrt.Value / 100.0));
