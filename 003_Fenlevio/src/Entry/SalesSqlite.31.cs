@@ -26,7 +26,7 @@ namespace Fenlevio.Entry
                 string str = "";
                 string strLocSer = "";
                 int intChk = 0;
-                int ind = 0;
+                int ind = -1;
                 string strChkName = "";
                 int intSelItem = 0;
                 // This walks every checklist item and keeps a separate pointer, intChk, into
@@ -417,8 +417,9 @@ namespace Fenlevio.Entry
         /// </summary>
         private void DGVSaleInv_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // These actions run only when the grid has at least one row.
-            if (DGVSaleInv.Rows.Count > 0)
+            // These actions run only when the grid has at least one row and a cell, not a header,
+            // was clicked.
+            if (DGVSaleInv.Rows.Count > 0 && rowindx >= 0 && colindx >= 0)
             {
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColTax"])
                 {
@@ -460,7 +461,7 @@ namespace Fenlevio.Entry
                     }
                 }
                 // The row's tax and formula values are recalculated after every double-click on a
-                // non-empty grid, whichever panel was opened.
+                // cell of a non-empty grid, whichever panel was opened.
                 RowTaxAndFormula();
             }
         }
@@ -518,14 +519,14 @@ namespace Fenlevio.Entry
                     colindx = DGVSaleInv.Columns["ColRate"].Index;
                 }
             }
-            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
+            else if (DGVSaleInv.CurrentRow.Cells["ColRate"].Value != null && Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColRate"].Value.ToString()) == 0 && DGVSaleInv.CurrentRow.Cells["ColType"].Value.ToString() != "")
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
                 colindx = DGVSaleInv.Columns["ColRate"].Index;
             }
             else
             {
-                // With a non-zero rate, the line is ready for a quantity.
+                // With a non-zero or empty rate, the line is ready for a quantity.
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColQnty"];
                 colindx = DGVSaleInv.Columns["ColQnty"].Index;
             }
