@@ -35,7 +35,7 @@ namespace Fenlevio.Entry
             {
                 try
                 {
-                    if (DgvSalesMan.CurrentRow.Selected == true)
+                    if (DgvSalesMan.CurrentRow != null && DgvSalesMan.CurrentRow.Selected == true)
                     {
 
                         int index = DgvSalesMan.CurrentRow.Index;
@@ -46,8 +46,8 @@ namespace Fenlevio.Entry
                         {
                             DataRow[] dr = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal.ToString() + "'");
                             // This assumes the id exists in SalesMenDt. If it does not, dr is
-                            // empty, the index throws, and the empty catch below quietly ends the
-                            // whole step.
+                            // empty, the index throws, and the catch below reports the error and
+                            // ends the whole step.
                             slmidGlobal = Convert.ToInt32(dr[0]["slmid"].ToString());
                             txtSalesMan.Text = dr[0]["salesman"].ToString();
                         }
@@ -75,8 +75,9 @@ namespace Fenlevio.Entry
                         SelRowIndex = 0;
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }
@@ -110,7 +111,7 @@ namespace Fenlevio.Entry
                 btnNewSM.Enabled = false;
                 txtSaleMName.Focus();
             }
-            else
+            else if (btnEditSM.Text != "&Edit")
             {
                 // Saving only goes ahead when IsConnected reports the remote page reachable.
                 // Otherwise the editor stays open with focus on the name, ready for a retry.
@@ -266,9 +267,9 @@ namespace Fenlevio.Entry
         {
             DataView dv = new DataView(GlobalDataTable.Manufacture);
             dv.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-            // Setting RowFilter replaces the previous filter; filters are not combined. Only the
-            // CmpType condition is in force after this line.
-            dv.RowFilter = "CmpType=2";
+            // Setting RowFilter replaces the previous filter, so the CmpType condition is
+            // appended to the branch condition.
+            dv.RowFilter = dv.RowFilter + " and CmpType=2";
             dv.Sort = "MfgName";
             cmbCatagory.DataSource = dv;
             cmbCatagory.ValueMember = "Mfgid";
@@ -424,6 +425,7 @@ namespace Fenlevio.Entry
                             {
                                 DGVSaleInv.CurrentRow.Cells["ColQnty"].Value = Convert.ToDouble(_ColQnty) -
                                                     (_ColLoose / Convert.ToDouble(GlobalClass.DecDvdr));
+                                _ColLoose = 0;
                             }
                         }
                         // Case and Loose are written after the clamp, so they always agree with
@@ -539,7 +541,7 @@ namespace Fenlevio.Entry
                     gbstr = this.txtDrNote.Text.Trim();
                     // The typed text becomes a prefix filter. Accounts of actype 7 and accounts
                     // from other branches are left out.
-                    dv.RowFilter = "fname LIKE '" + gbstr + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                    dv.RowFilter = "fname LIKE '" + gbstr.Replace("'", "''") + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                     this.DgvDrNote.DataSource = dv;
                 }
                 else
