@@ -79,8 +79,11 @@ namespace Fenlevio.Entry
                         if (this.txtDrNote.Text != "")
                         {
                             DataRow[] dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + this.GDrNoteId.ToString() + "'");
-                            this.GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            this.txtDrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                this.GDrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                this.txtDrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
                         this.txtDrNote.SelectionStart = 0;
                         this.txtDrNote.SelectionLength = this.GlobStr.Length;
@@ -91,8 +94,11 @@ namespace Fenlevio.Entry
                         if (this.txtCrNote.Text != "")
                         {
                             DataRow[] dr = GlobalDataTable.FnameAll.Select("fn_sysid = '" + this.GCrNoteId.ToString() + "'");
-                            this.GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
-                            this.txtCrNote.Text = dr[0]["fname"].ToString();
+                            if (dr.Length > 0)
+                            {
+                                this.GCrNoteId = Convert.ToInt32(dr[0]["fn_sysid"].ToString());
+                                this.txtCrNote.Text = dr[0]["fname"].ToString();
+                            }
                         }
                         this.txtCrNote.SelectionStart = 0;
                         this.txtCrNote.SelectionLength = this.GlobStr.Length;
@@ -311,8 +317,7 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// A double-click commits like Enter. The name and id come from the keyboard cursor row
-        /// SelRowIndex, and the clicked row is used only when that leaves the box empty. Any
+        /// A double-click commits like Enter. The name and id come from the clicked row. Any
         /// failure is ignored and leaves the grid open.
         /// </summary>
         private void DgvDrNote_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -324,10 +329,10 @@ namespace Fenlevio.Entry
                     int rowindex = e.RowIndex;
                     if (this.FlgNote == 1)
                     {
-                        this.txtDrNote.Text = this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"].Value.ToString();
-                        if (this.DgvDrNote.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        this.txtDrNote.Text = this.DgvDrNote.Rows[rowindex].Cells["fname"].Value.ToString();
+                        if (this.DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            this.GDrNoteId = Convert.ToInt32(this.DgvDrNote.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            this.GDrNoteId = Convert.ToInt32(this.DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (this.txtDrNote.Text != "")
                         {
@@ -346,10 +351,10 @@ namespace Fenlevio.Entry
                     }
                     else if (this.FlgNote == 2)
                     {
-                        this.txtCrNote.Text = this.DgvDrNote.Rows[this.SelRowIndex].Cells["fname"].Value.ToString();
-                        if (this.DgvDrNote.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        this.txtCrNote.Text = this.DgvDrNote.Rows[rowindex].Cells["fname"].Value.ToString();
+                        if (this.DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            this.GCrNoteId = Convert.ToInt32(this.DgvDrNote.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            this.GCrNoteId = Convert.ToInt32(this.DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (this.txtCrNote.Text != "")
                         {
