@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
 
                         // A nonzero sysnoGlobal is appended after the bill number, e.g. bill "25"
                         // with sysno "7" gives "25/7". Otherwise only the bill number is used.
-                        if (sysnoGlobal != "0")
+                        if (sysnoGlobal != "0" && sysnoGlobal != "")
                         {
                             ldr["SysNo"] = txtbill.Text.Trim() + "/" + sysnoGlobal;
                         }
@@ -284,13 +284,12 @@ namespace Fenlevio.Entry
                     if (txtpan.Text != "")
                     {
                         String[] PanCard = null;
-                        // Split needs at least three parts here and two for txtadd. Text with
-                        // fewer slashes throws IndexOutOfRangeException.
+                        // Parts missing from the split text of txtpan or txtadd are left empty.
                         PanCard = this.txtpan.Text.Split('/');
                         PTIN = PanCard[0];
-                        PLIC = PanCard[2];
+                        PLIC = PanCard.Length > 2 ? PanCard[2] : "";
                         // Padd1 is filled here but is not written to any column.
-                        Padd1 = PanCard[1];
+                        Padd1 = PanCard.Length > 1 ? PanCard[1] : "";
                     }
 
                     if (txtadd.Text != "")
@@ -298,7 +297,7 @@ namespace Fenlevio.Entry
                         string[] add1 = null;
                         add1 = this.txtadd.Text.Split('/');
                         Padd2 = add1[0];
-                        Padd1cer = add1[1];
+                        Padd1cer = add1.Length > 1 ? add1[1] : "";
                     }
                 }
                 // At index 1 (code 2, Cash), TIN, licence and address come directly from their own
