@@ -92,6 +92,7 @@ namespace Fenlevio.Entry
                         if (drPL[abc]["Usrid"].ToString() == dr["Usrid"].ToString())
                         {
                             drLog[0]["LogRmk"] = drLog[0]["LogRmk"] + "Batch changed.  ^ ";
+                            xyz = 1;
                         }
                         else
                         {
