@@ -86,6 +86,7 @@ namespace Fenlevio.Entry
                     Tin = txt_TIN1.Text.Trim();
                     Lic = txt_Lic1.Text.Trim();
                     add1 = txtadd.Text.Trim();
+                    add2 = "";
                     Fn_sysid = 0;
                 }
             }
@@ -322,6 +323,7 @@ namespace Fenlevio.Entry
                     else
                     {
                         query1 = "update invmaster set invno='" + ("" + InvNo1).Replace("'", "''") + "' where sysno='" + sysno + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+                        new SqlCommand(query1, GlobalClassSqlSev.Sqlcon).ExecuteNonQuery();
                         str[rc] = "MSYS~" + query1 + "~a~b~c~1~1";
                         rc++;
                     }
