@@ -28,6 +28,8 @@ namespace Fenlevio.Entry
             string macData1, fileName, appendData;
             FileStream file = new FileStream(LocalFile, FileMode.Create, FileAccess.Write);
             StreamWriter sw = new StreamWriter(file);
+            try
+            {
             macData1 = GlobalClass.GlobalBrID + GlobalClass.GlobalMacAbr + GlobalClass.CurrentDateTime() + mActual.ToString();
             fileName = macData1 + ".txt.zip";
             appendData = "MU~fields~" + data + "~" + sysno + "~" + GlobalClass.GlobalMacAbr + "~1~1~" + GlobalClass.GlobalBrID.ToString() + "~" + mac + "~" + macData1 + "~" + VcType + "~" + RcvDt + "~" + InvDt + "~" + CurDt;
@@ -53,7 +55,11 @@ namespace Fenlevio.Entry
                       mac + "~" + macData1 + "~" + VcType + "~" + RcvDt + "~" + InvDt + "~" + CurDt;
                 sw.WriteLine(app2);
             }
-            sw.Close();
+            }
+            finally
+            {
+                sw.Close();
+            }
             FileInfo FI = new FileInfo(LocalFile);
             GlobalClass.Compress(FI);
             WebClient client = new WebClient();
