@@ -16,12 +16,12 @@ namespace Fenlevio.Entry
             decimal totQnty = 0;
             decimal unite = 1;
 
-            totQnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), unite);
-
             if (DGVSaleInv.CurrentRow.Cells["ColUnit"].Value != null)
             {
                 unite = Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
             }
+
+            totQnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(totQntyG), unite);
             if (DGVSaleInv.CurrentRow.Cells["ColQnty"].Value != null)
             {
                 qnty = GlobalClass.Qnty2Lose(Convert.ToDecimal(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value), unite);
@@ -634,10 +634,10 @@ namespace Fenlevio.Entry
             {
                 box = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
-            if (loose > unit)
+            if (loose >= unit)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(loose % unit);
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = cases + Convert.ToInt32(loose / unit);
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = cases + Math.Floor(loose / unit);
                 qty = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
                 DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(qty);
 
