@@ -58,7 +58,7 @@ namespace Fenlevio.Entry
                     {
                         // If the salesman id cannot be parsed or is not found in SalesMenDt, the
                         // catch clears the salesman instead of stopping the load.
-                        slmidGlobal = Convert.ToInt32(dtSales.Rows[0].ItemArray[dtSales.Columns.IndexOf("slmid")].ToString());
+                        slmidGlobal = Convert.ToInt32(dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("slmid")].ToString());
                         DataRow[] drSm = GlobalDataTable.SalesMenDt.Select("slmid = '" + slmidGlobal + "'");
                         slmidGlobal = Convert.ToInt32(drSm[0]["slmid"].ToString());
                         txtSalesMan.Text = drSm[0]["salesman"].ToString();
@@ -69,7 +69,7 @@ namespace Fenlevio.Entry
                         txtSalesMan.Text = "";
                     }
 
-                    mfridGlobal = dtSales.Rows[0].ItemArray[dtSales.Columns.IndexOf("mfrid")].ToString();
+                    mfridGlobal = dtSales.Rows[r].ItemArray[dtSales.Columns.IndexOf("mfrid")].ToString();
                     // A category is selected only when the stored mfrid is set, so a blank or "0"
                     // value keeps the current selection.
                     if (mfridGlobal != "" && mfridGlobal != "0")
