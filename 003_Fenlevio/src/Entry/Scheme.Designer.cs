@@ -1689,7 +1689,7 @@ namespace Fenlevio.Entry
         {
             if (e.KeyChar == 13 && DgvDisP.Rows.Count > 0)
             {
-                Decimal DV = Convert.ToDecimal(dbl_DiscP.Value / DgvDisP.Rows.Count);
+                Decimal DV = Convert.ToDecimal(dbl_DiscP.Value);
                 for (int i = 0; i < DgvDisP.Rows.Count; i++)
                 {
                     DgvDisP.Rows[i].Cells["ColumnDiscP"].Value = Convert.ToDouble(DV);
@@ -1800,7 +1800,7 @@ namespace Fenlevio.Entry
                     decimal disc = 0;
                     if (tabControl1.SelectedTabIndex == 0)
                     {
-                        if (DgvDisP.Rows[i].Cells["ColumnDiscP"].Value != null)
+                        if (i < DgvDisP.Rows.Count && DgvDisP.Rows[i].Cells["ColumnDiscP"].Value != null)
                         {
                             disc = Convert.ToDecimal(DgvDisP.Rows[i].Cells["ColumnDiscP"].Value);
                         }
@@ -1809,7 +1809,7 @@ namespace Fenlevio.Entry
                     decimal discAmt = 0;
                     if (tabControl1.SelectedTabIndex == 1)
                     {
-                        if (DgvDisAmt.Rows[i].Cells["ColumnDisc1"].Value != null)
+                        if (i < DgvDisAmt.Rows.Count && DgvDisAmt.Rows[i].Cells["ColumnDisc1"].Value != null)
                         {
                             discAmt = Convert.ToDecimal(DgvDisAmt.Rows[i].Cells["ColumnDisc1"].Value);
                         }
@@ -1848,7 +1848,7 @@ namespace Fenlevio.Entry
             System.IO.StreamWriter MasWriter = new System.IO.StreamWriter(MasFile);
             MasWriter.WriteLine(MstStr);
 
-            for (int i = 0; i < DGV2.Rows.Count; i++)
+            for (int i = 0; i < DGV2.Rows.Count && str[i] != null; i++)
             {
                 string dataStr = "MBI~" + str[i] + "~" + "a" + "~" + GlobalClass.GlobalBrID + "~" + macadd + "~" + key + "~" + FDate + "~" + FDate;
                 MasWriter.WriteLine(dataStr);
