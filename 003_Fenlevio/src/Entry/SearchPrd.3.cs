@@ -401,7 +401,7 @@ namespace Fenlevio.Entry
                 }
                 if (GalnovoPath != "")
                 {
-                    dgvPda.DataSource = null;
+                    dgvSmsHist.DataSource = null;
                     DispSmsHist();
                 }
             }
@@ -471,22 +471,24 @@ namespace Fenlevio.Entry
             {
                 if (dtInv.Rows.Count == 0 && GlobalClass.GlobalDrgbzrid.Length == 12)
                 {
-                    if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Open")
+                    SqlConnection conInv = (SqlConnection)((ICloneable)GlobalClassSqlSev.SqlconTalsano).Clone();
+                    if (conInv.State.ToString() == "Open")
                     {
-                        GlobalClassSqlSev.SqlconTalsano.Close();
-                        GlobalClassSqlSev.SqlconTalsano.Open();
+                        conInv.Close();
+                        conInv.Open();
                     }
                     else
                     {
-                        GlobalClassSqlSev.SqlconTalsano.Open();
+                        conInv.Open();
                     }
                     String Selectqry = "select invno,invdt,invamt,company.compname as compname ,company.comptown as comptown,invid,minvmst.compid as compid ,toid,prtyid,dwnld from minvmst,company " +
                          "  where  company.compid = minvmst.compid and  toid  like '%' + @drgbzrid + '%' order by invno desc";
-                    SqlDataAdapter sqlDA = new SqlDataAdapter(Selectqry, GlobalClassSqlSev.SqlconTalsano);
+                    SqlDataAdapter sqlDA = new SqlDataAdapter(Selectqry, conInv);
                     sqlDA.SelectCommand.Parameters.AddWithValue("@drgbzrid", GlobalClass.GlobalDrgbzrid);
                     // The timeout is in seconds, 6000 being 100 minutes.
                     sqlDA.SelectCommand.CommandTimeout = 6000;
                     sqlDA.Fill(dtInv);
+                    conInv.Close();
 
                     if (dtInv.Rows.Count > 0)
                     {
@@ -561,6 +563,10 @@ namespace Fenlevio.Entry
             if (GlobalClassSqlSev.SqlconTalsano.State.ToString() == "Open")
             {
                 GlobalClassSqlSev.SqlconTalsano.Close();
+                GlobalClassSqlSev.SqlconTalsano.Open();
+            }
+            else
+            {
                 GlobalClassSqlSev.SqlconTalsano.Open();
             }
             // The company id is the last six characters of the 12-character id, parsed as a
