@@ -133,27 +133,37 @@ namespace Fenlevio.Entry
             string StrTomail = "helpdesk@mail.example";
             string StrSubject = "Galnovo Support Message";
 
-            string myStringVariable = txtSuptMsg.Text.Trim();
-            string AttchFileName = GlobalClass.GlobalCompid.ToString() + "SuptFile.pdf";
+            string myStringVariable = Uri.EscapeDataString(txtSuptMsg.Text.Trim());
+            string AttchFileName = GlobalClass.GlobalCompid.ToString() + "SuptFile" + (txtZipFilePath.Text.Trim() != "" ? Path.GetExtension(txtZipFilePath.Text.Trim()) : ".csv");
 
-            WebClient objWC = new WebClient();
+            using (WebClient objWC = new WebClient())
+            {
             if (txtZipFilePath.Text.Trim() != "")
             {
                 objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + strEmail + "&FrmPwd=" + strPassword + "&ToEmail=" + StrTomail + "&Sub=" + StrSubject + "&Msg=" + myStringVariable + "&AtchFileName=" + AttchFileName, txtZipFilePath.Text);
             }
             else
             {
-                FileStream fs = new FileStream(GlobalClass.ActualPathForCsvFile("uf.csv"), FileMode.CreateNew, FileAccess.Write);
-                StreamWriter writer = new StreamWriter(fs);
+                try
+                {
+                using (FileStream fs = new FileStream(GlobalClass.ActualPathForCsvFile("uf.csv"), FileMode.Create, FileAccess.Write))
+                using (StreamWriter writer = new StreamWriter(fs))
+                {
                 writer.WriteLine("Company name : " + GlobalClass.GlobalCompname + "\n");
                 writer.WriteLine("Company Town : " + GlobalClass.GlobalComptown + "\n");
                 writer.WriteLine("Galnovo Id : " + GlobalClass.GlobalDrgbzrid + "\n");
 
                 writer.Close();
                 fs.Close();
+                }
 
                 objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + strEmail + "&FrmPwd=" + strPassword + "&ToEmail=" + StrTomail + "&Sub=" + StrSubject + "&Msg=" + myStringVariable + "&AtchFileName=" + AttchFileName, GlobalClass.ActualPathForCsvFile("uf.csv"));
+                }
+                finally
+                {
                 File.Delete(GlobalClass.ActualPathForCsvFile("uf.csv"));
+                }
+            }
             }
         }
 
@@ -589,7 +599,8 @@ namespace Fenlevio.Entry
 
         private void txtSentInvSrch_TextChanged(object sender, EventArgs e)
         {
-            dvSentInv.RowFilter = "invno like '%" + txtSentInvSrch.Text.Trim() + "%' or invdt like '" + txtSentInvSrch.Text.Trim() + "%' or toid like '%" + txtSentInvSrch.Text.Trim() + "%' or compname like '%" + txtSentInvSrch.Text.Trim() + "%' or comptown like '%" + txtSentInvSrch.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtSentInvSrch.Text.Trim() + "%'";
+            string srch = txtSentInvSrch.Text.Trim().Replace("'", "''");
+            dvSentInv.RowFilter = "invno like '%" + srch + "%' or invdt like '" + srch + "%' or toid like '%" + srch + "%' or compname like '%" + srch + "%' or comptown like '%" + srch + "%' or Convert([invamt],System.String) like '%" + srch + "%'";
             dgvSentInv.DataSource = dvSentInv;
             SentInvoiceColor();
         }
@@ -612,7 +623,8 @@ namespace Fenlevio.Entry
 
         private void txtInvDwn_TextChanged(object sender, EventArgs e)
         {
-            dvDwnInv.RowFilter = "invno like '%" + txtInvDwn.Text.Trim() + "%' or invdt like '%" + txtInvDwn.Text.Trim() + "%' or toid like '%" + txtInvDwn.Text.Trim() + "%' or compname like '%" + txtInvDwn.Text.Trim() + "%' or comptown like '%" + txtInvDwn.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtInvDwn.Text.Trim() + "%'";
+            string srch = txtInvDwn.Text.Trim().Replace("'", "''");
+            dvDwnInv.RowFilter = "invno like '%" + srch + "%' or invdt like '%" + srch + "%' or toid like '%" + srch + "%' or compname like '%" + srch + "%' or comptown like '%" + srch + "%' or Convert([invamt],System.String) like '%" + srch + "%'";
             dgvInv.DataSource = dvDwnInv;
             InvoiceColor();
         }
@@ -641,7 +653,7 @@ namespace Fenlevio.Entry
 
         private void tvOnline_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            dvDbzIds.RowFilter = "Comptown like '" + e.Node.Text+"'" ;
+            dvDbzIds.RowFilter = "Comptown like '" + e.Node.Text.Replace("'", "''")+"'" ;
             dgvIds.DataSource = dvDbzIds;
             SetPartyColumn();
         }
