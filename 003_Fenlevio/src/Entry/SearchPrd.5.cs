@@ -65,13 +65,15 @@ namespace Fenlevio.Entry
         {
             System.Net.HttpWebRequest request =
             (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://smsapi.cikly.in/index.php?uid=" + Uri.EscapeDataString(uid ?? "") + "&pwd=" + Uri.EscapeDataString(password ?? "") + "&msg=" + Uri.EscapeDataString(message ?? "") + "&phone=" + Uri.EscapeDataString(no ?? "") + "&provider=way2sms");
-            System.Net.HttpWebResponse response =
-            (System.Net.HttpWebResponse)request.GetResponse();
+            using (System.Net.HttpWebResponse response =
+            (System.Net.HttpWebResponse)request.GetResponse())
             // Reads the whole response body before closing the reader and then the response.
-            System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream());
-            string result = reader.ReadToEnd();
-            reader.Close();
-            response.Close();
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream()))
+            {
+                string result = reader.ReadToEnd();
+                reader.Close();
+                response.Close();
+            }
         }
         #endregion
 
@@ -264,7 +266,6 @@ namespace Fenlevio.Entry
                     }
                     SqlCommand cmdprd = new SqlCommand(DelStr, GlobalClassSqlSev.SqlconTalsano);
                     cmdprd.ExecuteNonQuery();
-                    dtInv.Rows.Clear();
                     dgvPda.DataSource = null;
                     // The deleted ids are first filtered out of the view.
                     dvDwnPdaInv.RowFilter = "ordid not in (" + AllInvId + ")";
@@ -529,21 +530,21 @@ namespace Fenlevio.Entry
             if (lcWord1.Length > 1)
             {
                 lcChar = lcWord1.Substring(1, 1);
-                lcNextchr = lcWord1.Substring(2, 1);
+                lcNextchr = lcWord1.Length > 2 ? lcWord1.Substring(2, 1) : " ";
                 int lsIntvalc = SILENT.IndexOf(lcChar);
                 lcPresilent = lsIntvalc.ToString();
                 int lsIntnextvalc = HARD.IndexOf(lcNextchr);
                 lcNextsilent = lsIntnextvalc.ToString();
                 if (lcPresilent == lcNextsilent && Convert.ToInt32(lcPresilent) > 0)
                 {
-                    lcWord1 = lcWord1.Substring(2, (lcWord1.Length - 1));
+                    lcWord1 = lcWord1.Substring(0, 1) + lcWord1.Substring(2);
                 }
                 if (lcWord1.Substring(1, 1) == "X")
                 {
                     lcWord1 = STUFF(lcWord1, 1, 1, "S");
                 }
 
-                if (lcWord1.Substring(1, 2) == "WH")
+                if (lcWord1.Length > 2 && lcWord1.Substring(1, 2) == "WH")
                 {
                     // A "WH" pair is shortened to a single W here.
                     lcWord1 = "W" + lcWord1.Substring(3);
@@ -562,19 +563,19 @@ namespace Fenlevio.Entry
                 lcLetter = inPos.ToString();
                 lbopposeSilent = false;
                 lbPresilent = false;
-                lcCurltr = lcWord1.Substring(Convert.ToInt32(lcLetter), 1);
+                lcCurltr = lcWord1.Substring(Convert.ToInt32(lcLetter) - 1, 1);
                 lbXsilent = false;
                 lcPrevchr = " ";
-                System.Windows.Forms.MessageBox.Show("lcCurltr : " + lcCurltr);
+                System.Diagnostics.Debug.WriteLine("lcCurltr : " + lcCurltr);
                 if (Convert.ToInt32(lcLetter) > 1)
                 {
-                    lcPrevchr = lcWord1.Substring(Convert.ToInt32(lcLetter) - 1, 1);
-                    if (VOWELS.IndexOf(lcPrevchr) > 0) lbXsilent = true;
+                    lcPrevchr = lcWord1.Substring(Convert.ToInt32(lcLetter) - 2, 1);
+                    if (VOWELS.IndexOf(lcPrevchr) >= 0) lbXsilent = true;
                 }
 
                 if (Convert.ToInt32(lcLetter) == 1)
                 {
-                    if (VOWELS.IndexOf(lcCurltr) > 0) lcRefId = lcRefId + lcCurltr;
+                    if (VOWELS.IndexOf(lcCurltr) >= 0) lcRefId = lcRefId + lcCurltr;
                 }
 
                 lbGsilent = false;
@@ -582,11 +583,11 @@ namespace Fenlevio.Entry
                 lcNextchr = " ";
                 if (Convert.ToInt32(lcLetter) < lcWord1.Length)
                 {
-                    lcNextchr = lcWord1.Substring(Convert.ToInt32(lcLetter) + 1, 1);
-                    if (VOWELS.IndexOf(lcNextchr) > 0) lbGsilent = true;
-                    if (FRONTV.IndexOf(lcNextchr) > 0) lbAllvarson = true;
+                    lcNextchr = lcWord1.Substring(Convert.ToInt32(lcLetter), 1);
+                    if (VOWELS.IndexOf(lcNextchr) >= 0) lbGsilent = true;
+                    if (FRONTV.IndexOf(lcNextchr) >= 0) lbAllvarson = true;
                 }
-                lcNxtnxtchr = "";
+                lcNxtnxtchr = (Convert.ToInt32(lcLetter) + 1 < lcWord1.Length) ? lcWord1.Substring(Convert.ToInt32(lcLetter) + 1, 1) : "";
                 lcNxtnxtchr1 = "";
 
                 // Each letter adds a code to the key. Letters with no case, such as the vowels
@@ -606,12 +607,13 @@ namespace Fenlevio.Entry
                         }
                         break;
                     case "C":
-                        if ((Convert.ToInt32(lcLetter) < 2) && (lcPrevchr != "S") && !lbAllvarson)
+                        if ((Convert.ToInt32(lcLetter) < 2) || (lcPrevchr != "S") || !lbAllvarson)
                         {
                             if (Convert.ToInt32(lcLetter) > 1 && lcNextchr == "I" && lcNxtnxtchr == "A")
                             {
                                 lcRefId = lcRefId + "X";
-                                if (lbAllvarson)
+                            }
+                            else if (lbAllvarson)
                                 {
                                     lcRefId = lcRefId + "S";
                                 }
@@ -639,7 +641,6 @@ namespace Fenlevio.Entry
                                 {
                                     lcRefId = lcRefId + "K";
                                 }
-                            }
                         }
 
                         break;
@@ -765,6 +766,10 @@ namespace Fenlevio.Entry
                         {
                             lcRefId = lcRefId + "X";
                         }
+                        else
+                        {
+                            lcRefId = lcRefId + "T";
+                        }
                         break;
                     // V is coded as F.
                     case "V":
@@ -793,7 +798,7 @@ namespace Fenlevio.Entry
                 } //End of select case
 
             }
-            while (Convert.ToInt32(lcLetter) <= lcWord1.Length);
+            while (Convert.ToInt32(lcLetter) < lcWord1.Length);
 
             return (lcRefId);
 
