@@ -449,10 +449,10 @@ namespace Fenlevio.Entry
         if ((dgvCheckCust.Rows.Count > 0) && dgvCheckCust.Rows[i].Cells["outtime"].Value != null && dgvCheckCust.Rows[i].Cells["outtime"].Value != DBNull.Value)
         {
           DateTime enddate = Convert.ToDateTime(dgvCheckCust.Rows[i].Cells["outtime"].Value.ToString());
-          min2 = (enddate - satrtdate).Hours;
+          min2 = (int)(enddate - satrtdate).TotalHours;
         }
         var time = DateTime.Now - satrtdate;
-        int min1 = time.Hours;
+        int min1 = (int)time.TotalHours;
         if ((min1 > 2) & dgvCheckCust.Rows[i].Cells["custstus"].Value.ToString() == "1")
         {
           dgvCheckCust.Rows[i].DefaultCellStyle.BackColor = Color.DeepPink;
