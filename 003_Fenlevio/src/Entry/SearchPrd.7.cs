@@ -134,10 +134,11 @@ namespace Fenlevio.Entry
         }
         private void txtSrchCustMsg_TextChanged(object sender, EventArgs e)
         {
-            // Text is placed straight into the DataView filter expression, so a quote or a filter
-            // wildcard in the search box changes or breaks the filter. The company name is matched
+            // Quotes in the search text are doubled before it goes into the DataView filter
+            // expression; a filter wildcard still acts as one. The company name is matched
             // as a prefix, while the ID, town and message are matched anywhere in the text.
-            DvCustSupp.RowFilter = "dbzid like '%" + txtSrchCustMsg.Text.Trim() + "%' or compname like '" + txtSrchCustMsg.Text.Trim() + "%' or comptown like '%" + txtSrchCustMsg.Text.Trim() + "%' or suppmsg like '%" + txtSrchCustMsg.Text.Trim() + "%'";
+            string srch = txtSrchCustMsg.Text.Trim().Replace("'", "''");
+            DvCustSupp.RowFilter = "dbzid like '%" + srch + "%' or compname like '" + srch + "%' or comptown like '%" + srch + "%' or suppmsg like '%" + srch + "%'";
             dgvCheckCust.DataSource = DvCustSupp;
         }
 
@@ -443,17 +444,17 @@ namespace Fenlevio.Entry
         {
             int i = 0;
 
-            if (e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Down && dgvOrdSuplSelect.CurrentRow != null)
             {
-                // CurrentRow is null when the list has never been filled, so the arrow keys throw
-                // until a search has returned rows.
+                // CurrentRow is null when the list has never been filled, so the arrow keys do
+                // nothing until a search has returned rows.
                 i = dgvOrdSuplSelect.CurrentRow.Index;
                 if (i < dgvOrdSuplSelect.Rows.Count - 1)
                 {
                     dgvOrdSuplSelect.CurrentCell = dgvOrdSuplSelect.Rows[i + 1].Cells["compname"]; ;
                 }
             }
-            else if (e.KeyCode == Keys.Up)
+            else if (e.KeyCode == Keys.Up && dgvOrdSuplSelect.CurrentRow != null)
             {
                 i = dgvOrdSuplSelect.CurrentRow.Index;
                 if (i > 0)
@@ -517,7 +518,7 @@ namespace Fenlevio.Entry
                 // typing only narrows this DataView and never queries the server again.
                 SqlDataAdapter dasuplprd = new SqlDataAdapter("select compid,pname,ppack,sysprd,stkpos,convert(nvarchar(10),updt,103) Date from mprodinf where compid=@compid and pname like @pname + '%'", GlobalClassSqlSev.SqlconTalsano); dtCompPrd = new DataTable();
                 dasuplprd.SelectCommand.Parameters.AddWithValue("@compid", OrdCompId.ToString());
-                dasuplprd.SelectCommand.Parameters.AddWithValue("@pname", txt_prdName.Text);
+                dasuplprd.SelectCommand.Parameters.AddWithValue("@pname", (string)this.Invoke(new Func<string>(() => txt_prdName.Text)));
                 // CommandTimeout is in seconds, so 6000 allows up to 100 minutes.
                 dasuplprd.SelectCommand.CommandTimeout = 6000;
                 dasuplprd.Fill(dtCompPrd);
@@ -536,9 +537,9 @@ namespace Fenlevio.Entry
         }
         private void DGV_PrdStyle()
         {
-            // The typed text goes straight into the filter, so a quote in a product name breaks
-            // it. dvCompprdOrd is null until a supplier has been chosen.
-            dvCompprdOrd.RowFilter = "pname like '" + txt_prdName.Text + "%'";
+            // Quotes in the typed text are doubled before filtering.
+            // dvCompprdOrd is null until a supplier has been chosen.
+            dvCompprdOrd.RowFilter = "pname like '" + txt_prdName.Text.Replace("'", "''") + "%'";
             DGV_Prd.DataSource = dvCompprdOrd;
             if (DGV_Prd.Rows.Count > 0)
             {
@@ -580,7 +581,7 @@ namespace Fenlevio.Entry
             // text box so typing continues.
             DGV_Prd.Select();
             int i = 0;
-            if (e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Down && DGV_Prd.CurrentRow != null)
             {
                 i = DGV_Prd.CurrentRow.Index;
                 if (i < DGV_Prd.Rows.Count - 1)
@@ -588,7 +589,7 @@ namespace Fenlevio.Entry
                     DGV_Prd.CurrentCell = DGV_Prd.Rows[i + 1].Cells["pname"];
                 }
             }
-            else if (e.KeyCode == Keys.Up)
+            else if (e.KeyCode == Keys.Up && DGV_Prd.CurrentRow != null)
             {
                 i = DGV_Prd.CurrentRow.Index;
                 if (i > 0)
