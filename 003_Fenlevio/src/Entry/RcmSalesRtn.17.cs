@@ -520,10 +520,7 @@ namespace Fenlevio.Entry
                     // removed: the backspace and the last typed character.
                     if (e.KeyChar == (char)8)
                     {
-                        if (gbstr.Length > 1)
-                        {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                        }
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     DataTable dt = new DataTable();
                     SqlDataAdapter ta = new SqlDataAdapter("select distinct fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',rtrim(fmaster.pan) as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid=@brnid and  fname like @fname + '%'  and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14,18) ",GlobalClassSqlSev.Sqlcon);
