@@ -373,8 +373,8 @@ namespace Fenlevio.Entry
                         DGV_Prd.BringToFront();
                         CIndex = DGV_Purchase.Columns["ColumnPrdName"].Index;
 
-                        txt_prdName.Text = prdname;
-                        gbstr = prdname;
+                        txt_prdName.Text = txtPrd.Text.ToString();
+                        gbstr = txt_prdName.Text;
                         txt_prdName.SelectionStart = gbstr.Length;
                         txt_prdName.Focus();
                         PanelPrd.Visible = true;
