@@ -328,6 +328,13 @@ namespace Fenlevio.Tests
         {
             SaleTests.Masters();
             Control rcm = Session.Open("Entry", "RCM Purchase (Sales Returns)");
+            // New Party and Cancel, twice: the party list shows the customer once.
+            for (int i = 0; i < 2; i++)
+            {
+                Session.Call(rcm, "btnNewParty_Click");
+                Session.Call(rcm, "btnPCancel_Click");
+            }
+            Assert.Equal(1, Session.Ui(() => ((DataGridView)Session.Field(rcm, "DgvParty")).Rows.Cast<DataGridViewRow>().Count(r => r.Cells["Name"].Value.ToString() == "RAMESH TRADERS")));
             SaleTests.Keys(rcm, "txtPartyName_KeyPress", "txtPartyName", "RAMESH TRADERS\r");
             var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             string lines = null, back = null;
