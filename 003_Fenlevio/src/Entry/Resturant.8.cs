@@ -294,7 +294,7 @@ namespace Fenlevio.Entry
                 }
                 else if (btn.Text == "Û")
                 {
-                    if (txtDiscP.Text == ".00" || txtDiscP.Text == "0" || txtDiscP.Text == ".0" || txtDiscP.Text == "")
+                    if (txtDiscP.Text == ".00" || txtDiscP.Text == "0" || txtDiscP.Text == ".0" || txtDiscP.Text == "" || string.IsNullOrEmpty(GlbDisPerAll))
                     { }
                     else
                     {
@@ -367,7 +367,7 @@ namespace Fenlevio.Entry
                     }
                     else if (btn.Text == "Û")
                     {
-                        if (txtDiscAmt.Text == ".00" || txtDiscAmt.Text == "0" || txtDiscAmt.Text == ".0" || txtDiscAmt.Text == "")
+                        if (txtDiscAmt.Text == ".00" || txtDiscAmt.Text == "0" || txtDiscAmt.Text == ".0" || txtDiscAmt.Text == "" || string.IsNullOrEmpty(GlbDisAmt))
                         { }
                         else
                         {
