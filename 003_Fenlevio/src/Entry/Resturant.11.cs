@@ -46,8 +46,8 @@ namespace Fenlevio.Entry
             }
             if (focpos == 4)
             {
-                // Only focpos 4 adds as decimal here; the minus key's branch for 4 converts to
-                // Int32.
+                // Only focpos 4, the rate, adds as decimal here, as the minus key's branch for 4
+                // subtracts.
                 DGV_Sale.CurrentCell.Value = Convert.ToDecimal(DGV_Sale.CurrentCell.Value) + 1;
 
             }
@@ -85,7 +85,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 4)
             {
-                DGV_Sale.CurrentCell.Value = Convert.ToInt32(DGV_Sale.CurrentCell.Value) - 1;
+                DGV_Sale.CurrentCell.Value = Convert.ToDecimal(DGV_Sale.CurrentCell.Value) - 1;
 
             }
             if (focpos == 5)
