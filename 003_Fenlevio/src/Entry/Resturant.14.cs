@@ -17,7 +17,7 @@ namespace Fenlevio.Entry
     {
         /// <summary>
         /// Prints the day's POS bill summary through a Crystal Report, then marks the current bill
-        /// as printed. Any exception ends the method silently, so if loading or printing throws,
+        /// as printed. Any exception ends the method with its message, so if loading or printing throws,
         /// prntype is not updated.
         /// </summary>
         private void DailyPosPrint(string BillPath, bool srv, string date1, string date2, string sdate1, string sdate2)
@@ -98,9 +98,9 @@ namespace Fenlevio.Entry
                 CustRpt.Refresh();
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
             finally
             {
@@ -479,10 +479,13 @@ namespace Fenlevio.Entry
         {
             if (e.KeyCode == Keys.Up)
             {
-
+                if (DGV_Smen.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != 0)
                 {
-                    SelRowIndex = SelRowIndex - 1;
+                    SelRowIndex = Math.Min(SelRowIndex, DGV_Smen.Rows.Count) - 1;
                 }
                 else
                 {
@@ -513,7 +516,7 @@ namespace Fenlevio.Entry
                 {
                     return;
                 }
-                if (SelRowIndex != DGV_Smen.Rows.Count - 1)
+                if (SelRowIndex < DGV_Smen.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
                 }
