@@ -214,8 +214,8 @@ namespace Fenlevio.Entry
         private void txtBatch_TextChanged(object sender, EventArgs e)
         {
             // Barcode and batch number match by prefix, while MRP matches anywhere in its text.
-            // The typed text is not escaped.
-            DvFilterBatchs.RowFilter = " barcode like '" + txtBatch.Text + "%' or  batchno like '" + txtBatch.Text + "%' or Convert([mrp],System.String) like '%" + txtBatch.Text.Trim() + "%'";
+            // Quotes in the typed text are doubled.
+            DvFilterBatchs.RowFilter = " barcode like '" + SqlQuote(txtBatch.Text) + "%' or  batchno like '" + SqlQuote(txtBatch.Text) + "%' or Convert([mrp],System.String) like '%" + SqlQuote(txtBatch.Text.Trim()) + "%'";
             DGV_Batch.DataSource = DvFilterBatchs;
         }
 
@@ -487,7 +487,7 @@ namespace Fenlevio.Entry
             system.SqlDataAdapter MDa = new system.SqlDataAdapter();
             // Picks up the branch's members whose CadId is 0 and turns each one into an insert
             // statement. The statements are joined with ';' into a single batch.
-            MDa = new system.SqlDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,strftime('%m/%d/%Y',CadMrgAnv)  as CadMrgAnv,strftime('%m/%d/%Y',CadIssueDt) as CadIssueDt,CadAmt,CadDisc,CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
+            MDa = new system.SqlDataAdapter("select BrnId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,convert(varchar(10),CadMrgAnv,101)  as CadMrgAnv,convert(varchar(10),CadIssueDt,101) as CadIssueDt,CadAmt,CadDisc,CadDiscAmt from Cardmast where CadId=0 and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
             DataTable MTbl = new DataTable();
             MDa.Fill(MTbl);
 
@@ -503,7 +503,7 @@ namespace Fenlevio.Entry
             DsrQry = Str;
             // Each CardTran row with status 0 adds its CadAmt and CadDiscAmt onto the matching
             // member. For example, a member holding 100 with a pending tran of 25 ends at 125.
-            MDa = new system.SqlDataAdapter("select Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
+            MDa = new system.SqlDataAdapter("select SlId,Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
             DataTable UpdTbl = new DataTable();
             MDa.Fill(UpdTbl);
             for (int i = 0; i < UpdTbl.Rows.Count; i++)
@@ -512,14 +512,16 @@ namespace Fenlevio.Entry
                 DsrQry = DsrQry + DtsrQr + ";";
             }
             // The batch runs only when at least one statement was built. Afterwards every CardTran
-            // row is marked status 1, so the same amounts are not added again on the next run.
+            // row read above is marked status 1, so the same amounts are not added again on the next run.
             if (DsrQry != "")
             {
                 GlobalClass.QueryExec(DsrQry, "CadUpdLoc.txt", "CadUpdSrv.txt");
                 system.SqlCommand Cmdupd= new system.SqlCommand();
-                // This update has no WHERE clause, so it marks every CardTran row, including any
-                // that were not read above.
-                Cmdupd.CommandText = "update CardTran set status = 1"; Cmdupd.Connection = GlobalClassSqlSev.Sqlcon; Cmdupd.ExecuteNonQuery();
+                Cmdupd.CommandText = "update CardTran set status = 1 where SlId = @SlId"; Cmdupd.Connection = GlobalClassSqlSev.Sqlcon;
+                for (int i = 0; i < UpdTbl.Rows.Count; i++)
+                {
+                    Cmdupd.Parameters.Clear(); Cmdupd.Parameters.AddWithValue("@SlId", UpdTbl.Rows[i]["SlId"]); Cmdupd.ExecuteNonQuery();
+                }
             }
         }
 
