@@ -182,6 +182,7 @@ namespace Fenlevio.Entry
                 {
                     foreach (DataGridViewRow row in itemgrd.Rows)
                     {
+                        if (Convert.IsDBNull(row.Cells["clstk"].Value) || Convert.ToString(row.Cells["clstk"].Value).Trim() == "") continue;
                         if (Convert.ToInt32(row.Cells["clstk"].Value) <= 0)
                         {
                             count++;
