@@ -30,8 +30,9 @@ namespace Fenlevio.Entry
                         // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
                         DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
                         // Prefix match against the batches already loaded in DvFilterBatchs, so
-                        // "890" also matches "8901234".
-                        DvFilterBatchs.RowFilter = "barcode like '" + txtBarcdPrd.Text.Trim().Replace("'", "''") + "%' ";
+                        // "890" also matches "8901234". A quote is doubled, and the filter's own
+                        // characters *, %, [ and ] are bracketed so that they match as typed.
+                        DvFilterBatchs.RowFilter = "barcode like '" + System.Text.RegularExpressions.Regex.Replace(txtBarcdPrd.Text.Trim().Replace("'", "''"), @"[\[\]*%]", "[$0]") + "%' ";
 
                         // With several matching batches the user must pick one. Setting focpos to
                         // 1 makes the next Enter take the picker branch instead of searching
