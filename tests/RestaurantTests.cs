@@ -179,6 +179,15 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "3 120", "1 80" }, Session.Query("select qty, amt from invtran where sysno = @p0 order by slno", bills.Rows[0]["sysno"]).Select()
                 .Select(r => Convert.ToDecimal(r["qty"]).ToString("0") + " " + Convert.ToDecimal(r["amt"]).ToString("0")));
             Assert.Equal(para - 4, SaleTests.Stock("PARACIP 500"));
+
+            // Change Rate, a rate of 12.50 typed in the line, then the keypad's minus: 11.50 (it gave 11, or threw on the text).
+            PosLine(rt, "PARACIP 500", "1");
+            Session.Call(rt, "btnChangeRate_Click");
+            int rate = Session.Ui(() => grid.Columns["ColRate"].Index);
+            Session.Ui(() => grid.CurrentRow.Cells[rate].Value = "12.50");
+            Session.Call(rt, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(rate, Session.Ui(() => grid.CurrentRow.Index)));
+            Session.Call(rt, "btnMinus_Click");
+            Assert.Equal(11.5m, Session.Ui(() => Convert.ToDecimal(grid.CurrentRow.Cells[rate].Value)));
         }
 
         private static System.Collections.Generic.List<string> Enter(Form rt)
