@@ -206,7 +206,7 @@ namespace Fenlevio.Entry
             uploadDataToolStripMenuItem.Enabled = false;
             for (int i = 0; i < dgvRecept.Rows.Count; i++)
             {
-                if (dgvRecept.Rows[i].Cells["Amount"].Value != null)
+                if (dgvRecept.Rows[i].Cells["Amount"].Value != null && dgvRecept.Rows[i].Cells["Amount"].Value != DBNull.Value)
                 {
                     TotAmtSum += Convert.ToDecimal(dgvRecept.Rows[i].Cells["Amount"].Value);
                 }
@@ -229,7 +229,7 @@ namespace Fenlevio.Entry
                 // Date, Discount and Amount are matched anywhere in their text; the other columns
                 // match only at the start. Typing "12" finds an amount of 1120.00 but only names
                 // beginning with "12".
-                dvfilter.RowFilter = "CONVERT (date,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%' or Name like '" + txtSrchX.Text.Trim() + "%'  or SystemNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Town like '" + txtSrchX.Text.Trim() + "%'  or SalesMan like '" + txtSrchX.Text.Trim() + "%'  or Remarks like '" + txtSrchX.Text.Trim() + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'";
+                dvfilter.RowFilter = "CONVERT (date,System.String) LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or Name like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or SystemNo like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or VoucherNo like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or Town like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or SalesMan like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or Remarks like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
                 dgvRecept.DataSource = dvfilter;
                 // The count is taken after the filter, but TotAmtSum still holds the total
                 // computed by SetGridColour.
@@ -237,7 +237,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                dvLog.RowFilter = " fname like '" + txtSrchX.Text.Trim() + "%'  ";
+                dvLog.RowFilter = " fname like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  ";
             }
 
         }
@@ -536,6 +536,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtSalesMan_KeyDown(object sender, KeyEventArgs e)
         {
+            if (DgvSalesMan.Rows.Count == 0)
+            {
+                return;
+            }
 
             if (e.KeyCode == Keys.Up)//key up
             {
