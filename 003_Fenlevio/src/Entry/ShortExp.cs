@@ -27,6 +27,7 @@ namespace Fenlevio.Entry
         string GlbAftCellVal = "";
         Boolean expUpd = false;
         Boolean BillDtAsc = false;
+        Font hdrFont = new Font("Arial", 9, FontStyle.Bold);
         public ShortExp()
         {
             InitializeComponent();
@@ -177,8 +178,11 @@ namespace Fenlevio.Entry
                 // This is the value of the closing stock at MRP. The pack MRP is divided by unitid
                 // to get a per-unit price, then multiplied by the quantity Qnty2Lose returns. For
                 // example, MRP 50, unitid 10 and a Qnty2Lose result of 25 gives 50 / 10 * 25 =
-                // 125. A row with unitid 0 throws DivideByZeroException here.
-                Totmrp += Convert.ToDecimal(dr["mrp"]) / Convert.ToInt32(dr["unitid"]) * GlobalClass.Qnty2Lose(Convert.ToDecimal(dr["clstk"]), Convert.ToInt32(dr["unitid"]));
+                // 125. Rows with unitid 0 are left out of the total.
+                if (Convert.ToInt32(dr["unitid"]) != 0)
+                {
+                    Totmrp += Convert.ToDecimal(dr["mrp"]) / Convert.ToInt32(dr["unitid"]) * GlobalClass.Qnty2Lose(Convert.ToDecimal(dr["clstk"]), Convert.ToInt32(dr["unitid"]));
+                }
             }
             DgvExpStyle();
         }
@@ -490,7 +494,7 @@ namespace Fenlevio.Entry
 + "\n				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , "
 + "\n				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  "
 + "\n			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , "
-+ "\n				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), "
++ "\n				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), "
 + "\n				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD "
 + "\n		end  "
 + "\n	 end "
@@ -672,7 +676,7 @@ namespace Fenlevio.Entry
         + "\n				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , "
         + "\n				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  "
         + "\n			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , "
-        + "\n				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), "
+        + "\n				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), "
         + "\n				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD "
         + "\n		end  "
         + "\n	 end "
@@ -1050,6 +1054,10 @@ namespace Fenlevio.Entry
                 if (e.KeyCode == Keys.Return)
                 {
                     gbstr = textSuplName.Text.Trim();
+                    if (dgvSupl.CurrentRow != null)
+                    {
+                        SetRowIndex = dgvSupl.CurrentRow.Index;
+                    }
 
                     if (dgvSupl.Rows.Count > 0)
                     {
@@ -1264,7 +1272,8 @@ namespace Fenlevio.Entry
                         else
                         {
                             // With no match, a new batchinfo row is inserted. Its scope_identity
-                            // is used as the batchid of the stock line.
+                            // is used as the batchid of the stock line; clstk is then set to the
+                            // typed value again, as for a matching batch.
                             string pqry = "insert into batchinfo(sysprd,brnid,acyear,batchno,size,expmnth,clstk,cldfstk,prate,stkrate,transrate,mrp,retrate,usrdt) values(@sysprd,'"
                             + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "',@batchno,@size,@exp,'"
                             + Clstk + "','" + Cldfstk + "','" + PRate + "','" + StkRate + "','" + TransRate + "','" + MRP + "'," + Retrate + ",getdate());select scope_identity()";
@@ -1282,12 +1291,22 @@ namespace Fenlevio.Entry
                             cmd1.Parameters.AddWithValue("@batchno", Batchno);
                             cmd1.Parameters.AddWithValue("@exp", Exp);
                             cmd1.ExecuteNonQuery();
+                            cmd1 = new SqlCommand("update batchinfo set clstk = @clstk where batchid = @batchid", GlobalClassSqlSev.Sqlcon);
+                            cmd1.Parameters.AddWithValue("@clstk", Clstk);
+                            cmd1.Parameters.AddWithValue("@batchid", SysnoGlobal);
+                            cmd1.ExecuteNonQuery();
                         }
+                    }
+                    DgvName.Rows[i].Cells["Clstk1"].Value = DgvName.Rows[i].Cells["Clstk"].Value;
+                    DgvName.Rows[i].Cells["Cldfstk1"].Value = DgvName.Rows[i].Cells["Cldfstk"].Value;
+                    foreach (DataGridViewCell cell in DgvName.Rows[i].Cells)
+                    {
+                        cell.Style.BackColor = Color.Empty;
                     }
                 }
             }
             // LoadExp reloads the expiry list so stock changes show. The batch panel keeps its
-            // current rows and pink cells.
+            // current rows, with saved cells no longer marked.
             LoadExp();
             DgvBatch.AllowUserToAddRows = false;
         }
@@ -1342,7 +1361,7 @@ namespace Fenlevio.Entry
                 DGV_Detail.Columns["Disc%"].DefaultCellStyle.Format = "###########";
                 DGV_Detail.Columns["Free"].DefaultCellStyle.Format = "###########.00";
                 DGV_Detail.Columns["Retrate"].DefaultCellStyle.Format = "###########.00";
-                Font fnt = new Font("Arial", 9, FontStyle.Bold);
+                Font fnt = hdrFont;
                 DGV_Detail.ColumnHeadersDefaultCellStyle.Font = fnt;
                 DGV_Detail.ColumnHeadersVisible = true;
             }
@@ -1398,6 +1417,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter da = new SqlDataAdapter(strgrid, GlobalClassSqlSev.Sqlcon);
             da.Fill(dt);
             DgvBatch.DataSource = dt;
+            expUpd = false;
             // The panel opens only when the product has batches. With none, the grid is bound to
             // an empty table and the panel keeps its current visibility.
             if (dt.Rows.Count > 0)
@@ -1529,9 +1549,9 @@ namespace Fenlevio.Entry
                 }
             }
             // The Expdt column is not held for Save. It is written to the database as soon as the
-            // edit ends, with the dd/mm/yyyy text converted by DDMMYYYY2YYYYMMDD. Columns["Expdt"]
-            // must exist in the bound grid, or this throws.
-            if (e.ColumnIndex == DgvBatch.Columns["Expdt"].Index)
+            // edit ends, with the dd/mm/yyyy text converted by DDMMYYYY2YYYYMMDD. Grids bound
+            // without an Expdt column skip this step.
+            if (DgvBatch.Columns["Expdt"] != null && e.ColumnIndex == DgvBatch.Columns["Expdt"].Index)
             {
                 SqlCommand cmd = new SqlCommand("update batchinfo set expdt=@expdt where batchid=@batchid", GlobalClassSqlSev.Sqlcon);
                 cmd.Parameters.AddWithValue("@expdt", GlobalClass.DDMMYYYY2YYYYMMDD(DgvBatch.Rows[e.RowIndex].Cells["Expdt"].Value.ToString()));
@@ -1616,7 +1636,7 @@ namespace Fenlevio.Entry
                 DgvBatch.Columns["prdpack"].HeaderText = "Pack";                
                 DgvBatch.Columns["batchno"].HeaderText = "Batch";
                 panelEx1.Text = "Total Row(s) : " + DgvBatch.Rows.Count.ToString();
-                // Setting expUpd switches btnAdjSave to expiry-only saving until a save clears it.
+                // Setting expUpd switches btnAdjSave to expiry-only saving until a save or ShowAdjustPanel clears it.
                 expUpd = true;
             }
         }
