@@ -1070,8 +1070,8 @@ namespace Fenlevio.Entry
                 }
 
                 // The guard avoids setting CurrentCell past the end. This can happen when the list
-                // is shorter than the saved index, or is empty.
-                if (SetRowIndex < dgvSupl.Rows.Count)
+                // is shorter than the saved index, or is empty (Page Down then leaves -1).
+                if (SetRowIndex >= 0 && SetRowIndex < dgvSupl.Rows.Count)
                 {
                     dgvSupl.CurrentCell = dgvSupl.Rows[SetRowIndex].Cells["Name"];
                 }
