@@ -166,7 +166,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    dv.RowFilter = "Sys like '" + find + "%' or mfrid='" + mfgid + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'" + ")";
+                    dv.RowFilter = "mfrid='" + mfgid + "' and (Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'" + ")";
                 }
             }
             else
