@@ -272,7 +272,7 @@ namespace Fenlevio.Entry
             cb.Parameters.AddWithValue("@sysno", sysnoGlobal ?? "");
             GlobalClass.GlobalQry = sp; cb.CommandText = sp; cb.ExecuteNonQuery();
             /*************** Code block to change previous bill No***********************/
-            if (InvType == 4 && fn_sysid1 != Fn_sysid)
+            if (InvType == 4 && fn_sysid1 != Fn_sysid && Fn_sysid != 0)
             {
                 DataTable da3 = new DataTable();
 
