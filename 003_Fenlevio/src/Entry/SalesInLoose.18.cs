@@ -110,9 +110,8 @@ namespace Fenlevio.Entry
                     DGVSaleInv.Rows[RwIndx].Cells["ColPrdClstk"].Value = stkprddt.Rows[0]["clstk"].ToString();
                     DGVSaleInv.Rows[RwIndx].Cells["ColOrdQty"].Value = stkprddt.Rows[0]["OrdQty"].ToString();
 
-                    // Records the selected product-list row when one exists. CurrentRow can still
-                    // be null when the list has rows but none is selected.
-                    if (DgvPrd.Rows.Count > 0)
+                    // Records the selected product-list row when one is selected.
+                    if (DgvPrd.Rows.Count > 0 && DgvPrd.CurrentRow != null)
                         PreviousPrdRowIndx = DgvPrd.CurrentRow.Index;
 
                     DGVSaleInv.Rows[RwIndx].Cells["ColMRP"].Value = stkprddt.Rows[0]["mrp"].ToString();
