@@ -73,6 +73,10 @@ namespace Fenlevio.Tests
 
             SaleTests.Click(bill, "btnFind_Click");
             var list = (DataGridView)Session.Field(bill, "dgvsale");
+            // The party's name in the find box and Enter on the To date list its bills alone (the date's search listed all).
+            SaleTests.Put(bill, "txtfind", "RAMESH");
+            SaleTests.Keys(bill, "MskTDt_KeyPress", "MskTDt", "\r");
+            Assert.Equal(new[] { "RAMESH TRADERS" }, Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).Distinct().ToArray()));
             int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == no[1]).Index);
             // The double click on the bill's number makes it the list's current cell.
             Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["invno"]);
