@@ -82,6 +82,11 @@ namespace Fenlevio.Tests
             Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["invno"]);
             Assert.Empty(SaleTests.Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["invno"].Index, at)));
             Assert.Equal("RAMESH TRADERS", SaleTests.Text(bill, "txtPartyName"));
+            // A bill discount of 10 typed digit by digit takes 10% of each line (the 1 typed first left 10% of the 99% it left).
+            SaleTests.Put(bill, "txtdsc", "1");
+            SaleTests.Put(bill, "txtdsc", "10");
+            var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+            Assert.Equal("4 16", string.Join(" ", Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["ColSplDisAmt"].Value).ToString("0.##")).ToArray())));
             Session.Close(bill);
         }
 
