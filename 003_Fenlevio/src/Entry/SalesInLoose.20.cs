@@ -288,10 +288,10 @@ namespace Fenlevio.Entry
                 {
                     if (qnty + _fQty > 0)
                     {
-                        int clstock = 0;
+                        decimal clstock = 0;
                         if (cq.Rows[0]["clstk"].ToString() != "")
                         {
-                            clstock = Convert.ToInt32(cq.Rows[0]["clstk"].ToString().Trim());
+                            clstock = Convert.ToDecimal(cq.Rows[0]["clstk"].ToString().Trim());
                         }
                         if (clstock >= (qnty + _fQty))
                         {
@@ -404,7 +404,7 @@ namespace Fenlevio.Entry
                                 rq = Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColRate"].Value) / unitid * Convert.ToDecimal(((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColQnty"].Value);
                                 ((DataGridView)(this.DGVSaleInv)).Rows[this.rowindx].Cells["ColRQ"].Value = rq.ToString();
                             }
-                            int clstock = Convert.ToInt32(cq.Rows[0]["clstk"]);
+                            decimal clstock = Convert.ToDecimal(cq.Rows[0]["clstk"]);
 
                             if (sysnoGlobal == "0")
                             {
