@@ -32,6 +32,8 @@ namespace Fenlevio.Entry
             da.Fill(dt);
 
             SqlTransaction tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
 
             SqlParameter param = new SqlParameter();
 
@@ -303,6 +305,12 @@ namespace Fenlevio.Entry
                 cmd1.ExecuteNonQuery();
             }
             tran.Commit();
+            }
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
         }
 
         private void btnTrsfer_Click(object sender, EventArgs e)
@@ -537,6 +545,7 @@ namespace Fenlevio.Entry
             }
             else
             {
+                DwAD = 0;
                 dv.Sort = "invdt1 desc";
             }
             dgvsale.DataSource = dv;
