@@ -87,6 +87,17 @@ namespace Fenlevio.Tests
             SaleTests.Put(bill, "txtdsc", "10");
             var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
             Assert.Equal("4 16", string.Join(" ", Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["ColSplDisAmt"].Value).ToString("0.##")).ToArray())));
+            // A party made with New Party, picked by its first letters and edited to another party's name and town, is refused
+            // and neither changes (it was renamed, and the other party took its address and tax number).
+            SaleTests.Click(bill, "btnNewParty_Click");
+            SaleTests.Put(bill, "txtSuplName", "SL OTHER PARTY"); SaleTests.Put(bill, "txtTwnCty", "PUNE"); SaleTests.Put(bill, "txtAddrr1", "MG ROAD");
+            Assert.Empty(SaleTests.Click(bill, "btnNewParty_Click"));
+            SaleTests.Keys(bill, "txtPartyName_KeyPress", "txtPartyName", "SL OTHER");
+            SaleTests.Click(bill, "btnEditParty_Click");
+            SaleTests.Put(bill, "txtSuplName", "RAMESH TRADERS");
+            Assert.Contains("message: Party Name Already Exists", SaleTests.Click(bill, "btnEditParty_Click"));
+            Assert.Equal("RAMESH TRADERS  27AAAPL1234C1Z5, SL OTHER PARTY MG ROAD ", string.Join(", ", Session.Query("select fname, add1, tin from fmaster where fname in ('RAMESH TRADERS', 'SL OTHER PARTY') or add1 = 'MG ROAD' order by fn_sysid").Select()
+                .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToString(v).Trim())))));
             Session.Close(bill);
         }
 
