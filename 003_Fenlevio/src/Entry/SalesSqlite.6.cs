@@ -37,7 +37,7 @@ namespace Fenlevio.Entry
                 dr["vctype"] = SaleTypeV;
                 dr["frmName"] = this.Text;
                 dr["LogRmk"] = "";
-                if (sysnoGlobal != 0.ToString())
+                if (sysnoGlobal != 0.ToString() && sysnoGlobal != "")
                 { dr["SysNo"] = txtbill.Text.Trim() + "/" + sysnoGlobal; }
                 else { dr["SysNo"] = txtbill.Text.Trim(); }
                 dr["LogDt"] = _logdt;
