@@ -384,17 +384,20 @@ namespace Fenlevio.Entry
                                         DGVSaleInv.CurrentRow.Cells["ColQnty"].Value = GlobalClass.Lose2Qnty(Convert.ToDecimal(B), taxType);
                                     }
 
-                                    dr[0]["ClStk"] = (0).ToString();
+                                    if (dr.Length > 0)
+                                        dr[0]["ClStk"] = (0).ToString();
 
                                 }
                             }
                             else if (StypeG == 8)
                             {
-                                dr[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(B), taxType) + Total, taxType);
+                                if (dr.Length > 0)
+                                    dr[0]["ClStk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(B), taxType) + Total, taxType);
                             }
                             else if (StypeG == 11)
                             {
-                                dr[0]["cldfstk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(B), taxType) + Total, taxType);
+                                if (dr.Length > 0)
+                                    dr[0]["cldfstk"] = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Convert.ToDecimal(B), taxType) + Total, taxType);
 
                             }
                         }
