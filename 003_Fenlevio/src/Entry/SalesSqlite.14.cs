@@ -24,6 +24,7 @@ namespace Fenlevio.Entry
             // The match is on both product and branch, so a product stocked in several branches
             // yields this branch's figures only.
             dr = GlobalDataTable.stkprddt.Select("sysprd = '" + sysprd + "' and brnid='" + GlobalClass.GlobalBrID + "'");
+            if (dr.Length == 0) return;
             DGVSaleInv.Rows[RwIndx].Cells["ColPrdName"].Value = dr[0]["prdname"].ToString();
             DGVSaleInv.Rows[RwIndx].Cells["ColPrdCode"].Value = dr[0]["unqbarcd"].ToString();
             DGVSaleInv.Rows[RwIndx].Cells["ColStkGrpid"].Value = dr[0]["Stkgrpid"].ToString();
