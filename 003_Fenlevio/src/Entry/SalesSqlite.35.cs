@@ -55,6 +55,8 @@ namespace Fenlevio.Entry
             // The insert above runs before this transaction starts, so a rollback would not remove
             // it.
             SQLiteTransaction tnx = con.BeginTransaction();
+            try
+            {
 
             SQLiteParameter dbpara = new SQLiteParameter();
             SQLiteCommand cmd = new SQLiteCommand();
@@ -211,9 +213,9 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            // Stamps the invoice number on every held master row for this branch and location.
-            // This includes the row read above, not the new row.
-            cmd.CommandText = "update invmaster set invno='" + SqlText(Chlno) + "',invamt='" + Tot + "' where  brnid='" + GlobalClass.GlobalBrID + "' and locide='" + LocIdeSql + "'";
+            // Stamps the invoice number on every held master row (no invno yet) for this branch
+            // and location. This includes the row read above, not the new row.
+            cmd.CommandText = "update invmaster set invno='" + SqlText(Chlno) + "',invamt='" + Tot + "' where  brnid='" + GlobalClass.GlobalBrID + "' and (invno is null or invno='') and locide='" + LocIdeSql + "'";
             dbpara = cmd.CreateParameter();
             cmd.Parameters.Add(dbpara);
             cmd.ExecuteNonQuery();
@@ -269,6 +271,16 @@ namespace Fenlevio.Entry
                 cmd.ExecuteNonQuery();
             }
             tnx.Commit();
+            }
+            catch
+            {
+                tnx.Rollback();
+                throw;
+            }
+            finally
+            {
+                tnx.Dispose();
+            }
 
         }
         /// <summary>
