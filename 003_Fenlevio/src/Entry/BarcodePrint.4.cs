@@ -207,9 +207,9 @@ namespace Fenlevio.Entry
                     // The backspace character has just been appended, so two characters come off:
                     // it and the one before it. Example: "ab" becomes "ab\b" (length 3), and
                     // Substring(0, 1) leaves "a".
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // SearchText2 receives the text typed so far, plus the name and town columns
                     // of the supplier table to search. Its return value replaces gbstr, so the

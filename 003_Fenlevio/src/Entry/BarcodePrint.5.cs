@@ -180,8 +180,8 @@ namespace Fenlevio.Entry
                         // then takes off two characters: the backspace itself and the character
                         // before it.
                         gbstr += e.KeyChar.ToString();
-                        if (e.KeyChar == 8 && gbstr.Length>1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        if (e.KeyChar == 8)
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         var dv = new DataView(GlobalDataTable.ProductPurchase);
                         // Quotes are doubled so a typed apostrophe cannot end the filter literal
                         // early.
@@ -214,8 +214,8 @@ namespace Fenlevio.Entry
                     if (DgvBatch.Visible)
                     {
                         gbstr += e.KeyChar.ToString();
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        if (e.KeyChar == 8)
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         var dv = new DataView(GlobalDataTable.BatchInfoDt);
                         string filterText = gbstr.Replace("'", "''");
                         // Batches are limited to the product held in SysprdL and matched by either

@@ -334,8 +334,8 @@ namespace Fenlevio.Entry
             {
                 gbstr += e.KeyChar.ToString();
 
-                if (e.KeyChar == 8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.ProductSale);
                 dv.RowFilter = "Barcode like '" + gbstr.Replace("'", "''") + "%' and brnid in(" + GlobalClass.Brnids + ")";
                 if (dv.Count == 0)

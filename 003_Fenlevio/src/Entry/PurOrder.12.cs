@@ -563,10 +563,10 @@ namespace Fenlevio.Entry
                     showPartyPanel();
                     // Backspace has already been appended as a character, so removing two
                     // characters drops both the backspace and the character before it.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
                         gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("''", "'");
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0)).Replace("'", "''");
                     }
                     DataTable dt1;
                     SqlDataAdapter da1;

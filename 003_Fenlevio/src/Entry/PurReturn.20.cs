@@ -80,7 +80,7 @@ namespace Fenlevio.Entry
                 gbstr += e.KeyChar.ToString();
                 // Backspace is appended first as a character. Cutting two characters removes both
                 // it and the character before it, so "ab" plus backspace leaves "a".
-                if (e.KeyChar == 8 && gbstr.Length > 1) { gbstr = gbstr.Substring(0, gbstr.Length - 2); }
+                if (e.KeyChar == 8) { gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0)); }
                 // A barcode-only prefix search that runs while BarSearch is 1 and the prefix is at
                 // most three characters long.
                 if (BarSearch == 1 && gbstr.Length <= 3)

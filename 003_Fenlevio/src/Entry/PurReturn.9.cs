@@ -44,7 +44,7 @@ namespace Fenlevio.Entry
                             // key. Cutting two characters removes both the backspace and the
                             // character before it. Example: "ABC" plus backspace is 4 characters,
                             // and Substring(0, 2) gives "AB".
-                            if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                             // Character code 14 skips this first prefix search.
                             if (gbstr.Length > 0 && e.KeyChar != 14)
@@ -356,7 +356,7 @@ namespace Fenlevio.Entry
                             // The batch grid uses the same prefix buffer and the same backspace
                             // rule as the product search above.
                             gbstr = gbstr + e.KeyChar.ToString();
-                            if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                             // Batches are filtered in memory from GlobalDataTable.BatchInfoDt, so
                             // no query runs for this path. They are limited to product SysprdL and

@@ -520,7 +520,7 @@ namespace Fenlevio.Entry
                 // Backspace is first appended as a character and then removed together with the
                 // character before it. For example, "abc" plus Backspace becomes "ab".
                 gbstr += e.KeyChar;
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
                 // When nothing matches, the last character is dropped, so gbstr stays at the
@@ -574,7 +574,7 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr += e.KeyChar;
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
                 if (dv.Count == 0)

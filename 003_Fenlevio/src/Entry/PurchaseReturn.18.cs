@@ -519,9 +519,9 @@ namespace Fenlevio.Entry
                     // "ab\b", which is trimmed to "a".
                     gbstr += e.KeyChar.ToString();
                     showPartyPanel();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     DataTable dt = new DataTable();
                     // Only parties in group 17 or 18 with actype 7, in the current branch and

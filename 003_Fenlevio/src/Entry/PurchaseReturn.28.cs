@@ -459,8 +459,8 @@ namespace Fenlevio.Entry
                     // The backspace character was just appended, so removing the last two
                     // characters drops both it and the character before it. For example, "abc"
                     // plus backspace becomes "abc\b", and this cuts it back to "ab". When the
-                    // buffer is a single character, nothing is removed.
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // buffer is only the backspace, it becomes empty.
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                     // An empty GId means the search found no party, so the current Sfn_sysid is
                     // kept.

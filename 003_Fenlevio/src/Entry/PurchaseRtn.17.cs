@@ -39,12 +39,12 @@ namespace Fenlevio.Entry
 						if (PanelPrd.Visible == true)
 						{
 							gbstr = gbstr + e.KeyChar.ToString();
-							if (e.KeyChar == 8 && gbstr.Length > 1)
+							if (e.KeyChar == 8)
 							{
 								// The backspace was just appended to gbstr, so dropping two
 								// characters removes both it and the character before it. For
 								// example "PAR" plus backspace has length 4 and becomes "PA".
-								gbstr = gbstr.Substring(0, gbstr.Length - 2);
+								gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 							}
 
 							// Character 14 never triggers a new query.
@@ -508,7 +508,7 @@ namespace Fenlevio.Entry
 							// Quotes are doubled because the RowFilter expression below puts gbstr
 							// inside single-quoted literals.
 							gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-							if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+							if (e.KeyChar == (char)8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
 							DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
 
 							// For SysprdL 12 and gbstr "B1" the filter is: sysprd=12 and (mrp like

@@ -474,8 +474,8 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + (e.KeyChar).ToString().Replace("'", "''");
                     // For backspace (8), the code drops the backspace just appended and the
                     // character before it, which is why two characters are removed.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
                     // GlobalClass.GId holds the id of the match found by SearchText2; an empty
                     // value keeps the previous Sfn_sysid.

@@ -506,7 +506,7 @@ namespace Fenlevio.Entry
                 }
                 // Backspace arrives as char 8 and is first appended, so two characters are cut.
                 // For example, "ab" plus backspace becomes "ab\b", and Substring(0, 1) leaves "a".
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                if (e.KeyChar == 8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 DataView dv = new DataView(FnameAlldt);
                 dv.RowFilter = "fname like '" + gbstr + "%'";
                 // When nothing matches, the last character is dropped again, so the prefix only
@@ -577,7 +577,7 @@ namespace Fenlevio.Entry
                 {
                     gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
                 }
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                if (e.KeyChar == 8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 // Marks the credit box as the target for the shared grid.
                 FlgNote = 2;
                 SqlDataAdapter da = new SqlDataAdapter("select distinct fmaster.fname,fmaster.town,fmaster.fn_sysid,groupname,actype,fmaster.brnid,fmaster.grpid from fmaster,fmtran,groupinfo where groupinfo.grpid = fmaster.grpid and groupinfo.brnid = fmaster.brnid and fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.Brnid = @brnid and sysid not in ('CASHINHAND') and actype <> 7 ", GlobalClassSqlSev.Sqlcon);

@@ -508,9 +508,8 @@ namespace Fenlevio.Entry
                 // Typing a key first appends its char to gbstr; for backspace (8) that char is the
                 // control char itself, so cutting two chars removes both it and the last real
                 // letter. Example: "ab" + backspace gives "ab\b", which is cut back to "a". When
-                // gbstr holds only the backspace (length 1), nothing is cut and the control char
-                // stays in the filter prefix.
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // gbstr holds only the backspace (length 1), it becomes empty.
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = ("fname like " + "'" + gbstr + "%'" + " and actype <> 7");
 
@@ -565,8 +564,8 @@ namespace Fenlevio.Entry
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr = gbstr + e.KeyChar.ToString();
                 // Same backspace handling as in txtDrNote_KeyPress: the appended char 8 and the
-                // last letter are both removed when gbstr is longer than one char.
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // last letter are both removed, or gbstr is emptied when it holds only the backspace.
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = ("fname like " + "'" + gbstr + "%'" + " and actype <> 7");
 
