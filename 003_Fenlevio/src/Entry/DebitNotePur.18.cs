@@ -217,7 +217,7 @@ namespace Fenlevio.Entry
                                     else
                                         if (txt_prdName.Text.Length > gbstr.Length)   //if backspace then go back
                                         {
-                                            if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0) gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                            if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0) gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                         }
                                         else
                                         {

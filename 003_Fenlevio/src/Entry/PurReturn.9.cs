@@ -260,7 +260,7 @@ namespace Fenlevio.Entry
                                         // gbstr so the box keeps the previous completion.
                                         if (txt_prdName.Text.Length > gbstr.Length)
                                         {
-                                            if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
+                                            if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0)
                                                 gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                         }
                                         else

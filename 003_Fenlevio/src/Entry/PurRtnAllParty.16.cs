@@ -203,7 +203,7 @@ namespace Fenlevio.Entry
                                     // A longer box text here means an earlier completion is still
                                     // shown. An empty result then drops the char just typed rather
                                     // than keeping an unmatched prefix.
-                                    if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
+                                    if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0)
                                     {
                                         gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                     }

@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
                                 {
                                     if (txt_prdName.Text.Length > gbstr.Length)
                                     {
-                                        if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
+                                        if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0)
                                             gbstr = gbstr.Substring(0, gbstr.Length - 1);
                                     }
                                     else
@@ -260,9 +260,9 @@ namespace Fenlevio.Entry
                             }
                         }
                         // No product matched the prefix. The last character is dropped so gbstr
-                        // stays on the longest prefix that did match. For example "PARX" falls
-                        // back to "PARA"... more exactly to "PAR", and the retry below lists the
-                        // products for that shorter prefix.
+                        // stays on the longest prefix that did match. For example "PARAX" falls
+                        // back to "PARA", and the retry below lists the products for that shorter
+                        // prefix.
                         if (dvPrdInfo.Count == 0 && gbstr.Length > 0)
                         {
                             gbstr = gbstr.Substring(0, gbstr.Length - 1);
