@@ -150,7 +150,7 @@ namespace Fenlevio.Entry
                     }
 
                 }
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     Decimal prate = Convert.ToDecimal(0);
                     Decimal mrp = Convert.ToDecimal(0);

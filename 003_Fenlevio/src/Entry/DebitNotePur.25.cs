@@ -306,9 +306,8 @@ namespace Fenlevio.Entry
 
 
 
-                // This condition is true for every column index, so the totals are recomputed
-                // after any edit.
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                // The totals are recomputed after an edit in the rate to mark columns (2 to 13).
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal itemPrate = 0;
                     decimal itemMrp = 0;

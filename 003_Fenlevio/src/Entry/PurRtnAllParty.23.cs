@@ -223,10 +223,10 @@ namespace Fenlevio.Entry
                 
 
 
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
-                    // This block recomputes tax, discount and total for the row after every edit,
-                    // not only after a rate edit.
+                    // This block recomputes tax, discount and total for the row after an edit in
+                    // the rate to mark columns (2 to 13).
                     decimal PRte = 0, SaleRate = 0, MRP = 0;
                     decimal Qty = 0, Free = 0, Tqnty = 0, Disper = 0, Totdis = 0;
                     decimal StkRate = 0, TrRate = 0, Rtrate1 = 0, Rtrate2 = 0;

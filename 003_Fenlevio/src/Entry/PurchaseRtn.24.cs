@@ -308,9 +308,8 @@ namespace Fenlevio.Entry
                         DGV_SizeD.Rows[e.RowIndex].Cells["ColumnReRate3"].Style.BackColor = Color.White;
                     }
                 }
-                // The condition holds for every column index, so this block runs after every edit,
-                // not only a price edit.
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                // This block runs after an edit in the rate to mark columns (2 to 13).
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal Rat = 0; decimal Rat1 = 0; decimal Rat2 = 0; decimal stockRt = 0; decimal Qty = 0; decimal FQty = 0; decimal totalQty; decimal DisPer = 0; decimal DiscAmt = 0;
                     int taxid = 0;

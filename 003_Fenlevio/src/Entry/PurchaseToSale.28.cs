@@ -148,7 +148,7 @@ namespace Fenlevio.Entry
                     }
 
                 }
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
 
                     decimal PurRate = 0;
