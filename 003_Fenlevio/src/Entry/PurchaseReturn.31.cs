@@ -330,7 +330,14 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString());
+                    if (dt.Rows[0]["SlRt"].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
                 }
             }
         }

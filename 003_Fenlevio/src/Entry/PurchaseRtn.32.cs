@@ -44,7 +44,14 @@ public partial class PurchaseRtn : Form
                 {
                     cmbGripSaleChoose.SelectedIndex = 1;
                 }
-                txtGridSlrt.Value       = Convert.ToDouble(tbl.Rows[0]["SlRt"].ToString());
+                if (tbl.Rows[0]["SlRt"].ToString() != "")
+                {
+                    txtGridSlrt.Value   = Convert.ToDouble(tbl.Rows[0]["SlRt"].ToString());
+                }
+                else
+                {
+                    txtGridSlrt.Value   = 0.00;
+                }
             }
         }
     }
