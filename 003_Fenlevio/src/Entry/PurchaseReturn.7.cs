@@ -145,8 +145,8 @@ namespace Fenlevio.Entry
                 // The godown list is limited to the branch ids in GlobalBrID, which is placed
                 // directly inside IN (...) and so may hold a comma-separated list.
                 SqlDataAdapter GoDownDa = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")", GlobalClassSqlSev.Sqlcon);
-                // Fill adds rows to GoDownDt and does not replace them. Calling Clear again
-                // appends the godowns a second time unless GoDownDt is emptied somewhere else.
+                // Fill adds rows to GoDownDt and does not replace them, so it is emptied first.
+                GoDownDt.Clear();
                 GoDownDa.Fill(GoDownDt);
                 DataView GoDowndv = new DataView(GoDownDt);
                 GoDowndv.Sort = "GodwnName";

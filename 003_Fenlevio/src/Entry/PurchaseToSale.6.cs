@@ -140,8 +140,8 @@ namespace Fenlevio.Entry
                 BtnSaveNew.Enabled = true;
                 AllowModify = true;
                 SqlDataAdapter sda = new SqlDataAdapter("SELECT GodwnId,GodwnName,usrid,brnid,usrdt,Delflg FROM Godown where Godown.Brnid in (" + GlobalClass.GlobalBrID + ")", GlobalClassSqlSev.Sqlcon);
-                // Fill appends to GoDownDt, and the table is not cleared first, so each clear adds
-                // the godowns again unless it is emptied elsewhere.
+                // Fill appends to GoDownDt, so the table is emptied first.
+                GoDownDt.Clear();
                 sda.Fill(GoDownDt);
                 DataView dv = new DataView(GoDownDt);
                 dv.Sort = "GodwnName";
