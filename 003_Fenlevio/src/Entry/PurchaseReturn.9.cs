@@ -331,7 +331,7 @@ namespace Fenlevio.Entry
                         if (flag25)
                         {
                             sqlCommand.Parameters.Clear();
-                            sqlCommand.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate,@size)";
+                            sqlCommand.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate)";
                             sqlCommand.Parameters.AddWithValue("@sysprd", sysprd);
                             sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             sqlCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
@@ -339,7 +339,6 @@ namespace Fenlevio.Entry
                             sqlCommand.Parameters.AddWithValue("@stkrate", num8);
                             sqlCommand.Parameters.AddWithValue("@mrp", num10);
                             sqlCommand.Parameters.AddWithValue("@retrate", num11);
-                            sqlCommand.Parameters.AddWithValue("@size", this.Size.ToString());
                             sqlCommand.ExecuteNonQuery();
                         }
                         // Whatever the outcome, the entry panels are restored and the stock panel
