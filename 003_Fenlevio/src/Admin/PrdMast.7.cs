@@ -222,8 +222,8 @@ namespace Fenlevio.Admin
                     // removes both itself and the last real character, which is why two characters
                     // are cut.
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     // The search helper returns the search text to keep; GlobalClass.GId holds the
                     // id it found, and an empty value leaves mfgid unchanged.

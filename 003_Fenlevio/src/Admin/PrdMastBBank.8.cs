@@ -451,7 +451,7 @@ namespace Fenlevio.Admin
                 {
                     showMfgPanel();
                     gbstr = gbstr + e.KeyChar;
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     this.gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", this.txtMfgName, this.DgvMfg, e, "mfgid");
                     if (GlobalClass.GId != "")
                     {

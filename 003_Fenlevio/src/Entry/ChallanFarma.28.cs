@@ -149,8 +149,8 @@ namespace Fenlevio.Entry
                 // appended and then removed along with the character before it, so two characters
                 // are trimmed.
                 gbstr = gbstr + e.KeyChar.ToString();
-                if (e.KeyChar == 8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 // SearchText1 returns the search text to carry forward and leaves the matched id
                 // in GlobalClass.GId. An empty GId means no match and leaves slmidGlobal as it
                 // was.

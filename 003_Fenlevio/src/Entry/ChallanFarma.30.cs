@@ -676,7 +676,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar;
                     // Backspace has already been appended as a character, so removing two
                     // characters drops both the backspace and the character before it.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)  gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)  gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchTextNC(gbstr, GlobalDataTable.DoctorPecentDt, "Name", txtDoctorName, DgvDoctor, e, "DocId");
                     if (GlobalClass.GId != "")
                     {

@@ -540,8 +540,8 @@ namespace Fenlevio.Entry
                 {
                     panelD.Visible = true;
                     gbstr = gbstr + e.KeyChar;
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     SqlDataAdapter sqlSaExeaa = new SqlDataAdapter("select type,Name,Town,addr1,addr2,Phno,DocId,Brnid  from DocPec where Brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
                     DoctorPecentDt = new DataTable();
                     sqlSaExeaa.Fill(DoctorPecentDt);

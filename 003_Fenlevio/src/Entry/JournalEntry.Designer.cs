@@ -1513,8 +1513,8 @@ namespace Fenlevio.Entry
                 {
                     gbstr += e.KeyChar.ToString();                   
 
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     
                     System.Data.DataView FNameFilDv = new System.Data.DataView(GlobalDataTable.FnameAll);
                     FNameFilDv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%'";
@@ -2690,9 +2690,9 @@ namespace Fenlevio.Entry
             {
 
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == 8 && gbstr.Length > 1)
+                if (e.KeyChar == 8)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
                 dvJournalFnameAll.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%'";

@@ -98,9 +98,9 @@ namespace Fenlevio.Entry
                     if (DgvPrd.Visible == true)
                     {
                         gbstr = gbstr + e.KeyChar.ToString();
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
+                        if (e.KeyChar == 8)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         }
 
                         DataView dv = new DataView(GlobalDataTable.stkprddt);
@@ -157,7 +157,7 @@ namespace Fenlevio.Entry
                         }
                         if (dv.Count == 0)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         }
                         else
                         {
@@ -199,7 +199,7 @@ namespace Fenlevio.Entry
                     if (DgvBatch.Visible == true)
                     {
                         gbstr = gbstr + e.KeyChar.ToString();
-                        if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                         dv.Sort = "batchno";
                         if (!GlobalClass.AllowNegStk && StypeG == 1)
@@ -208,7 +208,7 @@ namespace Fenlevio.Entry
 
                         if (dv.Count == 0)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         }
                         else
                         {

@@ -601,9 +601,9 @@ namespace Fenlevio.Entry
 
                 gbstr += e.KeyChar.ToString();
                 // For backspace, the appended backspace character and the character before it are
-                // both dropped from the search text. With a single character no trimming happens.
-                if (e.KeyChar == 8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // both dropped from the search text. With only the backspace it becomes empty.
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 gbstr = GlobalClass.SearchText1(gbstr, GlobalDataTable.SalesMenDt, "salesman", txtSalesMan, DgvSalesMan, e, "slmid");
                 if (GlobalClass.GId != "")
                 {

@@ -96,7 +96,7 @@ namespace Fenlevio.Entry
                 // Backspace was just appended as a character, so two characters are dropped: the
                 // backspace itself and the last real letter. With "abc" plus backspace, gbstr
                 // becomes "ab\b" and then "ab".
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, (gbstr.Length - 2));
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 // The party list is reloaded from the database on every keystroke, so each
                 // character typed costs one round trip.
@@ -121,10 +121,8 @@ namespace Fenlevio.Entry
                 // so gbstr always stays a prefix that matches at least one name.
                 if (dv.Count == 0)
                 {
-                    // If gbstr is empty at this point, Substring(0, -1) throws. That happens, for
-                    // example, when a lone backspace was appended and then removed before the
-                    // filter ran.
-                    gbstr = gbstr.Substring(0, (gbstr.Length - 1));
+                    // An empty gbstr (a lone backspace over an empty party list) stays empty.
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -370,7 +368,7 @@ namespace Fenlevio.Entry
                 if (e.KeyChar != 13)
                 {
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, (gbstr.Length - 2));
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchTextW(gbstr, DtDoctor, "Doctor", txtPatient, dgvDoctor, e, "locide");
                     // A GId of "0" means no match, and the previous DoctorId is kept.
                     if (GlobalClass.GId != "0")

@@ -424,10 +424,10 @@ namespace Fenlevio.Entry
                 {
                     gbstr = gbstr + e.KeyChar;
                     // Backspace (8) has already been appended, so two characters are removed: the
-                    // backspace itself and the character before it. With only one character in
-                    // gbstr it is kept.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // backspace itself and the character before it. With only the backspace in
+                    // gbstr it becomes empty.
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     SqlDataAdapter sda = new SqlDataAdapter("select salesman,slmid  from salesman where Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
                     sda.SelectCommand.Parameters.AddWithValue("@brnid", "" + GlobalClass.GlobalBrID);
                     SalesManDt = new DataTable();

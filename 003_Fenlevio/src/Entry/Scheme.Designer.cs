@@ -1409,8 +1409,8 @@ namespace Fenlevio.Entry
             else
             {
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == 8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 if (DGV2.CurrentRow.Cells["ColType"].Value.ToString() == "Product")
                 {
@@ -1444,7 +1444,7 @@ namespace Fenlevio.Entry
                 
                 if (Dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -151,8 +151,8 @@ namespace Fenlevio.Entry
                 // Backspace (char 8) is appended as well, and the next line drops it with the
                 // character before it. For example, "AB" then backspace gives "AB\b" and then "A".
                 gbstr += e.KeyChar;
-                if (e.KeyChar == 8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView DV = new DataView(GlobalDataTable.ProductSale);
                 // Quotes are doubled so a typed quote cannot break the RowFilter expression. The
@@ -163,7 +163,7 @@ namespace Fenlevio.Entry
                 {
                     // A prefix that matches no barcode loses its last character, so gbstr always
                     // matches at least one row.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -411,9 +411,9 @@ namespace Fenlevio.Entry
                     // A backspace is appended like any other key. This is why two characters are
                     // removed below: the backspace itself and the character before it.
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     if (GlobalClass.GId != "")
