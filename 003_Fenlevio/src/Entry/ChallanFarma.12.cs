@@ -194,7 +194,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    vx = "update BillCounter set Counter='" + vchcounter + "' where date ='" + cdt + "' and vctype=" + SaleTypeV;
+                    vx = "update BillCounter set Counter='" + vchcounter + "' where date ='" + cdt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
                     DataRow[] dr = GlobalDataTable.BillCnterDt.Select("date ='" + cdt + "' and vctype=" + SaleTypeV);
                     dr[0]["Counter"] = vchcounter.ToString();
                 }

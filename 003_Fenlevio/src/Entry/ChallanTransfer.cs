@@ -1267,7 +1267,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        UpDt = "update BillCounter set Counter='" + vchcounter + "' where date ='" + newDt + "' and vctype=" + SaleTypeV + "";
+                        UpDt = "update BillCounter set Counter='" + vchcounter + "' where date ='" + newDt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
                         DataTable BillCnterDt1 = GlobalDataTable.BillCnterDt;
                         DataRow[] BillCnterDtRow = BillCnterDt1.Select("date ='" + newDt + "' and vctype=" + SaleTypeV + "");
                         BillCnterDtRow[0]["Counter"] = vchcounter.ToString();

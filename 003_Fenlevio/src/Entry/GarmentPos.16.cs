@@ -150,7 +150,7 @@ private void SaveData()
         }
         else
         {
-            sqlrr = "update BillCounter set Counter='" + this.vchcounter + "' where date ='" + dat2 + "' and vctype=" + this.SaleTypeV;
+            sqlrr = "update BillCounter set Counter='" + this.vchcounter + "' where date ='" + dat2 + "' and vctype=" + this.SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
             DataRow[] drcountr = GlobalDataTable.BillCnterDt.Select("date ='" + dat2 + "' and vctype=" + this.SaleTypeV);
             drcountr[0]["Counter"] = this.vchcounter.ToString();
         }

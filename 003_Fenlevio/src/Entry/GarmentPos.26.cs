@@ -325,7 +325,7 @@ namespace Fenlevio.Entry
 
                 else
                 {
-                    qrycount = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                    qrycount = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype and brnid=@brnid";
                     DataRow[] rplisrec = GlobalDataTable.BillCnterDt.Select("date ='" + yyyymmdd + "' and vctype=" + SaleTypeV + "");
                     // This expects the day's cached row to exist. If the count is above 1 with no
                     // row for today and this type, indexing [0] throws before the database is

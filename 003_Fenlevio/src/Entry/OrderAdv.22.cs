@@ -105,7 +105,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        upCounter = "update BillCounter set Counter='" + vchcounter + "' where date ='" + dt + "' and vctype=" + SaleTypeV + "";
+                        upCounter = "update BillCounter set Counter='" + vchcounter + "' where date ='" + dt + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
                         DataRow[] drCnt = GlobalDataTable.BillCnterDt.Select("date ='" + dt + "' and vctype=" + SaleTypeV + "");
                         drCnt[0]["Counter"] = vchcounter.ToString();
                     }

@@ -379,7 +379,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    cmdt = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                    cmdt = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype and brnid=@brnid";
                     // This assumes today's row for this type already exists. An empty match would
                     // throw on dr[0].
                     DataRow[] dr = GlobalDataTable.BillCnterDt.Select("date ='" + dt + "' and vctype=" + SaleTypeV + "");
