@@ -317,9 +317,8 @@ namespace Fenlevio.Entry
         private void UserSecurity(DateTime InvoiceDate,DateTime CurrentDate)
         {
             int VocNo=0, Days=0, dgrow = 0;
-            // The adapter fills the shared UsrMnuDt table, so rows from earlier calls stay in it
-            // and row 0 may not be this call's result.
-            DataTable dt =GlobalDataTable.UsrMnuDt;
+            // The adapter fills a local table, so row 0 always belongs to this query.
+            DataTable dt = new DataTable();
             SqlDataAdapter cmd10 = new SqlDataAdapter("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menutxt ='Pharma Single Pos'  and menucmnd='PharmaSingleClick'", GlobalClassSqlSev.Sqlcon);
             cmd10.SelectCommand.Parameters.AddWithValue("@usrid", (object)GlobalClass.GlobalUserID ?? DBNull.Value);
             cmd10.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);

@@ -17,12 +17,11 @@ namespace Fenlevio.Entry
         {
             int noVch = 0;
             int noDays = 0;
-            DataTable UsrMnuDt = GlobalDataTable.UsrMnuDt;
+            DataTable UsrMnuDt = new DataTable();
             SqlDataAdapter MnuAdp = new SqlDataAdapter("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menutxt ='Invoice Entry'  and menucmnd='PurInvClick'", GlobalClassSqlSev.Sqlcon);
             MnuAdp.SelectCommand.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
             MnuAdp.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-            // Fill adds rows to the shared global table, and Rows[0] is whichever row that table
-            // holds first.
+            // Fill adds rows to a local table, so Rows[0] belongs to this query.
             MnuAdp.Fill(UsrMnuDt);
             // With no matching menu row, noDays stays 0, so any entry from before today is locked.
             if (UsrMnuDt.Rows.Count > 0)
