@@ -158,8 +158,8 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Rebuilds the tax summary grid from scratch: one row per tax id, adding up product value
-        /// (amount less tax), tax value and MRP value of every bill row with that id. Stops at the
-        /// first bill row whose tax id is empty, so rows after it are not summed.
+        /// (amount less tax), tax value and MRP value of every bill row with that id. A bill row
+        /// whose tax id is empty is skipped, so rows after it are still summed.
         /// </summary>
         private void addInvTax()
         {
@@ -172,7 +172,7 @@ namespace Fenlevio.Entry
                 if (row.Cells["Coltaxid"].Value != null)
                     taxid = Convert.ToInt32(row.Cells["Coltaxid"].Value);
                 else
-                    return;
+                    continue;
                 // Always true, since taxid was just parsed from this same cell; every row with a
                 // tax id is summed.
                 if (row.Cells["Coltaxid"].Value.ToString().Equals(taxid.ToString()))

@@ -139,12 +139,11 @@ namespace Fenlevio.Entry
                 TaxType = "";
 
                 existTaxId = 0;
-                // The first row without a tax id stops the whole rebuild, so rows after it are not
-                // counted.
+                // A row without a tax id is skipped, so rows after it are still counted.
                 if (R.Cells["Coltaxid"].Value != null)
                     existTaxId = Convert.ToInt32(R.Cells["Coltaxid"].Value);
                 else
-                    return;
+                    continue;
                 if (R.Cells["Coltaxid"].Value.ToString().Equals(existTaxId.ToString()))
                 {
                     decimal Amount = 0;
