@@ -66,8 +66,8 @@ namespace Fenlevio.Entry
                     DGVSaleInv.Rows[RwIndx].Cells["ColClStk"].Value = stkprddt.Rows[0]["clstk"].ToString();
                     DGVSaleInv.Rows[RwIndx].Cells["ColPrdClstk"].Value = stkprddt.Rows[0]["clstk"].ToString();
                     DGVSaleInv.Rows[RwIndx].Cells["ColOrdQty"].Value = stkprddt.Rows[0]["OrdQty"].ToString();
-                    // The product grid's current row is remembered only when that grid has rows.
-                    if (DgvPrd.Rows.Count > 0)
+                    // The product grid's current row is remembered only when one is current.
+                    if (DgvPrd.Rows.Count > 0 && DgvPrd.CurrentRow != null)
                     {
                         PreviousPrdRowIndx = DgvPrd.CurrentRow.Index;
                     }
