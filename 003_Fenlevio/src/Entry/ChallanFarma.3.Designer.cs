@@ -467,8 +467,6 @@ namespace Fenlevio.Entry
             this.btnNext.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnNext.Location = new System.Drawing.Point(54, 0);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnNext.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnNext.Size = new System.Drawing.Size(54, 26);
             this.btnNext.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnNext.TabIndex = 52;
@@ -485,8 +483,6 @@ namespace Fenlevio.Entry
             this.btnPrev.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnPrev.Location = new System.Drawing.Point(0, 0);
             this.btnPrev.Name = "btnPrev";
-            this.btnPrev.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnPrev.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnPrev.Size = new System.Drawing.Size(54, 26);
             this.btnPrev.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.btnPrev.TabIndex = 53;
