@@ -774,6 +774,11 @@ namespace Fenlevio.Entry
                         object Ob = Cmd.ExecuteScalar();
                         string Trnid = Convert.ToInt32(Ob).ToString();
                         Fn_sysid = Convert.ToInt32(Trnid);
+                        txtPartyName.Text = SupName;
+                        txtadd.Text = add1 + "/" + add2;
+                        txttown.Text = cty;
+                        mobile = "";
+                        txtpan.Text = tin + "//" + otherLic;
                         // Each customer also needs an fmtran row for the current accounting year;
                         // the cached list query joins on fmtran.acyear, so without it the customer
                         // would not show in the list.
@@ -835,8 +840,9 @@ namespace Fenlevio.Entry
                     }
                 }
                 // Runs after both the insert and the update branch, so the sale header is refilled
+                // from the cached list by Fn_sysid. If the list was not reloaded (any mode other
                 // than GarmentOnline) or the name already existed, no row matches and the header
-                // keeps its old text.
+                // keeps the text set by the insert, or its old text otherwise.
                 DataRow[] Rs = GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid.ToString() + "'");
                 if (Rs.Length > 0)
                 {
