@@ -399,9 +399,8 @@ namespace Fenlevio.Entry
 		private void cmbCatagory_Enter(object sender, EventArgs e)
         {
             DataView MFView = new DataView(GlobalDataTable.Manufacture);
-            // The second RowFilter assignment replaces this one, so only CmpType=2 applies.
             MFView.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-            MFView.RowFilter = "CmpType=2";
+            MFView.RowFilter += " AND CmpType=2";
             MFView.Sort = "MfgName";
             cmbCatagory.DataSource = MFView;
             cmbCatagory.ValueMember = "Mfgid";
