@@ -675,10 +675,10 @@ namespace Fenlevio.Entry
             {
                 bBox = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
-            // Only loose counts above the unit size are carried into cases. A count equal to the
-            // unit stays loose. For example, unit 10, loose 23 and case 1 give loose 3 and case 3.
-            // The division is truncated, so only whole cases are carried.
-            if (bLoose > bunit)
+            // Loose counts of the unit size or more are carried into cases. For example, unit 10,
+            // loose 23 and case 1 give loose 3 and case 3; loose 10 gives loose 0 and one more
+            // case. The division is truncated, so only whole cases are carried.
+            if (bLoose >= bunit)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(bLoose % bunit);
                 DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = bCase + Convert.ToInt32(Math.Truncate(bLoose / bunit));
