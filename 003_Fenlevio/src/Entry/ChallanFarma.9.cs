@@ -358,6 +358,8 @@ namespace Fenlevio.Entry
                         else
                         {
                             strCntTran = "update invmaster set invno='" + InvNo1 + "' where sysno='" + sysno + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+                            sqlcomm.CommandText = strCntTran;
+                            sqlcomm.ExecuteNonQuery();
                             this.str[j] = "MSYS~" + strCntTran + "~a~b~c~1~1";
                             j++;
 
