@@ -18,13 +18,11 @@ namespace Fenlevio.Entry
         private void GetDataFromStockInfo(String sysprd, String Locsysprd, int RwIndx)
         {
             // Returns before touching the row when the cache has no rows for the current branch,
-            // so the row keeps whatever it already showed.
+            // or none for sysprd there, so the row keeps whatever it already showed.
             DataView dv = new DataView(GlobalDataTable.stkprddt)
             {
                 RowFilter = "brnid='" + GlobalClass.GlobalBrID + "'"
             };
-            // Only the branch filter is checked here, not the product, so a branch with stock rows
-            // but none matching sysprd leaves dr empty and dr[0] throws IndexOutOfRangeException.
             if (dv.Count == 0)
             {
                 return;
@@ -40,6 +38,7 @@ namespace Fenlevio.Entry
                 // Only the first matching row is used; if the cache holds duplicates for a product
                 // and branch, the rest are ignored.
                 dr = GlobalDataTable.stkprddt.Select("sysprd = '" + sysprd + "' and brnid='" + GlobalClass.GlobalBrID + "'");
+                if (dr.Length == 0) return;
                 DGVSaleInv.Rows[RwIndx].Cells["ColPrdName"].Value = dr[0]["prdname"].ToString();
                 DGVSaleInv.Rows[RwIndx].Cells["ColPrdid"].Value = dr[0]["sysprd"].ToString();
                 DGVSaleInv.Rows[RwIndx].Cells["ColLocSysprd"].Value = dr[0]["LocSysprd"].ToString();

@@ -27,9 +27,8 @@ namespace Fenlevio.Entry
             myDataView = new DataView(GlobalDataTable.stkprddt);
             myDataView.RowFilter = "brnid='" + GlobalClass.GlobalBrID + "'";
 
-            // An empty stock cache for this branch leaves the row untouched and also skips setting
-            // flgTax. A branch that has stock rows but none for sysprd is not caught here, because
-            // drSrch[0] below then throws.
+            // An empty stock cache for this branch, or one with no row for sysprd, leaves the row
+            // untouched and also skips setting flgTax.
             if (myDataView.Count == 0)
             {
                 return;
@@ -39,6 +38,7 @@ namespace Fenlevio.Entry
             // sysprd and the branch id are joined straight into the filter text, so a value that
             // contains a single quote breaks the expression.
             drSrch = GlobalDataTable.stkprddt.Select("sysprd = '" + sysprd + "' and brnid='" + GlobalClass.GlobalBrID + "'");
+            if (drSrch.Length == 0) return;
 
             DGVOrdInv.Rows[RwIndx].Cells["ColPrdName"].Value = drSrch[0]["prdname"].ToString();
             DGVOrdInv.Rows[RwIndx].Cells["ColPrdid"].Value = drSrch[0]["sysprd"].ToString();
