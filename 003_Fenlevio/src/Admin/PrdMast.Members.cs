@@ -1787,7 +1787,14 @@ namespace Fenlevio.Admin
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("SlRt")].ToString());
+                    if (dt.Rows[0]["SlRt"].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("SlRt")].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
 
                     // Stored values 0 to 3 map directly to combo positions. Anything else leaves
                     // the previous choice.
