@@ -291,10 +291,11 @@ namespace Fenlevio.Entry
                     {
                         // The key is appended before the backspace check, so on backspace the last
                         // two characters are dropped: the backspace itself and the character
-                        // before it. For example, "SMI" plus backspace gives "SM".
+                        // before it. For example, "SMI" plus backspace gives "SM", and a lone
+                        // backspace gives "".
                         gbstr += e.KeyChar.ToString();
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
-                        { gbstr = gbstr.Substring(0, gbstr.Length - 2); }
+                        if (e.KeyChar == 8)
+                        { gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0)); }
                         gbstr = SearchText2(gbstr, dvDocts.ToTable(), "Name", "Town", txtDoctorName, dgvDocts, e, "Docid");
                     }
                     // Enter fixes the doctor id from the first matching row, or clears it when the

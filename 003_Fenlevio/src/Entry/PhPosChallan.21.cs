@@ -383,11 +383,11 @@ namespace Fenlevio.Entry
                         // gbstr keeps every typed key, backspace included. The backspace and the
                         // character before it are then cut off together: "ab" plus backspace
                         // becomes "ab\b", and Substring(0, 1) leaves "a". A lone backspace of
-                        // length 1 is kept.
+                        // length 1 leaves it empty.
                         gbstr += e.KeyChar;
-                        if (e.KeyChar == 8 && gbstr.Length > 1)
+                        if (e.KeyChar == 8)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         }
                         gbstr = SearchText2(gbstr, dvDocts.ToTable(), "Name", "Town", txtDoctorName, dgvDocts, e, "Docid");
                     }

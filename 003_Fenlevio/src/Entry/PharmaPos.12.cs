@@ -244,12 +244,12 @@ namespace Fenlevio.Entry
 
             // The key is appended first, including backspace (8). For backspace the next step then
             // removes two characters: the backspace itself and the character before it. Example:
-            // "PARA" + '\b' becomes "PAR".
+            // "PARA" + '\b' becomes "PAR", and a lone '\b' becomes "".
             gbstr = gbstr + e.KeyChar;
             #region BACK Char
-            if (e.KeyChar == 8 && gbstr.Length > 1)
+            if (e.KeyChar == 8)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
             }
             #endregion
             #region PRODUCT SEARCH

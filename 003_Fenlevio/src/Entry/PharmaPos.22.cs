@@ -40,10 +40,10 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar.ToString();
                     // The backspace character has just been appended, so two characters are
                     // removed: the backspace itself and the character before it. For example,
-                    // "abc" plus backspace becomes "abc\b" and then "ab". With one character or
-                    // fewer the string is left as it is, so the backspace stays in it.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // "abc" plus backspace becomes "abc\b" and then "ab". A lone backspace leaves
+                    // it empty.
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchTextW(gbstr, DtDoctor, "Doctor", txtPatient, dgvDoctor, e, "locide");
                     // A GlobalClass.GId of "0" means no doctor matched, and DoctorId keeps its
                     // earlier value.

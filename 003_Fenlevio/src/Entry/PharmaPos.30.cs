@@ -181,10 +181,11 @@ namespace Fenlevio.Entry
                     panelD.Visible = true;
                     // The typed character is appended before the Backspace check, so Backspace
                     // removes itself and the character before it. For example, "abc" plus
-                    // Backspace gives "abc\b" (length 4), which is cut to "ab".
+                    // Backspace gives "abc\b" (length 4), which is cut to "ab". A lone backspace
+                    // leaves it empty.
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     // The whole branch list is reloaded on every keystroke, so the search always
                     // sees the current table.

@@ -390,10 +390,9 @@ namespace Fenlevio.Entry
                     // not on one key. A backspace is appended first and then removed together with
                     // the character before it, which is why two characters are cut.
                     gbstr += e.KeyChar.ToString();
-                    // The length guard stops Substring from going negative when only the backspace
-                    // itself is in the buffer.
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // When only the backspace itself is in the buffer, it becomes empty.
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     // The salesman list is fetched from the database again on every key press,
                     // limited to the current branch.
                     SqlDataAdapter L11 = new SqlDataAdapter("select salesman,slmid  from salesman where Brnid=@brnid", GlobalClassSqlSev.Sqlcon);
