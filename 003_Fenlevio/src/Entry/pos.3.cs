@@ -388,7 +388,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    chkPament.Checked = true;
+                    chkPament.Checked = false;
                 }
             }
 
@@ -404,7 +404,7 @@ namespace Fenlevio.Entry
                 else
                 {
                     showContact = 0;
-                    chkContact.Checked = true;
+                    chkContact.Checked = false;
                 }
             }
 
