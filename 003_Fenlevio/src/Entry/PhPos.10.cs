@@ -326,10 +326,9 @@ namespace Fenlevio.Entry
                                     if (GlobalClass.PosQntyDecial == false)
                                     {
                                         // On update, qty and tqty are set to the same converted
-                                        // value, and free is converted too. The conversion uses
-                                        // the unit id already stored on the row, not the one being
-                                        // written.
-                                        dt = "Update invtran set hsncode=@hsn, unitid='" + unitid + "',remarks='" + Remarks + "',rq='" + Rqty + "',stype='" + styp + "',slno='" + slno + "', batchno=@batchno,qty= dbo.l2q(" + qty + ",invtran.unitid,3),tqty= dbo.l2q(" + qty + ",invtran.unitid,3),retrate=" + rate + ",mrp=" + MRP + ",disamnt =" + Discount_A + ",disper=" + Discount_P + ",amt=" + totwothtax + " ,batchid=" + batchid + ",taxid='" + taxid + "',free= dbo.l2q(" + free + ",invtran.unitid,3),fn_sysid='" + srsysid + "',chldt=getdate(),usrdt='" + today1 + "',sqper='" + SpcDisp + "',sqamt='" + S_Disc + "',spldisamt='" + SD_Amt + "',othtax='" + Taxamt + "',RateVar='" + Ratevar + "',ActualRt='" + oldrate + "',slmid=@slmid,chlno=@chlno,stkgrpid='" + stkgrpid + "',moddt=getdate(),macaddr='" + GlobalClass.MacAddrLocal + "' where  sysrec='" + locrec + "'";
+                                        // value, and free is converted too, with the unit id
+                                        // being written.
+                                        dt = "Update invtran set hsncode=@hsn, unitid='" + unitid + "',remarks='" + Remarks + "',rq='" + Rqty + "',stype='" + styp + "',slno='" + slno + "', batchno=@batchno,qty= dbo.l2q(" + qty + "," + unitid + ",3),tqty= dbo.l2q(" + qty + "," + unitid + ",3),retrate=" + rate + ",mrp=" + MRP + ",disamnt =" + Discount_A + ",disper=" + Discount_P + ",amt=" + totwothtax + " ,batchid=" + batchid + ",taxid='" + taxid + "',free= dbo.l2q(" + free + "," + unitid + ",3),fn_sysid='" + srsysid + "',chldt=getdate(),usrdt='" + today1 + "',sqper='" + SpcDisp + "',sqamt='" + S_Disc + "',spldisamt='" + SD_Amt + "',othtax='" + Taxamt + "',RateVar='" + Ratevar + "',ActualRt='" + oldrate + "',slmid=@slmid,chlno=@chlno,stkgrpid='" + stkgrpid + "',moddt=getdate(),macaddr='" + GlobalClass.MacAddrLocal + "' where  sysrec='" + locrec + "'";
                                         Scmd = new SqlCommand(dt, GlobalClassSqlSev.Sqlcon);
                                         GlobalClass.GlobalQry = dt;
                                     }

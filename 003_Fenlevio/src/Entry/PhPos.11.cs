@@ -530,9 +530,9 @@ namespace Fenlevio.Entry
                                 {
                                     qry = "Update invtran set hsncode=@hsncode, unitid='" + unit + "',remarks=@remarks"
                                         + ",rq='" + rqty + "',stype='" + colstype + "',slno='" + slnoi + "'"
-                                        + ", batchno=@batchno,qty= dbo.l2q(" + qty + ",invtran.unitid,3),tqty= dbo.l2q(" + qty + ",invtran.unitid,3),retrate=" + rate + ",mrp=" + mrp + ",disamnt =" + discAmt
+                                        + ", batchno=@batchno,qty= dbo.l2q(" + qty + "," + unit + ",3),tqty= dbo.l2q(" + qty + "," + unit + ",3),retrate=" + rate + ",mrp=" + mrp + ",disamnt =" + discAmt
                                         + ",disper=" + discP + ",amt=" + amt + " ,batchid="
-                                        + batchid + ",taxid='" + rateg + "',free= dbo.l2q(" + freeQty + ",invtran.unitid,3),fn_sysid='"
+                                        + batchid + ",taxid='" + rateg + "',free= dbo.l2q(" + freeQty + "," + unit + ",3),fn_sysid='"
                                         + C5sysid + "',chldt=getdate(),usrdt='" + DueDate + "',sqper='" + Vatdis
                                         + "',sqamt='" + sqdis + "',spldisamt='" + scdis + "',othtax='" + taxAmt + "',RateVar='"
                                         + RatVar + "',ActualRt='" + ActualRate + "',slmid=@slmid,chlno=@chlno,stkgrpid='" + stkgrp + "',moddt=getdate(),macaddr='" + GlobalClass.MacAddrLocal + "'" +
