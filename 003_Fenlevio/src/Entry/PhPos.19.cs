@@ -82,9 +82,7 @@ namespace Fenlevio.Entry
             }
             if (focpos == 4)
             {
-                // At focus 4 this converts to int, while the plus button uses decimal here. Any
-                // fractional part of the value is lost when minus is pressed.
-                DGV_Sale.CurrentCell.Value = Convert.ToInt32(DGV_Sale.CurrentCell.Value) - 1;
+                DGV_Sale.CurrentCell.Value = Convert.ToDecimal(DGV_Sale.CurrentCell.Value) - 1;
             }
             if (focpos == 5)
             {
