@@ -206,7 +206,7 @@ namespace Fenlevio.Entry
             // The insert batch goes first, so the amount updates are appended after it in the same
             // batch.
             cardquery = posquery;
-            daupload = new SqlDataAdapter("select Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
+            daupload = new SqlDataAdapter("select SlId,Brnid,CadId,CadAmt,CadDiscAmt from CardTran where status =0", GlobalClassSqlSev.Sqlcon);
             DataTable dt1 = new DataTable(); daupload.Fill(dt1);
             for (int i = 0; i < dt1.Rows.Count; i++)
             {
@@ -223,11 +223,14 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.QueryExec(cardquery, "CadUpdLoc.txt", "CadUpdSrv.txt");
                 SqlCommand cmd = new SqlCommand();
-                // Every card transaction is marked as sent after the batch, so each amount is
-                // added to the server totals only once.
-                cmd.CommandText = "update CardTran set status = 1"; 
+                // The card transactions read above are marked as sent after the batch, so each
+                // amount is added to the server totals only once.
+                cmd.CommandText = "update CardTran set status = 1 where SlId = @SlId";
                 cmd.Connection = GlobalClassSqlSev.Sqlcon;
-                cmd.ExecuteNonQuery();
+                for (int i = 0; i < dt1.Rows.Count; i++)
+                {
+                    cmd.Parameters.Clear(); cmd.Parameters.AddWithValue("@SlId", dt1.Rows[i]["SlId"]); cmd.ExecuteNonQuery();
+                }
             }
         }
         #endregion
