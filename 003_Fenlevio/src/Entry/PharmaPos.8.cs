@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                         if (DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value != null)
                             FreeV = Convert.ToDecimal(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value));
 
-                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null)
+                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "")
                         {
                             batchidGlobal = "";
                         }
