@@ -478,7 +478,10 @@ namespace Fenlevio.Entry
                         SaveDataWithMultiComp();
                         string Mobno = mobileG;
                         Mobno = GlbMobNo;
-                        Clear();
+                        // A credit bill with no receipt amount was refused unsaved, so it stays on
+                        // screen.
+                        if (PmtTyp != "crdt" || Convert.ToDecimal(txtReceiveAmt.Value) != 0)
+                            Clear();
                     }
                 }
                 else if (flg == 0)
