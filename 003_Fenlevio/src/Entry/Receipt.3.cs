@@ -133,11 +133,11 @@ namespace Fenlevio.Entry
             else
             {
                 // Backspace (8) is appended first. The Substring then removes both it and the
-                // character before it.
+                // character before it; with only the backspace, the text becomes empty.
                 gbstr += e.KeyChar;
-                if (e.KeyChar == 8 && gbstr.Length > 1)
+                if (e.KeyChar == 8)
                 {
-                    gbstr = gbstr.Substring(0, (gbstr.Length - 2));
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
                 // Returns at most 50 active accounts of the current branch and year, excluding the
