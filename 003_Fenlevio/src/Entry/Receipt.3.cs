@@ -644,7 +644,7 @@ namespace Fenlevio.Entry
             dvfilter = new DataView(dt);
             // Date, Discount and Amount match anywhere in the text. The other columns match by
             // prefix. Discount and Amount are converted to strings so LIKE can apply.
-            dvfilter.RowFilter = " DateString LIKE '%" + txtSrchX.Text.Trim() + "%' or Name like '" + txtSrchX.Text.Trim() + "%' or SystemNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Town like '" + txtSrchX.Text.Trim() + "%'  or SalesMan like '" + txtSrchX.Text.Trim() + "%'  or Remarks like '" + txtSrchX.Text.Trim() + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'";
+            dvfilter.RowFilter = " DateString LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or Name like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or SystemNo like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or VoucherNo like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%' or Town like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or SalesMan like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or Remarks like '" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim().Replace("'", "''") + "%'";
             dgvRecept.DataSource = dvfilter;
             if (dvfilter.Count > 0)
             {
