@@ -101,7 +101,7 @@ namespace Fenlevio.Entry
                         "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
                         "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
                         "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
                         "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
                         "		end  \n" +
                         "	 end " +
@@ -474,7 +474,7 @@ namespace Fenlevio.Entry
                         "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
                         "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
                         "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
                         "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
                         "		end  \n" +
                         "	 end " +
@@ -686,7 +686,7 @@ namespace Fenlevio.Entry
                         "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
                         "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
                         "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
                         "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
                         "		end  \n" +
                         "	 end " +
@@ -866,7 +866,7 @@ namespace Fenlevio.Entry
                         "				 cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
                         "				 @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
                         "			 update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+                        "				cldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
                         "				@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
                         "		end  \n" +
                         "	 end " +

@@ -276,7 +276,7 @@ namespace Fenlevio.Entry
 				"\t\t\t\t cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
 				"\t\t\t\t @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
 			"\t\t\t update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-				"\t\t\t\tcldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+				"\t\t\t\tcldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
 				"\t\t\t\t@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
 		"\t\tend  \n" +
 	"\t end \t print CONVERT(varchar, SYSDATETIME(), 121) \n" +
@@ -456,7 +456,7 @@ namespace Fenlevio.Entry
 				"\t\t\t\t cldfstk = dbo.l2q(dbo.q2l(cldfstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), @SYSPRD  = Batchinfo.sysprd , \n" +
 				"\t\t\t\t @dsprd = Batchinfo.sysprd  where batchinfo.batchid = @batchid  \n" +
 			"\t\t\t update stockInfo set clstk = dbo.l2q(dbo.q2l(clstk,@unitid,@nmdec)+ @tqty,@unitid,@nmdec) , \n" +
-				"\t\t\t\tcldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) - @tdqty, @unitid,@nmdec), \n" +
+				"\t\t\t\tcldstk = dbo.l2q(dbo.q2l(cldstk,@unitid,@nmdec) + @tdqty, @unitid,@nmdec), \n" +
 				"\t\t\t\t@dpname = rtrim(stockInfo.prdname)+' '+RTRIM(stockinfo.prdpack) where sysprd = @SYSPRD \n" +
 		"\t\tend  \n" +
 	"\t end \t print CONVERT(varchar, SYSDATETIME(), 121) \n" +
