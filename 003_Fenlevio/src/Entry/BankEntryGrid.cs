@@ -1287,10 +1287,10 @@ namespace Fenlevio.Entry
 
 
                 DataTable dt1 = new DataTable();
-                da = new SqlDataAdapter("select  'MB' as MB ,sysno,stype,fintran.vctype,strftime('%m/%d/%Y',bildt) as Date," +
+                da = new SqlDataAdapter("select  'MB' as MB ,sysno,stype,fintran.vctype,convert(varchar(10),bildt,101) as Date," +
                       "fintran.fn_sysid,voucherno as 'Voucher No',Remarks,Fintran.acyear,fintran.Brnid,cadr as Debit, cacr as Amount,Disamnt as Discount,"
                       + "fintran.usrid,fintran.slid,'0' as RandomNo,fintran.Bankid,fintran.BankChar,fintran.compstate,"
-                      + "strftime('%m/%d/%Y',fintran.fdate) as fdate,strftime('%m/%d/%Y',fintran.duedt) as duedt,cramt,dramt,sys,slmid  from fintran"
+                      + "convert(varchar(10),fintran.fdate,101) as fdate,convert(varchar(10),fintran.duedt,101) as duedt,cramt,dramt,sys,slmid  from fintran"
                     , GlobalClassSqlSev.Sqlcon);
                 da.Fill(dt1);
                 if (dt1.Rows.Count > 0)

@@ -599,8 +599,8 @@ namespace Fenlevio.Entry
 
             //-------UPBLFintran
             DataTable UpBLFintrandt = new DataTable();
-            SqlDataAdapter UpBLFinda = new SqlDataAdapter("select 'SrvInsFintran' as ChkStatus ,sysno,stype,fintran.vctype,strftime('%m/%d/%Y',bildt) as Date, fintran.fn_sysid,voucherno as 'Voucher No',Remarks,Fintran.acyear,fintran.Brnid,cadr as Debit," +
-                " cacr as Amount,Disamnt as Discount,fintran.usrid,fintran.slid,'" + rndnm + "' as  RandomNo,fintran.Bankid,fintran.BankChar,fintran.compstate,strftime('%m/%d/%Y',fintran.fdate) as fdate,strftime('%m/%d/%Y',fintran.duedt) as duedt,cramt,dramt,sys from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8  order by slid", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter UpBLFinda = new SqlDataAdapter("select 'SrvInsFintran' as ChkStatus ,sysno,stype,fintran.vctype,convert(varchar(10),bildt,101) as Date, fintran.fn_sysid,voucherno as 'Voucher No',Remarks,Fintran.acyear,fintran.Brnid,cadr as Debit," +
+                " cacr as Amount,Disamnt as Discount,fintran.usrid,fintran.slid,'" + rndnm + "' as  RandomNo,fintran.Bankid,fintran.BankChar,fintran.compstate,convert(varchar(10),fintran.fdate,101) as fdate,convert(varchar(10),fintran.duedt,101) as duedt,cramt,dramt,sys from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8  order by slid", GlobalClassSqlSev.Sqlcon);
             UpBLFinda.Fill(UpBLFintrandt);
             // With no rows the file is not rewritten, yet it is still compressed and uploaded
             // below, so the server may receive the file left by an earlier run.
