@@ -353,7 +353,14 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dtbatch.Rows[0]["SlRt"].ToString().Trim());
+                    if (dtbatch.Rows[0]["SlRt"].ToString().Trim() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dtbatch.Rows[0]["SlRt"].ToString().Trim());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
                 }
             }
         }

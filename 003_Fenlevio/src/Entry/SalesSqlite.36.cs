@@ -482,7 +482,14 @@ namespace Fenlevio.Entry
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 1;
 					}
-					this.txtGridSlrt.Value = Convert.ToDouble(dataTable.Rows[0]["SlRt"].ToString());
+					if (dataTable.Rows[0]["SlRt"].ToString() != "")
+					{
+						this.txtGridSlrt.Value = Convert.ToDouble(dataTable.Rows[0]["SlRt"].ToString());
+					}
+					else
+					{
+						this.txtGridSlrt.Value = 0.00;
+					}
 				}
 			}
 		}
