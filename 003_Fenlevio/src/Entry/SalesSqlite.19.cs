@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
                 PrdVal = 0; TaxVal = 0; TaxVal1 = 0; TaxType = string.Empty; taxid = 0;
                 if (dr.Cells["Coltaxid"].Value != null)
                 { taxid = Convert.ToInt32(dr.Cells["Coltaxid"].Value); }
-                else { return; }
+                else { continue; }
 
                 if (dr.Cells["Coltaxid"].Value.ToString().Equals(taxid.ToString()))
                 {
