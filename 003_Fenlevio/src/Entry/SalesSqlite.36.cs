@@ -90,8 +90,8 @@ namespace Fenlevio.Entry
 			// colours are re-applied because rebinding loses them.
 			this.dgvsale.DataSource = null;
 			dataView = new DataView(this.QblDs.Tables["SalesFind"]);
-			// The first click sorts ascending and sets DwAD to 1. DwAD is never reset here, so
-			// every later click sorts descending.
+			// The first click sorts ascending and sets DwAD to 1; the next sorts descending and
+			// sets it back, so the clicks toggle.
 			if (this.DwAD == 0)
 			{
 				this.DwAD = 1;
@@ -99,6 +99,7 @@ namespace Fenlevio.Entry
 			}
 			else
 			{
+				this.DwAD = 0;
 				dataView.Sort = "invdt1 desc";
 			}
 			this.dgvsale.DataSource = dataView;
