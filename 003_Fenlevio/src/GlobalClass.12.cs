@@ -50,7 +50,7 @@ namespace Fenlevio
 
                     WebClient wed = new WebClient();
                     string FromMail = GlobalCompEmail, FromPass = GlobalCompAns, Tomail = MailTo, MailSub = PrintName + " Attachmet",
-                            MailTxt = "Dowload Attachment", MailAttchName = "1-PurOrd.pdf";
+                            MailTxt = "Dowload Attachment", MailAttchName = DfName;
                     if (FromMail != "")
                     {
                         try

@@ -279,7 +279,7 @@ namespace Fenlevio.Entry
                     string ToId = MailTo;
                     string Tsub = GlobalClass.PrintName + " Attachmet";
                     string Tmsg = "Dowload Attachment";
-                    string A1 = "1-PurOrd.pdf";
+                    string A1 = Fname;
                     WebClient client = new WebClient();
                     // Mail is only sent when a company address is set; upload failures show a
                     // message and leave the exported PDF on disk.
