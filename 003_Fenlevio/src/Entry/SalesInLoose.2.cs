@@ -330,10 +330,9 @@ namespace Fenlevio.Entry
             if (SaleTypeV == 15)
             {
                 System.Data.DataView view = new System.Data.DataView(GlobalDataTable.Manufacture);
-                // This filter is overwritten by the next line, so the rows are filtered on
-                // CmpType=2 alone and not by branch.
+                // The super stockists (CmpType=2) of the current branch.
                 view.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-                view.RowFilter = "CmpType=2";
+                view.RowFilter += " AND CmpType=2";
                 view.Sort = "MfgName";
                 this.cmbCatagory.DataSource = view;
                 this.cmbCatagory.ValueMember = "Mfgid";
