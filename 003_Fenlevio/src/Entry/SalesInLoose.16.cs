@@ -45,9 +45,9 @@ namespace Fenlevio.Entry
                 Box = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
 
-            // Only a loose count strictly above the unit size is carried into cases. A count equal
-            // to Unit stays loose, so 12 loose with Unit 12 is kept as 0 cases and 12 loose.
-            if (loose > Unit)
+            // A loose count of the unit size or more is carried into cases, so 12 loose with Unit
+            // 12 becomes 1 case and 0 loose.
+            if (loose >= Unit)
             {
                 // Example: Unit 12, ColCase 2, loose 30 gives 30 % 12 = 6 loose and 2 + 30/12 = 4
                 // cases. Math.Floor truncates loose / Unit, so only full cases are counted:
