@@ -252,7 +252,7 @@ namespace Fenlevio
 
             if (dv.Count == 0)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

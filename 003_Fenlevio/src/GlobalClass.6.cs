@@ -457,9 +457,9 @@ namespace Fenlevio
             if (dv.Count == 0)
             {
                 // Dropping the last character means a key that gives no match is in effect
-                // refused. For example, "PARX" comes back as "PAR". This needs gbstr to be
-                // non-empty.
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                // refused. For example, "PARX" comes back as "PAR". An empty gbstr (Backspace
+                // over the last letter, with no rows at all) stays empty.
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

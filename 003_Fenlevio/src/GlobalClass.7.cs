@@ -99,7 +99,7 @@ namespace Fenlevio
 
             if (dvFetch.Count == 0)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {
