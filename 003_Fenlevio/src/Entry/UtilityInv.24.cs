@@ -159,7 +159,7 @@ namespace Fenlevio.Entry
                         {
                             // Index 0 means a markup on the purchase rate. For example, PRate 100
                             // with 20 percent gives 100 + 100 * 0.20 = 120.
-                            if (cmbStkRt.SelectedIndex == 0)
+                            if (cmbSRt.SelectedIndex == 0)
                             {
                                 // A percentage of zero keeps the rate typed on the form instead of
                                 // deriving one.
@@ -203,7 +203,7 @@ namespace Fenlevio.Entry
                         // have replaced. For example, 150 with 10 percent gives 150 - 15 = 135.
                         if (SaleRate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 2)
+                            if (cmbSRt.SelectedIndex == 2)
                             {
                                 if (Slrtt != 0)
                                 {
@@ -247,7 +247,7 @@ namespace Fenlevio.Entry
                         // the ones that get saved.
                         if (Mrp > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 1)
+                            if (cmbSRt.SelectedIndex == 1)
                             {
                                 if (Slrtt != 0)
                                 {
