@@ -291,12 +291,12 @@ namespace Fenlevio.Entry
                 PanelParty.Visible = true;
                 // The key is appended before the backspace check. A backspace then removes itself
                 // and the character before it: "ab" plus backspace is "ab\b", which Substring(0,
-                // 1) cuts to "a". A lone backspace (length 1) is kept as is.
+                // 1) cuts to "a". A lone backspace (length 1) leaves gbstr empty.
                 gbstr += e.KeyChar.ToString();
 
-                if (e.KeyChar == 8 && gbstr.Length > 1)
+                if (e.KeyChar == 8)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 // The party list is queried again on every keystroke, then filtered locally by the
                 // typed prefix.
@@ -518,7 +518,7 @@ namespace Fenlevio.Entry
 
                     // Same backspace handling as the party search: the backspace and the character
                     // before it are removed together.
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     gbstr = GlobalClass.SearchTextW(gbstr, DtDoctor, "Doctor", txtPatient, dgvDoctor, e, "locide");
 

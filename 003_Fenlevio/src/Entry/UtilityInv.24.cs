@@ -744,8 +744,8 @@ namespace Fenlevio.Entry
                     // characters then drops both the backspace and the character before it, so
                     // "abc" followed by Backspace becomes "ab".
                     gbstr += e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     // The doctor list is re-queried on every keystroke, so doctors added meanwhile
                     // appear in the search.
                     SqlDataAdapter da = new SqlDataAdapter("select type,Name,Town,addr1,addr2,Phno,DocId,Brnid  from DocPec where Brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
