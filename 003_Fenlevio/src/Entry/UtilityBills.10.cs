@@ -284,8 +284,8 @@ namespace Fenlevio.Entry
                     Drow["vctype"] = SaleTypeV;
                     GlobalDataTable.BillCnterDt.Rows.Add(Drow);
                 } else {
-                    InsSql = "update BillCounter set Counter='" + vchcounter + "' where date ='" + Str_AcYr + "' and vctype=" + SaleTypeV + "";
-                    DataRow[] ExistDr = GlobalDataTable.BillCnterDt.Select("date ='" + Str_AcYr + "' and vctype=" + SaleTypeV + "");
+                    InsSql = "update BillCounter set Counter='" + vchcounter + "' where date ='" + Str_AcYr + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
+                    DataRow[] ExistDr = GlobalDataTable.BillCnterDt.Select("date ='" + Str_AcYr + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     ExistDr[0]["Counter"] = vchcounter.ToString();
                 }
             }

@@ -505,10 +505,10 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    Query = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype";
+                    Query = "update BillCounter set Counter=@vchcounter where date =@date and vctype=@vctype and brnid=@brnid";
                     // This assumes today's row for this type is already in BillCnterDt. With no
                     // match, dr is empty and dr[0] throws before the database update runs.
-                    DataRow[] dr = GlobalDataTable.BillCnterDt.Select("date ='" + DateYMD + "' and vctype=" + OrderTypeV + "");
+                    DataRow[] dr = GlobalDataTable.BillCnterDt.Select("date ='" + DateYMD + "' and vctype=" + OrderTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     dr[0]["Counter"] = vchcounter.ToString();
                 }
             }
