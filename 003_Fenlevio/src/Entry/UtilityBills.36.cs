@@ -289,7 +289,14 @@ namespace Fenlevio.Entry
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 1;
 					}
-					this.txtGridSlrt.Value = Convert.ToDouble(dataTable.Rows[0]["SlRt"].ToString().Trim());
+					if (dataTable.Rows[0]["SlRt"].ToString().Trim() != "")
+					{
+						this.txtGridSlrt.Value = Convert.ToDouble(dataTable.Rows[0]["SlRt"].ToString().Trim());
+					}
+					else
+					{
+						this.txtGridSlrt.Value = 0.0;
+					}
 				}
 			}
 		}
