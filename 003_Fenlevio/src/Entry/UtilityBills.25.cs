@@ -76,8 +76,9 @@ namespace Fenlevio.Entry
             }
             else
             {
-                com.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate,@size)";
+                com.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,@batchno,@prate,@stkrate,@mrp,@retrate)";
                 com.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                com.Parameters.AddWithValue("@batchno", batchno ?? "");
                 com.Parameters.AddWithValue("@prate", prate);
                 com.Parameters.AddWithValue("@stkrate", stkrate);
                 com.Parameters.AddWithValue("@mrp", mrp);
