@@ -19,12 +19,11 @@ namespace Fenlevio.Entry
             // These stay 0 when no permission row is found. Then any bill dated before today, or
             // any row number above 0, gets locked.
             int svch = 0; int sdays = 0; int rowidx = 0;
-            // This is the shared menu table, not a new one. Fill adds rows to whatever it already
-            // holds, and only row 0 is read below.
-            DataTable dtP = GlobalDataTable.UsrMnuDt;
+            // A local table, so row 0 always belongs to this screen's query.
+            DataTable dtP = new DataTable();
             string str = "";
             // Only sale types 1, 16 and 3 have a permission query. For any other type the limits
-            // come only from rows already in the shared table.
+            // stay 0.
             if (SaleTypeV == 1)
                 str = "select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menucmnd='SaleInvClick'";
             else if (SaleTypeV == 16)

@@ -324,9 +324,8 @@ namespace Fenlevio.Entry
             int DaysSecurity = 0;
             int flValue = 0;
 
-            // Fill adds rows to the shared UsrMnuDt table, and only row 0 is read, so any rows
-            // already in it take precedence over the newly fetched ones.
-            DataTable dtSecurity = GlobalDataTable.UsrMnuDt;
+            // The rows are filled into a local table, so row 0 always belongs to this query.
+            DataTable dtSecurity = new DataTable();
             SqlDataAdapter daSec = new SqlDataAdapter("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menutxt ='Pharma Single Pos'  and menucmnd='PharmaSingleClick'", GlobalClassSqlSev.Sqlcon);
             daSec.SelectCommand.Parameters.AddWithValue("@usrid", (object)GlobalClass.GlobalUserID ?? DBNull.Value);
             daSec.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
