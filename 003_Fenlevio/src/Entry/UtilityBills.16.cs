@@ -96,9 +96,8 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Rebuilds the per-tax summary grid from the invoice lines: each tax id gets one row
-        /// holding the summed product value (amount minus tax), tax value and MRP value. The first
-        /// line with no tax id ends the whole rebuild, so any lines after it are left out of the
-        /// totals.
+        /// holding the summed product value (amount minus tax), tax value and MRP value. A line
+        /// with no tax id is skipped, so the lines after it are still totalled.
         /// </summary>
         private void addInvTax()
         {
@@ -119,7 +118,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    return;
+                    continue;
                 }
                 if (row.Cells["Coltaxid"].Value.ToString().Equals(taxid.ToString()))
                 {
