@@ -437,12 +437,12 @@ namespace Fenlevio.Entry
             for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
             {
                 // In this mode each line stores the same percentage, and its special amount is
-                // that share of the line's gross less its discounts. For example, a remainder of
-                // 200 at 5% gives 10.
+                // that share of the line's gross less its line and scheme discounts, not the current
+                // special amount. For example, a remainder of 200 at 5% gives 10.
                 if (!GlobalClass.AllowSchemeDiscFirst)
                 {
                     double num3 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
-                    double num4 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSplDisAmt"].Value);
+                    double num4 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
                     num = num3 - num4;
                     num2 = txtdsc.Value;
                     DGVSaleInv.Rows[i].Cells["ColSDisc"].Value = num2;
