@@ -159,9 +159,9 @@ namespace Fenlevio.Entry
                         {
                             free = Convert.ToDecimal(Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value));
                         }
-                        // A null batch id clears batchidGlobal. An empty-string batch id leaves
-                        // the previous value unchanged.
-                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null)
+                        // A null or empty batch id clears batchidGlobal, so the previous line's
+                        // batch is not kept.
+                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value == null || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "")
                         {
                             batchidGlobal = "";
                         }
