@@ -578,8 +578,6 @@ namespace Fenlevio.Entry
             this.btnNext.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnNext.Location = new System.Drawing.Point(60, 0);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnNext.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnNext.Size = new System.Drawing.Size(60, 22);
             this.btnNext.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
             this.btnNext.TabIndex = 52;
@@ -596,8 +594,6 @@ namespace Fenlevio.Entry
             this.btnPrev.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
             this.btnPrev.Location = new System.Drawing.Point(0, 0);
             this.btnPrev.Name = "btnPrev";
-            this.btnPrev.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnPrev.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
             this.btnPrev.Size = new System.Drawing.Size(60, 22);
             this.btnPrev.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
             this.btnPrev.TabIndex = 53;
