@@ -192,7 +192,7 @@ namespace Fenlevio.Entry
                     FrmPwd = GlobalClass.GlobalCompAns,
                     ToEmail = MailTo,
                     Sub = GlobalClass.PrintName + " Attachmet",
-                    AtchFileName = "1-PurOrd.pdf",
+                    AtchFileName = ActualPath,
                     Msg = "Dowload Attachment";
                     WebClient wc = new WebClient();
                     if (FrmEmail != "")
