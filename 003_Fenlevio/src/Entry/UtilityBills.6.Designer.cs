@@ -343,7 +343,7 @@ namespace Fenlevio.Entry
             {
                 DataView dvCategory = new DataView(GlobalDataTable.Manufacture);
                 dvCategory.RowFilter = "BRNID='" + GlobalClass.GlobalBrID + "'";
-                dvCategory.RowFilter = "CmpType=2";
+                dvCategory.RowFilter += " AND CmpType=2";
                 dvCategory.Sort = "MfgName";
                 cmbCatagory.DataSource = dvCategory;
                 cmbCatagory.ValueMember = "Mfgid";
