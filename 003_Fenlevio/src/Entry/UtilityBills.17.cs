@@ -489,13 +489,13 @@ namespace Fenlevio.Entry
             {
                 num4 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
-            // The conversion happens only when loose is strictly greater than the unit, so loose
-            // equal to the unit stays as it is. For example, with unit 12, 25 loose becomes 1
-            // loose and 2 more cases.
-            if (num3 > num)
+            // The conversion happens when loose reaches the unit, so loose equal to the unit
+            // becomes a case; only full cases are added. For example, with unit 12, 25 loose
+            // becomes 1 loose and 2 more cases, and 20 loose 8 loose and 1 more case.
+            if (num3 >= num)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(num3 % num);
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = num2 + Convert.ToInt32(num3 / num);
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = num2 + Math.Floor(num3 / num);
                 num5 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
                 DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(num5);
             }

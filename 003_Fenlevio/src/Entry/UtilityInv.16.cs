@@ -473,14 +473,13 @@ namespace Fenlevio.Entry
             {
                 box = Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
-            // The carry only runs when loose is strictly greater than the unit size, so loose
-            // equal to the unit (12 of 12) stays as loose and is not turned into a case.
-            if (lsun > tun)
+            // The carry runs when loose reaches the unit size, so loose equal to the unit (12 of
+            // 12) becomes a case.
+            if (lsun >= tun)
             {
                 DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(lsun % tun);
-                // Convert.ToInt32 rounds to nearest rather than truncating, so the case count
-                // added here is the rounded quotient of loose over unit.
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = pc + (Convert.ToInt32(lsun / tun));
+                // Math.Floor truncates, so only full cases are added: 20 of 12 adds 1 case.
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = pc + Math.Floor(lsun / tun);
                 // The quantity is read back from the cells just written, so it reflects the
                 // carried cases and the remaining loose units.
                 tonqnty = (Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + (Convert.ToDecimal(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDecimal(GlobalClass.DecDvdr)));
