@@ -152,8 +152,8 @@ namespace Fenlevio.Entry
             }
 
             SmsMobNo = txtCustMobNo.Text.Trim();
-            // The amount text is suffixed with ".00", so a total of 250 is sent as "250.00".
-            SmsInvAmt = txttot.Value.ToString() + ".00";
+            // The amount is written with two decimal places, so a total of 250 is sent as "250.00".
+            SmsInvAmt = txttot.Value.ToString("0.00");
             SmsInvno = txtbill.Text.Trim();
 
             BtnPrintData();
