@@ -500,6 +500,7 @@ namespace Fenlevio.Entry
 
             else
             {
+                DwAD = 0;
                 _view.Sort = "invdt1 desc";
             }
 
