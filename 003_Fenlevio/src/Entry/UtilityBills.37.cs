@@ -115,7 +115,6 @@ namespace Fenlevio.Entry {
                         "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'ColCess','CESS',0,@brnid,38,30,0);" +
                         "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'ColBillNo','Bill.No',0,@brnid,38,30,0);" +
                         "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'ColBillDate','Bill.Date',0,@brnid,38,30,0);" +
-                        "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'ColAmount','Amount',1,@brnid,38,64,0);" +
                         "INSERT INTO config (Vctype,ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'BillFormatName','a1',0,@brnid,0,0,0);" +
                         "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'','RightWidth',1,@brnid,500,29,0);" +
                         "INSERT INTO config (Vctype, ColName,DisName,active, BRNID, CLMSIZE,clmord,clmlck) VALUES (3,'','RowHight',0,@brnid,22,30,0);" +
