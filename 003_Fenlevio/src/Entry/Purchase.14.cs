@@ -47,12 +47,12 @@ namespace Fenlevio.Entry
                             // handled later, so the box text can differ from it. Backspace (8) is
                             // appended first and then cut off.
                             gbstr = gbstr + e.KeyChar;
-                            if ((e.KeyChar == 8) && (gbstr.Length > 1))
+                            if (e.KeyChar == 8)
                             {
                                 // Backspace removes two characters: the '\b' just appended and the
                                 // character before it. For example, "ab" + '\b' has length 3 and
-                                // becomes "a". When gbstr was empty, the '\b' stays in it.
-                                gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                                // becomes "a". When gbstr was empty, it stays empty.
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                             }
                             if (gbstr.Length > 0)
                             {
@@ -348,7 +348,7 @@ namespace Fenlevio.Entry
                             // Quotes are doubled because gbstr goes straight into a RowFilter
                             // literal.
                             gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                            if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                            if (e.KeyChar == 8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                             DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                             // SysprdL is placed without quotes, so it must hold a numeric id. A
                             // non-numeric value breaks the filter expression.

@@ -32,9 +32,9 @@ namespace Fenlevio.Entry
                     // Backspace has already been appended as a character, so cutting two
                     // characters removes both it and the character it deletes. For example, "ab"
                     // plus backspace is three characters, and cutting two leaves "a".
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1)
+                    if (e.KeyChar == (char)8)
                     {
-                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     }
                     // After the trim, a backspace that leaves nothing clears the box and exits
                     // without querying, so an empty prefix never lists every supplier.

@@ -469,7 +469,7 @@ namespace Fenlevio.Entry
                     // Backspace (8) has just been appended, so removing the last two characters
                     // drops both it and the character before it. For example, "abc" plus backspace
                     // becomes "ab".
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    if (e.KeyChar == 8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     // SearchText2 filters the grid and returns the search text, still escaped.
                     // GlobalClass.GId carries the id it matched.
                     gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");

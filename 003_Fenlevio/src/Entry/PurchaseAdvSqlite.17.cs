@@ -50,10 +50,10 @@ namespace Fenlevio.Entry
                     this.gbstr += e.KeyChar.ToString();
                     // A backspace removes both itself and the character before it. For example
                     // "PAR" plus backspace gives "PAR\b", and cutting two characters leaves "PA".
-                    // A lone backspace (length 1) is kept as it is.
-                    if (e.KeyChar == 8 && this.gbstr.Length > 1)
+                    // A lone backspace (length 1) leaves it empty.
+                    if (e.KeyChar == 8)
                     {
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                     }
                     // The first typed character starts a new search, so the arrow-key position
                     // returns to the top row.
@@ -218,8 +218,8 @@ namespace Fenlevio.Entry
                 {
                     this.gbstr += e.KeyChar.ToString();
                     // This uses the same backspace handling as the product list.
-                    if (e.KeyChar == 8 && this.gbstr.Length > 1)
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                     // This is a local view over BatchInfoDt and hides the product view dv inside
                     // this block.
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);

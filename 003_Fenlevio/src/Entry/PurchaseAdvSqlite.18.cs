@@ -30,8 +30,8 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     // The backspace character has already been appended above, so dropping two
                     // characters removes both the backspace and the character before it, e.g.
-                    // "abc\b" becomes "ab". A lone backspace (length 1) is kept as is.
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // "abc\b" becomes "ab". A lone backspace (length 1) leaves it empty.
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMasterPurchase, "Name", "town", txtPartyName, DgvParty, e, "Fn_sysid");
                     if (GlobalClass.GId != "")
                     { Fn_sysid = Convert.ToInt32(GlobalClass.GId); }

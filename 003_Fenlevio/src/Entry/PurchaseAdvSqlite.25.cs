@@ -132,7 +132,7 @@ namespace Fenlevio.Entry
                 gbstr += e.KeyChar;
                 // Backspace first gets appended as char 8, so this drops that char and the one
                 // before it. For example, "abc" plus backspace becomes "ab".
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 // Accounts with actype 7 are left out of the note list. The filter is a prefix
@@ -189,7 +189,7 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr += e.KeyChar;
-                if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr + "%' and actype <> 7";

@@ -46,7 +46,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     // For example, "abc" plus backspace is 4 characters long, and Substring(0, 2)
                     // gives "ab".
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     // Key code 14 is skipped here so it never starts a new query.
                     if (gbstr.Length > 0 && e.KeyChar != 14)
                     {
@@ -299,7 +299,7 @@ namespace Fenlevio.Entry
                 {
 
                     gbstr += e.KeyChar.ToString().Replace("'", "''");
-                    if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    if (e.KeyChar == 8) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     // A key that matches no batch is taken off again, so the last matching filter

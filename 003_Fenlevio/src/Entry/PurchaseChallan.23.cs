@@ -506,8 +506,8 @@ namespace Fenlevio.Entry
                 // Backspace was already appended to the search text, so two characters are
                 // removed: the backspace itself and the character before it. For example, "abc"
                 // followed by backspace becomes "abc\b" and then "ab".
-                if ((e.KeyChar == 8)&&(gbstr.Length>1)) 
-                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                if (e.KeyChar == 8) 
+                    gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                 if (GlobalClass.GId != "")
                 {

@@ -518,10 +518,10 @@ namespace Fenlevio.Entry
                     showMfgPanel();
                     // Backspace is appended first, then the last two characters are dropped: the
                     // backspace itself and the last real character. Example: "abc" becomes "ab".
-                    // When only the backspace is present, it stays in the string.
+                    // When only the backspace is present, the string becomes empty.
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == 8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     // GlobalClass.GId carries the id of the match, and an empty value leaves mfgid
                     // unchanged.
