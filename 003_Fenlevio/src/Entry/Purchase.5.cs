@@ -102,10 +102,13 @@ namespace Fenlevio.Entry
             // entirely when the purchase rate is 0.
             if (pRate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 0)
+                if (cmbSRt.SelectedIndex == 0)
                 {
                     if (pSlOnrt != 0)
                         pRetailRate = Convert.ToDouble(pRate + (pRate * (pSlOnrt / 100)));
+                }
+                if (cmbStkRt.SelectedIndex == 0)
+                {
                     if (pStkOnrt != 0)
                         pSaleRate = Convert.ToDouble(pRate + (pRate * (pStkOnrt / 100)));
                 }
@@ -132,12 +135,14 @@ namespace Fenlevio.Entry
             // from that reduced value.
             if (pRetailRate > 0)
             {
-                // One combo, cmbStkRt, selects the base for both the retail rate and the stock
-                // rate.
-                if (cmbStkRt.SelectedIndex == 2)
+                // cmbSRt selects the base for the retail rate, cmbStkRt for the stock rate.
+                if (cmbSRt.SelectedIndex == 2)
                 {
                     if (pSlOnrt != 0)
                         pRetailRate = Convert.ToDouble(pRetailRate - (pRetailRate * (pSlOnrt / 100)));
+                }
+                if (cmbStkRt.SelectedIndex == 2)
+                {
                     if (pStkOnrt != 0)
                         pSaleRate = Convert.ToDouble(pRetailRate - (pRetailRate * (pStkOnrt / 100)));
                 }
@@ -163,10 +168,13 @@ namespace Fenlevio.Entry
             // earlier blocks for any rate set here.
             if (pMrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1)
+                if (cmbSRt.SelectedIndex == 1)
                 {
                     if (pSlOnrt != 0)
                         pRetailRate = Convert.ToDouble(pMrp - (pMrp *(pSlOnrt / 100)));
+                }
+                if (cmbStkRt.SelectedIndex == 1)
+                {
                     if (pStkOnrt != 0)
                         pSaleRate = Convert.ToDouble(pMrp - (pMrp * (pStkOnrt / 100)));
                 }

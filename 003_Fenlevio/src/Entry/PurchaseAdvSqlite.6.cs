@@ -397,7 +397,7 @@ namespace Fenlevio.Entry
             // 12% gives 100 + 12 = 112. A percent of 0 keeps the rate typed in the numeric box.
             if (prdPrate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 0 && prdSalePer != 0)
+                if (cmbSRt.SelectedIndex == 0 && prdSalePer != 0)
                 {
                     prdSaleRate  = Convert.ToDouble(prdPrate + (prdPrate * (prdSalePer / 100)));
                 }
@@ -424,7 +424,7 @@ namespace Fenlevio.Entry
             // sale 200 with sale% 10 gives 180, then stk% 5 gives 180 - 9 = 171.
             if (prdSaleRate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 2 && prdSalePer != 0)
+                if (cmbSRt.SelectedIndex == 2 && prdSalePer != 0)
                 {
                     prdSaleRate  = Convert.ToDouble(prdSaleRate - (prdSaleRate * (prdSalePer / 100)));
                 }
@@ -450,7 +450,7 @@ namespace Fenlevio.Entry
             // 30 = 120. A rate is changed only in the pass that matches its combo's index.
             if (prdMrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1 && prdSalePer != 0)
+                if (cmbSRt.SelectedIndex == 1 && prdSalePer != 0)
                 {
                     prdSaleRate  = Convert.ToDouble(prdMrp - (prdMrp * (prdSalePer / 100)));
                 }
