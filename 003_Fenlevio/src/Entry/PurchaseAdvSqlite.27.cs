@@ -97,8 +97,8 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    str = "update BillCounter set Counter='" + vchcounter + "' where date ='" + dtpVal + "' and vctype=" + SaleTypeV + "";
-                    DataRow[] result = GlobalDataTable.BillCnterDt.Select("date ='" + dtpVal + "' and vctype=" + SaleTypeV + "");
+                    str = "update BillCounter set Counter='" + vchcounter + "' where date ='" + dtpVal + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
+                    DataRow[] result = GlobalDataTable.BillCnterDt.Select("date ='" + dtpVal + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                     result[0]["Counter"] = vchcounter.ToString();
                 }
             }

@@ -344,8 +344,8 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        s = "update BillCounter set Counter='" + vchcounter + "' where date ='" + Date + "' and vctype=" + SaleTypeV;
-                        DataRow[] cntRows = GlobalDataTable.BillCnterDt.Select("date ='" + Date + "' and vctype=" + SaleTypeV);
+                        s = "update BillCounter set Counter='" + vchcounter + "' where date ='" + Date + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'";
+                        DataRow[] cntRows = GlobalDataTable.BillCnterDt.Select("date ='" + Date + "' and vctype=" + SaleTypeV + " and brnid='" + GlobalClass.GlobalBrID + "'");
                         cntRows[0]["Counter"] = vchcounter.ToString();
                     }
                 }
