@@ -136,7 +136,7 @@ namespace Fenlevio.Entry
                     }
                 }
 
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
 
                     decimal PurRt = new decimal(0);

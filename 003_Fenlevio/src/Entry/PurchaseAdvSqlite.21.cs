@@ -107,9 +107,8 @@ namespace Fenlevio.Entry
                         DGV_SizeD.Rows[e.RowIndex].Cells["ColumnReRate3"].Style.BackColor = Color.White;
                     }
                 }
-                // The condition is true for every column index, so this recalculation runs after
-                // an edit in any column, not only columns 2 to 13.
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                // This recalculation runs after an edit in columns 2 to 13.
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal PRate = 0, SRate = 0, MRP = 0, Stkrt = 0, Trnrt = 0, Rate1 = 0, Rate2 = 0,
                         Qty = 0, Free = 0, TotalQty = 0, DiscPer = 0, DiscAmt = 0;

@@ -176,7 +176,7 @@ namespace Fenlevio.Entry
                 }
                 //Total calculation
 
-                if (e.ColumnIndex >= 2 || e.ColumnIndex <= 13)
+                if (e.ColumnIndex >= 2 && e.ColumnIndex <= 13)
                 {
                     decimal PRate = 0;
                     decimal MRP = 0;
