@@ -404,7 +404,14 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dTable.Rows[0]["SlRt"].ToString());
+                    if (dTable.Rows[0]["SlRt"].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dTable.Rows[0]["SlRt"].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
                 }
             }
         }

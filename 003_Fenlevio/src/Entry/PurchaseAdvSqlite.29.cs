@@ -452,7 +452,14 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("SlRt")].ToString());
+                    if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("SlRt")].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("SlRt")].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
                 }
             }
         }

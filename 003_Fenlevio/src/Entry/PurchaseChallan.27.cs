@@ -414,7 +414,14 @@ namespace Fenlevio.Entry
                     {
                         cmbGripSaleChoose.SelectedIndex = 1;
                     }
-                    txtGridSlrt.Value = Convert.ToDouble(dtt.Rows[0]["SlRt"].ToString());
+                    if (dtt.Rows[0]["SlRt"].ToString() != "")
+                    {
+                        txtGridSlrt.Value = Convert.ToDouble(dtt.Rows[0]["SlRt"].ToString());
+                    }
+                    else
+                    {
+                        txtGridSlrt.Value = 0.00;
+                    }
 
                 }
             }
