@@ -212,10 +212,9 @@ namespace Fenlevio.Entry
                                                 
                                                 dvPrdInfo = new DataView(dtFilterPrd);
                                                 DGV_Prd.DataSource = dtFilterPrd;
-                                                // Doubling quotes here is for the string-built
-                                                // RowFilter that is used later. The parameterized
-                                                // queries don't need it.
-                                                gbstr = DGV_Purchase.CurrentRow.Cells["ColumnPrdName"].Value.ToString().Replace("'", "''");
+                                                // The name is kept as it is; the queries take it
+                                                // as a parameter.
+                                                gbstr = DGV_Purchase.CurrentRow.Cells["ColumnPrdName"].Value.ToString();
                                                 txt_prdName.SelectionStart = gbstr.Length;
                                             }
                                         }

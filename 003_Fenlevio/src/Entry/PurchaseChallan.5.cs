@@ -359,9 +359,9 @@ namespace Fenlevio.Entry
             DgvBatch.Visible = false;
             DGV_Prd.BringToFront();
             CIndex = DGV_Purchase.Columns["ColumnPrdName"].Index;
-            // Single quotes are doubled in the search text because the product search builds its
-            // filter from gbstr. The caret is placed at the end of the escaped text.
-            txt_prdName.Text = prdName.Replace("'", "''");
+            // Single quotes are doubled in gbstr because the product search builds its filter
+            // from it; the box shows the name as typed.
+            txt_prdName.Text = prdName;
             gbstr = prdName.Replace("'", "''");
             txt_prdName.SelectionStart = gbstr.Length;
             txt_prdName.Focus();
