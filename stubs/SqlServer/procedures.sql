@@ -64,8 +64,9 @@ where brnid = @brnid and sysprd = @sysprd and acyear = @acyear and batchno = @ba
   and prate = @prate and retrate = @retrate and mrp = @mrp and stkrate = @stkrate and isnull(expmnth, '') = isnull(@expmnth, '')
 GO
 
+-- Invoice Entry's product edit and Returns Entry pass three more values (barcode, party, bill), unused here.
 CREATE PROCEDURE ChkDuplBatchNoU @brnid int, @batchno varchar(50), @batchid bigint, @prate numeric(10,2), @retrate numeric(10,2), @mrp numeric(10,2),
-    @stkrate numeric(10,2), @sysprd bigint, @size varchar(25), @acyear int
+    @stkrate numeric(10,2), @sysprd bigint, @size varchar(25), @acyear int, @prdbarcd varchar(25) = 0, @fnsysid bigint = 0, @sysno bigint = 0
 AS
 select batchid, sysprd, batchno, prate, retrate, mrp, stkrate from batchinfo
 where brnid = @brnid and sysprd = @sysprd and acyear = @acyear and batchno = @batchno and size = @size
