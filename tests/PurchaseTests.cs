@@ -185,6 +185,21 @@ namespace Fenlevio.Tests
             Assert.Equal(new[] { "PARACETAMOL|12|10|", "AMOXYCILLIN|5|10|" }, Rows(Session.Query(lines, bill.Rows[0]["sysno"]), "{0}|{1:0.##}|{2:0.##}|"));
             Assert.Equal(Stock(stock, 5, 12), Stock());
             Session.Close(pur);
+
+            // Edit Product (a line's right-click menu), sale rate 20% on the purchase rate and stock rate 10% off the MRP: 12 and 18.
+            Control ed = Session.Open("Entry", "Purchase", "Invoice Entry");
+            Header(ed, "B-102");
+            NewProduct(ed, "IBUPROFEN", "ABBOTT");
+            Line(ed, "IBUPROFEN", "1");
+            var edGrid = (DataGridView)Session.Field(ed, "DGV_Purchase");
+            Session.Ui(() => edGrid.CurrentCell = edGrid.Rows[0].Cells["ColumnPrdName"]);
+            Session.Call(ed, "tsmEditPrd_Click");
+            Session.Ui(() => { ((ComboBox)Session.Field(ed, "cmbSRt")).SelectedIndex = 0; ((ComboBox)Session.Field(ed, "cmbStkRt")).SelectedIndex = 1; });
+            Put(ed, "txtSlrt", 20.0); Put(ed, "txtStkrt", 10.0);
+            Session.Call(ed, "btnSavePrd_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(new[] { "12|18" }, Rows(Session.Query("select retrate, stkrate from stockinfo where prdname = 'IBUPROFEN'"), "{0:0.##}|{1:0.##}"));
+            Session.Close(ed);
         }
 
         [Fact]
