@@ -192,7 +192,7 @@ namespace Fenlevio.Entry
                         // gbstr goes back to "AB".
                         if (dv.Count == 0)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         }
                         else
                         {
@@ -223,7 +223,7 @@ namespace Fenlevio.Entry
                         dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + filterText + "%' or batchno like '" + filterText + "%')";
                         if (dv.Count == 0)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         }
                         else
                         {

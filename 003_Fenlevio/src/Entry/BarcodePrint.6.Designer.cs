@@ -340,7 +340,7 @@ namespace Fenlevio.Entry
                 dv.RowFilter = "Barcode like '" + gbstr.Replace("'", "''") + "%' and brnid in(" + GlobalClass.Brnids + ")";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

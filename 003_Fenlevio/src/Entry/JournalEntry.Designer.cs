@@ -1521,7 +1521,7 @@ namespace Fenlevio.Entry
 
                     if (FNameFilDv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else
                     {
@@ -2699,7 +2699,7 @@ namespace Fenlevio.Entry
 
                 if (dvJournalFnameAll.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 
                 }
                 else

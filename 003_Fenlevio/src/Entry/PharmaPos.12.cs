@@ -324,7 +324,7 @@ namespace Fenlevio.Entry
                         if (dtFtlrPrd.Rows.Count == 0)
                         {
                             e.Handled = true;
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                             return;
                         }
                     }
@@ -348,7 +348,7 @@ namespace Fenlevio.Entry
                             e.Handled = true;
                             if (gbstr != "")
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                 dtFtlrPrd = new DataTable();
                                 daFltrPrd = new SqlDataAdapter("select top 100 prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,ordqty,mfgid,box,unitid,stkgrpid,h1 from viewprdlst where Brnid =@Brnid and prdname like @PrdStart + '%' order by prdname,prdpack", GlobalClassSqlSev.Sqlcon);
                                 daFltrPrd.SelectCommand.Parameters.AddWithValue("@Brnid", GlobalClass.GlobalBrID);
@@ -480,7 +480,7 @@ namespace Fenlevio.Entry
                 // returns to name mode.
                 if (BatchInfoDt.Rows.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     BarSearch = 0;
                 }
                 else
@@ -555,7 +555,7 @@ namespace Fenlevio.Entry
                 // previous rows.
                 if (BatchInfoDt.Rows.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

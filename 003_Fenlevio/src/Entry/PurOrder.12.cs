@@ -565,7 +565,7 @@ namespace Fenlevio.Entry
                     // characters drops both the backspace and the character before it.
                     if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("''", "'");
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0)).Replace("''", "'");
                         gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0)).Replace("'", "''");
                     }
                     DataTable dt1;

@@ -93,7 +93,7 @@ namespace Fenlevio.Entry
                         // A key that matches nothing is dropped from gbstr, so the text never
                         // grows past a prefix that exists. Barcode-only search is also switched
                         // off for later keys.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         BarSearch = 0;
                     }
                     else
@@ -128,7 +128,7 @@ namespace Fenlevio.Entry
                     dv.RowFilter = "(mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%' or barcode like '" + gbstr.Replace("'", "''") + "%') and (Convert([bfn_sysid],System.Int64)<>'0' and Convert([bsysno],System.Int64)<>'0')";
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else if (dv.Count == 1)
                     {
@@ -317,7 +317,7 @@ namespace Fenlevio.Entry
                 dv1.Sort = "barcode";
                 if (dv1.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -261,7 +261,7 @@ namespace Fenlevio.Entry
                                         if (txt_prdName.Text.Length > gbstr.Length)
                                         {
                                             if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0 && dvPrdInfo.Count > 0)
-                                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                         }
                                         else
                                         {
@@ -276,7 +276,7 @@ namespace Fenlevio.Entry
                             // any known product name has no visible effect.
                             if (dvPrdInfo.Count == 0 && gbstr.Length > 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                 if (gbstr != "")
                                 {
                                     // The reload runs only when the grid has no rows and the key
@@ -369,7 +369,7 @@ namespace Fenlevio.Entry
                             // keeps its previous rows.
                             if (dv.Count == 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                             }
                             else
                             {

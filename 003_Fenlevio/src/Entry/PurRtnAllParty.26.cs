@@ -527,7 +527,7 @@ namespace Fenlevio.Entry
                 // longest prefix that still finds an account.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -579,7 +579,7 @@ namespace Fenlevio.Entry
                 dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

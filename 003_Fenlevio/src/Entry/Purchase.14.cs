@@ -248,7 +248,7 @@ namespace Fenlevio.Entry
                                         {
                                             if (dtFilterPrd.Rows.Count == 0 && gbstr.Length > 0)
                                             {
-                                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                             }
                                         }
                                         else

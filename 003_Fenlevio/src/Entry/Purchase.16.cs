@@ -192,7 +192,7 @@ namespace Fenlevio.Entry
                 // When there is no match, the character just typed is dropped from the returned
                 // search text, so a keystroke that matches nothing is ignored. This assumes gbstr
                 // is not empty at this point.
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                 // stays a prefix that matched at least one account.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -195,7 +195,7 @@ namespace Fenlevio.Entry
                 dv.RowFilter = "fname like '" + gbstr + "%' and actype <> 7";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

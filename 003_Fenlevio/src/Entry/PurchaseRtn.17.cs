@@ -393,7 +393,7 @@ namespace Fenlevio.Entry
 												// nothing matched, the last typed character is
 												// dropped. The next key then builds on the last text
 												// that matched.
-												gbstr = gbstr.Substring(0, gbstr.Length - 1);
+												gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 											}
 										}
 										else

@@ -519,7 +519,7 @@ namespace Fenlevio.Entry
                     // would give no match is ignored and the list keeps its previous rows. This
                     // relies on gbstr having at least one char here, which the append above
                     // guarantees.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -573,7 +573,7 @@ namespace Fenlevio.Entry
                 {
                     // A key that empties the match list is dropped from the prefix, so the
                     // credit-note text keeps the last name that matched.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -83,7 +83,7 @@ namespace Fenlevio.Entry
             // a match when it was last extended.
             if (dvLocal.Count == 0)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

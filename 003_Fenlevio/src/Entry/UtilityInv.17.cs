@@ -318,7 +318,7 @@ namespace Fenlevio.Entry
                 // move the prefix past the last name that matches.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
