@@ -362,10 +362,7 @@ namespace Fenlevio.Admin
                 gbstr += e.KeyChar.ToString();
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 Int32 FirstPos1;
                 SqlDataAdapter dadebit;

@@ -495,11 +495,11 @@ namespace Fenlevio.Admin
                     // Every key, including backspace, is first appended to the search string.
                     gbstr = gbstr + e.KeyChar.ToString();
                     // For backspace, the appended '\b' and the character before it are both
-                    // removed: "abc" plus '\b' leaves "ab". A search string of one character is
-                    // left as it is.
-                    if (e.KeyChar.Equals((char)Keys.Back) && gbstr.Length > 1)
+                    // removed: "abc" plus '\b' leaves "ab". A lone backspace leaves it
+                    // empty.
+                    if (e.KeyChar.Equals((char)Keys.Back))
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
 
 

@@ -109,13 +109,10 @@ namespace Fenlevio.Entry
 
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        // A backspace first gets appended to gbstr, so two characters are removed:
-                        // the backspace itself and the character before it. With one character or
-                        // fewer, the backspace stays in gbstr.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    // A backspace first gets appended to gbstr, so two characters are removed:
+                    // the backspace itself and the character before it. With nothing kept
+                    // before it, gbstr becomes empty.
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
                 // An empty search clears the list, the text box and the selected salesman id, so

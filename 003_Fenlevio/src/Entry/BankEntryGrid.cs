@@ -454,8 +454,7 @@ namespace Fenlevio.Entry
                     // and then removed together with the character before it, so both go.
                     gbstr = gbstr + e.KeyChar.ToString();
                     if (e.KeyChar == (char)8)
-                        if (gbstr.Length > 1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     DataView dvname = new DataView(GlobalDataTable.FnameAll);
 
                     // The prefix goes into the RowFilter inside quotes. A typed quote mark breaks
@@ -465,7 +464,7 @@ namespace Fenlevio.Entry
                     {
                         // When nothing matches, the last character is dropped so gbstr stays a
                         // prefix that matches.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     if (dvname.Count > 0)
                     {
@@ -663,13 +662,12 @@ namespace Fenlevio.Entry
                 string bankidcmb = cmbType.SelectedValue.ToString();
                 gbstr = gbstr + e.KeyChar.ToString();
                 if (e.KeyChar == (char)8)
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 dvBankFnameAll.RowFilter = "fname like '" + gbstr + "%' and fn_sysid <> '" + bankidcmb + "'";
                 if (dvBankFnameAll.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 if (dvBankFnameAll.Count > 0)
                 {

@@ -310,12 +310,12 @@ namespace Fenlevio.Entry
 			if (e.KeyChar != '\r')
 			{
 				this.gbstr = string.Concat(this.gbstr, e.KeyChar.ToString());
-				if (e.KeyChar == '\b' && this.gbstr.Length > 1)
+				if (e.KeyChar == '\b')
 				{
 					// Backspace was already appended to gbstr, so two characters are cut: the '\b'
 					// itself and the character before it. With only the '\b' present (length 1)
-					// nothing is cut, and the filter runs on that single character.
-					this.gbstr = this.gbstr.Substring(0, checked(this.gbstr.Length - 2));
+					// gbstr becomes empty.
+					this.gbstr = this.gbstr.Substring(0, Math.Max(checked(this.gbstr.Length - 2), 0));
 				}
 				DataView dataView = new DataView(GlobalDataTable.ProductSale)
 				{
@@ -327,7 +327,7 @@ namespace Fenlevio.Entry
 					// dropped, so the typed text only grows while at least one product still
 					// matches. Typing "AB" followed by "X" with no "ABX..." barcode leaves gbstr
 					// as "AB".
-					this.gbstr = this.gbstr.Substring(0, checked(this.gbstr.Length - 1));
+					this.gbstr = this.gbstr.Substring(0, Math.Max(checked(this.gbstr.Length - 1), 0));
 				}
 				else
 				{

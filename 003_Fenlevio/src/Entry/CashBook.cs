@@ -373,10 +373,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     if (e.KeyChar == 8)
                     {
-                        if (gbstr.Length > 1)
-                        {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                        }
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // SearchText2 sets e.Handled, so the text box never inserts the key itself.
                     // Its text is replaced with the first matching name instead.
@@ -616,10 +613,10 @@ namespace Fenlevio.Entry
 
 
             // When nothing matches, the last typed character is dropped, so a key that leads to no
-            // match has no effect on gbstr. Input of length zero would make Substring throw.
+            // match has no effect on gbstr. Empty input stays empty.
             if (dvw.Count == 0)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

@@ -312,7 +312,7 @@ namespace Fenlevio.Entry
                 // "ab\b", which is cut to "a".
                 this.gbstr = this.gbstr + e.KeyChar.ToString();
                 if (e.KeyChar == System.Convert.ToChar(8))
-                    if (this.gbstr.Length > 1) this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                    this.gbstr = this.gbstr.Substring(0, System.Math.Max(this.gbstr.Length - 2, 0));
 
                 gbstr = Fenlevio.GlobalClass.SearchText2(gbstr, Fenlevio.GlobalDataTable.FMastersale,
                    "Name", "town", txtPartyName, DgvParty, e, "fn_sysid");

@@ -190,13 +190,10 @@ namespace Fenlevio.Entry
             gbstr += e.KeyChar.ToString();
             if (e.KeyChar == 8)
             {
-                if (gbstr.Length > 1)
-                {
-                    // Backspace has just been appended to gbstr as char 8, so two characters are
-                    // cut: the backspace and the character before it. For example, "ab" plus
-                    // backspace becomes "ab\b", which is cut to "a".
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                }
+                // Backspace has just been appended to gbstr as char 8, so two characters are
+                // cut: the backspace and the character before it. For example, "ab" plus
+                // backspace becomes "ab\b", which is cut to "a".
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
             }
 
 
@@ -265,7 +262,7 @@ namespace Fenlevio.Entry
                                 if (dvStkPrd.Count == 0)
                                 {
                                     e.Handled = true;
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                     return;
                                 }
                             }
@@ -282,7 +279,7 @@ namespace Fenlevio.Entry
                                 if (dvStkPrd.Count == 0)
                                 {
                                     e.Handled = true;
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                     // The filter is rebuilt from the shortened gbstr so the list
                                     // matches the text that is left.
                                     dvStkPrd.RowFilter = "prdname like '" + gbstr.Trim() + "%' ";
@@ -381,7 +378,7 @@ namespace Fenlevio.Entry
                     {
                         // When no barcode starts with the text, the character is dropped and input
                         // returns to name search.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         BarSearch = 0;
                     }
                     else
@@ -427,7 +424,7 @@ namespace Fenlevio.Entry
                 {
                     // When no batch matches, the character is dropped from gbstr and the list
                     // keeps its previous contents.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

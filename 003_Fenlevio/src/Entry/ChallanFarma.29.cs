@@ -112,9 +112,9 @@ namespace Fenlevio.Entry
                 // A backspace arrives here as char 8 and has just been appended, so cutting two
                 // characters drops both the backspace and the character before it. For example,
                 // "par" plus backspace becomes "par\b" (4 chars) and is trimmed to "pa". When only
-                // the backspace itself is in gbstr, the length-1 guard skips this cut.
-                if ((e.KeyChar == 8) && (gbstr.Length > 1))
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // the backspace itself is in gbstr, gbstr is left empty.
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 // The list keeps only accounts of the current branch whose actype is not 7,
@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
                     // When no account matches the longer prefix, the newly typed character is
                     // dropped again. This way gbstr always stays a prefix that matched at least
                     // one row, and the text box keeps its last match.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -396,14 +396,14 @@ namespace Fenlevio.Entry
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr += e.KeyChar.ToString();
                 gbstr = gbstr.Replace("'", "");
-                if ((e.KeyChar == 8) && (gbstr.Length > 1))
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr.ToString() + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -160,8 +160,7 @@ namespace Fenlevio.Entry
                 // typed letter.
                 gbstr += (e.KeyChar.ToString());
                 if ((e.KeyChar == 8))
-                    if ((gbstr.Length > 1))
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);              
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));              
 
                 SqlDataAdapter da = new SqlDataAdapter("select fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town'," +
                     "rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',fmaster.pan as 'Pan',fmaster.lic1,fmaster.lic2,fmaster.lic3," +

@@ -71,8 +71,7 @@ namespace Fenlevio.Entry
                             // Substring(0, 2) leaves "AB".
                             if (e.KeyChar == 8)
                             {
-                                if (gbstr.Length > 1)
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                             }
                             // Character 14 is kept out of the prefix search, so it never triggers
                             // a database query.
@@ -580,7 +579,7 @@ namespace Fenlevio.Entry
                             // Backspace removes the appended char 8 and the last typed
                             // character, an escaped quote counting as one character.
                             if (e.KeyChar == 8)
-                                if (gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - (gbstr.EndsWith("''\b", StringComparison.Ordinal) ? 3 : 2));
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - (gbstr.EndsWith("''\b", StringComparison.Ordinal) ? 3 : 2), 0));
 
                             DataView dvBatchInfo = new DataView(GlobalDataTable.BatchInfoDt);
                             // A batch matches when its mrp or its batch number starts with the
@@ -590,7 +589,7 @@ namespace Fenlevio.Entry
                             // would empty the list is rejected.
                             if (dvBatchInfo.Count == 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - (gbstr.EndsWith("''", StringComparison.Ordinal) ? 2 : 1));
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - (gbstr.EndsWith("''", StringComparison.Ordinal) ? 2 : 1), 0));
                             }
                             else
                             {

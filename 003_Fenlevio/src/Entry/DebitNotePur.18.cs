@@ -45,7 +45,7 @@ namespace Fenlevio.Entry
                             // it. For example, "ab" plus backspace becomes "ab\b", which is cut
                             // back to "a".
                             gbstr += (e.KeyChar).ToString();  //Append Character  
-                            if (e.KeyChar == (char)Keys.Back && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            if (e.KeyChar == (char)Keys.Back) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                             // Key code 14 does not start a query, so it leaves the current grid as
                             // it is.
                             if (gbstr.Length > 0 && e.KeyChar != (char)14)
@@ -294,14 +294,14 @@ namespace Fenlevio.Entry
                             gbstr += (e.KeyChar).ToString();  //Append Character  
                             // The same two-character trim as for the product search removes the
                             // appended backspace and the character before it.
-                            if (e.KeyChar == (char)Keys.Back && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            if (e.KeyChar == (char)Keys.Back) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                             DataView bIdDv = new DataView(GlobalDataTable.BatchInfoDt);
                             bIdDv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                             // If no batch matches, the key is dropped from gbstr and the grid
                             // keeps its previous rows.
                             if (bIdDv.Count == 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                             }
                             else
                             {

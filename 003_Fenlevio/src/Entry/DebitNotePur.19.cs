@@ -492,7 +492,7 @@ namespace Fenlevio.Entry
                 {
                     // Backspace has already been added to gbstr as a character. Cutting two
                     // characters drops it along with the character it deletes.
-                    gbstr = gbstr + e.KeyChar.ToString(); showPartyPanel(); if (((e.KeyChar == (char)8)) && (gbstr.Length > 1)) { gbstr = gbstr.Substring(0, gbstr.Length - 2); }
+                    gbstr = gbstr + e.KeyChar.ToString(); showPartyPanel(); if (e.KeyChar == (char)8) { gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0)); }
                     DataTable dtParty1 = new DataTable();
                     // Only account-type 7 suppliers in groups 17 and 18 are listed, limited to the
                     // current branch and accounting year.

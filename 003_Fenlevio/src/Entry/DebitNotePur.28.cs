@@ -598,7 +598,7 @@ namespace Fenlevio.Entry
                     // Backspace was just appended as a character, so two characters are dropped:
                     // the backspace and the character before it. For example, "abc" plus backspace
                     // becomes "ab".
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                     // GlobalClass.GId holds the id matched by the search. It is used only when
                     // non-empty, so a failed match keeps the previous party.

@@ -292,9 +292,9 @@ namespace Fenlevio.Entry
                     // A backspace adds one character and should also remove the one before it, so
                     // two characters are cut. For example, "ab" plus backspace gives a 3-character
                     // string, which is cut to "a".
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1)
+                    if (e.KeyChar == (char)8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
 
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");

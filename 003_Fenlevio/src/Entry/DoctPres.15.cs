@@ -305,8 +305,8 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar.ToString();
 
                 // Removing two characters drops the backspace and the last typed character: "abc"
-                // plus backspace gives "ab". A lone backspace (length 1) is kept as it is.
-                if (e.KeyChar == 0x08 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // plus backspace gives "ab". A lone backspace (length 1) leaves gbstr empty.
+                if (e.KeyChar == 0x08) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 // The party list is re-queried from the database on every keystroke, so it
                 // reflects the current branch and accounting year.
                 FMastersale = new DataTable();
@@ -322,7 +322,7 @@ namespace Fenlevio.Entry
                 // prefix that still finds a party.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -553,7 +553,7 @@ namespace Fenlevio.Entry
                 {
                     gbstr += e.KeyChar.ToString();
 
-                    if (e.KeyChar == 0x08 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 0x08) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchTextW(gbstr, DtDoctor, "Doctor", txtPatient, dgvDoctor, e, "locide");
                     // DoctorId is replaced only when the search returned an id, so a failed lookup
                     // keeps the earlier doctor.

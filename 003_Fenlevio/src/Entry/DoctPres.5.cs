@@ -38,9 +38,9 @@ namespace Fenlevio.Entry
                 // '\b', and trimming two characters removes both it and the last real character:
                 // "ab" plus '\b' becomes "a".
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == '\b' && gbstr.Length > 1)
+                if (e.KeyChar == '\b')
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 if (BarSearch == 0 && DgvPrd.Visible)
                 {
@@ -95,7 +95,7 @@ namespace Fenlevio.Entry
                             if (dtFtlrPrd.Rows.Count == 0)
                             {
                                 e.Handled = true;
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                 return;
                             }
                         }
@@ -220,7 +220,7 @@ namespace Fenlevio.Entry
                     sqlDataAdapter.Fill(BatchInfoDt);
                     if (BatchInfoDt.Rows.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         BarSearch = 0;
                     }
                     else
@@ -267,7 +267,7 @@ namespace Fenlevio.Entry
                     {
                         // With no matching batch, the typed character is discarded, and the grid
                         // keeps its previous rows.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else
                     {

@@ -252,11 +252,11 @@ public partial class GarmentPos: System.Windows.Forms.Form
 		   {
 			   PanelParty.Visible =true;
 			   gbstr=gbstr+e.KeyChar;
-			   if(e.KeyChar==8 && gbstr.Length>1)
+			   if(e.KeyChar==8)
 			   {
 				   // The backspace was appended just above. Cutting two characters removes both it
 				   // and the last typed letter.
-				   gbstr=gbstr.Substring(0,gbstr.Length-2);
+				   gbstr=gbstr.Substring(0,Math.Max(gbstr.Length-2,0));
 			   }
 	           System.Data.DataView  dv=new System.Data.DataView(GlobalDataTable.FMastersale);
 			   // Single quotes are doubled so a quote in a name does not break the DataView filter
@@ -266,7 +266,7 @@ public partial class GarmentPos: System.Windows.Forms.Form
 			   {
 				   // A key that leaves no matching name is dropped, so gbstr only ever holds a
 				   // prefix that matches at least one party.
-				   gbstr=gbstr.Substring(0,gbstr.Length-1);
+				   gbstr=gbstr.Substring(0,Math.Max(gbstr.Length-1,0));
 			   }
 			   else
 			   {
@@ -469,8 +469,8 @@ public partial class GarmentPos: System.Windows.Forms.Form
 			if(e.KeyChar!='\r')
 			{
 				gbstr+=e.KeyChar.ToString();
-				if(e.KeyChar==8 && gbstr.Length>1)
-					gbstr = gbstr.Substring(0,gbstr.Length - 2);
+				if(e.KeyChar==8)
+					gbstr = gbstr.Substring(0,Math.Max(gbstr.Length - 2,0));
 				gbstr=GlobalClass.SearchTextW(gbstr,this.DtDoctor,"Doctor",txtPatient,dgvDoctor,e,"locide");
 				// DoctorId only changes when the search reported an id, so a failed match keeps
 				// the previous doctor.

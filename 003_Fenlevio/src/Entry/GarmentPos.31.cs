@@ -327,8 +327,7 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar.ToString();
 
                 if (e.KeyChar == 8)
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 // SearchTextNC returns the updated prefix and puts any match id in
                 // GlobalClass.GId. The doctor panel is shown only while a DocId is resolved.

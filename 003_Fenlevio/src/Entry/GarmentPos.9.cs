@@ -52,10 +52,9 @@ namespace Fenlevio.Entry
             gbstr = gbstr + e.KeyChar.ToString();
             // The backspace was appended just above, so cutting two characters removes both it and
             // the last real character, for example "SHI" + backspace becomes "SH". With gbstr of
-            // length one, only the backspace stays.
+            // length one, it becomes empty.
             if (e.KeyChar == (char)8)
-                if (gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
             if (BarSearch == 0)
             {
                 if (DgvPrd.Visible)
@@ -119,7 +118,7 @@ namespace Fenlevio.Entry
                                 if (dvStkPrd.Count == 0)
                                 {
                                     e.Handled = true;
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                     return;
                                 }
                             }
@@ -135,7 +134,7 @@ namespace Fenlevio.Entry
                                 if (dvStkPrd.Count == 0)
                                 {
                                     e.Handled = true;
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                                     // The filter is restored to the last matching prefix so the
                                     // grid keeps showing products.
                                     dvStkPrd.RowFilter = "prdname like '" + EscapeFilterValue(gbstr.Trim()) + "%' ";
@@ -243,7 +242,7 @@ namespace Fenlevio.Entry
                     {
                         // No barcode starts with this text, so the last character is dropped and
                         // name search resumes on the next key.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         BarSearch = 0;
                     }
                     else

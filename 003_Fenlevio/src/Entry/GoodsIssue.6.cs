@@ -44,8 +44,8 @@ namespace Fenlevio.Entry
                         // cutting two characters leaves "PA".
                         gbstr += e.KeyChar;
 
-                        if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                        { gbstr = gbstr.Substring(0, gbstr.Length - 2); }
+                        if (e.KeyChar == (char)8)
+                        { gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0)); }
                     
                         dv = new DataView(GlobalDataTable.ProductPurchase);
                         // This default prefix filter on name or code is replaced by one of the
@@ -145,7 +145,7 @@ namespace Fenlevio.Entry
                         // If nothing matches, the key just typed is dropped from gbstr, so the
                         // list keeps showing the last matching set.
                         if (dv.Count == 0)
-                        { gbstr = gbstr.Substring(0, gbstr.Length - 1); }
+                        { gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0)); }
                         else
                         {
                             SelRowIndex = 0;
@@ -180,15 +180,15 @@ namespace Fenlevio.Entry
                     {
                         gbstr += e.KeyChar;
 
-                        if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        if (e.KeyChar == (char)8)
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         
                         dv = new DataView(GlobalDataTable.BatchInfoDt);
                         dv.RowFilter = "Barcode like '" + SqlLiteralText(gbstr) + "%'";
 
                         // As with products, a key that gives no matching barcode is discarded.
                         if (dv.Count == 0)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         else
                         {
                             SelRowIndex = 0;

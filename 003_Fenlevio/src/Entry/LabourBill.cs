@@ -415,12 +415,8 @@ namespace Fenlevio.Entry
                 this.gbstr += c.KeyChar;
                 if (c.KeyChar == 8)
                 {
-                    // With only the appended backspace left (length 1), nothing is cut here; the
-                    // no-match branch below then drops it, leaving gbstr empty.
-                    if (this.gbstr.Length > 1)
-                    {
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
-                    }
+                    // With only the appended backspace left (length 1), gbstr becomes empty.
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                 }
                 DataView dv = new DataView(GlobalDataTable.FMastersale);
                 // Single quotes are doubled so a name such as O'Neil does not break the DataView
@@ -430,7 +426,7 @@ namespace Fenlevio.Entry
                 // prefix always matches at least one party.
                 if (dv.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -258,8 +258,8 @@ namespace Fenlevio.Entry
                 if (e.KeyChar != (char)13)
                 {
                     gbstr += e.KeyChar.ToString();
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (char)8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtPartyName, DgvParty, e, "fn_sysid");
 
                     if (GlobalClass.GId != "")

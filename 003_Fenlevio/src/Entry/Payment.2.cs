@@ -204,9 +204,9 @@ namespace Fenlevio.Entry
                 // character, then removed together with the character before it. Example: "ab"
                 // plus backspace becomes "a".
                 gbstr = gbstr + e.KeyChar;
-                if (e.KeyChar == (char)8 && gbstr.Length > 1)
+                if (e.KeyChar == (char)8)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
 

@@ -498,13 +498,10 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     if (e.KeyChar == 8)
                     {
-                        if (gbstr.Length > 1)
-                        {
-                            // This drops the backspace together with the character before it. For
-                            // example, "abc" plus backspace has length 4, and Substring(0, 2)
-                            // gives "ab".
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                        }
+                        // This drops the backspace together with the character before it. For
+                        // example, "abc" plus backspace has length 4, and Substring(0, 2)
+                        // gives "ab".
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // SearchText1 returns the search string to keep. It also sets GlobalClass.GId
                     // to the matched slmid, or to an empty string when nothing matches.

@@ -290,8 +290,8 @@ namespace Fenlevio.Entry
                 // Backspace arrives as char 8 and has already been appended, so two characters are
                 // dropped: the backspace itself and the character before it. Example: "ABC" plus
                 // backspace becomes "ABC\b", length 4, trimmed to "AB". With only the backspace in
-                // the buffer (length 1) it stays as is.
-                if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // the buffer (length 1) it is emptied.
+                if (e.KeyChar == (char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 // Only parties of account type 7 in groups 14 and 18 are listed, with their
                 // closing balance for the current account year.
@@ -306,7 +306,7 @@ namespace Fenlevio.Entry
                 // off and the grid keeps its earlier result; typing past a match has no effect.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

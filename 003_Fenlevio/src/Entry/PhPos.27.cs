@@ -151,12 +151,9 @@ namespace Fenlevio.Entry
                 lblSmanCode.Text = gbstr;
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        // This drops the backspace and the character before it. When the buffer
-                        // holds only the backspace, it is left unchanged.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    // This drops the backspace and the character before it. When the buffer
+                    // holds only the backspace, it becomes empty.
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 gbstr = GlobalClass.SearchText3(gbstr, dt1, "salesman", "SmanCode", txtSMan, DGV_Smen, e, "slmid", "SmanCode");
                 // GId is filled by SearchText3. When it is set, the matching salesman is copied to

@@ -578,9 +578,9 @@ namespace Fenlevio.Entry
                 // characters.
                 gbstr += e.KeyChar.ToString();
 
-                if (e.KeyChar == (char)Keys.Back && gbstr.Length > 1)
+                if (e.KeyChar == (char)Keys.Back)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 }
                 prdsrch();

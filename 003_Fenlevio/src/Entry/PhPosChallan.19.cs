@@ -502,8 +502,7 @@ namespace Fenlevio.Entry
 
                 if (e.KeyChar == (char)Keys.Back)
                 {
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
                 // SearchText3 sets GlobalClass.GId as a side effect, and the code below reads it.

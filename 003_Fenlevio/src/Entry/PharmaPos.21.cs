@@ -337,12 +337,12 @@ namespace Fenlevio.Entry
             {
                 this.PanelParty.Visible = true;
                 PharmaPos.gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == '\b' && PharmaPos.gbstr.Length > 1)
+                if (e.KeyChar == '\b')
                 {
                     // Backspace was already appended to gbstr above, so dropping the last two
                     // characters removes both the '\b' and the character before it. Example: "ABC"
                     // plus '\b' gives "ABC\b", which is cut back to "AB".
-                    PharmaPos.gbstr = PharmaPos.gbstr.Substring(0, PharmaPos.gbstr.Length - 2);
+                    PharmaPos.gbstr = PharmaPos.gbstr.Substring(0, Math.Max(PharmaPos.gbstr.Length - 2, 0));
                 }
                 // The party table is reloaded from the database on each keystroke. Filtering then
                 // happens in memory through the DataView.
@@ -361,7 +361,7 @@ namespace Fenlevio.Entry
                     // When no party name starts with the typed prefix, the character just added is
                     // dropped again. The filter string therefore always matches at least one
                     // party, and a key that would leave no match is ignored.
-                    PharmaPos.gbstr = PharmaPos.gbstr.Substring(0, PharmaPos.gbstr.Length - 1);
+                    PharmaPos.gbstr = PharmaPos.gbstr.Substring(0, Math.Max(PharmaPos.gbstr.Length - 1, 0));
                 }
                 else
                 {

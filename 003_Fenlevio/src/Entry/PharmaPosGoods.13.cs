@@ -29,8 +29,8 @@ namespace Fenlevio.Entry
 				// autocompleted name. A backspace is appended first and then removed together with
 				// the character before it, e.g. "ab" + '\b' becomes "a".
 				gbstr += e.KeyChar.ToString();
-				if (e.KeyChar == '\b' && gbstr.Length > 1)
-					gbstr = gbstr.Substring(0, gbstr.Length - 2);
+				if (e.KeyChar == '\b')
+					gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
 				// Name search runs only while the product grid is shown and barcode mode is off.
 				if (BarSearch == 0 && DgvPrd.Visible)
@@ -70,7 +70,7 @@ namespace Fenlevio.Entry
 						if (dtFtlrPrd.Rows.Count == 0)
 						{
 							e.Handled = true;
-							gbstr = gbstr.Substring(0, gbstr.Length - 1);
+							gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 							return;
 						}
 					}
@@ -165,7 +165,7 @@ namespace Fenlevio.Entry
 					BatchInfoDt = FillBatchInfo(BarcodeBatchQuery() + " and barcode like @p0", gbstr + "%");
 					if (BatchInfoDt.Rows.Count == 0)
 					{
-						gbstr = gbstr.Substring(0, gbstr.Length - 1);
+						gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 						BarSearch = 0;
 					}
 					else

@@ -168,11 +168,10 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     // The backspace character has just been appended, so cutting two characters
                     // drops both it and the character before it. For example, "ab" becomes "ab\b"
-                    // (length 3) and then "a". This only happens when gbstr is longer than one
-                    // character.
+                    // (length 3) and then "a". A lone backspace leaves gbstr
+                    // empty.
                     if (e.KeyChar == 8)
-                        if (gbstr.Length > 1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     SqlDataAdapter da = new SqlDataAdapter("select type,Name,Town,addr1,addr2,Phno,DocId,Brnid  from DocPec where Brnid=@Brnid", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@Brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     DoctorPecentDt = new DataTable();

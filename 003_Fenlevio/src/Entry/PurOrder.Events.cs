@@ -43,8 +43,8 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar.ToString();
                     // Backspace is appended as a character first, so two characters are cut: the
                     // backspace and the one before it. For example, "PARA" plus backspace gives
-                    // "PARA\b", which becomes "PAR". A lone backspace (length 1) is kept as is.
-                    if (e.KeyChar == (char)(Keys.Back) && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // "PARA\b", which becomes "PAR". A lone backspace (length 1) leaves it empty.
+                    if (e.KeyChar == (char)(Keys.Back)) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     // Char 14 is excluded so that this control key never triggers a stock query.
                     if ((gbstr.Length > 0) && (e.KeyChar != (char)(14)))
                     {
@@ -322,14 +322,14 @@ namespace Fenlevio.Entry
                     // Quotes are doubled because gbstr is placed inside single-quoted RowFilter
                     // literals.
                     gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
-                    if (e.KeyChar == (char)(Keys.Back) && gbstr.Length > 1) gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    if (e.KeyChar == (char)(Keys.Back)) gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     // A keystroke that leaves no batch match is undone by dropping the last
                     // character, and the grid keeps its previous rows.
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
+                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 1, 0)).Replace("'", "''");
                     }
                     else
                     {

@@ -365,8 +365,8 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar.ToString();
                     // The backspace character was appended just above, so cutting two characters
                     // removes both it and the last character typed.
-                    if (e.KeyChar == (char)(8) && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (char)(8))
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     // The search narrows the party grid by name or town and returns the search
                     // text to keep. The id of the match comes back through GlobalClass.GId.

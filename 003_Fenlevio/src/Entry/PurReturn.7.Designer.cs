@@ -99,15 +99,15 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (char)8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dw = new DataView(GlobalDataTable.FnameAll);
 
                 dw.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
 
                 if (dw.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -148,15 +148,15 @@ namespace Fenlevio.Entry
             {
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (char)8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dw = new DataView(GlobalDataTable.FnameAll);
 
                 dw.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
 
                 if (dw.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

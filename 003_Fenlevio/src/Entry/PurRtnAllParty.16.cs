@@ -47,12 +47,12 @@ namespace Fenlevio.Entry
                     // an auto-completed product name, so the two differ. The raw key char is
                     // appended first, even for Backspace.
                     gbstr = gbstr + e.KeyChar;
-                    if (e.KeyChar == 08 && gbstr.Length > 1)
+                    if (e.KeyChar == 08)
                     {
                         // Backspace (char 8) was just appended, so dropping two chars removes both
                         // the backspace and the char before it. For example, "ABC" plus Backspace
                         // becomes "ABC\b" (length 4), then Substring(0, 2) gives "AB".
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // Key char 14 does not trigger a query, but it still reaches the selection
                     // handling below.
@@ -291,14 +291,14 @@ namespace Fenlevio.Entry
                 if (DgvBatch.Visible)
                 {
                     gbstr = gbstr + e.KeyChar;
-                    if (e.KeyChar == 08 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 08) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     DataView drv = new DataView(GlobalDataTable.BatchInfoDt);
                     drv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
                     if (drv.Count == 0)
                     {
                         // As in product search, a key that leaves no matching batch is removed
                         // from gbstr.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else
                     {

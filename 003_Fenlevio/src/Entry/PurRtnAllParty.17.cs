@@ -527,9 +527,9 @@ namespace Fenlevio.Entry
                     // Backspace is appended first and then removed together with the character
                     // before it. For example, "ab" plus backspace becomes "ab\b" and is cut to
                     // "a".
-                    if (e.KeyChar == '\b' && gbstr.Length > 1)
+                    if (e.KeyChar == '\b')
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     DataTable dtable = new DataTable();
                     // Only suppliers that have a transaction in the current accounting year and

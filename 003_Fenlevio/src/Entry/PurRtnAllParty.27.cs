@@ -541,8 +541,8 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     // The backspace itself has just been appended, so two characters are cut to
                     // remove it and the character before it: "abc" plus backspace becomes "ab".
-                    if (e.KeyChar == (Char)8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (Char)8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
 

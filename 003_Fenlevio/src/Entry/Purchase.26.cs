@@ -416,7 +416,7 @@ namespace Fenlevio.Entry
                 // together with the previous character, so "ab" plus backspace becomes "ab\b" and
                 // then "a".
                 gbstr = gbstr + e.KeyChar.ToString();
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (Char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(FnameAlldt);
                 dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                 {
@@ -424,7 +424,7 @@ namespace Fenlevio.Entry
                     // therefore stays at the longest one that still matches an account.
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else
                     {
@@ -466,7 +466,7 @@ namespace Fenlevio.Entry
                 // reload below.
                 GlobalClass.showDrNotePanel(FnameAlldt, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr = gbstr + e.KeyChar.ToString();
-                if (e.KeyChar == (Char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (Char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 FlgNote = 2;
                 // This query returns fname and town without rtrim, unlike the debit-note query.
                 // Trailing spaces in names therefore reach the box.
@@ -480,7 +480,7 @@ namespace Fenlevio.Entry
                 {
                     if (dv.Count == 0)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                     }
                     else
                     {

@@ -455,10 +455,7 @@ namespace Fenlevio.Entry
                     // it and the character before it. Example: "abc" + backspace becomes "ab".
                     if (e.KeyChar == 8)
                     {
-                        if (gbstr.Length > 1)
-                        {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                        }
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     // SearchText1 returns the search text to keep, and leaves the id of the
                     // matched row in GlobalClass.GId. An empty GId keeps the previous mfgid.

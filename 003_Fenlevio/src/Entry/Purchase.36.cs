@@ -29,10 +29,7 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar;
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 }
 

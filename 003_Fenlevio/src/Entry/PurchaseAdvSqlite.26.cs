@@ -198,7 +198,7 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar;
                     // For a backspace, both the backspace just appended and the character before
                     // it are removed from the search text.
-                    if (e.KeyChar == 8 & gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == 8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", this.txtSPartyName, this.DgvSaleParty, e, "fn_sysid");
                     if ((GlobalClass.GId != ""))
                     {

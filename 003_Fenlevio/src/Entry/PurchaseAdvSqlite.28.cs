@@ -489,7 +489,7 @@ namespace Fenlevio.Entry
                     gbstr = gbstr + e.KeyChar.ToString();
                     // gbstr has just had the backspace character added, so both that character and
                     // the last typed letter are removed.
-                    if (e.KeyChar == (char)Keys.Back && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (char)Keys.Back) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     // GlobalClass.GId holds the id of the match found by SearchText1. It is empty
                     // when nothing matched, and then mfgid keeps its old value.

@@ -509,10 +509,10 @@ namespace Fenlevio.Entry
                     this.showPartyPanel();
                     // Backspace has already been appended, so dropping two characters removes it
                     // together with the previous character. For example, "abc" plus a backspace
-                    // gives "abc\b", which becomes "ab". A one-character buffer is left as it is.
-                    if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
+                    // gives "abc\b", which becomes "ab". A lone backspace leaves it empty.
+                    if (e.KeyChar == '\b')
                     {
-                        this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                        this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     }
                     DataTable dataTable = new DataTable();
                     SqlDataAdapter adapter = new SqlDataAdapter("select distinct fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',rtrim(fmaster.pan) as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid=@brnid and  fname like @fname  and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) ", GlobalClassSqlSev.Sqlcon);

@@ -391,9 +391,9 @@ namespace Fenlevio.Entry
                 // Backspace is first appended as '\b' and then removed together with the character
                 // before it. For example, "abc" becomes "abc\b" and then "ab".
                 this.gbstr = this.gbstr + e.KeyChar.ToString().Replace("'", "''");
-                if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
+                if (e.KeyChar == '\b')
                 {
-                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 }
                 this.FlgNote = 2;
                 // The list is refetched on every keystroke, so it reflects the current branch and
@@ -407,9 +407,7 @@ namespace Fenlevio.Entry
                 // with no match returns to "ab", so gbstr stays the longest prefix that matched.
                 if (view.Count == 0)
                 {
-                    // A backspace on a one-character prefix is not trimmed above. "a\b" has no
-                    // match and trims back to "a".
-                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 1, 0)).Replace("'", "''");
                 }
                 else
                 {
@@ -574,9 +572,9 @@ namespace Fenlevio.Entry
                 this.gbstr = this.gbstr + e.KeyChar.ToString().Replace("'", "''");
                 // Backspace is first appended as '\b' and then removed together with the character
                 // before it. For example, "abc" becomes "abc\b" and then "ab".
-                if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
+                if (e.KeyChar == '\b')
                 {
-                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 }
                 DataView view = new DataView(this.FnameAlldt);
                 view.RowFilter = "fname like '" + this.gbstr + "%'";
@@ -584,7 +582,7 @@ namespace Fenlevio.Entry
                 // prefix that matched.
                 if (view.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, this.gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
+                    this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 1, 0)).Replace("'", "''");
                 }
                 else
                 {

@@ -50,8 +50,7 @@ namespace Fenlevio.Entry
                         // and cutting 2 leaves "AB".
                         gbstr += e.KeyChar.ToString();
                         if (e.KeyChar == 8)
-                            if (gbstr.Length > 1)
-                                gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                         // KeyChar 14 is Ctrl+N, which must not run a search. An empty gbstr has no
                         // prefix to search for.
@@ -339,8 +338,7 @@ namespace Fenlevio.Entry
                     {
                         gbstr += e.KeyChar;
                         if (e.KeyChar == 8)
-                            if (gbstr.Length > 1)
-                                gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         // Batch search covers the in-memory batch table for the chosen product
                         // only. A typed prefix matches either the MRP or the batch number. For
                         // gbstr "12" the filter reads sysprd=<SysprdL> and (mrp like '12%' or
@@ -351,7 +349,7 @@ namespace Fenlevio.Entry
                         // its previous rows.
                         if (dv.Count == 0)
                         {
-                            gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                            gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                         }
                         else
                         {

@@ -588,8 +588,7 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar;
                 if (e.KeyChar == (char)8)
                 {
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' " + "and actype <> 7";
@@ -597,7 +596,7 @@ namespace Fenlevio.Entry
                 // always matches at least one row.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -646,14 +645,13 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar;
                 if (e.KeyChar == (char)8)
                 {
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' " + "and actype <> 7";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -351,8 +351,8 @@ namespace Fenlevio.Entry
                 {
                     showMfgPanel();
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    if (e.KeyChar == (char)8)
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     if (GlobalClass.GId != "")
                         mfgid = Convert.ToInt32(GlobalClass.GId);

@@ -464,8 +464,7 @@ namespace Fenlevio.Entry
 
 				if (e.KeyChar == 8)
 				{
-					if (gbstr.Length > 1)
-						gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+					gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
 				}
 
 				DataView fView = new DataView(FnameAlldt);
@@ -476,7 +475,7 @@ namespace Fenlevio.Entry
 				// effect.
 				if (fView.Count == 0)
 				{
-					gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 1).Replace("'", "''");
+					gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 1, 0)).Replace("'", "''");
 				}
 				else
 				{
@@ -528,8 +527,7 @@ namespace Fenlevio.Entry
 
 				if (e.KeyChar == 8)
 				{
-					if (gbstr.Length > 1)
-						gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+					gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
 				}
 
 				FlgNote=2;
@@ -542,7 +540,7 @@ namespace Fenlevio.Entry
 
 				if(fView.Count==0)
 				{
-					gbstr=gbstr.Replace("''","'").Substring(0,gbstr.Replace("''","'").Length-1).Replace("'","''");
+					gbstr=gbstr.Replace("''","'").Substring(0,Math.Max(gbstr.Replace("''","'").Length-1,0)).Replace("'","''");
 				}
 				else
 				{

@@ -73,15 +73,12 @@ namespace Fenlevio.Entry
 
                             if (e.KeyChar == 8)
                             {
-                                if (gbstr.Length > 1)
-                                {
-                                    // Dropping two characters removes the backspace that was just
-                                    // appended and the character before it. For example, "abc"
-                                    // plus backspace is 4 long, and Substring(0, 2) leaves "ab".
-                                    // With only the backspace itself in gbstr (length 1) nothing
-                                    // is trimmed.
-                                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                                }
+                                // Dropping two characters removes the backspace that was just
+                                // appended and the character before it. For example, "abc"
+                                // plus backspace is 4 long, and Substring(0, 2) leaves "ab".
+                                // With only the backspace itself in gbstr (length 1) it
+                                // becomes empty.
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                             }
                             // Character code 14 skips the query, so that key leaves the current
                             // result list as it is.
@@ -389,8 +386,7 @@ namespace Fenlevio.Entry
                             gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
 
                             if (e.KeyChar == 8)
-                                if (gbstr.Length > 1)
-                                    gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                                gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
 
                             DataView dvBatchInfo = new DataView(GlobalDataTable.BatchInfoDt);
                             dvBatchInfo.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
@@ -399,7 +395,7 @@ namespace Fenlevio.Entry
                             // gbstr, so the list keeps its previous content.
                             if (dvBatchInfo.Count == 0)
                             {
-                                gbstr = gbstr.Substring(0, gbstr.Length - 1).Replace("'", "''");
+                                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0)).Replace("'", "''");
                             }
                             else
                             {

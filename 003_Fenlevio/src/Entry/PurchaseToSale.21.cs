@@ -34,13 +34,10 @@ namespace Fenlevio.Entry
                 // A backspace has just been appended too, so cutting two characters drops the
                 // backspace itself and the character before it. For example, "abc" plus a
                 // backspace gives four characters, and cutting two leaves "ab". With only the
-                // backspace present, the string is left as it is.
+                // backspace present, the string becomes empty.
                 if (e.KeyChar == (char)(Keys.Back))
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
-                    }
+                    gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                 }
                 DataTable dtFetch = new DataTable();
 
@@ -191,7 +188,7 @@ namespace Fenlevio.Entry
             // the list has no effect on the search.
             if (dtView.Count == 0)
             {
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
             else
             {

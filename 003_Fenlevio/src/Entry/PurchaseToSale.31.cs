@@ -447,8 +447,8 @@ namespace Fenlevio.Entry
                 {
                     gbstr += e.KeyChar.ToString().Replace("'", "''");
                     // A backspace removes its own control character plus the character before it.
-                    if (e.KeyChar == 8 & gbstr.Length > 1)
-                        gbstr = gbstr.Replace("''", "'").Substring(0, gbstr.Replace("''", "'").Length - 2).Replace("'", "''");
+                    if (e.KeyChar == 8)
+                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
                     gbstr = SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("''", "'").Replace("'", "''");
                     // GlobalClass.GId is filled by SearchText2 with the matched party's fn_sysid.
                     // An empty value keeps the earlier Sfn_sysid.

@@ -517,8 +517,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar;
                     if (e.KeyChar == (char)Keys.Back)
                     {
-                        if (gbstr.Length > 1)
-                        { gbstr = gbstr.Substring(0, gbstr.Length - 2); }
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     gbstr = GlobalClass.SearchText1(gbstr, dtLoginCompMfg, "MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     // GlobalClass.GId holds the id that SearchText1 matched. An empty value leaves

@@ -566,7 +566,7 @@ namespace Fenlevio.Entry
                     // are removed: the backspace and the last typed letter. For "abc" plus
                     // backspace, gbstr becomes "ab".
                     if (e.KeyChar == (char)8)
-                        if (gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
 

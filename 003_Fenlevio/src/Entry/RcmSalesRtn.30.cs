@@ -500,12 +500,11 @@ namespace Fenlevio.Entry
                     showMfgPanel();
                     // The key is appended to gbstr first, so a backspace adds one character and
                     // then removes two, which drops the previous letter. For example, "abc"
-                    // becomes "ab". A backspace on an empty or one-character string leaves the
-                    // backspace in gbstr.
+                    // becomes "ab". A backspace on an empty string leaves gbstr empty.
                     gbstr = gbstr + e.KeyChar.ToString();
-                    if (e.KeyChar == (char)8 && gbstr.Length > 1)
+                    if (e.KeyChar == (char)8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                    gbstr = GlobalClass.SearchText1(gbstr,dtLoginCompMfg,"MfgName", txtMfgName, DgvMfg, e, "mfgid");
                     // mfgid follows whatever id the search last reported, and an empty GId leaves

@@ -649,9 +649,9 @@ namespace Fenlevio.Entry
                     // Removing two characters both drops the backspace and deletes one letter:
                     // "abc" plus a backspace becomes "ab".
                     gbstr += e.KeyChar.ToString();
-                    if ((e.KeyChar == 8) && gbstr.Length > 1)
+                    if (e.KeyChar == 8)
                     {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     }
                     gbstr = GlobalClass.SearchText1(gbstr, GlobalDataTable.SalesMenDt, "salesman", txtSalesMan, DgvSalesMan, e, "slmid");
 

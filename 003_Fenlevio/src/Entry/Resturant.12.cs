@@ -338,11 +338,11 @@ namespace Fenlevio.Entry
             {
                 // The key is appended first. For a backspace (8), the backspace character and the
                 // character before it are then both removed. For example, with "abc", pressing
-                // backspace gives "ab". If gbstr is a single character, the backspace character
-                // stays in it.
+                // backspace gives "ab". If gbstr is empty, it stays
+                // empty.
                 gbstr += e.KeyChar.ToString();
-                if ((e.KeyChar == 8) && ((gbstr.Length) > 1))
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == 8)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FMastersale);
                 // Single quotes are doubled so that a name containing an apostrophe does not break
                 // the RowFilter expression.
@@ -351,7 +351,7 @@ namespace Fenlevio.Entry
                 {
                     // A key that leaves no match is dropped, so gbstr is always a prefix that
                     // matches at least one customer.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

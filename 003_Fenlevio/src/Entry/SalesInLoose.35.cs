@@ -332,10 +332,7 @@ namespace Fenlevio.Entry
                 // and the last typed character. For example, "ab" plus backspace becomes "a".
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 // Emptying the search also clears the list, the box and the chosen salesman id.
                 if (gbstr == "")

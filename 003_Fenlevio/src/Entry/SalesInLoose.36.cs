@@ -606,8 +606,7 @@ namespace Fenlevio.Entry
                 // The backspace character was just appended, so cutting two characters removes it
                 // together with the last typed character.
                 if (e.KeyChar == 8)
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dw = new DataView(GlobalDataTable.FnameAll);
                 dw.RowFilter = "fname like '" + gbstr + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
@@ -615,7 +614,7 @@ namespace Fenlevio.Entry
                 // at least one account. The grid and the chosen id keep their previous values.
                 if (dw.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -231,14 +231,11 @@ namespace Fenlevio.Entry
                 gbstr = gbstr + e.KeyChar.ToString();
                 if (e.KeyChar == 8)
                 {
-                    if (gbstr.Length > 1)
-                    {
-                        // Backspace was itself appended as a character, so two characters are
-                        // dropped: the backspace and the last typed letter. Example: "ab" plus
-                        // backspace becomes "ab\b", then "a". With one character or fewer nothing
-                        // is removed.
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
-                    }
+                    // Backspace was itself appended as a character, so two characters are
+                    // dropped: the backspace and the last typed letter. Example: "ab" plus
+                    // backspace becomes "ab\b", then "a". A lone backspace
+                    // leaves it empty.
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
@@ -249,7 +246,7 @@ namespace Fenlevio.Entry
                 // key that would match nothing is ignored and the list stays as it was.
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

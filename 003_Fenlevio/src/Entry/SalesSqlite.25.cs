@@ -31,14 +31,11 @@ namespace Fenlevio.Entry
                 }
                 // Backspace (8) is appended first and then removed with the character before it:
                 // "abc" plus backspace becomes "abc\b", and cutting two characters leaves "ab". A
-                // lone backspace on an empty prefix stays in gbstr.
+                // lone backspace on an empty prefix leaves gbstr empty.
                 this.gbstr = this.gbstr + e.KeyChar.ToString();
                 if (e.KeyChar == 8)
                 {
-                    if (this.gbstr.Length > 1)
-                    {
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
-                    }
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                 }
                 // The view is built over the shared product table, so setting RowFilter here
                 // narrows only this view, never the table itself.
@@ -210,7 +207,7 @@ namespace Fenlevio.Entry
                     view2.RowFilter = "barcode like '" + this.gbstr + "%' ";
                     if (view2.Count == 0)
                     {
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                         this.BarSearch = 0;
                     }
                     else
@@ -258,7 +255,7 @@ namespace Fenlevio.Entry
                     {
                         // A key that matches no batch is removed from the prefix, so the text box
                         // never shows a prefix that matches nothing.
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                     }
                     else
                     {

@@ -599,8 +599,7 @@ namespace Fenlevio.Entry
                 // the one before it. For example, "ab" followed by backspace becomes "ab\b" and
                 // then "a".
                 if (e.KeyChar == (char)8)
-                    if (gbstr.Length > 1)
-                        gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 gbstr = GlobalClass.SearchText1(gbstr, GlobalDataTable.SalesMenDt, "salesman", txtSalesMan, DgvSalesMan, e, "slmid");
                 // A nonempty GId from the search becomes the selected salesman id.
                 if (GlobalClass.GId != "")

@@ -655,8 +655,8 @@ namespace Fenlevio.Entry
                 gbstr = gbstr.Replace("'", "");
                 // The backspace character was just appended. Cutting two characters removes both
                 // it and the character before it.
-                if (e.KeyChar == (char)Keys.Back && gbstr.Length>1)
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (char)Keys.Back)
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = " fname LIKE '" + gbstr + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
@@ -664,7 +664,7 @@ namespace Fenlevio.Entry
                 {
                     // When nothing matches, the last character is dropped, so the prefix always
                     // names at least one account.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

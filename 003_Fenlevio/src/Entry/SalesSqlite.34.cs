@@ -247,15 +247,15 @@ namespace Fenlevio.Entry
                 // removes it along with the last real character, so "abc" becomes "ab" and "a"
                 // becomes "".
                 this.gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == (char)8 && this.gbstr.Length > 1)
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                if (e.KeyChar == (char)8)
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + this.gbstr.Replace("'", "''") + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 // A key that leaves no match is taken back off the prefix, so gbstr always keeps a
                 // prefix that matched. For example, "abx" with no match goes back to "ab".
                 if (dv.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                 }
                 else
                 {

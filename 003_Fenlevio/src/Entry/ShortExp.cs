@@ -906,8 +906,7 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar;
                     if (e.KeyChar == (char)Keys.Back)
                     {
-                        if (gbstr.Length > 1)
-                            gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                     }
                     DataTable dt = new DataTable();

@@ -1709,9 +1709,9 @@ namespace Fenlevio.Entry
                 // A backspace is first appended like any other key. Cutting two characters removes
                 // both the backspace and the last real character. For example, "AB" followed by
                 // backspace leaves "A".
-                if ((e.KeyChar == '\b') && (this.gbstr.Length > 1))
+                if (e.KeyChar == '\b')
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                 }
                 DataView view = new DataView(GlobalDataTable.ProductSale);
                 // The filter runs on GlobalDataTable.ProductSale. On this form that table is only
@@ -1721,7 +1721,7 @@ namespace Fenlevio.Entry
                 // one known barcode.
                 if (view.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -113,8 +113,8 @@ namespace Fenlevio.Entry
                 // Backspace was already appended as a character at the end of gbstr, so two
                 // characters are cut: the backspace itself and the last typed letter. For example,
                 // "ab" plus backspace gives three characters, and cutting two leaves "a". At
-                // length 1 the backspace stays in gbstr.
-                if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                // length 1 gbstr is left empty.
+                if (e.KeyChar == (char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 // Single quotes are stripped from gbstr above because they would end the string
                 // literal in this RowFilter expression. Type 7 accounts and accounts of other
@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
                     // With no match, the key just appended is dropped again, so gbstr always stays
                     // a prefix of at least one account name. The text box is left unchanged
                     // because e.Handled is set below.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {
@@ -374,12 +374,12 @@ namespace Fenlevio.Entry
                 GlobalClass.showDrNotePanel(GlobalDataTable.FnameAll, DgvDrNote, PanelPart, PanelDrNote);
                 gbstr = gbstr + e.KeyChar.ToString();
                 gbstr = gbstr.Replace("'", "");
-                if (e.KeyChar == (char)8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                if (e.KeyChar == (char)8) gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.FnameAll);
                 dv.RowFilter = "fname like '" + gbstr + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 if (dv.Count == 0)
                 {
-                    gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
                 }
                 else
                 {

@@ -34,9 +34,9 @@ namespace Fenlevio.Entry
 				gbstr += e.KeyChar.ToString();
 				// A backspace is first appended and then cut off together with the character
 				// before it. For example, "PARA" plus backspace becomes "PARA\b" and then "PAR".
-				if (((int)e.KeyChar == 8) && (gbstr.Length > 1))
+				if ((int)e.KeyChar == 8)
 				{
-					gbstr = gbstr.Substring(0, gbstr.Length - 2);
+					gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 				}
 				// BarSearch 0 means a name search and 1 means a barcode-prefix search. A comma
 				// search with no rows switches it to 1 further down.
@@ -101,7 +101,7 @@ namespace Fenlevio.Entry
 								if (dtFtlrPrd.Rows.Count == 0)
 								{
 									e.Handled = true;
-									gbstr = gbstr.Substring(0, gbstr.Length - 1);
+									gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 									return;
 								}
 							}
@@ -221,7 +221,7 @@ namespace Fenlevio.Entry
 					// back to name mode.
 					if (BatchInfoDt.Rows.Count == 0)
 					{
-						gbstr = gbstr.Substring(0, gbstr.Length - 1);
+						gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 						BarSearch = 0;
 					}
 					else
@@ -263,7 +263,7 @@ namespace Fenlevio.Entry
 					// last rows.
 					if (BatchInfoDt.Rows.Count == 0)
 					{
-						gbstr = gbstr.Substring(0, gbstr.Length - 1);
+						gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
 					}
 					else
 					{

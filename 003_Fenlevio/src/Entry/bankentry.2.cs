@@ -444,9 +444,9 @@ namespace Fenlevio.Entry
                     // character before it. For example, "ab" plus backspace becomes "ab\b", which
                     // is cut to "a".
                     this.gbstr = this.gbstr + e.KeyChar.ToString();
-                    if (((e.KeyChar == '\b') && (this.gbstr.Length > 1)))
+                    if (e.KeyChar == '\b')
                     {
-                        this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                     }
                     // SearchText2 returns the search text to keep, and it may set GlobalClass.GId
                     // to the matched fn_sysid. An empty GId leaves the previous account selected.

@@ -139,13 +139,13 @@ namespace Fenlevio.Entry
                 // the textbox text, because the textbox can be overwritten by the row picked in
                 // the grid.
                 gbstr += e.KeyChar.ToString();
-                if (e.KeyChar == (char)8 && gbstr.Length > 1)
+                if (e.KeyChar == (char)8)
                 {
                     // Backspace was appended to gbstr just above, so this drops both the backspace
                     // character and the character before it. With gbstr "AB" plus a backspace,
-                    // giving "AB\b", the result is "A". A lone backspace on a one-character buffer
-                    // is not trimmed here.
-                    gbstr = gbstr.Substring(0, gbstr.Length - 2);
+                    // giving "AB\b", the result is "A". A lone backspace with nothing kept before it
+                    // leaves the buffer empty.
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 }
                 DataTable dt = new DataTable();
                 // Only suppliers of this branch and account year are listed, and only those in

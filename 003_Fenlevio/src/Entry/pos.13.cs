@@ -401,7 +401,7 @@ namespace Fenlevio.Entry
                 // itself and the character before it. For example, "ab" followed by a backspace
                 // becomes "a".
                 this.gbstr += e.KeyChar.ToString();
-               if(e.KeyChar == (char)8 && this.gbstr.Length > 1)this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 2);
+               if(e.KeyChar == (char)8)this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                 DataView dataView = new DataView(GlobalDataTable.FMastersale);
                 // Quotes are doubled so that a name containing an apostrophe still gives a valid
                 // RowFilter.
@@ -410,7 +410,7 @@ namespace Fenlevio.Entry
                 // matches at least one customer, and a key that finds nothing is ignored.
                 if (dataView.Count == 0)
                 {
-                    this.gbstr = this.gbstr.Substring(0, this.gbstr.Length - 1);
+                    this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
                 }
                 else
                 {
