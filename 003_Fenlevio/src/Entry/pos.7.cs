@@ -551,8 +551,8 @@ namespace Fenlevio.Entry
             else if ((flgg == 2 && Hdon == 0) || (flgg == 1 && gbstr.Length <= 3))
             {
                 // When nothing matched, the last typed character is dropped so gbstr goes back to
-                // its last matching prefix. This throws if gbstr is empty.
-                gbstr = gbstr.Substring(0, gbstr.Length - 1);
+                // its last matching prefix. An empty gbstr stays empty.
+                gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
             }
         }
 
