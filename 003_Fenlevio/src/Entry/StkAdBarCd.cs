@@ -83,6 +83,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtBarCD_KeyDown(object sender, KeyEventArgs e)
         {
+            if (this.DgvBarCD.Rows.Count == 0)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -93,9 +97,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.Down)
@@ -108,9 +112,9 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = this.DgvBarCD.Rows.Count - 1;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.PageUp)
@@ -121,21 +125,21 @@ namespace Fenlevio.Entry
                 }
                 else
                 { SelRowIndex = 0; }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";                
             }
             else if (e.KeyCode == Keys.PageDown)
             {
                 SelRowIndex = SelRowIndex + 10;
-                if (SelRowIndex > this.DgvBarCD.Rows.Count)
+                if (SelRowIndex >= this.DgvBarCD.Rows.Count)
                 {
                     SelRowIndex = this.DgvBarCD.Rows.Count - 1;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[SelRowIndex].Cells["barcode"].Value.ToString();
                 GlobStr = "";
             }
         }
@@ -155,10 +159,10 @@ namespace Fenlevio.Entry
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
                 DataView DV = new DataView(GlobalDataTable.ProductSale);
-                // Quotes are doubled so a typed quote cannot break the RowFilter expression. The
+                // Quotes are doubled and wildcards bracketed so typed text cannot break the RowFilter. The
                 // filter reads GlobalDataTable.ProductSale, which the Load handler fills only when
                 // the company type is not GarmentOnline.
-                DV.RowFilter = "Barcode like '" + gbstr.Replace("'", "''") + "%'  and brnid='" + GlobalClass.GlobalBrID + "'";
+                DV.RowFilter = "Barcode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'  and brnid='" + GlobalClass.GlobalBrID + "'";
                 if (DV.Count == 0)
                 {
                     // A prefix that matches no barcode loses its last character, so gbstr always
@@ -424,6 +428,7 @@ namespace Fenlevio.Entry
         private void InsData()
         {
             string Dt = GlobalClass.YYYY_MM_DD(Dt_InputC);
+            locIdeGlobal = "";
             int k;
             int totalrow = DGV_InvTrn.Rows.Count;
             if (DGV_InvTrn.Rows.Count > 0)
@@ -560,8 +565,8 @@ namespace Fenlevio.Entry
                     {
                         #region Invmaster Entry
                         // The header is inserted only while locIdeGlobal is empty. After the first
-                        // save its identity stays in the field, so later saves from this form add
-                        // lines under that same sysno.
+                        // line its identity stays in the field, so later lines of this save go
+                        // under that same sysno.
                         if (locIdeGlobal == "")
                         {
                             locName = "invdt,rcvdt,chdt,usrdt,sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid";
@@ -576,7 +581,7 @@ namespace Fenlevio.Entry
                         #endregion
 
                         locName = "chldt,usrdt,sysno,batchid,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,othtax,Usrid,brnid,slno,expmnth,remarks,sqper,unitid,godwnid";
-                        locMFGName = "@chldt,@usrdt,@sysno,@batchid,@batchno,@qty,'0',@retrate,'0','0','0',@mrp,@disper,'0','0','0','10',@taxid,@fnsysid,'0',@usrid,@brnid,@slno,@expmnth,@remarks,'0','1',@godwnid";
+                        locMFGName = "@chldt,@usrdt,@sysno,@batchid,@batchno,@qty,'0',@retrate,@prate,@stkrate,'0',@mrp,@disper,'0','0','0','10',@taxid,@fnsysid,'0',@usrid,@brnid,@slno,@expmnth,@remarks,'0','1',@godwnid";
 
                         CmdL.CommandText = "insert into invtran(" + locName + ")values(" + locMFGName + ");";
                         CmdL.Parameters.Clear();
@@ -587,6 +592,8 @@ namespace Fenlevio.Entry
                         CmdL.Parameters.AddWithValue("@batchno", Type);
                         CmdL.Parameters.AddWithValue("@qty", QntyU);
                         CmdL.Parameters.AddWithValue("@retrate", ReRate);
+                        CmdL.Parameters.AddWithValue("@prate", PRate);
+                        CmdL.Parameters.AddWithValue("@stkrate", StkRate);
                         CmdL.Parameters.AddWithValue("@mrp", MRP);
                         CmdL.Parameters.AddWithValue("@disper", Discper);
                         CmdL.Parameters.AddWithValue("@taxid", tx);
@@ -708,8 +715,8 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Shows the stock movements of one batch in date order, with a running balance. Each row's
         /// closing is its opening plus receipt minus issue, and that closing becomes the next row's
-        /// opening. For example, obal 10 with receipt 5 and issue 3 gives closing 12, which opens
-        /// the next row.
+        /// opening. For example, an opening of 10 with receipt 5 and issue 3 gives closing 12, which
+        /// opens the next row.
         /// </summary>
         public void DisplayPrd(string batchid, decimal obal)
         {
@@ -721,8 +728,20 @@ namespace Fenlevio.Entry
             stkPrdInvDt = GlobalClass.FindDataServerF(query, GlobalClass.fldsD, QblDs.Tables["VPrdDtl"], 1);
 
             DGV_VPRD.DataSource = stkPrdInvDt;
-            // The starting balance is the batch's closing stock taken from the grid row.
+            // The starting balance is the batch's closing stock taken from the grid row, less the
+            // listed receipts and plus the listed issues.
             decimal oqty = obal;
+            for (int a = 0; a < DGV_VPRD.Rows.Count; a++)
+            {
+                if (DGV_VPRD.Rows[a].Cells["Receipt"].Value != null && DGV_VPRD.Rows[a].Cells["Receipt"].Value.ToString() != "")
+                {
+                    oqty -= Convert.ToDecimal(DGV_VPRD.Rows[a].Cells["Receipt"].Value);
+                }
+                if (DGV_VPRD.Rows[a].Cells["Issue"].Value != null && DGV_VPRD.Rows[a].Cells["Issue"].Value.ToString() != "")
+                {
+                    oqty += Convert.ToDecimal(DGV_VPRD.Rows[a].Cells["Issue"].Value);
+                }
+            }
 
             for (int a = 0; a < DGV_VPRD.Rows.Count; a++)
             {
@@ -763,16 +782,16 @@ namespace Fenlevio.Entry
                 this.DGV_VPRD.Columns["Town"].Width = 200;
 
                 this.DGV_VPRD.Columns["invno"].Visible = false;
-                this.DGV_VPRD.Columns["Bill No"].Visible = false;
-                this.DGV_VPRD.Columns["Bill Date"].Visible = false;
-                this.DGV_VPRD.Columns["Opening"].Visible = false;
-                this.DGV_VPRD.Columns["Receipt"].Visible = false;
-                this.DGV_VPRD.Columns["Issue"].Visible = false;
-                this.DGV_VPRD.Columns["Closing"].Visible = false;
-                this.DGV_VPRD.Columns["Remarks"].Visible = false;
-                this.DGV_VPRD.Columns["Town"].Visible = false;
-                this.DGV_VPRD.Columns["Name"].Visible = false;
-                this.DGV_VPRD.Columns["Bill No"].Visible = false;
+                this.DGV_VPRD.Columns["Bill No"].Visible = true;
+                this.DGV_VPRD.Columns["Bill Date"].Visible = true;
+                this.DGV_VPRD.Columns["Opening"].Visible = true;
+                this.DGV_VPRD.Columns["Receipt"].Visible = true;
+                this.DGV_VPRD.Columns["Issue"].Visible = true;
+                this.DGV_VPRD.Columns["Closing"].Visible = true;
+                this.DGV_VPRD.Columns["Remarks"].Visible = true;
+                this.DGV_VPRD.Columns["Town"].Visible = true;
+                this.DGV_VPRD.Columns["Name"].Visible = true;
+                this.DGV_VPRD.Columns["Bill No"].Visible = true;
 
                 this.DGV_VPRD.Columns["Name"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 this.DGV_VPRD.Columns["Bill No"].SortMode = DataGridViewColumnSortMode.NotSortable;
