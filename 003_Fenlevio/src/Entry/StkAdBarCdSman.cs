@@ -192,7 +192,7 @@ namespace Fenlevio.Entry
         {
             string str3 = GlobalClass.YYYY_MM_DD(this.MskFDt);
             string str4 = GlobalClass.YYYY_MM_DD(this.MskTDt);
-            string str2 = "select invtran.slno,batchinfo.barcode, mfgname,invtran.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, invtran.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size, 'SAMPLESTORE' Company, stockinfo.prdpack,invtran.qty as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.expmnth as mark,invtran.remarks as NB,invtran.stype from batchinfo, stockinfo, invmaster, invtran, mfgmast where  invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and batchinfo.brnid = '" + GlobalClass.GlobalBrID + "' and batchinfo.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.vctype=13 and invdt>='" + str3 + "' and invdt <='" + str4 + "' order by invtran.slno";
+            string str2 = "select invtran.slno,batchinfo.barcode, mfgname,invtran.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, invtran.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size, 'SAMPLESTORE' Company, stockinfo.prdpack,invtran.qty as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.remarks as mark,invtran.sqper as NB,invtran.stype from batchinfo, stockinfo, invmaster, invtran, mfgmast where  invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and batchinfo.brnid = '" + GlobalClass.GlobalBrID + "' and batchinfo.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.vctype=13 and invdt>='" + str3 + "' and invdt <='" + str4 + "' order by invtran.slno";
             GlobalClass.QueryExec(str2, "BarAdjLoc.txt", "BarAdjSrv.txt");
             DataTable table = new DataTable();
             return GlobalClass.QueryToDt(str2);
@@ -211,8 +211,9 @@ namespace Fenlevio.Entry
                     GlobalClassSqlSev.OpenSqlCon();
                 }
                 // The decimal places for clstk and opstk are set by the length of QntyDecPp.
-                SqlDataAdapter adapter = new SqlDataAdapter("select prdname,saldis,Hsncode,batchno,unqbarcd,barcode,prdbarcd,batchid,sysprd,brnid,acyear,mfgid,stkgrpid,batchno,ssysid,staxid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(clstk," + GlobalClass.QntyDecPp.Length + ") as clstk,round(stkrate,2) as stkrate,round(transrate,2) as transrate,round(rate1,2) as rate1,round(rate2,2) as rate2,expmnth,round(opstk," + GlobalClass.QntyDecPp.Length + ") as opstk,purdis,cldfstk,box,unitid,h1,form6 from vprdpos where acyear='" + GlobalClass.GlobalAcYear + "' and Barcode = @Barcode", GlobalClassSqlSev.Sqlcon);
+                SqlDataAdapter adapter = new SqlDataAdapter("select prdname,saldis,Hsncode,batchno,unqbarcd,barcode,prdbarcd,batchid,sysprd,brnid,acyear,mfgid,stkgrpid,batchno,ssysid,staxid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(clstk," + GlobalClass.QntyDecPp.Length + ") as clstk,round(stkrate,2) as stkrate,round(transrate,2) as transrate,round(rate1,2) as rate1,round(rate2,2) as rate2,expmnth,round(opstk," + GlobalClass.QntyDecPp.Length + ") as opstk,purdis,cldfstk,box,unitid,h1,form6 from vprdpos where acyear='" + GlobalClass.GlobalAcYear + "' and brnid = @brnid and Barcode = @Barcode", GlobalClassSqlSev.Sqlcon);
                 adapter.SelectCommand.Parameters.AddWithValue("@Barcode", this.txtBarCD.Text);
+                adapter.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                 DataTable dataTable = new DataTable();
                 adapter.Fill(dataTable);
                 if (dataTable.Rows.Count > 0)
@@ -1367,6 +1368,7 @@ namespace Fenlevio.Entry
             {
                 SqlCommand command = new SqlCommand();
                 command.Connection = GlobalClassSqlSev.Sqlcon;
+                this.locIdeGlobal = "";
                 DataSet set = new DataSet();
                 int num2 = 0;
                 int num3 = 0;
@@ -1474,10 +1476,9 @@ namespace Fenlevio.Entry
                     if (num14 != new decimal(0))
                     {
                         string str10;
-                        // The master row is created only once. locIdeGlobal holds its id for as
-                        // long as the form is open, and the shown code never clears it, so every
-                        // later row and every later save on this form is attached to that same
-                        // voucher.
+                        // The master row is created only once per save. locIdeGlobal holds its id
+                        // until the next save clears it, so every later row of this save is
+                        // attached to that same voucher.
                         if (this.locIdeGlobal == "")
                         {
                             str10 = "invdt,rcvdt,chdt,orderdt,usrdt,sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid";
@@ -1635,6 +1636,10 @@ namespace Fenlevio.Entry
 
         private void txtBarCD_KeyDown(object sender, KeyEventArgs e)
         {
+            if (this.DgvBarCD.Rows.Count == 0)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 if (this.SelRowIndex != 0)
@@ -1645,9 +1650,9 @@ namespace Fenlevio.Entry
                 {
                     this.SelRowIndex = 0;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[this.SelRowIndex].Cells["barcode"].Value.ToString();
                 this.GlobStr = "";
             }
             else if (e.KeyCode == Keys.Down)
@@ -1660,9 +1665,9 @@ namespace Fenlevio.Entry
                 {
                     this.SelRowIndex = this.DgvBarCD.Rows.Count - 1;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[this.SelRowIndex].Cells["barcode"].Value.ToString();
                 this.GlobStr = "";
             }
             else if (e.KeyCode == Keys.Prior)
@@ -1676,22 +1681,22 @@ namespace Fenlevio.Entry
                 {
                     this.SelRowIndex = 0;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[this.SelRowIndex].Cells["barcode"].Value.ToString();
                 this.GlobStr = "";
             }
             else if (e.KeyCode == Keys.Next)
             {
                 // Page Down moves the selection forward by 10 rows.
                 this.SelRowIndex += 10;
-                if (this.SelRowIndex > this.DgvBarCD.Rows.Count)
+                if (this.SelRowIndex >= this.DgvBarCD.Rows.Count)
                 {
                     this.SelRowIndex = this.DgvBarCD.Rows.Count - 1;
                 }
-                this.DgvBarCD.Rows[0].Cells["prdname"].Selected = true;
-                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[0].Cells["prdname"];
-                this.txtBarCD.Text = this.DgvBarCD.Rows[0].Cells["barcode"].Value.ToString();
+                this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"].Selected = true;
+                this.DgvBarCD.CurrentCell = this.DgvBarCD.Rows[this.SelRowIndex].Cells["prdname"];
+                this.txtBarCD.Text = this.DgvBarCD.Rows[this.SelRowIndex].Cells["barcode"].Value.ToString();
                 this.GlobStr = "";
             }
         }
@@ -1763,6 +1768,7 @@ namespace Fenlevio.Entry
         private void txtFind_ButtonCustom2Click(object sender, EventArgs e)
         {
             this.PanelFind.Visible = false;
+            this.panelEx2.Visible = true;
         }
 
         private void UploadData()
