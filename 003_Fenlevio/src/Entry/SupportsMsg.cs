@@ -72,6 +72,12 @@ namespace Fenlevio.Entry
                 DrgbzarId = ChatDbzId;
             }
 
+            if (ChatDbzId != "" && (ChatDbzId.Length != 12 || Convert.ToInt32(ChatDbzId.Substring(6, 6)) == 0))
+            {
+                MessageBox.Show("Error: The chat id is not valid.");
+                return;
+            }
+
             SqlCommand command = new SqlCommand(strQry, GlobalClassSqlSev.SqlconTalsano);
             command.Parameters.AddWithValue("@usrid", EmpId);
             command.Parameters.AddWithValue("@drgbzarid", DrgbzarId ?? "");
@@ -252,7 +258,7 @@ namespace Fenlevio.Entry
         {
             OpenFileDialog fd = new OpenFileDialog();
             fd.InitialDirectory = "c:\\";
-            fd.Filter = "All files (*.*)|*.*|Image files (*.*)|*.*";
+            fd.Filter = "All files (*.*)|*.*|Image files (*.jpg;*.jpeg;*.png;*.bmp;*.gif)|*.jpg;*.jpeg;*.png;*.bmp;*.gif";
             fd.FilterIndex = 2;
             fd.RestoreDirectory = true;
 
@@ -291,11 +297,18 @@ namespace Fenlevio.Entry
                     File.Delete(GlobalClass.ActualPathForPrdImgs(PrdImg));
                 }
 
-                File.Copy(UploadFile, GlobalClass.ActualPathForPrdImgs(PrdImg));
+                try
+                {
+                    File.Copy(UploadFile, GlobalClass.ActualPathForPrdImgs(PrdImg));
 
-                String file = GlobalClass.ActualPathForPrdImgs(PrdImg);
-                Client.UploadFile("http://support-upload.example/UploadQbillsErrImg.aspx",file);
-                SendMessage("Attachment File Send");
+                    String file = GlobalClass.ActualPathForPrdImgs(PrdImg);
+                    Client.UploadFile("http://support-upload.example/UploadQbillsErrImg.aspx",file);
+                    SendMessage("Attachment File Send");
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Error: Could not send the attachment. Original error: " + ex.Message);
+                }
             }
         }
     }
