@@ -45,9 +45,10 @@ namespace Fenlevio.Entry
                     // Builds dd/MM/yyyy from the stored month and two-digit year, taking the
                     // century from the current year. For example, "07/25" read in 2024 gives
                     // "01/07/2025".
-                    string expDt = day + "/" + splitdt[0] + "/" + yr.Substring(0, 2) + splitdt[1];
+                    string expDt = "";
                     try
                     {
+                        expDt = day + "/" + splitdt[0] + "/" + yr.Substring(0, 2) + splitdt[1];
                         // The en-GB culture makes the day come first when parsing. A month outside
                         // 01–12 fails here and is reported as invalid.
                         expdt = Convert.ToDateTime(expDt, enus);
@@ -536,7 +537,7 @@ namespace Fenlevio.Entry
                 if (cmbMfgName.Text.Trim() == "-- All Manufacture --" && DVF.Count > 0)
                     DVF.RowFilter = "Sys like '" + fndText + "%' or invno like '" + fndText + "%' or name like '" + fndText + "%' or Town like '" + fndText + "%' or cacr like '" + fndText + "%'";
                 else if (DVF.Count > 0)
-                    DVF.RowFilter = "Sys like '" + fndText + "%' or mfrid='" + ManfVal + "' and (invno like '" + fndText + "%' or name like '" + fndText + "%' or Town like '" + fndText + "%' or cacr like '" + fndText + "%')";
+                    DVF.RowFilter = "mfrid='" + ManfVal + "' and (Sys like '" + fndText + "%' or invno like '" + fndText + "%' or name like '" + fndText + "%' or Town like '" + fndText + "%' or cacr like '" + fndText + "%')";
                 this.dgvsale.DataSource = DVF;
                 // Columns are laid out only when something matched, so an empty result keeps the
                 // current grid layout.
