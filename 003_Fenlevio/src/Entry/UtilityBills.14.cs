@@ -236,7 +236,7 @@ namespace Fenlevio.Entry
                 if (cmbMfgName.Text.Trim() == "-- All Manufacture --")
                     source.RowFilter = "Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'";
                 else
-                    source.RowFilter = "Sys like '" + find + "%' or mfrid='" + mfgid + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'";
+                    source.RowFilter = "Sys like '" + find + "%' or mfrid='" + mfgid + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%')";
             }
             else
             {
@@ -244,7 +244,7 @@ namespace Fenlevio.Entry
                 cmbMfgName.Visible = false;
             }
 
-            source.RowFilter = "Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            source.RowFilter = "(" + source.RowFilter + ") and Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
             dgvsale.DataSource = source;
 
             // Grid formatting runs only when the filtered view has rows. The return value tells
