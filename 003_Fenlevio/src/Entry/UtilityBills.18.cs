@@ -26,7 +26,7 @@ namespace Fenlevio.Entry
             // An invalid bill date is cleared, not kept, after the message.
             if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColBillDate"])
             {
-                if (GlobalClass.IsDate(DGVSaleInv.CurrentRow.Cells["ColBillDate"].Value.ToString()) == false)
+                if (GlobalClass.IsDate(Convert.ToString(DGVSaleInv.CurrentRow.Cells["ColBillDate"].Value)) == false)
                 {
                     MessageBox.Show("Invalied Date", "Message");
                     DGVSaleInv.CurrentRow.Cells["ColBillDate"].Value = ""; 
@@ -231,7 +231,7 @@ namespace Fenlevio.Entry
                     {
                         // Capping applies only to stock type "1", only when negative stock is off,
                         // and never while leaving a discount column.
-                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColStype"].Value.ToString() == "1")
+                        if (Convert.ToString(DGVSaleInv.Rows[e.RowIndex].Cells["ColStype"].Value) == "1")
                         {
                             if (GlobalClass.AllowNegStk == false)
                             {
@@ -325,7 +325,7 @@ namespace Fenlevio.Entry
                 {
                     if (SetEnter)
                     {
-                        colindx = DGVSaleInv.Columns["ColSDisc"].Index;
+                        colindx = DGVSaleInv.Columns["ColAmount"].Index;
                     } 
                     
                 }
