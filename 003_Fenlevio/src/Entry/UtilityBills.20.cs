@@ -18,7 +18,7 @@ namespace Fenlevio.Entry
             int SLNOG = 0;
 
             decimal Unitm = 0;
-            if (DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value != null) Unitm = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value);
+            if (DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value.ToString() != "") Unitm = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColUnit"].Value);
 
             // A zero or missing unit becomes 1. The stock queries later pass Unitm as @unitid to
             // q2l and l2q, so it always needs a real unit.
@@ -250,9 +250,9 @@ namespace Fenlevio.Entry
                     if (Qnty + DFQnty > 0)
                     {
 
-                        int Locstk = 0;
-                        // Stock is read as a whole number. An empty clstk counts as zero stock.
-                        if (dtbatch1.Rows[0]["clstk"].ToString() != "") Locstk = Convert.ToInt32(dtbatch1.Rows[0]["clstk"].ToString().Trim());
+                        decimal Locstk = 0;
+                        // Stock is read in the row's unit, decimals included. An empty clstk counts as zero stock.
+                        if (dtbatch1.Rows[0]["clstk"].ToString() != "") Locstk = Convert.ToDecimal(dtbatch1.Rows[0]["clstk"].ToString().Trim());
                         // There is enough stock for billed plus free, so the row is saved exactly
                         // as entered.
                         if (Locstk >= Qnty + DFQnty)
@@ -277,7 +277,7 @@ namespace Fenlevio.Entry
                             cmd.Parameters.AddWithValue("@fn_sysid", StateId);
                             cmd.Parameters.AddWithValue("@sqper", DiscPer1);
                             cmd.Parameters.AddWithValue("@sqamt", Sdamt);
-                            cmd.Parameters.AddWithValue("@spldisamt", DiscAmt1);
+                            cmd.Parameters.AddWithValue("@spldisamt", Spldisamt);
                             cmd.Parameters.AddWithValue("@saltax", Taxamount);
                             cmd.Parameters.AddWithValue("@ratevar", RateVar);
                             cmd.Parameters.AddWithValue("@actualrt", ActualRate);
