@@ -174,9 +174,9 @@ namespace Fenlevio.Entry
                 {
                     // With AllowSchemeDiscFirst set, the discount amount is taken from ColRQ
                     // divided by the discount percent rather than from ColDiscAmt. For example, rq
-                    // 50 and disc 10 give 50 * 100 / 10 = 500. A zero or empty ColDisc makes this
-                    // division throw.
-                    if (!GlobalClass.AllowSchemeDiscFirst)
+                    // 50 and disc 10 give 50 * 100 / 10 = 500. A zero or empty ColDisc takes the
+                    // amount from ColDiscAmt instead.
+                    if (!GlobalClass.AllowSchemeDiscFirst || Convert.ToDecimal(DGVSaleInv.Rows[a].Cells["ColDisc"].Value) == 0)
                     {
                         if (DGVSaleInv.Rows[a].Cells["Colstype"].Value != null && DGVSaleInv.Rows[a].Cells["Colstype"].Value.ToString() == "1")
                         {
@@ -346,9 +346,9 @@ namespace Fenlevio.Entry
                         if (Qty + Freeqty > 0)
                         {
 
-                            // Convert.ToInt32 rounds the stock to a whole number, so a fractional
-                            // closing stock throws or compares as rounded.
-                            int stock = Convert.ToInt32(dt10.Rows[0]["clstk"].ToString().Trim());
+                            // The stock is read as a decimal, so a fractional closing stock
+                            // compares exactly.
+                            decimal stock = Convert.ToDecimal(dt10.Rows[0]["clstk"].ToString().Trim());
                             if (stock >= Qty + Freeqty)
                             {
 
@@ -372,14 +372,13 @@ namespace Fenlevio.Entry
                             }
                             else
                             {
-                                // When stock is short, the paid quantity is cut to the stock and
-                                // free is dropped to 0. With AllowNegStk set, the entered quantity
-                                // is kept but free is still zeroed. For example, with stock 5, qty
-                                // 4 and free 3, the result is qty 5 and free 0, or qty 4 and free
-                                // 0 when negative stock is allowed.
+                                // When stock is short, the paid quantity is cut to the stock when it
+                                // exceeds it and free is dropped to 0. With AllowNegStk set, the
+                                // entered quantity is kept but free is still zeroed. For example,
+                                // with stock 5, qty 4 and free 3, the result is qty 4 and free 0.
                                 if (DGVSaleInv.Rows[a].Cells["ColQnty"].Value != null && DGVSaleInv.Rows[a].Cells["ColQnty"].Value.ToString() != "0")
                                 {
-                                    if (!GlobalClass.AllowNegStk)
+                                    if (!GlobalClass.AllowNegStk && Qty > stock)
                                     {
                                         DGVSaleInv.Rows[a].Cells["ColQnty"].Value = stock.ToString();
                                     }
@@ -459,10 +458,15 @@ namespace Fenlevio.Entry
 
 
                                 string CmdText = "";
-                                // Only qty is compared with stock here. Free quantity is not
-                                // counted, unlike the update path, which checks qty + free.
+                                // Qty is compared with stock here. When qty fits but qty + free
+                                // does not, free is dropped to 0 as in the update path.
                                 if (stock >= Qty)
                                 {
+                                    if (stock < Qty + Freeqty)
+                                    {
+                                        DGVSaleInv.Rows[a].Cells["ColFree"].Value = (0).ToString();
+                                        Freeqty = 0;
+                                    }
                                     CmdText = "insert into invtran (hsncode,batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,saltax,remarks,RateVar,ActualRt,slmid,unitid,expmnth,godwnid,prdbarcd,stkgrpid) values (@hsncode,@batchno,'" + Qty + "','" + Rates + "'," + GlobalClass.GlobalUserID + "," + MRPRate + "," + Discamt + "," + ColAmount + ",@sysno,'" + StypeG + "'," + TaxIdG3 + "," + slnosl + "," + BatchIDCode + "," + DiscamtPer + ",'" + Freeqty + "','" + ColRqG + "','" + fngSl2 + "'," + GlobalClass.GlobalBrID + ",'" + cashDiscPer + "','" + Addamt + "','" + tdamt + "',getdate(),'" + saltax + "',@remarks,'" + rtvarience + "','" + (actualRate1).ToString() + "',@slmid,'" + Ounts + "',@expmnth,'',@prdbarcd,@stkgrpid);select SCOPE_IDENTITY() as astId";
 
                                 }
