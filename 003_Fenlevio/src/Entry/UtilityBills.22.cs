@@ -71,7 +71,7 @@ namespace Fenlevio.Entry
                     PartyTown = "";
 
                 }
-                else
+                else if (DtName.Rows.Count > 0)
                 {
                     Fn_sysid = Convert.ToInt32(DtName.Rows[0]["fn_sysid"].ToString().Trim());
                     PartyTown = DtName.Rows[0]["Town"].ToString().Trim();
