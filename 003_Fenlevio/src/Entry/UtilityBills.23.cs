@@ -24,8 +24,11 @@ namespace Fenlevio.Entry
             command.Parameters.AddWithValue("@mobile", phone);
         }
 
+        private bool partySaved;
+
         private void SaveParty(int index)
         {
+            this.partySaved = false;
             string str = txtSuplName.Text.ToString();
             if (str == "")
             {
@@ -82,7 +85,6 @@ namespace Fenlevio.Entry
                     this.AddPartyParameters(sqlCommand4, str, str1, str2, str9, str6, str7, str8, str3, str4, str5, str10);
                     SqlCommand sqlCommand5 = sqlCommand4;
                     sqlCommand5.CommandText = string.Concat(new object[] { "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid='", GlobalClass.UserID, "',updt=getdate() where Fn_sysId='", this.Fn_sysid, "' and brnid='", GlobalClass.GlobalBrID, "'" });
-                    sqlCommand4.ExecuteNonQuery();
                     DataTable dataTable1 = new DataTable();
                     SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(string.Concat(new object[] { "exec ChkDuplPartyU ", GlobalClass.GlobalBrID, ",@fname,", this.Fn_sysid, ",@town" }), GlobalClassSqlSev.Sqlcon);
                     sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@fname", str);
@@ -90,7 +92,7 @@ namespace Fenlevio.Entry
                     if (sqlDataAdapter1.Fill(dataTable1) > 0)
                     {
                         SqlCommand sqlCommand6 = sqlCommand4;
-                        str11 = "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where fn_sysid= " + dataTable1.Rows[0].ItemArray[0].ToString();
+                        str11 = "update fmaster set updt=getdate() where fn_sysid= " + dataTable1.Rows[0].ItemArray[0].ToString();
                         sqlCommand6.CommandText = str11;
                         sqlCommand4.ExecuteNonQuery();
                         sqlCommand4.CommandText = string.Concat("update fmtran set updt=getdate() where fn_sysid= ", dataTable1.Rows[0].ItemArray[0].ToString());
@@ -98,6 +100,7 @@ namespace Fenlevio.Entry
                         MessageBox.Show("Party Name Already Exists");
                         return;
                     }
+                    sqlCommand4.ExecuteNonQuery();
                     SqlCommand sqlCommand7 = sqlCommand4;
                     sqlCommand7.CommandText = string.Concat(new object[] { "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,srin=@srin,pan=@pan,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid=14,updt=getdate() where Fn_sysId='", this.Fn_sysid, "' and brnid='", GlobalClass.GlobalBrID, "'" });
                     sqlCommand4.ExecuteNonQuery();
@@ -121,6 +124,7 @@ namespace Fenlevio.Entry
                 this.SelRowIndex = 0;
                 this.txtSalesMan.Focus();
                 this.FlgParty = 0;
+                this.partySaved = true;
             }
         }
 
@@ -142,7 +146,6 @@ namespace Fenlevio.Entry
                 objArray[5] = GlobalClass.GlobalBrID;
                 objArray[6] = "'";
                 sqlCommand3.CommandText = string.Concat(objArray);
-                sqlCommand1.ExecuteNonQuery();
                 DataTable dataTable1 = new DataTable();
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(string.Concat(new object[] { "exec ChkDuplPartyU ", GlobalClass.GlobalBrID, ",@fname,", FnSysid, ",@town" }), GlobalClassSqlSev.Sqlcon);
                 sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@fname", partyName);
@@ -161,6 +164,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
+                    sqlCommand1.ExecuteNonQuery();
                     SqlCommand sqlCommand5 = sqlCommand1;
                     object[] objArray1 = new object[5];
                     objArray1[0] = "update fmaster set fname=@fname,updt=getdate() where Fn_sysId='";
@@ -224,6 +228,10 @@ namespace Fenlevio.Entry
             else
             {
                 this.SaveParty(0);
+                if (!this.partySaved)
+                {
+                    return;
+                }
                 this.btnNewParty.Text = "&New Party";
                 this.FlgParty = 0;
                 this.PanelPart.Visible = false;
