@@ -96,7 +96,7 @@ namespace Fenlevio.Entry
                         double R2RtPV = txtR2Rt.Value;
                         if (PRate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 0 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 0 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(PRate + (PRate * SlRtPV / 100));
                             }
@@ -119,7 +119,7 @@ namespace Fenlevio.Entry
                         }
                         if (SaleRate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 2 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 2 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(SaleRate - (SaleRate * SlRtPV / 100));
                             }
@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                         }
                         if (MRP > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 1 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 1 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(MRP - (MRP * SlRtPV / 100));
                             }
@@ -397,7 +397,7 @@ namespace Fenlevio.Entry
                         double R2RtPV = txtR2Rt.Value;
                         if (PRate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 0 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 0 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(PRate + (PRate * SlRtPV / 100));
                             }
@@ -420,7 +420,7 @@ namespace Fenlevio.Entry
                         }
                         if (SaleRate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 2 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 2 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(SaleRate - (SaleRate * SlRtPV / 100));
                             }
@@ -443,7 +443,7 @@ namespace Fenlevio.Entry
                         }
                         if (MRP > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 1 && SlRtPV != 0)
+                            if (cmbSRt.SelectedIndex == 1 && SlRtPV != 0)
                             {
                                 SaleRate = Convert.ToDouble(MRP - (MRP * SlRtPV / 100));
                             }
