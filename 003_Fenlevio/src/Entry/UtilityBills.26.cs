@@ -136,9 +136,8 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // Unlike the product list, this has only the row-count check and no check that
-                    // the index is in range.
-                    if (DgvBatch.Rows.Count > 0)
+                    // As in the product list, the index is checked against the row count.
+                    if (DgvBatch.Rows.Count > 0 && GlobalClass.SetRowIndex < DgvBatch.Rows.Count)
                     {
 
                         DgvBatch.Rows[GlobalClass.SetRowIndex].Cells["mrp"].Selected = true;
