@@ -211,13 +211,13 @@ namespace Fenlevio.Entry
                                     // unique barcode can be typed straight into the name box.
                                     if (SaleTypeV == 15)
                                     {
-                                        dv.RowFilter = "(prdname like '" + gbstr.Trim() + "%'" +
-                                            "  or unqbarcd like '" + gbstr.Trim() + "%') and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "(prdname like '" + gbstr.Trim().Replace("'", "''") + "%'" +
+                                            "  or unqbarcd like '" + gbstr.Trim().Replace("'", "''") + "%') and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                     else
                                     {
-                                        dv.RowFilter = "(prdname like '" + gbstr.Trim() + "%'" +
-                                                "  or unqbarcd like '" + gbstr.Trim() + "%')  and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "(prdname like '" + gbstr.Trim().Replace("'", "''") + "%'" +
+                                                "  or unqbarcd like '" + gbstr.Trim().Replace("'", "''") + "%')  and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                     // With only one character typed nothing is selected, so the
                                     // cursor just follows the typed text.
@@ -279,13 +279,12 @@ namespace Fenlevio.Entry
                             }
                             e.Handled = true;
                             // When a contains fragment was typed, the selection starts after where
-                            // the fragment appears in the completed name. The search uses the
-                            // upper-cased fragment while the length uses the fragment as typed, so
-                            // the two agree only when the typed text matches the case of the name.
+                            // the fragment appears in the completed name. Both the start and the
+                            // length are found using the upper-cased fragment.
                             if (tail != "")
                             {
                                 txtProduct.SelectionStart = txtProduct.Text.IndexOf(tail.ToUpper()) + tail.Length;
-                                txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(tail) + tail.Length);
+                                txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(tail.ToUpper()) + tail.Length);
                             }
                             else
                             {
@@ -373,8 +372,8 @@ namespace Fenlevio.Entry
                         da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                         da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                         da.SelectCommand.Parameters.AddWithValue("@srch", gbstr + "%");
-                        // The adapter is set up but not filled, so dtBatch is the table left over
-                        // from the last fill, and the sort and filter work on those rows.
+                        // The sort and filter work on the rows filled from the adapter.
+                        da.Fill(dtBatch);
                         dv = new DataView(dtBatch);
                         if (dtBatch.Rows.Count > 0)
                         {
