@@ -390,6 +390,10 @@ namespace Fenlevio.Entry
                                             email1 = GlobalClass.GPartyEmail;
                                             getemail = 1;
                                         }
+                                        else
+                                        {
+                                            getemail = 0;
+                                        }
                                     }
                                      else
                                      {
