@@ -240,13 +240,13 @@ namespace Fenlevio.Entry
                         // mfridGlobal.
                         if (SaleTypeV == 15)
                         {
-                            // The typed name goes into the RowFilter text as it is; a quote in the
-                            // name breaks the filter expression. Only the non-15 branch escapes %.
-                            Prddv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString() + "%' and mfgid='" + mfridGlobal.ToString() + "' and brnid='"+GlobalClass.GlobalBrID+"'";
+                            // The typed name has its quotes doubled before it goes into the
+                            // RowFilter text. Only the non-15 branch escapes %.
+                            Prddv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("'", "''") + "%' and mfgid='" + mfridGlobal.ToString() + "' and brnid='"+GlobalClass.GlobalBrID+"'";
                         }
                         else
                         {
-                            Prddv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("%", "[%]") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                            Prddv.RowFilter = "prdname like '" + DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Replace("%", "[%]").Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                         }
                         txtProduct.Text = DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value.ToString().Trim();
                     }
