@@ -19,11 +19,15 @@ namespace Fenlevio.Entry
             {
                 int r = e.RowIndex;
                 txtPartyName.Text = DgvParty.Rows[r].Cells["Name"].Value.ToString().Trim();
-                // An empty fn_sysid cell leaves Fn_sysid at its earlier value, and that value is
-                // then used in the lookup below.
+                // An empty fn_sysid cell sets Fn_sysid to 0, so no earlier party is used in the
+                // lookup below.
                 if (DgvParty.Rows[r].Cells["fn_sysid"].Value.ToString() != "")
                 {
                     Fn_sysid = Convert.ToInt32(DgvParty.Rows[r].Cells["fn_sysid"].Value.ToString().Trim());
+                }
+                else
+                {
+                    Fn_sysid = 0;
                 }
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
@@ -51,7 +55,7 @@ namespace Fenlevio.Entry
                     GetParty.SelectCommand.Parameters.AddWithValue("@fnsysid", Fn_sysid.ToString());
                     GetParty.Fill(dtParty);
                     // Only in this branch are mobile, entry PAN and SRIN filled. The grid fallback
-                    // below leaves them as they were.
+                    // below clears them.
                     if (dtParty.Rows.Count > 0)
                     {
                         Fn_sysid = Convert.ToInt32(dtParty.Rows[0]["fn_sysid"].ToString().Trim());
@@ -71,7 +75,7 @@ namespace Fenlevio.Entry
                     {
                         // The fallback reads the same columns from the clicked grid row, so that
                         // grid must carry Address1, Address2, Town, Tin, Lic1 to Lic3 and Pan.
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[r].Cells["fn_sysid"].Value.ToString().Trim());
+                        Fn_sysid = DgvParty.Rows[r].Cells["fn_sysid"].Value.ToString().Trim() != "" ? Convert.ToInt32(DgvParty.Rows[r].Cells["fn_sysid"].Value.ToString().Trim()) : 0;
                         txtPartyName.Text = DgvParty.Rows[r].Cells["Name"].Value.ToString().Trim();
                         txtadd.Text = DgvParty.Rows[r].Cells["Address1"].Value.ToString() + ", " + DgvParty.Rows[r].Cells["Address2"].Value.ToString().Trim();
                         txttown.Text = DgvParty.Rows[r].Cells["Town"].Value.ToString().Trim();
@@ -80,6 +84,9 @@ namespace Fenlevio.Entry
                         txtdrugLic2.Text = DgvParty.Rows[r].Cells["Lic2"].Value.ToString().Trim();
                         txtdrugLic3.Text = DgvParty.Rows[r].Cells["Lic3"].Value.ToString().Trim();
                         txtpan.Text = DgvParty.Rows[r].Cells["Pan"].Value.ToString().Trim();
+                        mobile = "";
+                        txtEntryPan.Text = "";
+                        txtSrin.Text = "";
                     }
                     txtPartyName.SelectionStart = 0;
                     txtPartyName.SelectionLength = GlobStr.Length;
