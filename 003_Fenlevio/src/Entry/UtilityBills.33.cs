@@ -127,7 +127,7 @@ namespace Fenlevio.Entry
             // Zero rate with no type: type is asked for first, falling back to rate if the type
             // column is hidden. Zero rate with a type set: rate is next. Otherwise quantity is
             // next. colindx is kept in step so that later restores land on the same cell.
-            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells[ColRate.Name].Value.ToString()) == 0 && DGVSaleInv.CurrentRow.Cells[ColType.Name].Value.ToString() == "")
+            if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells[ColRate.Name].Value) == 0 && Convert.ToString(DGVSaleInv.CurrentRow.Cells[ColType.Name].Value) == "")
             {
                 if (DGVSaleInv.Columns["ColType"].Visible)
                 {
@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                     colindx = DGVSaleInv.Columns[ColRate.Name].Index;
                 }
             }
-            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells[ColRate.Name].Value.ToString()) == 0 && DGVSaleInv.CurrentRow.Cells[ColType.Name].Value.ToString() != "")
+            else if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells[ColRate.Name].Value) == 0 && Convert.ToString(DGVSaleInv.CurrentRow.Cells[ColType.Name].Value) != "")
             {
                 DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells[ColRate.Name];
                 colindx = DGVSaleInv.Columns[ColRate.Name].Index;
@@ -442,8 +442,8 @@ namespace Fenlevio.Entry
             TotAmtSum = 0;
             DataView dataView1 = new DataView(QblDs.Tables["SalesFind"]);
             string findText = txtfind.Text.Trim().Replace("'", "''");
-            // Sale type 15 adds a manufacturer filter. AND binds tighter than OR, so a match on
-            // Sys still passes whatever the manufacturer.
+            // Sale type 15 adds a manufacturer filter. A row must match the manufacturer as well
+            // as one of the search fields.
             if ((SaleTypeV == 15) && (dataView1.Count > 0))
             {
                 string mfr = cmbMfgName.SelectedValue.ToString();
@@ -453,7 +453,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    dataView1.RowFilter = "Sys like '" + findText + "%' or mfrid='" + mfr + "' and (invno like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([invamt],System.String) like '%" + findText + "%')";
+                    dataView1.RowFilter = "mfrid='" + mfr + "' and (Sys like '" + findText + "%' or invno like '" + findText + "%' or Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([invamt],System.String) like '%" + findText + "%')";
                 }
             }
             else if (dataView1.Count > 0)
