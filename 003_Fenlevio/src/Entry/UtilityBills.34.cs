@@ -23,21 +23,24 @@ namespace Fenlevio.Entry
             FlgNote = 1;
             if (e.KeyCode == Keys.Up)
             {
-                // Up stops at the first row. Unlike the other keys, this branch has no row-count
-                // guard.
+                // Up stops at the first row. On an empty grid, the guard below stops any row
+                // access.
                 if (SelRowIndex != 0)
                     SelRowIndex--;
                 else
                     SelRowIndex = 0;
-                DgvDrNote.Rows[SelRowIndex].Cells["fname"].Selected = true;
-                DgvDrNote.CurrentCell = DgvDrNote.Rows[SelRowIndex].Cells["fname"];
-                // Moving the highlight also puts the full name in the box and the id in GDrNoteId,
-                // so pressing Enter commits whatever row is highlighted.
-                txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
-                // An empty id cell leaves the previous GDrNoteId in place, so the name and id can
-                // disagree until Enter reloads the name by id.
-                if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
-                    GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                if (DgvDrNote.Rows.Count > 0)
+                {
+                    DgvDrNote.Rows[SelRowIndex].Cells["fname"].Selected = true;
+                    DgvDrNote.CurrentCell = DgvDrNote.Rows[SelRowIndex].Cells["fname"];
+                    // Moving the highlight also puts the full name in the box and the id in GDrNoteId,
+                    // so pressing Enter commits whatever row is highlighted.
+                    txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
+                    // An empty id cell leaves the previous GDrNoteId in place, so the name and id can
+                    // disagree until Enter reloads the name by id.
+                    if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                }
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.Down)
@@ -354,12 +357,15 @@ namespace Fenlevio.Entry
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvDrNote.Rows.Count)
                     SelRowIndex = DgvDrNote.Rows.Count - 1;
-                // This page step has no row-count guard, so with no rows the index is -1.
-                DgvDrNote.Rows[SelRowIndex].Cells["fname"].Selected = true;
-                DgvDrNote.CurrentCell = DgvDrNote.Rows[SelRowIndex].Cells["fname"];
-                txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
-                if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
-                    GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                // With no rows the index is -1, so the guard below stops any row access.
+                if (DgvDrNote.Rows.Count > 0)
+                {
+                    DgvDrNote.Rows[SelRowIndex].Cells["fname"].Selected = true;
+                    DgvDrNote.CurrentCell = DgvDrNote.Rows[SelRowIndex].Cells["fname"];
+                    txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
+                    if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString().Trim());
+                }
                 GlobStr = "";
 
             }
@@ -443,9 +449,11 @@ namespace Fenlevio.Entry
 
                     int RowIndex;
                     RowIndex = e.RowIndex;
+                    if (RowIndex >= 0)
+                        SelRowIndex = RowIndex;
                     if (FlgNote == 1)
                     {
-                        // The row reached by keyboard navigation, SelRowIndex, is applied first.
+                        // The clicked row, now held in SelRowIndex, is applied first.
                         // Because that fills the text box, the fallback to the clicked row below
                         // only runs when the stored name is empty.
                         txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString().Trim();
