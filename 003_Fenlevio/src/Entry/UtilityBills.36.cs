@@ -83,13 +83,13 @@ namespace Fenlevio.Entry
 			if ((object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColQnty"]) || object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColDisc"]) || object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColDiscAmt"])) && ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColSysrec"].Value != null)
 			{
 				SqlCommand sqlCommand = new SqlCommand("Update invtran set qty=0,free=0 where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
-				sqlCommand.Parameters.AddWithValue("@sysrec", ((DataGridView)this.DGVSaleInv).Rows[this.CurRowIndex].Cells["ColSysrec"].Value ?? DBNull.Value);
+				sqlCommand.Parameters.AddWithValue("@sysrec", ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColSysrec"].Value ?? DBNull.Value);
 				sqlCommand.ExecuteNonQuery();
 			}
 			else if ((object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColFree"]) || object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColDisc"]) || object.ReferenceEquals(((DataGridView)this.DGVSaleInv).CurrentCell, ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColDiscAmt"])) && ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColSysrec"].Value != null)
 			{
 				SqlCommand sqlCommand2 = new SqlCommand("Update invtran set qty=0,free=0 where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
-				sqlCommand2.Parameters.AddWithValue("@sysrec", ((DataGridView)this.DGVSaleInv).Rows[this.CurRowIndex].Cells["ColSysrec"].Value ?? DBNull.Value);
+				sqlCommand2.Parameters.AddWithValue("@sysrec", ((DataGridView)this.DGVSaleInv).CurrentRow.Cells["ColSysrec"].Value ?? DBNull.Value);
 				sqlCommand2.ExecuteNonQuery();
 			}
 		}
