@@ -358,7 +358,7 @@ namespace Fenlevio.Entry
         {
             // Single quotes are doubled because the text is placed inside quoted literals of the
             // DataView filter; a bare quote would end the literal and make the filter invalid.
-            string srch = this.txtSrchBatch.Text.Replace("'", "''");
+            string srch = string.Concat(this.txtSrchBatch.Text.Select(c => "[]*%".IndexOf(c) >= 0 ? "[" + c + "]" : c.ToString())).Replace("'", "''");
             // ColStype "1" (Sales) shows only batches with closing stock above zero, since a sale
             // cannot draw from an empty batch; "8" (Sales Return) shows every batch.
             if (this.DGVSaleInv.Rows[rowindx].Cells["ColStype"].Value != null && this.DGVSaleInv.Rows[rowindx].Cells["ColStype"].Value.ToString() == "1")
@@ -461,7 +461,7 @@ namespace Fenlevio.Entry
             }
             // SelectedValue is read again after saving, so DfStateValue matches what was written
             // to invids.
-            DfStateValue = cmState.SelectedValue.ToString();
+            DfStateValue = Convert.ToString(cmState.SelectedValue);
             cmState.SelectedValue = DfStateValue;
         }
 
@@ -476,9 +476,9 @@ namespace Fenlevio.Entry
             {
                 GlobalVctype = "10";
             }
-            // The default state is read only from brnid 0 rows of the vctype chosen above; when
-            // several DfState rows match, the last one wins.
-            SqlDataAdapter da = new SqlDataAdapter("select colname,disname,invids from config where vctype='" + GlobalVctype + "' and brnid=0", GlobalClassSqlSev.Sqlcon);
+            // The default state is read from the vctype 3 rows it is saved under, for any branch;
+            // when several DfState rows match, the last one wins.
+            SqlDataAdapter da = new SqlDataAdapter("select colname,disname,invids from config where vctype=3", GlobalClassSqlSev.Sqlcon);
             DataTable dt = new DataTable();
             da.Fill(dt);
             DataRow[] rows = dt.Select("colname ='DfState'");
