@@ -117,7 +117,7 @@ namespace Fenlevio.Entry
                         }
                         else
                         {
-                            if (Convert.ToDouble(DGVSaleInv.Rows[row].Cells["ColPrate"].Value) != 0)
+                            if (DGVSaleInv.Rows[row].Cells["ColPrate"].Value != null && DGVSaleInv.Rows[row].Cells["ColPrate"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[row].Cells["ColPrate"].Value) != 0)
                             {
                                 acntnocol = Convert.ToDecimal(DGVSaleInv.Rows[row].Cells["ColPrate"].Value);
                             }
@@ -267,7 +267,7 @@ namespace Fenlevio.Entry
                         }
                         // This cell is checked only for null. Its text is converted to decimal, so
                         // an empty string here throws FormatException. The same applies to
-                        // ColFree, ColAmount, ColRQ, ColTaxamt and the integer cells below, which
+                        // ColAmount, ColRQ, ColTaxamt and the integer cells below, which
                         // are also checked only for null.
                         decimal free1col = 0;
                         if (DGVSaleInv.Rows[row].Cells["ColFreeClone"].Value != null)
@@ -275,7 +275,7 @@ namespace Fenlevio.Entry
                             free1col = Convert.ToDecimal(DGVSaleInv.Rows[row].Cells["ColFreeClone"].Value.ToString().Trim());
                         }
                         decimal freecol = 0;
-                        if (DGVSaleInv.Rows[row].Cells["ColFree"].Value != null)
+                        if (DGVSaleInv.Rows[row].Cells["ColFree"].Value != null && DGVSaleInv.Rows[row].Cells["ColFree"].Value.ToString() != "")
                         {
                             freecol = Convert.ToDecimal(DGVSaleInv.Rows[row].Cells["ColFree"].Value);
 
