@@ -25,19 +25,24 @@ namespace Fenlevio.Entry
             // were.
             if (this.DGV_InvTax.Rows.Count > 0)
             {
+                SqlTransaction tran = null;
+                try
+                {
                 // The old rows are cleared whenever flg is nonzero or sysnoGlobal is "0", exactly
                 // the cases that insert below; with flg 0 and a real sysnoGlobal nothing is
                 // deleted, as the rows are only queued.
                 if (flg != 0 || sysnoGlobal == "0")
                 {
+                    tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    Sqlcmd1.Transaction = tran;
                     Sqlcmd1.CommandText = "delete from invTaxInfo where sysno=@sysno and brnid=@brnid";
                     Sqlcmd1.Parameters.Clear();
                     Sqlcmd1.Parameters.AddWithValue("@sysno", locIde ?? String.Empty);
                     Sqlcmd1.Parameters.AddWithValue("@brnid", Brnid);
                     Sqlcmd1.ExecuteNonQuery();
                 }
-                // The delete and the inserts are not in one transaction, so a failure partway
-                // leaves this invoice with some or none of its tax rows.
+                // The delete and the inserts run in one transaction, so a failure partway
+                // rolls back and leaves the old tax rows in place.
                 for (int i = 0; i < this.DGV_InvTax.Rows.Count; i++)
                 {
                     // An empty cell stays 0, so a row with no tax id is still stored with taxid 0.
@@ -109,6 +114,13 @@ namespace Fenlevio.Entry
                         Sqlcmd1.ExecuteNonQuery();
                     }
                 }
+                }
+                catch
+                {
+                    if (tran != null) tran.Rollback();
+                    throw;
+                }
+                if (tran != null) tran.Commit();
             }
         }
     }
