@@ -313,6 +313,10 @@ namespace Fenlevio.Entry
                         {
                             CheckAdmin chkadmin = new CheckAdmin();
                             chkadmin.ShowDialog();
+                        }
+                        if (dr == DialogResult.Yes && GlobalClass.ChkAdm == 1)
+                        {
+                            GlobalClass.ChkAdm = 0;
                             qryq = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'"; // present supplier id update bill no
                             sqlcomm.CommandText = qryq;
                             sqlcomm.ExecuteNonQuery();
