@@ -239,6 +239,8 @@ namespace Fenlevio.Entry
                     adp.SelectCommand.CommandTimeout = 6000;
                     adp.Fill(dtYear);
 
+                    if (dtYear.Rows.Count > 0)
+                    {
                     int BilCount = Convert.ToInt32(dtYear.Rows[0].ItemArray[dtYear.Columns.IndexOf("bilcnt")].ToString().Trim());
                     int vno = 0;
                     if (InvNo1.Length > 0)
@@ -289,6 +291,7 @@ namespace Fenlevio.Entry
 
 
 
+                    }
                     }
 
                 }
