@@ -83,7 +83,7 @@ namespace Fenlevio.Entry
             string licno = "";
 
             // Index 0 takes only the part of txtpan before the first '/' as the tin: "AB12/XY"
-            // gives "AB12". Addr1, pan and licno stay empty in this branch.
+            // gives "AB12". pan and licno stay empty in this branch.
             if (cmbcrd.SelectedIndex == 0)
             {
                 if (txtpan.Text != "")
@@ -95,6 +95,8 @@ namespace Fenlevio.Entry
                 if (txtadd.Text != "")
                 {
                     Address = txtadd.Text.Split('/');
+                    Addr1 = Address[0];
+                    Addr2 = Address.Length > 1 ? string.Join("/", Address, 1, Address.Length - 1) : "";
                 }
             }
             else if (cmbcrd.SelectedIndex == 1)
