@@ -412,7 +412,7 @@ namespace Fenlevio.Entry
             Rcmd.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
             Rcmd.Parameters.AddWithValue("@vctype", OrderTypeV);
             Rcmd.Parameters.AddWithValue("@tranname", dt);
-            Rcmd.Parameters.AddWithValue("@rem", dla);
+            Rcmd.Parameters.AddWithValue("@rem", rm);
             Rcmd.Parameters.AddWithValue("@name", ci);
             Rcmd.Parameters.AddWithValue("@town", ie);
             Rcmd.Parameters.AddWithValue("@invtype", InvType);
