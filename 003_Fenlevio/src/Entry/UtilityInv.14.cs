@@ -134,7 +134,7 @@ namespace Fenlevio.Entry
 
                     if (DGVSaleInv.Rows[i].Cells["ColExDt"].Value != null)
                     {
-                        expmnth = DGVSaleInv.Rows[i].Cells["ColExDt"].Value.ToString();
+                        expmnth = DGVSaleInv.Rows[i].Cells["ColExDt"].Value.ToString().Replace("'", "''");
                     }
                     int batchid = 0;
                     if (DGVSaleInv.Rows[i].Cells["ColBatchid"].Value != null)
