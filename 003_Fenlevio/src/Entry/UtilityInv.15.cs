@@ -88,13 +88,14 @@ namespace Fenlevio.Entry
 					_with1.Fill(FMastersale);
 					// If the typed party name no longer matches the stored name for Fn_sysid, the
 					// invoice is detached from that party (id 0, empty town) instead of being
-					// saved against the wrong account.
-					if (Convert.ToString(_SPartyName) != Convert.ToString(FMastersale.Rows[0]["Name"]))
+					// saved against the wrong account. With no row found, Fn_sysid and PartyTown
+					// stay as they are, as on a new invoice's save.
+					if (FMastersale.Rows.Count > 0 && Convert.ToString(_SPartyName) != Convert.ToString(FMastersale.Rows[0]["Name"]))
 					{
 						Fn_sysid = 0;
 						PartyTown = "";
 					}
-					else
+					else if (FMastersale.Rows.Count > 0)
 					{
 						Fn_sysid = Convert.ToInt32(FMastersale.Rows[0]["fn_sysid"]);
 						PartyTown = Convert.ToString(FMastersale.Rows[0]["Town"]);
