@@ -376,6 +376,11 @@ namespace Fenlevio.Entry
                 return;
             }
 
+            if (DgvParty.Rows.Count == 0)
+            {
+                return;
+            }
+
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -453,7 +458,7 @@ namespace Fenlevio.Entry
             if (txtPartyName.Text != "")
             {
                 gbstr = txtPartyName.Text.Trim();
-                dv.RowFilter = "Name like '" + gbstr + "%'";
+                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
             }
             else
             {
