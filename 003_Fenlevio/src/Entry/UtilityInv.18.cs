@@ -91,9 +91,10 @@ namespace Fenlevio.Entry
                 DgvParty.Columns["Address1"].Visible = false;
                 DgvParty.Columns["Address2"].Visible = false;
                 DgvParty.Columns["Pan"].Visible = false;
-                DgvParty.Columns["Lic1"].Visible = false;
-                DgvParty.Columns["Lic2"].Visible = false;
-                DgvParty.Columns["Lic3"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic")) DgvParty.Columns["Lic"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic1")) DgvParty.Columns["Lic1"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic2")) DgvParty.Columns["Lic2"].Visible = false;
+                if (DgvParty.Columns.Contains("Lic3")) DgvParty.Columns["Lic3"].Visible = false;
                 DgvParty.Columns["Tin"].Visible = false;
                 DgvParty.Columns["Mobile"].Visible = false;
                 DgvParty.Columns["Srin"].Visible = false;
@@ -231,12 +232,15 @@ namespace Fenlevio.Entry
             return FlgFnd;
         }
 
+        private bool BfrSaveOk;
+
         private void btnsave_Click(object sender, EventArgs e)
         {
             PrintSave = false;
             // The checks run first. They turn off the grid's blank new row so it is not saved with
             // the items.
             callBfrSave();
+            if (!BfrSaveOk) return;
             SaveOrderMastOrdTran();
             // The CSV copy is written after the save, from whatever rows the grid holds at that
             // moment.
@@ -272,6 +276,7 @@ namespace Fenlevio.Entry
 
         private void callBfrSave()
         {            
+            BfrSaveOk = false;
             DGVSaleInv.AllowUserToAddRows = false;
             FlgDis = 0;
             if (dgvsale.Visible == true)
@@ -283,7 +288,8 @@ namespace Fenlevio.Entry
             }
 
             if (txtBillNo.Text.Trim() == "")
-            { MessageBox.Show("Bill number not generated", "Message"); }
+            { MessageBox.Show("Bill number not generated", "Message"); return; }
+            BfrSaveOk = true;
         }
 
        
