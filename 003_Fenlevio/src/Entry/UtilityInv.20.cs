@@ -526,6 +526,7 @@ namespace Fenlevio.Entry
                         else
                         {
                             DGVSaleInv.CurrentRow.Cells["ColQnty"].Value = Convert.ToDouble(inPut) - (ls / Convert.ToDouble(GlobalClass.DecDvdr));
+                            ls = 0;
                         }
 
                     }
