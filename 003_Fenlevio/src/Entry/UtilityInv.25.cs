@@ -113,10 +113,9 @@ namespace Fenlevio.Entry
 
                     FlgDoc = 0;
 
-                    // CurrentRow is used without a null check, so this expects the grid to have a
-                    // current row. If that row is not selected, the panel opens with whatever the
-                    // fields already hold.
-                    if (dgvDoctor.CurrentRow.Selected)
+                    // With no current row, or if that row is not selected, the panel opens with
+                    // whatever the fields already hold.
+                    if (dgvDoctor.CurrentRow != null && dgvDoctor.CurrentRow.Selected)
                     {
                         index1 = dgvDoctor.CurrentRow.Index;
                         // Cell 0 is taken as DocId, so the grid's first column must be the id.
@@ -760,19 +759,19 @@ namespace Fenlevio.Entry
             {
                 if (dataviewname.Count > 0)
                 {
-                    // "Prev" navigates first and then raises the index. The limit uses the table
-                    // row count, not the filtered view count.
-                    if (dvFind.Count > 0 && CurRowIndex < dvFind.Table.Rows.Count - 1)
+                    // "Prev" raises the index and then navigates. The limit uses the filtered
+                    // view count.
+                    if (dvFind.Count > 0 && CurRowIndex < dvFind.Count - 1)
                     {
                         if (CurRowIndex == 0)
                         {
-                            GridNavigation(dgvsale, CurRowIndex);
                             CurRowIndex = CurRowIndex + 1;
+                            GridNavigation(dgvsale, CurRowIndex);
                         }
                         else
                         {
-                            GridNavigation(dgvsale, CurRowIndex);
                             CurRowIndex = CurRowIndex + 1;
+                            GridNavigation(dgvsale, CurRowIndex);
                         }
                     }
                 }
@@ -791,11 +790,13 @@ namespace Fenlevio.Entry
 
         private void btnPrevious_Click(object sender, EventArgs e)
         {
-            // With an empty result grid, loads data and switches to the invoice entry view. Order
-            // type 2 with an existing invoice opens read-only.
+            // With an empty result grid, loads data and switches to the invoice entry view, and
+            // the first "Prev" shows the list's first row. Order type 2 with an existing invoice
+            // opens read-only.
             if (dgvsale.Rows.Count == 0)
             {
                 FindSalesData();
+                CurRowIndex = -1;
 
                 PanelFind.Visible = false;
                 DGVSaleInv.Visible = true;
