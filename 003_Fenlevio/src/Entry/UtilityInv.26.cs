@@ -97,8 +97,8 @@ namespace Fenlevio.Entry
                 // Alt+T opens product entry only on a row that already has a product name.
                 if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
-                    DGVSaleInv.Visible = true; PanelPrd.Visible = true;
-                    DGVSaleInv.BringToFront();
+                    DgvPrd.Visible = true; PanelPrd.Visible = true;
+                    DgvPrd.BringToFront();
                     txtProduct.Focus();
                 }
             }
