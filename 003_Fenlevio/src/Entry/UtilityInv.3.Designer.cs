@@ -516,8 +516,8 @@ namespace Fenlevio.Entry
             this.btnClear.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClear.Location = new System.Drawing.Point(703, 0);
             this.btnClear.Name = "btnClear";
-            this.btnClear.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.F3);
-            this.btnClear.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlF);
+            this.btnClear.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.None);
+            this.btnClear.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.None);
             this.btnClear.Size = new System.Drawing.Size(87, 26);
             this.btnClear.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.btnClear.TabIndex = 235;
