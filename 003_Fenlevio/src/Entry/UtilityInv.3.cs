@@ -278,9 +278,8 @@ namespace Fenlevio.Entry
 
         #region "FILL FUNCTION FOR MASTER HELP GRIDVIEW --DOCTOR"
         /// <summary>
-        /// Leaves DtDoctor empty with a single "Doctor" text column. DvDoctor is bound to the first
-        /// table, which is then replaced, so the view does not see the table that ends up holding
-        /// the column.
+        /// Leaves DtDoctor empty with a single "Doctor" text column. DvDoctor is bound again to the
+        /// replacement table, so the view sees the table that ends up holding the column.
         /// </summary>
         private void FetchDoctor()
         {
@@ -292,6 +291,7 @@ namespace Fenlevio.Entry
             {
                 DtDoctor = new System.Data.DataTable();
                 DtDoctor.Columns.Add("Doctor", typeof(System.String));
+                DvDoctor = new System.Data.DataView(DtDoctor);
             }
         }
         #endregion "FILL FUNCTION FOR MASTER HELP GRIDVIEW --DOCTOR"
