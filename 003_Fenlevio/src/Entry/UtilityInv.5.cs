@@ -88,7 +88,7 @@ namespace Fenlevio.Entry
                         decimal biiledrt = 0;
                         int flagvr = 0;
 
-                        if (DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value != null && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value) != 0 && DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value.ToString() != "")
+                        if (DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value) != 0)
                         {
                             biiledrt = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value);
                         }
@@ -176,7 +176,7 @@ namespace Fenlevio.Entry
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"])
                 {
                     double by = 0;
-                    if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
+                    if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
                     {
                         by = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                     }
@@ -216,6 +216,10 @@ namespace Fenlevio.Entry
                 // Finishing the amount cell moves to the product name of the next row.
                 if (DGVSaleInv.Columns["ColAmount"].Index == colindx)
                 {
+                    if (rowindx == DGVSaleInv.Rows.Count - 1)
+                    {
+                        DGVSaleInv.AllowUserToAddRows = true;
+                    }
                     rowindx++;
                     colindx = DGVSaleInv.Columns["ColPrdName"].Index;
                 }
