@@ -194,7 +194,7 @@ namespace Fenlevio.Entry
 						if (Str != "")
 						{
 							txtProduct.SelectionStart = txtProduct.Text.IndexOf(Str.ToUpper()) + Str.Length;
-							txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(Str) + Str.Length);
+							txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(Str.ToUpper()) + Str.Length);
 						}
 						else
 						{
@@ -247,6 +247,7 @@ namespace Fenlevio.Entry
 					// Escape leaves the batch grid and returns to the product list.
 					if (e.KeyChar == 27)
 					{
+						if (gbstr.EndsWith(((char)27).ToString())) gbstr = gbstr.Substring(0, gbstr.Length - 1);
 						DgvBatch.Visible = false;
 						DgvPrd.Visible = true;
 						txtPrd.Focus();
