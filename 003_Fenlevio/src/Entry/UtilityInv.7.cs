@@ -92,13 +92,14 @@ namespace Fenlevio.Entry
                 }
 
                 // The stored slm_id is kept only when the salesman exists in this branch;
-                // otherwise it falls back to 0. SalesMenDt is not cleared first, so rows from an
-                // earlier load stay at the top and Rows[0] may belong to another salesman.
+                // otherwise it falls back to 0. SalesMenDt is cleared first, so Rows[0] belongs
+                // to this order's salesman.
                 slmidGlobal = Convert.ToInt32(dt.Rows[0]["slm_id"].ToString());
                 Ssql = "select salesman ,salesmandetl, slmid,salemanparent,show,crlimit,SmanCode from salesMan where Brnid=@brnid and slmid = @slmid";
                 sda = new SqlDataAdapter(Ssql, GlobalClassSqlSev.Sqlcon);
                 sda.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID + "");
                 sda.SelectCommand.Parameters.AddWithValue("@slmid", slmidGlobal.ToString());
+                SalesMenDt.Clear();
                 sda.Fill(SalesMenDt);
                 if (SalesMenDt.Rows.Count > 0)
                 {
