@@ -75,8 +75,8 @@ namespace Fenlevio.Entry
                     if (DGVSaleInv.Rows[i].Cells["ColRate"].Value != null && DGVSaleInv.Rows[i].Cells["ColRate"].Value.ToString() != "")
                     {
                         rate = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColRate"].Value);
-                        // In this method the amount always starts as the row's own rate. The
-                        // configured rate type is not consulted here.
+                        // The amount starts as the row's own rate. The configured rate type may
+                        // replace it further down.
                         amount = rate;
                     }
                     if (DGVSaleInv.Rows[i].Cells["ColMRP"].Value != null && DGVSaleInv.Rows[i].Cells["ColMRP"].Value.ToString() != "")
@@ -126,6 +126,22 @@ namespace Fenlevio.Entry
                     if (DGVSaleInv.Rows[i].Cells["ColTxRt"].Value != null && DGVSaleInv.Rows[i].Cells["ColTxRt"].Value.ToString() != "")
                     {
                         TxRt = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColTxRt"].Value);
+                    }
+                    if (GlobalClass.SALEON == "Transfer Rate")
+                    {
+                        amount = TrnRate;
+                    }
+                    else if (GlobalClass.SALEON == "Stock Rate")
+                    {
+                        amount = StkRate;
+                    }
+                    else if (GlobalClass.SALEON == "Rate 1")
+                    {
+                        amount = Rate1;
+                    }
+                    else if (GlobalClass.SALEON == "Rate 2")
+                    {
+                        amount = Rate2;
                     }
                     if (cmbsale.Items.Count > 0)
                     {
@@ -304,9 +320,9 @@ namespace Fenlevio.Entry
                 }
                 if (cmbsale.Items.Count > 0)
                 {
-                    // The combo index maps straight to index plus one. Index 0 gives 1 and index 2
-                    // gives 3.
-                    ltIncl = cmbsale.SelectedIndex + 1;
+                    // No selection gives 1. Otherwise the combo index maps to index plus one, so
+                    // index 0 gives 1 and index 2 gives 3.
+                    ltIncl = cmbsale.SelectedIndex == -1 ? 1 : cmbsale.SelectedIndex + 1;
                 }
                 // Only a positive bill discount is passed on. Zero or a negative entry leaves
                 // billdiscp at zero.
