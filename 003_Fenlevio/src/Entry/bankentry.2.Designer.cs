@@ -149,7 +149,7 @@ namespace Fenlevio.Entry
         #region Grid Event
         private void dgvX1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == Keys.Enter && dgvX1.CurrentRow != null)
             {
                 DataFetch(dgvX1.CurrentRow.Index);
                 panel4.Visible = false;
@@ -171,6 +171,7 @@ namespace Fenlevio.Entry
         #region Save Function
         private void dateWiseSortToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Bnkdt.Rows.Clear();
             if (!orderbyBilldt)
             {
                 SqlDataAdapter sda = new SqlDataAdapter("select compstate, convert(nvarchar(10), bildt,103) as Date,voucherno as 'VoucherNo',rtrim(fname) as Name ," +
@@ -270,7 +271,8 @@ namespace Fenlevio.Entry
         {
             DataTable tbSave = new DataTable();
             SqlDataAdapter sda = new SqlDataAdapter("select convert(nvarchar(10),fdate,103) chkDate,fintran.dramt+fintran.cramt as ChkAmt,fmaster.fname ChkName from fintran,fmaster where " +
-                                                    "fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=1 and fintran.vctype=8 and fintran.ide=@ide and bankid <> 0", GlobalClassSqlSev.Sqlcon);
+                                                    "fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=8 and fintran.ide=@ide and bankid <> 0", GlobalClassSqlSev.Sqlcon);
+            sda.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? string.Empty);
             sda.SelectCommand.Parameters.AddWithValue("@ide", IdeGlobal ?? string.Empty);
             sda.Fill(tbSave);
             DataView dvs = new DataView(tbSave);
