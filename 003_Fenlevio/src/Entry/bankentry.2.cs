@@ -80,11 +80,11 @@ namespace Fenlevio.Entry
             this.dgvXFind.BackgroundColor = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
             this.flg = 1;
             // The voucher date picker is limited to the accounting year range from GlobalFrmDt to
-            // GlobalToDt. If today falls outside that range, setting Value to DateTime.Now below
-            // can throw.
+            // GlobalToDt. If today falls outside that range, the value is held to the nearest end
+            // of it.
             this.MskDate1.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             this.MskDate1.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            this.MskDate1.Value = DateTime.Now;
+            this.MskDate1.Value = DateTime.Now < this.MskDate1.MinDate ? this.MskDate1.MinDate : (DateTime.Now > this.MskDate1.MaxDate ? this.MskDate1.MaxDate : DateTime.Now);
             this.MskFDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             this.MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             this.MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
@@ -215,10 +215,10 @@ namespace Fenlevio.Entry
                     }
                     catch
                     {
-                        // This new row never sets the M column. A later Select("M = 'MU'") will
-                        // not find it, so each call with flg 1 adds another row instead of
-                        // updating one.
+                        // The MU marker is set here so the next Select("M = 'MU'") finds this row
+                        // and updates it instead of adding a duplicate.
                         DataRow row2 = dtBankU.NewRow();
+                        row2["M"] = "MU";
                         if ((this.IdeGlobal != "0") && (this.IdeGlobal != ""))
                         {
                             row2["ide"] = this.IdeGlobal;
@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
             this.cmbType.DisplayMember = "fName";
             this.cmbType.ValueMember = "fn_sysid";
             // This warns when no banks exist but still binds the empty view. SelectedValue will
-            // then be null, and savedata's Convert.ToInt32 of it will fail.
+            // then be null, and savedata stops before saving.
             if (this.bankDv.Table.Rows.Count == 0)
             {
                 MessageBox.Show("Banks not available");
@@ -345,6 +345,11 @@ namespace Fenlevio.Entry
             {
                 MessageBox.Show("Enter Withdraw Amount Or Deposite Amount");
                 this.dblWithdraw.Focus();
+            }
+            else if (this.cmbType.SelectedValue == null)
+            {
+                MessageBox.Show("Banks not available");
+                this.cmbType.Focus();
             }
             else
             {
@@ -383,8 +388,8 @@ namespace Fenlevio.Entry
                     // remark joined with ", ". For example "ABC, TOWN, deposit" replaces the plain
                     // remark written by the insert.
                     str7 = this.txtFname.Text.Trim() + ", " + this.LblXAdd1.Text.Trim() + ", " + this.txtremarks.Text.Trim();
-                    // The update matches on trnsysid, but the insert put IdeGlobal in trnsysid,
-                    // not the identity value. That value was not shown to match the identity.
+                    // The update matches the bank's side of the entry, the row posted with the new
+                    // row's identity in trnsysid, and renames it to the account.
                     string str9 = "update fintran set remarks=@remarks where trnsysid='" + str8 + "'";
                     SqlCommand command1 = new SqlCommand(str9, GlobalClassSqlSev.Sqlcon);
                     command1.Parameters.AddWithValue("@remarks", str7);
@@ -459,11 +464,13 @@ namespace Fenlevio.Entry
                 if (e.KeyChar == '\r')
                 {
                     // With an empty box, Enter only takes the current grid row's id and keeps
-                    // focus in the box. This needs DgvParty to have a current row, or
-                    // CurrentRow.Index throws.
+                    // focus in the box. The id is taken only when DgvParty has a current row.
                     if (this.txtFname.Text == ("".Trim()))
                     {
-                        this.Fn_sysidGlobal = this.DgvParty.Rows[DgvParty.CurrentRow.Index].Cells["fn_sysid"].Value.ToString();
+                        if (this.DgvParty.CurrentRow != null)
+                        {
+                            this.Fn_sysidGlobal = this.DgvParty.Rows[DgvParty.CurrentRow.Index].Cells["fn_sysid"].Value.ToString();
+                        }
                         this.txtFname.Focus();
                     }
                     else
