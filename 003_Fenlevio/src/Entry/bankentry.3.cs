@@ -146,9 +146,12 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
-                txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                if (SelRowIndex >= 0 && SelRowIndex < DgvParty.Rows.Count)
+                {
+                    DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
+                    txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                }
                 // Clearing GlobStr after moving through the list drops any typed search prefix.
                 GlobStr = "";
             }
@@ -182,9 +185,12 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
-                txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                if (SelRowIndex < DgvParty.Rows.Count)
+                {
+                    DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
+                    txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                }
                 GlobStr = "";
             }
             else if (e.KeyCode == Keys.Next)
@@ -194,9 +200,12 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = DgvParty.Rows.Count - 1;
                 }
-                DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
-                DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
-                txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                if (SelRowIndex >= 0)
+                {
+                    DgvParty.Rows[SelRowIndex].Cells["fname"].Selected = true;
+                    DgvParty.CurrentCell = DgvParty.Rows[SelRowIndex].Cells["fname"];
+                    txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                }
                 GlobStr = "";
             }
         }
@@ -508,7 +517,7 @@ namespace Fenlevio.Entry
         private void BtnUploadVisible()
         {
             DataTable dtBankcust = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter("select  count(*) as TotalRows  from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=8  order by slid", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter("select  count(*) as TotalRows  from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=@brnid and fintran.vctype=8", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             da.Fill(dtBankcust);
 
@@ -546,9 +555,9 @@ namespace Fenlevio.Entry
             daBnk.Fill(Bnkdt);
             dvbank = new DataView(Bnkdt);
             GlobalClass.GlobalQry = daBnk.SelectCommand.CommandText.ToString();
-            // Single quotes are doubled so a name such as O'Brien stays a valid literal inside the
-            // DataView RowFilter expression.
-            string findEsc = (find ?? "").Replace("'", "''");
+            // Single quotes are doubled and wildcard and bracket characters bracketed, so a name
+            // such as O'Brien or A*B stays a valid literal inside the DataView RowFilter expression.
+            string findEsc = GlobalClass.EscapeFilterValue(find ?? "");
             // Each term matches as a prefix of Name, VoucherNo or Town; an empty search keeps
             // every row of the date range.
             dvbank.RowFilter = "Name like '" + findEsc + "%' or VoucherNo like '" + findEsc + "%' or Town like '" + findEsc + "%'";
