@@ -27,7 +27,7 @@ namespace Fenlevio.Entry
             MskDate1.Focus();
             txtSrchX.Focus();
             BtnVisible();
-            if (dgvX1.Rows.Count > 0)
+            if (dgvX1.Rows.Count > 0 && e.RowIndex >= 0)
             {
                 int SlNo = e.RowIndex;
                 // The grid must contain the columns "slmid", "Ide" and "fn_sysid"; a missing
@@ -44,7 +44,7 @@ namespace Fenlevio.Entry
                 // Ide through dispBank.
                 if (IdeGlobal == "0")
                 {
-                    da = new SqlDataAdapter("select convert(nvarchar(20), bildt,103) as Date,voucherno ,fname as Name ,Town,cramt as deposite,dramt as Withdraw,Bankchar,Remarks,sysno,slid,fintran.fn_sysid,bankid,sys from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8 and fintran.slid =@slid  order by bildt and slid", GlobalClassSqlSev.Sqlcon);
+                    da = new SqlDataAdapter("select convert(nvarchar(20), bildt,103) as Date,voucherno ,fname as Name ,Town,cramt as deposite,dramt as Withdraw,Bankchar,Remarks,sysno,slid,fintran.fn_sysid,bankid,sys from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8 and fintran.slid =@slid  order by bildt, slid", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@slid", slidGlobal);
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
@@ -80,7 +80,7 @@ namespace Fenlevio.Entry
                     // and shows compstate in lblSysno in place of the "sys" value dispBank wrote.
                     dispBank(GlobalClass.GlobalBrID, IdeGlobal);
                     dt = new DataTable();
-                    da = new SqlDataAdapter("select bankid,compstate from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=1 and fintran.vctype=8 and fintran.ide=@ide and bankid <> 0", GlobalClassSqlSev.Sqlcon);
+                    da = new SqlDataAdapter("select bankid,compstate from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8 and fintran.ide=@ide and bankid <> 0", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@ide", IdeGlobal);
                     da.Fill(dt);
                     if (dt.Rows.Count > 0)
@@ -602,11 +602,16 @@ namespace Fenlevio.Entry
             SqlDataAdapter UpBLFinda = new SqlDataAdapter("select 'SrvInsFintran' as ChkStatus ,sysno,stype,fintran.vctype,convert(varchar(10),bildt,101) as Date, fintran.fn_sysid,voucherno as 'Voucher No',Remarks,Fintran.acyear,fintran.Brnid,cadr as Debit," +
                 " cacr as Amount,Disamnt as Discount,fintran.usrid,fintran.slid,'" + rndnm + "' as  RandomNo,fintran.Bankid,fintran.BankChar,fintran.compstate,convert(varchar(10),fintran.fdate,101) as fdate,convert(varchar(10),fintran.duedt,101) as duedt,cramt,dramt,sys from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8  order by slid", GlobalClassSqlSev.Sqlcon);
             UpBLFinda.Fill(UpBLFintrandt);
-            // With no rows the file is not rewritten, yet it is still compressed and uploaded
-            // below, so the server may receive the file left by an earlier run.
+            // With no rows there is nothing to send, so the progress dialog is closed and no
+            // file is uploaded.
             if (UpBLFintrandt.Rows.Count > 0)
             {
                 GlobalClass.DtToTxtFile1(UpBLFintrandt, "UpldBankLoc.txt", LocalValues);
+            }
+            else
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                return;
             }
           
 
@@ -615,10 +620,19 @@ namespace Fenlevio.Entry
 
             //---------To Upload File
             System.Net.WebClient wes = new System.Net.WebClient();
-            wes.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/UploadBankEntry.aspx", GlobalClass.ActualPathForCsvFile("UpldBankLoc.txt") + ".zip");
+            try
+            {
+                wes.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/UploadBankEntry.aspx", GlobalClass.ActualPathForCsvFile("UpldBankLoc.txt") + ".zip");
 
-            //---------To Down Load File
-            wes.DownloadFile(GlobalClass.FenlevioPath + ('/') + "csv" + "/" + ServerFile, Serpath);
+                //---------To Down Load File
+                wes.DownloadFile(GlobalClass.FenlevioPath + ('/') + "csv" + "/" + ServerFile, Serpath);
+            }
+            catch (WebException ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message + "\nData Uploading Error", "Error Message");
+                return;
+            }
 
             System.IO.FileInfo Dcompfil = new System.IO.FileInfo(Serpath);
             GlobalClass.Decompress(Dcompfil);
@@ -682,7 +696,7 @@ namespace Fenlevio.Entry
             }
             dispBank(GlobalClass.GlobalBrID, IdeGlobal);
             DataTable dt = new DataTable();
-            SqlDataAdapter da = new SqlDataAdapter("select bankid,compstate from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=1 and fintran.vctype=8 and fintran.ide=@ide and vctype=8 order by bildt", GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter("select bankid,compstate from fintran,fmaster where fintran.fn_sysid=fmaster.fn_sysid and fintran.brnid=" + GlobalClass.GlobalBrID + " and fintran.vctype=8 and fintran.ide=@ide and vctype=8 order by bildt", GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@ide", IdeGlobal);
             da.Fill(dt);
             if (dt.Rows.Count > 0)
