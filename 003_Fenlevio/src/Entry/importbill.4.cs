@@ -48,12 +48,11 @@ namespace Fenlevio.Entry
                         }
                        
                         DataTable tbl2 = new DataTable();
-                        // The lookup matches on the raw name and pack, but the update and insert
-                        // below strip "*". A value containing "*" is therefore not found here and
-                        // goes to the insert branch.
+                        // The lookup matches on the name and pack with "*" stripped, the same way
+                        // the update and insert below store them.
                         SqlDataAdapter SqlDa2 = new SqlDataAdapter("select fn_sysid from impdata where  pname=@pname and ppack=@ppack", GlobalClassSqlSev.Sqlcon);
-                        SqlDa2.SelectCommand.Parameters.AddWithValue("@pname", dgvCust.Rows[k].Cells["CompName"].Value.ToString());
-                        SqlDa2.SelectCommand.Parameters.AddWithValue("@ppack", dgvCust.Rows[k].Cells["CompTown"].Value.ToString());
+                        SqlDa2.SelectCommand.Parameters.AddWithValue("@pname", dgvCust.Rows[k].Cells["CompName"].Value.ToString().Replace("*", ""));
+                        SqlDa2.SelectCommand.Parameters.AddWithValue("@ppack", dgvCust.Rows[k].Cells["CompTown"].Value.ToString().Replace("*", ""));
                         SqlDa2.Fill(tbl2);
                         // An existing name and pack row gets its supplier overwritten instead of
                         // getting a second row.
@@ -105,8 +104,8 @@ namespace Fenlevio.Entry
                 // text can map differently for different suppliers.
                 SqlDataAdapter SqlDa2 = new SqlDataAdapter("select fn_sysid from impdata where  fn_sysid=@fn_sysid and pname=@pname and ppack=@ppack", GlobalClassSqlSev.Sqlcon);
                 SqlDa2.SelectCommand.Parameters.AddWithValue("@fn_sysid", dgvCust.CurrentRow.Cells["clmSuplId"].Value.ToString());
-                SqlDa2.SelectCommand.Parameters.AddWithValue("@pname", dgvPrdFetch.Rows[i].Cells["pname"].Value.ToString());
-                SqlDa2.SelectCommand.Parameters.AddWithValue("@ppack", dgvPrdFetch.Rows[i].Cells["ppack"].Value.ToString());
+                SqlDa2.SelectCommand.Parameters.AddWithValue("@pname", dgvPrdFetch.Rows[i].Cells["pname"].Value.ToString().Replace("*", ""));
+                SqlDa2.SelectCommand.Parameters.AddWithValue("@ppack", dgvPrdFetch.Rows[i].Cells["ppack"].Value.ToString().Replace("*", ""));
                 SqlDa2.Fill(tbl2);
                 // If the key already exists, only sysprd is refreshed. Otherwise a new mapping row
                 // is added.
@@ -256,8 +255,7 @@ namespace Fenlevio.Entry
                           + "@transamt,@drvname,@rcvdt,@invdt,@invdt,@invdt,@lrdt,'',@invdt);select scope_identity()";
                 }
                 // An empty query means neither combination matched, for example both boxes ticked
-                // or both empty. No header is inserted, but instD still runs with the previous
-                // sysnoGlobal.
+                // or both empty. No header is inserted, and no line items are saved.
                 if (str22 != "")
                 {
                     // Second duplicate check. It looks at voucher type 5 only, limited to the
@@ -322,7 +320,7 @@ namespace Fenlevio.Entry
                 }
                 // The line items are saved against the header number and voucher type just
                 // determined.
-                if (this.dgvPrdFetch.Rows.Count > 0)
+                if (str22 != "" && this.dgvPrdFetch.Rows.Count > 0)
                 {
                     this.instD(globalBrID, str3, txtinvdt, this.sysnoGlobal, str12, num);
                 }
