@@ -279,7 +279,7 @@ namespace Fenlevio.Entry
         {
             // The imported VAT rate selects the first stock group whose tax of type 2 has that
             // rate in this branch. Without a rate, the group selection is left as it is.
-            if (dgvPrdFetch.CurrentRow.Cells["vatrt"].Value != null)
+            if (dgvPrdFetch.CurrentRow != null && dgvPrdFetch.CurrentRow.Cells["vatrt"].Value != null && dgvPrdFetch.CurrentRow.Cells["vatrt"].Value.ToString().Trim() != "")
             {
                 SqlDataAdapter SqlAdptr = new SqlDataAdapter("select distinct StkGrpId taxid,taxdesc from taxmast,StkGroup where taxmast.taxid=StkGroup.staxid and taxmast.taxtype=2 and taxmast.brnid=@brnid and taxmast.taxrate=@taxrate", GlobalClassSqlSev.Sqlcon);
                 SqlAdptr.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
@@ -491,6 +491,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if (SelRowIndex > DgvMfg.Rows.Count - 1) { SelRowIndex = Math.Max(DgvMfg.Rows.Count - 1, 0); }
+            if (DgvMfg.Rows.Count == 0 && e.KeyCode != Keys.F4) { return; }
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -514,7 +516,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                if (SelRowIndex != DgvMfg.Rows.Count - 1)
+                if (SelRowIndex < DgvMfg.Rows.Count - 1)
                 {
                     SelRowIndex++;
                 }
