@@ -199,11 +199,12 @@ namespace Fenlevio.Entry
                     // Product id and MRP are compared after trimming, while expiry, Qty and Free
                     // are compared as exact text, so "10" and "10.00" do not match.
                     bool matches = fetchRow.DefaultCellStyle.BackColor != Color.LightYellow
+                        && dtlRow.DefaultCellStyle.BackColor != Color.LightYellow
                         && dtlRow.Cells["sysprd"].Value.ToString().Trim() == fetchRow.Cells["clmSysPrd"].Value.ToString().Trim()
-                        && dtlRow.Cells["mrp"].Value.ToString().Trim() == fetchRow.Cells["mrp"].Value.ToString().Trim()
-                        && dtlRow.Cells["expmnth"].Value.ToString() == fetchRow.Cells["expmnth"].Value.ToString()
-                        && dtlRow.Cells["Qty"].Value.ToString() == fetchRow.Cells["Qty"].Value.ToString()
-                        && dtlRow.Cells["Free"].Value.ToString() == fetchRow.Cells["Free"].Value.ToString();
+                        && dtlRow.Cells["mrp"].Value.ToString().Trim() == Convert.ToString(fetchRow.Cells["mrp"].Value).Trim()
+                        && dtlRow.Cells["expmnth"].Value.ToString() == Convert.ToString(fetchRow.Cells["expmnth"].Value)
+                        && dtlRow.Cells["Qty"].Value.ToString() == Convert.ToString(fetchRow.Cells["Qty"].Value)
+                        && dtlRow.Cells["Free"].Value.ToString() == Convert.ToString(fetchRow.Cells["Free"].Value);
 
                     if (matches)
                     {
