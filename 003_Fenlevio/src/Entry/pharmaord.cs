@@ -22,6 +22,10 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtPartyName_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (SelRowIndex > DgvParty.Rows.Count - 1)
+                SelRowIndex = Math.Max(DgvParty.Rows.Count - 1, 0);
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -48,7 +52,7 @@ namespace Fenlevio.Entry
             else if (e.KeyCode == Keys.Down)
             {
                 // At the last row the index is clamped instead of wrapping round. With no rows,
-                // Count - 1 is -1 and the row access below would throw.
+                // the key is ignored above.
                 if (SelRowIndex != DgvParty.Rows.Count - 1)
                 {
                     SelRowIndex += 1;
@@ -285,7 +289,7 @@ namespace Fenlevio.Entry
 
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DgvParty.CurrentRow.Selected)
+            if (e.RowIndex >= 0 && DgvParty.CurrentRow.Selected)
             {
                 int i = e.RowIndex;
                 txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
@@ -330,8 +334,12 @@ namespace Fenlevio.Entry
                         int i = DgvParty.CurrentRow.Index;
                         PanelParty.Visible = false;
                         txttown.Text = "";
-                        // When Fn_sysid is already set, from arrow movement or an earlier pick,
-                        // the cached master row wins over the grid's current row. The grid row is
+                        if (DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
+                        {
+                            Fn_sysid = Convert.ToInt32(DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString());
+                        }
+                        // Fn_sysid is taken from the grid's current row when it has one, and the
+                        // cached master row then supplies name and town. The grid row is
                         // only used when Fn_sysid is zero.
                         if (Fn_sysid != 0)
                         {
@@ -354,7 +362,8 @@ namespace Fenlevio.Entry
                 }
                 catch
                 {
-                    ;
+                    PanelParty.Visible = true;
+                    PanelParty.BringToFront();
                 }
             }
 
@@ -513,9 +522,8 @@ namespace Fenlevio.Entry
             for (int i = 0; i < DgvOrdFind.Rows.Count; i++)
             {
                 // This compares against "Cash", while the queries produce lowercase 'cash'.
-                // DataTable string comparison ignores case by default, so the match still works
-                // unless CaseSensitive is set on the table.
-                if (DgvOrdFind.Rows[i].Cells["cacr"].Value.ToString() == "Cash") // Cash
+                // The comparison ignores case, so the match still works.
+                if (string.Equals(DgvOrdFind.Rows[i].Cells["cacr"].Value.ToString(), "Cash", StringComparison.OrdinalIgnoreCase)) // Cash
                 {
                     DgvOrdFind.Rows[i].Cells["cacr"].Style.BackColor = Color.Salmon;
                 }
