@@ -294,6 +294,10 @@ namespace Fenlevio.Entry
                     qblrAdps.SelectCommand.Parameters.AddWithValue("@sdate1", sdate1 ?? "");
                     qblrAdps.SelectCommand.Parameters.AddWithValue("@sdate2", sdate2 ?? "");
                     qblrAdps.Fill(dt);
+                    foreach (DataRow srow in dt.Rows)
+                    {
+                        QblDs.Tables["PosBillFind"].ImportRow(srow);
+                    }
                 }
             }
             DataView dv = new DataView(QblDs.Tables["PosBillFind"]); ;
@@ -405,7 +409,7 @@ namespace Fenlevio.Entry
                 DGV_Sale.Rows[i].Cells["ColAmount"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("amt")].ToString();
                 DGV_Sale.Rows[i].Cells["Coltaxid"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("taxid")].ToString();
                 DGV_Sale.Rows[i].Cells["ColPrd"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("prdname")].ToString();
-                DGV_Sale.Rows[i].Cells["ColBarcd"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("ProdCode")].ToString();
+                DGV_Sale.Rows[i].Cells["ColBarcd"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("barcode")].ToString();
                 DGV_Sale.Rows[i].Cells["ColSysPrd"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("sysprd")].ToString();
                 DGV_Sale.Rows[i].Cells["colSsysid"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("fn_sysid")].ToString();
                 DGV_Sale.Rows[i].Cells["ColStype"].Value = dt.Rows[i].ItemArray[dt.Columns.IndexOf("stype")].ToString();
