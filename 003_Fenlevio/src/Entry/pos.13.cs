@@ -281,7 +281,7 @@ namespace Fenlevio.Entry
                 this.DGV_Sale.Rows[i].Cells["ColRemarks"].Value = dataTable2.Rows[i]["remarks"].ToString();
                 num += System.Convert.ToDecimal(dataTable2.Rows[i]["spldisamt"].ToString());
                 // This second stype check sets the colour that remains: pink for stype 8 and white
-                // for every other line, which replaces the colour chosen above. It also decides
+                // for every other line except stype 11, which keeps its light yellow. It also decides
                 // which running total the line joins.
                 if (dataTable2.Rows[i]["stype"].ToString() == 8.ToString())
                 {
@@ -290,7 +290,10 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
+                    if (dataTable2.Rows[i]["stype"].ToString() != 11.ToString())
+                    {
+                        this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
+                    }
                     num2 = num2 + System.Convert.ToDecimal(dataTable2.Rows[i]["amt"].ToString()) + System.Convert.ToDecimal(dataTable2.Rows[i]["spldisamt"].ToString());
                 }
             }
@@ -458,7 +461,7 @@ namespace Fenlevio.Entry
                     {
                         DataRow[] array = GlobalDataTable.FMastersale.Select("fn_sysid = '" + this.Fn_sysid.ToString() + "'");
                         // If no customer has this Fn_sysid, array[0] throws. That and any other
-                        // failure are swallowed, so the fields keep their previous values.
+                        // failure are reported to the user, and the fields keep their previous values.
                         this.Fn_sysid = System.Convert.ToInt32(array[0]["fn_sysid"].ToString());
                         this.Pname = array[0]["Name"].ToString();
                         this.addr1G = array[0]["Address1"].ToString();
@@ -484,8 +487,9 @@ namespace Fenlevio.Entry
                     this.SelRowIndex = 0;
                     this.ShowRecAmt();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
