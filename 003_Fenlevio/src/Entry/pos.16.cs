@@ -261,11 +261,13 @@ namespace Fenlevio.Entry
                     // txtSMan_TextChanged would see a collapsed panel and wipe the salesman just
                     // written to the line.
                     expandablePanel1.Expanded = true;
-                    // This writes to CurrentRow without checking the row count. With no sale lines
-                    // it throws, the catch absorbs the error, and the remaining reset steps are
-                    // skipped.
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
+                    // With no sale lines there is no current row to write to, so only the
+                    // salesman fields change before the reset steps.
+                    if (DGV_Sale.Rows.Count > 0)
+                    {
+                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
+                    }
                     focpos = 0;
                     cnt = 0;
                     txtBarcdPrd.Text = "";
@@ -276,9 +278,9 @@ namespace Fenlevio.Entry
                     txtSMan.Text = "";
                     lblSmanCode.Text = "";
                 }
-                catch
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message, "Message");
                 }
             }
         }
@@ -291,7 +293,7 @@ namespace Fenlevio.Entry
         {
             try
             {
-                if (DGV_Smen.CurrentRow.Selected)
+                if (e.RowIndex >= 0 && DGV_Smen.CurrentRow.Selected)
                 {
                     int RInd = e.RowIndex;
                     txtSMan.Text = DGV_Smen.Rows[RInd].Cells["salesman"].Value.ToString();
@@ -318,8 +320,11 @@ namespace Fenlevio.Entry
                     txtSMan.SelectionStart = 0;
                     txtSMan.SelectionLength = GlobStr.Length;
                     expandablePanel1.Expanded = true;
-                    DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
-                    DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
+                    if (DGV_Sale.Rows.Count > 0)
+                    {
+                        DGV_Sale.CurrentRow.Cells["ColSMan"].Value = SMCode;
+                        DGV_Sale.CurrentRow.Cells["ColSlmnId"].Value = slmidGlobal.ToString();
+                    }
                     focpos = 0;
                     cnt = 0;
                     txtBarcdPrd.Text = "";
@@ -351,7 +356,7 @@ namespace Fenlevio.Entry
         {
             if (e.KeyCode == Keys.Delete)
             {
-                if (DGV_Sale.CurrentCell == (DGV_Sale.CurrentRow.Cells["ColSMan"]))
+                if (DGV_Sale.CurrentRow != null && DGV_Sale.CurrentCell == (DGV_Sale.CurrentRow.Cells["ColSMan"]))
                 {
                     slmidGlobal=0;
                     SMCode = "";
@@ -456,13 +461,21 @@ namespace Fenlevio.Entry
                 // inserted into the SQL text as it is.
                 string str1 = "update batchinfo set usrdt=getdate() " + 
                           " where barcode=@barcode and brnid in(" + GlobalClass.AllBrnchIds + ")";
-                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(str1, GlobalClassSqlSev.Sqlcon);
-                cmd.Parameters.AddWithValue("@barcode", txtBarcdDwn.Text.Trim());
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(str1, GlobalClassSqlSev.Sqlcon);
+                    cmd.Parameters.AddWithValue("@barcode", txtBarcdDwn.Text.Trim());
+                    cmd.ExecuteNonQuery();
 
-                // Controls belong to the UI thread, so this worker reaches them only through
-                // Invoke.
-                Invoke(new MyDelegate(DwnPanelVisible));
+                    // Controls belong to the UI thread, so this worker reaches them only through
+                    // Invoke.
+                    Invoke(new MyDelegate(DwnPanelVisible));
+                }
+                catch (Exception ex)
+                {
+                    Invoke(new MyDelegate(ProgFrmClose));
+                    MessageBox.Show(ex.Message, "Message");
+                }
 
                 
             }
@@ -518,13 +531,13 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtBatch_TextChanged(object sender, EventArgs e)
         {
-            // The typed text goes into the filter as it is, so a quote character in it makes
-            // RowFilter throw.
-            DvFilterBatchs.RowFilter = "barcode like '" + txtBatch.Text + "%' or " +
-                                        " barcode like '" + txtBatch.Text + "%' or " +
-                                        " prdname like '" + txtBatch.Text + "%' or " +
-                                        " batchno like '" + txtBatch.Text + "%' or "  +
-                                        "Convert([retrate],System.String) like '%"+txtBatch.Text.Trim()+"%'";
+            // Quote characters in the typed text are doubled before it goes into the filter.
+            string srch = txtBatch.Text.Replace("'", "''");
+            DvFilterBatchs.RowFilter = "barcode like '" + srch + "%' or " +
+                                        " barcode like '" + srch + "%' or " +
+                                        " prdname like '" + srch + "%' or " +
+                                        " batchno like '" + srch + "%' or "  +
+                                        "Convert([retrate],System.String) like '%"+srch.Trim()+"%'";
             DGV_Batch.DataSource = DvFilterBatchs;
         }
 
