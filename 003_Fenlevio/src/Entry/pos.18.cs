@@ -57,8 +57,10 @@ namespace Fenlevio.Entry
         {
             // Both statements run in one command and copy batchno over prdbarcd in every row of
             // both tables, since there is no WHERE clause.
-            SQLiteCommand cmd = new SQLiteCommand("update batchinfo set prdbarcd=batchno;update prdpos set prdbarcd=batchno;", con);
-            cmd.ExecuteNonQuery();
+            using (SQLiteCommand cmd = new SQLiteCommand("update batchinfo set prdbarcd=batchno;update prdpos set prdbarcd=batchno;", con))
+            {
+                cmd.ExecuteNonQuery();
+            }
 
         }
         private void dgvMemb_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
