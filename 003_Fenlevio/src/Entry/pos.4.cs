@@ -18,7 +18,6 @@ namespace Fenlevio.Entry
     {
         private void SaveDataWithMultiComp()
         {
-            Finisar.SQLite.SQLiteTransaction trans = con.BeginTransaction();
             Finisar.SQLite.SQLiteParameter parm;
             Finisar.SQLite.SQLiteCommand cmd = new Finisar.SQLite.SQLiteCommand();
             cmd.Connection = con;
@@ -26,6 +25,9 @@ namespace Fenlevio.Entry
             {
                 con.Open();
             }
+            Finisar.SQLite.SQLiteTransaction trans = con.BeginTransaction();
+            try
+            {
             int i = 0;
             decimal BillAmt = Convert.ToDecimal(txtTotAmt.Text);
 
@@ -43,6 +45,7 @@ namespace Fenlevio.Entry
                     trans.Rollback();
                     MessageBox.Show("Bill number not generated");
                     panelMobNo.Visible = false;
+                    trans.Dispose();
                     return;
                 }
                 if (SendBillNo == "")
@@ -358,6 +361,7 @@ namespace Fenlevio.Entry
                         trans.Rollback();
                         MessageBox.Show("Enter Reciept Amount ");
                         txtReceiveAmt.Focus();
+                        trans.Dispose();
                         return;
                     }
                     int vctype = 9;
@@ -381,6 +385,13 @@ namespace Fenlevio.Entry
             }
             flEx = 1;
             trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                trans.Dispose();
+                throw;
+            }
             PrintF(DvPrint, "SalesPOS.rpt");
         }
         private string SaveSalesParty(string BrnchId, string PartyName, string PartyTown, string addr1, string addr2, string Tin, string Srin, string Lic, string Phno)
