@@ -17,8 +17,7 @@ namespace Fenlevio.Entry
         #region Functions
         private void Btn50_Click(object sender, EventArgs e)
         {
-            // The quick-cash buttons put their own caption into the received amount. Btn5 does not
-            // set the text at all, so only its styling changes.
+            // The quick-cash buttons put their own caption into the received amount.
             txtReceiveAmt.Text = Btn50.Text;
             orgclr();
             btnfunc(Btn50);
@@ -40,6 +39,7 @@ namespace Fenlevio.Entry
 
         private void Btn5_Click(object sender, EventArgs e)
         {
+            txtReceiveAmt.Text = Btn5.Text;
             orgclr();
             btnfunc(Btn5);
         }
@@ -406,9 +406,8 @@ namespace Fenlevio.Entry
             string barc = "";
             if (BarSearch == 0)
             {
-                // gbstr is concatenated straight into the RowFilter expression, so a quote
-                // character in it breaks the filter syntax.
-                dvProduct.RowFilter = "prdname like '" + gbstr + "%'";
+                // gbstr is placed in the RowFilter expression with its quote characters doubled.
+                dvProduct.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%'";
                 if (dvProduct.Count > 0)
                 {
                     flgg = 2;
@@ -424,7 +423,7 @@ namespace Fenlevio.Entry
             {
                 if (dvBatch1.Table.Rows.Count > 0)
                 {
-                    dvBatch1.RowFilter = "barcode like '" + gbstr + "%' or prdbarcd like '" + gbstr + "%'";
+                    dvBatch1.RowFilter = "barcode like '" + gbstr.Replace("'", "''") + "%' or prdbarcd like '" + gbstr.Replace("'", "''") + "%'";
                     if (dvBatch1.Count > 0)
                     {
                         flgg = 1;
@@ -433,13 +432,14 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        dvProduct.RowFilter = "prdname like '" + gbstr + "%'";
-                        // dvBatch1.Count is already known to be 0 in this else branch, so the
-                        // search always falls back to name mode here and the two branches after it
-                        // never run.
-                        if (dvBatch1.Count == 0)
+                        dvProduct.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%'";
+                        // A name match switches the search back to name mode and records it.
+                        if (dvProduct.Count > 0)
                         {
                             BarSearch = 0;
+                            flgg = 2;
+                            Hdon = 1;
+                            xBatchflg = 1;
                         }
                         else if (dvProduct.Count > 0)
                         {
@@ -460,15 +460,14 @@ namespace Fenlevio.Entry
             // match. The trailing break stops the loop after that one row.
             if (flgg == 1 && BarSearch == 1 && gbstr.Length <= 3)
             {
-                dvBatch1.RowFilter = "barcode like '" + gbstr + "%'  or prdbarcd like '" + gbstr + "%' ";
+                dvBatch1.RowFilter = "barcode like '" + gbstr.Replace("'", "''") + "%'  or prdbarcd like '" + gbstr.Replace("'", "''") + "%' ";
                 if (dvBatch1.Count > 0)
                 {
                     foreach (DataRowView sp in dvBatch1)
                     {
                         barc = sp["unqbarcd"].ToString();
-                        // Only uppercase gbstr is compared. Substring throws if the stored barcode
-                        // is shorter than gbstr.
-                        if (barc.Trim() != "" && gbstr.ToUpper() == sp["unqbarcd"].ToString().Substring(0, gbstr.Length))
+                        // Only uppercase gbstr is compared against the start of the stored barcode.
+                        if (barc.Trim() != "" && sp["unqbarcd"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                         {
                             itemgrd.DataSource = null;
                             txtBarcdPrd.Text = sp["unqbarcd"].ToString();
@@ -485,7 +484,7 @@ namespace Fenlevio.Entry
                         else
                         {
                             barc = sp["barcode"].ToString();
-                            if (gbstr.ToUpper() == sp["barcode"].ToString().Substring(0, gbstr.Length))
+                            if (sp["barcode"].ToString().StartsWith(gbstr, StringComparison.OrdinalIgnoreCase))
                             {
                                 itemgrd.DataSource = null;
                                 txtBarcdPrd.Text = sp["barcode"].ToString();
@@ -500,7 +499,7 @@ namespace Fenlevio.Entry
                             }
                             else
                             {
-                                dvProduct.RowFilter = "prdname like '" + gbstr + "%'";
+                                dvProduct.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%'";
                                 if (dvProduct.Count > 0)
                                 {
                                     foreach (DataRowView prd in dvProduct)//asign value in the textbox
@@ -527,9 +526,9 @@ namespace Fenlevio.Entry
             {
                 txtBarcdPrd.Text = gbstr;
             }
-            else if (flgg == 2)
+            else if (flgg == 2 && Hdon == 1)
             {
-                dvProduct.RowFilter = "prdname like '" + gbstr + "%'";
+                dvProduct.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%'";
                 if (dvProduct.Count > 0)
                 {
                     foreach (DataRowView prd in dvProduct)//asign value in the textbox
