@@ -422,7 +422,7 @@ namespace Fenlevio.Entry
                 {
                     // Unlike the amount fields, the mobile buffer may become empty and is not
                     // reset to "0".
-                    if (this.txt_ContactNo.Text == "") return;
+                    if (this.txt_ContactNo.Text == "" || string.IsNullOrEmpty(GlbMobNo)) return;
                     GlbMobNo = GlbMobNo.Substring(0, GlbMobNo.Length - 1);
                     this.txt_ContactNo.Text = GlbMobNo;
                     this.txt_ContactNo.Focus();
