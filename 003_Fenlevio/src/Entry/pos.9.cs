@@ -70,7 +70,7 @@ namespace Fenlevio.Entry
 
                     // A zero or missing unit id falls back to unit 1, so ColUnit is never left at
                     // 0. The value is parsed as a double, so "0.0" also counts as zero.
-                    if (dr[0]["unitid"]==null || Convert.ToDouble(dr[0]["unitid"].ToString())==0)
+                    if (dr[0]["unitid"]==null || dr[0]["unitid"]==DBNull.Value || Convert.ToDouble(dr[0]["unitid"].ToString())==0)
                     {
                         DGV_Sale.Rows[RwIndx].Cells["ColUnit"].Value = 1.ToString();
                     }
