@@ -53,8 +53,12 @@ namespace Fenlevio.Entry
             GrdTot.AllowUserToAddRows = false;
             txtDiscP.Value  = 0;
             txtDiscAmt.Value = 0;
-            Font f = new Font("Arial", 8, FontStyle.Bold);
-            DGV_Sale.ColumnHeadersDefaultCellStyle.Font = f;
+            Font f = DGV_Sale.ColumnHeadersDefaultCellStyle.Font;
+            if (f == null || f.Name != "Arial" || f.Size != 8 || f.Style != FontStyle.Bold)
+            {
+                f = new Font("Arial", 8, FontStyle.Bold);
+                DGV_Sale.ColumnHeadersDefaultCellStyle.Font = f;
+            }
             DGV_Sale.Rows.Clear();
             flg = 1;
             SelRowIndex = 0;
