@@ -20,21 +20,21 @@ namespace Fenlevio.GST
 
             // Runs when the account year differs from the calendar year and today is after 31
             // March. Both tabs then span 1 April of the account year to 31 March of this year. The
-            // date strings are month-first and are parsed with the current culture.
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year))
+            // dates are built from their year, month and day parts.
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                txtFrmDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                txtToDt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
-                txtFrmDtHsn.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                txtToDtHsn.Value =Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(Convert.ToInt32(GlobalClass.GlobalAcYear), 4, 1);
+                txtToDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
+                txtFrmDtHsn.Value = new DateTime(Convert.ToInt32(GlobalClass.GlobalAcYear), 4, 1);
+                txtToDtHsn.Value =new DateTime(DateTime.Now.Year, 3, 31);
             }
             else
             {
                 // Otherwise both tabs run from the first of this month to now.
-                txtFrmDt.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 txtToDt.Value = System.DateTime.Now;
 
-                txtFrmDtHsn.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
+                txtFrmDtHsn.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 txtToDtHsn.Value = System.DateTime.Now;
             }
         }
