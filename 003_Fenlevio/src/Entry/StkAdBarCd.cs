@@ -375,8 +375,9 @@ namespace Fenlevio.Entry
                 // outside the Load handler.
                 if (GlobalClassSqlSev.Sqlcon.State.ToString() == "Closed")
                 { GlobalClassSqlSev.OpenSqlCon(); }
-                SqlDataAdapter SqlDa = new SqlDataAdapter("select prdname,saldis,Hsncode,batchno,unqbarcd,barcode,prdbarcd,batchid,sysprd,brnid,acyear,mfgid,stkgrpid,batchno,ssysid,staxid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(clstk," + GlobalClass.QntyDecPp.Length + ") as clstk,round(stkrate,2) as stkrate,round(transrate,2) as transrate,round(rate1,2) as rate1,round(rate2,2) as rate2,expmnth,round(opstk," + GlobalClass.QntyDecPp.Length + ") as opstk,purdis,cldfstk,box,unitid,h1,form6 from vprdpos where acyear='" + GlobalClass.GlobalAcYear + "' and Barcode = @barcode", GlobalClassSqlSev.Sqlcon);    
+                SqlDataAdapter SqlDa = new SqlDataAdapter("select prdname,saldis,Hsncode,batchno,unqbarcd,barcode,prdbarcd,batchid,sysprd,brnid,acyear,mfgid,stkgrpid,batchno,ssysid,staxid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(clstk," + GlobalClass.QntyDecPp.Length + ") as clstk,round(stkrate,2) as stkrate,round(transrate,2) as transrate,round(rate1,2) as rate1,round(rate2,2) as rate2,expmnth,round(opstk," + GlobalClass.QntyDecPp.Length + ") as opstk,purdis,cldfstk,box,unitid,h1,form6 from vprdpos where acyear='" + GlobalClass.GlobalAcYear + "' and brnid = @brnid and Barcode = @barcode", GlobalClassSqlSev.Sqlcon);    
                 SqlDa.SelectCommand.Parameters.AddWithValue("@barcode", this.txtBarCD.Text);
+                SqlDa.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                 DataTable DT = new DataTable();
                 SqlDa.Fill(DT);
                 if (DT.Rows.Count > 0)
