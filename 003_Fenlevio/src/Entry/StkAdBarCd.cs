@@ -905,6 +905,7 @@ namespace Fenlevio.Entry
         private void txtFind_ButtonCustom2Click(object sender, EventArgs e)
         {
             PanelFind.Visible = false;
+            panelEx2.Visible = true;
         }
 
         /// <summary>
