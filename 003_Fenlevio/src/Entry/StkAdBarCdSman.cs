@@ -1721,7 +1721,7 @@ namespace Fenlevio.Entry
                 DataView view = new DataView(GlobalDataTable.ProductSale);
                 // The filter runs on GlobalDataTable.ProductSale. On this form that table is only
                 // loaded at Load time, and only when Comptype is not GarmentOnline.
-                view.RowFilter = "Barcode like '" + this.gbstr.Replace("'", "''") + "%'  and brnid='" + GlobalClass.GlobalBrID + "'";
+                view.RowFilter = "Barcode like '" + System.Text.RegularExpressions.Regex.Replace(this.gbstr, @"[\[\]*%]", "[$0]").Replace("'", "''") + "%'  and brnid='" + GlobalClass.GlobalBrID + "'";
                 // A key that matches no barcode is dropped, so gbstr stays a prefix of at least
                 // one known barcode.
                 if (view.Count == 0)
