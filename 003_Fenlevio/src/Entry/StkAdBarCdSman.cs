@@ -1499,10 +1499,10 @@ namespace Fenlevio.Entry
                             this.locIdeGlobal = set.Tables[0].Rows[0].ItemArray[set.Tables[0].Columns.IndexOf("LastId")].ToString();
                         }
                         string str11 = "chldt,usrdt,sysno,batchid,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,othtax,Usrid,brnid,slno,expmnth,remarks,sqper,unitid,slmid";
-                        // Each line is written with stype '10' and unitid '1'. free and all the
-                        // other amount columns are fixed at '0'. slmid ties the line to the
+                        // Each line is written with stype '10' and unitid '1'. free and the other
+                        // amount columns but the rates are fixed at '0'. slmid ties the line to the
                         // salesman chosen in cmbCategory, or 0 when the list is empty.
-                        string text4 = "@chldt,@chldt,@sysno,@batchid,@batchno,@qty,'0',@retrate,'0','0','0',@mrp,@disper,'0','0','0','10',@taxid,@fn_sysid,'0',@Usrid,@brnid,@slno,@expmnth,@remarks,'0','1',@slmid";
+                        string text4 = "@chldt,@chldt,@sysno,@batchid,@batchno,@qty,'0',@retrate,@prate,@stkrate,'0',@mrp,@disper,'0','0','0','10',@taxid,@fn_sysid,'0',@Usrid,@brnid,@slno,@expmnth,@remarks,'0','1',@slmid";
                         SqlCommand command2 = command;
                         string[] strArray2 = new string[] { "insert into invtran(", str11, ")values(", text4, ");" };
                         command2.CommandText = string.Concat(strArray2);
@@ -1513,6 +1513,8 @@ namespace Fenlevio.Entry
                         command2.Parameters.AddWithValue("@batchno", str8);
                         command2.Parameters.AddWithValue("@qty", num14);
                         command2.Parameters.AddWithValue("@retrate", num7);
+                        command2.Parameters.AddWithValue("@prate", num8);
+                        command2.Parameters.AddWithValue("@stkrate", num9);
                         command2.Parameters.AddWithValue("@mrp", num6);
                         command2.Parameters.AddWithValue("@disper", num13);
                         command2.Parameters.AddWithValue("@taxid", num10);
