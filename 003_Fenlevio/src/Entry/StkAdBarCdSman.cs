@@ -233,8 +233,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// The batch's closing stock is passed to DisplayPrd as the starting balance of its
-        /// movement list.
+        /// The batch's closing stock is passed to DisplayPrd, which works back from it to the
+        /// opening of its movement list.
         /// </summary>
         private void DGV_InvTrn_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -341,7 +341,20 @@ namespace Fenlevio.Entry
             string selCmdText = "select invno,convert(nvarchar(10),invdt,103) as BillDt,CAST(0 AS dec(12)) as oqty, CAST(rqty AS dec(12)) as rqty,CAST(iqty AS dec(12)) as iqty,CAST(0 AS dec(12)) as cqty,stkrem,name,town,vctype,sysno from VStkStm where batchid='" + batchid + "' and acyear='" + GlobalClass.GlobalAcYear + "' order by invdt,stkrem,invno";
             this.stkPrdInvDt = GlobalClass.FindDataServerF(selCmdText, GlobalClass.fldsD, this.QblDs.Tables["VPrdDtl"], 1);
             this.DGV_VPRD.DataSource = this.stkPrdInvDt;
+            // The batch's closing stock, less the listed receipts and plus the listed issues, is
+            // the opening of the first row.
             decimal num = obal;
+            for (int i = 0; i < this.DGV_VPRD.Rows.Count; i++)
+            {
+                if ((this.DGV_VPRD.Rows[i].Cells["Receipt"].Value != null) && (this.DGV_VPRD.Rows[i].Cells["Receipt"].Value.ToString() != ""))
+                {
+                    num -= Convert.ToDecimal(this.DGV_VPRD.Rows[i].Cells["Receipt"].Value);
+                }
+                if ((this.DGV_VPRD.Rows[i].Cells["Issue"].Value != null) && (this.DGV_VPRD.Rows[i].Cells["Issue"].Value.ToString() != ""))
+                {
+                    num += Convert.ToDecimal(this.DGV_VPRD.Rows[i].Cells["Issue"].Value);
+                }
+            }
             for (int i = 0; i < this.DGV_VPRD.Rows.Count; i++)
             {
                 this.DGV_VPRD.Rows[i].Cells["Opening"].Value = num.ToString();
@@ -380,16 +393,16 @@ namespace Fenlevio.Entry
                 this.DGV_VPRD.Columns["Remarks"].Width = 100;
                 this.DGV_VPRD.Columns["Town"].Width = 200;
                 this.DGV_VPRD.Columns["invno"].Visible = false;
-                this.DGV_VPRD.Columns["Bill No"].Visible = false;
-                this.DGV_VPRD.Columns["Bill Date"].Visible = false;
-                this.DGV_VPRD.Columns["Opening"].Visible = false;
-                this.DGV_VPRD.Columns["Receipt"].Visible = false;
-                this.DGV_VPRD.Columns["Issue"].Visible = false;
-                this.DGV_VPRD.Columns["Closing"].Visible = false;
-                this.DGV_VPRD.Columns["Remarks"].Visible = false;
-                this.DGV_VPRD.Columns["Town"].Visible = false;
-                this.DGV_VPRD.Columns["Name"].Visible = false;
-                this.DGV_VPRD.Columns["Bill No"].Visible = false;
+                this.DGV_VPRD.Columns["Bill No"].Visible = true;
+                this.DGV_VPRD.Columns["Bill Date"].Visible = true;
+                this.DGV_VPRD.Columns["Opening"].Visible = true;
+                this.DGV_VPRD.Columns["Receipt"].Visible = true;
+                this.DGV_VPRD.Columns["Issue"].Visible = true;
+                this.DGV_VPRD.Columns["Closing"].Visible = true;
+                this.DGV_VPRD.Columns["Remarks"].Visible = true;
+                this.DGV_VPRD.Columns["Town"].Visible = true;
+                this.DGV_VPRD.Columns["Name"].Visible = true;
+                this.DGV_VPRD.Columns["Bill No"].Visible = true;
                 this.DGV_VPRD.Columns["Name"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                 this.DGV_VPRD.Columns["Bill No"].SortMode = DataGridViewColumnSortMode.NotSortable;
                 this.DGV_VPRD.Columns["Bill Date"].SortMode = DataGridViewColumnSortMode.NotSortable;
