@@ -213,11 +213,18 @@ namespace Fenlevio.Tests
             Assert.Equal("AMOXYCILLIN", Session.Ui(() => grid.Rows[0].Cells["ColumnPrdName2"].Value));
             Session.Ui(() => grid.Rows[0].Cells["ColumnQnty2"].Value = "3");
             Session.Call(ba, "btnSavePr_Click");
-            Session.Close(ba);
             Assert.Equal("", PurchaseTests.Errors());
             DataTable line = Session.Query("select invtran.qty, invtran.stype from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch);
             Assert.Equal("3 10", Convert.ToDecimal(line.Rows[0]["qty"]).ToString("0") + " " + line.Rows[0]["stype"]);
             Assert.Equal(8m, Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)));
+            // A second save on the open screen is a voucher of its own, and its line keeps the batch's purchase rate.
+            Session.Ui(() => ((Control)Session.Field(ba, "txtBarCD")).Text = code);
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            Session.Call(ba, "btnSavePr_Click");
+            Session.Close(ba);
+            Assert.Equal("", PurchaseTests.Errors());
+            Assert.Equal(2, Convert.ToInt32(Session.Scalar("select count(distinct invtran.sysno) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch)));
+            Assert.Equal(Convert.ToDecimal(Session.Scalar("select prate from batchinfo where batchid = @p0", batch)), Convert.ToDecimal(Session.Scalar("select max(invtran.prate) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch)));
         }
 
         [Fact]
