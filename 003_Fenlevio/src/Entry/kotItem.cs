@@ -34,6 +34,8 @@ namespace Fenlevio.Entry
             SqlCommand scat = new SqlCommand("select prdname,sysprd from stockinfo where mfgid = '" + (mfgidx.ToString()) + "' and active=1 order by prdname", GlobalClassSqlSev.Sqlcon);
             oReader = scat.ExecuteReader();
             Int32 i = 0;
+            try
+            {
             while (oReader.Read())
             {
                 // The image index is the row counter, so each tile shows the i-th image added to
@@ -55,16 +57,24 @@ namespace Fenlevio.Entry
                 { // this is the code if image not found in specificied path
 
                     // The placeholder picture is used only when it exists on disk. When it is
-                    // absent, this row adds no image.
+                    // absent, this row adds a blank image.
                     if (File.Exists(GlobalClass.ActualPathForPrdImgs("NoImage.gif")))
                     {
                         il.Images.Add(Bitmap.FromFile(GlobalClass.ActualPathForPrdImgs("NoImage.gif")));
                     }
+                    else
+                    {
+                        il.Images.Add(new Bitmap(il.ImageSize.Width, il.ImageSize.Height));
+                    }
                 }
                 i = i + 1;
             }
+            }
+            finally
+            {
             // The reader is closed before the shared connection is used again by later commands.
             oReader.Close();
+            }
 
             // The image list is attached after the loop, once all pictures have been added.
             listViewEx1.LargeImageList = il;
@@ -555,7 +565,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                if (GlobalClass.POSON == "Retail Rate")
+                if (GlobalClass.POSON == "Retail Rate" && dr.Length > 0)
                 {
                     de[0]["Rate"] = dr[0]["retrate"].ToString();
                     de[0]["RateVar"] = 2.ToString();
@@ -597,7 +607,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                if (GlobalClass.POSON == "Transfer")
+                if (GlobalClass.POSON == "Transfer" && dr.Length > 0)
                 {
                     de[0]["Rate"] = dr[0]["transrate"].ToString();
                     de[0]["RateVar"] = 5.ToString();
@@ -639,7 +649,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                if (GlobalClass.POSON == "Stock")
+                if (GlobalClass.POSON == "Stock" && dr.Length > 0)
                 {
                     de[0]["Rate"] = dr[0]["stkrate"].ToString();
                     de[0]["RateVar"] = 4.ToString();
@@ -681,7 +691,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                if (GlobalClass.POSON == "Rate1")
+                if (GlobalClass.POSON == "Rate1" && dr.Length > 0)
                 {
                     de[0]["Rate"] = dr[0]["rate1"].ToString();
                     de[0]["RateVar"] = 6.ToString();
@@ -723,7 +733,7 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                if (GlobalClass.POSON == "Rate2")
+                if (GlobalClass.POSON == "Rate2" && dr.Length > 0)
                 {
                     de[0]["Rate"] = dr[0]["rate2"].ToString();
                     de[0]["RateVar"] = 7.ToString();
@@ -779,9 +789,9 @@ namespace Fenlevio.Entry
             // accounting year and keeps a single row, so a product with several batches in that
             // year contributes only whichever batch comes back first. Rate and Total both start as
             // the batch retail rate rounded to two places, and Qnty starts as the text "1".
-            SqlDataAdapter sad = new SqlDataAdapter("select stockinfo.brnid,'1' as Slno, batchinfo.Batchno,batchinfo.batchid,Batchinfo.Mrp,stockinfo.sysprd,stockinfo.prdname as Items,round(batchinfo.retrate,2) as Rate,'1' as Qnty,round(batchinfo.retrate,2) as Total,stkgroup.staxid, stkgroup.ssysid,stockinfo.UnitId,0 as slmid,0 as disper " +
+            SqlDataAdapter sad = new SqlDataAdapter("select top 1 stockinfo.brnid,'1' as Slno, batchinfo.Batchno,batchinfo.batchid,Batchinfo.Mrp,stockinfo.sysprd,stockinfo.prdname as Items,round(batchinfo.retrate,2) as Rate,'1' as Qnty,round(batchinfo.retrate,2) as Total,stkgroup.staxid, stkgroup.ssysid,stockinfo.UnitId,0 as slmid,0 as disper " +
             " from batchinfo,stockinfo,stkgroup where stockinfo.sysprd = @prdid and batchinfo.sysprd = stockinfo.sysprd and batchinfo.acyear = @acyear " +
-            "and stkgroup.stkgrpid = stockinfo.stkgrpid limit 1", GlobalClassSqlSev.Sqlcon);
+            "and stkgroup.stkgrpid = stockinfo.stkgrpid", GlobalClassSqlSev.Sqlcon);
             sad.SelectCommand.Parameters.AddWithValue("@prdid", (object)prdid ?? DBNull.Value);
             sad.SelectCommand.Parameters.AddWithValue("@acyear", (object)GlobalClass.GlobalAcYear ?? DBNull.Value);
             sad.Fill(dt);
