@@ -98,8 +98,8 @@ namespace Fenlevio.Entry
                 // The mapping reuses the product columns: pname holds the supplier name and ppack
                 // holds the town. Only entries with sysprd 0 are supplier mappings.
                 SqlDataAdapter SqlAdptr = new SqlDataAdapter("select impdata.fn_sysid,fmaster.fname,fmaster.town from impdata,fmaster where impdata.fn_sysid = fmaster.fn_sysid and sysprd=0 and pname=@pname and ppack=@ppack", GlobalClassSqlSev.Sqlcon);
-                SqlAdptr.SelectCommand.Parameters.AddWithValue("@pname", dgvCust.Rows[i].Cells["CompName"].Value.ToString());
-                SqlAdptr.SelectCommand.Parameters.AddWithValue("@ppack", dgvCust.Rows[i].Cells["CompTown"].Value.ToString());
+                SqlAdptr.SelectCommand.Parameters.AddWithValue("@pname", dgvCust.Rows[i].Cells["CompName"].Value.ToString().Replace("*", ""));
+                SqlAdptr.SelectCommand.Parameters.AddWithValue("@ppack", dgvCust.Rows[i].Cells["CompTown"].Value.ToString().Replace("*", ""));
                 DataTable SqlAdptrTbl = new DataTable();
                 SqlAdptr.Fill(SqlAdptrTbl);
 
