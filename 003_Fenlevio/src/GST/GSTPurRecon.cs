@@ -16,7 +16,7 @@ namespace Fenlevio.GST
         private void PurPayBill_Load(object sender, EventArgs e)
         {
             GlobalClassSqlSev.OpenSqlCon();
-            DateTime day1 = Convert.ToDateTime("4 /1 / " + DateTime.Now.Year);
+            DateTime day1 = new DateTime(DateTime.Now.Year, 4, 1);
 
             // Runs when the account year differs from the calendar year and today is after 31
             // March. Both tabs then span 1 April of the account year to 31 March of this year. The
