@@ -342,7 +342,13 @@ namespace Fenlevio.Tests
         public void GstPurchaseShowsThePurchaseBillsTax()
         {
             Bills();
-            Control gst = Session.Open("Report", "Statutory Reports", "GST Purchase ( GSTR-2 )");
+            // Opened in a day-first culture, the screen starts on the first day of its period (the month-first text it parsed gave the month as the day).
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            Control gst;
+            try { gst = Session.Open("Report", "Statutory Reports", "GST Purchase ( GSTR-2 )"); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(1, Session.Ui(() => ((DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(gst, "txtFrmDt")).Value.Day));
             string[] columns = { "InvNo", "Name", "Gstin", "Rate", "Taxable", "CGST", "SGST", "InvAmt" };
             foreach (var range in new[] { Tuple.Create(Today, "RPT-P1|RPT SUPPLIER|27AAAPL1234C1Z5|12|280|16.8|16.8|313.6"), Tuple.Create(Today.AddDays(-1), "") })
             {
