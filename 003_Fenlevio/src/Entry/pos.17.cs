@@ -129,6 +129,8 @@ namespace Fenlevio.Entry
                SqlDataAdapter adp = new SqlDataAdapter(sql, GlobalClassSqlSev.Sqlcon);
                adp.Fill(dt);
                SQLiteTransaction transaction = con.BeginTransaction();
+               try
+               {
                SQLiteParameter p = new SQLiteParameter();
                SQLiteCommand cmd = new SQLiteCommand();
                cmd.Connection = con;
@@ -147,7 +149,12 @@ namespace Fenlevio.Entry
                        cmd.Parameters.Add(p);
                        cmd.ExecuteNonQuery();
                    }
-                   transaction.Commit();
+               }
+               transaction.Commit();
+               }
+               finally
+               {
+                   transaction.Dispose();
                }
 
                Invoke(new MyDelegate(FetchCardMembData));
@@ -206,6 +213,7 @@ namespace Fenlevio.Entry
                      cmdUpd.Parameters.AddWithValue("@SlId", dt1.Rows[i]["SlId"]);
                      cmdUpd.ExecuteNonQuery();
                  }
+                 conupd.Close();
              }
          }
         
