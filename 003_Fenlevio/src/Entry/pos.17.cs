@@ -258,7 +258,7 @@ namespace Fenlevio.Entry
               dvCadMemb = new DataView(GlobalDataTable.CardMembers);
               if (dvCadMemb.Count > 0)
               {
-                  dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text.Trim() + "%' or CadName like '" + txtCardNoSrch.Text.Trim() + "%' or Cadmob like '" + txtCardNoSrch.Text + "%' ";
+                  dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text.Trim().Replace("'", "''") + "%' or CadName like '" + txtCardNoSrch.Text.Trim().Replace("'", "''") + "%' or Cadmob like '" + txtCardNoSrch.Text.Replace("'", "''") + "%' ";
                   DataTable dt1 = new DataTable();
                   if (txtCardNoSrch.Text != "")
                   {
@@ -315,7 +315,7 @@ namespace Fenlevio.Entry
         {
             if (dvCadMemb.Table.Rows.Count > 0)
             {
-                dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text + "%' or CadName like '" + txtCardNoSrch.Text + "%' or Cadmob like '" + txtCardNoSrch.Text + "%'";
+                dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text.Replace("'", "''") + "%' or CadName like '" + txtCardNoSrch.Text.Replace("'", "''") + "%' or Cadmob like '" + txtCardNoSrch.Text.Replace("'", "''") + "%'";
                 dgvMemb.DataSource = dvCadMemb;
             }
             if (txtCardNoSrch.Text == "")
