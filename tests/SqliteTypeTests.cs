@@ -831,8 +831,12 @@ namespace Fenlevio.Tests
             int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LocIde"].Value.ToString() == posLocide).Index);
             Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
             Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            // A quote typed in the product search and in the batch list's search finds nothing and throws nothing.
+            Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", "'\b");
             // The product's other batch in its batch list (Down, Enter): a line of its own.
             Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", "PARACIP 500\r");
+            Put(pos, "txtBatch", "'");
+            Put(pos, "txtBatch", "");
             Session.Call(pos, "txtBatch_KeyDown", Session.Field(pos, "txtBatch"), new KeyEventArgs(System.Windows.Forms.Keys.Down));
             Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
             Put(pos, "txtReceiveAmt", 500.0);
