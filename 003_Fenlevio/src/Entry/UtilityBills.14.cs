@@ -236,7 +236,7 @@ namespace Fenlevio.Entry
                 if (cmbMfgName.Text.Trim() == "-- All Manufacture --")
                     source.RowFilter = "Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%'";
                 else
-                    source.RowFilter = "Sys like '" + find + "%' or mfrid='" + mfgid + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%')";
+                    source.RowFilter = "mfrid='" + mfgid + "' and (Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%' or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%')";
             }
             else
             {
