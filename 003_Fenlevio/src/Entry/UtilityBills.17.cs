@@ -125,7 +125,7 @@ namespace Fenlevio.Entry
                     // Selects the part of the box text that lies past the search string, so the
                     // next key replaces it.
                     txtProduct.SelectionStart = gbstr.Length;
-                    txtProduct.SelectionLength = txtProduct.Text.Length - gbstr.Length;
+                    txtProduct.SelectionLength = Math.Max(0, txtProduct.Text.Length - gbstr.Length);
                     txtProduct.Focus();
                     // Focus moved to the search box, so the grid's current cell is set back to
                     // this line's product cell.
