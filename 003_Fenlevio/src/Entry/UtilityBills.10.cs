@@ -138,10 +138,10 @@ namespace Fenlevio.Entry
             }
                 else if (SaleTypeV == 15) {
                     InsSql = "" +
-                    "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform," +
+                    "insert into invmaster (sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform," +
                         "ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear," +
-                        "brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax," +
-                        "MacAbr,drvlicno,formdt,delfgl,allowtax)" +
+                        "brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,saletax," +
+                        "MacAbr,drvlicno,formdt,delflg,allowtax)" +
                         " " +
                         "values ('" + sysG + "'," +
                             "@Add1,@Add2,@Mobile,@Tin,@Lic,'" +
@@ -174,10 +174,10 @@ namespace Fenlevio.Entry
                             "select scope_identity()";
                 } else if (SaleTypeV == 3) {
                     InsSql = "" +
-                    "insert into invmaster (sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform," +
+                    "insert into invmaster (sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform," +
                         "ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear," +
-                        "brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax," +
-                        "MacAbr,drvlicno,formdt,delfgl,allowtax)" +
+                        "brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,saletax," +
+                        "MacAbr,drvlicno,formdt,delflg,allowtax)" +
                         " " +
                         "values ('" + sysG + "'," +
                             "@Add1,@Add2,@Mobile,@Tin,@Lic,'" +
@@ -215,7 +215,7 @@ namespace Fenlevio.Entry
                  "insert into invmaster (sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform," +
                     "ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear," +
                     "brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax," +
-                    "MacAbr,drvlicno,formdt,delfgl,allowtax)" +
+                    "MacAbr,drvlicno,formdt,delflg,allowtax)" +
                     " " +
                     "values ('" + sysG + "'," +
                         "@Add1,@Add2,@Mobile,@Tin,@Lic,'" +
@@ -249,6 +249,13 @@ namespace Fenlevio.Entry
                         "')" + ";select scope_identity()";
                 }
 
+            for (int r = 0; r < DGVSaleInv.Rows.Count; r++) {
+                int ChkBatch;
+                if (DGVSaleInv.Rows[r].Cells["ColBatchid"].Value != null && !int.TryParse(DGVSaleInv.Rows[r].Cells["ColBatchid"].Value.ToString().Trim(), out ChkBatch)) {
+                    MessageBox.Show(DGVSaleInv.Rows[r].Cells["ColPrdName"].Value.ToString() + " Has Not Correct Batch");
+                    return;
+                }
+            }
             Scmd.CommandText = InsSql; object returnValue = Scmd.ExecuteScalar(); // this is the insert command execution and retrieving the identity value
             sysnoGlobal = returnValue.ToString();
             Scmd.Parameters.Clear();
