@@ -425,7 +425,7 @@ namespace Fenlevio.Entry
                             }
                             DGVSaleInv.Rows[rowindx].Cells["ColRQ"].Value = RQ.ToString();
 
-                            int Locstk = Convert.ToInt32(dtbatch1.Rows[0]["clstk"]);
+                            decimal Locstk = Convert.ToDecimal(dtbatch1.Rows[0]["clstk"]);
 
                             // A sysnoGlobal of "0" means there is no master number yet. It is
                             // generated before the first line is inserted so that every line of
