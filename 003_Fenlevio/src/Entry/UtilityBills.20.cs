@@ -181,7 +181,7 @@ namespace Fenlevio.Entry
             }
 
             decimal DFQnty = 0;
-            if (DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value != null) DFQnty = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value);
+            if (DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value.ToString() != "") DFQnty = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value);
             int SlNo = 0;
             if (DGVSaleInv.Rows[rowindx].Cells["ColSlno"].Value != null) SlNo = Convert.ToInt32(DGVSaleInv.Rows[rowindx].Cells["ColSlno"].Value);
             string Remarks = "";
