@@ -267,6 +267,12 @@ namespace Fenlevio.Tests
             // Find lists both bills; the credit bill opens, its first line goes to 4 and stock takes the 1 back.
             Click(bill, "btnFind_Click");
             var list = (DataGridView)Session.Field(bill, "dgvsale");
+            // The bill number typed in the find box still bounds the list when Enter on the to-date lists again.
+            Put(bill, "txtfind", credit);
+            Keys(bill, "MskTDt_KeyPress", "MskTDt", "\r");
+            Assert.Equal(new[] { credit }, Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["invno"].Value.ToString()).ToArray()));
+            Put(bill, "txtfind", "");
+            Keys(bill, "MskTDt_KeyPress", "MskTDt", "\r");
             int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == credit).Index);
             Assert.Empty(Click(bill, "dgvsale_CellDoubleClick", list, new DataGridViewCellEventArgs(list.Columns["invno"].Index, at)));
             Assert.Equal("RAMESH TRADERS", Text(bill, "txtPartyName"));
