@@ -447,7 +447,7 @@ namespace Fenlevio.Entry
                         {
                             if (Qty + Freeqty > 0)
                             {
-                                int stock = Convert.ToInt32(dt10.Rows[0]["clstk"].ToString().Trim());
+                                decimal stock = Convert.ToDecimal(dt10.Rows[0]["clstk"].ToString().Trim());
                                 // The invoice master number is created only on the first inserted
                                 // line. Later lines reuse sysnoGlobal, so every line shares one
                                 // sysno.
