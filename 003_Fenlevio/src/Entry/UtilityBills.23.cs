@@ -283,6 +283,10 @@ namespace Fenlevio.Entry
                 else
                 {
                     this.SaveParty(this.index1);
+                    if (!this.partySaved)
+                    {
+                        return;
+                    }
                     this.btnEditParty.Text = "Ed&it";
                     this.PanelPart.Visible = false;
                     this.PanelParty.Visible = false;
