@@ -160,13 +160,13 @@ namespace Fenlevio.Entry
                                     // held in mfridGlobal.
                                     if (SaleTypeV == 15)
                                     {
-                                        dv.RowFilter = "prdname like '" + st.Substring(0, limit) + "%' and prdname like '%" + tail +
-                                            "%' and prdpack like '" + st1.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "prdname like '" + st.Substring(0, limit).Replace("'", "''") + "%' and prdname like '%" + tail.Replace("'", "''") +
+                                            "%' and prdpack like '" + st1.Trim().Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                     else
                                     {
-                                        dv.RowFilter = "prdname like '" + st.Substring(0, limit) + "%' and prdname like '%" + tail +
-                                            "%' and prdpack like '" + st1.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "prdname like '" + st.Substring(0, limit).Replace("'", "''") + "%' and prdname like '%" + tail.Replace("'", "''") +
+                                            "%' and prdpack like '" + st1.Trim().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                 }
                                 else
@@ -175,13 +175,13 @@ namespace Fenlevio.Entry
                                     // matched anywhere in prdpack rather than as a prefix.
                                     if (SaleTypeV == 15)
                                     {
-                                        dv.RowFilter = "prdname like '" + st.Trim() +
-                                        "%' and prdpack like '%" + st1.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "prdname like '" + st.Trim().Replace("'", "''") +
+                                        "%' and prdpack like '%" + st1.Trim().Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                     else
                                     {
-                                        dv.RowFilter = "prdname like '" + st.Trim() +
-                                        "%' and prdpack like '%" + st1.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                        dv.RowFilter = "prdname like '" + st.Trim().Replace("'", "''") +
+                                        "%' and prdpack like '%" + st1.Trim().Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                 }
                             }
@@ -196,12 +196,12 @@ namespace Fenlevio.Entry
                                     tail = gbstr.Substring(limit, gbstr.Length - limit).ToString();
                                     if (SaleTypeV == 15)
                                     {
-                                        dv.RowFilter = "prdname like '" + gbstr.Substring(0, limit) + "%' and prdname like '%" + tail
+                                        dv.RowFilter = "prdname like '" + gbstr.Substring(0, limit).Replace("'", "''") + "%' and prdname like '%" + tail.Replace("'", "''")
                                                + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                     else
                                     {
-                                        dv.RowFilter = "prdname like '" + gbstr.Substring(0, limit) + "%' and prdname like '%" + tail
+                                        dv.RowFilter = "prdname like '" + gbstr.Substring(0, limit).Replace("'", "''") + "%' and prdname like '%" + tail.Replace("'", "''")
                                                + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                     }
                                 }
@@ -386,11 +386,11 @@ namespace Fenlevio.Entry
                             // with a positive closing stock are offered.
                             if (!GlobalClass.AllowNegStk && StypeG == 1)
                             {
-                                dv.RowFilter = "sysprd=" + SysprdL + " and CONVERT(CLSTK, System.Decimal) > 0 and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
+                                dv.RowFilter = "sysprd=" + SysprdL + " and CONVERT(CLSTK, System.Decimal) > 0 and (mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%')";
                             }
                             else
                             {
-                                dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr + "%' or batchno like '" + gbstr + "%')";
+                                dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%')";
                             }
                         }
                         if (dv.Count == 0)
