@@ -254,11 +254,11 @@ namespace Fenlevio.Entry
                     {
                         if (SaleTypeV == 15)
                         {
-                            Prddv.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal.ToString() + "'";
+                            Prddv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and mfgid='" + mfridGlobal.ToString() + "'";
                         }
                         else
                         {
-                            Prddv.RowFilter = "prdname like '" + gbstr + "%'";
+                            Prddv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%'";
                         }
                     }
                     // An empty gbstr clears the search box after the filter has already been set.
