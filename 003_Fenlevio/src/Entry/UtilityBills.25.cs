@@ -216,7 +216,7 @@ namespace Fenlevio.Entry
       #region   Save and Update Company
         private void btnSaveCompany_Click(object sender, EventArgs e)
         {
-            if (txtCompany.Text == "")
+            if (txtCompany.Text.Trim() == "")
             {
                 MessageBox.Show("Manufacture Name Should Not Be Blank.");
                 txtCompany.Focus();
@@ -434,6 +434,8 @@ namespace Fenlevio.Entry
                 cmbSRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["SlRtOn"].ToString())-1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Rt2RtOn"].ToString()) - 1;
                  if (dt.Rows[0]["SlRt"] != null && (dt.Rows[0]["SlRt"]).ToString() != "")
                 {
                     txtSlrt.Value = Convert.ToDouble(dt.Rows[0]["SlRt"].ToString().Trim());
