@@ -36,7 +36,7 @@ namespace Fenlevio.Entry
             {
                 string strQry = "";
                 int I = 0;
-                int Indx = 0;
+                int Indx = -1;
                 string Nyt = "";
                 for (int i = 0; i < chklPrdLis.Items.Count; i++)
                 {
@@ -378,6 +378,12 @@ namespace Fenlevio.Entry
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColPrdCode'";
                                 GlobalClass.QueryExec(strQry);
                                 break;
+                            case "Serial.No":
+                                DGVSaleInv.Columns["ColPrdCode"].Visible = false;
+                                strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColPrdCode"].DisplayIndex + "',DisName='" + Nyt +
+                                "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColPrdCode'";
+                                GlobalClass.QueryExec(strQry);
+                                break;
                             case "Barcode":
                                 DGVSaleInv.Columns["ColBarcode"].Visible = false;
                                 strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColBarcode"].DisplayIndex + "',DisName='" + Nyt +
@@ -385,6 +391,12 @@ namespace Fenlevio.Entry
                                 GlobalClass.QueryExec(strQry);
                                 break;
                             case "Batch":
+                                DGVSaleInv.Columns["ColType"].Visible = false;
+                                strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColType"].DisplayIndex + "',DisName='" + Nyt +
+                                "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColType'";
+                                GlobalClass.QueryExec(strQry);
+                                break;
+                            case "Model.No":
                                 DGVSaleInv.Columns["ColType"].Visible = false;
                                 strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColType"].DisplayIndex + "',DisName='" + Nyt +
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColType'";
@@ -547,13 +559,13 @@ namespace Fenlevio.Entry
                                 GlobalClass.QueryExec(strQry);
                                 break;
                             case "Bill.No":
-                                DGVSaleInv.Columns["ColBillNo"].Visible = true;
+                                DGVSaleInv.Columns["ColBillNo"].Visible = false;
                                 strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColBillNo"].DisplayIndex + "',DisName='" + Nyt +
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColBillNo'";
                                 GlobalClass.QueryExec(strQry);
                                 break;
                             case "Bill.Date":
-                                DGVSaleInv.Columns["ColBillDate"].Visible = true;
+                                DGVSaleInv.Columns["ColBillDate"].Visible = false;
                                 strQry = "update config set active=0,clmord='" + DGVSaleInv.Columns["ColBillDate"].DisplayIndex + "',DisName='" + Nyt +
                                 "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID + "' and vctype='" + strvctype + "' and ColName='ColBillDate'";
                                 GlobalClass.QueryExec(strQry);
