@@ -25,6 +25,8 @@ namespace Fenlevio.Entry
             adp.SelectCommand.Parameters.AddWithValue("@sysno", sysnoG);
             adp.Fill(dttmp);
             SqlTransaction trn = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+            try
+            {
             SqlParameter par = new SqlParameter();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = GlobalClassSqlSev.Sqlcon;
@@ -255,6 +257,12 @@ namespace Fenlevio.Entry
                 cmd.ExecuteNonQuery();
             }
             trn.Commit();
+            }
+            catch
+            {
+                trn.Rollback();
+                throw;
+            }
         }
 
         #region Sale Transfer
