@@ -170,9 +170,9 @@ namespace Fenlevio.Entry {
                 // This update is appended after the delete and the inserts, so it runs last and
                 // overrides the active flag that the inserts just wrote for ColExDt. If it were
                 // placed before the delete, its change would be wiped out. It only sets rows with
-                // vctype 3.
+                // the vctype that was just reset: 10 for sale type 3, otherwise 3.
                 if (GlobalClass.AllowExpiry) {
-                    query = query + "update config set active=1 where colname='ColExDt' and vctype=3 and brnid=@brnid;";
+                    query = query + "update config set active=1 where colname='ColExDt' and vctype=" + (this.SaleTypeV == 3 ? "10" : "3") + " and brnid=@brnid;";
                 }
                 // All statements go to the server as a single batch and run in the order they were
                 // concatenated: delete, then inserts, then the optional expiry update.
