@@ -291,6 +291,15 @@ namespace Fenlevio.Tests
             Assert.Empty(Click(bill, "btnNewSM_Click"));
             Assert.Equal("SURESH", Text(bill, "txtSalesMan"));
             Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from salesman where salesman = 'SURESH'")));
+
+            // A product made from the bill's New Product panel (its lists filled by Ctrl+N) with its sale rate 10% on the purchase rate of 100 (the
+            // panel's first basis) is stored with a sale rate of 110.
+            Click(bill, "toolStripMenuItem1_Click");
+            Session.Call(bill, "txtProduct_KeyUp", Session.Field(bill, "txtProduct"), new KeyEventArgs(System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N));
+            Put(bill, "txtPrd", "RATECIP 100"); Put(bill, "txtPack", "10 TAB"); Put(bill, "CmbMFName", "SL PHARMA"); Put(bill, "CmbGrpName", "SL MEDICINE");
+            Put(bill, "numPRate", 100.0); Put(bill, "txtSlrt", 10.0);
+            Assert.Empty(Click(bill, "btnSavePrd_Click"));
+            Assert.Equal(110m, Dec(Session.Scalar("select retrate from stockinfo where prdname = 'RATECIP 100'")));
             Session.Close(bill);
         }
 
