@@ -42,7 +42,7 @@ namespace Fenlevio.Entry
             }
             string Qry = "";
             int indx = 0;
-            int indxChecked = 0;
+            int indxChecked = -1;
             String s = "";
             int clmwidth = 0;
 
@@ -399,7 +399,7 @@ namespace Fenlevio.Entry
 
         private void cancelToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            PanelChkLDgv.Visible = true;
+            PanelChkLDgv.Visible = false;
         }
 
         /// <summary>
@@ -550,7 +550,7 @@ namespace Fenlevio.Entry
                     SqlDataAdapter FM_D = new SqlDataAdapter("select fmaster.fn_sysid,fmaster.fname as 'Name',fmaster.town as 'Town',fmaster.add1 as 'Address1',fmaster.add2 as 'Address2',fmaster.pan as 'Pan',fmaster.Lic1,fmaster.Lic2,fmaster.Lic3,fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email " +
                                                                 "from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and fmtran.acyear = @AcYear and fmaster.BrnId=" +
                                                                 "groupinfo.brnid and fmaster.Brnid=@BrnId and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and " +
-                                                                " groupinfo.grpid in (14,18) and fn_sysid = @FnSysid", GlobalClassSqlSev.Sqlcon);
+                                                                " groupinfo.grpid in (14,18) and fmaster.fn_sysid = @FnSysid", GlobalClassSqlSev.Sqlcon);
                     FM_D.SelectCommand.Parameters.AddWithValue("@AcYear", GlobalClass.GlobalAcYear);
                     FM_D.SelectCommand.Parameters.AddWithValue("@BrnId", GlobalClass.GlobalBrID);
                     FM_D.SelectCommand.Parameters.AddWithValue("@FnSysid", Fn_sysid);
