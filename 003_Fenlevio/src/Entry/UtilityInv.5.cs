@@ -228,7 +228,7 @@ namespace Fenlevio.Entry
                     // A positive discount goes to the second discount column when it is visible,
                     // and to the amount otherwise. A zero discount leaves colindx on the discount
                     // column.
-                    if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                    if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                     {
                         if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible == true)
                         {
