@@ -303,11 +303,13 @@ namespace Fenlevio.Tests
                     }
                     PosLine(bill, "PARACIP 500", credit ? "1" : "2");
                     PosLine(bill, "AZITHRAL 250", "1");
+                    Session.Ui(() => ((Control)Session.Field(bill, "txtRemark")).Text = credit ? "" : "CALL ON MONDAY");
                     string shown = SaleTests.Text(bill, "txtBillNo");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
-                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid, ordno from ordermast where ordid = @p0", id).Rows[0];
+                    DataRow m = Session.Query("select cacr, name, ordamt, fn_sysid, ordno, rem from ordermast where ordid = @p0", id).Rows[0];
                     Assert.Equal(shown, m["ordno"].ToString());
+                    Assert.Equal(credit ? "" : "CALL ON MONDAY", m["rem"].ToString());
                     numbers.Add(int.Parse(shown.Substring(shown.Length - 6)));
                     string lines = string.Join(", ", Session.Query("select qty, amt, taxsuf, saltax from ordertran where sysno = @p0 order by slno", id).Select()
                         .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
