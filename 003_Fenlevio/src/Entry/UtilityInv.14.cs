@@ -200,7 +200,7 @@ namespace Fenlevio.Entry
 
                     decimal disper = 0;
 
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() == "")
                     {
                         disper = 0;
                     }
