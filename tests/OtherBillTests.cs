@@ -304,6 +304,17 @@ namespace Fenlevio.Tests
                     PosLine(bill, "PARACIP 500", credit ? "1" : "2");
                     PosLine(bill, "AZITHRAL 250", "1");
                     Session.Ui(() => ((Control)Session.Field(bill, "txtRemark")).Text = credit ? "" : "CALL ON MONDAY");
+                    if (!credit)
+                    {
+                        // A discount cell emptied ends its edit as no discount (it threw), then takes 0 again.
+                        var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                        int disc = Session.Ui(() => grid.Columns["ColDisc"].Index);
+                        foreach (string d in new[] { "", "0" })
+                        {
+                            Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[disc]; grid.Rows[0].Cells[disc].Value = d; });
+                            Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(disc, 0));
+                        }
+                    }
                     string shown = SaleTests.Text(bill, "txtBillNo");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
