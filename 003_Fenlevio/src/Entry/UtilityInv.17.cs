@@ -312,7 +312,7 @@ namespace Fenlevio.Entry
 
                 DataView dv = new DataView(FMastersale);
 
-                dv.RowFilter = "Name like '" + gbstr + "%'";
+                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
 
                 // When no name matches, the key just typed is dropped from gbstr. Typing can never
                 // move the prefix past the last name that matches.
