@@ -557,6 +557,7 @@ namespace Fenlevio.Entry
                         else
                         {
                             DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(inPut) - (ls / Convert.ToDouble(GlobalClass.DecDvdr));
+                            ls = 0;
                         }
 
                     }
