@@ -291,11 +291,6 @@ namespace Fenlevio.Entry
                                 break;
 
                             case "RowHight":
-                                // Whether RowHight is checked or unchecked, this hides txtRefNo,
-                                // which is the same box as "Hide Memb No". So the final state of
-                                // that box depends on which of those items comes later in the
-                                // list.
-                                this.txtRefNo.Visible = false;
                                 // The row height value is read from nmRWidth. The control name
                                 // differs from the setting name, so keep the pairing when
                                 // renaming.
@@ -304,7 +299,6 @@ namespace Fenlevio.Entry
                                 break;
 
                             case "RowFont":
-                                this.txtRefNo.Visible = false;
                                 parts = new object[] { sql, "update config set active=1,clmsize='", this.nmRFont.Value, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='13' and disname='RowFont';" };
                                 sql = string.Concat(parts);
                                 break;
@@ -486,13 +480,11 @@ namespace Fenlevio.Entry
                                 break;
 
                             case "RowHight":
-                                this.txtRefNo.Visible = false;
                                 parts = new object[] { sql, "update config set active=0,clmsize='", this.nmRWidth.Value, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='13' and disname='RowHight';" };
                                 sql = string.Concat(parts);
                                 break;
 
                             case "RowFont":
-                                this.txtRefNo.Visible = false;
                                 parts = new object[] { sql, "update config set active=0,clmsize='", this.nmRFont.Value, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='13' and disname='RowFont';" };
                                 sql = string.Concat(parts);
                                 break;
