@@ -101,11 +101,11 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Product names with a non-zero Altprd are shown in light green. Rows where Altprd is null
-        /// are left as they are.
+        /// or a database null are left as they are.
         /// </summary>
         private void DgvPrd_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (DgvPrd.Rows[e.RowIndex].Cells["Altprd"].Value != null)
+            if (DgvPrd.Rows[e.RowIndex].Cells["Altprd"].Value != null && DgvPrd.Rows[e.RowIndex].Cells["Altprd"].Value != DBNull.Value)
             {
                 if (DgvPrd.Rows[e.RowIndex].Cells["Altprd"].Value.ToString() != "0")
                 {
