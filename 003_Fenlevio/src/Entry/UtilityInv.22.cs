@@ -170,9 +170,8 @@ namespace Fenlevio.Entry
                 QblDs.Tables["SaleBill"].Rows.Clear();
                 for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
                 {
-                    // Convert.ToInt32 rounds a fractional quantity, so 0.4 counts as 0 and the
-                    // line is skipped, while 0.6 is kept.
-                    if ((DGVSaleInv.Rows[i].Cells["ColQnty"].Value != null) && (Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColQnty"].Value) > 0))
+                    // Any quantity above zero is kept, including a fraction such as 0.4.
+                    if ((DGVSaleInv.Rows[i].Cells["ColQnty"].Value != null) && (Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColQnty"].Value) > 0))
                     {
                         string exDate = ""; string Ofree = "0";
                         if (DGVSaleInv.Rows[i].Cells["ColExDt"].Value != null)
