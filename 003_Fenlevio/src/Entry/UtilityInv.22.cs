@@ -264,8 +264,7 @@ namespace Fenlevio.Entry
                             drw["complicno2"] = DtCompany.Rows[0]["complicno2"].ToString();
                             drw["complicno3"] = DtCompany.Rows[0]["complicno3"].ToString();
                             drw["complicno4"] = DtCompany.Rows[0]["complicno4"].ToString();
-                            // complicno5 takes the company name, not the complicno5 column.
-                            drw["complicno5"] = DtCompany.Rows[0]["company"].ToString();
+                            drw["complicno5"] = DtCompany.Rows[0]["complicno5"].ToString();
                             drw["comptin"] = DtCompany.Rows[0]["comptin"].ToString();
                             drw["comppan"] = DtCompany.Rows[0]["comppan"].ToString();
                             drw["comptelno"] = DtCompany.Rows[0]["comptelno"].ToString();
