@@ -578,9 +578,8 @@ namespace Fenlevio.Entry
             if (txtDoctorName.Text != "")
             {
                 gbstr = txtDoctorName.Text.Trim();
-                // Quotes are doubled for the filter literal. The characters [, ] and % are already
-                // blocked in KeyPress.
-                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
+                // Quotes are doubled and the pattern characters are escaped for the filter literal.
+                dv.RowFilter = "Name like '" + EscapeLikeValue(gbstr) + "%'";
             }
             else
             {
