@@ -534,12 +534,18 @@ namespace Fenlevio.Entry
             }
         }
         /// <summary>
-        /// The current order is always saved first. In the find view, the checked bills are
-        /// printed. Otherwise the grid is written to the restore file and the pre-save step runs
-        /// before printing OrdIdGlobal.
+        /// Outside the find view the pre-save checks run first, and a refused check saves and
+        /// prints nothing, as on Save. The current order is then saved. In the find view, the
+        /// checked bills are printed. Otherwise the grid is written to the restore file before
+        /// printing OrdIdGlobal.
         /// </summary>
         private void btn_Print_Click(object sender, EventArgs e)
         {
+            if (!PanelFind.Visible)
+            {
+                callBfrSave();
+                if (!BfrSaveOk) return;
+            }
             SaveOrderMastOrdTran();
             if (PanelFind.Visible)
             {
@@ -549,7 +555,6 @@ namespace Fenlevio.Entry
             {
                 GridToRestoreFile();
                 PrintSave = true;
-                callBfrSave();
                 SalePrintMax(GlobalClass.PosBillFormatName + ".rpt", OrdIdGlobal);
             }
         }
