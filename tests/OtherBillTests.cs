@@ -328,6 +328,13 @@ namespace Fenlevio.Tests
                     Session.Answer(DialogResult.Yes);
                     Assert.Equal(new List<string> { "message: Do you want to clear all items ?" }, SaleTests.Click(bill, "btnClear_Click"));
                 }
+                // A credit invoice with no party is refused and saves nothing: the series keeps its number.
+                Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
+                SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
+                PosLine(bill, "PARACIP 500", "1");
+                Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
+                Session.Answer(DialogResult.Yes);
+                SaleTests.Click(bill, "btnClear_Click");
                 // Rates include tax: each line's value holds 6% + 6% of 112%.
                 string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
                 Assert.Equal(new[] { "2  160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "1 RAMESH TRADERS 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);
