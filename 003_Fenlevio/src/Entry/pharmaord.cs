@@ -454,14 +454,15 @@ namespace Fenlevio.Entry
         private void btnFind_Click(object sender, EventArgs e)
         {
             // Both date pickers are bounded to the global period, and the To date is capped at
-            // today, before the search runs.
+            // today (held to the period's start when the period begins after today), before the
+            // search runs.
             MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.Value = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskFDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            if (MskTDt.Value > DateTime.Now) MskTDt.Value = DateTime.Now;
+            if (MskTDt.Value > DateTime.Now) MskTDt.Value = DateTime.Now < MskTDt.MinDate ? MskTDt.MinDate : DateTime.Now;
             bool rtn = Display(txtFind1.Text.Trim());
             if (rtn == true)
             {
