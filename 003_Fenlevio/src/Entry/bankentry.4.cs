@@ -408,9 +408,9 @@ namespace Fenlevio.Entry
         private void txtSrchX_TextChanged(object sender, EventArgs e)
         {
             DataView dv = new DataView(Bnkdt);
-            // Single quotes are doubled so that the typed text cannot end the string literals of
-            // the RowFilter expression.
-            string srch = txtSrchX.Text.Trim().Replace("'", "''");
+            // Single quotes are doubled and wildcard and bracket characters bracketed, so that the
+            // typed text stays a valid literal of the RowFilter expression.
+            string srch = GlobalClass.EscapeFilterValue(txtSrchX.Text.Trim());
             // Date, withdrawal and deposit match anywhere in their text, while the text columns
             // match only as a prefix.
             dv.RowFilter = " CONVERT (date,System.String) LIKE '%" + srch + "%' or Name like '" + srch +
