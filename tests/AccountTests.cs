@@ -262,6 +262,12 @@ namespace Fenlevio.Tests
             int before = Count(8);
             Assert.Contains("message: Select Account Name", Save(bank, "BtnSaveNew_Click"));
             Assert.Equal(before, Count(8));
+
+            // A search text with a wildcard in the middle, typed into the found list's search box, is searched as
+            // typed: nothing found, nothing thrown.
+            Session.Call(bank, "BtnFind_Click");
+            Session.Set(bank, "txtSrchX", "LEDGER%C");
+            Session.Call(bank, "BtnFind_Click");
         }
 
         [Fact]
