@@ -40,7 +40,16 @@ namespace Fenlevio.Datasets
             TypedTables.Add(this, "StkGrpSumry");
             TypedTables.Add(this, "TablePendOrds");
             TypedTables.Add(this, "TableVatDtl");
-            TypedTables.Add(this, "VPrdDtl");
+            // A batch's movements (Barcode Adjustment, Salesman Stock): the screens show the query's bill, date, receipt, issue and
+            // remarks under these names and write the running Opening and Closing themselves.
+            DataTable vprd = TypedTables.Add(this, "VPrdDtl", "invno", "BillDt", "oqty:decimal", "rqty:decimal", "iqty:decimal", "cqty:decimal", "stkrem");
+            vprd.Columns.Add("Bill No", typeof(string), "invno");
+            vprd.Columns.Add("Bill Date", typeof(string), "BillDt");
+            vprd.Columns.Add("Opening");
+            vprd.Columns.Add("Receipt", typeof(decimal), "rqty");
+            vprd.Columns.Add("Issue", typeof(decimal), "iqty");
+            vprd.Columns.Add("Closing");
+            vprd.Columns.Add("Remarks", typeof(string), "stkrem");
         }
     }
 }
