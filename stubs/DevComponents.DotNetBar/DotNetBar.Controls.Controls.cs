@@ -225,6 +225,19 @@ namespace DevComponents.DotNetBar.Controls
             base.OnReadOnlyChanged(e);
         }
 
+        /// <summary>
+        /// A grid with no room to show a row (the screens' hidden suggestion grids) takes a current cell below its first
+        /// row as Windows Forms does (Mono scrolls to the cell from the row above the first shown one, row -1 when none is
+        /// shown, and threw: Down in Barcode Adjustment's barcode box). It scrolls from row 0 instead.
+        /// </summary>
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            if (rowIndex > 0 && monoFirstRowIndex != null && DisplayedRowCount(false) == 0 && (int)monoFirstRowIndex.GetValue(this) == 0) monoFirstRowIndex.SetValue(this, 1);
+            return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+        }
+
+        private static readonly System.Reflection.FieldInfo monoFirstRowIndex = typeof(DataGridView).GetField("first_row_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
         // Mono's grid keeps the line being typed as its new line until the line's edit ends; these are its own members.
         private static readonly System.Reflection.FieldInfo monoEditingRow = typeof(DataGridView).GetField("editing_row", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         private static readonly System.Reflection.FieldInfo monoNewRowEditing = typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
