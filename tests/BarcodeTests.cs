@@ -207,6 +207,11 @@ namespace Fenlevio.Tests
             object batch = Purchase("BA-1", "AMOXYCILLIN", "5");
             string code = Convert.ToString(Session.Scalar("select barcode from batchinfo where batchid = @p0", batch));
             Control ba = Session.Open("Entry", "Barcode Adjustment");
+            // Down in the barcode box, under a first letter that the barcodes share, offers the next barcode.
+            var box = (Control)Session.Field(ba, "txtBarCD");
+            Session.Call(ba, "txtBarCD_KeyPress", box, new KeyPressEventArgs(code[0]));
+            Session.Call(ba, "txtBarCD_KeyDown", box, new KeyEventArgs(Keys.Down));
+            Assert.Equal(Session.Ui(() => ((DataGridView)Session.Field(ba, "DgvBarCD")).Rows[1].Cells["barcode"].Value), Session.Ui(() => box.Text));
             Session.Ui(() => ((Control)Session.Field(ba, "txtBarCD")).Text = code);
             Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
             var grid = (DataGridView)Session.Field(ba, "DGV_InvTrn");
