@@ -226,6 +226,12 @@ namespace Fenlevio.Tests
             Session.Ui(() => ((Control)Session.Field(ba, "txtBarCD")).Text = code);
             Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
             Session.Call(ba, "btnSavePr_Click");
+            // The batch's movements (a double-click on its line) run from an opening of 0 to its closing stock.
+            Session.Ui(() => ((Control)Session.Field(ba, "txtBarCD")).Text = code);
+            Session.Call(ba, "txtBarCD_KeyPress", Session.Field(ba, "txtBarCD"), new KeyPressEventArgs('\r'));
+            Session.Call(ba, "DGV_InvTrn_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0));
+            var moves = (DataGridView)Session.Field(ba, "DGV_VPRD");
+            Assert.Equal("0 " + Convert.ToDecimal(Session.Scalar("select clstk from batchinfo where batchid = @p0", batch)).ToString("0"), Session.Ui(() => Convert.ToDecimal(moves.Rows[0].Cells["Opening"].Value).ToString("0") + " " + Convert.ToDecimal(moves.Rows[moves.Rows.Count - 1].Cells["Closing"].Value).ToString("0")));
             Session.Close(ba);
             Assert.Equal("", PurchaseTests.Errors());
             Assert.Equal(2, Convert.ToInt32(Session.Scalar("select count(distinct invtran.sysno) from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 13 and invtran.batchid = @p0", batch)));
