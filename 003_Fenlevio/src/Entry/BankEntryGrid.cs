@@ -457,9 +457,9 @@ namespace Fenlevio.Entry
                         gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                     DataView dvname = new DataView(GlobalDataTable.FnameAll);
 
-                    // The prefix goes into the RowFilter inside quotes. A typed quote mark breaks
-                    // the filter expression.
-                    dvname.RowFilter = "fname like '" + gbstr + "%' and fn_sysid <> '" + bankidcmb + "'";
+                    // The prefix goes into the RowFilter escaped, so quotes and wildcards are
+                    // searched as typed.
+                    dvname.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and fn_sysid <> '" + bankidcmb + "'";
                     if (dvname.Count == 0)
                     {
                         // When nothing matches, the last character is dropped so gbstr stays a
@@ -664,7 +664,7 @@ namespace Fenlevio.Entry
                 if (e.KeyChar == (char)8)
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
 
-                dvBankFnameAll.RowFilter = "fname like '" + gbstr + "%' and fn_sysid <> '" + bankidcmb + "'";
+                dvBankFnameAll.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and fn_sysid <> '" + bankidcmb + "'";
                 if (dvBankFnameAll.Count == 0)
                 {
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
@@ -1234,11 +1234,12 @@ namespace Fenlevio.Entry
         {
             // The filter names the columns of the FindDataLocalMast table, with the amounts
             // converted to text for the match.
-            BankDtDv.RowFilter = "ChequeNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Convert(Credit, 'System.String') like '" +
-                txtSrchX.Text.Trim() + "%' or Convert(Credit, 'System.String') like '" + txtSrchX.Text.Trim() +
-                "%'or Convert(Debit, 'System.String') like '" + txtSrchX.Text.Trim() +
-                "%' or  BankName like '" + txtSrchX.Text.Trim() +
-                          "%' or  Remarks like '" + txtSrchX.Text.Trim() + "%'";
+            string srch = GlobalClass.EscapeFilterValue(txtSrchX.Text.Trim());
+            BankDtDv.RowFilter = "ChequeNo like '" + srch + "%' or VoucherNo like '" + srch + "%' or Convert(Credit, 'System.String') like '" +
+                srch + "%' or Convert(Credit, 'System.String') like '" + srch +
+                "%'or Convert(Debit, 'System.String') like '" + srch +
+                "%' or  BankName like '" + srch +
+                          "%' or  Remarks like '" + srch + "%'";
             dgvX1.DataSource = BankDtDv;
         }
 

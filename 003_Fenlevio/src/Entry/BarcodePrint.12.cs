@@ -319,7 +319,7 @@ namespace Fenlevio.Entry
 				}
 				DataView dataView = new DataView(GlobalDataTable.ProductSale)
 				{
-					RowFilter = string.Concat(new object[] { "Barcode like '", this.gbstr.Replace("'", "''"), "%'  and brnid='", GlobalClass.GlobalBrID, "'" })
+					RowFilter = string.Concat(new object[] { "Barcode like '", GlobalClass.EscapeFilterValue(this.gbstr), "%'  and brnid='", GlobalClass.GlobalBrID, "'" })
 				};
 				if (dataView.Count == 0)
 				{

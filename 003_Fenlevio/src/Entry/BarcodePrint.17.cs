@@ -148,9 +148,8 @@ namespace Fenlevio.Entry
             DGV_InvTrn.Rows.Clear();
             DataView dv1 = new DataView(GlobalDataTable.ProductSale);
             // Reloads the barcode list with products whose barcode starts with the current search
-            // text, limited to this branch. gbstr and the branch id are joined straight into the
-            // filter, so a quote in either breaks it.
-            dv1.RowFilter = "Barcode like '" + gbstr + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+            // text, limited to this branch.
+            dv1.RowFilter = "Barcode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
             DgvBarCD.DataSource = dv1;
         }
 

@@ -183,9 +183,9 @@ namespace Fenlevio.Entry
                         if (e.KeyChar == 8)
                             gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         var dv = new DataView(GlobalDataTable.ProductPurchase);
-                        // Quotes are doubled so a typed apostrophe cannot end the filter literal
-                        // early.
-                        string filterText = gbstr.Replace("'", "''");
+                        // Quotes are doubled and wildcards bracketed so typed text stays a valid
+                        // filter literal.
+                        string filterText = GlobalClass.EscapeFilterValue(gbstr);
                         dv.RowFilter = "Product like '" + filterText + "%' or PrdCode like '" + filterText + "%'";
                         // If nothing matches, the last key is dropped, so gbstr always stays a
                         // prefix that matches. For example, "AB" matches, "ABX" does not, and
@@ -217,7 +217,7 @@ namespace Fenlevio.Entry
                         if (e.KeyChar == 8)
                             gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         var dv = new DataView(GlobalDataTable.BatchInfoDt);
-                        string filterText = gbstr.Replace("'", "''");
+                        string filterText = GlobalClass.EscapeFilterValue(gbstr);
                         // Batches are limited to the product held in SysprdL and matched by either
                         // MRP or batch number prefix.
                         dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + filterText + "%' or batchno like '" + filterText + "%')";

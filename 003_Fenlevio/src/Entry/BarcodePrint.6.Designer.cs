@@ -337,7 +337,7 @@ namespace Fenlevio.Entry
                 if (e.KeyChar == 8)
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dv = new DataView(GlobalDataTable.ProductSale);
-                dv.RowFilter = "Barcode like '" + gbstr.Replace("'", "''") + "%' and brnid in(" + GlobalClass.Brnids + ")";
+                dv.RowFilter = "Barcode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and brnid in(" + GlobalClass.Brnids + ")";
                 if (dv.Count == 0)
                 {
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 1, 0));
@@ -384,7 +384,7 @@ namespace Fenlevio.Entry
                 if (txtPartyName.Text != "")
                 {
                     gbstr = txtPartyName.Text.Trim();
-                    dv.RowFilter = "Name like '" + gbstr + "%'";
+                    dv.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                 }
                 else
                 {

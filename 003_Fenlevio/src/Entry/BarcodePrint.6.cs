@@ -472,9 +472,9 @@ namespace Fenlevio.Entry
                     gbstr += e.KeyChar.ToString();
                     if (e.KeyChar == 8 && gbstr.Length > 1) gbstr = gbstr.Substring(0, gbstr.Length - 2);
                     DataView dvPrd = new DataView(GlobalDataTable.ProductPurchase);
-                    // Quotes are doubled because the text goes inside a RowFilter string literal,
-                    // where a single quote would end it.
-                    string filterText = gbstr.Replace("'", "''");
+                    // Quotes are doubled and wildcards bracketed because the text goes inside a
+                    // RowFilter LIKE literal.
+                    string filterText = GlobalClass.EscapeFilterValue(gbstr);
                     dvPrd.RowFilter = "Product like '" + filterText + "%' or PrdCode like '" + filterText + "%'";
                     dvPrd.Sort = "Product";
                     // When nothing matches, the key is dropped from gbstr and the list keeps its

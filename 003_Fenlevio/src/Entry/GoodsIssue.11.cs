@@ -159,7 +159,7 @@ namespace Fenlevio.Entry
                 // reset at the bottom of the outer loop clears it.
                 while (gbstr != "")
                 {
-                    row = GlobalDataTable.ProductPurchase.Select("Product like '" + gbstr.Replace("'", "''") + "%'");
+                    row = GlobalDataTable.ProductPurchase.Select("Product like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'");
                     foreach (DataRow pInfo in row)
                     {
                         flgMatch1 = true;

@@ -167,7 +167,7 @@ namespace Fenlevio.Entry
                     DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                     // Quotes are doubled so the typed text cannot break the RowFilter expression.
                     // The match is a barcode prefix.
-                    dv.RowFilter = " Barcode like '" + gbstr.Replace("'", "''") + "%'";
+                    dv.RowFilter = " Barcode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                     dv.Sort = "Barcode";
 
                     // When nothing matches, the last typed character is dropped, so the search

@@ -50,7 +50,7 @@ namespace Fenlevio.Entry
                         dv = new DataView(GlobalDataTable.ProductPurchase);
                         // This default prefix filter on name or code is replaced by one of the
                         // filters below, which always also restrict to the current branch.
-                        dv.RowFilter = "Product like '" + SqlLiteralText(gbstr) + "%' or PrdCode like '" + SqlLiteralText(gbstr) + "%'";
+                        dv.RowFilter = "Product like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' or PrdCode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                         string strfind = "";
                         // A comma splits the search into a name part and a pack part. For example,
                         // "PARA 5,10" gives name "PARA 5" and pack "10".
@@ -74,14 +74,14 @@ namespace Fenlevio.Entry
                                 // mfgidG.
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
-                                                   + "%' and prdpack like '" + SqlLiteralText(strPackOnly.Trim()) + "%'"
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + GlobalClass.EscapeFilterValue(strfind)
+                                                   + "%' and prdpack like '" + GlobalClass.EscapeFilterValue(strPackOnly.Trim()) + "%'"
                                                    + " and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
-                                               + "%' and prdpack like '" + SqlLiteralText(strPackOnly.Trim()) + "%'"
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(strNameOnly.Substring(0, Spcind1)) + "%' and product like '%" + GlobalClass.EscapeFilterValue(strfind)
+                                               + "%' and prdpack like '" + GlobalClass.EscapeFilterValue(strPackOnly.Trim()) + "%'"
                                                + " and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -89,12 +89,12 @@ namespace Fenlevio.Entry
                             {
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Trim()) + "%' and prdpack like '%" + SqlLiteralText(strPackOnly.Trim())
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(strNameOnly.Trim()) + "%' and prdpack like '%" + GlobalClass.EscapeFilterValue(strPackOnly.Trim())
                                                   + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(strNameOnly.Trim()) + "%' and prdpack like '%" + SqlLiteralText(strPackOnly.Trim())
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(strNameOnly.Trim()) + "%' and prdpack like '%" + GlobalClass.EscapeFilterValue(strPackOnly.Trim())
                                                    + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -111,12 +111,12 @@ namespace Fenlevio.Entry
                                 strfind = gbstr.Substring(Spcind1, gbstr.Length - Spcind1); 
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + GlobalClass.EscapeFilterValue(strfind)
                                                    + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + SqlLiteralText(strfind)
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(gbstr.Substring(0, Spcind1)) + "%' and product like '%" + GlobalClass.EscapeFilterValue(strfind)
                                                + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                             }
@@ -124,11 +124,11 @@ namespace Fenlevio.Entry
                             {
                                 if (SaleTypeV == 15)
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Trim()) + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(gbstr.Trim()) + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
                                 else
                                 {
-                                    dv.RowFilter = "product like '" + SqlLiteralText(gbstr.Trim()) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                    dv.RowFilter = "product like '" + GlobalClass.EscapeFilterValue(gbstr.Trim()) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                                 }
 
                                 // The selection length covers the auto-completed part after the
@@ -184,7 +184,7 @@ namespace Fenlevio.Entry
                             gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                         
                         dv = new DataView(GlobalDataTable.BatchInfoDt);
-                        dv.RowFilter = "Barcode like '" + SqlLiteralText(gbstr) + "%'";
+                        dv.RowFilter = "Barcode like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
 
                         // As with products, a key that gives no matching barcode is discarded.
                         if (dv.Count == 0)
@@ -670,7 +670,7 @@ namespace Fenlevio.Entry
             DataView dv = new DataView(dtInv);
 
             // The find text matches the start of either the issue date text or the system number.
-            dv.RowFilter = "[Issue Date] like '" + SqlLiteralText(this.txtFind.Text.Trim()) + "%' or [System No] like '" + SqlLiteralText(this.txtFind.Text.Trim()) + "%' ";
+            dv.RowFilter = "[Issue Date] like '" + GlobalClass.EscapeFilterValue(this.txtFind.Text.Trim()) + "%' or [System No] like '" + GlobalClass.EscapeFilterValue(this.txtFind.Text.Trim()) + "%' ";
 
             DGV_Invoice.DataSource = dv;
             if (dv.Count > 0)
