@@ -414,8 +414,8 @@ namespace Fenlevio.Entry
                 {
                     da = new SqlDataAdapter("select sysprd from impdata where fn_sysid=@sysid and pname=@pname and ppack=@ppack", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@sysid", dgvCust.CurrentRow.Cells["clmSuplId"].Value.ToString());
-                    da.SelectCommand.Parameters.AddWithValue("@pname", dgvPrdFetch.Rows[i].Cells["pname"].Value.ToString());
-                    da.SelectCommand.Parameters.AddWithValue("@ppack", dgvPrdFetch.Rows[i].Cells["ppack"].Value.ToString());
+                    da.SelectCommand.Parameters.AddWithValue("@pname", dgvPrdFetch.Rows[i].Cells["pname"].Value.ToString().Replace("*", ""));
+                    da.SelectCommand.Parameters.AddWithValue("@ppack", dgvPrdFetch.Rows[i].Cells["ppack"].Value.ToString().Replace("*", ""));
                     da.Fill(dt);
                 }
                 if (dt.Rows.Count > 0)
