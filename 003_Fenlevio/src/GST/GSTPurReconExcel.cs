@@ -53,21 +53,19 @@ namespace Fenlevio.GST
             // Opens the shared connection that the delete and insert commands in SelectExcelFile
             // use later.
             GlobalClassSqlSev.OpenSqlCon();
-            DateTime payDate = Convert.ToDateTime("4 /1 / " + DateTime.Now.Year);
+            DateTime payDate = new DateTime(DateTime.Now.Year, 4, 1);
             // A financial year is taken to run from 1 April to 31 March. Once 31 March of the
             // current year has passed and the account year is another year, the range spans that
-            // whole year. Otherwise it runs from the first of the current month to today. These
-            // strings are read month-first, so the result depends on the current culture parsing
-            // "M/d/yyyy".
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year))
+            // whole year. Otherwise it runs from the first of the current month to today.
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                txtFrmDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                txtToDt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                txtToDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
             }
             else
             {
 
-                txtFrmDt.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 txtToDt.Value = DateTime.Now;
             }
            

@@ -262,14 +262,14 @@ namespace Fenlevio.LoginFrm
 
         private void ChatDate()
         {
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year))
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                mskFrmDtRpt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                mskToDtRpt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
+                mskFrmDtRpt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                mskToDtRpt.Value = new DateTime(DateTime.Now.Year, 3, 31);
             }
             else
             {
-                mskFrmDtRpt.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
+                mskFrmDtRpt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 mskToDtRpt.Value = DateTime.Now;
             }
         }

@@ -45,15 +45,15 @@ namespace Fenlevio.Reports
         /// </summary>
         private void VatCheckListPage_Load(object sender, EventArgs e)
         {
-            DateTime P4Dt1 = Convert.ToDateTime("4 /1 / " + System.DateTime.Now.Year);
-                if (GlobalClass.GlobalAcYear != System.DateTime.Now.Year && System.DateTime.Now > Convert.ToDateTime("3 /31 / " + System.DateTime.Now.Year))
+            DateTime P4Dt1 = new DateTime(System.DateTime.Now.Year, 4, 1);
+                if (GlobalClass.GlobalAcYear != System.DateTime.Now.Year && System.DateTime.Now > new DateTime(System.DateTime.Now.Year, 3, 31))
                 {
-                    txtFrmDtPurch.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                    txtToDtPurch.Value = Convert.ToDateTime("3 /31 / " + System.DateTime.Now.Year);
+                    txtFrmDtPurch.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                    txtToDtPurch.Value = new DateTime(System.DateTime.Now.Year, 3, 31);
                 }
                 else
                 {
-                    txtFrmDtPurch.Value = Convert.ToDateTime(System.DateTime.Now.Month + " /1 / " + System.DateTime.Now.Year);
+                    txtFrmDtPurch.Value = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1);
                     txtToDtPurch.Value = System.DateTime.Now;
                 }
             // Panel colours come from the saved settings, with 139, 181, 214 used when a value is

@@ -20,20 +20,19 @@ namespace Fenlevio.Reports
 
         private void PendingOrder_Load(object sender, EventArgs e)
         {
-            // FrmDt is built but never read; the date strings use month-first order, so their
-            // parsing depends on the current culture.
-            DateTime FrmDt = Convert.ToDateTime("4 /1 / " + System.DateTime.Now.Year);
+            // FrmDt is built but never read; the dates are built from their year, month and day.
+            DateTime FrmDt = new DateTime(System.DateTime.Now.Year, 4, 1);
             // When the accounting year differs from the current year and today is past 31 March,
             // the range defaults to 1 April of the accounting year through 31 March of this year;
             // otherwise it runs from the first of this month to today.
-            if (GlobalClass.GlobalAcYear != System.DateTime.Now.Year && System.DateTime.Now > Convert.ToDateTime("3 /31 / " + System.DateTime.Now.Year))
+            if (GlobalClass.GlobalAcYear != System.DateTime.Now.Year && System.DateTime.Now > new DateTime(System.DateTime.Now.Year, 3, 31))
             {
-                txtFrmDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                txtToDt.Value = Convert.ToDateTime("3 /31 / " + System.DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                txtToDt.Value = new DateTime(System.DateTime.Now.Year, 3, 31);
             }
             else
             {
-                txtFrmDt.Value = Convert.ToDateTime(System.DateTime.Now.Month + " /1 / " + System.DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, 1);
                 txtToDt.Value = System.DateTime.Now;
             }
             PendOrdDtls();

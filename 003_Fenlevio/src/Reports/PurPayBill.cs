@@ -21,22 +21,21 @@ namespace Fenlevio.Reports
         {
             // Index 2 is the merged (Name+Town) layout, which is the default.
             cmbSelect.SelectedIndex=2;
-            // These strings are parsed with the current culture, so month-first ordering is
-            // assumed.
-            DateTime QSSEDate = Convert.ToDateTime("4 /1 / " + DateTime.Now.Year);
+            // The dates are built from their year, month and day.
+            DateTime QSSEDate = new DateTime(DateTime.Now.Year, 4, 1);
         // If the account year differs from the current year and today is past 31 March, the range
         // spans the whole financial year. For example, account year 2022 viewed in June 2023 gives
         // 1 Apr 2022 to 31 Mar 2023. Otherwise the range runs from the first of the current month
         // to today.
-        if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year))
+        if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                txtFrmDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                txtToDt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                txtToDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
 
             }
             else
             {
-                txtFrmDt.Value = Convert.ToDateTime( DateTime.Now.Month   + " /1 / " + DateTime.Now.Year);
+                txtFrmDt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 txtToDt.Value = DateTime.Now;
             }
              crystalReportViewer1.RefreshReport();

@@ -43,18 +43,18 @@ namespace Fenlevio.Reports
         {
             // Index 2 is "Details With Merge (Name+Town)", the default layout.
             cmbSelect.SelectedIndex = 2;
-            DateTime dt = Convert.ToDateTime("4 /1 / " + DateTime.Now.Year + "");
+            DateTime dt = new DateTime(DateTime.Now.Year, 4, 1);
             // Outside the current account year and past 31 March, default to the account-year
             // span. For example, with GlobalAcYear 2023 and today in 2024 after March, the range
             // is 1 Apr 2023 to 31 Mar 2024. Otherwise it runs from the 1st of this month to today.
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year + ""))
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                txtFrmDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear + "");
-                txtToDt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year + "");
+                txtFrmDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                txtToDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
             }
             else
             {
-                txtFrmDt.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year + "");
+                txtFrmDt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 txtToDt.Value = DateTime.Now;
             }
             crystalReportViewer1.RefreshReport();

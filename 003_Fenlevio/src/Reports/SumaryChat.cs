@@ -42,16 +42,14 @@ namespace Fenlevio.Reports
         {
             // Example: accounting year 2023, today 10 May 2024: the range is 1 Apr 2023 to 31 Mar
             // 2024. Otherwise it runs from the 1st of this month to now.
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > Convert.ToDateTime("3 /31 / " + DateTime.Now.Year))
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
             {
-                // The strings are month first, so parsing expects a culture that reads
-                // month/day/year.
-                MskFDt.Value = Convert.ToDateTime("4 /1 / " + GlobalClass.GlobalAcYear);
-                MskTDt.Value = Convert.ToDateTime("3 /31 / " + DateTime.Now.Year);
+                MskFDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
+                MskTDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
             }
             else
             {
-                MskFDt.Value = Convert.ToDateTime(DateTime.Now.Month + " /1 / " + DateTime.Now.Year);
+                MskFDt.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                 MskTDt.Value = DateTime.Now;
             }
         }
