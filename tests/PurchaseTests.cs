@@ -417,7 +417,7 @@ namespace Fenlevio.Tests
             Masters();
             Control pur = Session.Open("Entry", "Purchase", "Invoice Entry");
             Header(pur, "BP-1");
-            Line(pur, "AMOXYCILLIN", "2");
+            Line(pur, "AMOXYCILLIN", "2", r => { r.Cells["ColumnExDt"].Value = "12/30"; r.Cells["ColumnMark"].Value = "RED"; });
             Session.Call(pur, "BtnSaveNew_Click");
             Assert.Equal("", Errors());
             Session.Close(pur);
@@ -428,6 +428,8 @@ namespace Fenlevio.Tests
             Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
             var lines = (DataGridView)Session.Field(bp, "DGV_InvDetails");
             Assert.Equal("AMOXYCILLIN|2", Session.Ui(() => lines.Rows[0].Cells["ColumnPrdName1"].Value + "|" + lines.Rows[0].Cells["ColumnReQnty1"].Value));
+            // The line's mark comes back as its mark, not its expiry month.
+            Assert.Equal("RED", Session.Ui(() => lines.Rows[0].Cells["ColumnMark1"].Value));
             // An apostrophe typed in the barcode find box matches no barcode and is dropped.
             Session.Call(bp, "txtBarCodeFind_Enter");
             Session.Call(bp, "txtBarCodeFind_KeyPress", Session.Field(bp, "txtBarCodeFind"), new KeyPressEventArgs('\''));
