@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
                                 saleType = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColSType"].Value);
                             }
                             decimal discount = 0;
-                            if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                            if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                             {
                                 discount = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                             }

@@ -327,11 +327,11 @@ namespace Fenlevio.Entry
                     // The total quantity joins sold and free quantity by converting both to loose
                     // units and back.
                     TQnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(Fqnty, unit), unit);
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                     {
                         prognt = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                     }
-                    if (DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
                     {
                         prpdgnt = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
                     }
@@ -496,11 +496,11 @@ namespace Fenlevio.Entry
                             // also covers the free items.
                             TQnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qnty, Unit) + GlobalClass.Qnty2Lose(Fqnty, Unit), Unit);
 
-                            if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                            if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                             {
                                 prognt = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                             }
-                            if (DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
+                            if (DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
                             {
                                 prpdgnt = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
                             }

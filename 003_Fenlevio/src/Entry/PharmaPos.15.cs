@@ -50,11 +50,11 @@ namespace Fenlevio.Entry
 				// Quantity and free quantity are each turned into loose units with the pack unit,
 				// added, and converted back, so the sum is taken on one common basis.
 				totQnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(free, unit), unit);
-				if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+				if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
 				{
 					pDisc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value);
 				}
-				if (DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value != null)
+				if (DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value.ToString() != "")
 				{
 					sDisc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value);
 				}

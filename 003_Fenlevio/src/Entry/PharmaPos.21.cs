@@ -155,7 +155,7 @@ namespace Fenlevio.Entry
             }
             decimal disc = new decimal(0);
             // A null discount gives 0, the same as the default the value already holds.
-            if (this.DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+            if (this.DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || this.DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
             {
                 disc = new decimal(0);
             }
@@ -191,7 +191,7 @@ namespace Fenlevio.Entry
                 tdAmt = Convert.ToDecimal(this.DGVSaleInv.Rows[x].Cells["ColTdAmt"].Value);
             }
             decimal sDisc = new decimal(0);
-            if (this.DGVSaleInv.Rows[x].Cells["ColSDisc"].Value == null)
+            if (this.DGVSaleInv.Rows[x].Cells["ColSDisc"].Value == null || this.DGVSaleInv.Rows[x].Cells["ColSDisc"].Value.ToString() == "")
             {
                 sDisc = new decimal(0);
             }

@@ -202,7 +202,7 @@ namespace Fenlevio.Entry
                 }
             }
             decimal disPer = 0;
-            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value.ToString() == "")
             {
                 disPer = 0;
             }
@@ -266,7 +266,7 @@ namespace Fenlevio.Entry
                 }
             }
             decimal sqper = 0;
-            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColSDisc"].Value == null)
+            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColSDisc"].Value == null || DGVSaleInv.Rows[CurRowIndex].Cells["ColSDisc"].Value.ToString() == "")
             {
                 sqper = 0;
             }

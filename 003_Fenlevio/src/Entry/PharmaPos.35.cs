@@ -162,7 +162,7 @@ namespace Fenlevio.Entry
 						d9 = d4;
 					}
 					decimal d10 = default(decimal);
-					if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+					if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
 					{
 						d10 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
 					}
@@ -214,7 +214,7 @@ namespace Fenlevio.Entry
 						num7 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColPrdid"].Value);
 					}
 					decimal d18 = default(decimal);
-					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
+					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
 					{
 						d18 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
 					}

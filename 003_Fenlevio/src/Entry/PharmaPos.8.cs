@@ -152,7 +152,7 @@ namespace Fenlevio.Entry
                         double TdiscP = 0;
                         double TSdiscP = 0;
 
-                        if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
+                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
                             TdiscP = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
 
                         // A zero discount percent also clears its amount, so a stale amount cannot
@@ -161,7 +161,7 @@ namespace Fenlevio.Entry
                         if (TdiscP == 0)
                             DGVSaleInv.Rows[e.RowIndex].Cells["ColDiscAmt"].Value = 0;
 
-                        if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
+                        if (DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
                             TSdiscP = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value);
 
                         if (TSdiscP == 0)

@@ -292,8 +292,8 @@ namespace Fenlevio.Entry
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value != null) freeG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColFree"].Value);
                 // The total counts free quantity together with sold quantity.
                 totQntyG = qntyG + freeG;
-                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null) PdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
-                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value != null) SdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value);
+                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "") PdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
+                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value.ToString() != "") SdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value);
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColRate"].Value != null) rateG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColRate"].Value);
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColMRP"].Value != null) MRPG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColMRP"].Value);
                 if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDiscAmt"].Value != null) DiscAmtG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColDiscAmt"].Value);

@@ -345,11 +345,11 @@ namespace Fenlevio.Entry
                 // Total quantity counts free goods, so a quantity of 10 and 2 free gives 12. If
                 // either cell was empty, the sum uses that field's older value.
                 totQntyG = qntyG + freeG;
-                if (((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColDisc"].Value != null)
+                if (((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColDisc"].Value != null && ((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "")
                 {
                     PdiscG = Convert.ToDecimal(((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }
-                if (((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColSDisc"].Value != null)
+                if (((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColSDisc"].Value != null && ((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColSDisc"].Value.ToString() != "")
                 {
                     SdiscG = Convert.ToDecimal(((DataGridView)DGVSaleInv).Rows[e.RowIndex].Cells["ColSDisc"].Value);
                 }

@@ -392,7 +392,7 @@ namespace Fenlevio.Entry
                             // A discount above zero skips ahead to the second discount, or to
                             // Amount when that column is hidden. A zero discount just moves on one
                             // column.
-                            if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                            if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                             {
                                 if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible)
                                 {

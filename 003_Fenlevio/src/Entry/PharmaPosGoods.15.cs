@@ -171,11 +171,11 @@ namespace Fenlevio.Entry
 					// Quantity and free quantity are each turned into loose units, added, and then
 					// turned back into the unit's quantity form.
 					num3 = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(num, num16) + GlobalClass.Qnty2Lose(num2, num16), num16);
-					if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+					if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
 					{
 						num6 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
 					}
-					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
+					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
 					{
 						num7 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
 					}
@@ -352,11 +352,11 @@ namespace Fenlevio.Entry
 						// Quantity and free quantity are combined into one figure and passed to
 						// taxcal separately from the chargeable quantity.
 						d = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(num, num16) + GlobalClass.Qnty2Lose(num2, num16), num16);
-						if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+						if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
 						{
 							num5 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
 						}
-						if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
+						if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
 						{
 							num6 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
 						}

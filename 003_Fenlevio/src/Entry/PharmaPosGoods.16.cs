@@ -65,10 +65,10 @@ namespace Fenlevio.Entry
                 decimal totnos = GlobalClass.Qnty2Lose(qnty, Unit) + GlobalClass.Qnty2Lose(free2, Unit);
                 totqnty = GlobalClass.Lose2Qnty(totnos, Unit);
 
-                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                     pDis = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value);
 
-                if (DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value != null)
+                if (DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value.ToString() != "")
                     sDis = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value);
 
                 if (DGVSaleInv.Rows[Rowindx].Cells["ColRate"].Value != null)

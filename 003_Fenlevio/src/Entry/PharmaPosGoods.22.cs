@@ -366,7 +366,7 @@ namespace Fenlevio.Entry
             }
 
             Decimal SDPer = 0;
-            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
             {
                 SDPer = 0;
             }
@@ -404,7 +404,7 @@ namespace Fenlevio.Entry
                 TDPer = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColTdAmt"].Value);
             }
             Decimal SchDisPer = 0;
-            if (DGVSaleInv.Rows[x].Cells["ColSDisc"].Value == null)
+            if (DGVSaleInv.Rows[x].Cells["ColSDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColSDisc"].Value.ToString() == "")
             {
                 SchDisPer = 0;
             }

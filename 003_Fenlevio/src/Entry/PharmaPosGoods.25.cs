@@ -240,7 +240,7 @@ namespace Fenlevio.Entry
                                     crid = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColSType"].Value);
                                 }
                                 decimal userid = 0M;
-                                if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                                if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                                 {
                                     userid = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                                 }

@@ -167,7 +167,7 @@ namespace Fenlevio.Entry
                         rrate2 = rrate;
                     }
                     decimal rdisper = 0;
-                    if (DGVSaleInv.Rows[ii].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[ii].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[ii].Cells["ColDisc"].Value.ToString() != "")
                     {
                         rdisper = Convert.ToDecimal(DGVSaleInv.Rows[ii].Cells["ColDisc"].Value);
                     }
@@ -223,7 +223,7 @@ namespace Fenlevio.Entry
                     }
 
                     decimal rsdisamt = 0m;
-                    if (DGVSaleInv.Rows[ii].Cells["ColSDisc"].Value != null)
+                    if (DGVSaleInv.Rows[ii].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[ii].Cells["ColSDisc"].Value.ToString() != "")
                     {
                         rsdisamt = Convert.ToDecimal(DGVSaleInv.Rows[ii].Cells["ColSDisc"].Value);
                     }

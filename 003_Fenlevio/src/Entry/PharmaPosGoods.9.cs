@@ -196,7 +196,7 @@ namespace Fenlevio.Entry
 
 
                                 double Disper = 0;
-                                if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
+                                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
                                 {
                                     Disper = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                                 }
@@ -209,7 +209,7 @@ namespace Fenlevio.Entry
                                 }
 
                                 double SDisper = 0;
-                                if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
+                                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
                                 {
                                     SDisper = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value);
                                 }
