@@ -270,7 +270,7 @@ namespace Fenlevio.Entry
             
             }
             DataView Dview = new DataView(csDt);
-            string safeFind = (find ?? "").Replace("'", "''");
+            string safeFind = GlobalClass.EscapeFilterValue(find ?? "");
             Dview.RowFilter = "Name like '" + safeFind + "%' or Town like '" + safeFind + "%' or cacr like '" + safeFind + "%'";
 
             dgvsale.DataSource = Dview;

@@ -355,7 +355,7 @@ namespace Fenlevio.Entry
                 // Single quotes are doubled because the typed text is placed inside a quoted
                 // DataView filter literal. A name such as O'Neil would otherwise break the filter
                 // expression.
-                dataView.RowFilter = "Name like '" + PharmaPos.gbstr.Replace("'", "''") + "%'";
+                dataView.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(PharmaPos.gbstr) + "%'";
                 if (dataView.Count == 0)
                 {
                     // When no party name starts with the typed prefix, the character just added is
@@ -561,7 +561,7 @@ namespace Fenlevio.Entry
             if (this.txtPartyName.Text != "")
             {
                 PharmaPos.gbstr = this.txtPartyName.Text.Trim();
-                dataView.RowFilter = "Name like '" + PharmaPos.gbstr.Replace("'", "''") + "%'";
+                dataView.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(PharmaPos.gbstr) + "%'";
             }
             else
             {

@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
                     gbstr = this.txtPatient.Text.Trim();
                     // Single quotes are doubled so a name such as O'Brien stays a valid string
                     // literal inside the RowFilter expression.
-                    this.DvDoctor.RowFilter = "Doctor like '" + gbstr.Replace("'", "''") + "%'";
+                    this.DvDoctor.RowFilter = "Doctor like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
                 }
                 else
                 {

@@ -307,7 +307,7 @@ namespace Fenlevio.Entry
                     if (SaleTypeV == 15)
                         dv3.RowFilter = "mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                     else
-                        dv3.RowFilter = "prdname like '" + PrdName1.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        dv3.RowFilter = "prdname like '" + GlobalClass.EscapeFilterValue(PrdName1) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                     dv3.Sort = "prdname";
                     DgvPrd.DataSource = dv3;
                     showPrdTableSales(DgvPrd, DgvBatch);

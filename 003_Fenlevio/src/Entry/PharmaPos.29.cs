@@ -303,7 +303,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                PrdDv.RowFilter = "prdname like '" + prodNameStr.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                PrdDv.RowFilter = "prdname like '" + GlobalClass.EscapeFilterValue(prodNameStr) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
             }
             PrdDv.Sort = "prdname";
             txtProduct.Focus();
@@ -572,7 +572,7 @@ namespace Fenlevio.Entry
                 gbstr = txtDoctorName.Text.Trim();
                 // A prefix match on the name already typed. Quotes are doubled for DataView filter
                 // syntax.
-                DtDocView.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
+                DtDocView.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
 
             }
             else

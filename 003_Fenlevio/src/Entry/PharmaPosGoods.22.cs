@@ -38,7 +38,7 @@ namespace Fenlevio.Entry
                 }
             }
             DataView dv = new DataView(csDt);
-            string findText = (find ?? "").Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(find ?? "");
             dv.RowFilter = "Name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%'";
             dgvsale.DataSource = dv;
             for (int i = 0; i < dgvsale.Rows.Count; i++)

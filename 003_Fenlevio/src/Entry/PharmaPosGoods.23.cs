@@ -113,10 +113,9 @@ namespace Fenlevio.Entry
                 cmd.Fill(FMastersale);
 
                 DataView dv = new DataView(FMastersale);
-                // The prefix is spliced into a DataView filter expression as text, with its quotes
-                // doubled, as a name picked earlier (txtPartyName_Enter) may hold one. A bracket
-                // in gbstr still changes the expression.
-                dv.RowFilter = ("Name" + " LIKE '" + gbstr.Replace("'", "''") + "%'");
+                // The prefix is spliced into a DataView filter expression as text, escaped (quotes
+                // doubled, wildcards and brackets bracketed), so it is matched as typed.
+                dv.RowFilter = ("Name" + " LIKE '" + GlobalClass.EscapeFilterValue(gbstr) + "%'");
                 // When no party starts with the new prefix, the last character is taken back off,
                 // so gbstr always stays a prefix that matches at least one name.
                 if (dv.Count == 0)
@@ -317,7 +316,7 @@ namespace Fenlevio.Entry
             if (txtPartyName.Text != "")
             {
                 gbstr = txtPartyName.Text.Trim();
-                dv.RowFilter = "Name" + " LIKE '" + gbstr.Replace("'", "''") + "%'";
+                dv.RowFilter = "Name" + " LIKE '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
             }
             else
             {

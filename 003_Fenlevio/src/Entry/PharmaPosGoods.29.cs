@@ -133,10 +133,9 @@ namespace Fenlevio.Entry
                 if (txtPatient.Text != "")
                 {
                     gbstr = txtPatient.Text.Trim();
-                    // The typed text is placed inside a RowFilter literal; a quote in the name
-                    // makes the expression invalid, and the empty catch then leaves the grid bound
-                    // as it was.
-                    DvDoctor.RowFilter = "Doctor like '" + gbstr + "%'";
+                    // The typed text is placed inside a RowFilter literal, escaped so a quote or
+                    // wildcard in the name is matched as typed.
+                    DvDoctor.RowFilter = "Doctor like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
 
                 }
                 else

@@ -360,7 +360,7 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        defaultView.RowFilter = "prdname like '" + prdName.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        defaultView.RowFilter = "prdname like '" + GlobalClass.EscapeFilterValue(prdName) + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                     }
                     defaultView.Sort = "prdname";
                     this.DgvPrd.DataSource = defaultView;

@@ -418,7 +418,7 @@ namespace Fenlevio.Entry
             else
             {
                 // Single quotes are doubled so the name stays a valid DataView filter literal.
-                viewstkprddt1.RowFilter = "prdname like '" + prDName.Replace("'", "''") + "%'" + " and brnid='" + GlobalClass.GlobalBrID + "'";
+                viewstkprddt1.RowFilter = "prdname like '" + GlobalClass.EscapeFilterValue(prDName) + "%'" + " and brnid='" + GlobalClass.GlobalBrID + "'";
             }
             viewstkprddt1.Sort = "prdname";
             txtProduct.Focus();
@@ -706,7 +706,7 @@ namespace Fenlevio.Entry
                     gbstr = txtDoctorName.Text.Trim();
                     // Quotes are doubled to keep the filter literal valid. The filter matches
                     // names starting with the typed text.
-                    dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
+                    dv.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
             }
             else
             {

@@ -463,7 +463,7 @@ namespace Fenlevio.Entry
                 gbstr = txtPartyName.Text.Trim();
                 // When the box is entered with text already in it, the party list is pre-filtered
                 // to names starting with that text. Quotes are doubled for RowFilter.
-                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
+                dv.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
             }
             else
             {

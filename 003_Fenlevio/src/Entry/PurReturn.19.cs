@@ -440,7 +440,7 @@ namespace Fenlevio.Entry
                     gbstr = txtDrNote.Text.Trim();
                     // Single quotes are doubled so a name containing an apostrophe stays a valid
                     // RowFilter literal. The match is a prefix match ("like 'x%'").
-                    dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
+                    dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and actype <> 7";
                     this.DgvDrNote.DataSource = dv;
                 }
                 else
@@ -470,7 +470,7 @@ namespace Fenlevio.Entry
                     gbstr = txtCrNote.Text.Trim();
                     // With text typed, the list is also limited to the current branch. With no
                     // text, accounts from every branch are listed.
-                    dv.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
+                    dv.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and actype <> 7 and brnid='" + GlobalClass.GlobalBrID + "'";
                 }
                 else
                 {

@@ -103,7 +103,7 @@ namespace Fenlevio.Entry
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dw = new DataView(GlobalDataTable.FnameAll);
 
-                dw.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
+                dw.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and actype <> 7";
 
                 if (dw.Count == 0)
                 {
@@ -152,7 +152,7 @@ namespace Fenlevio.Entry
                     gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 DataView dw = new DataView(GlobalDataTable.FnameAll);
 
-                dw.RowFilter = "fname like '" + gbstr.Replace("'", "''") + "%' and actype <> 7";
+                dw.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' and actype <> 7";
 
                 if (dw.Count == 0)
                 {

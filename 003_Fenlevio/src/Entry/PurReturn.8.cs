@@ -65,7 +65,7 @@ namespace Fenlevio.Entry
                     DataView mView = new DataView(DtProductPurchase);
                     // Single quotes are doubled because the RowFilter expression is built as a
                     // quoted string literal.
-                    string filterText = gbstr.Replace("'", "''");
+                    string filterText = GlobalClass.EscapeFilterValue(gbstr);
                     mView.RowFilter = "Product like '" + filterText + "%' or PrdCode like '" + filterText + "%'";
                     mView.Sort = "Product";
 

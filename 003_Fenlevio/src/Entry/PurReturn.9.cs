@@ -364,7 +364,7 @@ namespace Fenlevio.Entry
                             DataView dv = new DataView(GlobalDataTable.BatchInfoDt);
                             // Single quotes are doubled because the prefix goes into a DataView
                             // filter string literal.
-                            dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%')";
+                            dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' or batchno like '" + GlobalClass.EscapeFilterValue(gbstr) + "%')";
                             // If no batch matches, the last key is dropped from gbstr and the grid
                             // keeps its previous rows.
                             if (dv.Count == 0)
@@ -387,7 +387,7 @@ namespace Fenlevio.Entry
 
                             txt_prdName.SelectionLength = gbstr.Length;
                             GlobalClass.SetRowIndex = 0;
-                            dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + gbstr.Replace("'", "''") + "%' or batchno like '" + gbstr.Replace("'", "''") + "%')";
+                            dv.RowFilter = "sysprd=" + SysprdL + " and (mrp like '" + GlobalClass.EscapeFilterValue(gbstr) + "%' or batchno like '" + GlobalClass.EscapeFilterValue(gbstr) + "%')";
 
                         }
 

@@ -383,7 +383,7 @@ namespace Fenlevio.Entry
             adapter3.Fill(table3);
             DataView view3 = new DataView(table3)
             {
-                RowFilter = "Product like '" + productName.Replace("'", "''") + "%'",
+                RowFilter = "Product like '" + GlobalClass.EscapeFilterValue(productName) + "%'",
                 Sort = "Product"
             };
             DGV_Prd.DataSource = view3;
