@@ -22,7 +22,7 @@ namespace Fenlevio.Entry
         {
             string msql = "";
             int j = 0;
-            int SaveInd = 0; string FnLbl = ""; int ColInd;
+            int SaveInd = -1; string FnLbl = ""; int ColInd;
             int k = 0;
 
             string Stocol = ""; int Columnwid;
