@@ -557,6 +557,12 @@ namespace Fenlevio.Tests
                 {
                     // The cashier clears the transport amount: a blank box counts as no transport charge.
                     Put(bill, "txtrt", "");
+                    // An emptied discount cell ends its edit as no discount (it threw), and the bill keeps its total.
+                    var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                    int disc = Session.Ui(() => grid.Columns["ColDisc"].Index);
+                    Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[disc]; grid.Rows[0].Cells[disc].Value = ""; });
+                    Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(disc, 0));
+                    Assert.Equal("160", Text(bill, "txtsubtotal"));
                 }
                 Assert.Empty(Click(bill, "btnsave_Click"));
             }
