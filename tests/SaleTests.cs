@@ -589,6 +589,8 @@ namespace Fenlevio.Tests
             Assert.Equal(new List<string> { "message: Party Name Not Selected." }, Click(issue, "btnsave_Click"));
             Assert.Equal("PARACIP 500", Session.Ui(() => lines.Rows[0].Cells["ColPrdName"].Value));
             Assert.Equal("RAMESH", Text(issue, "txtPartyName"));
+            // A party search typed with a wildcard inside (R*A) is searched as typed and throws nothing (it made an invalid filter).
+            Keys(issue, "txtPartyName_KeyPress", "txtPartyName", "R*A");
             Session.Close(issue);
         }
     }
