@@ -336,9 +336,7 @@ namespace Fenlevio.Entry
                 }
                 else if (dr.Count > 0)
                 {
-                    // As in Display, a Sys prefix match passes regardless of manufacturer because
-                    // "and" binds before "or".
-                    dr.RowFilter = "Sys like '" + var + "%' or mfrid='" + idss + "' and (invno like '" + var + "%' or name like '" + var + "%' or Town like '" + var + "%' or cacr like '" + var + "%')";
+                    dr.RowFilter = "mfrid='" + idss + "' and (Sys like '" + var + "%' or invno like '" + var + "%' or name like '" + var + "%' or Town like '" + var + "%' or cacr like '" + var + "%')";
                 }
                 dgvsale.DataSource = dr;
                 TotAmtSum = GlobalClass.FindGridRowColour(dgvsale, TotAmtSum, SaleTypeV);
@@ -522,9 +520,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // "and" binds tighter than "or" in a DataView filter, so a Sys prefix match
-                    // passes regardless of manufacturer; only the other fields are tied to mfrid.
-                    dr.RowFilter = "Sys like '" + find + "%' or mfrid='" + idss + "' and (invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%'" +
+                    dr.RowFilter = "mfrid='" + idss + "' and (Sys like '" + find + "%' or invno like '" + find + "%' or name like '" + find + "%' or Town like '" + find + "%'" +
                         " or cacr like '" + find + "%' or Convert([invamt],System.String) like '%" + find + "%')";
                 }
             }

@@ -346,10 +346,7 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // The Sys test sits outside the parenthesised group. A Sys match is therefore
-                    // shown whatever the manufacturer, and every other field match must also
-                    // belong to the chosen manufacturer.
-                    dv2.RowFilter = "Sys like '" + txtfind.Text.Trim() + "%' or mfrid='" + m + "' and (invno like '" + txtfind.Text.Trim() + "%' or Name like '" + txtfind.Text.Trim() + "%' or Town like '" + txtfind.Text.Trim() + "%' or cacr like '" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%')";
+                    dv2.RowFilter = "mfrid='" + m + "' and (Sys like '" + txtfind.Text.Trim() + "%' or invno like '" + txtfind.Text.Trim() + "%' or Name like '" + txtfind.Text.Trim() + "%' or Town like '" + txtfind.Text.Trim() + "%' or cacr like '" + txtfind.Text.Trim() + "%' or Convert([invamt],System.String) like '%" + txtfind.Text.Trim() + "%')";
                 }
             }
             else if (dv2.Count > 0)
