@@ -249,14 +249,14 @@ namespace Fenlevio.Entry
                 {
                     if (dv.Count > 0)
                     {
-                        dv.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        dv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                     }
                 }
                 else
                 {
                     if (dv.Count > 0)
                     {
-                        dv.RowFilter = "prdname like '" + gbstr + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                        dv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                     }
                 }
                 // When nothing matches, the last character is dropped and the list and text keep

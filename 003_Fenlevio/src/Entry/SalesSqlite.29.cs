@@ -153,11 +153,11 @@ namespace Fenlevio.Entry
                             // With no product on the row, the search text in gbstr is used.
                             if (SaleTypeV == 15)
                             {
-                                dv.RowFilter = "prdname like '" + gbstr + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                             else
                             {
-                                dv.RowFilter = "prdname like '" + gbstr + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "prdname like '" + gbstr.Replace("'", "''") + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                             }
                         }
                         if (gbstr == "")

@@ -695,9 +695,8 @@ namespace Fenlevio.Entry
                 if (txtSMan.Text != "")
                 {
                     gbstr = txtSMan.Text.Trim();
-                    // Typed text becomes a prefix match on the salesman name and is placed in the
-                    // filter as written, so a quote in it throws, and the empty catch hides that.
-                    dv.RowFilter = "SmanCode <> '' And salesman Like '" + gbstr + "%'";
+                    // Typed text becomes a prefix match on the salesman name, its quotes doubled.
+                    dv.RowFilter = "SmanCode <> '' And salesman Like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
