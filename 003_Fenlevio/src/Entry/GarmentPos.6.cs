@@ -331,7 +331,7 @@ namespace Fenlevio.Entry
                         {
                             // An empty or zero discount clears the discount amount so the line
                             // total does not keep an old value.
-                            if (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) != 0)
+                            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) != 0)
                                 dis = Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value);
                             if (dis == 0)
                             {
@@ -364,7 +364,7 @@ namespace Fenlevio.Entry
                         {
                             // A discount above zero moves to the second discount when its column
                             // is visible, otherwise to the amount.
-                            if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                            if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                             {
                                 if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible)
                                 {

@@ -389,7 +389,7 @@ namespace Fenlevio.Entry
                                     // A nonzero product discount jumps to the second discount, or
                                     // to amount when that column is hidden. Tax also jumps to
                                     // amount. Any other cell steps one column right.
-                                    if (this.DGVSaleInv.CurrentCell == this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"] && Convert.ToDouble(this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"].Value) > 0.0)
+                                    if (this.DGVSaleInv.CurrentCell == this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"] && this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(this.DGVSaleInv.Rows[this.rowindx].Cells["ColDisc"].Value) > 0.0)
                                     {
                                         if (this.DGVSaleInv.Rows[this.rowindx].Cells["ColSDisc"].Visible)
                                         {

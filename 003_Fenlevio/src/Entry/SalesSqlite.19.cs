@@ -398,7 +398,7 @@ namespace Fenlevio.Entry
                     {
                         // A positive discount jumps to the special discount cell when it is shown,
                         // otherwise straight to the amount.
-                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                         {
                             if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible) { colindx = DGVSaleInv.Columns["ColSDisc"].Index; }
                             else

@@ -419,7 +419,7 @@ namespace Fenlevio.Entry
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"])
                 {
 
-                    if (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) == 0)
+                    if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() == "" || Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) == 0)
                     {
                     }
                     else
@@ -460,7 +460,7 @@ namespace Fenlevio.Entry
                         rowindx = rowindx + 1;
                         colindx = DGVSaleInv.Columns["ColPrdName"].Index;
                     }
-                    else if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0))
+                    else if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0))
                     {
                         if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible == true)
                         {
