@@ -413,9 +413,9 @@ namespace Fenlevio.Entry
                 // name.
                 if (DGVSaleInv.CurrentRow != null && DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
-                    DGVSaleInv.Visible = true;
+                    DgvPrd.Visible = true;
                     this.PanelPrd.Visible = true;
-                    DGVSaleInv.BringToFront();
+                    DgvPrd.BringToFront();
                     this.txtProduct.Focus();
                 }
 
