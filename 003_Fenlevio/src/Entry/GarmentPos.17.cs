@@ -348,10 +348,15 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        if (MessageBox.Show("Previous bill will be changed. Do you want to Continue ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        DialogResult dr = MessageBox.Show("Previous bill will be changed. Do you want to Continue ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                        if (dr == DialogResult.Yes)
                         {
                             CheckAdmin open1 = new CheckAdmin();
                             open1.ShowDialog();
+                        }
+                        if (dr == DialogResult.Yes && GlobalClass.ChkAdm == 1)
+                        {
+                            GlobalClass.ChkAdm = 0;
                             string str2update = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                             cmd.CommandText = str2update;
                             cmd.ExecuteNonQuery();

@@ -309,11 +309,15 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    if (MessageBox.Show("Previous bill will be changed.\nDo you want to Continue ?", "message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    DialogResult dr = MessageBox.Show("Previous bill will be changed.\nDo you want to Continue ?", "message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (dr == DialogResult.Yes)
                     {
                         ck = new CheckAdmin();
                         ck.ShowDialog();
-
+                    }
+                    if (dr == DialogResult.Yes && GlobalClass.ChkAdm == 1)
+                    {
+                        GlobalClass.ChkAdm = 0;
                         query1 = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                         cmdTx.CommandText = query1;
                         cmdTx.ExecuteNonQuery();
