@@ -366,6 +366,8 @@ namespace Fenlevio.Entry
                         else
                         {
                             string str2update = "update invmaster set invno='" + InvNo1 + "' where sysno='" + sysno + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
+                            cmd.CommandText = str2update;
+                            cmd.ExecuteNonQuery();
                             str[pcounter4] = "MSYS~" + str2update + "~a~b~c~1~1";
                             pcounter4 = pcounter4 + 1;
                         }
