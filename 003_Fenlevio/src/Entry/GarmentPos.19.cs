@@ -40,6 +40,11 @@ public partial class GarmentPos : Form
             int i=DGV_InvTax.Rows.Count;
             if (DGV_InvTax.Rows.Count > 0)
             {
+                // The delete and the inserts run in one transaction, so a failure partway
+                // rolls back and leaves the old tax rows in place.
+                SqlTransaction tran = null;
+                try
+                {
                 int x1 = 0;
                 if (flg == 0 && sysnoGlobal!=0.ToString() )
                 {
@@ -49,6 +54,8 @@ public partial class GarmentPos : Form
                     SqlCommand SqlCmd4 = new SqlCommand("delete from invTaxInfo where sysno=@sysno and brnid=@brnid", GlobalClassSqlSev.Sqlcon);
 
                     SqlCmd4.Connection = GlobalClassSqlSev.Sqlcon;
+                    tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    SqlCmd4.Transaction = tran;
                     SqlCmd4.Parameters.AddWithValue("@sysno", Sysno ?? "");
                     SqlCmd4.Parameters.AddWithValue("@brnid", Brnid);
                     SqlCmd4.ExecuteNonQuery();
@@ -90,6 +97,7 @@ public partial class GarmentPos : Form
                     {
                         SqlCommand cmd = new SqlCommand("insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@sysno,@taxid,@prdvalue,@taxamt,@mrpamt,@drnote,@crnote,@brnid)", GlobalClassSqlSev.Sqlcon);
                         cmd.Connection = GlobalClassSqlSev.Sqlcon;
+                        cmd.Transaction = tran;
                         cmd.Parameters.AddWithValue("@sysno", Sysno ?? "");
                         cmd.Parameters.AddWithValue("@taxid", Taxid);
                         cmd.Parameters.AddWithValue("@prdvalue", PrdVal);
@@ -111,6 +119,7 @@ public partial class GarmentPos : Form
                     {
                         SqlCommand cmd = new SqlCommand("insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@sysno,@taxid,@prdvalue,@taxamt,@mrpamt,@drnote,@crnote,@brnid)", GlobalClassSqlSev.Sqlcon);
                         cmd.Connection = GlobalClassSqlSev.Sqlcon;
+                        cmd.Transaction = tran;
                         cmd.Parameters.AddWithValue("@sysno", Sysno ?? "");
                         cmd.Parameters.AddWithValue("@taxid", Taxid);
                         cmd.Parameters.AddWithValue("@prdvalue", PrdVal);
@@ -123,6 +132,13 @@ public partial class GarmentPos : Form
 
                     }
                 }
+                }
+                catch
+                {
+                    if (tran != null) tran.Rollback();
+                    throw;
+                }
+                if (tran != null) tran.Commit();
             }
         }
        
