@@ -45,7 +45,7 @@ namespace Fenlevio.Entry
                         // and converted back. This way free goods count towards the taxable
                         // quantity.
                         Tqnty = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(free, unit)), unit);
-                        if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                        if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                             disc = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                         if (DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null)
                             sdisc = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
@@ -161,7 +161,7 @@ namespace Fenlevio.Entry
 
                 Tqnty = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(free, unit)), unit);
 
-                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                     disc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value);
                 if (DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value != null)
                     sdisc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColSDisc"].Value);

@@ -259,7 +259,7 @@ private void SaveData()
                 }
             }
             decimal disprcnt = new decimal(0);
-            if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+            if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
             {
                 if (!this.CopyToSaleReturn)
                 {

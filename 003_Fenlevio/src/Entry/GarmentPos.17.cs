@@ -189,7 +189,7 @@ namespace Fenlevio.Entry
                         Selmrp = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
                     }
                     decimal discper = 0;
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() == "")
                     { discper = 0; }
                     else
                     {

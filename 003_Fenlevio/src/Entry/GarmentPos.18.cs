@@ -395,7 +395,7 @@ namespace Fenlevio.Entry
 
                     decimal SqDis = 0;
 
-                    if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+                    if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
                     {
                         SqDis = 0;
                     }

@@ -84,7 +84,7 @@ public partial class GarmentPos: System.Windows.Forms.Form
 		 IGStAmot = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColTaxamt"].Value);
 		 }
 		 decimal decdisPer = 0;
-		 if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+		 if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
 		 {
 			 decdisPer = 0;
 		 }

@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
 								// Numeric cells fall back to 0 when they are null. A non-null cell
 								// that cannot be converted throws instead.
 								decimal discount = 0m;
-								if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+								if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
 								{
 									discount = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
 								}

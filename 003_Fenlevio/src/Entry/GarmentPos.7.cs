@@ -58,7 +58,7 @@ namespace Fenlevio.Entry
                 // Total quantity counts free units with sold units. For example, a quantity of 3
                 // with 1 free gives 4.
                 this.totQntyG = this.qntyG + this.freeG;
-                if (this.DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null)
+                if (this.DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "")
                 {
                     this.PdiscG = Convert.ToDecimal(this.DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }

@@ -245,7 +245,7 @@ namespace Fenlevio.Entry
                     }
 
                     Decimal dper = 0;
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                     {
                         dper = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                     }

@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
                         lvDgvCgst = Convert.ToDecimal(DGVSaleInv.Rows[SlNo].Cells["ColTaxamt"].Value);
                     }
                     decimal lvDgvDisPer = 0;
-                    if (DGVSaleInv.Rows[SlNo].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[SlNo].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[SlNo].Cells["ColDisc"].Value.ToString() != "")
                     {
                         lvDgvDisPer = Convert.ToDecimal(DGVSaleInv.Rows[SlNo].Cells["ColDisc"].Value);
                     }

@@ -59,7 +59,7 @@ namespace Fenlevio.Entry
 
             if (DGVSaleInv.Rows[x].Cells["ColAmount"].Value != null) { dclAmt = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColAmount"].Value); }
             if (DGVSaleInv.Rows[x].Cells["ColTaxamt"].Value != null) { dclTaxAmt = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColTaxamt"].Value); }
-            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null) { dclDiscount = 0; } else { dclDiscount = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColDisc"].Value); }
+            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "") { dclDiscount = 0; } else { dclDiscount = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColDisc"].Value); }
             if (DGVSaleInv.Rows[x].Cells["ColDiscAmt"].Value == null) { dclDiscAmt = 0; } else { dclDiscAmt = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColDiscAmt"].Value); }
             if (DGVSaleInv.Rows[x].Cells["ColSdamt"].Value == null) { dclDiscAmt1 = 0; } else { dclDiscAmt1 = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColSdamt"].Value); }
             if (DGVSaleInv.Rows[x].Cells["ColTdAmt"].Value == null) { dclDiscAmt2 = 0; } else { dclDiscAmt2 = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColTdAmt"].Value); }

@@ -288,7 +288,7 @@ namespace Fenlevio.Entry
                 }
                 // Total quantity includes free items, e.g. qty 10 with 2 free gives 12.
                 totQntyG = qntyG + freeG;
-                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "")
                 {
                     PdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }

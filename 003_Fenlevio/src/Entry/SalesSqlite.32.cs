@@ -120,7 +120,7 @@ namespace Fenlevio.Entry
                 // the billed part.
                 TotQty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Qty, unit) + GlobalClass.Qnty2Lose(FreeQty, unit), unit);
 
-                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                 {
                     Disc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value);
                 }

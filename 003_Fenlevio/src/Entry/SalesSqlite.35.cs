@@ -122,7 +122,7 @@ namespace Fenlevio.Entry
                     decimal discper = 0;
                     // An empty cell counts as 0. A non-empty cell that is not numeric throws from
                     // Convert.
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() == "")
                     { discper = 0; }
                     else
                     { discper = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value); }

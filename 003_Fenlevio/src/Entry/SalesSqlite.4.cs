@@ -224,7 +224,7 @@ namespace Fenlevio.Entry
                             qbCrdIdGlS = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColSType"].Value); ;
                         }
                         decimal discPerGlS = new decimal();
-                        if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                        if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                         {
                             discPerGlS = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                         }

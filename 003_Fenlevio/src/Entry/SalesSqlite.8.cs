@@ -185,7 +185,7 @@ namespace Fenlevio.Entry
                         mrp = Convert.ToDecimal(((DataGridView)DGVSaleInv).Rows[i].Cells["ColMRP"].Value);
 
                     decimal disper = 0;
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                         disper = Convert.ToDecimal(((DataGridView)DGVSaleInv).Rows[i].Cells["ColDisc"].Value);
 
 

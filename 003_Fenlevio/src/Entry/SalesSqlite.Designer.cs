@@ -494,7 +494,7 @@ namespace Fenlevio.Entry
                         unit = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColUnit"].Value);
                     }
                     totqnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(free, unit), unit);
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                     {
                         disc = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                     }
