@@ -629,6 +629,8 @@ namespace Fenlevio.Tests
             Reload();
             Control sale = Bill(new[] { "PARACIP 500", "1", "B1" });
             string rate = Session.Ui(() => Convert.ToDouble(((DataGridView)Session.Field(sale, "DGVSaleInv")).Rows[0].Cells["ColRate"].Value).ToString());
+            // The line's discount cell emptied and left: taken as no discount.
+            Cell(sale, (DataGridView)Session.Field(sale, "DGVSaleInv"), "DGVSaleInv_CellEndEdit", 0, "ColDisc", "");
             // Cancel, answered Yes: the screen keeps no unsaved bill to bring back.
             Session.Answer(DialogResult.Yes);
             Click(sale, "btncancel_Click");
