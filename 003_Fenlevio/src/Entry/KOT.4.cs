@@ -233,12 +233,10 @@ namespace Fenlevio.Entry
                 }
                 else if (btn.Text == "Û")
                 {
-                    if (txt_ContactNo.Text == "")
+                    if (txt_ContactNo.Text == "" || string.IsNullOrEmpty(GlbMobNo))
                     {
                         return;
                     }
-                    // This relies on GlbMobNo being non-empty whenever the textbox is non-empty;
-                    // if the two get out of step, Substring throws.
                     GlbMobNo = GlbMobNo.Substring(0, GlbMobNo.Length - 1);
                     txt_ContactNo.Text = GlbMobNo;
                     txt_ContactNo.Focus();

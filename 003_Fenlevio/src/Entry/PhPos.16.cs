@@ -173,7 +173,7 @@ namespace Fenlevio.Entry
                     {
                         // Unlike the amount fields, deleting here can leave the mobile number
                         // empty. It does not reset to "0".
-                        if (txt_ContactNo.Text != "") 
+                        if (txt_ContactNo.Text != "" && !string.IsNullOrEmpty(GlbMobNo))
                         {
                             GlbMobNo = GlbMobNo.Substring(0, GlbMobNo.Length - 1);                           
                             txt_ContactNo.Text = GlbMobNo;

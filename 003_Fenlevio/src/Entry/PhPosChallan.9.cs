@@ -472,9 +472,7 @@ namespace Fenlevio.Entry
                 }
                 else if (btn.Text == "Û")
                 {
-                    // The check is on the text box, while the trim is on GlbMobNo. Both must hold
-                    // the same value, or Substring throws on an empty GlbMobNo.
-                    if (txt_ContactNo.Text == "")
+                    if (txt_ContactNo.Text == "" || string.IsNullOrEmpty(GlbMobNo))
                     {
                         return;
                     }
