@@ -35,7 +35,7 @@ namespace Fenlevio.Entry
 
             if (dvCadMemb.Count > 0)
             {
-                dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text.Trim() + "%' or CadName like '" + txtCardNoSrch.Text.Trim() + "%' or Cadmob like '" + txtCardNoSrch.Text + "%' ";
+                dvCadMemb.RowFilter = "CadNo like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text.Trim()) + "%' or CadName like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text.Trim()) + "%' or Cadmob like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' ";
 
                 DataTable dtCadMembers = new DataTable();
                 // An empty search leaves dtCadMembers empty, so the else branch clears the member
@@ -100,7 +100,7 @@ namespace Fenlevio.Entry
             sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sda.Fill(DtCardMembers);
             dvCadMemb = new DataView(DtCardMembers);
-            dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text + "%' or CadName like '" + txtCardNoSrch.Text + "%' or Cadmob like '" + txtCardNoSrch.Text + "%'";
+            dvCadMemb.RowFilter = "CadNo like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' or CadName like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' or Cadmob like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%'";
             dgvMemb.DataSource = dvCadMemb;
             if (txtCardNoSrch.Text == "")
             {

@@ -546,7 +546,7 @@ namespace Fenlevio.Entry
             {
                 // The view is filtered by prefix on card number, name or mobile. When the search
                 // box is empty, tablemem stays empty and the form is reset for a new member.
-                this.dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text.Trim() + "%' or CadName like '" + txtCardNoSrch.Text.Trim() + "%' or Cadmob like '" + txtCardNoSrch.Text + "%' ";
+                this.dvCadMemb.RowFilter = "CadNo like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text.Trim()) + "%' or CadName like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text.Trim()) + "%' or Cadmob like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' ";
                 DataTable tablemem = new DataTable();
                 if (txtCardNoSrch.Text != "")
                 {
@@ -603,9 +603,7 @@ namespace Fenlevio.Entry
         private void txtCardNoSrch_TextChanged(object sender, EventArgs e)
         {
             
-           // The filter text goes into the expression as typed. A quote in the search box can make
-           // the expression invalid.
-           this.dvCadMemb.RowFilter = "CadNo like '" + txtCardNoSrch.Text + "%' or CadName like '" + txtCardNoSrch.Text + "%' or Cadmob like '" + txtCardNoSrch.Text + "%'";
+           this.dvCadMemb.RowFilter = "CadNo like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' or CadName like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%' or Cadmob like '" + GlobalClass.EscapeFilterValue(txtCardNoSrch.Text) + "%'";
             dgvMemb .DataSource = dvCadMemb; 
 
             // An empty search clears both ids, so a save that follows inserts a new member instead
