@@ -168,7 +168,7 @@ namespace Fenlevio.Entry
                         // Only the typed text is upper-cased; the stored code is compared as
                         // stored. Example: typing "ab1" against "AB1234" compares "AB1" with "AB1"
                         // and matches.
-                        if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && gbstr.ToUpper() == DtFilterBatchs.Rows[0]["barcode"].ToString().Substring(0, gbstr.Length))
+                        if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                         {
                             Getbarstr = DtFilterBatchs.Rows[0]["barcode"].ToString();
                             itemgrd.DataSource = null;

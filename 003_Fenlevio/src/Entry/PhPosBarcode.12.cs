@@ -344,7 +344,7 @@ namespace Fenlevio.Entry
                     && DtFilterBatchs.Rows[0]["prdbarcd"].ToString().Length < DtFilterBatchs.Rows[0]["barcode"].ToString().Length)
                 {
                     if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0
-                    && gbstr.ToUpper() == DtFilterBatchs.Rows[0]["barcode"].ToString().Substring(0, gbstr.Length))
+                    && DtFilterBatchs.Rows[0]["barcode"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                     {
                         stri = DtFilterBatchs.Rows[0]["barcode"].ToString();
                         itemgrd.DataSource = null;

@@ -138,11 +138,8 @@ namespace Fenlevio.Entry
                 // product barcode is tried.
                 if (DtFilterBatchs.Rows.Count>0 && DtFilterBatchs.Rows[0]["prdbarcd"].ToString().Length < DtFilterBatchs.Rows[0]["barcode"].ToString().Length)
                 {
-                    // Substring(0, gbstr.Length) throws if gbstr is longer than the stored
-                    // barcode, so the LIKE prefix match is relied on to return only barcodes at
-                    // least as long as the entry. The entry is upper-cased, so the stored barcode
-                    // must be upper case to match.
-                    if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && gbstr.ToUpper() == DtFilterBatchs.Rows[0]["barcode"].ToString().Substring(0, gbstr.Length))
+                    // The entry is upper-cased, so the stored barcode must be upper case to match.
+                    if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                     {
                         SrNPOOL = DtFilterBatchs.Rows[0]["barcode"].ToString();
                         itemgrd.DataSource = null;

@@ -556,7 +556,7 @@ namespace Fenlevio.Entry
                 DvFilterBatchs = new DataView(DtFilterBatchs);
                 // The first barcode must begin with the typed text in upper case. Lower-case
                 // barcodes in the data therefore never match here.
-                if (DtFilterBatchs.Rows.Count > 0 && gbstr.ToUpper() == DtFilterBatchs.Rows[0]["barcode"].ToString().Substring(0, gbstr.Length))
+                if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                 {
                     uniqprdSearch = DtFilterBatchs.Rows[0]["barcode"].ToString();
                     itemgrd.DataSource = null;
