@@ -102,11 +102,22 @@ namespace Fenlevio.Entry
 
                 }
 
-                // The delete and every insert go to the server as one batch on one command. On the
-                // queued path no inserts are added, so this runs only the delete for this sysno
-                // and branch.
+                // The delete and every insert go to the server as one batch on one command, in one
+                // transaction, so a failing insert leaves the old rows in place. On the queued path
+                // no inserts are added, so this runs only the delete for this sysno and branch.
                 selectCMD.CommandText = query;
-                selectCMD.ExecuteNonQuery();
+                SqlTransaction tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                selectCMD.Transaction = tran;
+                try
+                {
+                    selectCMD.ExecuteNonQuery();
+                }
+                catch
+                {
+                    tran.Rollback();
+                    throw;
+                }
+                tran.Commit();
             }
         }
         private string InvTaxInsert(SqlCommand cmd, int j, int id, decimal prdval, decimal taxamt, decimal mrpamt, decimal drnote, decimal crnote)

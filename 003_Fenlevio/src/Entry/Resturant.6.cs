@@ -20,6 +20,9 @@ namespace Fenlevio.Entry
             if (DGV_InvTax.Rows.Count > 0)
             {
                 Int32 j = 0;
+                SqlTransaction tran = null;
+                try
+                {
                 // When flg is 0 and sysnoGlobal is not "0", nothing is written to the database
                 // here; the rows are queued into str1 further down instead. Every other case first
                 // clears the existing tax rows for this invoice and branch, so re-saving replaces
@@ -36,6 +39,8 @@ namespace Fenlevio.Entry
                     cmd1.Parameters.AddWithValue("@sysno", Sysno ?? "");
                     cmd1.Parameters.AddWithValue("@brnid", Brnid);
                     cmd1.Connection = GlobalClassSqlSev.Sqlcon;
+                    tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    cmd1.Transaction = tran;
                     cmd1.ExecuteNonQuery();
                 }
 
@@ -51,8 +56,8 @@ namespace Fenlevio.Entry
                     if (tBrnid == Brnid)
                     {
                         // Any cell left null is saved as 0 rather than stopping the save. A cell
-                        // holding text that is not a number makes Convert throw, and the rows
-                        // already inserted stay in the table.
+                        // holding text that is not a number makes Convert throw, and the delete
+                        // and the rows already inserted are rolled back.
                         Int32 taxid = 0;
                         decimal gprdval = 0;
                         decimal gtaxval = 0;
@@ -101,6 +106,7 @@ namespace Fenlevio.Entry
                             cmd1.Parameters.AddWithValue("@crnote", gcrnote);
                             cmd1.Parameters.AddWithValue("@brnid", Brnid);
                             cmd1.Connection = GlobalClassSqlSev.Sqlcon;
+                            cmd1.Transaction = tran;
                             cmd1.ExecuteNonQuery();
                         }
                         else if (flg == 0 && sysnoGlobal != Convert.ToInt32(0).ToString())
@@ -135,10 +141,18 @@ namespace Fenlevio.Entry
                             cmd1.Parameters.AddWithValue("@crnote", gcrnote);
                             cmd1.Parameters.AddWithValue("@brnid", Brnid);
                             cmd1.Connection = GlobalClassSqlSev.Sqlcon;
+                            cmd1.Transaction = tran;
                             cmd1.ExecuteNonQuery();
                         }
                     }
                 }
+                }
+                catch
+                {
+                    if (tran != null) tran.Rollback();
+                    throw;
+                }
+                if (tran != null) tran.Commit();
             }
         }
 
