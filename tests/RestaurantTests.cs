@@ -50,6 +50,10 @@ namespace Fenlevio.Tests
                 // of two batches typed by name goes in only once one is picked from the batch list.
                 SaleScreenTests.LooseProduct("KOTMED 80", 60.0, 80.0, 1);
                 Bills(rt);
+                // A name with a quote typed in the card member search searches as typed (its filter threw).
+                SaleTests.Put(rt, "txtCardNoSrch", "D'SOUZA");
+                Assert.Equal("D'SOUZA", SaleTests.Text(rt, "txtCardNoSrch"));
+                SaleTests.Put(rt, "txtCardNoSrch", "");
             }
             finally
             {
