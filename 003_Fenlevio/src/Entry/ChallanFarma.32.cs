@@ -604,7 +604,7 @@ namespace Fenlevio.Entry
 
                 string str = "";
                 int cnt = 0;
-                int cnt1 = 0;
+                int cnt1 = -1;
                 string cntt = "";
                 int cc = 0;
                 // Single quotes in the branch id are doubled, because the value is put inside

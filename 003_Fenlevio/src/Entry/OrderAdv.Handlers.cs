@@ -94,7 +94,7 @@ namespace Fenlevio.Entry
                 string str = "";
                 string strLocSer = "";
                 int intChk = 0;
-                int ind = 0;
+                int ind = -1;
                 string strChkName = "";
                 int intSelItem = 0;
                 // This walks every checklist item and keeps a separate pointer, intChk, into
