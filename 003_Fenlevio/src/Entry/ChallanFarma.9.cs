@@ -348,7 +348,10 @@ namespace Fenlevio.Entry
                             CheckAdmin ObjCA = new CheckAdmin();
                             ObjCA.ShowDialog();
                             ObjCA.Dispose();
-
+                        }
+                        if (myResult == DialogResult.Yes && GlobalClass.ChkAdm == 1)
+                        {
+                            GlobalClass.ChkAdm = 0;
                             strCntTran = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                             sqlcomm.CommandText = strCntTran;
                             sqlcomm.ExecuteNonQuery();
