@@ -422,7 +422,7 @@ namespace Fenlevio.Entry
                         // A discount above zero goes to the second discount column if it is shown,
                         // and otherwise to the amount column. A zero discount just moves to the
                         // next column.
-                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                         {
                             if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible)
                                 colindx = DGVSaleInv.Columns["ColSDisc"].Index;

@@ -443,7 +443,7 @@ namespace Fenlevio.Entry
 						// A discount above zero leads on to the second discount if that column is
 						// shown, otherwise straight to the amount.
 						if (DGVOrdInv.CurrentCell == DGVOrdInv.Rows[rowindx].Cells["ColDisc"]
-							&& Convert.ToDouble(DGVOrdInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+							&& DGVOrdInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVOrdInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVOrdInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
 						{
 							if (DGVOrdInv.Rows[rowindx].Cells["ColSDisc"].Visible)
 								colindx = DGVOrdInv.Columns["ColSDisc"].Index;
