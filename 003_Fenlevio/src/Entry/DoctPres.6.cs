@@ -69,9 +69,9 @@ namespace Fenlevio.Entry
 				sqlDataAdapter2 = new SqlDataAdapter(selectCommandText2, GlobalClassSqlSev.Sqlcon);
 				sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
 				sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@slmid", slmidGlobal);
-				// SalesMenDt is filled without being cleared, so rows from an earlier load stay in
-				// front and Rows[0] may belong to another salesman; slmidGlobal drops to 0 only
-				// when the table is empty.
+				// SalesMenDt is cleared first, so Rows[0] belongs to this bill's salesman;
+				// slmidGlobal drops to 0 only when the table is empty.
+				SalesMenDt.Clear();
 				sqlDataAdapter2.Fill(SalesMenDt);
 				if (SalesMenDt.Rows.Count > 0)
 				{
