@@ -60,12 +60,12 @@ namespace Fenlevio.Entry
                     FMastersale = new DataTable();
                     SqlDataAdapter da3 = new SqlDataAdapter("select  fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',fmaster.pan as 'Pan',rtrim(fmaster.Lic1) Lic1,rtrim(fmaster.Lic2) Lic2,rtrim(fmaster.Lic3) Lic3,fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and fmtran.acyear = '" + GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid='" + GlobalClass.GlobalBrID + "' and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (14,18)  and fmaster.fn_sysid = '" + Fn_sysid + "'", GlobalClassSqlSev.Sqlcon);
                     da3.Fill(FMastersale);
-                    if (ParNam != FMastersale.Rows[0]["Name"].ToString())
+                    if (FMastersale.Rows.Count > 0 && ParNam != FMastersale.Rows[0]["Name"].ToString())
                     {
                         Fn_sysid = 0;
                         PartyTown = "";
                     }
-                    else
+                    else if (FMastersale.Rows.Count > 0)
                     { Fn_sysid = Convert.ToInt32(FMastersale.Rows[0]["fn_sysid"].ToString()); PartyTown = FMastersale.Rows[0]["Town"].ToString(); Licno = (FMastersale.Rows[0]["lic1"].ToString()) + ", " + (FMastersale.Rows[0]["lic2"].ToString()) + ", " + (FMastersale.Rows[0]["lic3"].ToString()); }
                 }
                 if (cacr == 2) { sys = Fn_sysid = 0; }
