@@ -212,9 +212,9 @@ namespace Fenlevio.Entry
                 {
                     for (i = 0; i < DGVSaleInv.Rows.Count; i++)
                     {
-                        // Lines with an empty or zero quantity are left off the bill. A
-                        // non-numeric quantity makes Convert.ToInt32 throw.
-                        if (DGVSaleInv.Rows[i].Cells["ColQnty"].Value != null && Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColQnty"].Value) > 0)
+                        // Lines with an empty or zero quantity are left off the bill; any quantity
+                        // above zero, a fraction such as 0.4 too, is printed.
+                        if (DGVSaleInv.Rows[i].Cells["ColQnty"].Value != null && Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColQnty"].Value) > 0)
                             {
                                 string expirmnth = "";
                                 string freedata = "0";
