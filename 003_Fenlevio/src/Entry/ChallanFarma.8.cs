@@ -271,6 +271,9 @@ namespace Fenlevio.Entry
                 int TaxId;
                 decimal PrdVal, TaxAmt, MRPAmt, DrNote, CrNote;
                 string key, value;
+                SqlTransaction tran = null;
+                try
+                {
                 // Staged rows are not deleted here, so existing tax rows stay until the staged
                 // strings are applied.
                 if (flg == 0 && sysnoGlobal != 0.ToString())
@@ -278,6 +281,8 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
+                    tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    Com.Transaction = tran;
                     Com.CommandText = "delete from invTaxInfo where sysno=@sysno and brnid=@brnid";
                     Com.Parameters.Clear();
                     Com.Parameters.AddWithValue("@sysno", (object)locIde ?? string.Empty);
@@ -321,8 +326,8 @@ namespace Fenlevio.Entry
                     }
                     if (flg == 1)
                     {
-                        // Each row is a separate insert on the same command with no transaction. A
-                        // failure leaves the earlier rows saved.
+                        // Each row is a separate insert on the same command, in the delete's
+                        // transaction, so a failure rolls back and leaves the old rows.
                         SetInvTaxInsert(Com, locIde, TaxId, PrdVal, TaxAmt, MRPAmt, DrNote, CrNote, Brnid);
                         Com.ExecuteNonQuery();
                     }
@@ -343,6 +348,13 @@ namespace Fenlevio.Entry
                         Com.ExecuteNonQuery();
                     }
                 }
+                }
+                catch
+                {
+                    if (tran != null) tran.Rollback();
+                    throw;
+                }
+                if (tran != null) tran.Commit();
             }
         }
 

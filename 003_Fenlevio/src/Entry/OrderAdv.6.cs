@@ -466,6 +466,9 @@ namespace Fenlevio.Entry
                 int count = 0;
                 int val1 = 0;
                 decimal val2 = 0, val3 = 0, val4 = 0, val5 = 0, val6 = 0;
+                SqlTransaction tran = null;
+                try
+                {
                 // In edit mode (flg 0 with a saved sysno), old rows are not deleted here, because
                 // the loop only queues them into str1.
                 if (flg == 0 & this.sysnoGlobal != "0")
@@ -474,7 +477,10 @@ namespace Fenlevio.Entry
                 else
                 {
                     // Existing rows are removed first, so saving twice does not duplicate the
-                    // breakdown.
+                    // breakdown. The delete and the inserts run in one transaction, so a failure
+                    // partway rolls back and leaves the old rows in place.
+                    tran = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    cmd.Transaction = tran;
                     cmd.CommandText = "delete from invTaxInfo where sysno=@sysno and brnid=@brnid";
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@sysno", locIde);
@@ -564,6 +570,13 @@ namespace Fenlevio.Entry
 
                     }
                 }
+                }
+                catch
+                {
+                    if (tran != null) tran.Rollback();
+                    throw;
+                }
+                if (tran != null) tran.Commit();
             }
         }
     }
