@@ -388,7 +388,7 @@ namespace Fenlevio.Entry
                     double tmpDisc = 0;
                     if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"])
                     {
-                        if (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) != 0)
+                        if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) != 0)
                         {
                             tmpDisc = Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value);
                         }
@@ -434,7 +434,7 @@ namespace Fenlevio.Entry
                         {
                             // A positive discount moves on to the second discount when that column
                             // is shown, and otherwise to the amount.
-                            if (Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                             {
                                 if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible == true)
                                 {
