@@ -270,7 +270,7 @@ namespace Fenlevio.Entry
                         mrp = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
                     }
                     decimal discper = 0;
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                     {
                         discper = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                     }

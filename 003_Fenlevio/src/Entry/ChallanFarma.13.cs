@@ -58,9 +58,8 @@ namespace Fenlevio.Entry
             if (DGVSaleInv.Rows[x].Cells["ColTaxamt"].Value != null)
                 Taxamt = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColTaxamt"].Value);
             decimal disc = 0;
-            // A null discount cell counts as 0. An empty string still reaches Convert.ToDecimal
-            // and throws a FormatException.
-            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+            // A null or empty discount cell counts as 0.
+            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
                 disc = 0;
             else
                 disc = Convert.ToDecimal(DGVSaleInv.Rows[x].Cells["ColDisc"].Value);

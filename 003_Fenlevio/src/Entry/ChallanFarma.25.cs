@@ -179,7 +179,7 @@ namespace Fenlevio.Entry
                 }
                 // Total quantity counts free units, e.g. 10 sold plus 2 free gives 12.
                 totQntyG = qntyG + freeG;
-                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "")
                 {
                     PdiscG = Convert.ToDecimal(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }

@@ -225,7 +225,7 @@ namespace Fenlevio.Entry
                 // added, then converted back. The total is never a plain decimal sum of the two
                 // cells.
                 totqty = GlobalClass.Lose2Qnty((GlobalClass.Qnty2Lose(qnty, Unit) + GlobalClass.Qnty2Lose(free, Unit)), Unit);
-                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                 {
                     Pdisc = Convert.ToDecimal(DGVSaleInv.Rows[Rowindx].Cells["ColDisc"].Value);
                 }

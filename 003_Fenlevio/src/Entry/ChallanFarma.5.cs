@@ -196,7 +196,7 @@ namespace Fenlevio.Entry
                         }
 
                         Decimal StrPDis = 0;
-                        if ((DGVSaleInv.Rows[i].Cells["ColDisc"].Value) != null)
+                        if ((DGVSaleInv.Rows[i].Cells["ColDisc"].Value) != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                         {
                             StrPDis = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                         }

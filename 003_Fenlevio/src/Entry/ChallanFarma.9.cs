@@ -181,7 +181,7 @@ namespace Fenlevio.Entry
                         MRP = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
                     }
                     decimal disper = 0;
-                    if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                    if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                     {
                         disper = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                     }

@@ -157,7 +157,7 @@ namespace Fenlevio.Entry
 
             decimal DiscPer = 0;
             // An empty discount cell stores 0 for both sale and return lines.
-            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() == "")
             {
                 DiscPer = 0;
             }

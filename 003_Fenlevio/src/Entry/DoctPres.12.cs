@@ -176,7 +176,7 @@ namespace Fenlevio.Entry
                         mrptrin = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
                     }
                     decimal disktrin = Convert.ToDecimal(0);
-                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null)
+                    if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() == "")
                     {
                         disktrin = Convert.ToDecimal(0);
                     }

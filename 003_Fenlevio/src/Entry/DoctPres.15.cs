@@ -112,7 +112,7 @@ namespace Fenlevio.Entry
             }
 
             decimal decDisc = new decimal();
-            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[x].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[x].Cells["ColDisc"].Value.ToString() == "")
             {
                 decDisc = 0;
             }

@@ -316,7 +316,7 @@ namespace Fenlevio.Entry
 
 
 
-                                if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null)
+                                if (DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                                 {
                                     discper = Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
                                 }

@@ -112,7 +112,7 @@ namespace Fenlevio.Entry
 
             decimal DisPer = 0;
 
-            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[CurRowIndex].Cells["ColDisc"].Value.ToString() == "")
                 DisPer = 0;
             else
             {

@@ -464,7 +464,7 @@ namespace Fenlevio.Entry
                         // Free and billed are added as loose pieces and converted back, so loose
                         // counts carry into whole cases.
                         TotalQty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(Qty, unit)+ GlobalClass.Qnty2Lose(Free, unit), unit);
-                        if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value != null)
+                        if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value != null && DGVOrdInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                         {
                             Disc = Convert.ToDecimal(DGVOrdInv.Rows[i].Cells["ColDisc"].Value);
                         }

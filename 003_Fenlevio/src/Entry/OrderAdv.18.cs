@@ -174,7 +174,7 @@ namespace Fenlevio.Entry
                     freeG = Convert.ToDecimal(DGVOrdInv.Rows[e.RowIndex].Cells["ColFree"].Value);
                 }
                 totQntyG = qntyG + freeG;
-                if (DGVOrdInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null)
+                if (DGVOrdInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVOrdInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "")
                 {
                     PdiscG = Convert.ToDecimal(DGVOrdInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }

@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
                 // back, so the total respects the unit size held in ColUnit rather than adding the
                 // two figures directly.
                 totqtyL = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qntyL, unitL) + GlobalClass.Qnty2Lose(freeL, unitL), unitL);
-                if (DGVOrdInv.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGVOrdInv.Rows[Rowindx].Cells["ColDisc"].Value != null && DGVOrdInv.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                 {
                     pdiscL = Convert.ToDecimal(DGVOrdInv.Rows[Rowindx].Cells["ColDisc"].Value);
                 }

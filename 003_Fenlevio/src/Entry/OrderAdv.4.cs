@@ -143,7 +143,7 @@ namespace Fenlevio.Entry
                         }
 
                         decimal discPer = 0;
-                        if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value != null)
+                        if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value != null && DGVOrdInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
                         {
                             discPer = Convert.ToDecimal(DGVOrdInv.Rows[i].Cells["ColDisc"].Value);
                         }

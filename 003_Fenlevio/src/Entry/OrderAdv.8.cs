@@ -165,7 +165,7 @@ namespace Fenlevio.Entry
 					}
 					decimal itemDisc = 0m;
 					// Empty discount, scheme and special-discount cells are saved as zero.
-					if (((System.Windows.Forms.DataGridView)this.DGVOrdInv).Rows[i].Cells["ColDisc"].Value == null)
+					if (((System.Windows.Forms.DataGridView)this.DGVOrdInv).Rows[i].Cells["ColDisc"].Value == null || ((System.Windows.Forms.DataGridView)this.DGVOrdInv).Rows[i].Cells["ColDisc"].Value.ToString() == "")
 					{
 						itemDisc = 0m;
 					}

@@ -222,7 +222,7 @@ namespace Fenlevio.Entry
                     }
 
                     decimal disc = 0;
-                    if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value == null)
+                    if (DGVOrdInv.Rows[i].Cells["ColDisc"].Value == null || DGVOrdInv.Rows[i].Cells["ColDisc"].Value.ToString() == "")
                     {
                         disc = 0;
                     }
