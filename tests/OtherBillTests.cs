@@ -387,6 +387,14 @@ namespace Fenlevio.Tests
                         Assert.Equal("0", Session.Field(bill, "OrdIdGlobal"));
                         SaleTests.Party(bill, "RAMESH TRADERS");
                     }
+                    else
+                    {
+                        // A discount cell emptied ends its edit and is saved as no discount (both threw).
+                        var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                        int disc = Session.Ui(() => grid.Columns["ColDisc"].Index);
+                        Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[disc]; grid.Rows[0].Cells[disc].Value = ""; });
+                        Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(disc, 0));
+                    }
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
                     DataRow m = Session.Query("select ordno, vctype, cacr, ordamt, fn_sysid from ordermast where ordid = @p0", id).Rows[0];
