@@ -268,7 +268,7 @@ namespace Fenlevio.Entry
                         // A positive discount skips to the special-discount column, or to the
                         // amount column when that column is hidden. Enter on the tax cell goes
                         // straight to the amount column.
-                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0.0)
+                        if (DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0.0)
                         {
                             if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible)
                             {

@@ -308,7 +308,7 @@ namespace Fenlevio.Entry
                                 // The values are re-read from the grid so the saved figures match
                                 // whatever the cap left there.
                                 Qnty = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value);
-                                DFQnty = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value);
+                                if (DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value.ToString() != "") DFQnty = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value);
                                 RQ = Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColRate"].Value) * Convert.ToDecimal(DGVSaleInv.Rows[rowindx].Cells["ColQnty"].Value);
                                 // When the ColRQ cell holds a value, it takes precedence over the
                                 // rate times quantity product, with the type sign applied.
@@ -325,7 +325,7 @@ namespace Fenlevio.Entry
                                 }
                                 DGVSaleInv.Rows[rowindx].Cells["ColRQ"].Value = RQ.ToString();
                             }
-                            else if (DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value.ToString() != "0")
+                            else if (DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value.ToString() != "0" && DGVSaleInv.Rows[rowindx].Cells["ColFree"].Value.ToString() != "")
                             {
                                 if (GlobalClass.AllowNegStk == false)
                                 {

@@ -128,7 +128,7 @@ namespace Fenlevio.Entry
                 }
             }
             decimal num10 = 0m;
-            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value == null)
+            if (DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value == null || DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() == "")
             {
                 num10 = 0m;
             }
