@@ -31,9 +31,12 @@ namespace Fenlevio.Entry
             }
             else
             {
-                // The new party is saved before the button is reset and the panels are hidden. The
-                // argument 0 is passed as SaveParty expects for a new entry.
+                // The new party is saved before the button is reset and the panels are hidden; a save
+                // refused (FlgParty still 1) leaves the panel open. The argument 0 is passed as
+                // SaveParty expects for a new entry.
                 SaveParty(0);
+                if (FlgParty != 0)
+                    return;
                 btnNewParty.Text = "&New Party";
                 FlgParty = 0;
                 PanelPart.Visible = false;
