@@ -315,6 +315,14 @@ namespace Fenlevio.Tests
                             Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(disc, 0));
                         }
                     }
+                    else
+                    {
+                        // A discount cell emptied and left so saves as no discount (the save threw at the line).
+                        var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                        int disc = Session.Ui(() => grid.Columns["ColDisc"].Index);
+                        Session.Ui(() => { grid.CurrentCell = grid.Rows[0].Cells[disc]; grid.Rows[0].Cells[disc].Value = ""; });
+                        Session.Call(bill, "DGVSaleInv_CellEndEdit", grid, new DataGridViewCellEventArgs(disc, 0));
+                    }
                     string shown = SaleTests.Text(bill, "txtBillNo");
                     Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
                     object id = Session.Field(bill, "OrdIdGlobal");
