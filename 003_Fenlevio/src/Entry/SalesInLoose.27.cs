@@ -386,7 +386,7 @@ namespace Fenlevio.Entry
 					// When a second word was typed, the caret goes just after that word in the
 					// completed name, and the rest is selected.
 					txtProduct.SelectionStart = txtProduct.Text.IndexOf(text.ToUpper()) + text.Length;
-					txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text) + text.Length);
+					txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text.ToUpper()) + text.Length);
 				}
 				else
 				{
