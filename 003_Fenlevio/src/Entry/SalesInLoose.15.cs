@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
                                 // if it is shown, else to the amount; with no discount the cursor
                                 // moves to the next column.
                                 if (rowindx < DGVSaleInv.Rows.Count && DGVSaleInv.CurrentCell == DGVSaleInv.Rows[rowindx].Cells["ColDisc"] &&
-                                    Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
+                                    DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[rowindx].Cells["ColDisc"].Value) > 0)
                                 {
                                     if (DGVSaleInv.Rows[rowindx].Cells["ColSDisc"].Visible == true)
                                     {

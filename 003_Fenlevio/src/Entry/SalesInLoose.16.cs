@@ -245,7 +245,7 @@ namespace Fenlevio.Entry
                             // A zero discount percent clears the matching discount amount, so a
                             // stale amount cannot survive after the percent is removed.
                             double PrdDisc = 0;
-                            if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
+                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value) != 0)
                             {
                                 PrdDisc = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColDisc"].Value);
                             }
@@ -254,7 +254,7 @@ namespace Fenlevio.Entry
                                 DGVSaleInv.Rows[e.RowIndex].Cells["ColDiscAmt"].Value = 0;
                             }
                             double PrdCashDisc = 0;
-                            if (Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
+                            if (DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value != null && DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value.ToString() != "" && Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value) != 0)
                             {
                                 PrdCashDisc = Convert.ToDouble(DGVSaleInv.Rows[e.RowIndex].Cells["ColSDisc"].Value);
                             }
