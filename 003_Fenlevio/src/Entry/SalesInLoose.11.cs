@@ -549,9 +549,9 @@ namespace Fenlevio.Entry
             // is being filled are ignored.
             if (flgMfgmast == 1)
             {
-                // Single quotes are doubled so the search text stays a valid literal inside the
-                // RowFilter expression.
-                String invno = txtfind.Text.Trim().Replace("'", "''");
+                // Single quotes are doubled and wildcard and bracket characters bracketed, so the
+                // search text stays a valid literal inside the RowFilter expression.
+                String invno = GlobalClass.EscapeFilterValue(txtfind.Text.Trim());
                 String mill = cmbMfgName.SelectedValue.ToString().Replace("'", "''");
 
 

@@ -155,7 +155,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter da1 = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
             da1.Fill(QblDs.Tables["SalesFind"]);
             DataView dv = new DataView(QblDs.Tables["SalesFind"]);
-            find = find.Replace("'", "''");
+            find = GlobalClass.EscapeFilterValue(find);
             if (SaleTypeV == 15)
             {
                 cmbMfgName.Visible = true;

@@ -341,9 +341,9 @@ namespace Fenlevio.Entry
             if (txtPartyName.Text != "")
             {
                 gbstr = txtPartyName.Text.Trim();
-                // Single quotes are doubled so that a name containing an apostrophe does not break
-                // the RowFilter expression.
-                dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
+                // Single quotes are doubled and wildcard and bracket characters bracketed, so that
+                // the typed name stays a valid literal of the RowFilter expression.
+                dv.RowFilter = "Name like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";
             }
             else
             {

@@ -141,8 +141,9 @@ namespace Fenlevio.Entry
         {
             TotAmtSum = 0;
             DataView dvSales = new DataView(QblDs.Tables["SalesFind"]);
-            // Single quotes are doubled so the text stays inside the RowFilter string literals.
-            string findTxt = txtfind.Text.Trim().Replace("'", "''");
+            // Single quotes are doubled and wildcard and bracket characters bracketed, so the text
+            // stays a valid literal inside the RowFilter string literals.
+            string findTxt = GlobalClass.EscapeFilterValue(txtfind.Text.Trim());
             // The filter is applied only when the saved-sales table has rows.
             if (SaleTypeV == 15 && dvSales.Count > 0)
             {
