@@ -7,8 +7,11 @@ namespace Fenlevio.Entry
 {
     public partial class SalesInLoose : Form
     {
+        private bool partySaved;
+
         private void SaveParty(int index)
         {
+            partySaved = false;
             string partyname1 = txtSuplName.Text.ToString();
             if (partyname1 == "")
             {
@@ -138,6 +141,7 @@ namespace Fenlevio.Entry
             SelRowIndex = 0;
             txtSalesMan.Focus();
             FlgParty = 0;
+            partySaved = true;
 
         }
 
@@ -270,6 +274,8 @@ namespace Fenlevio.Entry
                 else
                 {
                     SaveParty(index1);
+                    if (!partySaved)
+                        return;
                     btnEditParty.Text = "Ed&it";
                     PanelPart.Visible = false; PanelParty.Visible = false;
                     DgvParty.Visible = false;
