@@ -77,6 +77,10 @@ namespace Fenlevio.Tests
             SaleTests.Put(bill, "txtfind", "RAMESH");
             SaleTests.Keys(bill, "MskTDt_KeyPress", "MskTDt", "\r");
             Assert.Equal(new[] { "RAMESH TRADERS" }, Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value.ToString()).Distinct().ToArray()));
+            // A % in the middle of the find text is searched as typed (it made an invalid LIKE pattern and threw).
+            SaleTests.Put(bill, "txtfind", "RAMESH%T");
+            Assert.Equal(0, Session.Ui(() => list.Rows.Count));
+            SaleTests.Put(bill, "txtfind", "RAMESH");
             int at = Session.Ui(() => list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["invno"].Value.ToString() == no[1]).Index);
             // The double click on the bill's number makes it the list's current cell.
             Session.Ui(() => list.CurrentCell = list.Rows[at].Cells["invno"]);
