@@ -154,7 +154,7 @@ namespace Fenlevio.Entry
             if (PanelPrd.Visible && DgvBatch.Visible)
             {
                 string sql = "";
-                int j = 0, idx = 0;
+                int j = 0, idx = -1;
                 string clm = "";
                 int wid = 0;
 

@@ -20,8 +20,8 @@ namespace Fenlevio.Entry
         {
             string query = "";
             // f counts how many checked items have been consumed so far. f2 holds the list index
-            // of the next checked item, and m is compared against it.
-            int f = 0,f2=0;
+            // of the next checked item (-1 until one is found), and m is compared against it.
+            int f = 0,f2=-1;
             string rowClm = "";
             int m=0;
              // CheckedIndices is ascending, so walking m upward while advancing f after each match
