@@ -60,7 +60,7 @@ namespace Fenlevio.Entry
                 }
                 if (DGV_Sale.Rows[sal].Cells["ColRate"].Value != null)
                     rate = Convert.ToDouble(DGV_Sale.Rows[sal].Cells["ColRate"].Value.ToString());
-                if (DGV_Sale.Rows[sal].Cells["ColDisc"].Value != null)
+                if (DGV_Sale.Rows[sal].Cells["ColDisc"].Value != null && DGV_Sale.Rows[sal].Cells["ColDisc"].Value.ToString() != "")
                     disc = Convert.ToDouble(DGV_Sale.Rows[sal].Cells["ColDisc"].Value.ToString());
                 if (DGV_Sale.Rows[sal].Cells["ColQnty"].Value != null)
                     sqty = Convert.ToDouble(DGV_Sale.Rows[sal].Cells["ColQnty"].Value.ToString());

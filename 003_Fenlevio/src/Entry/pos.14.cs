@@ -358,7 +358,7 @@ namespace Fenlevio.Entry
                     freeG = Convert.ToDecimal(DGV_Sale.Rows[e.RowIndex].Cells["ColFree"].Value);
                 }
                 totQntyG = qntyG + freeG;
-                if ((DGV_Sale.Rows[e.RowIndex].Cells["ColDisc"].Value != null))
+                if ((DGV_Sale.Rows[e.RowIndex].Cells["ColDisc"].Value != null && DGV_Sale.Rows[e.RowIndex].Cells["ColDisc"].Value.ToString() != ""))
                 {
                     PdiscG = Convert.ToDecimal(DGV_Sale.Rows[e.RowIndex].Cells["ColDisc"].Value);
                 }

@@ -308,7 +308,7 @@ namespace Fenlevio.Entry
                             Ota = Convert.ToDecimal(DGV_Sale.Rows[j].Cells["ColTaxamt"].Value);
                         }
                         decimal BDis = 0;
-                        if (DGV_Sale.Rows[j].Cells["ColDisc"].Value == null)
+                        if (DGV_Sale.Rows[j].Cells["ColDisc"].Value == null || DGV_Sale.Rows[j].Cells["ColDisc"].Value.ToString() == "")
                         {
                             BDis = 0;
                         }

@@ -225,7 +225,7 @@ namespace Fenlevio.Entry
                             taxamt = Convert.ToDecimal(DGV_Sale.Rows[j].Cells["ColTaxamt"].Value);
                         }
                         decimal discamt = 0;
-                        if (DGV_Sale.Rows[j].Cells["ColDisc"].Value != null)
+                        if (DGV_Sale.Rows[j].Cells["ColDisc"].Value != null && DGV_Sale.Rows[j].Cells["ColDisc"].Value.ToString() != "")
                         {
                             discamt = Convert.ToDecimal(DGV_Sale.Rows[j].Cells["ColDisc"].Value);
                         }

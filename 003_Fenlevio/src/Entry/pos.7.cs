@@ -86,7 +86,7 @@ namespace Fenlevio.Entry
                 // row's unit before being summed, so the total is expressed in the same unit as
                 // the entered quantity.
                 totQnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(qnty, unit) + GlobalClass.Qnty2Lose(free, unit), unit);
-                if (DGV_Sale.Rows[Rowindx].Cells["ColDisc"].Value != null)
+                if (DGV_Sale.Rows[Rowindx].Cells["ColDisc"].Value != null && DGV_Sale.Rows[Rowindx].Cells["ColDisc"].Value.ToString() != "")
                 {
                     pdisc = Convert.ToDecimal(DGV_Sale.Rows[Rowindx].Cells["ColDisc"].Value);
                 }
