@@ -887,6 +887,9 @@ namespace Fenlevio.Tests
                     }
                     else
                     {
+                        // Item Disc opens the first line's discount cell; emptied and left, it counts as no discount (the save threw).
+                        Click(pos, "btnItmDisc_Click");
+                        Cell(pos, (DataGridView)Session.Field(pos, "DGV_Sale"), "DGV_Sale_CellEndEdit", 0, "ColDisc", "");
                         Click(pos, "BtnCash_Click");
                     }
                     Put(pos, "txtReceiveAmt", received);
