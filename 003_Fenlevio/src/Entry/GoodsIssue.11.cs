@@ -223,7 +223,7 @@ namespace Fenlevio.Entry
                 // imported Vat text is stored, not the name of the group that was found.
                 while (gbstr != "")
                 {
-                    row = GlobalDataTable.StockGroupDt.Select("StkGrpName like '" + Vat.Replace("'", "''") + "%'");
+                    row = GlobalDataTable.StockGroupDt.Select("StkGrpName like '" + GlobalClass.EscapeFilterValue(Vat) + "%'");
                     foreach (DataRow pInfo in row)
                     {
                         flgMatch1 = true;

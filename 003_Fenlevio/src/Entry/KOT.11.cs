@@ -53,7 +53,7 @@ namespace Fenlevio.Entry
             DataView dr;
             dr = new DataView();
             dr = new DataView(QblDs.Tables["SalesFind"]);
-            string findText = (find ?? "").Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(find ?? "");
             dr.RowFilter = "Sys like '" + findText + "%' or invno like '" + findText + "%' or name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([invamt],System.String) like '%" + findText + "%'";
             dr.Sort = "mac,Sys desc";
             dr.RowFilter = "Brnid='0' or Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";

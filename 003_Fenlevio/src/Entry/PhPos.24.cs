@@ -502,7 +502,7 @@ namespace Fenlevio.Entry
         {
             string[] rowSchm = new string[] { "SchId", "prdmkid", "SchName", "SON", "Scheme On", "FDate", "TDate", "Sale Rate", "Schper", "Schamt", "Schqty", "QtyFrm", "QtyTo" };
             DataView dv = new DataView(dtScheme);
-            string findText = txtFind.Text.Trim().Replace("'", "''");
+            string findText = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
             dv.RowFilter = "SchName like '" + findText + "%' or SON like '" + findText + "%' or [Scheme On] like '" + findText + "%'";
             DGV_scheme.DataSource = dv;
         }

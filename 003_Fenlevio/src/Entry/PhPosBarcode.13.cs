@@ -58,10 +58,9 @@ namespace Fenlevio.Entry
                 {
                     // The batches the scanned code names, read in full: the look-up as it was typed kept their codes alone.
                     DvFilterBatchs = new DataView(DtFilterBatchs = GlobalClass.ScannedBatches(txtBarcdPrd.Text.Trim()));
-                    // Single quotes are doubled because the text is placed inside a quoted
-                    // RowFilter literal; one unescaped quote would end the literal and make the
-                    // filter expression invalid.
-                    string filterText = txtBarcdPrd.Text.Trim().Replace("'", "''");
+                    // Quotes are doubled and wildcards bracketed because the text is placed inside
+                    // a quoted RowFilter LIKE literal.
+                    string filterText = GlobalClass.EscapeFilterValue(txtBarcdPrd.Text.Trim());
                     // The clstk > 0 condition is left out when negative stock is allowed or for
                     // stypeG 8, so batches with zero or negative stock still match on those paths.
                     if (GlobalClass.AllowNegStk == true || stypeG == 8)

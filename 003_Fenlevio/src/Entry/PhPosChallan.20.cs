@@ -187,9 +187,10 @@ namespace Fenlevio.Entry
         #region BATCH WINDOW EVENTS
         private void txtBatch_TextChanged(object sender, EventArgs e)
         {
-            // Quotes are doubled because RowFilter takes a quoted literal. Barcode, date and batch
-            // number match by prefix; mrp is converted to text and matches anywhere.
-            string batchText = txtBatch.Text.Replace("'", "''");
+            // Quotes are doubled and wildcards bracketed because RowFilter takes a quoted LIKE
+            // literal. Barcode, date and batch number match by prefix; mrp is converted to text
+            // and matches anywhere.
+            string batchText = GlobalClass.EscapeFilterValue(txtBatch.Text);
             DvFilterBatchs.RowFilter = " barcode like '" + batchText + "%' or BillDate like '" + batchText + "%' or batchno like '" + batchText + "%' or Convert([mrp],System.String) like '%" + batchText.Trim() + "%'";
             DGV_Batch.DataSource = DvFilterBatchs;
         }

@@ -190,9 +190,9 @@ namespace Fenlevio.Entry
         {
             string[] Str1 = { "SchId", "prdmkid", "SchName", "SON", "Scheme On", "FDate", "TDate", "Sale Rate", "Schper", "Schamt", "Schqty", "QtyFrm", "QtyTo" };
             DataView dv = new DataView(dtScheme);
-            // Single quotes are doubled so the text stays inside the filter literal. For example,
-            // Joe's becomes Joe''s.
-            string findText = txtFind.Text.Trim().Replace("'", "''");
+            // Quotes are doubled and wildcards bracketed so the text stays a valid filter literal.
+            // For example, Joe's becomes Joe''s.
+            string findText = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
             // This is a prefix match on the scheme name, SON and "Scheme On". The last column
             // needs brackets because its name has a space. An empty search matches every row.
             dv.RowFilter = (Str1[2]) + " like '" + findText + "%' or " + (Str1[3]) + " like '" + findText + "%' or [" + (Str1[4]) + "] like '" + findText + "%'";

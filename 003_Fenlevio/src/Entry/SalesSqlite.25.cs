@@ -204,7 +204,7 @@ namespace Fenlevio.Entry
                 if ((this.BarSearch == 1) && (this.gbstr.Length <= 3))
                 {
                     DataView view2 = new DataView(GlobalDataTable.BatchInfoDt);
-                    view2.RowFilter = "barcode like '" + this.gbstr + "%' ";
+                    view2.RowFilter = "barcode like '" + GlobalClass.EscapeFilterValue(this.gbstr) + "%' ";
                     if (view2.Count == 0)
                     {
                         this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 1, 0));
@@ -245,11 +245,11 @@ namespace Fenlevio.Entry
                     // batch number.
                     if ((!GlobalClass.AllowNegStk) && (this.StypeG == 1))
                     {
-                        view.RowFilter = "sysprd=" + this.SysprdL + " and CONVERT(CLSTK, System.Decimal) > 0 and (mrp like '" + this.gbstr + "%' or batchno like '" + this.gbstr + "%')";
+                        view.RowFilter = "sysprd=" + this.SysprdL + " and CONVERT(CLSTK, System.Decimal) > 0 and (mrp like '" + GlobalClass.EscapeFilterValue(this.gbstr) + "%' or batchno like '" + GlobalClass.EscapeFilterValue(this.gbstr) + "%')";
                     }
                     else
                     {
-                        view.RowFilter = "sysprd=" + this.SysprdL + " and (batchno like '" + this.gbstr + "%')";
+                        view.RowFilter = "sysprd=" + this.SysprdL + " and (batchno like '" + GlobalClass.EscapeFilterValue(this.gbstr) + "%')";
                     }
                     if (view.Count == 0)
                     {

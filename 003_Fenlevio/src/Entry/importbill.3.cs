@@ -390,9 +390,9 @@ namespace Fenlevio.Entry
             DataTable prdTable = new DataTable();
             prdAdapter.Fill(prdTable);
             DataView prdView = new DataView(prdTable);
-            // Single quotes are doubled because DataView filters use quoted string literals.
-            // Without this, a name like O'Neil would break the filter expression.
-            prdView.RowFilter = "Product like '" + prdName.Replace("'", "''") + "%'";
+            // Quotes are doubled and wildcards bracketed, so a name like O'Neil or A*B stays a
+            // valid filter literal.
+            prdView.RowFilter = "Product like '" + GlobalClass.EscapeFilterValue(prdName) + "%'";
             prdView.Sort = "Product";
             // SetRowIndex is reset so the next grid selection starts from the first row.
             SetRowIndex = 0;

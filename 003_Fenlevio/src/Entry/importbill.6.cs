@@ -598,9 +598,9 @@ namespace Fenlevio.Entry
                 if (txtMfgName.Text != "")
                 {
                     gbstr = txtMfgName.Text.Trim();
-                    // Single quotes are doubled so that a name such as O'Neil stays a valid filter
-                    // expression.
-                    DvLoginMfg.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'";                   
+                    // Quotes are doubled and wildcards bracketed so that a name such as O'Neil or
+                    // A*B stays a valid filter expression.
+                    DvLoginMfg.RowFilter = "MfgName like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'";                   
                 }
                 else
                 {

@@ -201,7 +201,7 @@ namespace Fenlevio.Entry
             DataTable dt = dv.ToTable();
             dview = new DataView(dt);
             if (txtMfgName.Text != "")
-            { gbstr = txtMfgName.Text.Trim(); dview.RowFilter = "MfgName like '" + gbstr.Replace("'", "''") + "%'"; }
+            { gbstr = txtMfgName.Text.Trim(); dview.RowFilter = "MfgName like '" + GlobalClass.EscapeFilterValue(gbstr) + "%'"; }
             else
             {
                 if (dview.Count > 0)
