@@ -565,9 +565,7 @@ namespace Fenlevio.Entry
                 // of the stored barcode, with gbstr upper-cased and the stored value left as is.
                 if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["prdbarcd"].ToString().Length < DtFilterBatchs.Rows[0]["barcode"].ToString().Length)
                 {
-                    // Substring throws if gbstr is longer than the stored barcode. Unlike the
-                    // prdbarcd test below, no length guard is made here.
-                    if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && gbstr.ToUpper() == DtFilterBatchs.Rows[0]["barcode"].ToString().Substring(0, gbstr.Length))
+                    if (DtFilterBatchs.Rows.Count > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().Length > 0 && DtFilterBatchs.Rows[0]["barcode"].ToString().StartsWith(gbstr.ToUpper(), StringComparison.Ordinal))
                     {
                         b = DtFilterBatchs.Rows[0]["barcode"].ToString();
                         itemgrd.DataSource = null;
