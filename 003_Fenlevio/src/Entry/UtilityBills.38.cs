@@ -467,15 +467,6 @@ namespace Fenlevio.Entry
 
         private void SetAsDefaultLoad()
         {
-            string GlobalVctype = "3";
-            if (this.SaleTypeV == 1)  // HERE CHECKING CONDITION BECAUSE IN RETURN WE HAVE SHOWN SAME BILL PRINTING OPTION
-            {
-                GlobalVctype = "3";
-            }
-            else if (this.SaleTypeV == 3)  // HERE CHECKING CONDITION BECAUSE IN RETURN WE HAVE SHOWN SAME BILL PRINTING OPTION
-            {
-                GlobalVctype = "10";
-            }
             // The default state is read from the vctype 3 rows it is saved under, for any branch;
             // when several DfState rows match, the last one wins.
             SqlDataAdapter da = new SqlDataAdapter("select colname,disname,invids from config where vctype=3", GlobalClassSqlSev.Sqlcon);

@@ -127,8 +127,6 @@ namespace Fenlevio.Entry
                         taxamt = Convert.ToDecimal(dgvPrdFetch.Rows[i].Cells["vatamt"].Value);
                     }
 
-                    int sludpref = 0;
-
                     int sysprd = 0;
                     if (dgvPrdFetch.Rows[i].Cells["clmsysprd"].Value != null)
                     {
