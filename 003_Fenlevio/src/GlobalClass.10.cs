@@ -40,6 +40,9 @@ namespace Fenlevio
             SqlParameter parameter = new SqlParameter();
             SqlCommand command = new SqlCommand();
             command.Connection = GlobalClassSqlSev.Sqlcon;
+            command.Transaction = trans;
+            try
+            {
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 str = table.Rows[i].ItemArray[table.Columns.IndexOf("M")].ToString();
@@ -80,6 +83,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into distran(fn_sysid ,disid,distyp,disper,sqdisper,acyear,brnid,usrdt,mcrlimit)  values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -87,6 +91,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into invrec(fn_sysid ,sysprd,invno,invdt, rate, qty,free,disper,sqper,disamt,bdisper,brnid,usrdt)  values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -94,6 +99,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into groupinfo(grpid ,groupname ,actype ,brnid ,schedule ,nature  ,Grpord ,Updt)  values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -101,6 +107,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into Config(Vctype,ColName,DisName,Active,brnid,clmSize,clmord,clmlck)  values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -108,6 +115,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into Fmaster(Fn_sysId, fn_sysparent, sysid, fname, acdesc, add1, add2, town, state, district, tin, srin, servicetax, gst, lic1, lic2, lic3, lic4, lic5, PAN, TDS, email, telno, telno1, telno2, mobile, mobile1, contact, discntper, disc_cnd_per, freight_per, freight_case, within_state, alowcr, autoint, grpid, showdue, areaid, qbillsid, brnid, usrid,definedon,sysdef,updt)  values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -115,6 +123,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into taxmast(taxid,brnid,taxdesc,taxhdr,gdsname,taxtype,taxrate) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -123,6 +132,7 @@ namespace Fenlevio
                                 command.CommandText = string.Concat(objArray);
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -130,6 +140,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into mfgmast(BrnId,MfgId,MfgName,CmpType,CompMess,BillDes,Show,divid,RICNT,TICNT,SICNT,RTCNT,shid,disper) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -137,6 +148,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into godown(BrnId,GodwnId, GodwnName, usrid ,usrdt, Delflg) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -144,6 +156,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into stkgroup(BrnId,StkGrpId,StkGrpName,Ptaxid,Staxid,Psysid,Ssysid,Show,GrpHdr) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -151,6 +164,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into salesman(salesman,salesmandetl,slmid,salemanparent,brnid,show,Usrdt,crlimit,SmanCode) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -158,6 +172,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into lineinfo(lineid, lineparent,linename,brnid, show, Delflg,usrdt) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -166,6 +181,7 @@ namespace Fenlevio
                                 command.CommandText = string.Concat(objArray);
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -173,6 +189,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into stockinfo(sysprd ,prdname ,prdpack ,prdremark,barcode ,unqbarcd ,mfgid ,stkgrpid ,combpck ,prate,stkrate ,trnrate,mrp,retrate,rate1,rate2,rate3,box,unitid,saldis,purdis,opstk,clstk,opfrstk,clfrstk,opdstk,cldstk,txbfdis,aldis,weight,txtype,keepstk,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,active,Brnid,SRack,Altprd,LocSysprd,PrdSumry) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -180,6 +197,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into batchinfo(batchid , sysprd ,brnid ,acyear ,descrp ,barcode ,prdbarcd  ,batchno ,Size ,expdt ,expmnth ,mrp ,prate ,stkrate ,retrate ,transrate,rate1  ,rate2 ,rate3 ,aopstk,aclstk ,opstk ,clstk ,opfrstk ,clfrstk, opdfstk,cldfstk ,exdty ,educes ,BRack,saldis ,purdis,LocSysprd,LocBatchId,bsysno,binvdt,binvno,bfn_sysid) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -187,6 +205,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into PrdPos(retrate, prdname, saldis,batchno,unqbarcd,barcode,batchid,sysprd,brnid,acyear,mfgid,stkgrpid,ssysid,staxid,prate,mrp,clstk,stkrate,transrate,rate1,rate2,expmnth,opstk,purdis,cldfstk,box,unitid) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -194,6 +213,7 @@ namespace Fenlevio
                                 command.CommandText = "Insert into BarMast(DriverNm,barlbname,barid,barline,brnid,lblwidth,barwidth,barhight,bargap,Nobars) values(" + rtnStr + ")";
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
 
@@ -202,6 +222,7 @@ namespace Fenlevio
                                 command.CommandText = string.Concat(objArray);
                                 parameter = command.CreateParameter();
                                 command.Parameters.Add(parameter);
+                                command.Parameters.Clear();
                                 command.ExecuteNonQuery();
                                 break;
                         }
@@ -209,6 +230,16 @@ namespace Fenlevio
                 }
             }
             trans.Commit();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
+            finally
+            {
+                trans.Dispose();
+            }
         }
 
         public static string TableFilds(string TableName)
