@@ -32,7 +32,7 @@ namespace Fenlevio
                 // GlobalBrID is pasted straight into the IN list, so it must already be a valid
                 // comma-separated list of branch ids, for example "1,2". Only LocId goes through a
                 // parameter.
-                qur = "select batchid , sysprd ,batchinfo.brnid ,acyear ,descrp ,barcode ,prdbarcd  ,batchno ,Size ,strftime('%Y-%m-%d', expdt) " +
+                qur = "select batchid , sysprd ,batchinfo.brnid ,acyear ,descrp ,barcode ,prdbarcd  ,batchno ,Size ,CONVERT(varchar(10), expdt, 23) " +
                       "as expdt ,expmnth ,mrp ,prate ,stkrate ,retrate ,transrate,rate1 ,rate2 ,rate3 ,aopstk,aclstk " +
                       ",opstk ,clstk ,opfrstk ,clfrstk, opdfstk,cldfstk ,exdty ,educes ,BRack,saldis ,purdis,LocSysprd,LocBatchId from batchinfo" +
                       " where batchinfo.brnid in ("+GlobalBrID+") and LocSysprd= @LocId";
@@ -143,11 +143,15 @@ namespace Fenlevio
                     // The server row is replaced by a delete and then an insert rather than an
                     // update. Every column, including those never copied into BatchInfoDt, is
                     // rewritten from the downloaded values. The delete matches on LocBatchId
-                    // alone, so it clears that batch for every branch and year.
-                    qur = "delete from batchinfo where  LocBatchId=@LocBatchId";
+                    // and this row's branch, so it clears that batch for every year of the branch.
+                    cmd.Transaction = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    try
+                    {
+                    qur = "delete from batchinfo where  LocBatchId=@LocBatchId and brnid=@brnid";
                     cmd.CommandText = qur;
                     cmd.Parameters.Clear();
                     cmd.Parameters.AddWithValue("@LocBatchId", SerBatID);
+                    cmd.Parameters.AddWithValue("@brnid", brnidstr);
                     cmd.ExecuteNonQuery();
                     // The column list and the values list must stay in the same order and the same
                     // count, 34 entries each. Each name in the values list has to match one
@@ -197,9 +201,16 @@ namespace Fenlevio
                     cmd.Parameters.AddWithValue("@purdis", purdisStr);
                     cmd.Parameters.AddWithValue("@LocSysprd", LocSysid);
                     cmd.Parameters.AddWithValue("@LocBatchId", SerBatID);
-                    // Runs once per downloaded batch, so N rows cost 2N round trips. No
-                    // transaction is used here, so the delete and the insert commit separately.
+                    // Runs once per downloaded batch, so N rows cost 2N round trips. The delete
+                    // and the insert commit together in one transaction.
                     cmd.ExecuteNonQuery();
+                    cmd.Transaction.Commit();
+                    }
+                    catch
+                    {
+                        cmd.Transaction.Rollback();
+                        throw;
+                    }
                 }
             }
             else if (TblName == "Stockinfo")
@@ -264,9 +275,9 @@ namespace Fenlevio
                     string Altprdstr = dr.ItemArray[abc.Columns.IndexOf("Altprd")].ToString();
                     string brnidstr = dr.ItemArray[abc.Columns.IndexOf("BrnId")].ToString();
                     string LocSysid = dr.ItemArray[abc.Columns.IndexOf("LocSysprd")].ToString();
-                    // dr3 is indexed with [0] in both the update and the insert paths below
-                    // without a length check. A product whose stock group is not in StockGroupDt
-                    // throws inside the try, and the same access throws again inside the catch.
+                    // Every use of dr3 below is guarded by a length check, so a product whose
+                    // stock group is not in StockGroupDt only leaves the group and tax columns
+                    // unset.
                     DataRow[] dr3 = GlobalDataTable.StockGroupDt.Select("stkgrpid = '" + stkgrpidstr + "'");
                     // The manufacturer lookup may come back empty. Every use of dr2 below is
                     // guarded by a length check, so a missing manufacturer only leaves the mfgname
@@ -291,9 +302,12 @@ namespace Fenlevio
                         drObj[0]["Transfer Rate"] = trnrateStr;
                         // The tax id, tax description and psysid come from the product's stock
                         // group, not from the downloaded stock row.
-                        drObj[0]["ptaxid"] = dr3[0]["ptaxid"].ToString();
-                        drObj[0]["taxdesc"] = dr3[0]["StkGrpName"].ToString();
-                        drObj[0]["psysid"] = dr3[0]["psysid"].ToString();
+                        if (dr3.Length > 0)
+                        {
+                            drObj[0]["ptaxid"] = dr3[0]["ptaxid"].ToString();
+                            drObj[0]["taxdesc"] = dr3[0]["StkGrpName"].ToString();
+                            drObj[0]["psysid"] = dr3[0]["psysid"].ToString();
+                        }
                         drObj[0]["Sale Discount"] = saldisStr;
                         drObj[0]["SlRtOn"] = SlRtOnstr;
                         drObj[0]["StkRtOn"] = StkRtOnstr;
@@ -335,9 +349,12 @@ namespace Fenlevio
                         drObj["M R P"] = mrpstr;
                         drObj["Stock Rate"] = stkrateStr;
                         drObj["Transfer Rate"] = trnrateStr;
-                        drObj["ptaxid"] = dr3[0]["ptaxid"].ToString();
-                        drObj["taxdesc"] = dr3[0]["StkGrpName"].ToString();
-                        drObj["psysid"] = dr3[0]["psysid"].ToString();
+                        if (dr3.Length > 0)
+                        {
+                            drObj["ptaxid"] = dr3[0]["ptaxid"].ToString();
+                            drObj["taxdesc"] = dr3[0]["StkGrpName"].ToString();
+                            drObj["psysid"] = dr3[0]["psysid"].ToString();
+                        }
                         drObj["Sale Discount"] = saldisStr;
                         drObj["SlRtOn"] = SlRtOnstr;
                         drObj["StkRtOn"] = StkRtOnstr;
@@ -397,9 +414,12 @@ namespace Fenlevio
                         }
                         // The sales-side tax fields staxid and ssysid also come from the stock
                         // group, mirroring the purchase-side ptaxid and psysid above.
-                        drObj[0]["stkgrpName"] = dr3[0]["StkGrpName"].ToString();
-                        drObj[0]["staxid"] = dr3[0]["staxid"].ToString();
-                        drObj[0]["ssysid"] = dr3[0]["ssysid"].ToString();
+                        if (dr3.Length > 0)
+                        {
+                            drObj[0]["stkgrpName"] = dr3[0]["StkGrpName"].ToString();
+                            drObj[0]["staxid"] = dr3[0]["staxid"].ToString();
+                            drObj[0]["ssysid"] = dr3[0]["ssysid"].ToString();
+                        }
                         drObj[0]["box"] = boxstr;
                         drObj[0]["unitid"] = unitidstr;
                     }
@@ -430,9 +450,12 @@ namespace Fenlevio
                             drObj["mfgname"] = dr2[0]["MfgName"].ToString();
                             drObj["mfgid"] = dr2[0]["mfgid"].ToString();
                         }
-                        drObj["stkgrpName"] = dr3[0]["StkGrpName"].ToString();
-                        drObj["staxid"] = dr3[0]["staxid"].ToString();
-                        drObj["ssysid"] = dr3[0]["ssysid"].ToString();
+                        if (dr3.Length > 0)
+                        {
+                            drObj["stkgrpName"] = dr3[0]["StkGrpName"].ToString();
+                            drObj["staxid"] = dr3[0]["staxid"].ToString();
+                            drObj["ssysid"] = dr3[0]["ssysid"].ToString();
+                        }
                         drObj["box"] = boxstr;
                         drObj["unitid"] = unitidstr;
                         GlobalDataTable.stkprddt.Rows.Add(drObj);
@@ -440,6 +463,9 @@ namespace Fenlevio
                     // @brnid is bound as one scalar value, so "in (@brnid)" behaves as an equality
                     // test on this row's branch. Only the row for this branch and LocSysprd is
                     // removed before the insert that follows.
+                    cmd.Transaction = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+                    try
+                    {
                     qur = "delete from stockinfo where brnid in (@brnid) and LocSysprd=@LocSysprd";
                     cmd.CommandText = qur;
                     cmd.Parameters.Clear();
@@ -506,9 +532,16 @@ namespace Fenlevio
                     cmd.Parameters.AddWithValue("@SRack", SRackstr);
                     cmd.Parameters.AddWithValue("@Altprd", Altprdstr);
                     cmd.Parameters.AddWithValue("@LocSysprd", LocSysid);
-                    // The delete and the insert run as separate statements with no transaction
-                    // here. If this insert fails, the stockinfo row deleted above stays gone.
+                    // The delete and the insert run in one transaction here. If this insert
+                    // fails, the stockinfo row deleted above is restored by the rollback.
                     cmd.ExecuteNonQuery();
+                    cmd.Transaction.Commit();
+                    }
+                    catch
+                    {
+                        cmd.Transaction.Rollback();
+                        throw;
+                    }
 
                 }
             }
