@@ -205,13 +205,17 @@ namespace Fenlevio
             {
                 LocVchNo = word[word.Length - 1].ToString();
                 // An empty trailing element means the text ends in a non-digit. LocVchNo is then
-                // set to "" and LocVchNoPrifix is left holding its previous value.
+                // set to "" and LocVchNoPrifix takes the whole text.
                 if (LocVchNo != "")
                 {
                     // The prefix is everything before the trailing number, separators included.
                     // "INV-2024/15" gives "INV-2024/", so prefix plus number always rebuilds the
                     // input.
                     LocVchNoPrifix = MixedText.Substring(0, MixedText.Length - LocVchNo.Length);
+                }
+                else
+                {
+                    LocVchNoPrifix = MixedText;
                 }
             }
             else if (word.Length == 1)
@@ -234,8 +238,8 @@ namespace Fenlevio
             // Day/month/year without zero padding. For example, 5 March 2024 becomes "5/3/2024".
             String Editdate = System.DateTime.Now.Day + "/" + System.DateTime.Now.Month + "/" + System.DateTime.Now.Year;
             int IsEditd = 0;
-            // Rimarks is declared outside both loops and never reset. Each logged pair's LogRmk
-            // includes the remarks of every earlier changed pair as well as its own.
+            // Rimarks is declared outside both loops and reset for each pair, so each logged
+            // pair's LogRmk holds only its own remarks.
             String Rimarks = "";
             // The MAC address is read once per call and shared by all log rows written in this
             // call.
@@ -245,8 +249,9 @@ namespace Fenlevio
                 foreach (DataRow drn in dtFintran.Select("M = 'MU'"))
                 {
                     // Reset per pair so only pairs with a difference of their own produce a log
-                    // row. The accumulated remark text is not reset the same way.
+                    // row. The remark text is reset the same way.
                     IsEditd = 0;
+                    Rimarks = "";
                     // All comparisons use ToString(), so DBNull and an empty string count as
                     // equal. Numeric values differing only in formatting count as different.
                     if (dru["fn_sysid"].ToString() != drn["fn_sysid"].ToString())
