@@ -11,8 +11,8 @@ namespace Fenlevio
     {
 
         /// <summary>
-        /// Compares every modified row of the local party table with every modified row of the
-        /// database party table, as a full cross product with no key match. dr1 supplies the "From"
+        /// Compares every modified row of the local party table with the modified row of the
+        /// database party table that has the same fn_sysid. dr1 supplies the "From"
         /// value and dr the "To" value. A pair with any difference adds one log row, and balance
         /// changes from the second pair of tables are folded into it.
         /// </summary>
@@ -42,8 +42,11 @@ namespace Fenlevio
             {
                 foreach (DataRow dr in drFMast)
                 {
+                    if (dr1["fn_sysid"].ToString() != dr["fn_sysid"].ToString())
+                        continue;
                     // Reset for each pair so a row is added only when this pair differs.
                     i = 0;
+                    logopbal = "";
 
                     // SysNo is taken from the database-side row of the pair, not from the SysNo
                     // argument.
@@ -259,11 +262,6 @@ namespace Fenlevio
                         logopbal = logopbal + "Show Due Changed.From :" + dr1["showdue"] + " To :" + dr["showdue"] + " ^ ";
                         i = 1;
                     }
-                    if (dr1["servicetax"].ToString() != dr["servicetax"].ToString())
-                    {
-                        logopbal = logopbal + "ServiceTax Changed.From :" + dr1["servicetax"] + " To :" + dr["servicetax"] + " ^ ";
-                        i = 1;
-                    }
 
                     // The remark, machine, form, user and branch go into a new row of dtLog. The
                     // row is only added in memory.
@@ -294,8 +292,8 @@ namespace Fenlevio
                     }
                 }
             }
-            // The balance and depreciation tables go through the same 'MU' filter and the same
-            // cross-product pairing.
+            // The balance and depreciation tables go through the same 'MU' filter and are
+            // paired as a full cross product.
             DataRow[] drFintran = dtFintran.Select("M = 'MU'"); // Select Modified Records from Master Table
             DataRow[] drLFintran = dtLFintran.Select("M = 'MU'"); // Select Modified Records from Master Table
 
@@ -306,6 +304,7 @@ namespace Fenlevio
                 foreach (DataRow dr in drFintran)
                 {
                     i = 0;
+                    logopbal = "";
                     // Opbal, deper and depamt are compared as text, the same as the party fields.
                     if (dr1["Opbal"].ToString() != dr["Opbal"].ToString())
                     {
@@ -349,13 +348,13 @@ namespace Fenlevio
                         }
                         else
                         {
-                            // Takes the first row in dtLog with this machine value. Rows already
-                            // in dtLog before this call can match as well. The MAC value is placed
+                            // Takes the last row in dtLog with this machine value, which is the
+                            // last party row added by this call. The MAC value is placed
                             // inside quotes in the filter string.
                             DataRow[] drup = dtLog.Select("machid = '" + MachAdd + "'");
                             // Appends the balance text to that row's remark, so one row holds both
                             // party and balance changes.
-                            drup[0]["LogRmk"] = drup[0]["LogRmk"] + logopbal;
+                            drup[drup.Length - 1]["LogRmk"] = drup[drup.Length - 1]["LogRmk"] + logopbal;
                         }
                     }
                 }
@@ -364,8 +363,8 @@ namespace Fenlevio
       
 
         /// <summary>
-        /// Logs stock-group changes. Every modified local row is paired with every modified
-        /// database row, and each pair with a difference adds one log row. The SysNo argument is
+        /// Logs stock-group changes. Every modified local row is paired with the modified
+        /// database row that has the same stkgrpid, and each pair with a difference adds one log row. The SysNo argument is
         /// not read.
         /// </summary>
         public static void LogReportStkGrp(DataTable dtStkGrp, DataTable dtLStkGrp, DataTable dtLog, string FrmName, string SysNo)
@@ -386,7 +385,10 @@ namespace Fenlevio
             {
                 foreach (DataRow dr in drStkgrp)
                 {
+                    if (dr1["stkgrpid"].ToString() != dr["stkgrpid"].ToString())
+                        continue;
                     i = 0;
+                    logopbal = "";
 
                     // SysNo for these rows comes from the database row's stkgrpid.
                     sys = dr["stkgrpid"].ToString();
@@ -551,9 +553,10 @@ namespace Fenlevio
             int Modi = 0;
             foreach (DataRow sdr in drgroupl)
             {
+                i = 0;
+                logopbal = "";
                 foreach (DataRow dr in drgroup)
                 {
-                    i = 0;
                     // SysNo comes from the database row's grpid.
                     sys = dr["grpid"].ToString();
 
@@ -563,15 +566,14 @@ namespace Fenlevio
                         i = 1;
                     }
                     // Both lookups run for every pair, even when actype has not changed. When it
-                    // has changed, a lookup with no match throws IndexOutOfRangeException on
-                    // act[0] or dbac[0].
+                    // has changed, a lookup with no match logs an empty value.
                     DataRow[] act = GlobalDataTable.FnameAll.Select("grpid = '" + sdr["actype"].ToString() + "'");
                     DataRow[] dbac = GlobalDataTable.FnameAll.Select("grpid = '" + dr["actype"].ToString() + "'");
                     if (sdr["actype"].ToString() != dr["actype"].ToString())
                     {
                         // The logged account type comes from the first FnameAll row whose grpid
                         // equals the stored actype.
-                        logopbal = logopbal + "Group A/C Type Changed.From :" + act[0]["actype"] + "  To : " + dbac[0]["actype"] + System.Environment.NewLine;
+                        logopbal = logopbal + "Group A/C Type Changed.From :" + (act.Length > 0 ? act[0]["actype"].ToString() : "") + "  To : " + (dbac.Length > 0 ? dbac[0]["actype"].ToString() : "") + System.Environment.NewLine;
                         i = 1;
                     }
                     if (sdr["schedule"].ToString() != dr["schedule"].ToString())
@@ -591,7 +593,7 @@ namespace Fenlevio
                         i = 1;
                     }
                 }
-                // Checked once per local row, after the inner loop. i then reflects only the last
+                // Checked once per local row, after the inner loop. i then reflects every
                 // database row compared, and at most one row is added for each local row.
                 if (i == 1)
                 {
