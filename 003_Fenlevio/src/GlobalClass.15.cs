@@ -15,8 +15,8 @@ namespace Fenlevio
     {
         /// <summary>
         /// Builds one audit-log row in dtLog for each row of dtlcat marked M = 'MU', comparing it
-        /// with every row of dtcat marked M = 'MU'. SysNo is not read; the logged id comes from the
-        /// MfgId of the last dtcat row compared.
+        /// with the row of dtcat marked M = 'MU' that has the same MfgId. SysNo is not read; the
+        /// logged id comes from the MfgId of that dtcat row.
         /// </summary>
         public static void LogReportCatagory(DataTable dtcat, DataTable dtlcat, DataTable dtLog, string FrmName, string SysNo)
         {
@@ -24,8 +24,7 @@ namespace Fenlevio
                 // 05/03/2024.
                 string date = System.DateTime.Now.Day.ToString() + @"/" + System.DateTime.Now.Month.ToString() + @"/" + System.DateTime.Now.Year.ToString();
                 int count = 0;
-                // msg1 is never cleared, so each log row also carries the text of every earlier
-                // row in this call.
+                // msg1 is cleared for each row of dtlcat.
                 String msg1 = "";
                 String MacAdd;
                 String split = "";
@@ -38,11 +37,12 @@ namespace Fenlevio
                 int flag = 0;
                 foreach (DataRow dr in drCOut)
                 {
+                    count = 0;
+                    msg1 = "";
                     foreach (DataRow Act in drC)
                     {
-                        // count is reset for each pair but only read after the inner loop, so only
-                        // the last dtcat row compared decides whether a log row is added.
-                        count = 0;
+                        // Only the dtcat row with the same MfgId is compared.
+                        if (dr["MfgId"].ToString() != Act["MfgId"].ToString()) continue;
                         split = Act["MfgId"].ToString();
                         if (dr["MfgName"].ToString() != Act["MfgName"].ToString())
                         {
@@ -52,16 +52,19 @@ namespace Fenlevio
                         if (dr["CmpType"].ToString() != Act["CmpType"].ToString())
                         {
                             String Cmptypeout ="", Cmptype = "";
-                            // Each line tests only the value "0", so when it is "0" the last
-                            // assignment wins, and for any other value the text stays empty.
-                            if (dr["CmpType"].ToString() == "0") { Cmptypeout = "-Select-"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptypeout = "Stockist"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptypeout = "Super Stockist"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptypeout = "Consignee Agent"; } 
-                            if (dr["CmpType"].ToString() == "0") { Cmptype = "-Select-"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptype = "Stockist"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptype = "Super Stockist"; }
-                            if (dr["CmpType"].ToString() == "0") { Cmptype = "Consignee Agent"; }
+                            // The old type name comes from the old row and the new one from the
+                            // new row. Category stores the list position plus one: 1 is -Select-,
+                            // 2 Stockist, 3 Super Stockist, 4 C & F and 5 Consignee Agent.
+                            if (dr["CmpType"].ToString() == "1") { Cmptypeout = "-Select-"; }
+                            if (dr["CmpType"].ToString() == "2") { Cmptypeout = "Stockist"; }
+                            if (dr["CmpType"].ToString() == "3") { Cmptypeout = "Super Stockist"; }
+                            if (dr["CmpType"].ToString() == "4") { Cmptypeout = "C & F"; }
+                            if (dr["CmpType"].ToString() == "5") { Cmptypeout = "Consignee Agent"; } 
+                            if (Act["CmpType"].ToString() == "1") { Cmptype = "-Select-"; }
+                            if (Act["CmpType"].ToString() == "2") { Cmptype = "Stockist"; }
+                            if (Act["CmpType"].ToString() == "3") { Cmptype = "Super Stockist"; }
+                            if (Act["CmpType"].ToString() == "4") { Cmptype = "C & F"; }
+                            if (Act["CmpType"].ToString() == "5") { Cmptype = "Consignee Agent"; }
                             msg1 = msg1 + "Company Type Changed.From :" + Cmptypeout + "  To : " + Cmptype + Environment.NewLine;
                             count = 1;
                         }
@@ -77,10 +80,9 @@ namespace Fenlevio
                         System.Data.DataRow[] dr2 = GlobalDataTable.Manufacture.Select("Mfgid = '" + Act["DivId"].ToString() + "'");
                         if (dr["DivId"].ToString() != Act["DivId"].ToString())
                         {
-                            // Indexing [0] requires both DivIds to exist in
-                            // GlobalDataTable.Manufacture; otherwise this throws
-                            // IndexOutOfRangeException.
-                            msg1 = msg1 + "Parent Company Changed.From :" + dr1[0]["MfgName"] + "  To : " + dr2[0]["MfgName"] + Environment.NewLine;
+                            // A DivId not found in GlobalDataTable.Manufacture is logged as an
+                            // empty name.
+                            msg1 = msg1 + "Parent Company Changed.From :" + (dr1.Length > 0 ? dr1[0]["MfgName"].ToString() : "") + "  To : " + (dr2.Length > 0 ? dr2[0]["MfgName"].ToString() : "") + Environment.NewLine;
                             count = 1;
                         }
                         if (dr["BillDes"].ToString() != Act["BillDes"].ToString())
@@ -148,8 +150,7 @@ namespace Fenlevio
                 // Adding a char to a string concatenates it, so this gives the same day/month/year
                 // text as the company method, for example 5/3/2024.
                 string date = System.DateTime.Now.Day.ToString() + '/' + System.DateTime.Now.Month.ToString() + '/' + System.DateTime.Now.Year.ToString();
-                // Unlike the company method, count is never reset, so after the first change every
-                // later row of dtLSalesMan also adds a log row.
+                // count and msg1 are reset for each row of dtLSalesMan.
                 int count = 0;
                 String msg1 = "";
                 String split = "";
@@ -158,8 +159,11 @@ namespace Fenlevio
                 int flag = 0;
                 foreach (DataRow dr in drCOut)
                 {
+                    count = 0;
+                    msg1 = "";
                     foreach (DataRow Act in drC)
                     {
+                        if (dr["slmid"].ToString() != Act["slmid"].ToString()) continue;
                         split = Act["slmid"].ToString();
                         if (dr["salesman"].ToString() != Act["salesman"].ToString())
                         {
