@@ -44,9 +44,9 @@ namespace Fenlevio
             {
                 foreach (DataRow Row in CurStkRows)
                 {
-                    // The change flag is reset for each pair, but strmsg is not. A log row added
-                    // for a later pair therefore also repeats the text gathered for earlier pairs.
+                    // The change flag and strmsg are both reset for each pair.
                     i = 0;
+                    strmsg = "";
                     strsys = Row["sysprd"].ToString();
                     // Values are compared as strings, so DBNull and an empty string count as
                     // equal. The same number formatted differently, such as 10 and 10.00, counts
@@ -234,6 +234,7 @@ namespace Fenlevio
                         dtLog.Rows.Add(Rowb);
                     }
                 }
+            }
                 DataRow[] Rowa;
                 // This selection is taken before the fallback row below may be added, so it is
                 // taken again after that insert.
@@ -391,7 +392,6 @@ namespace Fenlevio
                 // machine.
                 if (Rowa[0]["LogRmk"].ToString() == "")
                 { dtLog.Rows.Clear(); }
-            }
         }
         #endregion
 
