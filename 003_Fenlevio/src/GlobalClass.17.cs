@@ -24,11 +24,11 @@ namespace Fenlevio
         public static void FromDateTodateSet(DateTimeInput MskFDt , DateTimeInput MskTDt)            //Set mindate and maxdate to dis from date and to date
         {
             var strMin = "04/01/" + GlobalAcYear.ToString();
-            var dtMin = Convert.ToDateTime(strMin);
+            var dtMin = Convert.ToDateTime(strMin, System.Globalization.CultureInfo.InvariantCulture);
             MskFDt.MinDate = dtMin;
 
             var strMax = "03/31/" + Convert.ToInt32(GlobalAcYear + 1).ToString();
-            var dtMax = Convert.ToDateTime(strMax);
+            var dtMax = Convert.ToDateTime(strMax, System.Globalization.CultureInfo.InvariantCulture);
             MskTDt.MaxDate = dtMax;
             MskFDt.MaxDate = dtMax;
 
@@ -53,7 +53,7 @@ namespace Fenlevio
                     int j = i + 1;
                     if (j < dgvName.Rows.Count)
                     {
-                        if (dgvName.Rows[i].Cells[ColumnName].Value.ToString() == dgvName.Rows[j].Cells[ColumnName].Value.ToString())
+                        if (Convert.ToString(dgvName.Rows[i].Cells[ColumnName].Value) == Convert.ToString(dgvName.Rows[j].Cells[ColumnName].Value))
                         {
                             dgvName.Rows[j].Cells[ColumnName].Style.BackColor = Color.LightBlue;
                         }
@@ -216,8 +216,10 @@ namespace Fenlevio
             int UserChanged = 0;
             foreach (DataRow dtr in srcDtUl)
             {
+                ChkExistsOrNot = 0; Rmk = "";
                 foreach (DataRow dtr1 in srcDtU)
                 {
+                    if (dtr["userid"].ToString() != dtr1["userid"].ToString()) continue;
                     ChkExistsOrNot = 0; usrId = dtr1["userid"].ToString();
                     if (dtr["username"].ToString() != dtr1["username"].ToString())
                     {
