@@ -38,7 +38,7 @@ namespace Fenlevio
                     string a = "";
                     for (int j = 0; j < dt.Columns.Count; j++)
                     {
-                        if (a == "")
+                        if (j == 0)
                         {
                             a = dt.Rows[i].ItemArray[j].ToString();
                         }
@@ -75,7 +75,7 @@ namespace Fenlevio
                         string a = "";
                         for (int j = 0; j < ds.Tables[k].Columns.Count; j++)
                         {
-                            if (a == "")
+                            if (j == 0)
                             {
                                 a = ds.Tables[k].Rows[i].ItemArray[j].ToString();
                             }
@@ -229,7 +229,7 @@ namespace Fenlevio
                     if (dgv1.Rows[i].Cells[ColumnIndex].Value.ToString().Contains(FindText.ToString()) || dgv1.Rows[i].Cells[ColumnIndex].Value.ToString().ToLower().Contains(FindText1.ToString()))
                     {
                         dgv1.Rows[i].Cells[ColumnIndex].Style.BackColor = System.Drawing.Color.Pink;
-                        i++;
+                        continue;
                     }
                     if (i < dgv1.Rows.Count)
                     {
