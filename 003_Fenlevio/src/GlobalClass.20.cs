@@ -43,7 +43,9 @@ namespace Fenlevio
       // To Make numerci with decimal on key press event
        public static void  NumericTxtDecimal(TextBox Txt1, int len, KeyPressEventArgs e)
        {
+           Txt1.Leave -= NumericTxtLeave;
            Txt1.Leave += NumericTxtLeave;
+           Txt1.Enter -= TxtSelectAll;
            Txt1.Enter += TxtSelectAll;
            // A second '.' is rejected and the caret jumps to just after the existing one. A '.' is
            // never held back by the length limit below.
@@ -107,6 +109,7 @@ namespace Fenlevio
        }
        public static void RemvChar(Control ControlName)
        {
+           ControlName.KeyPress -= new KeyPressEventHandler(ProctChar);
            ControlName.KeyPress += new KeyPressEventHandler(ProctChar);
        }
        private static void ProctChar(Object sender, KeyPressEventArgs e)
@@ -264,14 +267,14 @@ namespace Fenlevio
                {
                    for (int j = 0; j < dgv2.Columns.Count; j++)
                    {
-                       if (dgv2.Rows[i].Cells[j].Value == null)
+                       if (dgv2.Rows[i].Cells[j].Value == null && j < dgv2.Columns.Count - 1)
                        {
-                           j = j + 1;
+                           continue;
                        }
 
                        // A row counts as a hit if any cell contains the text as typed or, ignoring
                        // case, in lower case; the loop stops at the first such cell.
-                       if (dgv2.Rows[i].Cells[j].Value.ToString().Contains(s1.ToString()) == true || dgv2.Rows[i].Cells[j].Value.ToString().ToLower().Contains(upperFind.ToString()) == true)
+                       if (dgv2.Rows[i].Cells[j].Value != null && (dgv2.Rows[i].Cells[j].Value.ToString().Contains(s1.ToString()) == true || dgv2.Rows[i].Cells[j].Value.ToString().ToLower().Contains(upperFind.ToString()) == true))
                        {
                            break;
                        }
@@ -381,11 +384,11 @@ namespace Fenlevio
                        {
                            if (dgv1.Rows[i].Cells[(int)srchClm].Value.ToString().Contains(Burger))
                            {
-                               dgv1.Rows[(int)srchRow].Cells[(int)srchClm].Selected = true;
-                               dgv1.CurrentCell = dgv1.Rows[(int)srchRow].Cells[(int)srchClm];
+                               dgv1.Rows[i].Cells[j].Selected = true;
+                               dgv1.CurrentCell = dgv1.Rows[i].Cells[j];
                                srchRow = i;
                                srchClm = j;
-                               break;
+                               return;
                            }
                        }
                    }
@@ -705,6 +708,8 @@ namespace Fenlevio
            notifyIcon.BalloonTipTitle = "DEVASP.NET";
            // Make the balloon visible, passing is its display length in milliseconds.
            notifyIcon.Visible = true;
+           notifyIcon.BalloonTipClosed += (s, ev) => notifyIcon.Dispose();
+           notifyIcon.BalloonTipClicked += (s, ev) => notifyIcon.Dispose();
            notifyIcon.ShowBalloonTip(1000);
 
        }
@@ -723,8 +728,8 @@ namespace Fenlevio
                        if (dgv2.Rows[i].Cells[j].Value != null)
                        {
 
-                           // The cell text is upper-cased but the search text is used as typed.
-                           if (dgv2.Rows[i].Cells[j].Value.ToString().ToUpper().Contains(s1) == true)
+                           // Both the cell text and the search text are upper-cased.
+                           if (dgv2.Rows[i].Cells[j].Value.ToString().ToUpper().Contains(s1.ToUpper()) == true)
                            {
                                dgv2.CurrentCell = dgv2.Rows[i].Cells[j];
                                // The column index is moved past the hit so the next call starts
@@ -762,7 +767,7 @@ namespace Fenlevio
                {
                    // A hit needs the cell to contain the search text in all lower case or all
                    // upper case; mixed-case cell text matches neither.
-                   if ((dgv2.Rows[i].Cells[j].Value.ToString().Contains(s1) == true) || (dgv2.Rows[i].Cells[j].Value.ToString().Contains(su1) == true))
+                   if (dgv2.Rows[i].Cells[j].Value != null && ((dgv2.Rows[i].Cells[j].Value.ToString().Contains(s1) == true) || (dgv2.Rows[i].Cells[j].Value.ToString().Contains(su1) == true)))
                    {
                        dgv2.CurrentCell = dgv2.Rows[i].Cells[j];
                        GlobalClass.dgv2ci++;
@@ -908,7 +913,7 @@ namespace Fenlevio
                {
                    month1 = sp[1].ToString();
                }
-               year1 = sp[2].ToString();
+               year1 = sp[2].ToString().Split(' ')[0];
                ddmmConvert = year1 + "/" + month1 + "/" + day1;
                ddmmConvert = ddmmConvert.Substring(0, 10);
            }
@@ -983,7 +988,7 @@ namespace Fenlevio
            {
                month1 = sp[0].ToString();
            }
-           year1 = sp[2].ToString();
+           year1 = sp[2].ToString().Split(' ')[0];
            string finaldate = year1 + "-" + month1 + "-" + day1;
            finaldate = finaldate.Substring(0, 10);
 
@@ -1142,6 +1147,7 @@ namespace Fenlevio
                    if (dgv1.Rows[i].Visible == false)
                    {
                        dgv1.Rows.Remove(dgv1.Rows[i]);
+                       i--;
 
                    }
 
