@@ -70,10 +70,10 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("chdt")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("chlntrnsf")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("fn_sysid")].ToString().Trim() + "','"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("name")].ToString().Trim() + "','"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("addr1")].ToString().Trim() + "','"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("addr2")].ToString().Trim() + "','"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("town")].ToString().Trim() + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("name")].ToString().Trim().Replace("'", "''") + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("addr1")].ToString().Trim().Replace("'", "''") + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("addr2")].ToString().Trim().Replace("'", "''") + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("town")].ToString().Trim().Replace("'", "''") + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("mobile")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("tin")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("licno")].ToString().Trim() + "','"
@@ -99,7 +99,7 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("Lrno")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("lrdt")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("vehno")].ToString().Trim() + "','"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("drvname")].ToString().Trim() + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("drvname")].ToString().Trim().Replace("'", "''") + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("drvlicno")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("slm_id")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("Discper")].ToString().Trim() + "','"
@@ -109,7 +109,7 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("usrid")].ToString().Trim() + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("brnid")].ToString().Trim()
                         + "',GETDATE(),'"
-                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("rem")].ToString().Trim() + "','"
+                        + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("rem")].ToString().Trim().Replace("'", "''") + "','"
                         + dt.Rows[uploopcnt].ItemArray[dt.Columns.IndexOf("MacAbr")].ToString().Trim()
                         + "'";
 
@@ -162,7 +162,7 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("stype")].ToString().Trim() + "','"
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("chldt")].ToString().Trim() + "','"
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("chlno")].ToString().Trim() + "','"
-                                        + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("remarks")].ToString().Trim() + "','"
+                                        + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("remarks")].ToString().Trim().Replace("'", "''") + "','"
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("fn_sysid")].ToString().Trim() + "','"
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("txbfdis")].ToString().Trim() + "','"
                                         + invtrandt.Rows[invtraninsopcnt].ItemArray[invtrandt.Columns.IndexOf("slmid")].ToString().Trim() + "','"
@@ -263,7 +263,7 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                     tw.Close();
                     fs.Close();
                 }
-                catch
+                catch (Exception ex)
                 {
                     tw.Close();
                     fs.Close();
@@ -287,6 +287,7 @@ Discper,site,document,pydis,usrid,brnid,strftime('%m/%d/%Y',usrdt) as 'usrdt',re
                     {
                         System.IO.File.Delete(value);
                     }
+                    MessageBox.Show(ex.Message, "Error");
                 }
             }
         }
