@@ -342,7 +342,7 @@ namespace Fenlevio
                 // database.
                 CreateCardMastTable();
                 GlobalDataTable.CardMembers.Rows.Clear();
-                // strftime and the sqlite_master check below are SQLite syntax, so this path
+                // strftime below is SQLite syntax, so this path
                 // assumes the connection behind Sqlcon reaches a SQLite database.
                 SqlDataAdapter da = new SqlDataAdapter("select LocId,CadId,CadNo,CadName,CadAdd1,CadAdd2,CadTown,CadMob,strftime('%m-%d-%Y', CadMrgAnv) as CadMrgAnv," +
                                                       "strftime('%m-%d-%Y', CadIssueDt) as CadIssueDt,round(CadAmt,2) as CadAmt,round(CadDisc,2) as CadDisc,round(CadDiscAmt,2) as CadDiscAmt from CardMast where Brnid ='"+GlobalBrID+"' order by CadNo",GlobalClassSqlSev.Sqlcon);
@@ -361,10 +361,10 @@ namespace Fenlevio
 
      System.Data.DataTable Dt = new System.Data.DataTable();
      SqlDataAdapter da = new SqlDataAdapter();
-              da = new SqlDataAdapter("select name from sqlite_master where type='table' and name='CardMast'", GlobalClassSqlSev.Sqlcon);
+              da = new SqlDataAdapter("select name from sysobjects where xtype='U' and name='CardMast'", GlobalClassSqlSev.Sqlcon);
               da.Fill(Dt);
-              // Checking sqlite_master keeps the create from failing when the table already
-              // exists.
+              // Checking sysobjects keeps the create from failing when the table
+              // already exists.
               if (Dt.Rows.Count == 0)
                   {
                            string qr1 = "create table CardMast (LocId integer primary key,CadId int ,CadNo varchar(20) default '',CadName varchar(50) default '',CadAdd1 varchar(50) default ''," +
