@@ -85,7 +85,7 @@ namespace Fenlevio
         public static void InvrecDt()
         {
             GlobalDataTable.InvrecDt.Rows.Clear();
-            string selstr = "select fn_sysid ,sysprd,invno,strftime('%d-%m-%Y', invdt) as invdt , round(rate,2) as rate, round(qty,2) as qty,round(free,2) as free,disper,sqper,disamt,bdisper,brnid from invrec where Brnid in (" + brnidG + ")";
+            string selstr = "select fn_sysid ,sysprd,invno,convert(nvarchar(10), invdt,105) as invdt , round(rate,2) as rate, round(qty,2) as qty,round(free,2) as free,disper,sqper,disamt,bdisper,brnid from invrec where Brnid in (" + brnidG + ")";
             SqlDataAdapter adpInvrec = new SqlDataAdapter(selstr, GlobalClassSqlSev.Sqlcon);
             adpInvrec.Fill(GlobalDataTable.InvrecDt);
         }
@@ -211,11 +211,11 @@ namespace Fenlevio
                     int indx1 = 0;
                     indx1 = F1txt1.IndexOf(" ", indx1);
                     Textwithspace = gbstr.Substring(indx1, gbstr.IndexOf(",") - indx1);
-                    dv.RowFilter = F1 + " like '" + F1txt1.Substring(0, indx1) + "%' and " + F1 + " like '%" + Textwithspace + "%' and " + F2 + " like '" + (F2txt1.Trim()) + "%'";
+                    dv.RowFilter = F1 + " like '" + F1txt1.Substring(0, indx1).Replace("'", "''") + "%' and " + F1 + " like '%" + Textwithspace.Replace("'", "''") + "%' and " + F2 + " like '" + (F2txt1.Trim()).Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + F1txt1.Trim() + "%' and " + F2 + " like '%" + F2txt1.Trim() + "%'";
+                    dv.RowFilter = F1 + " like '" + F1txt1.Trim().Replace("'", "''") + "%' and " + F2 + " like '%" + F2txt1.Trim().Replace("'", "''") + "%'";
                 }
             }
             else
@@ -226,11 +226,11 @@ namespace Fenlevio
                     int indx = 0;
                     indx = gbstr.IndexOf(" ", indx);
                     Textwithspace = gbstr.Substring(indx, gbstr.Length - indx);
-                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, indx) + "%' and " + F1 + " like '%" + Textwithspace + "%'";
+                    dv.RowFilter = F1 + " like '" + gbstr.Substring(0, indx).Replace("'", "''") + "%' and " + F1 + " like '%" + Textwithspace.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dv.RowFilter = F1 + " like '" + (gbstr.Trim()) + "%'";
+                    dv.RowFilter = F1 + " like '" + (gbstr.Trim()).Replace("'", "''") + "%'";
                     if (gbstr.Length == 1)
                     {
                         txtName.SelectionLength = 0;
@@ -269,8 +269,8 @@ namespace Fenlevio
             e.Handled = true;
             if (Textwithspace != "" && txtName.Text.Length > 0)
             {
-                txtName.SelectionStart = txtName.Text.IndexOf(Textwithspace.ToUpper()) + Textwithspace.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(Textwithspace) + Textwithspace.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(Textwithspace, StringComparison.OrdinalIgnoreCase) + Textwithspace.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(Textwithspace, StringComparison.OrdinalIgnoreCase) + Textwithspace.Length);
             }
             else if (txtName.Text.Length > 0)
             {
