@@ -377,13 +377,13 @@ namespace Fenlevio
             {
                 // In the two-part search, the selection covers what follows the contained part, so
                 // the next key replaces only that tail.
-                txtName.SelectionStart = txtName.Text.IndexOf(F2.ToUpper()) + F2.Length; ;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2) + F2.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length; ;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length);
             }
             else
             {
 
-                if (txtName.Text.Length > 0)
+                if (txtName.Text.Length > 0 && txtName.Text.Length >= gbstr.Length)
                 {
                     // The selection starts after what the user typed, so further typing overwrites
                     // the completed part. For typed "PAR" and filled "PARACETAMOL", the start is 3
@@ -479,8 +479,8 @@ namespace Fenlevio
             e.Handled = true;
             if (F2 != "" && txtName.Text.Length > 0)
             {
-                txtName.SelectionStart = txtName.Text.IndexOf(F2.ToUpper()) + F2.Length; ;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2) + F2.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length; ;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length);
             }
             else
             {
@@ -576,13 +576,13 @@ namespace Fenlevio
             e.Handled = true;
             if (F2 != "" && txtName.Text.Length > 0)
             {
-                txtName.SelectionStart = txtName.Text.IndexOf(F2.ToUpper()) + F2.Length; ;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2) + F2.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length; ;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(F2, StringComparison.OrdinalIgnoreCase) + F2.Length);
             }
             else
             {
 
-                if (txtName.Text.Length > 0)
+                if (txtName.Text.Length > 0 && txtName.Text.Length >= gbstr.Length)
                 {
                     txtName.SelectionStart = gbstr.Length;
                     txtName.SelectionLength = txtName.Text.Length - gbstr.Length;
