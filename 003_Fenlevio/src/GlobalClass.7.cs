@@ -55,11 +55,11 @@ namespace Fenlevio
 
                     sid = gbstr.Substring(intCommaPos, gbstr.IndexOf(",") - intCommaPos);
 
-                    dvFetch.RowFilter = "(" + F2 + " like '" + s1.Substring(0, intCommaPos) + "%' and " + F2 + " like '%" + sid + "%') or " + F1 + " like '" + s1.Substring(0, intCommaPos) + "%' and " + F1 + " like '%" + sid + "%'";
+                    dvFetch.RowFilter = "(" + F2 + " like '" + s1.Substring(0, intCommaPos).Replace("'", "''") + "%' and " + F2 + " like '%" + sid.Replace("'", "''") + "%') or " + F1 + " like '" + s1.Substring(0, intCommaPos).Replace("'", "''") + "%' and " + F1 + " like '%" + sid.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvFetch.RowFilter = "(" + F2 + " like '" + s1.Trim() + "%') or " + F1 + " like '" + s1.Trim() + "%'";
+                    dvFetch.RowFilter = "(" + F2 + " like '" + s1.Trim().Replace("'", "''") + "%') or " + F1 + " like '" + s1.Trim().Replace("'", "''") + "%'";
                 }
 
             }
@@ -73,11 +73,11 @@ namespace Fenlevio
 
                     sid = gbstr.Substring(intCommaPos, gbstr.Length - intCommaPos);
 
-                    dvFetch.RowFilter = "(" + F2 + " like '" + gbstr.Substring(0, intCommaPos) + "%' and " + F2 + " like '%" + sid + "%') or " + F1 + " like '" + gbstr.Substring(0, intCommaPos) + "%' and " + F1 + " like '%" + sid + "%'";
+                    dvFetch.RowFilter = "(" + F2 + " like '" + gbstr.Substring(0, intCommaPos).Replace("'", "''") + "%' and " + F2 + " like '%" + sid.Replace("'", "''") + "%') or " + F1 + " like '" + gbstr.Substring(0, intCommaPos).Replace("'", "''") + "%' and " + F1 + " like '%" + sid.Replace("'", "''") + "%'";
                 }
                 else
                 {
-                    dvFetch.RowFilter = "(" + F2 + " like '" + gbstr.Trim() + "%') or " + F1 + " like '" + gbstr.Trim() + "%'";
+                    dvFetch.RowFilter = "(" + F2 + " like '" + gbstr.Trim().Replace("'", "''") + "%') or " + F1 + " like '" + gbstr.Trim().Replace("'", "''") + "%'";
 
                     if (gbstr.Length == 1)
                     {
@@ -123,8 +123,8 @@ namespace Fenlevio
 
             if (sid != "" && txtName.Text.Length > 0)
             {
-                txtName.SelectionStart = txtName.Text.IndexOf(sid.ToUpper()) + sid.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(sid) + sid.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(sid, StringComparison.OrdinalIgnoreCase) + sid.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(sid, StringComparison.OrdinalIgnoreCase) + sid.Length);
             }
             else if (txtName.Text.Length > 0 && gbstr.Length < txtName.Text.Length)
             {
@@ -222,8 +222,9 @@ namespace Fenlevio
             }
             else
             {
-                scmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd + "','" + GlobalBrID + "','" + GlobalAcYear + "','',@prate,@stkrate,@mrp,@retrate,@size)";
+                scmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd + "','" + GlobalBrID + "','" + GlobalAcYear + "',@batchno,@prate,@stkrate,@mrp,@retrate,@size)";
                 scmd.Parameters.Clear();
+                scmd.Parameters.AddWithValue("@batchno", batchno ?? "");
                 scmd.Parameters.AddWithValue("@prate", prate);
                 scmd.Parameters.AddWithValue("@stkrate", stkrate);
                 scmd.Parameters.AddWithValue("@mrp", mrp);
