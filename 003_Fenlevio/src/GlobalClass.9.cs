@@ -161,7 +161,7 @@ namespace Fenlevio
 			{
 				// Prevent compressing hidden and 
 				// already compressed files.
-				if (!((File.GetAttributes(fi.FullName) & FileAttributes.Hidden) == FileAttributes.Hidden) & fi.Name != ".zip")
+				if (!((File.GetAttributes(fi.FullName) & FileAttributes.Hidden) == FileAttributes.Hidden) & fi.Extension != ".zip")
 				{
 					// Create the compressed file.
 					using (FileStream outStream = File.Create(fi.FullName + ".zip"))
@@ -301,6 +301,7 @@ namespace Fenlevio
 		public static void DwnUpdtTotRecords(string LocalFile, string ServerRtnFile)
 		{
 			string Table = "";
+			SqlTransaction SqlTrans = null;
 			try
 			{
 				DeleteBFW(LocalFile, ServerRtnFile);
@@ -374,7 +375,7 @@ namespace Fenlevio
 				{
 					GlobalClassSqlSev.OpenSqlCon();
 				}
-				SqlTransaction SqlTrans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
+				SqlTrans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
 				SqlParameter PrmParam = new SqlParameter();
 				SqlCommand SqlCmd = new SqlCommand();
 				SqlCmd.Connection = GlobalClassSqlSev.Sqlcon;
@@ -412,7 +413,11 @@ namespace Fenlevio
 							try
 							{
 								DataRow[] row = sysCnt.Select("BrnId = '" + BrnId + "' and VchType = '" + VchType + "' and VchName = '" + VchName + "' and AcYear='" + AcYear + "' and MacAbr='" + MacAbr + "'");
-								double cntr = Convert.ToDouble(row[0]["VchCounter"].ToString());
+								double cntr;
+								if (row.Length == 0 || !double.TryParse(row[0]["VchCounter"].ToString(), out cntr))
+								{
+									cntr = double.MinValue;
+								}
 								if ((cntr < Convert.ToDouble(VchCounter)))
 								{
 									SqlCmd.Parameters.Clear();
@@ -608,6 +613,20 @@ namespace Fenlevio
 			}
 			catch (Exception ex)
 			{
+				if (SqlTrans != null)
+				{
+					if (SqlTrans.Connection != null)
+					{
+						try
+						{
+							SqlTrans.Rollback();
+						}
+						catch (InvalidOperationException)
+						{
+						}
+					}
+					SqlTrans.Dispose();
+				}
 				MessageBox.Show("Error in " + Table + " ---> " + ex.ToString());
 			}
 		}
