@@ -451,6 +451,9 @@ namespace Fenlevio
             catch
             {
             }
+            rptDoc.Close();
+            rptDoc.Dispose();
+            rptForm.Dispose();
         }
 
         /// <summary>
