@@ -87,10 +87,6 @@ namespace Fenlevio
                 }
             }
             #region "FINALLY CONNECTING DATABASE"
-            if (Sqlcon2.State.ToString() == "Closed")
-            {
-                Sqlcon2.Open();
-            }
             if (Sqlcon.State.ToString() == "Closed")
             {
                 try
@@ -101,7 +97,9 @@ namespace Fenlevio
                 {
                     try
                     {
-                        SqlDataAdapter ad = new SqlDataAdapter("SELECT sys.databases.name FROM sys.databases  where sys.databases.name=@name", Sqlcon);
+                        SqlConnectionStringBuilder masterCsb = new SqlConnectionStringBuilder(Sqlcon.ConnectionString);
+                        masterCsb.InitialCatalog = "master";
+                        SqlDataAdapter ad = new SqlDataAdapter("SELECT sys.databases.name FROM sys.databases  where sys.databases.name=@name", new SqlConnection(masterCsb.ConnectionString));
                         ad.SelectCommand.Parameters.AddWithValue("@name", DbName ?? string.Empty);
                         DataTable dt = new DataTable();
                         ad.Fill(dt);
@@ -117,6 +115,10 @@ namespace Fenlevio
                     ConnectionStus mStatus = new ConnectionStus();
                     mStatus.ShowDialog();
                 }
+            }
+            if (Sqlcon2.State.ToString() == "Closed" && Sqlcon.State.ToString() == "Open")
+            {
+                Sqlcon2.Open();
             }
             #endregion
         }
@@ -160,7 +162,8 @@ namespace Fenlevio
             try
             {
                 GlobalClass.PleaseTimeWait = "Converting Please wait.....";
-                SqlConnection conn = new SqlConnection("Data Source=.; Initial Catalog=master; Integrated Security=SSPI");
+                using (SqlConnection conn = new SqlConnection("Data Source=.; Initial Catalog=master; Integrated Security=SSPI"))
+                {
                 if (conn.State.ToString() == "Closed")
                 {
                     conn.Open();
@@ -176,6 +179,7 @@ namespace Fenlevio
                 GlobalClass.GlobalQry = cmd.CommandText;
                 cmd.ExecuteNonQuery();
                 Application.ExitThread();
+                }
 
             }
             catch
