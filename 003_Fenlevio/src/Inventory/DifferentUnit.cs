@@ -470,11 +470,11 @@ namespace Fenlevio.Inventory
                                 {
                                     int sysprd = Convert.ToInt32(dgvprdDtls.Rows[i].Cells["sysprd"].Value);
                                     string Prdupdqry = "Update stockinfo set unitid=@unitid where brnid=@brnid and sysprd=@sysprd;";
-                                    // Both statements run in one command: the product unit is set
-                                    // first, then this year's invoice lines in this branch that
-                                    // still differ are moved to it.
+                                    // The product unit is set first. This year's invoice lines in
+                                    // this branch that still differ are moved to it after their
+                                    // quantities are rescaled below.
                                     string Invqry = "update invtran set unitid =@unitid where sysrec in ( SELECT invtran.sysrec FROM stockinfo,BATCHINFO,INVTRAN,invmaster WHERE invmaster.sysno = invtran.sysno and stockinfo.SYSPRD = BATCHINFO.SYSPRD AND BATCHINFO.BATCHID = INVTRAN.BATCHID and invmaster.ACYEAR=@acyear  and stockinfo.BRNID=@brnid  and stockinfo.unitid <> invtran.unitid  and stockinfo.sysprd=@sysprd)";
-                                    cmd = new SqlCommand(Prdupdqry + Invqry, GlobalClassSqlSev.Sqlcon);
+                                    cmd = new SqlCommand(Prdupdqry, GlobalClassSqlSev.Sqlcon);
                                     cmd.Parameters.AddWithValue("@unitid", batchunit);
                                     cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                                     cmd.Parameters.AddWithValue("@sysprd", sysprd);
@@ -491,7 +491,7 @@ namespace Fenlevio.Inventory
                                         // touched, so rerunning it does not rescale a line twice.
                                         QtyQry = "update invtran set  qty=dbo.l2q(invtran.qty,@unitid,3) * @unitid where sysrec in ( SELECT invtran.sysrec FROM stockinfo,BATCHINFO,INVTRAN,invmaster WHERE invmaster.sysno = invtran.sysno and stockinfo.SYSPRD = BATCHINFO.SYSPRD AND BATCHINFO.BATCHID = INVTRAN.BATCHID and invmaster.ACYEAR=@acyear  and stockinfo.BRNID=@brnid and stockinfo.sysprd=@sysprd and invmaster.vctype in (1,13,2)) and invtran.unitid <> @unitid ";
                                     }
-                                    cmd = new SqlCommand(QtyQry, GlobalClassSqlSev.Sqlcon);
+                                    cmd = new SqlCommand(QtyQry + ";" + Invqry, GlobalClassSqlSev.Sqlcon);
                                     cmd.Parameters.AddWithValue("@unitid", batchunit);
                                     cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                                     cmd.Parameters.AddWithValue("@sysprd", sysprd);
@@ -536,7 +536,7 @@ namespace Fenlevio.Inventory
 
                                 string Prdupdqry = "Update stockinfo set unitid=@unitid where brnid=@brnid and sysprd=@sysprd;";
                                 string Invqry = "update invtran set unitid =@unitid where sysrec in ( SELECT invtran.sysrec FROM stockinfo,BATCHINFO,INVTRAN,invmaster WHERE invmaster.sysno = invtran.sysno and stockinfo.SYSPRD = BATCHINFO.SYSPRD AND BATCHINFO.BATCHID = INVTRAN.BATCHID and invmaster.ACYEAR=@acyear  and stockinfo.BRNID=@brnid  and stockinfo.unitid <> invtran.unitid  and stockinfo.sysprd=@sysprd)";
-                                cmd = new SqlCommand(Prdupdqry + Invqry, GlobalClassSqlSev.Sqlcon);
+                                cmd = new SqlCommand(Prdupdqry, GlobalClassSqlSev.Sqlcon);
                                 cmd.Parameters.AddWithValue("@unitid", batchunit);
                                 cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                                 cmd.Parameters.AddWithValue("@sysprd", sysprd);
@@ -547,7 +547,7 @@ namespace Fenlevio.Inventory
                                 // voucher types and the same guard against lines already at
                                 // @unitid.
                                 string QtyQry = "update invtran set  qty=dbo.l2q(invtran.qty,@unitid,3) * @unitid where sysrec in ( SELECT invtran.sysrec FROM stockinfo,BATCHINFO,INVTRAN,invmaster WHERE invmaster.sysno = invtran.sysno and stockinfo.SYSPRD = BATCHINFO.SYSPRD AND BATCHINFO.BATCHID = INVTRAN.BATCHID and invmaster.ACYEAR=@acyear  and stockinfo.BRNID=@brnid and stockinfo.sysprd=@sysprd and invmaster.vctype in (1,13,2)) and invtran.unitid <> @unitid ";
-                                cmd = new SqlCommand(QtyQry, GlobalClassSqlSev.Sqlcon);
+                                cmd = new SqlCommand(QtyQry + ";" + Invqry, GlobalClassSqlSev.Sqlcon);
                                 cmd.Parameters.AddWithValue("@unitid", batchunit);
                                 cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                                 cmd.Parameters.AddWithValue("@sysprd", sysprd);
