@@ -208,11 +208,14 @@ namespace Fenlevio.Inventory
             dgvSaleDtls.Visible = true;
             dgvSaleDtls.BringToFront();
           
-            // When the query returns no lines, the item grid keeps whatever it was bound to
-            // before.
+            // When the query returns no lines, the item grid is cleared.
             if (dtInvTran.Rows.Count > 0)
             {
                 dgvSaleDtls.DataSource = dtInvTran;
+            }
+            else
+            {
+                dgvSaleDtls.DataSource = null;
             }
 
             // These names must match the aliases of the item query in ShowBillItemDetails.
@@ -400,8 +403,9 @@ namespace Fenlevio.Inventory
 
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
-            // Single quotes are doubled so the text stays inside the RowFilter string literal.
-            string find = txtFind.Text.Replace("'", "''");
+            // Single quotes are doubled so the text stays inside the RowFilter string literal, and
+            // [ ] * % are bracketed so they match as themselves.
+            string find = GlobalClass.EscapeFilterValue(txtFind.Text);
             // The trailing % makes every field a prefix match. For example, typing "27/" matches
             // all entries dated on the 27th, because Date is dd/mm/yyyy text.
             dvFilter.RowFilter = "BillNo like '" + find + "%' or Date like '" + find + "%' or Type like '" + find + "%' or LogRmk like '" + find + "%' or username like '" + find + "%' ";
