@@ -110,7 +110,7 @@ namespace Fenlevio.Inventory
                     {
                         SqlCommand cmdsrch = new SqlCommand(
                             "select x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid,mrp,retrate,stkrate,trnrate,rate1,rate2,prate,stkgrpname,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,active from stockInfo where brnid=@brnid" +
-                            " and prdname like @srch + '%' or unqbarcd like @srch + '%') x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid and x.active = 0", GlobalClassSqlSev.Sqlcon);
+                            " and (prdname like @srch + '%' or unqbarcd like @srch + '%')) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid and x.active = 0", GlobalClassSqlSev.Sqlcon);
                         cmdsrch.Parameters.AddWithValue("@brnid", Convert.ToString((object)GlobalClass.GlobalBrID));
                         cmdsrch.Parameters.AddWithValue("@srch", gbstr);
                         dasrch = new SqlDataAdapter(cmdsrch);
@@ -658,13 +658,17 @@ namespace Fenlevio.Inventory
             dgvSaleDtls.Visible = true;
             dgvSaleDtls.BringToFront();
 
-            // When the query returns nothing the DataSource is left unchanged, so lines from the
+            // When the query returns nothing the DataSource is cleared, so no lines from the
             // previous bill stay on screen.
             if (dtInvTran.Rows.Count > 0)
             {
 
                 dgvSaleDtls.DataSource = dtInvTran;
 
+            }
+            else
+            {
+                dgvSaleDtls.DataSource = null;
             }
 
             // Styling runs only when rows exist, because every column lookup below is by name and
