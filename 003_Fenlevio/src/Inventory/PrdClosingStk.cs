@@ -848,7 +848,7 @@ namespace Fenlevio.Inventory
                                 // unchanged.
                                 char[] charSeparators = new char[] { '<', '>' };
                                 string[] result1 = h.Split(charSeparators);
-                                h = result1[1];
+                                string hcol = result1[1];
                                 char[] charSeparator = new char[] { ';' };
                                 string[] result2 = result1[1].Split(charSeparator);
                                 string z1 = "";
@@ -865,7 +865,7 @@ namespace Fenlevio.Inventory
                                 }
                                 if (z1 == "")
                                 {
-                                    h = result1[0] + QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(h)].ToString();
+                                    h = result1[0] + QblDs.Tables["BarcodePrint"].Rows[i].ItemArray[QblDs.Tables["BarcodePrint"].Columns.IndexOf(hcol)].ToString();
                                 }
                                 else
                                 {
@@ -1155,7 +1155,7 @@ namespace Fenlevio.Inventory
             {
                 // Square brackets escape % so a group name containing % is matched as a literal
                 // character.
-                dvprd.RowFilter = "stkgrpname like '" + cmbAdjStkGrp.Text.Replace("%", "[%]") + "'";
+                dvprd.RowFilter = "stkgrpname like '" + cmbAdjStkGrp.Text.Replace("'", "''").Replace("%", "[%]") + "'";
                 dgvprd.DataSource = dvprd;
             }
             else
@@ -1198,12 +1198,12 @@ namespace Fenlevio.Inventory
             // Stock rate is the net purchase cost per unit, including free units: (amt − all
             // taxes) / (qty + free). For example, (1180 − 180) / (10 + 0) = 100. Only vctype 5
             // entries for this year and branch are used.
-            tr = new SqlCommand("update invtran set stkrate = x.calStkrate from (select invtran.sysrec,invtran.batchid,(invtran.amt-(invtran.saltax+invtran.taxsuf+invtran.othtax))/(invtran.qty+invtran.free) calStkrate from invmaster,invtran where invmaster.sysno = invtran.sysno and vctype=5 and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid='" + GlobalClass.GlobalBrID + "') x where x.sysrec = invtran.sysrec", GlobalClassSqlSev.Sqlcon);
+            tr = new SqlCommand("update invtran set stkrate = x.calStkrate from (select invtran.sysrec,invtran.batchid,(invtran.amt-(invtran.saltax+invtran.taxsuf+invtran.othtax))/nullif(invtran.qty+invtran.free,0) calStkrate from invmaster,invtran where invmaster.sysno = invtran.sysno and vctype=5 and (invtran.qty+invtran.free)<>0 and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid='" + GlobalClass.GlobalBrID + "') x where x.sysrec = invtran.sysrec", GlobalClassSqlSev.Sqlcon);
             tr.CommandTimeout = 6000;
             tr.ExecuteNonQuery();
             // The batch rate is taken from the same formula. If a batch has several purchase
             // lines, one of them sets the rate.
-            tr = new SqlCommand("update batchinfo set stkrate = x.calStkrate from (select invtran.batchid,(invtran.amt-(invtran.saltax+invtran.taxsuf+invtran.othtax))/(invtran.qty+invtran.free) calStkrate from invmaster,invtran where invmaster.sysno = invtran.sysno and vctype=5 and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid='" + GlobalClass.GlobalBrID + "') x where x.batchid = batchinfo.batchid", GlobalClassSqlSev.Sqlcon);
+            tr = new SqlCommand("update batchinfo set stkrate = x.calStkrate from (select invtran.batchid,(invtran.amt-(invtran.saltax+invtran.taxsuf+invtran.othtax))/nullif(invtran.qty+invtran.free,0) calStkrate from invmaster,invtran where invmaster.sysno = invtran.sysno and vctype=5 and (invtran.qty+invtran.free)<>0 and invmaster.acyear='" + GlobalClass.GlobalAcYear + "' and invmaster.brnid='" + GlobalClass.GlobalBrID + "') x where x.batchid = batchinfo.batchid", GlobalClassSqlSev.Sqlcon);
             tr.CommandTimeout = 6000;
             tr.ExecuteNonQuery();
             // Control calls must go through Invoke, because this method runs off the UI thread.
@@ -1243,10 +1243,8 @@ namespace Fenlevio.Inventory
                     dr["CompName"] = GlobalClass.CompanyName;
                     dr["CompTown"] = GlobalClass.CompanyTown;
                     dr["AsOnDate"] = MskTDt.Value;
-                    // This scales the current table's amounts again without reloading. Each
-                    // preview therefore applies the percentage on top of earlier ones.
-                    dr["mrpamt"] = Convert.ToDecimal(dr["mrpamt"]) * (Convert.ToDecimal(txtPercent.Value) / 100);
-                    dr["prateamt"] = Convert.ToDecimal(dr["prateamt"]) * (Convert.ToDecimal(txtPercent.Value) / 100);
+                    // The amounts were already scaled by the percentage when the table was
+                    // loaded in DisplayPrd, so they are used as they are.
                 }
                 if (dgvprd.Columns.Contains("CompName"))
                 {
