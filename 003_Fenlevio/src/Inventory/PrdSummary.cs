@@ -28,9 +28,8 @@ namespace Fenlevio.Inventory
             MskFDt.Value   = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            // The To date starts at the current time. It stays inside the range only while now
-            // falls within the global period.
-            MskTDt.Value   = DateTime.Now;
+            // The To date starts at the current time, held within the global period.
+            MskTDt.Value   = DateTime.Now < MskTDt.MinDate ? MskTDt.MinDate : (DateTime.Now > MskTDt.MaxDate ? MskTDt.MaxDate : DateTime.Now);
             // The grid colour comes from the stored R, G and B settings, which default to 139, 181
             // and 214. A non-numeric setting makes Convert.ToInt32 throw, and a value outside 0 to
             // 255 makes FromArgb throw.
@@ -282,6 +281,7 @@ namespace Fenlevio.Inventory
                 {
                     panelTop.Text = dgvSrchPrd.Rows[RowIndex].Cells["prdname"].Value.ToString() + ", " + dgvSrchPrd.Rows[RowIndex].Cells["prdpack"].Value.ToString();
                     dgvprdDtls.DataSource = dtprd;
+                    dgvprdDtls.Visible = true;
                     // Column sorting is turned off, so rows keep the order the procedure returns.
                     GlobalClass.DgvClmSortDisable(dgvprdDtls);
                     dgvSrchPrd.Visible = false;
