@@ -85,7 +85,7 @@ namespace Fenlevio.Inventory
                 // hidden.
                 if (gbstr.Length > 0)
                 {
-                     da = new SqlDataAdapter("select x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,stkgrpname,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where (brnid=@brnid and prdname like @prdsrch or unqbarcd like @prdsrch) and active=0) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid ", GlobalClassSqlSev.Sqlcon);
+                     da = new SqlDataAdapter("select x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,stkgrpname,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate from stockInfo where (brnid=@brnid and (prdname like @prdsrch or unqbarcd like @prdsrch)) and active=0) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid ", GlobalClassSqlSev.Sqlcon);
                      da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                      // This is a prefix match. Typing "SH" finds names or barcodes that start with
                      // "SH".
