@@ -535,7 +535,7 @@ namespace Fenlevio.Inventory
   
    // Rows are chosen by usrdt within both bounds, newest first. Date uses SQL style 103
    // (dd/mm/yyyy). Time takes the last 7 characters of style 100, trimmed, for example "9:05PM".
-   SqlDataAdapter p = new SqlDataAdapter("select  prdname,prdpack,MRP,convert(nvarchar(10), usrdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), usrdt, 100), 7)) as Time from stockInfo where brnid=@brnid and usrdt>=@fdt and usrdt<=@tdt  order by usrdt desc" , GlobalClassSqlSev.Sqlcon);
+   SqlDataAdapter p = new SqlDataAdapter("select  prdname,prdpack,MRP,convert(nvarchar(10), usrdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), usrdt, 100), 7)) as Time from stockInfo where brnid=@brnid and usrdt>=@fdt and usrdt<dateadd(day,1,@tdt)  order by usrdt desc" , GlobalClassSqlSev.Sqlcon);
     p.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? "");
     p.SelectCommand.Parameters.AddWithValue("@fdt", (object)GlobalClass.YYYY_MM_DD(MskFDt) ?? "");
     p.SelectCommand.Parameters.AddWithValue("@tdt", (object)GlobalClass.YYYY_MM_DD(MskTDt) ?? "");
