@@ -124,7 +124,7 @@ namespace Fenlevio.Inventory
             {
                 if (gbstr.Length > 0)
                 {
-                    da = new SqlDataAdapter("select x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid,mrp,retrate,stkrate,trnrate,rate1,rate2,prate,stkgrpname,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,active from stockInfo where brnid=@brnid and prdname like @srch or unqbarcd like @srch) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid and x.active = 0", GlobalClassSqlSev.Sqlcon);
+                    da = new SqlDataAdapter("select x.prdname, x.prdpack,x.unqbarcd,Staxid, MfgName,x.sysprd,x.txbfdis,x.saldis,x.Brnid,ssysid,mrp,retrate,stkrate,trnrate,rate1,rate2,prate,stkgrpname,altprd,srack,prdremark,clstk,x.mfgid,x.box,x.unitid,x.stkgrpid from (select prdname,prdpack,unqbarcd,sysprd, txbfdis,saldis,Brnid,stkgrpid,altprd,SRack,prdremark,clstk,mfgid,box,unitid, mrp,retrate,stkrate,trnrate,rate1,rate2,prate,active from stockInfo where brnid=@brnid and (prdname like @srch or unqbarcd like @srch)) x, mfgmast,StkGroup where mfgmast.MfgId = x.mfgid and StkGroup.StkGrpId = x.stkgrpid and x.active = 0", GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                     // Prefix match only: "PAR" becomes "PAR%", which finds "PARACETAMOL" but not
                     // "XPAR".
@@ -285,7 +285,7 @@ namespace Fenlevio.Inventory
         public void DisplayDetails(string sysprd)
         {
             DataTable dt = new DataTable();
-            string s = "SELECT invno  as 'BillNo',convert(nvarchar(10),invdt,103) as 'Bill Date', Invtran.Batchno, Invtran.expmnth as 'Expiry',Invtran.mrp as 'MRP',Invtran.prate as 'PRate',Invtran.retrate as 'Retrate', Invtran.qty as Qty,Invtran.free as Free, Invtran.disper as 'Disc%', Invtran.stype, Invtran.amt as 'Bill Amount',name as Name,Town, batchinfo.sysprd,batchinfo.Batchid,batchinfo.Acyear,batchinfo.size,batchinfo.prdbarcd,batchinfo.stkrate " +
+            string s = "SELECT invno  as 'BillNo',convert(nvarchar(10),invdt,103) as 'Bill Date', Invtran.Batchno, Invtran.expmnth as 'Expiry',Invtran.mrp as 'MRP',Invtran.prate as 'PRate',Invtran.retrate as 'Retrate', Invtran.qty as Qty,Invtran.free as Free, Invtran.disper as 'Disc%', Invtran.stype, Invtran.amt as 'Bill Amount',name as Name,Town, batchinfo.sysprd,batchinfo.Batchid,batchinfo.Acyear,batchinfo.size,batchinfo.prdbarcd,batchinfo.stkrate,Invmaster.Sysno as sysno " +
                                  " FROM INVMASTER, Invtran, Batchinfo " +
                                  " WHERE Batchinfo.sysprd = @sysprd and Invmaster.vctype =5 AND Invtran.batchid=Batchinfo.batchid and Invmaster.Sysno = Invtran.sysno " +
                                  " order by Invmaster.invdt desc";
@@ -310,6 +310,7 @@ namespace Fenlevio.Inventory
             if (dv.Count > 0)
             {
                 DGV_Detail.Columns["sysprd"].Visible = false;
+                DGV_Detail.Columns["sysno"].Visible = false;
                 DGV_Detail.Columns["stype"].Visible = false;
                 DGV_Detail.Columns["acyear"].Visible = false;
                 DGV_Detail.Columns["Size"].Visible = false;
@@ -511,7 +512,7 @@ namespace Fenlevio.Inventory
 
         /// <summary>
         /// Shows the line-item grid over the bill grid. When the query returns no rows, the
-        /// previous DataSource stays bound, so older lines can still show.
+        /// empty result is bound, so no older lines remain.
         /// </summary>
         void DispInvTranData()
         {
@@ -519,10 +520,7 @@ namespace Fenlevio.Inventory
             DGV_Detail.SendToBack();
             dgvSaleDtls.Visible = true;
             dgvSaleDtls.BringToFront();
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            dgvSaleDtls.DataSource = dtInvTran;
             // The column names are the aliases of the ShowBillItemDetails query, and they are only
             // configured when rows are present.
             if (dgvSaleDtls.Rows.Count > 0)
