@@ -43,11 +43,11 @@ namespace Fenlevio.Inventory
             // the app's own format. A value outside these limits would make the picker throw.
             MskFDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskFDt.Value = DateTime.Now;
+            MskFDt.Value = DateTime.Now < MskFDt.MinDate ? MskFDt.MinDate : (DateTime.Now > MskFDt.MaxDate ? MskFDt.MaxDate : DateTime.Now);
 
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskTDt.Value = DateTime.Now;
+            MskTDt.Value = DateTime.Now < MskTDt.MinDate ? MskTDt.MinDate : (DateTime.Now > MskTDt.MaxDate ? MskTDt.MaxDate : DateTime.Now);
 
             // The color comes from saved R, G and B settings, with defaults of 139, 181 and 214. A
             // stored value that is not a number would make Convert throw during load.
@@ -254,11 +254,10 @@ namespace Fenlevio.Inventory
             string find = txtFind.Text.Trim().Replace("'", "''");
 
             // Name, pack, company and supplier match by prefix, while stock and sale quantities
-            // match anywhere in their text. The filter refers to suplname, which only the
-            // below-level query returns, so in the other two modes the filter expression refers to
-            // a column that is not there.
+            // match anywhere in their text. The supplier term is added only when the view has
+            // suplname, which only the below-level query returns.
             dv.RowFilter = "prdname like '" + find + "%' or prdpack like '" + find +
-                "%' or mfgname like '" + find + "%' or suplname like '" + find + "%' or Convert([clstk],System.String) like '%" + find +
+                "%' or mfgname like '" + find + "%' or " + (dv.Table.Columns.Contains("suplname") ? "suplname like '" + find + "%' or " : "") + "Convert([clstk],System.String) like '%" + find +
                 "%' or Convert([sqty],System.String) like '%" + find + "%'";
             // Binding the view keeps the column setup made by DispGridStyle, because the view
             // wraps the same table.
@@ -316,7 +315,7 @@ namespace Fenlevio.Inventory
         /// </summary>
         private void chkStkRange_CheckedChanged(object sender, EventArgs e)
         {
-            if (chKOrdQnty.Checked == true)
+            if (chkStkRange.Checked == true && chKOrdQnty.Checked == true)
             {
                 chKOrdQnty.Checked  =false;
             }
@@ -330,7 +329,7 @@ namespace Fenlevio.Inventory
         /// <summary>
         /// The current view, with any find filter applied, is copied to a new table first, so the
         /// supplier report covers only the rows now shown. Rows with an order quantity of 0 are
-        /// then dropped.
+        /// then dropped when the view has that column.
         /// </summary>
         private void btnSuplWise_Click(object sender, EventArgs e)
         {
@@ -340,7 +339,8 @@ namespace Fenlevio.Inventory
            // dv.
            dtnew = dv.ToTable();
            dv = new DataView(dtnew);
-            dv.RowFilter = "ordqty <> 0";
+            if (dtnew.Columns.Contains("ordqty"))
+                dv.RowFilter = "ordqty <> 0";
             GlobalClass.PrintPreview(dv, "SuplZeroStock.rpt");
         }
 
@@ -482,7 +482,7 @@ namespace Fenlevio.Inventory
             {
                 // A row without a supplier name is skipped, so the product row keeps its current
                 // supplier.
-                if (DGV_Detail.CurrentRow.Cells["Name"].Value != null)
+                if (DGV_Detail.CurrentRow.Cells["Name"].Value != null && DGV_Detail.CurrentRow.Cells["Name"].Value != DBNull.Value && dgvprdDtls.Columns.Contains("SuplName"))
                 {
                     dgvprdDtls.CurrentRow.Cells["SuplName"].Value = DGV_Detail.CurrentRow.Cells["Name"].Value.ToString();
                     dgvprdDtls.CurrentRow.Cells["SuplTown"].Value = DGV_Detail.CurrentRow.Cells["Town"].Value.ToString();
