@@ -146,12 +146,22 @@ namespace Fenlevio.Jio
                                             }
                                         }
                                     }
+                                    else if (pair1.Value.GetType().Name.Contains("Dictionary"))
+                                    {
+                                        foreach (KeyValuePair<string, object> pair5 in (Dictionary<string, object>)pair1.Value)
+                                            dt.Rows.Add(new object[] { pair5.Key, pair5.Value });
+                                    }
                                     else
                                     {
                                         dt.Rows.Add(new object[] { pair1.Key, pair1.Value });
                                     }
                                 }
                             }
+                        }
+                        else if (pair.Value.GetType().Name.Contains("Dictionary"))
+                        {
+                            foreach (KeyValuePair<string, object> pair6 in (Dictionary<string, object>)pair.Value)
+                                dt.Rows.Add(new object[] { pair6.Key, pair6.Value });
                         }
                         else
                         {
@@ -161,7 +171,7 @@ namespace Fenlevio.Jio
                 }
                 return dt;
             }
-            catch { return dt; }
+            catch { throw; }
         }
         public Dictionary<string, object> ParseJSON(string json)
         {
