@@ -222,22 +222,22 @@ namespace Fenlevio.Jio
         }
 
         /// <summary>
-        /// Accepts digits and backspace (8) only, and stops input once ten characters are present.
-        /// Editing keys other than backspace are blocked as well.
+        /// Accepts digits and control keys (backspace, Ctrl+V and the like) only, and stops input
+        /// once ten characters are present beyond the selection a digit would replace.
         /// </summary>
         private void txtMobileNo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // This calls the form's own OnKeyPress, not the textbox's.
             base.OnKeyPress(e);
-            if (txtMobileNo.Text.Length > 9 && e.KeyChar != 8)
+            if (txtMobileNo.Text.Length - txtMobileNo.SelectionLength > 9 && !char.IsControl(e.KeyChar))
             {
                 //block 11th character or more
                 e.Handled = true;
                 return;
 
             }
-            //allow only digits and backspace
-            if (e.KeyChar != 8)
+            //allow only digits and control keys
+            if (!char.IsControl(e.KeyChar))
             {
                 if (!char.IsNumber(e.KeyChar))
                 { //if it's not a number...
@@ -336,6 +336,7 @@ namespace Fenlevio.Jio
             this.txtMobileNo.Name = "txtMobileNo";
             this.txtMobileNo.Size = new Size(207, 22);
             this.txtMobileNo.TabIndex = 518;
+            this.txtMobileNo.KeyPress += new KeyPressEventHandler(this.txtMobileNo_KeyPress);
             // 
             // Label2
             // 
