@@ -303,7 +303,7 @@ namespace Fenlevio.Jio
             this.txtRrefNo.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.txtRrefNo.ForeColor = Color.FromArgb(64, 0, 64);
             this.txtRrefNo.Location = new Point(515, 51);
-            this.txtRrefNo.MaxLength = 4;
+            this.txtRrefNo.MaxLength = 32767;
             this.txtRrefNo.Name = "txtRrefNo";
             this.txtRrefNo.Size = new Size(207, 22);
             this.txtRrefNo.TabIndex = 513;
@@ -529,6 +529,7 @@ namespace Fenlevio.Jio
             this.dgTransactionHistory.Name = "dgTransactionHistory";
             this.dgTransactionHistory.ReadOnly = true;
             this.dgTransactionHistory.RowHeadersWidth = 25;
+            this.dgTransactionHistory.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgTransactionHistory.Size = new Size(1058, 217);
             this.dgTransactionHistory.TabIndex = 517;
             this.dgTransactionHistory.CellClick += new DataGridViewCellEventHandler(this.dgTransactionHistory_CellClick);
