@@ -118,6 +118,8 @@ namespace Fenlevio.LoginFrm
             if (this.txtBatchBarcode.Text == "")
             {
                 MessageBox.Show("Enter Company Id", "Message");
+                this.Invoke(new MyDelegate(this.ProgFrmClose));
+                return;
             }
             // Reads from the other connection, not the main one, and aliases each product column
             // to the stock field names used here. Branch and year come from parameters, while
@@ -445,6 +447,7 @@ namespace Fenlevio.LoginFrm
             if (!this.panelBkp.Visible)
             {
                 this.ImptDat = false;
+                this.panelDate.Visible = true;
                 this.ItemSalesReturn = false;
                 this.radioAllSupplier.Checked = true;
                 this.txtDgvSrch.Text = "";
