@@ -221,6 +221,7 @@ namespace Fenlevio.LoginFrm
 
             BtnDisable();
             da = new SQLiteDataAdapter("select company ,compadd, compadd1, compadd2, comptown, comppin,compstate,compdist,compemail,complicno,complicno1,complicno2,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax,signname,signpasswrd,signemail,signques,signans,compid,brnid,machid,sbtype,'2019' amcacyear,nmdec,FenlevioId qbillsid from company where company='" + txtCmpName.Text.Trim().Replace("'", "''") + "'", con);
+            GlobalDataTable.company.Rows.Clear();
             da.Fill(GlobalDataTable.company);
             if (GlobalDataTable.company.Rows.Count > 0)
             {
@@ -330,6 +331,7 @@ namespace Fenlevio.LoginFrm
             DataTable dtbrid = new DataTable();
             da = new SQLiteDataAdapter("select brnid from company ", con);
             da.Fill(dtbrid);
+            GlobalClass.AllBrnchIds = "";
             for (int i = 0; i < dtbrid.Rows.Count; i++)
             {
                 if (GlobalClass.AllBrnchIds == "")
@@ -3070,6 +3072,7 @@ namespace Fenlevio.LoginFrm
 
         private void btnLogin_Click(object sender, EventArgs e)
         {
+            pbarval = 0;
             timer1.Enabled = true;
             GlobalClass.GlobalAcYear = Convert.ToInt32(cmbAcYr.Text);
             if (txtGodwn.Visible == true)
@@ -3113,7 +3116,13 @@ namespace Fenlevio.LoginFrm
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            prgBar1.Value = pbarval + 10;
+            pbarval = pbarval + 10;
+            if (pbarval >= prgBar1.Maximum)
+            {
+                pbarval = prgBar1.Maximum;
+                timer1.Enabled = false;
+            }
+            prgBar1.Value = pbarval;
         }
 
         private void labelX3_DoubleClick(object sender, EventArgs e)
