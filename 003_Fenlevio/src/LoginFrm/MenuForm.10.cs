@@ -86,12 +86,15 @@ namespace Fenlevio.LoginFrm
 
         private void PrdsTypeAnalysis()
         {
+            DateTime fDt = (DateTime)this.Invoke(new Func<DateTime>(() => MskFDt.Value));
+            DateTime tDt = (DateTime)this.Invoke(new Func<DateTime>(() => MskTDt.Value));
+            string batchTxt = (string)this.Invoke(new Func<string>(() => txtBatchBarcode.Text.Trim()));
 
-            string frmdt = GlobalClass.d2ddDate(MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Year.ToString());
-            string todt = GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
+            string frmdt = GlobalClass.d2ddDate(fDt.Day.ToString() + "/" + fDt.Month.ToString() + "/" + fDt.Year.ToString());
+            string todt = GlobalClass.d2ddDate(tDt.Day.ToString() + "/" + tDt.Month.ToString() + "/" + tDt.Year.ToString());
 
-            string frmdt1 = GlobalClass.m2mmDate(MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString());
-            string todt1 = GlobalClass.m2mmDate(MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString());
+            string frmdt1 = GlobalClass.m2mmDate(fDt.Month.ToString() + "/" + fDt.Day.ToString() + "/" + fDt.Year.ToString());
+            string todt1 = GlobalClass.m2mmDate(tDt.Month.ToString() + "/" + tDt.Day.ToString() + "/" + tDt.Year.ToString());
 
             System.Data.DataTable dt1 = new System.Data.DataTable();
             string[] rptcols = { "batchno", "barcode", "Sys", "invno", "invdate", "qty", "mrp", "retrate", "stype", "type", "FromDate", "ToDate", "CompName", "CompTown" };
@@ -103,7 +106,7 @@ namespace Fenlevio.LoginFrm
                 "end as 'Type',";
 
             qryStr = qryStr + "'" + frmdt + "' as FromDate,'" + todt + "' as 'ToDate','" + GlobalClass.CompanyName + "' as 'CompName','" + GlobalClass.CompanyTown + "' as 'CompTown' from Batchinfo,Invtran,Invmaster where Batchinfo.brnid='" + GlobalClass.GlobalBrID +
-                "' and Batchinfo.acyear='" + GlobalClass.GlobalAcYear + "' and invtran.batchno='" + txtBatchBarcode.Text.Trim().Replace("'", "''") + "'";
+                "' and Batchinfo.acyear='" + GlobalClass.GlobalAcYear + "' and invtran.batchno='" + batchTxt.Replace("'", "''") + "'";
             qryStr = qryStr + " and invmaster.invdt >='" + frmdt1 + "' and invmaster.invdt <='" + todt1 + "'" +
                 " and Batchinfo.batchid = Invtran.batchid and Invmaster.Sysno = Invtran.sysno";
             DsRpt.Tables["BatchAnalysis"].Rows.Clear();
