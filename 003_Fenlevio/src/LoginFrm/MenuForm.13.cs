@@ -25,8 +25,7 @@ namespace Fenlevio.LoginFrm
         {
             string query = "";
             // If neither radio button is checked, or "select supplier" is checked with no supplier
-            // ticked, query stays empty. The adapter is still created and Fill runs on an empty
-            // command text.
+            // ticked, query stays empty. The progress form is then closed and no report is run.
             if (radioAllSupplier.Checked)
             {
                 // lqty is the closing stock converted by the server function dbo.q2l. The length
@@ -48,6 +47,7 @@ namespace Fenlevio.LoginFrm
                     "batchinfo.brnid=@brnid and stockinfo.sysprd = batchinfo.sysprd and batchinfo.bfn_sysid = fmaster.fn_sysid and fmaster.fn_sysid in (" + suppliers + ") and acyear=@acyear";
                 }
             }
+            if (query == "") { MessageBox.Show("Select one", "Message"); this.Invoke(new MyDelegate(ProgFrmClose)); return; }
             SqlDataAdapter PartyClStkDA = new SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
             PartyClStkDA.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             PartyClStkDA.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
