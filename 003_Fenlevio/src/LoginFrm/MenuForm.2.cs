@@ -83,9 +83,9 @@ namespace Fenlevio.LoginFrm
                                             try
                                             {
                                                 // On the existing-folder path the GarmentOnline
-                                                // company type skips the database backup, but the
-                                                // compress and delete steps below still run on the
-                                                // file name.
+                                                // company type skips the database backup, and the
+                                                // compress and delete steps below then find no
+                                                // file and do nothing.
                                                 if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
                                                 {
 
@@ -135,17 +135,19 @@ namespace Fenlevio.LoginFrm
                                                 MessageBox.Show("Invalid Path " + paths[0].ToString(), "Message");
                                             }
                                         }
-                                        // Runs even when the backup above failed or was skipped,
-                                        // so Compress or Delete can throw on a missing file; that
-                                        // is caught by the outer handler as "Backup Failed".
-                                        FileInfo fi = new FileInfo(destdumpfile);
-                                        // The ".zip" suffix checked for the secondary copies is
-                                        // assumed to be appended to the full .bak name by
-                                        // Compress.
-                                        GlobalClass.Compress(fi);
-                                        // Only the zip is kept; the raw .bak is removed after
-                                        // compression.
-                                        System.IO.File.Delete(destdumpfile);
+                                        // Runs only when the backup above wrote the dump file;
+                                        // a failed or skipped backup leaves nothing to compress.
+                                        if (System.IO.File.Exists(destdumpfile))
+                                        {
+                                            FileInfo fi = new FileInfo(destdumpfile);
+                                            // The ".zip" suffix checked for the secondary copies is
+                                            // assumed to be appended to the full .bak name by
+                                            // Compress.
+                                            GlobalClass.Compress(fi);
+                                            // Only the zip is kept; the raw .bak is removed after
+                                            // compression.
+                                            System.IO.File.Delete(destdumpfile);
+                                        }
                                     }
                                     else
                                     {
