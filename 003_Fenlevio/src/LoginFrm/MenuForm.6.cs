@@ -57,6 +57,7 @@ namespace Fenlevio.LoginFrm
                     else
                     {
                         InfoBakpth = dtBackPath.Rows[0]["paths"].ToString();
+                        Backpaths = new string[] { InfoBakpth };
                     }
 
                     if ((Backpaths.Length > 0))
