@@ -116,8 +116,8 @@ namespace Fenlevio.LoginFrm
 
         private void lnkSale_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Entry.CashBook frm = new Entry.CashBook();
-            frm.Show();
+            GlobalClass.SaleType = 1;
+            AddTabPage("&Sales");
         }
 
         private void tabControl1_TabItemClose(object sender, DevComponents.DotNetBar.TabStripActionEventArgs e)
