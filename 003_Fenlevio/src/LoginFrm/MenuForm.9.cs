@@ -40,14 +40,17 @@ namespace Fenlevio.LoginFrm
         {
 
             Program.DatabaseCreate(GlobalClass.ActualPathForImages("SrvFenlevio.qb"));
-            SqlConnection orconn = new SqlConnection("Data Source=" + GlobalClass.ActualPathForImages("SrvFenlevio.qb") +
+            SQLiteConnection orconn = new SQLiteConnection("Data Source=" + GlobalClass.ActualPathForImages("SrvFenlevio.qb") +
                                          ";Version=3;New=false;Compress=True;");
             if (orconn.State.ToString() == "Closed")
                 orconn.Open();
-            SqlTransaction tran = orconn.BeginTransaction();
-            SqlParameter param = new SqlParameter();
-            SqlCommand cmd = new SqlCommand();
+            try
+            {
+            SQLiteTransaction tran = orconn.BeginTransaction();
+            SQLiteParameter param = new SQLiteParameter();
+            SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = orconn;
+            cmd.Transaction = tran;
             cmd.CommandText = "delete from invrec where brnid in ('" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalCompID + "')";
             param = cmd.CreateParameter();
             cmd.Parameters.Add(param);
@@ -173,7 +176,11 @@ namespace Fenlevio.LoginFrm
             tran.Commit();
 
             DwnSrvBkpData("LocUpdtRecods.txt", "SrvUpdtRecods.txt", GlobalClass.ActualPathForImages("SrvFenlevio.qb"));
-            orconn.Close();
+            }
+            finally
+            {
+                orconn.Close();
+            }
             this.Invoke(new MyDelegate(ProgFrmClose));
         }
 
@@ -185,7 +192,7 @@ namespace Fenlevio.LoginFrm
 
         public static void DwnSrvBkpData(string LocalFile, string ServerRtnFile, string LocDbFilePath)
         {
-            SqlConnection orconn = new SqlConnection("Data Source=" + LocDbFilePath +
+            SQLiteConnection orconn = new SQLiteConnection("Data Source=" + LocDbFilePath +
                                         ";Version=3;New=false;Compress=True;");
             if (orconn.State.ToString() == "Closed")
                 orconn.Open();
@@ -217,7 +224,7 @@ namespace Fenlevio.LoginFrm
             FileInfo fiFolder1 = new FileInfo(ServerRtnFile);
             GlobalClass.Decompress(fiFolder1);
             DataTable LocData = new DataTable();
-            SqlDataAdapter Localda = new SqlDataAdapter("select * from sysinfo where brnid in ('" +
+            SQLiteDataAdapter Localda = new SQLiteDataAdapter("select * from sysinfo where brnid in ('" +
                                                          GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalCompID + "')", orconn);
 
             Localda.Fill(LocData);
@@ -234,14 +241,16 @@ namespace Fenlevio.LoginFrm
                 {
                     Process.Start(GlobalClass.ActualPathForCsvFile("SrvUpdtRecods.txt"));
                 }
+                orconn.Close();
                 return;
             }
             if (orconn.State == ConnectionState.Closed)
                 orconn.Open();
-            SqlTransaction tran = orconn.BeginTransaction();
-            SqlParameter param = new SqlParameter();
-            SqlCommand cmd = new SqlCommand();
+            SQLiteTransaction tran = orconn.BeginTransaction();
+            SQLiteParameter param = new SQLiteParameter();
+            SQLiteCommand cmd = new SQLiteCommand();
             cmd.Connection = orconn;
+            cmd.Transaction = tran;
             for (int i = 0; i < RtnData.Rows.Count; i++)
             {
                 String value = RtnData.Rows[i].ItemArray[RtnData.Columns.IndexOf("M")].ToString();
