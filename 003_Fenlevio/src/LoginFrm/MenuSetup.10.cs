@@ -25,7 +25,7 @@ namespace Fenlevio.LoginFrm
             DataTable loadata = new DataTable();
             SqlDataAdapter sda_s = new SqlDataAdapter(sqlselqry, GlobalClassSqlSev.Sqlcon);
             sda_s.Fill(loadata);
-            if (loadata.Rows.Count > 0)
+            if (loadata.Columns.Count > 0)
             {
                 string VouValue = "";
                 Finisar.SQLite.SQLiteTransaction tr = sqlcon.BeginTransaction();
