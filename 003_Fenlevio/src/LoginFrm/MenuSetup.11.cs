@@ -34,6 +34,9 @@ namespace Fenlevio.LoginFrm
             // The order here must match the column list of the insert below, because values are
             // placed by position and not by name.
             string[] strInsertBatch = { "ide", "taxon", "taxid", "frmdt","todt", "taxname", "taxrt", "taxcalcrt", "txonrt", "txonqty", "txsysid", "txform", "txorder", "fc", "fwc", "ff" };
+            SQLiteTransaction Sqlrans = null;
+            try
+            {
             System.Data.DataTable dtItemMast = new System.Data.DataTable();
             System.Data.SqlClient.SqlDataAdapter sqlAdapter = new System.Data.SqlClient.SqlDataAdapter(strSqlBatch, GlobalClassSqlSev.Sqlcon);
             sqlAdapter.Fill(dtItemMast);
@@ -42,7 +45,7 @@ namespace Fenlevio.LoginFrm
             if (dtItemMast.Rows.Count > 0)
             {
                 String cmdText = "";
-                SQLiteTransaction Sqlrans = Sqlcon.BeginTransaction();
+                Sqlrans = Sqlcon.BeginTransaction();
                 SQLiteParameter Sqlparam = new SQLiteParameter();
                 SQLiteCommand Sqlcmd = new SQLiteCommand();
                 
@@ -73,12 +76,25 @@ namespace Fenlevio.LoginFrm
                 }
 
                 Sqlrans.Commit();
+                Sqlrans = null;
                 // Reached only after the commit, so the server side is updated only when the local
                 // rebuild got this far.
                 UpdateDtPrdCompSrv("TaxInfo", "TaxInfo", false);
             }
+            }
+            catch (Exception ex)
+            {
+                if (Sqlrans != null)
+                {
+                    Sqlrans.Rollback();
+                }
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show(ex.Message); });
+            }
+            finally
+            {
             // Close the Data Progress Bar Form
             this.Invoke(new MyDelegate(ProgFrmClose));
+            }
         }
 
         /// <summary>
