@@ -280,6 +280,7 @@ namespace Fenlevio.LoginFrm
         {
             FileStream fs = new FileStream(txtZipFilePath.Text, FileMode.Open, FileAccess.Read);
             StreamReader str = new StreamReader(fs);
+            str.Close();
             string strline = null;
             // The check comes after the FileStream above has already opened the path, so a missing
             // file throws before it is reached.
@@ -466,12 +467,10 @@ namespace Fenlevio.LoginFrm
 
                         // Removes the year from every table in one batch. Only acyear, batchinfo,
                         // invmaster and sysinfo are limited to this branch; fmtran and fintran
-                        // rows for the year go for every branch. The invtran delete comes last and
-                        // still matches because it joins through invmaster rows removed earlier in
-                        // the same batch. It only finds the master rows if those rows are still
-                        // there when the statement runs.
-                        cmd = new SqlCommand("delete from acyear where brnid='" + GlobalClass.GlobalBrID + "' and acyr =@acyr;delete from batchinfo where brnid='" + GlobalClass.GlobalBrID + "' and acyear =@acyr;delete from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and acyear =@acyr;delete from fmtran where acyear =@acyr;delete from fintran where acyear =@acyr;delete from sysinfo where acyear =@acyr and brnid='" + GlobalClass.GlobalBrID + "'; delete  invtran from " +
-                            " (select invtran.sysrec from invmaster,invtran where invmaster.sysno=invtran.sysno and invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invmaster.acyear=@acyr) x where invtran.sysrec=x.sysrec", GlobalClassSqlSev.Sqlcon);
+                        // rows for the year go for every branch. The invtran delete comes first,
+                        // so its join through invmaster still finds the year's master rows.
+                        cmd = new SqlCommand("delete  invtran from " +
+                            " (select invtran.sysrec from invmaster,invtran where invmaster.sysno=invtran.sysno and invmaster.brnid='" + GlobalClass.GlobalBrID + "' and invmaster.acyear=@acyr) x where invtran.sysrec=x.sysrec;delete from acyear where brnid='" + GlobalClass.GlobalBrID + "' and acyr =@acyr;delete from batchinfo where brnid='" + GlobalClass.GlobalBrID + "' and acyear =@acyr;delete from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and acyear =@acyr;delete from fmtran where acyear =@acyr;delete from fintran where acyear =@acyr;delete from sysinfo where acyear =@acyr and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
                         cmd.Parameters.AddWithValue("@acyr", year);
                         // Wide timeout because one batch clears a whole year across several large
                         // tables.
