@@ -290,10 +290,11 @@ namespace Fenlevio.LoginFrm
             if (this.bChildTrigger)
             {
                 this.CheckAllChildren(e.Node, e.Node.Checked);
-                // A node whose foreground red component is 0 is turned Purple and its parents are
-                // left alone. Any other colour turns it Yellow, which marks it for MnuInsert, and
-                // the check then spreads to its parents.
-                if (e.Node.ForeColor.R == 0)
+                // A node still at its default colour checked by Menuload (not by the user) is
+                // turned Purple and its parents are left alone. A check by the user, or of a node
+                // already coloured, turns it Yellow, which marks it for MnuInsert, and the check
+                // then spreads to its parents.
+                if (e.Node.ForeColor.R == 0 && e.Action == TreeViewAction.Unknown)
                 {
                     e.Node.ForeColor = Color.Purple;
                 }
