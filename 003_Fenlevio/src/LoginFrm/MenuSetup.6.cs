@@ -683,12 +683,22 @@ namespace Fenlevio.LoginFrm
             if (DGVSaleBillD.CurrentRow.Cells["Colslid"].Value != null)
             {
                 string DeleteSlid = DGVSaleBillD.CurrentRow.Cells["Colslid"].Value.ToString();
-                var DeleteCmd = new SqlCommand("delete from prjset where slid=@slid", GlobalClassSqlSev.Sqlcon);
-                DeleteCmd.Parameters.AddWithValue("@slid", DeleteSlid);
                 // The delete uses only the slid and not the branch, and it needs the SQL Server
-                // connection to be open already. It always goes to SQL Server, whatever Comptype
-                // is set to.
-                DeleteCmd.ExecuteNonQuery();
+                // connection to be open already. It goes to the same store that Save writes to.
+                if (GlobalClass.GetSetting("section", "Comptype", "Retailer") != "GarmentOnline")
+                {
+                    var DeleteCmd = new SqlCommand("delete from prjset where slid=@slid", GlobalClassSqlSev.Sqlcon);
+                    DeleteCmd.Parameters.AddWithValue("@slid", DeleteSlid);
+                    DeleteCmd.ExecuteNonQuery();
+                }
+                else
+                {
+                    SQLiteConnection SQlSeLitecon = GlobalClassSqliteCon.SqliteConStr();
+                    if (SQlSeLitecon.State.ToString() == "Closed") { SQlSeLitecon.Open(); }
+                    SQLiteCommand DeleteLiteCmd = new SQLiteCommand("delete from prjset where slid=@slid", SQlSeLitecon);
+                    DeleteLiteCmd.Parameters.AddWithValue("@slid", DeleteSlid);
+                    DeleteLiteCmd.ExecuteNonQuery();
+                }
 
                 DataRow[] PrjSetDr = GlobalDataTable.PrjSetDt.Select("slid='" + SqlText(DeleteSlid) + "'");
                 // This assumes the row is present in PrjSetDt. If the slid belongs to a branch not
@@ -718,9 +728,10 @@ namespace Fenlevio.LoginFrm
 
             if (GetButtonAckeyDt.Rows.Count > 0)
             {
-                // The saved key is added to the list so that setting Text can select it. Choosing
-                // the same node again adds it a second time.
-                Com_Shortcut.Items.Add(GetButtonAckeyDt.Rows[0].ItemArray[GetButtonAckeyDt.Columns.IndexOf("keytxt")].ToString());
+                // The saved key is added to the list so that setting Text can select it. It is
+                // added only when the list does not already hold it.
+                if (!Com_Shortcut.Items.Contains(GetButtonAckeyDt.Rows[0].ItemArray[GetButtonAckeyDt.Columns.IndexOf("keytxt")].ToString()))
+                    Com_Shortcut.Items.Add(GetButtonAckeyDt.Rows[0].ItemArray[GetButtonAckeyDt.Columns.IndexOf("keytxt")].ToString());
                 Com_Shortcut.Text = GetButtonAckeyDt.Rows[0].ItemArray[GetButtonAckeyDt.Columns.IndexOf("keytxt")].ToString();
                 // NoVoch and NoDays must be numeric. A null or empty value throws, and a number
                 // outside the control's range will not be accepted.
