@@ -360,7 +360,7 @@ namespace Fenlevio.LoginFrm
                 if (txtPartyName.Text != "")
                 {
                     gbstr = txtPartyName.Text.Trim();
-                    dv.RowFilter = "Name like '" + gbstr + "%'";
+                    dv.RowFilter = "Name like '" + gbstr.Replace("'", "''") + "%'";
                 }
                 else
                 {
@@ -400,6 +400,10 @@ namespace Fenlevio.LoginFrm
             }
             else if (e.KeyCode == Keys.Down)
             {
+                if (DgvParty.Rows.Count == 0)
+                {
+                    return;
+                }
                 if (SelRowIndex != DgvParty.Rows.Count - 1)
                 {
                     SelRowIndex++;
@@ -440,6 +444,10 @@ namespace Fenlevio.LoginFrm
             }
             else if (e.KeyCode == Keys.PageDown)
             {
+                if (DgvParty.Rows.Count == 0)
+                {
+                    return;
+                }
                 SelRowIndex = SelRowIndex + 10;
 
                 if (SelRowIndex >= DgvParty.Rows.Count)
@@ -674,36 +682,46 @@ namespace Fenlevio.LoginFrm
         private void applyDefaultSetttingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Data.SqlClient.SqlTransaction trans = GlobalClassSqlSev.Sqlcon.BeginTransaction();
-            SqlParameter parameter = new SqlParameter();
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = GlobalClassSqlSev.Sqlcon;
             cmd.Transaction = trans;
             String LineItem = null;
-            if (File.Exists(GlobalClass.ActualPathForImages("PrjSet.txt")))
+            TextReader SettingReader = null;
+            try
             {
-                TextReader SettingReader = new StreamReader(GlobalClass.ActualPathForImages("PrjSet.txt"));
-                if (SettingReader != null)
+                if (File.Exists(GlobalClass.ActualPathForImages("PrjSet.txt")))
                 {
-                    cmd.CommandText = @"delete from prjset";
-                    parameter = cmd.CreateParameter();
-                    cmd.Parameters.Add(parameter);
-                    cmd.ExecuteNonQuery();
-
-                    do
+                    SettingReader = new StreamReader(GlobalClass.ActualPathForImages("PrjSet.txt"));
+                    if (SettingReader != null)
                     {
-                        LineItem = SettingReader.ReadLine();
-                        if (LineItem != null)
+                        cmd.CommandText = @"delete from prjset";
+                        cmd.ExecuteNonQuery();
+
+                        do
                         {
-                            cmd.CommandText = @"insert into prjset (slno,brnid,sname,paths,active)values('" + LineItem +"')";
-                            parameter = cmd.CreateParameter();
-                            cmd.Parameters.Add(parameter);
-                            cmd.ExecuteNonQuery();
+                            LineItem = SettingReader.ReadLine();
+                            if (LineItem != null)
+                            {
+                                cmd.CommandText = @"insert into prjset (slno,brnid,sname,paths,active)values('" + LineItem +"')";
+                                cmd.ExecuteNonQuery();
+                            }
                         }
+                        while (LineItem != null);                                        
                     }
-                    while (LineItem != null);                                        
                 }
                 trans.Commit();
-                SettingReader.Close();
+            }
+            catch
+            {
+                trans.Rollback();
+                throw;
+            }
+            finally
+            {
+                if (SettingReader != null)
+                {
+                    SettingReader.Close();
+                }
             }
             btnBillSetup_Click(sender, e);
         }
