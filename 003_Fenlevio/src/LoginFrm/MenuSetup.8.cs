@@ -672,6 +672,8 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void BarcodeStatusOnline()
         {            
+            try
+            {
             // The server connection is opened before the first check uses
             // GlobalClassSqlSev.Sqlcon.
             GlobalClassSqlSev.OpenSqlCon();            
@@ -705,6 +707,13 @@ namespace Fenlevio.LoginFrm
                 this.Invoke(new MyDelegate(ConfigCheck));
             }
 
+            }
+            catch (Exception ex)
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show(ex.Message); });
+                return;
+            }
             // Must run after every optional check so that the Missing value is computed for each
             // added row.
             this.Invoke(new MyDelegate(AllGridData));           
