@@ -191,7 +191,7 @@ namespace Fenlevio
                 // batchinfo, stockinfo and taxmast are inner joins, so a line without a matching
                 // batch, product or tax does not appear.
                 st1 =
-                        "select invtran.saltax,invtran.Spldisamt,invtran.rq,invtran.sysrec,invtran.sysno,invtran.chladjsysid,invtran.batchid,invtran.batchno,invtran.qty,invtran.free,invtran.shq,invtran.shf,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate,invtran.mrp,invtran.disper,invtran.disamnt,invtran.amt,invtran.taxid,stockinfo.prdname,stockinfo.unqbarcd,batchinfo.prdbarcd,stockinfo.sysprd,taxmast.taxdesc,invtran.fn_sysid,invtran.saltax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper,invtran.rate1,invtran.rate2,invtran.UnitId from invtran, batchinfo,stockinfo,taxmast where invtran.taxid=taxmast.taxid and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='"
+                        "select invtran.stkgrpid,invtran.saltax,invtran.Spldisamt,invtran.rq,invtran.sysrec,invtran.sysno,invtran.chladjsysid,invtran.batchid,invtran.hsncode,invtran.batchno,invtran.qty,invtran.free,invtran.shq,invtran.shf,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate,invtran.mrp,invtran.disper,batchinfo.saldis,invtran.disamnt,invtran.amt,invtran.taxid,stockinfo.prdname,stockinfo.unqbarcd,batchinfo.prdbarcd,stockinfo.sysprd,taxmast.taxdesc,invtran.fn_sysid,invtran.taxsuf,invtran.saltax,invtran.othtax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.size,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper,invtran.rate1,invtran.rate2,invtran.rate3,invtran.UnitId from invtran, batchinfo,stockinfo,taxmast where invtran.taxid=taxmast.taxid and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='"
                          + sysnoGlobal + "' order by invtran.slno";
 
                 dtInvTran = GlobalClass.QueryToDt(st1);
@@ -232,7 +232,10 @@ namespace Fenlevio
                 // The line query is also kept in GlobalClass.GlobalQry for use elsewhere.
                 GlobalClass.GlobalQry = st1;
 
-                DispInvTranData();
+                if (GlobalClass.SendVcType == 0)
+                { this.Invoke(new MyDelegate(DispInvTranData)); }
+                else
+                { DispInvTranData(); }
 
 
                 st1 =
