@@ -52,9 +52,9 @@ namespace Fenlevio
             SqlDataAdapter da = new SqlDataAdapter();
             // Fill runs the delete first, so the table is empty before the file rows go in. Every
             // row added below is new, so Update issues only inserts.
+            dt = GlobalClass.ReadFile(GlobalClass.ActualPathForCsvFile(CsvFile), "~", values1);
             da = new SqlDataAdapter("delete from " + TableName, GlobalClassSqlSev.Sqlcon);
             da.Fill(TempDataset);
-            dt = GlobalClass.ReadFile(GlobalClass.ActualPathForCsvFile(CsvFile), "~", values1);
             TempDataset.Tables.Add(dt);
             // SqlCommandBuilder builds the insert from this select, so it must name the same ten
             // columns as flds.
@@ -121,7 +121,7 @@ namespace Fenlevio
                 #region AddingDataTable
                 DatagridviewName.Rows.Clear();
                 DatagridviewName.Columns.Clear();
-                for (int i = 0; i < dt.Columns.Count - 1; i++)
+                for (int i = 0; i < dt.Columns.Count; i++)
                 {
                     DatagridviewName.Columns.Add(dt.Columns[i].ToString(), dt.Columns[i].ToString());
                 }
@@ -132,7 +132,7 @@ namespace Fenlevio
                 }
                 for (int k = StartingRowIndex; k < dt.Rows.Count; k++)
                 {
-                    for (int i = 0; i < dt.Columns.Count - 1; i++)
+                    for (int i = 0; i < dt.Columns.Count; i++)
                     {
                         DatagridviewName.Rows[k].Cells[i].Value = dt.Rows[k].ItemArray[i].ToString();
                     }
@@ -152,6 +152,7 @@ namespace Fenlevio
             {
                 arrText[i] = tr.ReadLine();
             }
+            tr.Close();
             return arrText[0].ToString();
         }
 
