@@ -601,9 +601,8 @@ namespace Fenlevio.Reports
 			this.txtCardTot.Value = TotCard;
 			this.txtCashTot.Value = TotCash;
 			this.txtCrTot.Value = TotCredit;
-			// The sum is printed with its default ToString and then ".00" is appended. A total of
-			// 1234.5 therefore shows as "1234.5.00".
-			this.lblSaleTot.Text = "Total Sales : " + (TotCard + TotCash + TotCredit).ToString() + ".00";
+			// The sum is printed with exactly two decimal places, so 1234.5 shows as "1234.50".
+			this.lblSaleTot.Text = "Total Sales : " + (TotCard + TotCash + TotCredit).ToString("0.00");
 		}
 		private void CheckedSysno()
 		{
@@ -670,13 +669,9 @@ namespace Fenlevio.Reports
 		{
 			this.DgvSales.Visible = false;
 			this.dgvSaleDtls.Visible = true;
-			// When no lines come back, the previous DataSource stays bound. The details grid can
-			// then still show the lines of an earlier selection.
-			bool flag = this.dtInvTran.Rows.Count > 0;
-			if (flag)
-			{
-				this.dgvSaleDtls.DataSource = this.dtInvTran;
-			}
+			// When no lines come back, the empty table is bound, so no lines of an earlier
+			// selection remain in the details grid.
+			this.dgvSaleDtls.DataSource = this.dtInvTran;
 			bool flag2 = this.dgvSaleDtls.Rows.Count > 0;
 			if (flag2)
 			{
