@@ -19,9 +19,9 @@ namespace Fenlevio.Reports
 
         private void LastSaleDate()
         {
-            // Picks the most recent sale bill (vctype 1) of this branch and year by the highest
-            // sysno, not by the latest date, so a back-dated bill entered last wins.
-            SqlDataAdapter adpp = new SqlDataAdapter("select top 1 invdt from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and  vctype=1 and acyear='" + GlobalClass.GlobalAcYear + "' order by sysno desc", GlobalClassSqlSev.Sqlcon);
+            // Picks the sale bill (vctype 1) of this branch and year with the latest date, taking
+            // the highest sysno among bills of that date.
+            SqlDataAdapter adpp = new SqlDataAdapter("select top 1 invdt from invmaster where brnid='" + GlobalClass.GlobalBrID + "' and  vctype=1 and acyear='" + GlobalClass.GlobalAcYear + "' order by invdt desc, sysno desc", GlobalClassSqlSev.Sqlcon);
             DataTable dt = new DataTable();
             adpp.Fill(dt);
             // With no sales yet the from-date keeps the value set by clear() and its minimum stays
@@ -510,8 +510,8 @@ namespace Fenlevio.Reports
             txtCardTot.Value = card;            
             txtCashTot.Value = cash;
             txtCrTot.Value = credit;
-            // Appends a literal ".00", so a total of 1234.5 displays as "1234.5.00".
-            lblSaleTot.Text = "Total Sales : " + (card + cash + credit).ToString() + ".00";
+            // Shows the total with two decimal places, so a total of 1234.5 displays as "1234.50".
+            lblSaleTot.Text = "Total Sales : " + (card + cash + credit).ToString("0.00");
         
         }
         string SelectSysno = "";
@@ -578,10 +578,14 @@ namespace Fenlevio.Reports
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            // With no rows the previous DataSource stays bound, so old details can reappear.
+            // With no rows the grid is unbound, so earlier details do not reappear.
             if (dtInvTran.Rows.Count > 0)
             {
                 dgvSaleDtls.DataSource = dtInvTran;
+            }
+            else
+            {
+                dgvSaleDtls.DataSource = null;
             }
             if (dgvSaleDtls.Rows.Count > 0)
             {
@@ -696,7 +700,7 @@ namespace Fenlevio.Reports
             dgvSaleDtls.Visible = false;
             // Single quotes are doubled so a name like O'NEIL does not break the RowFilter
             // expression.
-            string srch = txtSrch.Text.Replace("'", "''");
+            string srch = GlobalClass.EscapeFilterValue(txtSrch.Text);
             // Prefix match on name, town, date, invoice number and addr1; the text is upper-cased
             // by the box.
             dvSaleInv.RowFilter = "name like '" + srch + "%' or Town like '" + srch + "%' or date like '" + srch + "%' or [invoice No] like '" + srch + "%' or addr1 like '" + srch + "%'";
@@ -723,9 +727,9 @@ namespace Fenlevio.Reports
                 // Runs the server-side generator with the branch, accounting year, the from/to
                 // range (yyyy-mm-dd), the target total, the per-bill amount, the discount percent,
                 // a literal '1' and the to-date again as the last argument. Numeric values are
-                // concatenated with the current culture's number format, so the procedure receives
-                // whatever decimal separator the machine uses.
-                SqlCommand sc = new SqlCommand("exec auto_inv '" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','" + GlobalClass.YYYY_MM_DD(MskFDt) + "','" + GlobalClass.YYYY_MM_DD(MskTDt) + "','" + txtTonInvamt.Value + "','" + txtPerInvamt.Value + "','" + txtPerDiscPer.Value + "','1','"+ GlobalClass.YYYY_MM_DD(MskTDt)+ "'",GlobalClassSqlSev.Sqlcon);
+                // formatted with the invariant culture, so the procedure always receives a point
+                // as decimal separator.
+                SqlCommand sc = new SqlCommand("exec auto_inv '" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','" + GlobalClass.YYYY_MM_DD(MskFDt) + "','" + GlobalClass.YYYY_MM_DD(MskTDt) + "','" + Convert.ToString(txtTonInvamt.Value, CultureInfo.InvariantCulture) + "','" + Convert.ToString(txtPerInvamt.Value, CultureInfo.InvariantCulture) + "','" + Convert.ToString(txtPerDiscPer.Value, CultureInfo.InvariantCulture) + "','1','"+ GlobalClass.YYYY_MM_DD(MskTDt)+ "'",GlobalClassSqlSev.Sqlcon);
                 // The timeout is raised to 6000 seconds because generation over a long range can
                 // run far past the default 30-second command timeout, which would abort the call
                 // mid-way.
