@@ -48,11 +48,9 @@ namespace Fenlevio.Reports
             Panel_Top.Style.BackColor1.Color = System.Drawing.Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
           
 
-            // Display runs on a worker thread while ShowDialog blocks this handler. Display
-            // touches the UI only through Invoke and ends by closing prg1, which lets Load
-            // continue.
-            System.Threading.Thread t = new System.Threading.Thread(delegate() { Display(); });
-            t.Start();
+            // Display is queued to run on the UI thread once ShowDialog pumps messages. Display
+            // ends by closing prg1, which lets Load continue.
+            this.BeginInvoke(new MyDelegate(Display));
             // prg1 is recreated before ShowDialog, so ProgFrmClose must close this instance and
             // not the one made by the field initializer.
             prg1 = new Progress();
@@ -92,6 +90,12 @@ namespace Fenlevio.Reports
             // The table is cleared first because FindDataServerF fills QblDs.Tables["PtyAbstDt"],
             // and leftover rows would show twice.
             QblDs.Tables["PtyAbstDt"].Rows.Clear();
+            // These columns carry the report header values. DataColumn.DefaultValue applies
+            // only to rows added after it is set.
+            QblDs.Tables["PtyAbstDt"].Columns["FromDate"].DefaultValue = MskFDt.Value;
+            QblDs.Tables["PtyAbstDt"].Columns["ToDate"].DefaultValue = MskTDt.Value;
+            QblDs.Tables["PtyAbstDt"].Columns["CompName"].DefaultValue = GlobalClass.CompanyName;
+            QblDs.Tables["PtyAbstDt"].Columns["CompTown"].DefaultValue = GlobalClass.CompanyTown;
             // Dates go to the procedure as month/day/year text, whatever the dd/MM/yyyy display
             // format of the pickers.
             string v = "exec prtyabst '" + GlobalClass.MM_DD_YYYY(MskFDt) + "','" + GlobalClass.MM_DD_YYYY(MskTDt) + "','" + GlobalClass.GlobalAcYear + "','" + GlobalClass.GlobalBrID + "','1'";
@@ -101,12 +105,6 @@ namespace Fenlevio.Reports
           
             if (chkDtlsLedger.Checked == false)
             {
-                // These columns carry the report header values. DataColumn.DefaultValue applies
-                // only to rows added after it is set.
-                QblDs.Tables["PtyAbstDt"].Columns["FromDate"].DefaultValue = MskFDt.Value;
-                QblDs.Tables["PtyAbstDt"].Columns["ToDate"].DefaultValue = MskTDt.Value;
-                QblDs.Tables["PtyAbstDt"].Columns["CompName"].DefaultValue = GlobalClass.CompanyName;
-                QblDs.Tables["PtyAbstDt"].Columns["CompTown"].DefaultValue = GlobalClass.CompanyTown;
                 dv1 = new DataView(QblDs.Tables["PtyAbstDt"]);
             }
             else if (chkDtlsLedger.Checked == true) 
@@ -315,6 +313,8 @@ namespace Fenlevio.Reports
             CrystalDecisions.CrystalReports.Engine.TextObject txtDt = r.ReportDefinition.ReportObjects["txtDt"] as CrystalDecisions.CrystalReports.Engine.TextObject;
             txtDt.Text = "Party leger from date " + MskFDt.Text + " to " + MskTDt.Text.ToString();
             f.ShowDialog();
+            r.Close();
+            r.Dispose();
             }
         }
 
@@ -405,8 +405,10 @@ namespace Fenlevio.Reports
         /// </summary>
         private void GroupFilter()
         {
-             // This empties the table dv1 was viewing before a new view over PtyAbstDt is built.
-             dv1.Table.Rows.Clear();
+             // This empties the table dv1 was viewing, unless it is PtyAbstDt itself, before a new
+             // view over PtyAbstDt is built.
+             if (dv1.Table != QblDs.Tables["PtyAbstDt"])
+                 dv1.Table.Rows.Clear();
              if (cmbGroups.SelectedIndex == 0)
              {
                  dv1 = new DataView(QblDs.Tables["PtyAbstDt"]);
@@ -445,7 +447,8 @@ namespace Fenlevio.Reports
             DGV_PtyLed.Focus();
             QblDs.Tables["CbookDt"].Rows.Clear();
             QblDs.Tables["PtyLegerDtls"].Rows.Clear();
-            dv1.Table.Rows.Clear();
+            if (dv1.Table != QblDs.Tables["PtyAbstDt"])
+                dv1.Table.Rows.Clear();
             string frmDt, toDt;
             // The dates are built without zero padding. Month 3, day 7 gives "3/7/" followed by
             // the year.
@@ -803,27 +806,33 @@ namespace Fenlevio.Reports
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            QblDs.Tables["PtyLeger"].Rows.Clear();
+            if (SelecIds(DgvSearch, "ColSelect", GrpWise == 1 ? "GroupName" : "Line") == "")
+            {
+                MessageBox.Show("Select an entry from the list", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            QblDs.Tables["PtyAbstDt"].Rows.Clear();
             DGV_PtyLed.DataSource = null;
             string CdId = "";
             string sc = "";
             if (GrpWise == 1)
             {
                 CdId = SelecIds(DgvSearch, "ColSelect", "GroupName");
-                sc = "select fmaster.fname as 'Name',fmaster.town as 'Town',round(fmtran.opbal,2) as 'Opbal', round(fmtran.clbal,2) as 'Clbal',fmaster.fn_sysid,  groupinfo.groupname as 'GroupName', case when lineinfo.linename is null then '' else lineinfo.linename end as Line from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear and groupname in(" + CdId + ") order by fmaster.fname,town";
+                sc = "select fmaster.fname as 'fname',fmaster.town as 'Town',round(fmtran.opbal,2) as 'Opbal', round(fmtran.clbal,2) as 'Clbal',fmaster.fn_sysid,  groupinfo.groupname as 'GroupName', case when lineinfo.linename is null then '' else lineinfo.linename end as linename from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear and groupname in(" + CdId + ") order by fmaster.fname,town";
             }
             if (LineWise == 1)
             {
                 CdId = SelecIds(DgvSearch, "ColSelect", "Line");
-                sc = "select fmaster.fname as 'Name',fmaster.town as 'Town',round(fmtran.opbal,2) as 'Opbal', round(fmtran.clbal,2) as 'Clbal',fmaster.fn_sysid,  groupinfo.groupname as 'GroupName', case when lineinfo.linename is null then '' else lineinfo.linename end as Line from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear and linename in(" + CdId + ") order by fmaster.fname,town,linename";
+                sc = "select fmaster.fname as 'fname',fmaster.town as 'Town',round(fmtran.opbal,2) as 'Opbal', round(fmtran.clbal,2) as 'Clbal',fmaster.fn_sysid,  groupinfo.groupname as 'GroupName', case when lineinfo.linename is null then '' else lineinfo.linename end as linename from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear and linename in(" + CdId + ") order by fmaster.fname,town,linename";
             }
             SqlDataAdapter sda = new SqlDataAdapter(sc, GlobalClassSqlSev.Sqlcon);
             sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
-            // SqlDataAdapter.Fill adds to the rows already in PtyAbstDt, and its aliases (Name,
-            // Opbal, Line and so on) differ from the prtyabst columns that GrideStyle1 styles.
+            // SqlDataAdapter.Fill adds to the rows already in PtyAbstDt, so that table is cleared
+            // first, and the aliases match the prtyabst columns that GrideStyle1 styles.
             sda.Fill(QblDs.Tables["PtyAbstDt"]);
-            dv1.Table.Rows.Clear();
+            if (dv1.Table != QblDs.Tables["PtyAbstDt"])
+                dv1.Table.Rows.Clear();
             dv1 = new DataView(QblDs.Tables["PtyAbstDt"]);
             GrideStyle1();
             PanelSearch.Visible = false;
@@ -890,7 +899,7 @@ namespace Fenlevio.Reports
 
             DataTable TProductsFind = new DataTable();
             string Sattrb = "";
-            Sattrb = "select case when lineinfo.linename is null then '' else lineinfo.linename end as Line from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear group by line";
+            Sattrb = "select case when lineinfo.linename is null then '' else lineinfo.linename end as Line from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @brnid and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@brnid and groupinfo.actype = 7 and fmtran.acyear=@acyear group by lineinfo.linename";
             SqlDataAdapter sda = new SqlDataAdapter(Sattrb, GlobalClassSqlSev.Sqlcon);
             sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
