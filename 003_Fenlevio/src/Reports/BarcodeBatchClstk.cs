@@ -386,8 +386,22 @@ namespace Fenlevio.Reports
             clear();
             // The query runs on a background thread while the modal Progress dialog blocks the
             // form. Display closes the dialog through Invoke once the grid is bound. If the query
-            // throws, ProgFrmClose is never reached and the dialog stays open.
-            System.Threading.Thread thrd = new Thread(Display);
+            // throws, the dialog is closed and the error is shown.
+            System.Threading.Thread thrd = new Thread(() =>
+            {
+                try
+                {
+                    Display();
+                }
+                catch (Exception ex)
+                {
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        ProgFrmClose();
+                        MessageBox.Show(ex.Message);
+                    });
+                }
+            });
             thrd.Start();
 
             // This reassignment replaces the instance created at field initialisation.
@@ -420,8 +434,8 @@ namespace Fenlevio.Reports
             string sql = "select prdname,prdpack, unitid,batchinfo.size, batchno,expmnth as expdt,Batchinfo.prdbarcd,batchinfo.barcode, Batchinfo.mrp, batchinfo.prate, batchinfo.retrate, cast(round(batchinfo.clstk,0) AS DECIMAL(8,0)) as clstk, mfgname, case when ASCII(left(upper(prdname),1)) < 65 then 00 else ASCII(left(prdname,1)) end ascx from stockInfo,Batchinfo,mfgmast where stockInfo.Brnid='" + brId + "' and Batchinfo.sysprd= stockInfo.sysprd and mfgmast.MfgId = stockInfo.mfgid order by prdname,prdpack,batchno,Batchinfo.mrp";
             DataTable dtDlySmy1 = new DataTable();
             dtDlySmy1 = GlobalClass.QueryToDt(sql);
-            // A new DataView is created on each load. The old RowFilter is not carried over, so
-            // the search text in txtFind no longer filters the grid after a reload.
+            // A new DataView is created on each load. The search text in txtFind is applied to it
+            // again once the grid is styled.
             DvPrint = new DataView(dtDlySmy1);
             // The grid is bound before it is styled because DgvBarcodeStyle looks up columns that
             // exist only after binding. The progress dialog closes last.
@@ -475,6 +489,10 @@ namespace Fenlevio.Reports
                 this.lblMsg.Text = "Total Row(s) : " + this.dgvBarcode.Rows.Count.ToString();
 
             }
+            else
+                this.lblMsg.Text = "Total Row(s) : 0";
+            if (this.txtFind.Text.Length > 0)
+                txtFind_TextChanged(this.txtFind, EventArgs.Empty);
         }
 
         private void DgvBarcodeDataSorce()
