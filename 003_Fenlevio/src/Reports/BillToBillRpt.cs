@@ -291,6 +291,13 @@ namespace Fenlevio.Reports
         {
             if (CmbLineName.Text != "")
             {
+                ReportDocument previousReport = crystalReportViewer1.ReportSource as ReportDocument;
+                if (previousReport != null)
+                {
+                    crystalReportViewer1.ReportSource = null;
+                    previousReport.Close();
+                    previousReport.Dispose();
+                }
                 ReportDocument crystalReport = new ReportDocument();
                 string p = GlobalClass.ActualPathForReports("B2BRpt.rpt");
                 crystalReport.Load(p);
