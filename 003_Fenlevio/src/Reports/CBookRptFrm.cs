@@ -368,6 +368,7 @@ namespace Fenlevio.Reports
 
             // These globals pass the entry id and voucher type to whatever screen reacts to TG
             // being set.
+            if (e.RowIndex < 0 || dgvX1.CurrentRow == null) return;
             GlobalClass.SendIde = Convert.ToInt32(dgvX1.CurrentRow.Cells["ide"].Value.ToString());
             GlobalClass.SendVcType = Convert.ToInt32(dgvX1.CurrentRow.Cells["vctype"].Value.ToString());
             GlobalClass.TG = true;
@@ -441,7 +442,32 @@ namespace Fenlevio.Reports
                                       "CONVERT (cacr,System.String) LIKE '%" + srch + "%'";
             // Styling is reapplied after filtering so the grid keeps its column layout.
             GrideStyle();
+            ShowBalances();
          
+        }
+
+        private void ShowBalances()
+        {
+            for (int i = 0; i < dgvX1.Rows.Count; i++)
+            {
+                dgvX1.Rows[i].Cells["cadr"].Style.ForeColor = System.Drawing.Color.DarkGreen;
+                dgvX1.Rows[i].Cells["cacr"].Style.ForeColor = System.Drawing.Color.DarkRed;
+                decimal Dbal = Convert.ToDecimal(dgvX1.Rows[i].Cells["ClBal"].Value);
+                if (Dbal > 0)
+                {
+                    dgvX1.Rows[i].Cells["ClmBalance"].Value = string.Format("{0:0.00}", Dbal) + " DB";
+                    dgvX1.Rows[i].Cells["ClmBalance"].Style.ForeColor = System.Drawing.Color.Green;
+                }
+                else if (Dbal < 0)
+                {
+                    dgvX1.Rows[i].Cells["ClmBalance"].Value = string.Format("{0:0.00}", 0 - Dbal) + " CR";
+                    dgvX1.Rows[i].Cells["ClmBalance"].Style.ForeColor = System.Drawing.Color.Red;
+                }
+                else
+                {
+                    dgvX1.Rows[i].Cells["ClmBalance"].Value = "0.00";
+                }
+            }
         }
 
         
