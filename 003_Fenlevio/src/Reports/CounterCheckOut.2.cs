@@ -15,6 +15,7 @@ namespace Fenlevio.Reports
         /// </summary>
         private void SrchPatient()
         {
+            // Only the prefix typed is matched; bracket and wildcard characters are kept literal.
             // A fresh view over dtInv is made on every keystroke, so the sort and filter never
             // carry over from an earlier search.
             DvPatient = new DataView(dtInv);
@@ -24,23 +25,23 @@ namespace Fenlevio.Reports
             // Each term is a prefix match. Single quotes are doubled so the text stays one filter
             // literal: O'Neil becomes Name like 'O''Neil%'.
             if (txtBillName.Text != "")
-                searchtxt = "Name like '" + txtBillName.Text.Trim().Replace("'", "''") + "%'";
+                searchtxt = "Name like '" + GlobalClass.EscapeFilterValue(txtBillName.Text.Trim()) + "%'";
            
             // The Addr1 column holds the patient name, so this box filters Addr1 rather than Name.
             if (txtPataintName.Text != "")
             {
                 if (searchtxt == "") 
-                    searchtxt = "Addr1 like '" + txtPataintName.Text.Trim().Replace("'", "''") + "%'";
+                    searchtxt = "Addr1 like '" + GlobalClass.EscapeFilterValue(txtPataintName.Text.Trim()) + "%'";
                 else
-                    searchtxt = searchtxt + " and Addr1 like '" + txtPataintName.Text.Trim().Replace("'", "''") + "%'";
+                    searchtxt = searchtxt + " and Addr1 like '" + GlobalClass.EscapeFilterValue(txtPataintName.Text.Trim()) + "%'";
             }
 
             if (txtUrnNo.Text != "")
             {
                 if (searchtxt == "")
-                    searchtxt = "Orderno like '" + txtUrnNo.Text.Trim().Replace("'", "''") + "%'";
+                    searchtxt = "Orderno like '" + GlobalClass.EscapeFilterValue(txtUrnNo.Text.Trim()) + "%'";
                 else
-                    searchtxt = searchtxt + " and Orderno like '" + txtUrnNo.Text.Trim().Replace("'", "''") + "%'";
+                    searchtxt = searchtxt + " and Orderno like '" + GlobalClass.EscapeFilterValue(txtUrnNo.Text.Trim()) + "%'";
             }
 
             // The base condition always applies. Rows whose Name, Addr1 and Orderno are all empty
