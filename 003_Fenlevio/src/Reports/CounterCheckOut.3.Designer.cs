@@ -137,6 +137,13 @@ namespace Fenlevio.Reports
                 dtInvTran = GlobalClass.QueryToDt(SQL);
                 DispInvTranDataScheme();
             }
+            else
+            {
+                lblScmBillNo.Text = "Bill No : ";
+                lblScmBillDate.Text = "Bill Date : ";
+                lblScmBillAmt.Text = "Bill Amount : ";
+                dgvPrevSaleDtls.DataSource = null;
+            }
 
         }
 
@@ -161,6 +168,10 @@ namespace Fenlevio.Reports
             if (DgvSales.Rows.Count > 0)
             {
                 SelectSysno = DgvSales.CurrentRow.Cells["sysno"].Value.ToString();
+            }
+            else
+            {
+                return;
             }
             int newIndex = cmbTranType.SelectedIndex + 1;
             SqlCommand cmd = new SqlCommand("update invmaster set cacr='" + newIndex + "',mobile=@mobile where brnid='" + GlobalClass.GlobalBrID + "' and sysno='" + SelectSysno + "'", GlobalClassSqlSev.Sqlcon);
