@@ -89,6 +89,9 @@ namespace Fenlevio.Reports
             Rpt_Form.crystalReportViewer1.Refresh();
             Rpt_Form.ShowDialog();
             crystalReport1.Refresh();
+            crystalReport1.Close();
+            crystalReport1.Dispose();
+            Rpt_Form.Dispose();
         }
 
         private void btnOk_Click(object sender, EventArgs e)
