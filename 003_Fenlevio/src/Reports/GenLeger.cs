@@ -398,6 +398,8 @@ namespace Fenlevio.Reports
                     }
 
                     string fnsysid = dgvXFind.Rows[i].Cells["fn_sysid"].Value.ToString();
+                    deb = 0.00;
+                    Cred = 0.00;
                     
                     if (dgvXFind.Rows[i].Cells["Debit"].Value.ToString() != "")
                         deb = Convert.ToDouble(dgvXFind.Rows[i].Cells["Debit"].Value);
@@ -543,8 +545,8 @@ namespace Fenlevio.Reports
                 dgvXFind.Visible = false;
                 pnlClbal.Visible = false;
                 pnlOpbal.Visible = false;
-                btnNext.Visible = false;
-                btnBack.Visible = true;
+                btnNext.Visible = true;
+                btnBack.Visible = false;
             }
         }
 
@@ -740,6 +742,11 @@ namespace Fenlevio.Reports
         /// </summary>
         public void DisplyDetails()
         {
+            if (DGV_PtyLed.Visible == true)
+            {
+                SelectFnSysid = "";
+                CheckedFnSysid();
+            }
             if (SelectFnSysid == "")
             {
                 MessageBox.Show("Select Party From List", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -767,6 +774,7 @@ namespace Fenlevio.Reports
                         if (DGV_PtyLed.Rows[i].Cells["ColSelect1"].Value != null && DGV_PtyLed.Rows[i].Cells["ColSelect1"].Value.ToString() == "1")
                         {
                             string SelSysId = DGV_PtyLed.Rows[i].Cells["fn_sysid"].Value.ToString();
+                            long.TryParse(SelSysId, out FindFnsysid);
                             da = new SqlDataAdapter("exec ProPtyLeger @FromDate,@ToDate,@AcYear,@BrnId,@FnSysId", GlobalClassSqlSev.Sqlcon);
                             da.SelectCommand.Parameters.AddWithValue("@FromDate", fdt);
                             da.SelectCommand.Parameters.AddWithValue("@ToDate", tdt);
@@ -790,6 +798,7 @@ namespace Fenlevio.Reports
                         if (DGV_PtyLed.Rows[i].Cells["ColSelect1"].Value != null && DGV_PtyLed.Rows[i].Cells["ColSelect1"].Value.ToString() == "1")
                         {
                             string SelSysId = DGV_PtyLed.Rows[i].Cells["fn_sysid"].Value.ToString();
+                            long.TryParse(SelSysId, out FindFnsysid);
                             da = new SqlDataAdapter("exec ProPtyLegerDtls @FromDate,@ToDate,@AcYear,@BrnId,@FnSysId", GlobalClassSqlSev.Sqlcon);
                             da.SelectCommand.Parameters.AddWithValue("@FromDate", fdt);
                             da.SelectCommand.Parameters.AddWithValue("@ToDate", tdt);
