@@ -44,14 +44,14 @@ namespace Fenlevio.Reports
         }
 
         /// <summary>
-        /// Builds the range as month/day/year strings with no zero padding. For example, 7 March
-        /// 2017 becomes "3/7/2017". SQL Server reads these strings under its own date settings when
+        /// Builds the range as yyyy-MM-ddTHH:mm:ss strings at midnight. For example, 7 March
+        /// 2017 becomes "2017-03-07T00:00:00". SQL Server reads this form the same way under any date setting when
         /// it compares them with rcvdt.
         /// </summary>
         private void CurrentDateSaleData()
         {
-            string FrmDt = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-            string ToDt = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+            string FrmDt = MskFDt.Value.Date.ToString("s", System.Globalization.CultureInfo.InvariantCulture);
+            string ToDt = MskTDt.Value.Date.ToString("s", System.Globalization.CultureInfo.InvariantCulture);
             Display(FrmDt, ToDt);
         }
 
