@@ -378,7 +378,7 @@ case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype
                         Q1 = @"select invtran.sysno,invtran.slno,stockinfo.prdname,stockinfo.prdpack,invtran.unitid,invtran.batchno,invtran.expmnth,invtran.mrp,
 invtran.retrate,invtran.qty,invtran.free,invtran.rq,invtran.disper,invtran.disamnt,rtrim(taxdesc) as stkgrpName,invtran.saltax,invtran.amt,invmaster.invamt,
 batchinfo.size,invtran.batchid,invtran.taxid,invtran.sysrec,batchinfo.prdbarcd as 'ProdCode',stockinfo.sysprd,
-invtran.fn_sysid,invtran.stype,invtran.remarks,invtran.RateVar,invtran.ActualRt,invtran.sqper,invtran.sqamt,invtran.spldisamt,stockinfo.box,'' as LocRec,
+invtran.fn_sysid,Invmaster.vctype,invtran.stype,invtran.remarks,invtran.RateVar,invtran.ActualRt,invtran.sqper,invtran.sqamt,invtran.spldisamt,stockinfo.box,'' as LocRec,
 batchinfo.LocSysPrd,batchinfo.LocBatchid  
  from invtran, batchinfo,stockinfo,taxmast,invmaster
  where invtran.sysno=invmaster.sysno and  batchinfo.batchid=invtran.batchid and 
@@ -389,7 +389,7 @@ stockinfo.sysprd=batchinfo.sysprd and invtran.taxid = taxmast.taxid and invtran.
                         Q1 = @"select invtran.sysno,invtran.slno,stockinfo.prdname,stockinfo.prdpack,invtran.unitid,invtran.batchno,
 invtran.expmnth,invtran.mrp,invtran.retrate,dbo.q2l(invtran.qty,invtran.unitid,3) qty ,dbo.q2l(invtran.free,invtran.unitid,3) free,invtran.rq,invtran.disper,invtran.disamnt,rtrim(taxdesc) as stkgrpName,invtran.saltax,
 invtran.amt,invmaster.invamt,batchinfo.size,invtran.batchid,invtran.taxid,invtran.sysrec,batchinfo.prdbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,
-invtran.stype,invtran.remarks,invtran.RateVar,invtran.ActualRt,invtran.sqper,invtran.sqamt,invtran.spldisamt,stockinfo.box,'' as LocRec,
+Invmaster.vctype,invtran.stype,invtran.remarks,invtran.RateVar,invtran.ActualRt,invtran.sqper,invtran.sqamt,invtran.spldisamt,stockinfo.box,'' as LocRec,
 batchinfo.LocSysPrd,batchinfo.LocBatchid   
  from invtran, batchinfo,stockinfo,taxmast,invmaster where invtran.sysno=invmaster.sysno and  batchinfo.batchid=invtran.batchid and
  stockinfo.sysprd=batchinfo.sysprd and invtran.taxid = taxmast.taxid and invtran.sysno in (" + SelectSysno + ") and batchinfo.brnid='" + GlobalClass.GlobalBrID + "' order by invtran.sysno, invtran.slno";
@@ -417,6 +417,7 @@ batchinfo.LocSysPrd,batchinfo.LocBatchid
             {
                 dgvSaleDtls.DataSource = dtInvTran;
             }
+            lblmsg.Text = "Total Row(s) : " + dgvSaleDtls.Rows.Count.ToString();
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 // These lookups expect every named column to be in the bound table.
