@@ -232,8 +232,12 @@ namespace Fenlevio.Reports
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
             // Doubling single quotes keeps a typed quote from ending the filter's string literal.
-            // The filter names the product-wise columns mfgname, prdname and prdpack.
+            // The product-wise filter names the columns mfgname, prdname and prdpack; the
+            // bill-wise filter names invno.
             string find = txtFind.Text.Replace("'", "''");
+            if (cmb_PurSys.SelectedIndex == 1)
+                dv.RowFilter = "Convert(invno, 'System.String') like '" + find + "%'";
+            else
             dv.RowFilter = "mfgname like '" + find +
                 "%' or prdname like '" + find +
                 "%' or prdpack like '" + find + "%'";
