@@ -75,11 +75,23 @@ namespace Fenlevio.Reports
         }
         /// <summary>
         /// Every parameter is passed as a string, so the server converts it to the column type. A
-        /// double such as 12.5 goes over as "12.5" in the current culture's format.
+        /// double such as 12.5 goes over as "12.5" in the invariant culture's format.
         /// </summary>
         private static void AddParam(SqlCommand cmd, string name, object value)
         {
-            cmd.Parameters.AddWithValue(name, Convert.ToString(value));
+            cmd.Parameters.AddWithValue(name, Convert.ToString(value, CultureInfo.InvariantCulture));
+        }
+        private static string EscapeLikeValue(string value)
+        {
+            string result = "";
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                    result += "[" + c + "]";
+                else
+                    result += c;
+            }
+            return result;
         }
         private void AddBatchParams(SqlCommand cmd, string sHsncode, string sBatchNo, string sSize, string sExpmnth, double dMrp, double dRetRate, double dPrate, double dStkRate, string sStkgrp, string sBrcd1)
         {
@@ -701,7 +713,7 @@ namespace Fenlevio.Reports
         {
             // Single quotes are doubled so that the typed text stays inside the RowFilter string
             // literal. The filter is a prefix match on name or pack.
-            string sFind = txtfind.Text.Trim().Replace("'", "''");
+            string sFind = EscapeLikeValue(txtfind.Text.Trim().Replace("'", "''"));
             DvNegStk.RowFilter = "prdname like '" + sFind + "%' or prdpack like '" + sFind + "%' ";
         }
 
@@ -750,6 +762,7 @@ namespace Fenlevio.Reports
             if (e.RowIndex == -1)
             {
                 GlobalClass.AllCheck(dgvNegStk, "ClmChk");
+                return;
             }
             if (dgvNegStk.CurrentCell.ColumnIndex == dgvNegStk.Columns["ClmChk"].Index)
             {
