@@ -88,6 +88,9 @@ namespace Fenlevio.Reports
             // The heading is set before this blocking call so the shown report includes it.
             reportForm.ShowDialog();
             stockDoc.Refresh();
+            reportForm.Dispose();
+            stockDoc.Close();
+            stockDoc.Dispose();
         }
 
         protected override void Dispose(bool disposing)
@@ -347,6 +350,7 @@ namespace Fenlevio.Reports
             this.Name = "SaleStk";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "SaleStk";
+            this.Load += new System.EventHandler(this.NegStocks_Load);
             this.Panel_Top.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.MskTDt)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.MskFDt)).EndInit();
