@@ -76,6 +76,7 @@ namespace Fenlevio.Reports
         {
             da = new SqlDataAdapter(Query, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddRange(parameters);
+            dt.Clear();
             da.Fill(dt);
             Dgv.DataSource = dt;
             LblStus.Text = "Total Row(s) : " + dgvProduct.Rows.Count.ToString();
