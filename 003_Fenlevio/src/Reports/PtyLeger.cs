@@ -134,11 +134,11 @@ namespace Fenlevio.Reports
             sqlOB.SelectCommand.Parameters.AddWithValue("@ToDt", SqlText(GlobalClass.MM_DD_YYYY(MskTDt)));
             sqlOB.SelectCommand.Parameters.AddWithValue("@AcYear", SqlText(GlobalClass.GlobalAcYear));
             sqlOB.SelectCommand.Parameters.AddWithValue("@BrID", SqlText(GlobalClass.GlobalBrID));
-            sqlOB.Fill(QblDs.Tables["PtyAbstDt"]);
             QblDs.Tables["PtyAbstDt"].Columns["FromDate"].DefaultValue = MskFDt.Value;
             QblDs.Tables["PtyAbstDt"].Columns["ToDate"].DefaultValue = MskTDt.Value;
             QblDs.Tables["PtyAbstDt"].Columns["CompName"].DefaultValue = GlobalClass.CompanyName;
             QblDs.Tables["PtyAbstDt"].Columns["CompTown"].DefaultValue = GlobalClass.CompanyTown;
+            sqlOB.Fill(QblDs.Tables["PtyAbstDt"]);
             DvPtyLed = new DataView(QblDs.Tables["PtyAbstDt"]);
             this.Invoke(new MyDelegate(GrideStyle1));
             this.Invoke(new MyDelegate(ProgFrmClose));
@@ -312,6 +312,7 @@ namespace Fenlevio.Reports
                 dv.Sort = "Town";
                 cryRpt.SetDataSource(dv);
                 RF.crystalReportViewer1.ReportSource = cryRpt; RF.ShowDialog();
+                cryRpt.Close(); cryRpt.Dispose();
                 GlobalClass.PrintPreview(dv, "PtyLegeRemarks.rpt");
             }
         }
@@ -503,9 +504,9 @@ namespace Fenlevio.Reports
             }
             else
             {
-                // On an empty result, the party grid is hidden as well. The search box becomes
+                // On an empty result, the party grid is shown again. The search box becomes
                 // visible and the message reports that nothing was found.
-                DGV_PtyLed.Visible = false;
+                DGV_PtyLed.Visible = true;
                 txtFind.Visible = true;
                 MessageBox.Show("Data not found", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -606,9 +607,9 @@ namespace Fenlevio.Reports
                         }
                     }
                     string fn_sysid = dgvXFind.Rows[i].Cells["fn_sysid"].Value.ToString();
-                    // dr and cr are declared outside the loop. An empty Debit or Credit cell skips
-                    // its assignment, so the variable still holds the value read for an earlier
-                    // row.
+                    // dr and cr are declared outside the loop and reset for each row, so an empty
+                    // Debit or Credit cell counts as 0.
+                    dr = 0; cr = 0;
                     if (dgvXFind.Rows[i].Cells["Debit"].Value.ToString() != "")
                     {
                         dr = Convert.ToDouble(dgvXFind.Rows[i].Cells["Debit"].Value); DBal += dr;
@@ -741,11 +742,11 @@ namespace Fenlevio.Reports
 
         private void PtyLeger_KeyDown(object sender, KeyEventArgs e)
         {
-            // Escape returns to the party list. The search box is hidden here, and dgvXFind's
-            // VisibleChanged then shows it again and gives it focus.
+            // Escape returns to the party list. The search box is hidden here while the detail
+            // grid shows, and dgvXFind's VisibleChanged then shows it again and gives it focus.
             if (e.KeyCode == System.Windows.Forms.Keys.Escape)
             {
-                txtFind.Visible = false;
+                txtFind.Visible = !dgvXFind.Visible;
                 DGV_PtyLed.Visible = true;
                 dgvXFind.Visible = false;
                 pnlRight.Visible = false; pnlClbal.Visible = false; pnlOpbal.Visible = false;
@@ -825,6 +826,12 @@ namespace Fenlevio.Reports
                 vchType = SelecIds(DgvSearch, "ColSelect", "Line", cmdSel);
                 sql = "select fmaster.fname as 'Name',fmaster.town as 'Town',round(fmtran.opbal,2) as 'Opbal', round(fmtran.clbal,2) as 'Clbal',fmaster.fn_sysid,  groupinfo.groupname as 'GroupName', case when lineinfo.linename is null then '' else lineinfo.linename end as Line from fmaster left join lineinfo on fmaster.areaid = lineinfo.lineid,fmtran, groupinfo where  groupinfo.grpid = fmaster.grpid and groupinfo.brnid = @BrID and fmaster.fn_sysid=fmtran.fn_sysid and fmaster.brnid=@BrID and groupinfo.actype = 7 and fmtran.acyear=@AcYear and linename in(" + vchType + ") order by fmaster.fname,town,linename";
             }
+            if (vchType == "")
+            {
+                GrideStyle1();
+                MessageBox.Show("Select Group or Line From List", "Message", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // The command text is set only after SelecIds has added the @SelN parameters. @BrID
             // and @AcYear are added next, so every name used in the text exists before the fill.
             cmdSel.CommandText = sql;
@@ -832,10 +839,10 @@ namespace Fenlevio.Reports
             cmdSel.Parameters.AddWithValue("@BrID", SqlText(GlobalClass.GlobalBrID));
             cmdSel.Parameters.AddWithValue("@AcYear", SqlText(GlobalClass.GlobalAcYear));
             SqlDataAdapter sqlD = new SqlDataAdapter(cmdSel);
-            sqlD.Fill(QblDs.Tables["PtyAbstDt"]);
-            // DvPtyLed sits over the same PtyAbstDt table that was just filled. Clearing through
-            // it empties that shared table, and the view is then rebuilt over it.
+            // DvPtyLed sits over the same PtyAbstDt table that is filled next. Clearing through
+            // it empties that shared table first, and the view is then rebuilt over it.
             DvPtyLed.Table.Rows.Clear();
+            sqlD.Fill(QblDs.Tables["PtyAbstDt"]);
             DvPtyLed = new DataView(QblDs.Tables["PtyAbstDt"]);
             GrideStyle1();
             PanelSearch.Visible = false;
@@ -1106,8 +1113,8 @@ namespace Fenlevio.Reports
             decimal Dr = 0; decimal Cr = 0;
             for (int i = 0; i < dgvXFind.Rows.Count; i++)
             {
-                Dr += Convert.ToDecimal(dgvXFind.Rows[i].Cells["Debit"].Value);
-                Cr += Convert.ToDecimal(dgvXFind.Rows[i].Cells["Credit"].Value);
+                if (Convert.ToString(dgvXFind.Rows[i].Cells["Debit"].Value) != "") { Dr += Convert.ToDecimal(dgvXFind.Rows[i].Cells["Debit"].Value); }
+                if (Convert.ToString(dgvXFind.Rows[i].Cells["Credit"].Value) != "") { Cr += Convert.ToDecimal(dgvXFind.Rows[i].Cells["Credit"].Value); }
             }
             if (dgvXFind.Visible)
             {
@@ -1174,7 +1181,7 @@ namespace Fenlevio.Reports
                 string sql = "select linkpath,senderid from smsinfo order by compid";
                 DataTable dt = new DataTable(); SqlDataAdapter sq = new SqlDataAdapter(sql, GlobalClassSqlSev.Sqlcon);
                 sq.Fill(dt);
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 2)
                 {
                     GlobalClass.OwnSmsLink1 = GlobalClass.DecryptString(dt.Rows[0]["linkpath"].ToString());
                     GlobalClass.OwnSmsLink2 = GlobalClass.DecryptString(dt.Rows[1]["linkpath"].ToString());
