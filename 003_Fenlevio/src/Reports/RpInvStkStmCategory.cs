@@ -576,8 +576,8 @@ namespace Fenlevio.Reports
         }
         /// <summary>
         /// Sets the grid tick, the grid ChkFlg and dtmfg's ChkFlg together, so the tick survives a
-        /// refilter. It pairs grid row i with dtmfg row i, which holds only while the view order
-        /// matches table order.
+        /// refilter. It reaches the dtmfg row through each grid row's bound item, so sorting and
+        /// filtering do not matter.
         /// </summary>
         private void CheckAllMfg()
         {
@@ -594,7 +594,7 @@ namespace Fenlevio.Reports
                 {
                     dgvMfgAll.Rows[row].Cells["ColChkMfg"].Value = flg.ToString();
                     dgvMfgAll.Rows[row].Cells["ChkFlg"].Value = flg.ToString();
-                    dtmfg.Rows[row]["ChkFlg"] = flg.ToString();
+                    ((DataRowView)dgvMfgAll.Rows[row].DataBoundItem).Row["ChkFlg"] = flg.ToString();
 
                 }
             }
@@ -972,8 +972,8 @@ namespace Fenlevio.Reports
 
 
             // The search text is matched against the start of the product name, pack or category.
-            // An empty box matches every row and also discards the zero-quantity filter set above.
-            dvmfgfilter.RowFilter = "prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%'";
+            // An empty box matches every row that the zero-quantity filter above keeps.
+            dvmfgfilter.RowFilter = "(opbal <> 0 or clbal <> 0 or rqty <> 0 or rfree <> 0 or iqty <> 0 or ifree <> 0) and (prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%')";
             DGV_StkInv.DataSource = dvmfgfilter;
             StkInvGridStyle();
         }
@@ -1035,9 +1035,9 @@ namespace Fenlevio.Reports
                 if (dgvMfgAll.CurrentCell.ColumnIndex == dgvMfgAll.Columns["ColChkMfg"].Index)
                 {
                     // The cell still holds the old value when CellClick fires, so "0" means the
-                    // row is being ticked now. A null cell, never clicked before, falls to the
-                    // else branch and is stored as unticked.
-                    if (dgvMfgAll.CurrentRow.Cells["ColChkMfg"].Value != null && dgvMfgAll.CurrentRow.Cells["ColChkMfg"].Value.ToString() == "0")
+                    // row is being ticked now. A null cell, never clicked before, is being
+                    // ticked too.
+                    if (dgvMfgAll.CurrentRow.Cells["ColChkMfg"].Value == null || dgvMfgAll.CurrentRow.Cells["ColChkMfg"].Value.ToString() == "0")
                     {
                         DataRow[] drr = dtmfg.Select("CatName ='" + Convert.ToString(dgvMfgAll.CurrentRow.Cells["CatName"].Value).Replace("'", "''") + "'");
                         if (drr.Length > 0)
@@ -1058,12 +1058,12 @@ namespace Fenlevio.Reports
                 }
             }
             // This new view is not bound to the grid. The grid keeps the old dvMfgAll instance.
-            dvMfgAll = new DataView(dtmfg);
+            dvMfgAll = new DataView(dtmfg, "", "CatName", DataViewRowState.CurrentRows);
         }
 
         /// <summary>
-        /// Unchecking folds each row's stkadj into iqty in place. Toggling it again adds the
-        /// adjustment once more, because nothing restores the original iqty.
+        /// Unchecking folds each row's stkadj into iqty in place. Each uncheck starts from the
+        /// iqty as filled, so the adjustment is added only once.
         /// </summary>
         private void chkprntadj_CheckedChanged(object sender, EventArgs e)
         {
@@ -1085,7 +1085,7 @@ namespace Fenlevio.Reports
                     DGV_StkInv.Columns["iqty"].Visible = true;
                     // Convert.ToInt32 rounds to the nearest even on .5 and throws on DBNull. For
                     // example, iqty 10 with stkadj 2 gives 12.
-                    int val1 = Convert.ToInt32(DGV_StkInv.Rows[i].Cells["iqty"].Value);
+                    int val1 = Convert.ToInt32(((DataRowView)DGV_StkInv.Rows[i].DataBoundItem).Row["iqty", DataRowVersion.Original]);
                     int val2 = Convert.ToInt32(DGV_StkInv.Rows[i].Cells["stkadj"].Value);
                     int adjval = val1 + val2;
                     DGV_StkInv.Rows[i].Cells["iqty"].Value = adjval;
@@ -1237,7 +1237,7 @@ namespace Fenlevio.Reports
 
         private void txtSrchPrd_TextChanged(object sender, EventArgs e)
         {
-            dvmfgfilter.RowFilter = "prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%'";
+            dvmfgfilter.RowFilter = "(opbal <> 0 or clbal <> 0 or rqty <> 0 or rfree <> 0 or iqty <> 0 or ifree <> 0) and (prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%')";
             DGV_StkInv.DataSource = dvmfgfilter;
             StkInvGridStyle();
         }
