@@ -354,6 +354,15 @@ namespace Fenlevio.Tests
             Click(cat, "txtFind_ButtonCustom2Click");
             Put(cat, "dblDisc", 2.5);
             Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            // A category saved with no parent takes one on an edit.
+            Put(cat, "txtSubCategory", "CAPSULES"); Put(cat, "cmbCatType", 1);
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            Click(cat, "BtnFind_Click");
+            Put(cat, "txtFind", "CAPSULES");
+            Click(cat, "DGVMfg_CellDoubleClick", grid, First(grid, "MfgName", "CAPSULES"));
+            Put(cat, "cmbCategory", "TABLETS");
+            Assert.Empty(Click(cat, "BtnSaveNew_Click"));
+            Assert.Equal(tablets, Convert.ToInt32(Session.Scalar("select divid from mfgmast where mfgname = 'CAPSULES'")));
 
             DataTable rows = Session.Query("select mfgname, divid, cmptype, billdes, disper from mfgmast where mfgname in ('TABLETS', 'SYRUPS') order by mfgid");
             Assert.Equal(new[] { "TABLETS/2/TAB/5", "SYRUPS/3/SYP/2.5" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[2] + "/" + r[3] + "/" + Convert.ToDouble(r[4])));
