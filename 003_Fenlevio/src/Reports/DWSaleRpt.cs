@@ -30,11 +30,11 @@ namespace Fenlevio.Reports
             string dt1; string dt2; string dt6; string dt7;
             SqlDataAdapter da;
 
-            dt1 = MskFDt.Value.Day + "/" + MskFDt.Value.Month + "/" + MskFDt.Value.Year;
-            dt2 = MskTDt.Value.Day + "/" + MskTDt.Value.Month + "/" + MskTDt.Value.Year;
+            dt1 = GlobalClass.YYYY_MM_DD(MskFDt);
+            dt2 = GlobalClass.YYYY_MM_DD(MskTDt);
 
-            // dt1/dt2 are day first and drive the between filter, while dt6/dt7 are month first
-            // for display. None is zero padded: 5 March 2024 gives "5/3/2024" and "3/5/2024".
+            // dt1/dt2 are yyyy-MM-dd and drive the between filter, while dt6/dt7 are month first
+            // for display, not zero padded: 5 March 2024 gives "2024-03-05" and "3/5/2024".
             dt6 = MskFDt.Value.Month + "/" + MskFDt.Value.Day + "/" + MskFDt.Value.Year;
             dt7 = MskTDt.Value.Month + "/" + MskTDt.Value.Day + "/" + MskTDt.Value.Year;
 
