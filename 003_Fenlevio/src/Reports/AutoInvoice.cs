@@ -786,9 +786,9 @@ namespace Fenlevio.Reports
 		{
 			this.DgvSales.Visible = true;
 			this.dgvSaleDtls.Visible = false;
-			// Doubling single quotes keeps a typed quote from ending the RowFilter string literal.
-			// Each clause is a prefix match using %.
-			string srch = this.txtSrch.Text.Replace("'", "''");
+			// Doubling single quotes keeps a typed quote from ending the RowFilter string literal;
+			// brackets and wildcards are kept literal. Each clause is a prefix match using %.
+			string srch = GlobalClass.EscapeFilterValue(this.txtSrch.Text);
 			this.dvSaleInv.RowFilter = string.Concat(new string[]
 			{
 				"name like '",

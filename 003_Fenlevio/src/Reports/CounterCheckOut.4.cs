@@ -129,7 +129,7 @@ namespace Fenlevio.Reports
             if (PanelPeOrdTop.Text == "Select Company")
             {
                 DataView dataView = new DataView(GlobalDataTable.Manufacture);
-                dataView.RowFilter = "mfgname like '" + txtFind.Text.Replace("'", "''") + "%'";
+                dataView.RowFilter = "mfgname like '" + GlobalClass.EscapeFilterValue(txtFind.Text) + "%'";
                 DGVusr.DataSource = dataView;
             }
         }
