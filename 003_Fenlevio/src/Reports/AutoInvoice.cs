@@ -109,7 +109,7 @@ namespace Fenlevio.Reports
 		}
 		private void LastSaleDate()
 		{
-			SqlDataAdapter aD = new SqlDataAdapter("select top 1 invdt from invmaster where brnid=@brnid and  vctype=1 and acyear=@acyear order by sysno desc", GlobalClassSqlSev.Sqlcon);
+			SqlDataAdapter aD = new SqlDataAdapter("select top 1 invdt from invmaster where brnid=@brnid and  vctype=1 and acyear=@acyear order by invdt desc, sysno desc", GlobalClassSqlSev.Sqlcon);
 			aD.SelectCommand.Parameters.AddWithValue("@brnid", AutoInvoice.SqlText(GlobalClass.GlobalBrID));
 			aD.SelectCommand.Parameters.AddWithValue("@acyear", AutoInvoice.SqlText(GlobalClass.GlobalAcYear));
 			DataTable dataTable = new DataTable();
@@ -117,8 +117,8 @@ namespace Fenlevio.Reports
 			bool flag = dataTable.Rows.Count > 0;
 			if (flag)
 			{
-				// The newest vctype 1 invoice for this branch and year, taken by highest sysno,
-				// becomes the From date and also its lower limit. Once it is set, earlier dates
+				// The latest-dated vctype 1 invoice for this branch and year (the highest sysno of
+				// that date) becomes the From date and also its lower limit. Once it is set, earlier dates
 				// cannot be chosen on this screen.
 				this.MskFDt.Text = dataTable.Rows[0]["invdt"].ToString();
 				this.MskFDt.MinDate = Convert.ToDateTime(dataTable.Rows[0]["invdt"].ToString());
