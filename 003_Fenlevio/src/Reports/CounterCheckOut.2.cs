@@ -337,12 +337,9 @@ namespace Fenlevio.Reports
         {
             dgvSaleDtls.Visible = true;
 
-            // The grid is rebound only when lines were found. With no rows, the earlier details
-            // stay on screen.
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            // The grid is rebound even when no lines were found, so no earlier details stay on
+            // screen.
+            dgvSaleDtls.DataSource = dtInvTran;
 
             // Column setup runs only when the grid has rows, because the named columns exist only
             // once a result with these columns is bound.
