@@ -328,9 +328,8 @@ namespace Fenlevio.Reports
             txtCashTot.Value = actcash;
             txtCrTot.Value = actcr;
             txtUpiTot.Value = actupi;
-            // ".00" is appended to the text of the double sum, so a fractional total such as
-            // 1250.5 is shown as "1250.5.00".
-            lblSaleTot.Text = "Total Sales : "+ (dtaklcd + actcash + actcr + actupi).ToString() + ".00";
+            // The sum is shown with two decimal places, so 1250.5 is shown as "1250.50".
+            lblSaleTot.Text = "Total Sales : "+ (dtaklcd + actcash + actcr + actupi).ToString("0.00");
         }
         /// <summary>
         /// Builds a comma-separated list of sysno values from rows whose check cell reads "1", for
