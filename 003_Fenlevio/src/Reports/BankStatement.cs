@@ -360,14 +360,15 @@ namespace Fenlevio.Reports
             }
         }
         /// <summary>
-        /// Emptying the box clears the rows of the table behind dv1 and points dv1 back at
-        /// PtyAbstDt before filtering again.
+        /// Emptying the box clears the rows of the table behind dv1, unless it is PtyAbstDt itself,
+        /// and points dv1 back at PtyAbstDt before filtering again.
         /// </summary>
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
             if (txtFind.Text == "")
             {
-                dv1.Table.Rows.Clear();
+                if (dv1.Table != QblDs.Tables["PtyAbstDt"])
+                    dv1.Table.Rows.Clear();
                 dv1 = new DataView(QblDs.Tables["PtyAbstDt"]);
             }
             FilterData();
