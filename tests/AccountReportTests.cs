@@ -57,6 +57,10 @@ namespace Fenlevio.Tests
             Session.Ui(() => banks.CurrentCell = banks.Rows[row].Cells["fname"]);
             Session.Call(book, "DGV_PtyLed_CellDoubleClick", banks, new DataGridViewCellEventArgs(0, row));
             Assert.Contains("1050 | 0", AccountTests.Rows(book, "dgvXFind", "Debit", "Credit").Select(r => string.Join(" | ", r.Split('|').Select(v => Convert.ToDecimal(v).ToString("0")))));
+            // Back to the list, Remove Zero Balance keeps the accounts with a balance (the details and the choice emptied the list).
+            Session.Call(book, "btnBack_Click");
+            SaleTests.Put(book, "cmbGroups", "Remove Zero Balance");
+            Assert.Contains("CASH IN HAND", AccountTests.Rows(book, "DGV_PtyLed", "fname"));
             Session.Close(book);
         }
 
