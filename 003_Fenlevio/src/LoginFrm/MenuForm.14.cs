@@ -122,6 +122,8 @@ namespace Fenlevio.LoginFrm
             f1service.crystalReportViewer1.Refresh();
             f1service.ShowDialog();
             rptstkdtls.Refresh();
+            rptstkdtls.Close();
+            rptstkdtls.Dispose();
         }
 
         private void lblPrdAnalysis_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -164,6 +166,10 @@ namespace Fenlevio.LoginFrm
                     try
                     {
                         int idx = ColumnsNameData.IndexOf(":");
+                        if (idx < 0)
+                        {
+                            continue;
+                        }
                         string ColumnsNameString = ColumnsNameData.Substring(0, idx - 1).Replace("\"", "");
                         if (!ColumnsName.Contains(ColumnsNameString))
                         {
@@ -185,14 +191,25 @@ namespace Fenlevio.LoginFrm
             {
                 string[] RowData = Regex.Split(jSA.Replace("{", "").Replace("}", ""), ",");
                 DataRow nr = dt.NewRow();
+                string lastColumn = null;
                 foreach (string rowData in RowData)
                 {
                     try
                     {
                         int idx = rowData.IndexOf(":");
+                        if (idx < 0 && lastColumn != null)
+                        {
+                            nr[lastColumn] = nr[lastColumn] + "," + rowData.Replace("\"", "");
+                            continue;
+                        }
                         string RowColumns = rowData.Substring(0, idx - 1).Replace("\"", "");
                         string RowDataString = rowData.Substring(idx + 1).Replace("\"", "");
+                        if (!dt.Columns.Contains(RowColumns))
+                        {
+                            dt.Columns.Add(RowColumns);
+                        }
                         nr[RowColumns] = RowDataString;
+                        lastColumn = RowColumns;
                     }
                     catch (Exception ex)
                     {
@@ -220,7 +237,7 @@ namespace Fenlevio.LoginFrm
         public void PublicSearchTaxPayer()
         {
             InitializeComponent();
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
         }
 
         private void linkSaleOnline_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -256,7 +273,13 @@ namespace Fenlevio.LoginFrm
             string pathstkdtls = GlobalClass.ActualPathForReports("SumryChat.rpt");
             rptstkdtls.Load(pathstkdtls);
             rptstkdtls.SetDataSource(dt1);
+            ReportDocument oldRpt = crystalReportViewer1.ReportSource as ReportDocument;
             crystalReportViewer1.ReportSource = rptstkdtls;
+            if (oldRpt != null)
+            {
+                oldRpt.Close();
+                oldRpt.Dispose();
+            }
             rptstkdtls.Refresh();
         }
 
@@ -347,22 +370,30 @@ namespace Fenlevio.LoginFrm
 
         private void DownloadFormats()
         {
-            if (GlobalClass.IsConnected("http://updates.example") == true)
+            try
             {
-                WebClient Client = new WebClient();
-                Client.DownloadFile("http://updates.example//Reports.zip", GlobalClass.ActualPathForApp("Reports.zip"));
-                Client.Dispose();
-                if (File.Exists(GlobalClass.ActualPathForApp("Reports.zip")))
+                if (GlobalClass.IsConnected("http://updates.example") == true)
                 {
-                    using (ZipFile zip = ZipFile.Read(GlobalClass.ActualPathForApp("Reports.zip")))
+                    WebClient Client = new WebClient();
+                    Client.DownloadFile("http://updates.example//Reports.zip", GlobalClass.ActualPathForApp("Reports.zip"));
+                    Client.Dispose();
+                    if (File.Exists(GlobalClass.ActualPathForApp("Reports.zip")))
                     {
-                        zip.ExtractAll(GlobalClass.ActualPathForApp(""), ExtractExistingFileAction.OverwriteSilently);
+                        using (ZipFile zip = ZipFile.Read(GlobalClass.ActualPathForApp("Reports.zip")))
+                        {
+                            zip.ExtractAll(GlobalClass.ActualPathForApp(""), ExtractExistingFileAction.OverwriteSilently);
+                        }
                     }
+                    Invoke(new MyDelegate(ProgFrmClose));
                 }
-                Invoke(new MyDelegate(ProgFrmClose));
+                else
+                    Invoke(new MyDelegate(ProgFrmClose));
             }
-            else
+            catch (Exception ex)
+            {
                 Invoke(new MyDelegate(ProgFrmClose));
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void linkGoodsIssueF_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
