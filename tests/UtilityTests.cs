@@ -114,29 +114,42 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// Backup of a path with no comma shows the path in a message box from its worker thread, while the wait dialog is up;
-        /// the box takes a click on its own OK then (it is enabled, as Windows leaves a box of another thread), and the wait
-        /// dialog ends after it, leaving the menu window usable.
+        /// Backup of a path with no comma writes the backup there. Party Wise Closing Stock, Selective Supplier with none
+        /// ticked, says "Select one" in a message box from its worker thread, while the wait dialog is up; the box takes a
+        /// click on its own OK then (it is enabled, as Windows leaves a box of another thread), and the wait dialog ends after
+        /// it, leaving the menu window usable.
         /// </summary>
         [Fact]
-        public void BackupOfAPathWithNoCommaShowsItInABoxThatTakesItsOk()
+        public void BackupOfAPathWithNoCommaWritesThereAndAWorkersBoxTakesItsOk()
         {
             Session.Start();
             object paths = Session.Scalar("select paths from prjset where sname = 'BackupLocalDb'");
-            string folder = Path.Combine(Path.GetTempPath(), "fenlevio-nocomma") + "/";
+            string folder = Path.Combine(Path.GetTempPath(), "fenlevio-nocomma-" + Guid.NewGuid().ToString("N").Substring(0, 8)) + "/";
             DefaultSetting("BackupLocalDb", folder);
-            MenuItem backup = Session.Ui(() => Session.Menu.Menu.MenuItems.Cast<MenuItem>().First(m => m.Text.Replace("&", "") == "Utility")
-                .MenuItems.Cast<MenuItem>().First(m => m.Text.Replace("&", "").Trim() == "Backup"));
+            try
+            {
+                Session.Open("Utility", "Backup");
+                Assert.Equal("", Errors());
+                Assert.Single(Directory.GetFiles(folder + DateTime.Now.DayOfWeek, "Fins-*.bak.zip"));
+            }
+            finally
+            {
+                DefaultSetting("BackupLocalDb", Convert.ToString(paths));
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+            Assert.Null(Session.Open("Report", "Inventroy\\Stores", "Party Wise Closing Stock"));
+            Session.Ui(() => ((RadioButton)Session.Field(Session.Menu, "radioSelectSupplier")).Checked = true);
+            var preview = (Button)Session.Field(Session.Menu, "btnPreview");
             var done = new ManualResetEvent(false);
             Form box = null;
             bool enabled = false;
             Session.Unanswered = true;
             try
             {
-                Session.Menu.BeginInvoke(new Action(() => { backup.PerformClick(); done.Set(); }));
+                Session.Menu.BeginInvoke(new Action(() => { preview.PerformClick(); done.Set(); }));
                 Assert.True(Within(() => (box = Session.OpenForms().FirstOrDefault(f => f.Visible && f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic) != null)) != null
                     && Session.OpenForms().Any(f => f is Progress && f.Visible)), "no message box beside the wait dialog");
-                Assert.Equal(folder, box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                Assert.Equal("Select one", box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                 // Its Enabled and its window's (Mono's XplatUI.IsEnabled, which takes the clicks and keys).
                 MethodInfo window = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic);
                 enabled = Within(() => box.Enabled && (bool)box.Invoke(new Func<object>(() => window.Invoke(null, new object[] { box.Handle }))));
@@ -148,7 +161,7 @@ namespace Fenlevio.Tests
                 // A box left up is answered by the session, whose worker then ends the wait dialog.
                 Session.Unanswered = false;
                 done.WaitOne(TimeSpan.FromSeconds(20));
-                DefaultSetting("BackupLocalDb", Convert.ToString(paths));
+                Session.Call(Session.Menu, "btnCancel_Click");
             }
             Assert.True(Session.Ui(() => Session.Menu.Enabled) && !Session.OpenForms().Any(f => f is Progress && f.Visible));
         }
