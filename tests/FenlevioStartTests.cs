@@ -50,6 +50,17 @@ namespace Fenlevio.Tests
 
             Assert.IsType<MenuSetup>(setup);
             Session.Ui(() => ((DevComponents.Editors.IntegerInput)Session.Field(setup, "txtMrf")).Value = 77);
+            // A top-level menu hidden from the tree's menu (Deactivate), its box clicked again and saved, is shown again.
+            Session.Call(setup, "comUsrs_Enter");
+            var tree = (TreeView)Session.Field(setup, "tv1");
+            string slid = Session.Ui(() => (tree.SelectedNode = tree.Nodes[tree.Nodes.Count - 1]).StateImageKey);
+            Session.Call(setup, "diactivateMenuToolStripMenuItem_Click");
+            Session.Call(setup, "comUsrs_SelectedValueChanged");
+            var click = Session.Ui(() => { var b = tree.Nodes[tree.Nodes.Count - 1].Bounds; return new MouseEventArgs(MouseButtons.Left, 1, b.Left + 10 - tree.Indent, b.Top + b.Height / 2, 0); });
+            Session.Call(tree, "OnMouseDown", click);
+            Assert.True(Session.Ui(() => tree.Nodes[tree.Nodes.Count - 1].Checked));
+            Session.Call(setup, "btnSave_Click");
+            Assert.Equal(1, Count("select show from usrmenu where slid = " + Convert.ToInt32(slid)));
             Session.Close(setup);
             using (var compSet = Application.UserAppDataRegistry.OpenSubKey("CompSet"))
             {
