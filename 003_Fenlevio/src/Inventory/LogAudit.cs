@@ -31,11 +31,11 @@ namespace Fenlevio.Inventory
         private void PrdAnalysis_Load(object sender, System.EventArgs e)
         {           
             // MaxDate caps the from-date picker at the global period end. The global from-date
-            // assigned next is then replaced by today, so the screen always opens on today's
-            // entries.
+            // assigned next is then replaced by today, held within the period end, so the screen
+            // opens on today's entries.
             this.MskFDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
             this.MskFDt.Value = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-            MskFDt.Value= DateTime.Now;
+            MskFDt.Value= DateTime.Now > MskFDt.MaxDate ? MskFDt.MaxDate : DateTime.Now;
             MskTDt.Value=DateTime.Now;
             // The background colour comes from saved settings and defaults to 139, 181, 214.
             // Convert.ToInt32 throws if a stored value is not an integer.

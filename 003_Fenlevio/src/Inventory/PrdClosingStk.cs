@@ -28,7 +28,7 @@ namespace Fenlevio.Inventory
             GlobalClass.AllStkGroups(cmbAdjStkGrp);
             MskTDt.MinDate = DateTime.ParseExact(GlobalClass.GlobalFrmDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
             MskTDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeLocal);
-            MskTDt.Value = DateTime.Now;
+            MskTDt.Value = DateTime.Now < MskTDt.MinDate ? MskTDt.MinDate : (DateTime.Now > MskTDt.MaxDate ? MskTDt.MaxDate : DateTime.Now);
             dgvprd.BackgroundColor = Color.FromArgb(Convert.ToInt32(GlobalClass.GetSetting("section", "ColorR", "139")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorG", "181")), Convert.ToInt32(GlobalClass.GetSetting("section", "ColorB", "214")));
             cmbPrintType.SelectedIndex = 0;
             cmbFilterType.SelectedIndex = 0;
