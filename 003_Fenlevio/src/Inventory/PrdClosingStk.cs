@@ -312,7 +312,7 @@ namespace Fenlevio.Inventory
         {
             // Single quotes are doubled so the search text stays inside the RowFilter string
             // literal. Every field is matched as a prefix with a trailing %.
-            string find = txtFind.Text.Replace("'", "''");
+            string find = GlobalClass.EscapeFilterValue(txtFind.Text);
             dvprd.RowFilter = "prdname like '" + find + "%' or mfgname like '" + find + "%' or grphdr like '" + find + "%' or srack like '" + find + "%' or batchno like '" + find + "%' or barcode like '" + find + "%' or fname like '" + find + "%' or Town like '" + find + "%' or expmnth like '" + find + "%'";
             // Rebinding to the view makes the grid show the filtered rows.
             dgvprd.DataSource = dvprd;
@@ -1301,7 +1301,7 @@ namespace Fenlevio.Inventory
             // barcode and expiry.
             if (dgvprd.Rows.Count > 0 && cmbBatchPrdWise.SelectedIndex == 1)
             {
-                string find = txtFind.Text.Replace("'", "''");
+                string find = GlobalClass.EscapeFilterValue(txtFind.Text);
                 // The filter repeats the search box but covers fewer fields than
                 // txtFind_TextChanged. The labels can therefore differ from the rows on screen.
                 dvprd.RowFilter = "prdname like '" + find + "%' or mfgname like '" + find + "%' or grphdr like '" + find + "%' or srack like '" + find + "%' or batchno like '" + find + "%' or barcode like '" + find + "%'";

@@ -159,7 +159,7 @@ namespace Fenlevio.Inventory
         {
             // Single quotes are doubled so the DataView filter expression still parses. For
             // example, O'NEIL becomes pname like 'O''NEIL%'.
-            dvCompprdOrd.RowFilter = "pname like '" + txt_prdName.Text.Replace("'", "''") + "%'";
+            dvCompprdOrd.RowFilter = "pname like '" + GlobalClass.EscapeFilterValue(txt_prdName.Text) + "%'";
             DGV_Prd.DataSource = dvCompprdOrd;
 
             // The columns are styled only when there are rows. This avoids indexing columns that a
@@ -533,7 +533,7 @@ namespace Fenlevio.Inventory
         {
             // Quotes are doubled for the filter expression, as in DGV_PrdStyle. This is a prefix
             // match on fname.
-            dvLocSupl.RowFilter = "fname like '" + txtLocalSuplName.Text.Replace("'", "''") + "%'";
+            dvLocSupl.RowFilter = "fname like '" + GlobalClass.EscapeFilterValue(txtLocalSuplName.Text) + "%'";
             dgvLocalSupl.BringToFront();
             dgvLocalSupl.DataSource = dvLocSupl;
             Panel_StockInfo.Visible = true;

@@ -251,7 +251,7 @@ namespace Fenlevio.Inventory
         {
             // Quotes are doubled because the text goes into a RowFilter string literal; without
             // this, a product name with an apostrophe would break the filter expression.
-            string find = txtFind.Text.Trim().Replace("'", "''");
+            string find = GlobalClass.EscapeFilterValue(txtFind.Text.Trim());
 
             // Name, pack, company and supplier match by prefix, while stock and sale quantities
             // match anywhere in their text. The supplier term is added only when the view has
