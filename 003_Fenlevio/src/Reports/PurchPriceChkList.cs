@@ -275,11 +275,9 @@ namespace Fenlevio.Reports
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            // When no lines come back, the detail grid keeps whatever it showed before.
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            // The grid is rebound even when no lines were found, so no earlier lines stay on
+            // screen.
+            dgvSaleDtls.DataSource = dtInvTran;
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 dgvSaleDtls.Columns["sysno"].Visible = false;

@@ -189,11 +189,9 @@ namespace Fenlevio.Reports
             DgvSales.Visible = false;
             dgvInvoices.Visible = false;
             dgvSaleDtls.Visible = true;
-            // The grid is rebound only when the query returned rows.
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            // The grid is rebound even when no lines were found, so no earlier lines stay on
+            // screen.
+            dgvSaleDtls.DataSource = dtInvTran;
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 // DataGridView column lookup by name ignores case, so "Batchid" and "batchid"

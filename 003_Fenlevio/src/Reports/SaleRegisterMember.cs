@@ -738,12 +738,9 @@ namespace Fenlevio.Reports
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            // With no lines found, the grid keeps its old source, yet the details grid is still
-            // shown.
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            // The grid is rebound even when no lines were found, so no earlier lines stay on
+            // screen.
+            dgvSaleDtls.DataSource = dtInvTran;
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 dgvSaleDtls.Columns["sysno"].Visible = false;

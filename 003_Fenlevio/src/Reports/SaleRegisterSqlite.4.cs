@@ -48,10 +48,7 @@ namespace Fenlevio.Reports
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            dgvSaleDtls.DataSource = dtInvTran;
 
             if (dgvSaleDtls.Rows.Count > 0)
             {

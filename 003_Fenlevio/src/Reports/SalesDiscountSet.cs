@@ -1422,12 +1422,9 @@ namespace Fenlevio.Reports
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            // When no lines come back, the grid keeps its previous rows but is still shown in
-            // place of the bill list.
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            // The grid is rebound even when no lines were found, so no earlier lines stay on
+            // screen.
+            dgvSaleDtls.DataSource = dtInvTran;
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 dgvSaleDtls.Columns["sysno"].Visible = false;
