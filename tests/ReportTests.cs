@@ -223,6 +223,11 @@ namespace Fenlevio.Tests
             int row = Session.Ui(() => { var r = found.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["prdname"].Value).Trim() == "XRPT ALPHA"); found.CurrentCell = r.Cells["prdname"]; return r.Index; });
             Session.Call(history, "dgvSrchPrd_CellEnter", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal(new[] { "RPT-P1|10|10|112" }, Rows(Grid(history, "DGV_Detail"), "BillNo", new[] { "BillNo", "Qty", "PRate", "Bill Amount" }, "RPT-P1"));
+            // A bill double-clicked shows its lines.
+            var bills = (DataGridView)Session.Field(history, "DGV_Detail");
+            row = Session.Ui(() => { var r = bills.Rows.Cast<DataGridViewRow>().First(x => Convert.ToString(x.Cells["BillNo"].Value).Trim() == "RPT-P1"); bills.CurrentCell = r.Cells["BillNo"]; return r.Index; });
+            Session.Call(history, "dgvprdDtls_CellDoubleClick", bills, new DataGridViewCellEventArgs(0, row));
+            Assert.Equal(new[] { "XRPT ALPHA|10", "ZRPT BETA|6" }, Rows(Grid(history, "dgvSaleDtls"), "prdname", new[] { "prdname", "qty" }));
             Session.Close(history);
             // Supplier/Product for the products and the supplier picked into its lists; Supplier/Company for the ticked ones.
             Control picked = Screen("Purchase", "Supplier/Product");
