@@ -489,8 +489,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Builds an incremental supplier search from typed characters. gbstr holds the text with
-        /// quotes doubled, and the doubling is undone before it goes into the LIKE parameter.
+        /// Builds an incremental supplier search from typed characters. gbstr holds the text as
+        /// typed; SearchText2 doubles its quotes for the filter.
         /// </summary>
         private void txtPartyName_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -505,20 +505,20 @@ namespace Fenlevio.Entry
             {
                 if (e.KeyChar != '\r')
                 {
-                    this.gbstr = this.gbstr + e.KeyChar.ToString().Replace("'", "''");
+                    this.gbstr = this.gbstr + e.KeyChar.ToString();
                     this.showPartyPanel();
                     // Backspace has already been appended, so dropping two characters removes it
                     // together with the previous character. For example, "abc" plus a backspace
                     // gives "abc\b", which becomes "ab". A lone backspace leaves it empty.
                     if (e.KeyChar == '\b')
                     {
-                        this.gbstr = this.gbstr.Replace("''", "'").Substring(0, Math.Max(this.gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
+                        this.gbstr = this.gbstr.Substring(0, Math.Max(this.gbstr.Length - 2, 0));
                     }
                     DataTable dataTable = new DataTable();
                     SqlDataAdapter adapter = new SqlDataAdapter("select distinct fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',rtrim(fmaster.pan) as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = @acyear and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid=@brnid and  fname like @fname  and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) ", GlobalClassSqlSev.Sqlcon);
                     adapter.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString((object)GlobalClass.GlobalAcYear));
                     adapter.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString((object)GlobalClass.GlobalBrID));
-                    adapter.SelectCommand.Parameters.AddWithValue("@fname", this.gbstr.Replace("''", "'") + "%");
+                    adapter.SelectCommand.Parameters.AddWithValue("@fname", this.gbstr + "%");
                     adapter.Fill(dataTable);
                     this.gbstr = GlobalClass.SearchText2(this.gbstr, dataTable, "Name", "town", this.txtPartyName, this.DgvParty, e, "Fn_sysid");
                     // GId holds the id chosen by SearchText2. It is applied only when non-empty.

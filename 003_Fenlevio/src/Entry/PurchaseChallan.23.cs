@@ -502,12 +502,12 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyChar != '\r') 
             {
-                gbstr = gbstr + e.KeyChar.ToString().Replace("'", "''");
+                gbstr = gbstr + e.KeyChar.ToString();
                 // Backspace was already appended to the search text, so two characters are
                 // removed: the backspace itself and the character before it. For example, "abc"
                 // followed by backspace becomes "abc\b" and then "ab".
                 if (e.KeyChar == 8) 
-                    gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
+                    gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
                 gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                 if (GlobalClass.GId != "")
                 {

@@ -471,15 +471,15 @@ namespace Fenlevio.Entry
             {
                 if (e.KeyChar != (char)Keys.Enter)
                 {
-                    gbstr += e.KeyChar.ToString().Replace("'", "''");
+                    gbstr += e.KeyChar.ToString();
                     showPartyPanel();
                     if (e.KeyChar == (char)8)
                     {
-                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''"); ;
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0)); ;
                     }
                     DataTable dt = new DataTable();
                     SqlDataAdapter dtr = new SqlDataAdapter("select distinct fmaster.fn_sysid,rtrim(fmaster.fname) as 'Name',rtrim(fmaster.town) as 'Town',rtrim(fmaster.add1) as 'Address1',rtrim(fmaster.add2) as 'Address2',rtrim(fmaster.pan) as 'Pan',fmaster.lic1 as 'Lic',fmaster.tin as 'Tin',fmaster.mobile as 'Mobile',fmaster.Srin,fmaster.telno,fmaster.email,fmtran.discntper from fmaster,groupinfo,fmtran where fmaster.fn_sysid = fmtran.fn_sysid and acyear = '" + GlobalClass.GlobalAcYear + "' and fmaster.BrnId=groupinfo.brnid and fmaster.Brnid='" + GlobalClass.GlobalBrID + "' and  fname like @fname + '%'  and fmaster.grpid=groupinfo.grpid and groupinfo.actype=7 and groupinfo.grpid in (17,18) ", GlobalClassSqlSev.Sqlcon);
-                    dtr.SelectCommand.Parameters.AddWithValue("@fname", gbstr.Replace("''", "'"));
+                    dtr.SelectCommand.Parameters.AddWithValue("@fname", gbstr);
                     
                     dtr.Fill(dt);
                     if (dt.Rows.Count > 0)

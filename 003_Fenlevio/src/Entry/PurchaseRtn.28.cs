@@ -471,12 +471,12 @@ namespace Fenlevio.Entry
             {
                 if (e.KeyChar != '\r')
                 {
-                    gbstr = gbstr + (e.KeyChar).ToString().Replace("'", "''");
+                    gbstr = gbstr + (e.KeyChar).ToString();
                     // For backspace (8), the code drops the backspace just appended and the
                     // character before it, which is why two characters are removed.
                     if (e.KeyChar == 8)
-                        gbstr = gbstr.Replace("''", "'").Substring(0, Math.Max(gbstr.Replace("''", "'").Length - 2, 0)).Replace("'", "''");
-                    gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid").Replace("'", "''");
+                        gbstr = gbstr.Substring(0, Math.Max(gbstr.Length - 2, 0));
+                    gbstr = GlobalClass.SearchText2(gbstr, GlobalDataTable.FMastersale, "Name", "town", txtSPartyName, DgvSaleParty, e, "fn_sysid");
                     // GlobalClass.GId holds the id of the match found by SearchText2; an empty
                     // value keeps the previous Sfn_sysid.
                     if (GlobalClass.GId != "")
