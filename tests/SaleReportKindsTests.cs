@@ -52,6 +52,8 @@ namespace Fenlevio.Tests
             int counter = SaleTests.Counter("RETAILINVCE");
             Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
             var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
+            // A quote, as in a name like D'SOUZA, finds no salesman and is dropped (the search's filter took it as its end and threw).
+            SaleTests.Keys(pos, "txtSMan_KeyPress", "txtSMan", "'");
             SaleTests.Keys(pos, "txtSMan_KeyPress", "txtSMan", "SKR\r");
             SaleTests.PosLine(pos, "SKR ONE", "4");
             Session.Call(pos, "BtnCash_Click");
