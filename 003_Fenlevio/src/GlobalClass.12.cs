@@ -24,7 +24,7 @@ namespace Fenlevio
 
             string path2OfReport1 = Fenlevio.GlobalClass.ActualPathForReports(BillPath);
             try { Crd.Load(path2OfReport1); }
-            catch { MessageBox.Show("Check Report Path"); return; }
+            catch { MessageBox.Show("Check Report Path"); Crd.Dispose(); Rf.Dispose(); return; }
 
             Crd.SetDataSource(DvPrint);
             Rf.crystalReportViewer1.ReportSource = Crd;
@@ -95,7 +95,7 @@ namespace Fenlevio
                 }
                 
             }
-            
+            Crd.Close(); Crd.Dispose(); Rf.Dispose();
         }
         public static void Qview(string MenuParent, string MenuText,string LinkDispValue)
         {
@@ -148,14 +148,14 @@ namespace Fenlevio
         }
         public static void EditBeginCellColor(DataGridView DgvName, int Rowindx, int Clmindx)
         {
-            if (Clmindx > 0 || Rowindx > 0)
+            if (Clmindx >= 0 && Rowindx >= 0)
             {
                 GlbBefCellVal = "";
                 if (DgvName.CurrentCell.Value == null)
                 { GlbBefCellVal = ""; }
                 else
                 {
-                    GlbBefCellVal = DgvName.CurrentCell.FormattedValue.ToString();
+                    GlbBefCellVal = DgvName.CurrentCell.Value.ToString();
                 }
             }
 
@@ -176,6 +176,7 @@ namespace Fenlevio
             catch
             {
                 MessageBox.Show("Check Report");
+                Crd.Dispose(); Rf.Dispose();
                 return;
             }
             Crd.SetDataSource(DvPrint);
@@ -184,6 +185,7 @@ namespace Fenlevio
             Rf.crystalReportViewer1.Refresh();
             Rf.ShowDialog();
            Crd.Refresh();
+           Crd.Close(); Crd.Dispose(); Rf.Dispose();
 
 
         }
@@ -202,6 +204,7 @@ namespace Fenlevio
             catch
             {
                 MessageBox.Show("Check Report Path");
+                Crd.Dispose(); Rf.Dispose();
                 return;
             }
             Crd.SetDataSource(DtPrint);
@@ -210,6 +213,7 @@ namespace Fenlevio
             Rf.crystalReportViewer1.Refresh();
             Rf.ShowDialog();
             Crd.Refresh();
+            Crd.Close(); Crd.Dispose(); Rf.Dispose();
 
 
         }
