@@ -61,6 +61,16 @@ namespace Fenlevio.Tests
             Assert.True(Session.Ui(() => tree.Nodes[tree.Nodes.Count - 1].Checked));
             Session.Call(setup, "btnSave_Click");
             Assert.Equal(1, Count("select show from usrmenu where slid = " + Convert.ToInt32(slid)));
+            // Zip makes file.zip of the file named; a file already zipped is left as it is (no file.zip.zip).
+            string file = System.IO.Path.GetTempFileName();
+            foreach (string name in new[] { file, file + ".zip" })
+            {
+                PurchaseTests.Put(setup, "txtZipFilePath", name);
+                Session.Call(setup, "btnzip_Click");
+            }
+            Assert.True(System.IO.File.Exists(file + ".zip"));
+            Assert.False(System.IO.File.Exists(file + ".zip.zip"));
+            foreach (string name in new[] { file, file + ".zip", file + ".zip.zip" }) System.IO.File.Delete(name);
             Session.Close(setup);
             using (var compSet = Application.UserAppDataRegistry.OpenSubKey("CompSet"))
             {
