@@ -43,23 +43,21 @@ namespace Fenlevio.LoginFrm
                         DataTable pathdt = new DataTable();
                         sda = new SqlDataAdapter("select paths from prjset where sname='backuplocaldb' and paths <> '0'", GlobalClassSqlSev.Sqlcon);
                         sda.Fill(pathdt);
-                        // Starts empty so that a single path with no comma leaves the array at
-                        // length zero and falls through to the message branch below.
+                        // Stays empty when no backuplocaldb row is set.
                         string[] paths = new string[0];
                         string errmsg = "";
                         if (pathdt.Rows.Count > 0)
                         {
-                            // The backuplocaldb value must contain at least one comma to be split;
-                            // a lone path is treated as a message string and shown to the user
-                            // instead of being used. For example "D:\Bkp\,E:\Copy" gives two
-                            // entries, while "D:\Bkp\" gives none.
+                            // The backuplocaldb value is split at its commas; a lone path is the
+                            // one entry. For example "D:\Bkp\,E:\Copy" gives two entries, and
+                            // "D:\Bkp\" gives one.
                             if (pathdt.Rows[0]["paths"].ToString().Contains(","))
                             {
                                 paths = pathdt.Rows[0]["paths"].ToString().Split(',');
                             }
                             else
                             {
-                                errmsg = pathdt.Rows[0]["paths"].ToString();
+                                paths = new string[] { pathdt.Rows[0]["paths"].ToString() };
                             }
                             if (paths.Length > 0)
                             {
@@ -196,8 +194,7 @@ namespace Fenlevio.LoginFrm
                             }
                             else
                             {
-                                // Reached when the setting had no comma; the raw setting text is
-                                // shown as the message.
+                                // Not reached while a row is found: paths then holds at least one entry.
                                 Invoke(new MyDelegate(ProgFrmClose));
                                 MessageBox.Show(errmsg, "Message");
                             }
