@@ -355,8 +355,8 @@ namespace Fenlevio.Entry
                                     // With a "contains" term, the selection starts right after
                                     // that term in the shown name. Continued typing then replaces
                                     // the completed remainder.
-                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Pro.ToUpper()) + Pro.Length;
-                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Pro) + Pro.Length);
+                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Pro, StringComparison.OrdinalIgnoreCase) + Pro.Length;
+                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Pro, StringComparison.OrdinalIgnoreCase) + Pro.Length);
 
                                 }
                             }

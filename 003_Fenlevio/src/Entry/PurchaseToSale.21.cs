@@ -208,10 +208,10 @@ namespace Fenlevio.Entry
             e.Handled = true;
             if (newStr != "" && txtName.Text.Length > 0)
             {
-                // The position is searched with newStr in upper case, while the length below uses
-                // newStr as typed. The selection then covers the text after the matched fragment.
-                txtName.SelectionStart = txtName.Text.IndexOf(newStr.ToUpper()) + newStr.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(newStr) + newStr.Length);
+                // The position and the length below both search newStr in any case.
+                // The selection then covers the text after the matched fragment.
+                txtName.SelectionStart = txtName.Text.IndexOf(newStr, StringComparison.OrdinalIgnoreCase) + newStr.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(newStr, StringComparison.OrdinalIgnoreCase) + newStr.Length);
             }
             else if (txtName.Text.Length > 0)
             {
