@@ -186,8 +186,8 @@ namespace Fenlevio.Entry
                         e.Handled = true;
                         if (srem != "")
                         {
-                            txtProduct.SelectionStart = txtProduct.Text.IndexOf(srem.ToUpper()) + srem.Length;
-                            txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(srem) + srem.Length);
+                            txtProduct.SelectionStart = txtProduct.Text.IndexOf(srem, StringComparison.OrdinalIgnoreCase) + srem.Length;
+                            txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(srem, StringComparison.OrdinalIgnoreCase) + srem.Length);
                         }
                         else
                         {
