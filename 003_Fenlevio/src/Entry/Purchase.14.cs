@@ -320,11 +320,10 @@ namespace Fenlevio.Entry
                                     // With two terms, the caret goes just past the contained term,
                                     // so the rest of the name is selected for overtyping. For
                                     // example, with "PARACETAMOL 500 TAB" and str=" 500", the
-                                    // caret goes after "500". The start uses str.ToUpper() but the
-                                    // length uses str unchanged. If str is not found, IndexOf
-                                    // returns -1 and the result is shifted.
-                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(str.ToUpper()) + str.Length;
-                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(str) + str.Length);
+                                    // caret goes after "500". Both look str up in any
+                                    // case.
+                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length;
+                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length);
                                 }
                             }
                             else

@@ -217,8 +217,8 @@ namespace Fenlevio.Entry
 
                 // Selects the autocompleted text that follows the matched word, so that typing on
                 // replaces only the suggested part.
-                txtName.SelectionStart = txtName.Text.IndexOf(getSecondStr.ToUpper()) + getSecondStr.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(getSecondStr) + getSecondStr.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(getSecondStr, StringComparison.OrdinalIgnoreCase) + getSecondStr.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(getSecondStr, StringComparison.OrdinalIgnoreCase) + getSecondStr.Length);
             }
             else if (txtName.Text.Length > 0)
             {
