@@ -143,10 +143,10 @@ namespace Fenlevio.Entry
 					e.Handled = true;
 					if (searchValue != "")
 					{
-						// The uppercased search text is used to find where the typed word ends in
+						// The search text, in any case, is used to find where the typed word ends in
 						// the shown name, and the rest of the name stays selected.
-						txtProduct.SelectionStart = txtProduct.Text.IndexOf(searchValue.ToUpper()) + searchValue.Length;
-						txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(searchValue) + searchValue.Length);
+						txtProduct.SelectionStart = txtProduct.Text.IndexOf(searchValue, StringComparison.OrdinalIgnoreCase) + searchValue.Length;
+						txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(searchValue, StringComparison.OrdinalIgnoreCase) + searchValue.Length);
 					}
 					else
 					{
