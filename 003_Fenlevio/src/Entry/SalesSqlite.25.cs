@@ -175,14 +175,11 @@ namespace Fenlevio.Entry
                         e.Handled = true;
                         if (str1 != "")
                         {
-                            // The selection starts after the space-term match, searched in upper
+                            // The selection starts after the space-term match, found in any
                             // case, so the rest of the name after the typed words stays selected
                             // and is replaced by the next key.
-                            this.txtProduct.SelectionStart = this.txtProduct.Text.IndexOf(str1.ToUpper()) + str1.Length;
-                            // The length is worked out from an unconverted IndexOf; if the case
-                            // differs it returns -1 and the length becomes the full text length
-                            // minus str1.Length plus 1.
-                            this.txtProduct.SelectionLength = this.txtProduct.Text.Length - (this.txtProduct.Text.IndexOf(str1) + str1.Length);
+                            this.txtProduct.SelectionStart = this.txtProduct.Text.IndexOf(str1, StringComparison.OrdinalIgnoreCase) + str1.Length;
+                            this.txtProduct.SelectionLength = this.txtProduct.Text.Length - (this.txtProduct.Text.IndexOf(str1, StringComparison.OrdinalIgnoreCase) + str1.Length);
                         }
                         else
                         {
