@@ -270,8 +270,8 @@ namespace Fenlevio.Entry
                             // selected, so the next key overwrites the completed tail.
                             if (txt_prdName.Text.Length > 0 && strtoscreen != "")
                             {
-                                txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strtoscreen.ToUpper()) + strtoscreen.Length;
-                                txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strtoscreen) + strtoscreen.Length);
+                                txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strtoscreen, StringComparison.OrdinalIgnoreCase) + strtoscreen.Length;
+                                txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strtoscreen, StringComparison.OrdinalIgnoreCase) + strtoscreen.Length);
                             }
                             else
                             {
