@@ -297,10 +297,10 @@ namespace Fenlevio.Entry
                         if (dtFilterPrd.Rows.Count > 0)
                         {
                             // The selection starts after the inner fragment in the completed name.
-                            // The start is looked up in upper case while the length uses the
-                            // fragment as typed.
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(str.ToUpper()) + str.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(str) + str.Length);
+                            // The start and the length both look up the
+                            // fragment in any case.
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length);
                         }
                     }
                     else
