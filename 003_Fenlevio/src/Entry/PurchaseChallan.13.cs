@@ -274,10 +274,10 @@ namespace Fenlevio.Entry
                         if (dtFilterPrd.Rows.Count > 0)
                         {
                             // The selection starts after the second word inside the shown name, so
-                            // only the autocompleted tail is highlighted. The upper-case search
-                            // expects names in upper case.
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(lastFltPrd.ToUpper()) + lastFltPrd.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(lastFltPrd) + lastFltPrd.Length);
+                            // only the autocompleted tail is highlighted. The search ignores
+                            // case.
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(lastFltPrd, StringComparison.OrdinalIgnoreCase) + lastFltPrd.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(lastFltPrd, StringComparison.OrdinalIgnoreCase) + lastFltPrd.Length);
                         }
                     }
                     else
