@@ -483,8 +483,8 @@ namespace Fenlevio.Entry
 								{
 									// Everything after the matched word is selected so the next
 									// keystroke replaces the suggested tail.
-									txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strb.ToUpper()) + strb.Length;
-									txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strb) + strb.Length);
+									txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(strb, StringComparison.OrdinalIgnoreCase) + strb.Length;
+									txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(strb, StringComparison.OrdinalIgnoreCase) + strb.Length);
 								}
 							}
 							else
