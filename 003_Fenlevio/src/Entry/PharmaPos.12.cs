@@ -438,11 +438,10 @@ namespace Fenlevio.Entry
                     if (s != "")
                     {
                         // With a word search, the caret sits just after that word inside the
-                        // completed name, and the rest of the name is selected. The start uses
-                        // s.ToUpper() while the length uses s as typed, so the two can differ for
-                        // lowercase input.
-                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(s.ToUpper()) + s.Length;
-                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(s) + s.Length);
+                        // completed name, and the rest of the name is selected. Both look up
+                        // s in any case.
+                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(s, StringComparison.OrdinalIgnoreCase) + s.Length;
+                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(s, StringComparison.OrdinalIgnoreCase) + s.Length);
                     }
                     else
                     {
