@@ -334,8 +334,8 @@ namespace Fenlevio.Entry
                                 // When a search word was given, the selection starts after that
                                 // word in the completed name. Only the completed remainder is then
                                 // selected and gets replaced by the next key.
-                                txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(findstr.ToUpper()) + findstr.Length;
-                                txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(findstr) + findstr.Length);
+                                txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(findstr, StringComparison.OrdinalIgnoreCase) + findstr.Length;
+                                txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(findstr, StringComparison.OrdinalIgnoreCase) + findstr.Length);
                             }
                             else
                             {
