@@ -505,8 +505,8 @@ namespace Fenlevio.Entry
             {
                 if (sStr != "" && txtName.Text.Length > 0)
                 {
-                    txtName.SelectionStart = txtName.Text.IndexOf(sStr.ToUpper()) + sStr.Length;
-                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(sStr) + sStr.Length);
+                    txtName.SelectionStart = txtName.Text.IndexOf(sStr, StringComparison.OrdinalIgnoreCase) + sStr.Length;
+                    txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(sStr, StringComparison.OrdinalIgnoreCase) + sStr.Length);
                 }
                 else
                 {
