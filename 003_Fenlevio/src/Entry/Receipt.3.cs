@@ -104,8 +104,8 @@ namespace Fenlevio.Entry
             // remainder.
             if (MidStr != "" && txtName.Text.Length > 0)
             {
-                txtName.SelectionStart = txtName.Text.IndexOf(MidStr.ToUpper()) + MidStr.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(MidStr) + MidStr.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(MidStr, StringComparison.OrdinalIgnoreCase) + MidStr.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(MidStr, StringComparison.OrdinalIgnoreCase) + MidStr.Length);
             }
             else if (txtName.Text.Length > 0)
             {
