@@ -407,12 +407,12 @@ namespace Fenlevio.Entry
                         if (txt_prdName.Text.Length > 0 && Sstr != "")
                         {
                             // Everything after the typed word in the box is selected, so the next
-                            // key overwrites the suggested tail. The start uses the upper-case
-                            // Sstr while the length uses Sstr as typed. For example, text
+                            // key overwrites the suggested tail. The start and the length
+                            // look Sstr up in any case. For example, text
                             // "PARACETAMOL 500MG" with Sstr " 500" gives a start of 16 and a
                             // length of 1.
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Sstr.ToUpper()) + Sstr.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Sstr) + Sstr.Length);
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Sstr, StringComparison.OrdinalIgnoreCase) + Sstr.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Sstr, StringComparison.OrdinalIgnoreCase) + Sstr.Length);
                         }
                         else
                         {
