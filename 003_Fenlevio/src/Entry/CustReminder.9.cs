@@ -546,14 +546,14 @@ namespace Fenlevio.Entry
                             // character itself. The box text is set only by this code.
                             e.Handled = true;
                             // With a containment term, the selection runs from just after p to the
-                            // end of the suggestion. The start position is found using p in upper
+                            // end of the suggestion. The start position is found using p in any
                             // case.
                             if (p != "")
                             {
                                 if (dtFilterPrd.Rows.Count > 0)
                                 {
-                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(p.ToUpper()) + p.Length;
-                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(p) + p.Length);
+                                    txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(p, StringComparison.OrdinalIgnoreCase) + p.Length;
+                                    txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(p, StringComparison.OrdinalIgnoreCase) + p.Length);
                                 }
                             }
                             else
