@@ -318,8 +318,8 @@ namespace Fenlevio.Entry
                         // SelectionStart = 15.
                         if (txt_prdName.Text.Length > 0 && Cmb != "")
                         {
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Cmb.ToUpper()) + Cmb.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Cmb) + Cmb.Length);
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Cmb, StringComparison.OrdinalIgnoreCase) + Cmb.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Cmb, StringComparison.OrdinalIgnoreCase) + Cmb.Length);
                         }
                         else
                         {
