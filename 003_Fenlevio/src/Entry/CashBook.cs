@@ -636,8 +636,8 @@ namespace Fenlevio.Entry
             {
                 // This selects the part of the name after the typed fragment, so further typing
                 // overwrites the auto-completed tail.
-                txtName.SelectionStart = txtName.Text.IndexOf(str.ToUpper()) + str.Length;
-                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(str) + str.Length);
+                txtName.SelectionStart = txtName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length;
+                txtName.SelectionLength = txtName.Text.Length - (txtName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length);
             }
             else
             {
