@@ -213,8 +213,8 @@ namespace Fenlevio.Entry
                     {
                         // Moves the caret past the typed second word inside the filled name so the
                         // next key extends that word.
-                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(oper.ToUpper()) + oper.Length;
-                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(oper) + oper.Length);
+                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(oper, StringComparison.OrdinalIgnoreCase) + oper.Length;
+                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(oper, StringComparison.OrdinalIgnoreCase) + oper.Length);
                     }
                     else
                     {
