@@ -495,12 +495,11 @@ namespace Fenlevio.Admin
                     if (s != "")
                     {
                         // For a comma search, the selection starts after the middle fragment found
-                        // in the upper-cased name. If it is not found, IndexOf gives -1 and the
-                        // start is moved.
-                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(s.ToUpper()) + s.Length;
+                        // in the name, whatever the case typed.
+                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(s, StringComparison.OrdinalIgnoreCase) + s.Length;
                         if (txtProduct.Text.Length > 0)
                         {
-                            txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(s) + s.Length);
+                            txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(s, StringComparison.OrdinalIgnoreCase) + s.Length);
                         }
                     }
                     else
