@@ -265,8 +265,8 @@ namespace Fenlevio.Entry
                         // In two-part searches the caret goes just past Sstr inside the completed
                         // name, and the rest of the name is selected. For the text "PARACETAMOL
                         // 500MG" with Sstr " 500", the index is 11, so the selection starts at 15.
-                        txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Sstr.ToUpper()) + Sstr.Length;
-                        txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Sstr) + Sstr.Length);
+                        txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(Sstr, StringComparison.OrdinalIgnoreCase) + Sstr.Length;
+                        txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(Sstr, StringComparison.OrdinalIgnoreCase) + Sstr.Length);
                     }
                     else
                     {
