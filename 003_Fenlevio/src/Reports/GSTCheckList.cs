@@ -74,11 +74,16 @@ namespace Fenlevio.Reports
         /// <summary>
         /// Loads invoices for the current branch, account year and date range through the stored
         /// procedure. The last argument is the selected tab index plus one, so the Purchase tab
-        /// passes 1. This runs on a worker thread when started from Refresh; closing the progress
-        /// form goes through Invoke because that form belongs to the UI thread.
+        /// passes 1. When started on a worker thread from Refresh it hands itself to the UI thread,
+        /// which owns the date pickers, the grid and the progress form.
         /// </summary>
         private void Display()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MyDelegate(Display));
+                return;
+            }
             string FromDate = txtFrmDtPurch.Value.Month.ToString() + "/" + txtFrmDtPurch.Value.Day.ToString() + "/" + txtFrmDtPurch.Value.Year.ToString();
             string ToDate = txtToDtPurch.Value.Month.ToString() + "/" + txtToDtPurch.Value.Day.ToString() + "/" + txtToDtPurch.Value.Year.ToString();
             int TabInd = 1; TabInd = Convert.ToInt32(tabControl1.SelectedTabIndex) + 1;
@@ -231,7 +236,7 @@ namespace Fenlevio.Reports
         /// </summary>
         private void DispTaxInfo()
         {
-            string myQry = "select invtaxinfo.taxid,invtaxinfo.prdvalue,cgst,sgst,igst,cess,taxmast.taxhdr from invtaxinfo,taxmast where invtaxinfo.sysno='" + SysnoGlobal + "' and taxmast.taxid = invtaxinfo.taxid order by taxhdr";
+            string myQry = "select invtaxinfo.taxid,invtaxinfo.prdvalue,cgst,sgst,igst,cess,taxmast.taxhdr,isnull(invtaxinfo.taxamt,0) taxamt,isnull(invtaxinfo.mrpamt,0) mrpamt,isnull(invtaxinfo.drnote,0) drnote,isnull(invtaxinfo.crnote,0) crnote from invtaxinfo,taxmast where invtaxinfo.sysno='" + SysnoGlobal + "' and taxmast.taxid = invtaxinfo.taxid order by taxhdr";
             DataTable dt = new DataTable();
             SqlDataAdapter da = new SqlDataAdapter(myQry, GlobalClassSqlSev.Sqlcon);
             da.Fill(dt);
@@ -246,6 +251,10 @@ namespace Fenlevio.Reports
                 DGV_InvTaxPurch.Rows[i].Cells["ColSgst"].Value = dt.Rows[i]["sgst"].ToString();
                 DGV_InvTaxPurch.Rows[i].Cells["ColIgst"].Value = dt.Rows[i]["igst"].ToString();
                 DGV_InvTaxPurch.Rows[i].Cells["ColCess"].Value = dt.Rows[i]["cess"].ToString();
+                DGV_InvTaxPurch.Rows[i].Cells["ColTaxVal"].Value = dt.Rows[i]["taxamt"].ToString();
+                DGV_InvTaxPurch.Rows[i].Cells["ColMRP"].Value = dt.Rows[i]["mrpamt"].ToString();
+                DGV_InvTaxPurch.Rows[i].Cells["ColDrNote"].Value = dt.Rows[i]["drnote"].ToString();
+                DGV_InvTaxPurch.Rows[i].Cells["ColCrNote"].Value = dt.Rows[i]["crnote"].ToString();
             }
 
         }
