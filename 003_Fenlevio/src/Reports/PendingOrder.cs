@@ -143,6 +143,9 @@ namespace Fenlevio.Reports
                 // Prints one copy, collated, pages 1 through 9999.
                 RD.PrintToPrinter(1, true, 1, 9999);
             }
+            RD.Close();
+            RD.Dispose();
+            ff.Dispose();
         }
 
         private void btnPrint_MouseDown(object sender, MouseEventArgs e)
