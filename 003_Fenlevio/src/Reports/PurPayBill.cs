@@ -120,6 +120,7 @@ namespace Fenlevio.Reports
 
         private void RptSaleDtlLoad()
         {
+            ReportDocument oldRpt = crystalReportViewer1.ReportSource as ReportDocument;
             ReportDocument cryRpt = new ReportDocument();
             string FullFileName = "";
             // Each DispType selects one .rpt layout. All of them are fed from the same TableVatDtl
@@ -148,6 +149,11 @@ namespace Fenlevio.Reports
             cryRpt.SetDataSource(dv);
 
             crystalReportViewer1.ReportSource = cryRpt;
+            if (oldRpt != null)
+            {
+                oldRpt.Close();
+                oldRpt.Dispose();
+            }
             cryRpt.Refresh();
             // These object names must exist in every .rpt listed above, otherwise the cast
             // receives no object.
