@@ -120,14 +120,14 @@ namespace Fenlevio.Reports
             da.SelectCommand.CommandTimeout = 6000;
             da.SelectCommand.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
             da.SelectCommand.Parameters.AddWithValue("@AcYear", Convert.ToString(GlobalClass.GlobalAcYear) ?? "");
-            da.Fill(QblDs.Tables["PtyLeger"]);
-            PtyLedDt = QblDs.Tables["PtyLeger"];
             // Report header values: the chosen range and company details, taken from the column
-            // defaults of PtyLeger.
+            // defaults of PtyLeger, which the rows filled next take.
             QblDs.Tables["PtyLeger"].Columns["FromDate"].DefaultValue = MskFDt.Value;
             QblDs.Tables["PtyLeger"].Columns["ToDate"].DefaultValue = MskTDt.Value;
             QblDs.Tables["PtyLeger"].Columns["CompName"].DefaultValue = GlobalClass.CompanyName;
             QblDs.Tables["PtyLeger"].Columns["CompTown"].DefaultValue = GlobalClass.CompanyTown;
+            da.Fill(QblDs.Tables["PtyLeger"]);
+            PtyLedDt = QblDs.Tables["PtyLeger"];
 
             DvPtyLed =new DataView(QblDs.Tables["PtyLeger"]);
 
