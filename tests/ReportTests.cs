@@ -259,6 +259,12 @@ namespace Fenlevio.Tests
             int bill = purchases.Rows.IndexOf(purchases.Select("invno = 'RPT-P1'").Single());
             Session.Call(gst, "DGV_InvoicePurch_CellEnter", Session.Field(gst, "DGV_InvoicePurch"), new DataGridViewCellEventArgs(0, bill));
             Assert.Equal(new[] { "280|16.8|16.8" }, Rows(Grid(gst, "DGV_InvTaxPurch"), "ColTaxType", new[] { "ColPrdVal", "ColCgst", "ColSgst" }, "GST 12"));
+            // Save writes the bill's tax rows again as they stood, their tax amounts too (hidden cells).
+            object sysno = purchases.Rows[bill]["sysno"];
+            Func<string> stored = () => string.Join(",", Session.Query("select prdvalue, taxamt, cgst, sgst from invtaxinfo where sysno = @p0", sysno).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##")))));
+            Assert.Equal("280|34|16.8|16.8", stored());
+            Session.Call(gst, "btnSave_Click");
+            Assert.Equal("280|34|16.8|16.8", stored());
             Session.Close(gst);
             // The VAT/GST purchase register (no menu entry opens it; MenuForm opens its tab): the bill by its tax.
             Control vat = Session.OpenTab("Purshase VAT Report");
