@@ -135,6 +135,13 @@ namespace Fenlevio.Tests
                     .Where(r => Convert.ToString(r.Cells["invno"].Value).Trim() == no)
                     .Select(r => no + " " + string.Join(" ", new[] { "invamt", "bamt", "dramt", "dfamt" }.Select(c => Convert.ToDecimal(r.Cells[c].Value).ToString("0.##")))).ToList())));
             }
+            // The bill ticked, its item lines.
+            PurchaseTests.Put(report, "MskFDt", Today); PurchaseTests.Put(report, "MskTDt", Today);
+            Session.Call(report, "MskTDt_ButtonCustomClick");
+            var bills = (DataGridView)Session.Field(report, "DgvSales");
+            Session.Ui(() => bills.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["invno"].Value).Trim() == no).Cells["Colchk"].Value = "1");
+            Session.Call(report, "btnInvTranDtls_Click");
+            Assert.Equal(new[] { "SKR ONE 2" }, Session.Ui(() => ((DataGridView)Session.Field(report, "dgvSaleDtls")).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["prdname"].Value).Trim() + " " + Convert.ToDecimal(r.Cells["qty"].Value).ToString("0.##")).ToList()));
             Session.Close(report);
         }
 
