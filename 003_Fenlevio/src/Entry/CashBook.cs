@@ -707,10 +707,12 @@ namespace Fenlevio.Entry
         private void txtFname_KeyDown(object sender, KeyEventArgs e)
         {
 
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 // SelRowIndex is shared by all four keys and is clamped to 0 and Rows.Count - 1.
-                // PageUp and PageDown move ten rows. With an empty list, Rows[SelRowIndex] throws.
+                // PageUp and PageDown move ten rows.
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex -= 1;
