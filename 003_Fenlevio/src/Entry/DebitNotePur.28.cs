@@ -498,11 +498,12 @@ namespace Fenlevio.Entry
 
         private void txtSPartyName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvSaleParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 // Up and Down move one row and stop at the first and last rows. Page Up and Page
-                // Down move ten rows, clamped to the same bounds. If the grid is empty, Down and
-                // Page Down set the index to -1 and the row access throws.
+                // Down move ten rows, clamped to the same bounds.
                 if (SelRowIndex != 0)
                 {
                     SelRowIndex--;

@@ -190,6 +190,8 @@ namespace Fenlevio.Entry
         // Method to handle key down event in Manufacture name field
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvMfg.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at the first row instead of going below zero.
