@@ -285,7 +285,7 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Arrow and page keys move the grid selection while focus stays in the text box. Up stops
         /// at 0 and Down stops at the last row; PageUp and PageDown jump 10 rows and are clamped to
-        /// the same limits. Down and PageDown index rows directly, so the grid must not be empty for them.
+        /// the same limits.
         /// </summary>
         private void txtFname_KeyDown(object sender, KeyEventArgs e)
         {
@@ -339,7 +339,7 @@ namespace Fenlevio.Entry
                 txtFname.Text = DgvParty.Rows[SelRowIndex].Cells["fname"].Value.ToString();
                 GlobStr = "";
             }
-            else if (e.KeyCode == Keys.PageDown)
+            else if (e.KeyCode == Keys.PageDown && DgvParty.Rows.Count > 0)
             {
                 SelRowIndex = SelRowIndex + 10;
                 if (SelRowIndex >= DgvParty.Rows.Count)

@@ -391,6 +391,8 @@ namespace Fenlevio.Entry
             
 
 
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvSalesMan.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at the first row instead of going negative.
@@ -402,7 +404,6 @@ namespace Fenlevio.Entry
                 {
                    SelRowIndex = 0; 
                 }
-                // With an empty list, Rows[0] throws. Navigation assumes at least one row.
                 DgvSalesMan.Rows[SelRowIndex].Cells["salesman"].Selected = true;
                 DgvSalesMan.CurrentCell = DgvSalesMan.Rows[SelRowIndex].Cells["salesman"];
                 txtSalesMan.Text = DgvSalesMan.Rows[SelRowIndex].Cells["salesman"].Value.ToString();
