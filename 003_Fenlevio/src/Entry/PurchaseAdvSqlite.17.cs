@@ -596,6 +596,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtPartyName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)

@@ -23,6 +23,8 @@ namespace Fenlevio.Entry
         {
             // Marks the debit note as the target for the shared grid's confirm handlers.
             FlgNote = 1;
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0) SelRowIndex--;
@@ -78,6 +80,8 @@ namespace Fenlevio.Entry
 
         private void txtCrNote_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0) SelRowIndex--;

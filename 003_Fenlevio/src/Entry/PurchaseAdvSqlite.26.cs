@@ -95,8 +95,9 @@ namespace Fenlevio.Entry
         private void txtSPartyName_KeyDown(System.Object sender, System.Windows.Forms.KeyEventArgs e)
         {
             // Arrow and page keys move a shared SelRowIndex and copy the row's name and id into
-            // the textbox. The index is clamped at both ends; with an empty grid the row access
-            // throws.
+            // the textbox. The index is clamped at both ends; an empty grid is left alone.
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvSaleParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)

@@ -387,12 +387,13 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Up, Down, PageUp and PageDown move the highlighted row, clamped to the ends of the list,
-        /// and copy its name and id into the box. An empty list gives an index of -1 on Down and
-        /// PageDown, and indexing it then throws. Clearing GlobStr stops showMfgPanel from
+        /// and copy its name and id into the box. An empty list is left alone. Clearing GlobStr stops showMfgPanel from
         /// rebinding over this selection.
         /// </summary>
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvMfg.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
