@@ -278,6 +278,8 @@ namespace Fenlevio.Entry
 
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvMfg.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
