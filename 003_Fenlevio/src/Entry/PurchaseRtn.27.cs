@@ -301,6 +301,8 @@ namespace Fenlevio.Entry
 		private void txtDrNote_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			FlgNote=1;
+			if((e.KeyCode==Keys.Up || e.KeyCode==Keys.Down || e.KeyCode==Keys.PageUp || e.KeyCode==Keys.PageDown) && DgvDrNote.Rows.Count==0)
+				return;
 			if(e.KeyCode==Keys.Up)
 			{
 				if (SelRowIndex!=0)
@@ -374,6 +376,8 @@ namespace Fenlevio.Entry
 		/// </summary>
 		private void txtCrNote_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
+			if((e.KeyCode==Keys.Up || e.KeyCode==Keys.Down || e.KeyCode==Keys.PageUp || e.KeyCode==Keys.PageDown) && DgvDrNote.Rows.Count==0)
+				return;
 			if(e.KeyCode==Keys.Up)
 			{
 				if (SelRowIndex!=0)

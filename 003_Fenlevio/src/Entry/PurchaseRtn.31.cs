@@ -119,12 +119,12 @@ namespace Fenlevio.Entry
         }
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down) && DgvMfg.Rows.Count == 0)
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvMfg.Rows.Count == 0)
             { return; }
             if (e.KeyCode == Keys.Up)
             {
                 // Up and PageUp stop at row 0, and Down and PageDown stop at the last row. With an
-                // empty grid, Up and Down do nothing, and for PageUp and PageDown Rows[SelRowIndex] throws.
+                // empty grid, the keys do nothing.
                 if (SelRowIndex != 0)
                 { SelRowIndex -= 1; }
                 else
