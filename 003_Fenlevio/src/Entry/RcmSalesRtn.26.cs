@@ -326,12 +326,13 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Arrow and page keys move SelRowIndex through the shared grid and copy the selected
         /// account's name into the box and its fn_sysid into GDrNoteId. An empty fn_sysid keeps the
-        /// previous id. On an empty grid, the Down/PageDown bound of Count - 1 is -1, and indexing
-        /// throws.
+        /// previous id. An empty grid is left alone.
         /// </summary>
         private void txtDrNote_KeyDown(object sender, KeyEventArgs e)
         {
             FlgNote = 1;
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -418,6 +419,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtCrNote_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)

@@ -459,6 +459,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void txtSPartyName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvSaleParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -469,8 +471,6 @@ namespace Fenlevio.Entry
                 {
                     SelRowIndex = 0;
                 }
-                // An empty list leaves SelRowIndex at 0, or -1 on Down, so indexing Rows throws.
-                // This handler has no catch.
                 DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Selected = true;
                 DgvSaleParty.CurrentCell = DgvSaleParty.Rows[SelRowIndex].Cells["Name"];
                 txtSPartyName.Text = DgvSaleParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();

@@ -383,6 +383,8 @@ namespace Fenlevio.Entry
 
         private void txtMfgName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvMfg.Rows.Count == 0)
+                return;
            if (e.KeyCode == Keys.Up)
             {
                 // Up moves by one row and stops at the first row instead of going negative.
@@ -410,8 +412,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                // Down stops at the last row. With an empty list, Rows.Count - 1 is -1, and the
-                // row access that follows fails.
+                // Down stops at the last row.
                 if (SelRowIndex != DgvMfg.Rows.Count - 1)
                 {
                     SelRowIndex = SelRowIndex + 1;
