@@ -212,6 +212,8 @@ namespace Fenlevio.Entry
             // Up and Down move one row and clamp at the first and last row. PageUp and PageDown
             // move ten rows with the same clamps. Each move copies the name into the box and
             // resets GlobStr.
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
