@@ -466,10 +466,12 @@ namespace Fenlevio.Entry
         /// The arrow keys move through the party list one row at a time, and PageUp/PageDown move
         /// ten rows. Each move is clamped to the list bounds, copies the name into the text box,
         /// updates Fn_sysid when the row has one, and clears the typed search buffer. An empty list
-        /// still fails on the row lookup.
+        /// is left alone.
         /// </summary>
         private void txtPartyName_KeyDown(object sender, KeyEventArgs e)
         {
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvParty.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)

@@ -519,6 +519,8 @@ namespace Fenlevio.Entry
             // Arrow and page keys move SelRowIndex inside 0..Rows.Count-1 and copy that row's name
             // and id into the text box.
             FlgNote = 1;
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)

@@ -138,6 +138,8 @@ namespace Fenlevio.Entry
         {
             // Up stops at the first row. The selected account's name and id are copied into the
             // box as the user moves.
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && DgvDrNote.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 if (SelRowIndex != 0)
@@ -161,8 +163,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.Down)
             {
-                // Down stops at the last row. With an empty grid, the index is set to -1 and the
-                // row lookup below throws.
+                // Down stops at the last row.
                 if ((SelRowIndex) == DgvDrNote.Rows.Count - 1)
                 {
                     SelRowIndex = DgvDrNote.Rows.Count - 1;
