@@ -420,8 +420,9 @@ namespace Fenlevio.Entry
 
         private void txtDoctor_KeyDown(object sender, KeyEventArgs e)
         {
-            // SelRowIndex stays within 0 and the last row. An empty doctor grid still throws on
-            // the Rows lookup.
+            // SelRowIndex stays within 0 and the last row. An empty doctor grid is left alone.
+            if ((e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.PageUp || e.KeyCode == Keys.PageDown) && dgvDoctor.Rows.Count == 0)
+                return;
             if (e.KeyCode == Keys.Up)
             {
                 //If reach top downward selection move to top row editing control 
