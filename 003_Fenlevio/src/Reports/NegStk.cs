@@ -81,18 +81,6 @@ namespace Fenlevio.Reports
         {
             cmd.Parameters.AddWithValue(name, Convert.ToString(value, CultureInfo.InvariantCulture));
         }
-        private static string EscapeLikeValue(string value)
-        {
-            string result = "";
-            foreach (char c in value)
-            {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                    result += "[" + c + "]";
-                else
-                    result += c;
-            }
-            return result;
-        }
         private void AddBatchParams(SqlCommand cmd, string sHsncode, string sBatchNo, string sSize, string sExpmnth, double dMrp, double dRetRate, double dPrate, double dStkRate, string sStkgrp, string sBrcd1)
         {
             AddParam(cmd, "@hsncode", sHsncode);
@@ -711,9 +699,9 @@ namespace Fenlevio.Reports
 
         private void txtfind_TextChanged(object sender, EventArgs e)
         {
-            // Single quotes are doubled so that the typed text stays inside the RowFilter string
+            // Quotes are doubled and wildcards bracketed so that the typed text stays inside the RowFilter string
             // literal. The filter is a prefix match on name or pack.
-            string sFind = EscapeLikeValue(txtfind.Text.Trim().Replace("'", "''"));
+            string sFind = GlobalClass.EscapeFilterValue(txtfind.Text.Trim());
             DvNegStk.RowFilter = "prdname like '" + sFind + "%' or prdpack like '" + sFind + "%' ";
         }
 
