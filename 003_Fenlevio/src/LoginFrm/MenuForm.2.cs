@@ -45,7 +45,6 @@ namespace Fenlevio.LoginFrm
                         sda.Fill(pathdt);
                         // Stays empty when no backuplocaldb row is set.
                         string[] paths = new string[0];
-                        string errmsg = "";
                         if (pathdt.Rows.Count > 0)
                         {
                             // The backuplocaldb value is split at its commas; a lone path is the
@@ -191,12 +190,6 @@ namespace Fenlevio.LoginFrm
                                         }
                                     }
                                 }
-                            }
-                            else
-                            {
-                                // Not reached while a row is found: paths then holds at least one entry.
-                                Invoke(new MyDelegate(ProgFrmClose));
-                                MessageBox.Show(errmsg, "Message");
                             }
                         }
                         // The reptrn table is cleared only on days the backup ran, whether or not
