@@ -20,7 +20,8 @@ namespace Fenlevio.Reports
 			DgvSales.AllowUserToAddRows = false;
 			QblDs.Tables["SalesBook"].Rows.Clear();
 			cr = "";
-			// Each ticked sale type adds its cacr code to cr: cash is 2, credit 1, card 3.
+			// Each ticked sale type adds its cacr code to cr: cash is 2, credit 1, card 3. The list
+			// keeps the ticked types and those with no tick (UPI, 4).
 			if (chkcash.Checked)
 			{
 				cacash = 2;
@@ -74,7 +75,7 @@ namespace Fenlevio.Reports
 			// has an invtran row with stype 8, and 0 otherwise. Rows come newest Sysno first.
 			text = "select x.*,case when y.sysnotrn is null then 0 else y.sysnotrn end rtn from (select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Invmaster.DrvName,Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',case when cacr = 4 then  round(invamt,2) else 0 End as 'UPI',@frmdtshow as 'frmdt', @todtshow as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',invamt,addr1,orderno" +
 			           " from invmaster where brnid=@brnid " +
-			           "and vctype in (" + text4 + ")" +
+			           "and vctype in (" + text4 + ")" + (cr != "" ? " and (" + cr + " or cacr not in (1,2,3))" : "") +
 			           " and rcvdt >=  @frmdt  " +
 			           "and  rcvdt <= @todt) x" +
 			           " left join (select distinct invtran.sysno sysnotrn  from Invtran,invmaster where invmaster.brnid=@brnid and invmaster.vctype in (" + text4 + ") " +
@@ -282,14 +283,17 @@ namespace Fenlevio.Reports
 			ReportForm reportForm = new ReportForm();
 			reportDocument.Load(text);
 			DataView dataView = new DataView(dtInv);
-			// The report is sorted on the Date column's values, not on Sysno.
-			dataView.Sort = "Date desc";
+			// The report is sorted on the bill date (BillDtMDY, a date), not on the Date text or Sysno.
+			dataView.Sort = "BillDtMDY desc";
 			reportDocument.SetDataSource(dataView);
 			reportForm.crystalReportViewer1.ReportSource = reportDocument;
 			reportForm.crystalReportViewer1.Refresh();
 			reportForm.ShowDialog();
 			// This runs only after the modal viewer has closed.
 			reportDocument.Refresh();
+			reportDocument.Close();
+			reportDocument.Dispose();
+			reportForm.Dispose();
 		}
 
 		private void SaleRegister_VisibleChanged(object sender, EventArgs e)
