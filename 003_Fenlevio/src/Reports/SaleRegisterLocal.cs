@@ -527,6 +527,9 @@ namespace Fenlevio.Reports
                 // Modal. The code waits until the viewer is closed.
                 int num2 = (int)((Form)reportForm).ShowDialog();
                 reportDocument.Refresh();
+                reportDocument.Close();
+                reportDocument.Dispose();
+                ((Form)reportForm).Dispose();
             }
         }
 
@@ -1024,7 +1027,7 @@ namespace Fenlevio.Reports
           object sender,
           EventArgs e)
         {
-            GlobalClass.CtrlSizeLocation((Control)this.PanelUsr, 313, 272, 32, 21);
+            GlobalClass.CtrlSizeLocation((Control)this.panelPataint, 313, 272, 32, 21);
             this.DvPatient = new DataView(this.dtInv);
             this.DvPatient.RowFilter = "name<>'' or addr1<>'' or orderno<>''";
             this.DvPatient.Sort = "name,addr1,orderno";
