@@ -123,6 +123,7 @@ namespace Fenlevio.Reports
                 TECPSaleDV.Sort = "mfgname";
             else if (GlobalClassQbills.GlobalBORack == "Y")
                 TECPSaleDV.Sort = "srack";            
+            Print(TECPSaleDV, BillPath, new ButtonX(), "");
         }
         /// <summary>
         /// A button captioned "Preview" opens the viewer. Any other caption prints straight away:
@@ -251,9 +252,10 @@ namespace Fenlevio.Reports
             // Each bill's amount lands in exactly one of Cash (cacr 2), Credit (cacr 1) or Card
             // (cacr 3). The other two are 0, so adding the three columns never counts a bill
             // twice. Flag starts as '0' and BillWiseSale sets it. frmdt and todt carry the range
-            // text into the report. Rows come newest sysno first.
+            // text into the report. Rows come newest sysno first. An unticked box leaves out its
+            // type's bills; bills of a type with no box, such as UPI (cacr 4), stay listed.
             query = "select Convert(nvarchar(10),CardTran.InvDt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',cardmast.CadName Name,cardmast.CadTown Town, case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',@frmdtText as 'frmdt', " +
-                   "@todtText as 'todt',sysno,vctype,'0' as Flag,cardmast.cadmob as 'Contact',cardmast.cadno as 'CardNo' from cardmast,cardtran,invmaster where invmaster.Sysno=cardtran.LocId and cardmast.cadid = cardtran.Cadid and vctype in (" + pmode + ") and rcvdt >=  @FrmDt" +
+                   "@todtText as 'todt',sysno,vctype,'0' as Flag,cardmast.cadmob as 'Contact',cardmast.cadno as 'CardNo' from cardmast,cardtran,invmaster where invmaster.Sysno=cardtran.LocId and cardmast.cadid = cardtran.Cadid and vctype in (" + pmode + ")" + (cr != "" ? " and (" + cr + " or cacr not in (1,2,3))" : "") + " and invmaster.brnid = @brnid and rcvdt >=  @FrmDt" +
                  "  and  rcvdt <= @ToDt order by sysno desc";
             SqlDataAdapter soladp = new SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
             // @frmdtText and @todtText are display text only. @FrmDt and @ToDt are the
@@ -262,6 +264,7 @@ namespace Fenlevio.Reports
             soladp.SelectCommand.Parameters.AddWithValue("@todtText", ttDt);
             soladp.SelectCommand.Parameters.AddWithValue("@FrmDt", FrmDt);
             soladp.SelectCommand.Parameters.AddWithValue("@ToDt", ToDt);
+            soladp.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             dtInv = new DataTable();
             soladp.Fill(dtInv);
             // The view is made before the Date column is converted. It wraps the same table, so it
@@ -424,6 +427,8 @@ namespace Fenlevio.Reports
             MyrptViewer.crystalReportViewer1.ReportSource = cryRpt;
             MyrptViewer.crystalReportViewer1.Refresh();
             MyrptViewer.ShowDialog(); cryRpt.Refresh();
+            cryRpt.Close();
+            cryRpt.Dispose();
         }
         #endregion
    
