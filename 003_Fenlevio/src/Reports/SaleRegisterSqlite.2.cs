@@ -64,6 +64,10 @@ using DevComponents.Editors.DateTimeAdv;
                     cr = cr + " or cacr=" + cacard;
                 }
             }
+            if (cr == "")
+            {
+                cr = "1=0";
+            }
             dtInv = new DataTable();
             // The chksv tick reads from the SQL Server database; otherwise the data comes from the
             // local SQLite file.
@@ -425,8 +429,8 @@ using DevComponents.Editors.DateTimeAdv;
                 ReportForm aReport = new ReportForm();
                 crystalReport1.Load(RptFile);
                 DataView dvPrint = new DataView(dtInv);
-                // Date is text, so this sort follows string order rather than calendar order.
-                dvPrint.Sort = "Date desc";
+                // Date is text, so the rows keep the query's invdt desc order instead of a Date sort.
+                dvPrint.Sort = "";
                 crystalReport1.SetDataSource(dvPrint);
                 aReport.crystalReportViewer1.ReportSource = crystalReport1;
                 aReport.crystalReportViewer1.Refresh();
