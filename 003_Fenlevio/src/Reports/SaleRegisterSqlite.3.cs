@@ -168,8 +168,8 @@ namespace Fenlevio.Reports
             }
             else if (PanelPeOrdTop.Text == "Select Company")
             {
-                // When the checkbox is clear in company mode, no query runs. DtSaleDtl and
-                // dvSaleDtl keep whatever the last report left in them.
+                // When the checkbox is clear in company mode, no query runs and an empty table
+                // is used, so no preview opens.
                 if (chksv.Checked)
                 {
                     string dtf = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
@@ -183,6 +183,11 @@ namespace Fenlevio.Reports
                     AddIdParams(adp, ids);
                     adp.Fill(ReportDs.Tables["SaleDetails"]);
                     DtSaleDtl = ReportDs.Tables["SaleDetails"];
+                    dvSaleDtl = new DataView(DtSaleDtl);
+                }
+                else
+                {
+                    DtSaleDtl = new DataTable();
                     dvSaleDtl = new DataView(DtSaleDtl);
                 }
                 if (DtSaleDtl.Rows.Count > 0)
