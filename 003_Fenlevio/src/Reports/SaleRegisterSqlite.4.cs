@@ -177,7 +177,7 @@ namespace Fenlevio.Reports
 
                 GlobalClass.QueryExec(query, "qryupdloc.txt", "qryupdsrv.txt");
 
-                panelBillNoTop.Visible = false;
+                panelChangeDate.Visible = false;
             }
 
         }
@@ -192,7 +192,7 @@ namespace Fenlevio.Reports
                 
                 GlobalClass.QueryExec(query, "qryloc.txt", "qrySrv.txt");
 
-                panelBillNoTop.Visible = false;
+                panelChangeDate.Visible = false;
             }
         }
 
