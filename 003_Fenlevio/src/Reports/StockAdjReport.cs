@@ -262,6 +262,11 @@ namespace Fenlevio.Reports
                     GlobalClass.DgvClmSortDisable(dgvprdDtls);
                     GridPrdDtlsStyle();
                 }
+                else
+                {
+                    panelTop.Text = DgvAdjust.CurrentRow.Cells["prdname"].Value.ToString() + ", " + DgvAdjust.CurrentRow.Cells["prdpack"].Value.ToString();
+                    dgvprdDtls.DataSource = null;
+                }
             }
         }
 
