@@ -175,7 +175,9 @@ namespace Fenlevio.Reports
                 dvstk = new DataView(dt);
                 ReportDocument Rpt1 = new ReportDocument();
                 String path1 = GlobalClass.ActualPathForReports("StockHoldRpt.rpt");
-                Rpt1.Load(path1);
+                try { Rpt1.Load(path1); }
+                catch { }
+                finally { Rpt1.Close(); Rpt1.Dispose(); }
                 dgvPrds.DataSource = dvstk;
                 // The grid shows rows by product name even though the SQL orders them by expdt.
                 dvstk.Sort = "prdname";
@@ -213,8 +215,9 @@ namespace Fenlevio.Reports
         {
             String qry1 = "";
             // The dates are sent as MM/DD/YYYY text inside the SQL literals.
-            String fromDt = GlobalClass.MM_DD_YYYY(MskFDt); String toDt = GlobalClass.MM_DD_YYYY(MskTDt);
-            if (SelectGrpIds() != "0")
+            String fromDt = ""; String toDt = ""; String grpIds = "0";
+            this.Invoke(new MyDelegate(delegate { fromDt = GlobalClass.MM_DD_YYYY(MskFDt); toDt = GlobalClass.MM_DD_YYYY(MskTDt); grpIds = SelectGrpIds(); }));
+            if (grpIds != "0")
             {
                 // stype 1 counts as sale and stype 8 as return. NetSale adds the stored amounts of
                 // both as they are. Only vouchers of vctype 1 or 16 in the chosen date range are
@@ -223,7 +226,7 @@ namespace Fenlevio.Reports
                     "sum(case stype when 1 then Invtran.amt else 0 end) SaleAmt, sum(case stype when 8 then Invtran.qty else 0 end) SaleRtnQnty," +
                     "sum(case stype when 8 then Invtran.amt else 0 end) SaleRtnAmt, SUM(invtran.amt) NetSale," +
                     "'" + fromDt + "' as 'FromDate','" + toDt + "' as 'ToDate' from StkGroup,Invmaster,Invtran,Batchinfo,stockInfo " +
-                    "where Invmaster.brnid= '" + GlobalClass.GlobalBrID + "' and StkGroup.StkGrpId in (" + SelectGrpIds() + ") and(Invmaster.vctype=1 or Invmaster.vctype=16) and Invtran.sysno=Invmaster.Sysno and (Invtran.stype=1 or Invtran.stype=8) " +
+                    "where Invmaster.brnid= '" + GlobalClass.GlobalBrID + "' and StkGroup.StkGrpId in (" + grpIds + ") and(Invmaster.vctype=1 or Invmaster.vctype=16) and Invtran.sysno=Invmaster.Sysno and (Invtran.stype=1 or Invtran.stype=8) " +
                     "and Batchinfo.batchid=Invtran.batchid and stockInfo.sysprd=Batchinfo.sysprd and StkGroup.StkGrpId=stockInfo.stkgrpid and " +
                     "invdt >= '" + fromDt + "'  and invdt <= '" + toDt + "' group by StkGroup.StkGrpId,StkGroup.StkGrpName";
 
@@ -244,8 +247,9 @@ namespace Fenlevio.Reports
         private void StkGroupSaleDetails()
         {
             String qry1 = "";
-            String fromDt = GlobalClass.MM_DD_YYYY(MskFDt); String toDt = GlobalClass.MM_DD_YYYY(MskTDt);
-            if (SelectGrpIds() != "0")
+            String fromDt = ""; String toDt = ""; String grpIds = "0";
+            this.Invoke(new MyDelegate(delegate { fromDt = GlobalClass.MM_DD_YYYY(MskFDt); toDt = GlobalClass.MM_DD_YYYY(MskTDt); grpIds = SelectGrpIds(); }));
+            if (grpIds != "0")
             {
                 // One row per sale or return line. The rows are ordered by group, then type, then
                 // invoice date, so the report can group on them in that order.
@@ -254,7 +258,7 @@ namespace Fenlevio.Reports
                        + toDt + "' as 'ToDate' from StkGroup,Invmaster,Invtran,Batchinfo,stockInfo " +
                        "where Invmaster.brnid='" + GlobalClass.GlobalBrID + "' and (Invmaster.vctype=1 or Invmaster.vctype=16) and Invtran.sysno=Invmaster.Sysno " +
                        "and (Invtran.stype=1 or Invtran.stype=8) and Batchinfo.batchid=Invtran.batchid and stockInfo.sysprd=Batchinfo.sysprd " +
-                       "and StkGroup.StkGrpId=stockInfo.stkgrpid and stkgroup.stkgrpid in (" + SelectGrpIds() + ") and invdt >= '" + fromDt + "' " +
+                       "and StkGroup.StkGrpId=stockInfo.stkgrpid and stkgroup.stkgrpid in (" + grpIds + ") and invdt >= '" + fromDt + "' " +
                        "and invdt <= '" + toDt + "' order by StkGrpName, SaleType, invdt";
 
                 DataTable dt = new DataTable();
@@ -279,7 +283,9 @@ namespace Fenlevio.Reports
             // The data source is the view filled by whichever worker ran last, so the total and
             // detail reports each rely on their own worker setting DvPrintGrpSale first.
             rptdoc.SetDataSource(DvPrintGrpSale);
+            ReportDocument oldDoc = crystalReportViewer1.ReportSource as ReportDocument;
             crystalReportViewer1.ReportSource = rptdoc;
+            if (oldDoc != null && oldDoc != rptdoc) { oldDoc.Close(); oldDoc.Dispose(); }
             crystalReportViewer1.Refresh();
             rptdoc.Refresh();
         }
@@ -290,7 +296,9 @@ namespace Fenlevio.Reports
             try { rptdoc.Load(path); }
             catch { MessageBox.Show("Check Report Path"); return; }
             rptdoc.SetDataSource(DvPrintGrpSale);
+            ReportDocument oldDoc = crystalReportViewer1.ReportSource as ReportDocument;
             crystalReportViewer1.ReportSource = rptdoc;
+            if (oldDoc != null && oldDoc != rptdoc) { oldDoc.Close(); oldDoc.Dispose(); }
             crystalReportViewer1.Refresh();
             rptdoc.Refresh();
         }
@@ -502,9 +510,9 @@ namespace Fenlevio.Reports
 
         private void txtSearch_TextChanged(object sender, EventArgs e)
         {
-            // Quotes are doubled so a name such as O'NEIL stays a valid RowFilter literal. Each
-            // column is matched by prefix. The text box forces upper case.
-            String srch = txtSearch.Text.Replace("'", "''");
+            // Quotes are doubled and wildcard characters escaped, so O'NEIL or 50% stays a valid
+            // RowFilter literal. Each column is matched by prefix. The text box forces upper case.
+            String srch = GlobalClass.EscapeFilterValue(txtSearch.Text);
             dvstk.RowFilter = "prdname like '" + srch + "%' or " +
                 "mfgname like '" + srch + "%' or " +
                 "stkgrpname like '" + srch + "%' or " +
