@@ -145,14 +145,14 @@ namespace Fenlevio.Reports
                 // these strings must match the column names that the DataTable produces.
                 for (int i = 0; i < DgvGrps.Columns.Count; i++)
                 {
-                    if (DgvGrps.Columns[i].Name == "GRP1" || DgvGrps.Columns[i].Name == "ColSelectGrps" || DgvGrps.Columns[i].Name == "PurVal" || DgvGrps.Columns[i].Name == "MRP" || DgvGrps.Columns[i].Name == "RetRate" || DgvGrps.Columns[i].Name == "ClStk" || DgvGrps.Columns[i].Name == "StkVal" || DgvGrps.Columns[i].Name == "RATE1" || DgvGrps.Columns[i].Name == "RATE2" || DgvGrps.Columns[i].Name == "STKRATE")
+                    if (DgvGrps.Columns[i].Name == "GRP1" || DgvGrps.Columns[i].Name == "ColSelectGrps" || DgvGrps.Columns[i].Name == "PurVal" || DgvGrps.Columns[i].Name == "MRP" || DgvGrps.Columns[i].Name == "RetRate" || DgvGrps.Columns[i].Name == "ClStk" || DgvGrps.Columns[i].Name == "Stkval" || DgvGrps.Columns[i].Name == "RATE1" || DgvGrps.Columns[i].Name == "RATE2" || DgvGrps.Columns[i].Name == "STKRATE")
                     {
                         DgvGrps.Columns[i].Visible = true;
                         if (DgvGrps.Columns[i].Name == "GRP1")
                         {
                             DgvGrps.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         }
-                        else if (DgvGrps.Columns[i].Name == "PurVal" || DgvGrps.Columns[i].Name == "MRP" || DgvGrps.Columns[i].Name == "RetRate" || DgvGrps.Columns[i].Name == "StkVal" || DgvGrps.Columns[i].Name == "ClStk" || DgvGrps.Columns[i].Name == "RATE1" || DgvGrps.Columns[i].Name == "RATE2" || DgvGrps.Columns[i].Name == "STKRATE")
+                        else if (DgvGrps.Columns[i].Name == "PurVal" || DgvGrps.Columns[i].Name == "MRP" || DgvGrps.Columns[i].Name == "RetRate" || DgvGrps.Columns[i].Name == "Stkval" || DgvGrps.Columns[i].Name == "ClStk" || DgvGrps.Columns[i].Name == "RATE1" || DgvGrps.Columns[i].Name == "RATE2" || DgvGrps.Columns[i].Name == "STKRATE")
                         {
                             DgvGrps.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
@@ -198,7 +198,7 @@ namespace Fenlevio.Reports
                 
                 for (int i = 0; i < dgvComp.Columns.Count; i++)
                 {
-                    if (dgvComp.Columns[i].Name == "GRP1" || dgvComp.Columns[i].Name == "GRP2" || dgvComp.Columns[i].Name == "ColSelectComp" || dgvComp.Columns[i].Name == "ClStk" || dgvComp.Columns[i].Name == "StkVal" || dgvComp.Columns[i].Name == "PurVal" || dgvComp.Columns[i].Name == "MRP" || dgvComp.Columns[i].Name == "RetRate" || dgvComp.Columns[i].Name == "RATE1" || dgvComp.Columns[i].Name == "RATE2" || dgvComp.Columns[i].Name == "STKRATE")
+                    if (dgvComp.Columns[i].Name == "GRP1" || dgvComp.Columns[i].Name == "GRP2" || dgvComp.Columns[i].Name == "ColSelectComp" || dgvComp.Columns[i].Name == "ClStk" || dgvComp.Columns[i].Name == "Stkval" || dgvComp.Columns[i].Name == "PurVal" || dgvComp.Columns[i].Name == "MRP" || dgvComp.Columns[i].Name == "RetRate" || dgvComp.Columns[i].Name == "RATE1" || dgvComp.Columns[i].Name == "RATE2" || dgvComp.Columns[i].Name == "STKRATE")
                     {
                         dgvComp.Columns[i].Visible = true;
                         if (dgvComp.Columns[i].Name == "GRP2")
@@ -207,7 +207,7 @@ namespace Fenlevio.Reports
                             // columns are right-aligned so the figures line up.
                             dgvComp.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         }
-                        else if (dgvComp.Columns[i].Name == "PurVal" || dgvComp.Columns[i].Name == "MRP" || dgvComp.Columns[i].Name == "RetRate" || dgvComp.Columns[i].Name == "StkVal" || dgvComp.Columns[i].Name == "ClStk" || dgvComp.Columns[i].Name == "RATE1" || dgvComp.Columns[i].Name == "RATE2" || dgvComp.Columns[i].Name == "STKRATE")
+                        else if (dgvComp.Columns[i].Name == "PurVal" || dgvComp.Columns[i].Name == "MRP" || dgvComp.Columns[i].Name == "RetRate" || dgvComp.Columns[i].Name == "Stkval" || dgvComp.Columns[i].Name == "ClStk" || dgvComp.Columns[i].Name == "RATE1" || dgvComp.Columns[i].Name == "RATE2" || dgvComp.Columns[i].Name == "STKRATE")
                         {
                             dgvComp.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
@@ -250,7 +250,7 @@ namespace Fenlevio.Reports
 
                 for (int i = 0; i < dgvPrd.Columns.Count; i++)
                 {
-                    if (dgvPrd.Columns[i].Name == "GRP1" || dgvPrd.Columns[i].Name == "GRP2" || dgvPrd.Columns[i].Name == "PrdName" || dgvPrd.Columns[i].Name == "PrdPack" || dgvPrd.Columns[i].Name == "ColSelectPrd" || dgvPrd.Columns[i].Name == "ClStk" || dgvPrd.Columns[i].Name == "PurVal" || dgvPrd.Columns[i].Name == "MRP" || dgvPrd.Columns[i].Name == "MRP" || dgvPrd.Columns[i].Name == "StkVal" || dgvPrd.Columns[i].Name == "RATE1" || dgvPrd.Columns[i].Name == "RATE2" || dgvPrd.Columns[i].Name == "STKRATE")
+                    if (dgvPrd.Columns[i].Name == "GRP1" || dgvPrd.Columns[i].Name == "GRP2" || dgvPrd.Columns[i].Name == "PrdName" || dgvPrd.Columns[i].Name == "PrdPack" || dgvPrd.Columns[i].Name == "ColSelectPrd" || dgvPrd.Columns[i].Name == "ClStk" || dgvPrd.Columns[i].Name == "PurVal" || dgvPrd.Columns[i].Name == "MRP" || dgvPrd.Columns[i].Name == "RetRate" || dgvPrd.Columns[i].Name == "Stkval" || dgvPrd.Columns[i].Name == "RATE1" || dgvPrd.Columns[i].Name == "RATE2" || dgvPrd.Columns[i].Name == "STKRATE")
                     {
                         dgvPrd.Columns[i].Visible = true;
                         // Packing and company have fixed widths, and the product name takes
@@ -267,7 +267,7 @@ namespace Fenlevio.Reports
                         {
                             dgvPrd.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         }
-                        else if (dgvPrd.Columns[i].Name == "PurVal" || dgvPrd.Columns[i].Name == "MRP" || dgvPrd.Columns[i].Name == "RetRate" || dgvPrd.Columns[i].Name == "StkVal" || dgvPrd.Columns[i].Name == "ClStk" || dgvPrd.Columns[i].Name == "RATE1" || dgvPrd.Columns[i].Name == "RATE2" || dgvPrd.Columns[i].Name == "STKRATE")
+                        else if (dgvPrd.Columns[i].Name == "PurVal" || dgvPrd.Columns[i].Name == "MRP" || dgvPrd.Columns[i].Name == "RetRate" || dgvPrd.Columns[i].Name == "Stkval" || dgvPrd.Columns[i].Name == "ClStk" || dgvPrd.Columns[i].Name == "RATE1" || dgvPrd.Columns[i].Name == "RATE2" || dgvPrd.Columns[i].Name == "STKRATE")
                         {
                             dgvPrd.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
@@ -312,7 +312,7 @@ namespace Fenlevio.Reports
 
                 for (int i = 0; i < dgvBarcode.Columns.Count; i++)
                 {
-                    if (dgvBarcode.Columns[i].Name == "GRP1" || dgvBarcode.Columns[i].Name == "GRP2" || dgvBarcode.Columns[i].Name == "PrdName" || dgvBarcode.Columns[i].Name == "PrdPack" || dgvBarcode.Columns[i].Name == "ColSelectBarCode" || dgvBarcode.Columns[i].Name == "ClStk" || dgvBarcode.Columns[i].Name == "PurVal" || dgvBarcode.Columns[i].Name == "MRP" || dgvBarcode.Columns[i].Name == "MRP" || dgvBarcode.Columns[i].Name == "StkVal" || dgvBarcode.Columns[i].Name == "RATE1" || dgvBarcode.Columns[i].Name == "RATE2" || dgvBarcode.Columns[i].Name == "STKRATE")
+                    if (dgvBarcode.Columns[i].Name == "GRP1" || dgvBarcode.Columns[i].Name == "GRP2" || dgvBarcode.Columns[i].Name == "PrdName" || dgvBarcode.Columns[i].Name == "PrdPack" || dgvBarcode.Columns[i].Name == "ColSelectBarCode" || dgvBarcode.Columns[i].Name == "ClStk" || dgvBarcode.Columns[i].Name == "PurVal" || dgvBarcode.Columns[i].Name == "MRP" || dgvBarcode.Columns[i].Name == "RetRate" || dgvBarcode.Columns[i].Name == "Stkval" || dgvBarcode.Columns[i].Name == "RATE1" || dgvBarcode.Columns[i].Name == "RATE2" || dgvBarcode.Columns[i].Name == "STKRATE")
                     {
                         dgvBarcode.Columns[i].Visible = true;
                         if (dgvBarcode.Columns[i].Name == "PrdPack")
@@ -327,7 +327,7 @@ namespace Fenlevio.Reports
                         {
                             dgvBarcode.Columns[i].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                         }
-                        else if (dgvBarcode.Columns[i].Name == "PurVal" || dgvBarcode.Columns[i].Name == "MRP" || dgvBarcode.Columns[i].Name == "RetRate" || dgvBarcode.Columns[i].Name == "StkVal" || dgvBarcode.Columns[i].Name == "ClStk" || dgvBarcode.Columns[i].Name == "RATE1" || dgvBarcode.Columns[i].Name == "RATE2" || dgvBarcode.Columns[i].Name == "STKRATE")
+                        else if (dgvBarcode.Columns[i].Name == "PurVal" || dgvBarcode.Columns[i].Name == "MRP" || dgvBarcode.Columns[i].Name == "RetRate" || dgvBarcode.Columns[i].Name == "Stkval" || dgvBarcode.Columns[i].Name == "ClStk" || dgvBarcode.Columns[i].Name == "RATE1" || dgvBarcode.Columns[i].Name == "RATE2" || dgvBarcode.Columns[i].Name == "STKRATE")
                         {
                             dgvBarcode.Columns[i].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                         }
