@@ -208,7 +208,10 @@ namespace Fenlevio.Reports
                 }
             }
             else
+            {
+                ((DataGridView)DGV_InvTax).Rows.Clear();
                 DGV_InvTax.Visible = false;
+            }
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -350,7 +353,7 @@ namespace Fenlevio.Reports
 
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
-            dvSrvInv = new DataView(dtSrvInv);
+            dvSrvInv = QblDs.Tables["VatChkList"].DefaultView;
             dvSrvInv.RowFilter = "[sys] like '" + txtFind.Text.Trim() + "%' or [invno] like '" + txtFind.Text.Trim() + "%' or Name like '" + txtFind.Text.Trim() + "%' or Town like '" + txtFind.Text.Trim() + "%'";
             this.showDgv();
             lblMsg.Text = "Total Row(s) : " + ((DataGridView)DGV_Invoice).Rows.Count.ToString();
