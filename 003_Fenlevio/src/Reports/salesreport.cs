@@ -82,7 +82,7 @@ namespace Fenlevio.Reports
             // rows.
             QblDs.Tables["sale"].Rows.Clear();
             #region Server Fetch
-            string q1 = "select invno,name,town,invamt, case when cacr=0 then 'credit' when cacr=1 then 'cash' end as cacr,strftime('%m/%d/%Y',invdt) as invdt,'" +
+            string q1 = "select invno,name,town,invamt, case when cacr=0 then 'credit' when cacr=1 then 'cash' end as cacr,convert(nvarchar(10),invdt,101) as invdt,'" +
             Frms + "' as 'frmdt', '" + Tos + "' as 'todt' from invmaster where vctype=1  and invdt between " +
              " '" + FormStkDate + "'  and '" + ToStkDate + "'";
             SqlDataAdapter sda = new SqlDataAdapter();
@@ -95,6 +95,7 @@ namespace Fenlevio.Reports
             DataTable Temp8 = new DataTable();
             string[] Str8 = { "invno", "name", "town", "invamt", "cacr", "invdt", "frmdt", "todt" };
             Temp8 = GlobalClass.FindDataServerF(qry, Str8, Temp8, 0);
+            QblDs.Tables["sale"].Rows.Clear();
             for (int i = 0; i < Temp8.Rows.Count; i++)
             {
                 // ImportRow keeps only the values whose column names match columns of the "sale"
@@ -155,7 +156,7 @@ namespace Fenlevio.Reports
         private void txtFind_TextChanged(object sender, EventArgs e)
         {
             DataView dv = new DataView(QblDs.Tables["sale"]);
-            dv.RowFilter = "name like '" + txtFind.Text.Trim() + "%' or town '" + txtFind.Text.Trim() + "%' or invno'" + txtFind.Text.Trim() + "%  ";
+            dv.RowFilter = "name like '" + txtFind.Text.Trim() + "%' or town like '" + txtFind.Text.Trim() + "%' or Convert(invno, 'System.String') like '" + txtFind.Text.Trim() + "%'";
             DGV_StkInv.DataSource = dv;
         }
 
@@ -185,6 +186,8 @@ namespace Fenlevio.Reports
             Rf.crystalReportViewer1.Refresh();
             Rf.ShowDialog();
             rd.Refresh();
+            rd.Close();
+            rd.Dispose();
 
             
         }
@@ -205,6 +208,8 @@ namespace Fenlevio.Reports
             compName.Text =  GlobalDataTable.compdt.Rows[0].ItemArray[0].ToString();
             Rptsale.ShowDialog();
             rd.Refresh();
+            rd.Close();
+            rd.Dispose();
         }
 
         private void MskFDt_ButtonCustomClick(object sender, EventArgs e)
