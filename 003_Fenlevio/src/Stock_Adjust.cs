@@ -281,6 +281,8 @@ namespace Fenlevio
                 dgvPrd.ColumnHeadersVisible = false;
                 txtMdgName.Text = "";
                 lblStkgrpname.Text = "";
+                dgvBatch.DataSource = null;
+                dgvBatch.ColumnHeadersVisible = false;
             }
         }
 
