@@ -302,8 +302,8 @@ namespace Fenlevio
 
         private void dgv1_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            // A failed lookup, such as a null cell on the new row, is silently ignored and leaves
-            // the previous values shown.
+            // A failed lookup, such as a null cell on the new row, clears the previous values;
+            // a database error is also reported.
             try
             {
                 Txt_Qty.Text = sqty(dgv1.CurrentRow.Cells[0].Value.ToString(), dgv1.CurrentRow.Cells[1].Value.ToString()).ToString();
@@ -322,8 +322,16 @@ namespace Fenlevio
                     }
                 }
             }
+            catch (SqlException ex)
+            {
+                Txt_Qty.Text = "";
+                dgv2.Rows.Clear();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
             catch
             {
+                Txt_Qty.Text = "";
+                dgv2.Rows.Clear();
             }
         }
 
