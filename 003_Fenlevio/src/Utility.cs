@@ -300,7 +300,7 @@ namespace Fenlevio
                                 break;
 
                             default:
-                                handled = false;
+                                handled = char.IsWhiteSpace(ch);
                                 break;
                         }
                         if (handled)
@@ -380,6 +380,7 @@ namespace Fenlevio
             if (Requesttype == "1001")
             {
                 int counter = 0;
+                responseData = "";
 
                 JioMoneyWinSDK.PlugNPlay id = new JioMoneyWinSDK.PlugNPlay();
                 id.doTransaction(encryptedData, mid, tid, amount, Requesttype, environmentVariable, null);
