@@ -151,9 +151,9 @@ namespace RtnPrice
 
             Array.Sort(numInt);
 
-            // After sorting, this keeps all but the three smallest values. Those three include the
+            // After sorting, this keeps all but the two smallest values. Those two are the
             // leftover 0 and amt itself.
-            int[] num = new int[numInt.Length - 3];
+            int[] num = new int[numInt.Length - 2];
             for (int i = 0; i < num.Length; i++)
             {
                 num[i] = numInt[numInt.Length - 1 - i];
