@@ -94,9 +94,10 @@ namespace Fenlevio.Reports
 
                 // Draws a random int to key this form's rows in reptrn; the same key is used for
                 // the delete and the inserts in Generate.
-                dachk = new SqlDataAdapter("select sysid from reptrn where sysid =  " + Rnd.ToString() + "group by sysid ", GlobalClassSqlSev.Sqlcon);
+                dachk = new SqlDataAdapter("select sysrep from reptrn where sysrep = '" + Rnd.ToString() + "' group by sysrep ", GlobalClassSqlSev.Sqlcon);
+                dtchkall.Clear();
                 dachk.Fill(dtchkall);
-                if (dtchkall.Columns.Count > 0)
+                if (dtchkall.Rows.Count == 0)
                 {
                     random = true;
                 }
@@ -192,7 +193,7 @@ namespace Fenlevio.Reports
                 DGV_StkInv.Columns["stkrate"].HeaderText = "Rate";
                 DGV_StkInv.Columns["stkrate"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].ReadOnly = true;
-                DGV_StkInv.Columns["q3"].ReadOnly = true;
+                DGV_StkInv.Columns["q1"].ReadOnly = true;
                 DGV_StkInv.Columns["q2"].ReadOnly = true;
                 DGV_StkInv.Columns["q3"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].HeaderText = "Opening";
@@ -203,7 +204,7 @@ namespace Fenlevio.Reports
                 DGV_StkInv.Columns["IQTY"].Width = 50;
                 DGV_StkInv.Columns["IQTY"].HeaderText = "Issue";
                 DGV_StkInv.Columns["RFREE"].Width = 50;
-                DGV_StkInv.Columns["RFREE"].HeaderText = "IFree";
+                DGV_StkInv.Columns["IFREE"].HeaderText = "IFree";
                 DGV_StkInv.Columns["OPBAL"].Width = 60;
                 DGV_StkInv.Columns["RQTY"].Width = 50;
                 DGV_StkInv.Columns["RQTY"].HeaderText = "Receive";
@@ -384,7 +385,7 @@ namespace Fenlevio.Reports
         {
             DataView dvselect = new DataView(GlobalDataTable.Manufacture);
             // Matches names that start with the typed text.
-            dvselect.RowFilter = "CatName like '" + txtFindSelect.Text + "%'";
+            dvselect.RowFilter = "CatName like '" + txtFindSelect.Text.Replace("'", "''") + "%'";
             DgvSelect.DataSource = dvselect;
         }
         private String CheckedIds()
@@ -450,8 +451,8 @@ namespace Fenlevio.Reports
                 {
                     dgvSman.Rows[i].Cells["ColChkMfg"].Value = flg.ToString();
                     dgvSman.Rows[i].Cells["ChkFlg"].Value = flg.ToString();
-                    // dtmfg rows are addressed by grid row index.
-                    dtmfg.Rows[i]["ChkFlg"] = flg.ToString();
+                    // The dtmfg row is the one bound to this grid row.
+                    ((DataRowView)dgvSman.Rows[i].DataBoundItem).Row["ChkFlg"] = flg.ToString();
                 }
             }
         }
@@ -592,7 +593,7 @@ namespace Fenlevio.Reports
                 DGV_StkInv.Columns["stkrate"].HeaderText = "Rate";
                 DGV_StkInv.Columns["stkrate"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].ReadOnly = true;
-                DGV_StkInv.Columns["q3"].ReadOnly = true;
+                DGV_StkInv.Columns["q1"].ReadOnly = true;
                 DGV_StkInv.Columns["q2"].ReadOnly = true;
                 DGV_StkInv.Columns["q3"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].HeaderText = "Opening";
@@ -614,9 +615,11 @@ namespace Fenlevio.Reports
             ReportForm preview = new ReportForm();
            CrystalDecisions.CrystalReports.Engine.ReportDocument doc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             preview.crystalReportViewer1.Refresh();
+            doc.Dispose();
+            preview.Dispose();
             // Reapplies the product search text, so a fresh Generate keeps the filter the user has
-            // typed. This replaces the non-zero filter set above.
-            dvmfgfilter.RowFilter = "prdname like '" + txtSrchPrd.Text.Trim() + "%' or prdpack like '" + txtSrchPrd.Text.Trim() + "%' or CatName like '" + txtSrchPrd.Text.Trim() + "%'";
+            // typed. It is combined with the non-zero filter set above.
+            dvmfgfilter.RowFilter = "(opbal > 0 or clbal > 0 or rqty > 0 or rfree > 0 or iqty > 0 or ifree > 0) and (prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%')";
             DGV_StkInv.DataSource = dvmfgfilter;
             StkInvGridStyle();
         }
@@ -659,13 +662,13 @@ namespace Fenlevio.Reports
             {
                 if (dgvSman.CurrentCell.ColumnIndex == dgvSman.Columns["ColChkMfg"].Index)
                 {
-                    // A cell reading "0" becomes checked. Null or "1" becomes unchecked. The
+                    // A cell reading null or "0" becomes checked. "1" becomes unchecked. The
                     // change is written to ChkFlg of the matching salesman row.
-                    if (dgvSman.CurrentRow.Cells["ColChkMfg"].Value != null && dgvSman.CurrentRow.Cells["ColChkMfg"].Value.ToString() == "0")
+                    if (dgvSman.CurrentRow.Cells["ColChkMfg"].Value == null || dgvSman.CurrentRow.Cells["ColChkMfg"].Value.ToString() == "0")
                     {
                         // The row is matched by salesman name. If two salesmen share a name, only
                         // the first match is changed.
-                        DataRow[] R = dtmfg.Select("salesman ='" + dgvSman.CurrentRow.Cells["salesman"].Value + "'");
+                        DataRow[] R = dtmfg.Select("salesman ='" + Convert.ToString(dgvSman.CurrentRow.Cells["salesman"].Value).Replace("'", "''") + "'");
                         if (R.Length > 0)
                         {
                             int si = dtmfg.Rows.IndexOf(R[0]);
@@ -677,7 +680,7 @@ namespace Fenlevio.Reports
                     }
                     else
                     {
-                        DataRow[] R = dtmfg.Select("salesman ='" + dgvSman.CurrentRow.Cells["salesman"].Value + "'");
+                        DataRow[] R = dtmfg.Select("salesman ='" + Convert.ToString(dgvSman.CurrentRow.Cells["salesman"].Value).Replace("'", "''") + "'");
                         if (R.Length > 0)
                         {
                             int si = dtmfg.Rows.IndexOf(R[0]);
@@ -691,6 +694,7 @@ namespace Fenlevio.Reports
             }
             // Builds a new view over dtmfg. This view is not bound to dgvSman.
             dvMfgAll = new DataView(dtmfg);
+            dvMfgAll.Sort = "salesman";
         }
 
         private void DGV_StkInv_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -714,7 +718,7 @@ namespace Fenlevio.Reports
         {
             // Matches the typed prefix against product name, pack or category, then restyles the
             // grid for the new rows.
-            dvmfgfilter.RowFilter = "prdname like '" + txtSrchPrd.Text.Trim() + "%' or prdpack like '" + txtSrchPrd.Text.Trim() + "%' or CatName like '" + txtSrchPrd.Text.Trim() + "%'";
+            dvmfgfilter.RowFilter = "(opbal > 0 or clbal > 0 or rqty > 0 or rfree > 0 or iqty > 0 or ifree > 0) and (prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%')";
             DGV_StkInv.DataSource = dvmfgfilter;
 
             StkInvGridStyle();
