@@ -111,9 +111,7 @@ namespace Fenlevio.Reports
             DataTable dt = new DataTable();
             SqlDataAdapter da1 = new SqlDataAdapter();
             Boolean AllSys = false;
-            // The loop stops as soon as the result table has any columns. A query that runs always
-            // returns the sysid column, even with zero rows, so the first Rnd is kept whether or
-            // not it already exists in reptrn.
+            // The loop stops at the first Rnd that no reptrn row has as its sysrep.
             while (AllSys == false)
             {
 
@@ -122,11 +120,10 @@ namespace Fenlevio.Reports
                 Random ran = new Random();
                 Rnd = ran.Next();
 
-                // Rnd is an int, so concatenating it adds no quotes. The text runs straight into
-                // "group by" with no space before it.
-                da1 = new SqlDataAdapter("select sysid from reptrn where sysid =  " + Rnd + "group by sysid ", GlobalClassSqlSev.Sqlcon);
+                da1 = new SqlDataAdapter("select sysrep from reptrn where sysrep = '" + Rnd + "' group by sysrep ", GlobalClassSqlSev.Sqlcon);
+                dt.Clear();
                 da1.Fill(dt);
-                if (dt.Columns.Count > 0)
+                if (dt.Rows.Count == 0)
                 {
                     AllSys = true;
                 }
@@ -261,7 +258,7 @@ namespace Fenlevio.Reports
 
 
                 DGV_StkInv.Columns["opbal"].ReadOnly = true;
-                DGV_StkInv.Columns["q3"].ReadOnly = true;
+                DGV_StkInv.Columns["q1"].ReadOnly = true;
                 DGV_StkInv.Columns["q2"].ReadOnly = true;
 
                 DGV_StkInv.Columns["q3"].ReadOnly = true;
@@ -747,7 +744,7 @@ namespace Fenlevio.Reports
 
                 DGV_StkInv.Columns["stkrate"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].ReadOnly = true;
-                DGV_StkInv.Columns["q3"].ReadOnly = true;
+                DGV_StkInv.Columns["q1"].ReadOnly = true;
                 DGV_StkInv.Columns["q2"].ReadOnly = true;
                 DGV_StkInv.Columns["q3"].ReadOnly = true;
 
@@ -941,7 +938,7 @@ namespace Fenlevio.Reports
 
                 DGV_StkInv.Columns["stkrate"].ReadOnly = true;
                 DGV_StkInv.Columns["opbal"].ReadOnly = true;
-                DGV_StkInv.Columns["q3"].ReadOnly = true;
+                DGV_StkInv.Columns["q1"].ReadOnly = true;
                 DGV_StkInv.Columns["q2"].ReadOnly = true;
 
                 DGV_StkInv.Columns["q3"].ReadOnly = true;
