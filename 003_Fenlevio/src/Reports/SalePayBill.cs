@@ -272,11 +272,12 @@ namespace Fenlevio.Reports
             if (MessageBox.Show("Do you want to update sale vat report" + "\n" + "From date : " + FDt + " to " + Tdt + "  ", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Same pattern as the report fetch: the worker closes the progress dialog when the
-                // update finishes. The report is not reloaded afterwards.
+                // update finishes. The report is not reloaded here; the next Show fetches it anew.
                 Thread prgt = new Thread(new ThreadStart(SaleVatUpdate));
                 prgt.Start();
                 prg1 = new Progress();
                 prg1.ShowDialog();
+                Query1 = "";
             }
         }
 
@@ -286,16 +287,25 @@ namespace Fenlevio.Reports
         /// </summary>
         void SaleVatUpdate()
         {
-            string FDt = GlobalClass.YYYY_MM_DD(txtFrmDt); string Tdt = GlobalClass.YYYY_MM_DD(txtToDt); string Query;
-            Query = "exec VatSaleTaxUpd @BrID, @DecPlace, @FDt, @TDt";
-            SqlCommand cmmd = new SqlCommand(Query, GlobalClassSqlSev.Sqlcon);
-            cmmd.Parameters.AddWithValue("@BrID", GlobalClass.GlobalBrID.ToString());
-            cmmd.Parameters.AddWithValue("@DecPlace", GlobalClass.DecimalPlace.ToString());
-            cmmd.Parameters.AddWithValue("@FDt", FDt);
-            cmmd.Parameters.AddWithValue("@TDt", Tdt);
-            cmmd.ExecuteNonQuery();
-
-            this.Invoke(new MyDelegate(ProgFrmClose));
+            try
+            {
+                string FDt = GlobalClass.YYYY_MM_DD(txtFrmDt); string Tdt = GlobalClass.YYYY_MM_DD(txtToDt); string Query;
+                Query = "exec VatSaleTaxUpd @BrID, @DecPlace, @FDt, @TDt";
+                SqlCommand cmmd = new SqlCommand(Query, GlobalClassSqlSev.Sqlcon);
+                cmmd.Parameters.AddWithValue("@BrID", GlobalClass.GlobalBrID.ToString());
+                cmmd.Parameters.AddWithValue("@DecPlace", GlobalClass.DecimalPlace.ToString());
+                cmmd.Parameters.AddWithValue("@FDt", FDt);
+                cmmd.Parameters.AddWithValue("@TDt", Tdt);
+                cmmd.ExecuteNonQuery();
+            }
+            catch (Exception ex)
+            {
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show(ex.Message); });
+            }
+            finally
+            {
+                this.Invoke(new MyDelegate(ProgFrmClose));
+            }
         }
 
         private void txtToDt_Click(object sender, EventArgs e)
