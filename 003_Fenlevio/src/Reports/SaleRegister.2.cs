@@ -199,6 +199,7 @@ namespace Fenlevio.Reports
 			{
 				MessageBox.Show("Check Report Path");
 				reportDocument.Dispose();
+				reportForm.Dispose();
 				return;
 			}
 			reportDocument.SetDataSource(DvPrint);
@@ -231,6 +232,7 @@ namespace Fenlevio.Reports
 			}
 			reportDocument.Close();
 			reportDocument.Dispose();
+			reportForm.Dispose();
 		}
 
 		/// <summary>
