@@ -395,17 +395,14 @@ namespace Fenlevio.Reports
         }
 
         /// <summary>
-        /// Swaps the invoice grid for the item grid. When the query returns no rows, the DataSource
-        /// is left unchanged, so the grid keeps the items from any earlier request.
+        /// Swaps the invoice grid for the item grid. The grid is bound even when the query returns
+        /// no rows, so no items from an earlier request stay shown.
         /// </summary>
         private void DispInvTranData()
         {
             DgvSales.Visible = false;
             dgvSaleDtls.Visible = true;
-            if (dtInvTran.Rows.Count > 0)
-            {
-                dgvSaleDtls.DataSource = dtInvTran;
-            }
+            dgvSaleDtls.DataSource = dtInvTran;
             if (dgvSaleDtls.Rows.Count > 0)
             {
                 dgvSaleDtls.Columns["sysno"].Visible = false;
