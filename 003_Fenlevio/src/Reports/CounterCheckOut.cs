@@ -83,7 +83,7 @@ namespace Fenlevio.Reports
             crystalReport1.Load(reppath);
 
             DataView dvShow = new DataView(dtInv);
-            dvShow.Sort = "Date desc";
+            dvShow.Sort = "BillDtMDY desc";
             crystalReport1.SetDataSource(dvShow);
             Rpt_Form.crystalReportViewer1.ReportSource = crystalReport1;
             Rpt_Form.crystalReportViewer1.Refresh();
