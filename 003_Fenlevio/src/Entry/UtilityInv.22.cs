@@ -76,7 +76,7 @@ namespace Fenlevio.Entry
             // A template that will not load ends the call after a message. Nothing is shown and
             // nothing is printed.
             try { rptDoc.Load(Report_Path); }
-            catch { MessageBox.Show("Check Report Path"); rptDoc.Dispose(); return; }
+            catch { MessageBox.Show("Check Report Path"); rptDoc.Dispose(); rptForm.Dispose(); return; }
             // The report binds to the view, so the SaleBill rows must already be filled when this
             // runs.
             rptDoc.SetDataSource(DvPrint);
@@ -99,6 +99,7 @@ namespace Fenlevio.Entry
             }
             rptDoc.Close();
             rptDoc.Dispose();
+            rptForm.Dispose();
         }
 
         /// <summary>
