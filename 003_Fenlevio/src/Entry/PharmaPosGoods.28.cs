@@ -144,6 +144,7 @@ namespace Fenlevio.Entry
             {
                 MessageBox.Show("Check Report Path");
                 rpt.Dispose();
+                Reports.Dispose();
                 return;
             }
           
@@ -178,6 +179,7 @@ namespace Fenlevio.Entry
             }
             rpt.Close();
             rpt.Dispose();
+            Reports.Dispose();
         }
         #endregion
         #region SqlText...
