@@ -318,6 +318,10 @@ namespace Fenlevio.Tests
                     List<DataTable> previews = Session.Reports();
                     Assert.Equal(3, previews.Count);
                     Assert.All(previews, t => Assert.Equal(both.OrderBy(x => x), Rows(t, "invno", new[] { "invno", "Cash", "Credit" }, bills)));
+                    // Credit unticked: the list keeps the cash bill alone.
+                    Session.Ui(() => ((CheckBox)Session.Field(register, "chkcrd")).Checked = false);
+                    Session.Call(register, "MskTDt_ButtonCustomClick");
+                    Assert.Equal(new[] { both[0] }, Rows(Grid(register, "DgvSales"), "Invoice No", new[] { "Invoice No", "Cash", "Credit" }, bills));
                 }
                 Session.Close(register);
             }
