@@ -304,11 +304,11 @@ namespace Fenlevio.Reports
             // Challan mode shows only vctype 2. Otherwise vctypes 1 and 2 are shown together, and
             // RowPostPaint paints vctype 2 rows pink.
             string cmd_vctype = !this.chkChallan.Checked ? "1,2" : "2";
-            // Only vctype is concatenated into the query, and it is one of two fixed literals.
-            // Every other value goes in as a parameter. The CASE columns put the amount under
-            // exactly one of Cash, Credit or Card and 0 in the others; the totals in RowPostPaint
-            // depend on that.
-            cmdText = "select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',@frmdtText as 'frmdt', @todtText as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',invamt,addr1,orderno from invmaster where brnid=@brnid and vctype in (" + cmd_vctype + ") and invdt >=  @fromDate  and  invdt <= @toDate and sys <> '' order by invdt desc";
+            // Only vctype and the sale-type condition cr are concatenated into the query, both made
+            // of fixed literals. Every other value goes in as a parameter. The CASE columns put the
+            // amount under exactly one of Cash, Credit or Card and 0 in the others; the totals in
+            // RowPostPaint depend on that.
+            cmdText = "select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',@frmdtText as 'frmdt', @todtText as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',invamt,addr1,orderno from invmaster where brnid=@brnid and vctype in (" + cmd_vctype + ")" + (this.cr != "" ? " and (" + this.cr + " or cacr not in (1,2,3))" : "") + " and invdt >=  @fromDate  and  invdt <= @toDate and sys <> '' order by invdt desc";
             SqlDataAdapter da = new SqlDataAdapter(cmdText, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@frmdtText", (object)cmd_FromDate);
             da.SelectCommand.Parameters.AddWithValue("@todtText", (object)cmd_ToDate);
@@ -327,8 +327,8 @@ namespace Fenlevio.Reports
             if (((DataGridView)this.DgvSales).Rows.Count > 0)
             {
                 ((Control)this.DgvSales).Visible = true;
-                // An unchecked sale type hides both its column and its total box. The rows stay in
-                // the table.
+                // An unchecked sale type hides both its column and its total box; its bills are not
+                // loaded. Bills of a type with no box, such as UPI (cacr 4), stay listed.
                 if (this.chkcash.Checked)
                 {
                     this.DgvSales.Columns["Cash"].Visible = true;
