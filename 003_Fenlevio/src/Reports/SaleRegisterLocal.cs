@@ -519,8 +519,9 @@ namespace Fenlevio.Reports
                 ReportForm reportForm = new ReportForm();
                 reportDocument.Load(str1);
                 DataView dataView = new DataView(this.dtInv);
-                // Newest date first, matching the order of the query.
-                dataView.Sort = "Date desc";
+                // Newest date first, matching the order of the query. Date is dd/mm/yyyy text, so
+                // the sort is on the date column BillDtMDY that Display adds.
+                dataView.Sort = "BillDtMDY desc";
                 reportDocument.SetDataSource((System.Collections.IEnumerable)dataView);
                 reportForm.crystalReportViewer1.ReportSource = (object)reportDocument;
                 ((Control)reportForm.crystalReportViewer1).Refresh();
