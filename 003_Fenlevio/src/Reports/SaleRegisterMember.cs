@@ -421,8 +421,9 @@ namespace Fenlevio.Reports
             ReportForm MyrptViewer = new ReportForm();
             cryRpt.Load(ReportPath);
             DataView DVw = new DataView(dtInv);
-            // The report is sorted by Date descending, whatever order the grid shows.
-            DVw.Sort = "Date desc";
+            // The report is sorted by date descending, whatever order the grid shows. Date is
+            // dd/mm/yyyy text, so the sort is on the date column BillDtMDY that Display adds.
+            DVw.Sort = "BillDtMDY desc";
             cryRpt.SetDataSource(DVw);
             MyrptViewer.crystalReportViewer1.ReportSource = cryRpt;
             MyrptViewer.crystalReportViewer1.Refresh();
