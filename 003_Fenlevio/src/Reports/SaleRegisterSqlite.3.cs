@@ -348,7 +348,7 @@ namespace Fenlevio.Reports
 
         private void pataintWiseSaleDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GlobalClass.CtrlSizeLocation(PanelUsr, 313, 272, 32, 21);
+            GlobalClass.CtrlSizeLocation(panelPataint, 313, 272, 32, 21);
             DvPatient = new DataView(dtInv);
             // Only invoices with at least one of bill name, patient or URN filled in are listed.
             DvPatient.RowFilter = "name<>'' or addr1<>'' or orderno<>''";
