@@ -487,6 +487,10 @@ namespace Fenlevio.Tests
                 registerRows = Session.Ui(() => ((DataGridView)Session.Field(reg, "DgvSales")).Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Invoice No"].Value + "," + r.Cells["Name"].Value + "," + Convert.ToDouble(r.Cells["Cash"].Value) + "," + Convert.ToDouble(r.Cells["Credit"].Value)).ToList());
                 registerTotal = Session.Ui(() => ((Control)Session.Field(reg, "txtCashTot")).Text);
+                // Escape clears every sale-type tick; OK then lists no bill (the query's "and ()" threw).
+                Session.Call(reg, "SaleRegister_KeyDown", reg, new KeyEventArgs(System.Windows.Forms.Keys.Escape));
+                Click(reg, "btnOk_Click");
+                Assert.Equal(0, Session.Ui(() => ((DataGridView)Session.Field(reg, "DgvSales")).Rows.Count));
                 Session.Close(reg);
             });
         }
