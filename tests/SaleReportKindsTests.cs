@@ -249,6 +249,12 @@ namespace Fenlevio.Tests
                     .Where(r => Convert.ToString(r.Cells["CardNo"].Value).Trim() == "SKR-CARD-1")
                     .Select(r => r.Cells["Invoice No"].Value + " " + r.Cells["Name"].Value + " " + r.Cells["CardNo"].Value + " " + Convert.ToDecimal(r.Cells["Cash"].Value).ToString("0.##")).ToList())));
             }
+            // Cash unticked: the cash bill leaves the list (the ticks' filter was never put into the query).
+            PurchaseTests.Put(report, "MskFDt", Today); PurchaseTests.Put(report, "MskTDt", Today);
+            Session.Ui(() => ((CheckBox)Session.Field(report, "chkcash")).Checked = false);
+            Session.Call(report, "MskTDt_ButtonCustomClick");
+            Assert.DoesNotContain(Session.Ui(() => ((DataGridView)Session.Field(report, "DgvSales")).Rows.Cast<DataGridViewRow>()
+                .Select(r => Convert.ToString(r.Cells["CardNo"].Value).Trim()).ToList()), c => c == "SKR-CARD-1");
             Session.Close(report);
         }
     }
