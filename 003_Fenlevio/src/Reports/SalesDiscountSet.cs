@@ -1347,6 +1347,9 @@ namespace Fenlevio.Reports
                 // it.
                 f1.ShowDialog();
                 crystalReport1.Refresh();
+                crystalReport1.Close();
+                crystalReport1.Dispose();
+                f1.Dispose();
             }
         }
         private void SaleRegister_VisibleChanged(object sender, EventArgs e)
@@ -1765,9 +1768,9 @@ namespace Fenlevio.Reports
 
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A click on the header row, index -1, hands the Select column to
+            // A click on the Select column's header, row index -1, hands the Select column to
             // GlobalClass.AllCheck, which works on every row of the grid.
-            if (e.RowIndex == -1)
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
             {
                 GlobalClass.AllCheck(DgvSales, "Colchk");
             }
@@ -1848,11 +1851,9 @@ namespace Fenlevio.Reports
             AddSqlParam(cmd0.SelectCommand, "@todt", GlobalClass.YYYY_MM_DD(MskTDt));
             DataTable dt = new DataTable();
             cmd0.Fill(dt);
+            dgvTaxVal.Rows.Clear();
             if (dt.Rows.Count >0)
             {
-                // Rows are cleared only when the procedure returns data. On an empty result the
-                // old rows stay in the grid and only the headers are hidden.
-                dgvTaxVal.Rows.Clear();
                 decimal txblamt = 0;
                 decimal txamt=0;
                 decimal ctxblamt = 0;
@@ -1889,8 +1890,6 @@ namespace Fenlevio.Reports
             }
             else
             {
-                // Hiding the headers is the only sign the user gets that there is no tax data for
-                // the range.
                 dgvTaxVal.ColumnHeadersVisible = false;
             }
         }
