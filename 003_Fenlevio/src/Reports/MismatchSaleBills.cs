@@ -504,11 +504,11 @@ batchinfo.LocSysPrd,batchinfo.LocBatchid
         }
 
         /// <summary>
-        /// A click on the header row (index -1) toggles the check box in every row.
+        /// A click on the Select column's header (row index -1) toggles the check box in every row.
         /// </summary>
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1)
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
             {
                 GlobalClass.AllCheck(DgvSales, "Colchk");
             }
