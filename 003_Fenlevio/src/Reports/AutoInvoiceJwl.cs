@@ -666,8 +666,8 @@ namespace Fenlevio.Reports
 
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A header click (row index -1) toggles the Colchk column for all rows.
-            if (e.RowIndex == -1)
+            // A click on the Select header (row index -1) toggles the Colchk column for all rows.
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
             {
                 GlobalClass.AllCheck(DgvSales, "Colchk");
             }
