@@ -519,12 +519,12 @@ namespace Fenlevio.Reports
         }
 
         /// <summary>
-        /// A click on the header row (index -1) ticks or unticks all bills through the shared
-        /// helper. Body clicks are left to the check box cell.
+        /// A click on the Select column's header (row index -1) ticks or unticks all bills through
+        /// the shared helper. Body clicks are left to the check box cell.
         /// </summary>
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1)
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
                 GlobalClass.AllCheck(DgvSales, "Colchk");
         }
 
