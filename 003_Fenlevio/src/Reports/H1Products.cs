@@ -570,12 +570,12 @@ namespace Fenlevio.Reports
         }
 
         /// <summary>
-        /// ColChk is read-only, so ticks are toggled here. Clicking the header row (index -1) hands
+        /// ColChk is read-only, so ticks are toggled here. Clicking its header (row index -1) hands
         /// the column to GlobalClass.AllCheck.
         /// </summary>
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1)
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
             {
                 GlobalClass.AllCheck(DgvSales, "ColChk");
             }
