@@ -323,6 +323,14 @@ namespace Fenlevio.Tests
                     Session.Call(register, "MskTDt_ButtonCustomClick");
                     Assert.Equal(new[] { both[0] }, Rows(Grid(register, "DgvSales"), "Invoice No", new[] { "Invoice No", "Cash", "Credit" }, bills));
                 }
+                if (report == "Sales Discount Set")
+                {
+                    // The tax summary by rate; a range with no bills leaves it empty.
+                    Assert.NotEqual(0, Grid(register, "dgvTaxVal").Rows.Count);
+                    Put(register, "MskFDt", Today.AddDays(-1)); Put(register, "MskTDt", Today.AddDays(-1));
+                    Session.Call(register, "MskTDt_ButtonCustomClick");
+                    Assert.Equal(0, Grid(register, "dgvTaxVal").Rows.Count);
+                }
                 Session.Close(register);
             }
             Control discount = Screen("Sales", "Sales Discount", "MskTDt_ButtonCustomClick", "btn_Print_Click");
