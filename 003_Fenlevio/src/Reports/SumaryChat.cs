@@ -42,10 +42,10 @@ namespace Fenlevio.Reports
         {
             // Example: accounting year 2023, today 10 May 2024: the range is 1 Apr 2023 to 31 Mar
             // 2024. Otherwise it runs from the 1st of this month to now.
-            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(DateTime.Now.Year, 3, 31))
+            if (GlobalClass.GlobalAcYear != DateTime.Now.Year && DateTime.Now > new DateTime(GlobalClass.GlobalAcYear + 1, 3, 31))
             {
                 MskFDt.Value = new DateTime(GlobalClass.GlobalAcYear, 4, 1);
-                MskTDt.Value = new DateTime(DateTime.Now.Year, 3, 31);
+                MskTDt.Value = new DateTime(GlobalClass.GlobalAcYear + 1, 3, 31);
             }
             else
             {
@@ -70,7 +70,9 @@ namespace Fenlevio.Reports
             RepDoc.Load(GlobalClass.ActualPathForReports("SumryChat.rpt"));
             // The table's columns must match the fields that SumryChat.rpt expects.
             RepDoc.SetDataSource(dtrate);
+            ReportDocument oldDoc = crystalReportViewer1.ReportSource as ReportDocument;
             crystalReportViewer1.ReportSource = RepDoc;
+            if (oldDoc != null) { oldDoc.Close(); oldDoc.Dispose(); }
             RepDoc.Refresh();
         }
 
