@@ -151,6 +151,9 @@ namespace Fenlevio.Tests
             Session.Call(hold, "btnGnrt_Click");
             Session.Reports();
             Session.Call(hold, "btn_PrPreview_Click");
+            // A * typed in its search box is looked for as itself (no product holds one), not taken as a wildcard mid-pattern.
+            Session.Set(hold, "txtSearch", "STK*");
+            Assert.Equal(0, Session.Ui(() => ((DataView)((DataGridView)Session.Field(hold, "dgvPrds")).DataSource).Count));
             Session.Close(hold);
             Assert.Equal(new[] { "STK ALPHA|46", "STK BETA|30" }, Rows(Session.Reports().Single(), "prdname", "clstk"));
             // Zero Stocks: the products sold in the range that have none left.
