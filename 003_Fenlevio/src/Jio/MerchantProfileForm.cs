@@ -293,6 +293,7 @@ namespace Fenlevio.Jio
                                 tempstr.Length = 0;
                                 continue;
                             default:
+                                if (char.IsWhiteSpace(c)) continue;
                                 break;
                         }
 
