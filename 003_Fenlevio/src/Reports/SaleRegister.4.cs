@@ -59,7 +59,7 @@ namespace Fenlevio.Reports
         }
         private void pataintWiseSaleDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GlobalClass.CtrlSizeLocation(PanelUsr, 313, 272, 32, 21);
+            GlobalClass.CtrlSizeLocation(panelPataint, 313, 272, 32, 21);
             DvPatient = new DataView(dtInv);
             // Only sales that carry a bill name, patient or URN take part in the patient-wise
             // view.
