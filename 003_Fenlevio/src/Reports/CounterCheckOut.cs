@@ -480,7 +480,7 @@ namespace Fenlevio.Reports
 
         private void pataintWiseSaleDetailsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            GlobalClass.CtrlSizeLocation(PanelUsr, 313, 272, 32, 21);
+            GlobalClass.CtrlSizeLocation(panelPataint, 313, 272, 32, 21);
             DvPatient = new DataView(dtInv);
             DvPatient.RowFilter = "name<>'' or addr1<>'' or orderno<>''";
             DvPatient.Sort = "name,addr1,orderno";
