@@ -483,9 +483,9 @@ namespace Fenlevio.Reports
 
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A click on the header row (index -1) toggles the check column for every row instead
-            // of selecting a single row.
-            if (e.RowIndex == -1)
+            // A click on the Select column's header (row index -1) toggles the check column for every
+            // row instead of selecting a single row.
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
             {
                 GlobalClass.AllCheck(DgvSales, "Colchk");
             }
