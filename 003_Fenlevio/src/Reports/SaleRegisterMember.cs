@@ -827,8 +827,8 @@ namespace Fenlevio.Reports
 
         private void DgvSales_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // A click on the header row, index -1, toggles the checkbox on every row.
-            if (e.RowIndex == -1)
+            // A click on the Select column's header, row index -1, toggles the checkbox on every row.
+            if (e.RowIndex == -1 && e.ColumnIndex == DgvSales.Columns["ColChk"].Index)
                 GlobalClass.AllCheck(DgvSales, "Colchk");
         }
 
