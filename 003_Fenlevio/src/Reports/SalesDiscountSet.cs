@@ -1148,8 +1148,9 @@ namespace Fenlevio.Reports
             string mCr = "1";//1-sale 2-saleret
             // cacr decides which of the three amount columns a bill lands in: 2 is Cash, 1 is
             // Credit and 3 is Card. Flag starts at '0' and is set later by BillWiseSale before
-            // printing.
-            strsql = "select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',@frmdtdmy as 'frmdt', @todtdmy as 'todt',sysno,vctype,'0' as Flag from invmaster where brnid=@brnid and vctype in (" + mCr + ") and invdt >=  @frmdt  and  invdt <= @todt order by invdt desc";
+            // printing. An unticked box leaves out its type's bills; bills of a type with no box,
+            // such as UPI (cacr 4), stay listed.
+            strsql = "select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',@frmdtdmy as 'frmdt', @todtdmy as 'todt',sysno,vctype,'0' as Flag from invmaster where brnid=@brnid and vctype in (" + mCr + ") and invdt >=  @frmdt  and  invdt <= @todt" + (cr != "" ? " and (" + cr + " or cacr not in (1,2,3))" : "") + " order by invdt desc";
             SqlDataAdapter da = new SqlDataAdapter(strsql, GlobalClassSqlSev.Sqlcon);
             AddSqlParam(da.SelectCommand, "@frmdtdmy", frmdt);
             AddSqlParam(da.SelectCommand, "@todtdmy", todt);
