@@ -1340,7 +1340,7 @@ namespace Fenlevio.Reports
                 DataView d1 = new DataView(dtInv);
                 // The sort is applied on a new view, so the order of the on-screen grid is not
                 // changed.
-                d1.Sort="Date desc";
+                d1.Sort="BillDtMDY desc";
                 crystalReport1.SetDataSource(d1);
                 f1.crystalReportViewer1.ReportSource = crystalReport1;
                 f1.crystalReportViewer1.Refresh();
