@@ -308,7 +308,7 @@ namespace Fenlevio.Reports
         /// <summary>
         /// cacr is placed in the WHERE clause as raw SQL inside parentheses, so the caller must
         /// pass a full condition, not a value. The same result fills both dtInv and the SalesBook
-        /// table. Date is then converted, and it is the column BillWiseSale sorts on.
+        /// table. Date is then converted into BillDtMDY, the column BillWiseSale sorts on.
         /// </summary>
         private void DataFromLocal(string cacr)
         {
@@ -406,7 +406,7 @@ namespace Fenlevio.Reports
                 ReportForm crvreportviwer = new ReportForm();
                 cryRpt.Load(Check_Report_Exist);
                 DataView DvAcl = new DataView(dtInv);
-                DvAcl.Sort = "Date desc";
+                DvAcl.Sort = "BillDtMDY desc";
                 cryRpt.SetDataSource(DvAcl);
                 crvreportviwer.crystalReportViewer1.ReportSource = cryRpt;
                 crvreportviwer.crystalReportViewer1.Refresh();
