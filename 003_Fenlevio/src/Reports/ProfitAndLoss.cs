@@ -311,11 +311,10 @@ namespace Fenlevio.Reports
             CrystalDecisions.CrystalReports.Engine.ReportDocument reportDoc= new CrystalDecisions.CrystalReports.Engine.ReportDocument();
             ReportForm RepFrm = new ReportForm();
             reportDoc.Load(reportPath);
-            // The report is given a copy of dtInv sorted by a "Date" column. That column exists in
-            // the table built by DataFromLocal, but not in the one Display builds, which uses
-            // InvDt.
+            // The report is given a copy of dtInv sorted by the bill date, the BillDtMDY column that
+            // DmyToMdyFldInDt adds from the Date column (DataFromLocal) or from InvDt (Display).
             DataView dv = new DataView(dtInv);
-            dv.Sort = "Date desc";
+            dv.Sort = "BillDtMDY desc";
 
             reportDoc.SetDataSource(dv);
 
