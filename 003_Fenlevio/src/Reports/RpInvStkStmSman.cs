@@ -617,11 +617,9 @@ namespace Fenlevio.Reports
             preview.crystalReportViewer1.Refresh();
             doc.Dispose();
             preview.Dispose();
-            // Reapplies the product search text, so a fresh Generate keeps the filter the user has
-            // typed. It is combined with the non-zero filter set above.
-            dvmfgfilter.RowFilter = "(opbal > 0 or clbal > 0 or rqty > 0 or rfree > 0 or iqty > 0 or ifree > 0) and (prdname like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or prdpack like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%' or CatName like '" + txtSrchPrd.Text.Trim().Replace("'", "''") + "%')";
-            DGV_StkInv.DataSource = dvmfgfilter;
-            StkInvGridStyle();
+            // Reapplies the product search text (with the non-zero filter set above), so a fresh
+            // Generate keeps the filter the user has typed.
+            txtSrchPrd_TextChanged(sender, e);
         }
 
         private void txtmfgSearch_TextChanged(object sender, EventArgs e)
