@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Fenlevio.Tests
 {
-    /// <summary>The account and GST reports of issue 39, on rows their screens saved.</summary>
+    /// <summary>The account and GST reports, on rows their screens saved.</summary>
     [Collection("Fenlevio")]
     public class AccountReportTests
     {

@@ -605,7 +605,7 @@ order by c.name, c.prdname, c.prdpack
 END
 GO
 
--- Issue 22: sales, orders, ledgers, stock
+-- Sales, orders, ledgers, stock
 -- A sale bill's lines hold the bill's tax in taxsuf (CGST), saltax (SGST), othtax (IGST) and edcess
 -- (cess), as the program's own invtran trigger (Entry/Defective) reads them; the rates are the tax's
 -- taxinfo lines of txorder 1 to 4 in force on the bill date (a todt not after frmdt is open).
@@ -1101,7 +1101,7 @@ END
 END
 GO
 
--- Issue 22: GST, VAT, margins and the new year
+-- GST, VAT, margins and the new year
 -- Bills' tax rows (invtaxinfo) hold per bill and tax the taxable value (prdvalue) and its CGST, SGST,
 -- IGST and cess; a bill line (invtran) holds them as taxsuf, saltax, othtax and edcess within its
 -- amount. Sales are vctype 1 and 16 (by invdt), sales returns 3; purchases 5 (by rcvdt, as the GST
@@ -1336,7 +1336,7 @@ where b.brnid = @brid and b.acyear = @prev and (b.clstk <> 0 or b.clfrstk <> 0 o
 END
 GO
 
--- Issue 29: the online server of the SQLite type
+-- The online server of the SQLite type
 -- Purchase lines of the SQLite type's purchase screen (Entry/PurchaseAdvSqlite, Save): the bill @sysno is in
 -- invmaster and its lines wait in syncinvtran. Line by line (lowest slno first, then the procedure again for the
 -- rest), each becomes an invtran line of its batch: the product's batch of that batch number in the bill's branch
