@@ -21,17 +21,17 @@ namespace Fenlevio.Entry {
                 Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value);
                 // Discount is a per-unit amount times quantity, so a discount of 2 on 5 units
                 // gives 10, and it is stored in the row before the total reads it back.
-                double num2 = Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value);
-                this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value = num2;
+                double discAmt = Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value);
+                this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value = discAmt;
                 Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value);
                 Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColTxRt"].Value);
                 // Taxable value is rate times quantity less discount; with rate 100, quantity 5
                 // and discount 10 this is 490.
-                double num3 = (Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value)) - num2;
+                double taxableValue = (Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value)) - discAmt;
                 // Tax rate is used as a fraction, not a percent, so 0.05 on 490 adds 24.5 for a
                 // total of 514.5.
-                double num4 = num3 + ((((Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value)) - Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value)) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColTxRt"].Value)));
-                this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value = num4;
+                double lineTotal = taxableValue + ((((Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value)) - Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value)) * Convert.ToDouble(this.DGV_Purchase.Rows[i].Cells["ColTxRt"].Value)));
+                this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value = lineTotal;
             }
         }
 
@@ -52,13 +52,13 @@ namespace Fenlevio.Entry {
                 this.txtDueDt.Focus();
                 this.sysnoGlobal1 = "";
                 this.BtnVisible();
-                decimal num = new decimal(0);
+                decimal linesTotal = new decimal(0);
                 // Subtotal is summed after the scheme recalculation so it matches the totals shown
                 // in the grid.
                 for (int i = 0; i < this.DGV_Purchase.Rows.Count; i++) {
-                    num += Convert.ToDecimal(this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value);
+                    linesTotal += Convert.ToDecimal(this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value);
                 }
-                this.txtsubtotal.Value = Convert.ToDouble(num);
+                this.txtsubtotal.Value = Convert.ToDouble(linesTotal);
                 // Adjustment is invoice total less line subtotal less debit plus credit; total
                 // 1000, subtotal 990, debit 5 and credit 0 give 5.
                 this.txtAdjustment.Text = (((Convert.ToDecimal(this.txttot.Value) - Convert.ToDecimal(this.txtsubtotal.Value)) - Convert.ToDecimal(this.txtDrAmt.Value)) + Convert.ToDecimal(this.txtCrAmt.Value)).ToString();
@@ -72,17 +72,17 @@ namespace Fenlevio.Entry {
         /// is locked.
         /// </summary>
         private void UserSecurity(DateTime InvoiceDate, DateTime CurrentDate) {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int allowedRows = 0;
+            int allowedDays = 0;
+            int rowSlno = 0;
             DataTable table = new DataTable();
             SqlDataAdapter adapter = new SqlDataAdapter("select SlId,CompId,BrnId,UsrId,MenuParent,MenuTxt,MenuCmnd,Show,keytxt,MachMenu,NoVoch,NoDays from Usrmenu where usrid=@usrid and brnid = @brnid and menutxt ='Invoice Entry'  and menucmnd='PurInvClick' order by SlId ", GlobalClassSqlSev.Sqlcon);
             adapter.SelectCommand.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
             adapter.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             adapter.Fill(table);
             if (table.Rows.Count > 0) {
-                num = Convert.ToInt32(table.Rows[0]["NoVoch"].ToString());
-                num2 = Convert.ToInt32(table.Rows[0]["NoDays"].ToString());
+                allowedRows = Convert.ToInt32(table.Rows[0]["NoVoch"].ToString());
+                allowedDays = Convert.ToInt32(table.Rows[0]["NoDays"].ToString());
             }
             DateTime time = InvoiceDate;
             DateTime time2 = CurrentDate;
@@ -90,9 +90,9 @@ namespace Fenlevio.Entry {
             TimeSpan span = time2.Subtract(time);
             if (this.DGV_Invoice.Rows.Count > 0) {
                 // CurRowIndex must be set beforehand; it is only updated by a double click.
-                num3 = Convert.ToInt32(this.DGV_Invoice.Rows[this.CurRowIndex].Cells["RowSlno"].Value);
+                rowSlno = Convert.ToInt32(this.DGV_Invoice.Rows[this.CurRowIndex].Cells["RowSlno"].Value);
             }
-            if ((span.Days > num2) || (num3 > num)) {
+            if ((span.Days > allowedDays) || (rowSlno > allowedRows)) {
                 this.panelTop.Enabled = false;
                 this.panelEx1.Enabled = false;
                 this.DGV_Purchase.ReadOnly = true;
