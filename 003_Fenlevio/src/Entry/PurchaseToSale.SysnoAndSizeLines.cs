@@ -15,87 +15,87 @@ namespace Fenlevio.Entry
 		/// </summary>
 		private void GenerateSysno()
 		{
-			string text = txtBillNo.Text.Trim();
+			string purBillNo = txtBillNo.Text.Trim();
 			// Dates are passed as month/day/year text, so 5 March 2024 becomes "3/5/2024", with no
 			// zero padding.
-			string text2 = txtBillDt.Value.Month.ToString() + "/" + txtBillDt.Value.Day.ToString() + "/" + txtBillDt.Value.Year.ToString();
-			string text3 = txtReceDt.Value.Month.ToString() + "/" + txtReceDt.Value.Day.ToString() + "/" + txtReceDt.Value.Year.ToString();
-			string text4 = Dt_InputC.Value.Month.ToString() + "/" + Dt_InputC.Value.Day.ToString() + "/" + Dt_InputC.Value.Year.ToString();
+			string purBillDate = txtBillDt.Value.Month.ToString() + "/" + txtBillDt.Value.Day.ToString() + "/" + txtBillDt.Value.Year.ToString();
+			string purReceiveDate = txtReceDt.Value.Month.ToString() + "/" + txtReceDt.Value.Day.ToString() + "/" + txtReceDt.Value.Year.ToString();
+			string purInputDate = Dt_InputC.Value.Month.ToString() + "/" + Dt_InputC.Value.Day.ToString() + "/" + Dt_InputC.Value.Year.ToString();
 			// A zero-based selection is stored one-based: index 0 gives 1, and no selection (-1)
 			// gives 0.
-			int num = cmbSaletype.SelectedIndex + 1;
-			int num2 = cmbcrd.SelectedIndex + 1;
-			string text5 = "0";
+			int invForm = cmbSaletype.SelectedIndex + 1;
+			int cashCredit = cmbcrd.SelectedIndex + 1;
+			string godownIdText = "0";
 			// Warehouse id defaults to "0" when the warehouse list is empty. With items but no
 			// selection, SelectedValue can be null.
 			if (cmbGodwn.Items.Count > 0)
 			{
-				text5 = cmbGodwn.SelectedValue.ToString();
+				godownIdText = cmbGodwn.SelectedValue.ToString();
 			}
-			string text6 = txtPartyName.Text.ToString();
-			decimal d = Convert.ToDecimal(txttot.Value);
+			string partyNameText = txtPartyName.Text.ToString();
+			decimal invAmount = Convert.ToDecimal(txttot.Value);
 			int acYear = GlobalClass.GlobalAcYear;
-			double num3 = txtDiscp.Value;
-			string text7 = txtNote.Text.Trim();
+			double discPer = txtDiscp.Value;
+			string noteText = txtNote.Text.Trim();
 			int fn_sysid = Fn_sysid;
-			string text8 = mobile;
-			string text9 = "";
-			string text10 = "";
-			string[] array = null;
+			string mobileText = mobile;
+			string addrLine1 = "";
+			string addrLine2 = "";
+			string[] addressParts = null;
 			// The address is split only when it contains '/'. "12 Main St/Block B" gives addr1 "12
 			// Main St" and addr2 "Block B", and any further parts are dropped. Without a '/', both
 			// address lines stay empty.
 			if (txtAddress.Text.Contains("/"))
 			{
-				string text11 = txtAddress.Text;
+				string addressText = txtAddress.Text;
 				char[] separator = new char[1]
 				{
 					'/'
 				};
-				array = text11.Split(separator);
-				text9 = array[0].Trim();
-				text10 = array[1].Trim();
+				addressParts = addressText.Split(separator);
+				addrLine1 = addressParts[0].Trim();
+				addrLine2 = addressParts[1].Trim();
 			}
-			string[] array2 = null;
-			string text12 = txtTownCity.Text;
+			string[] townParts = null;
+			string townText = txtTownCity.Text;
 			char[] separator2 = new char[1]
 			{
 				'/'
 			};
 			// Town is the text before the first '/'. Without a '/', the whole field is used.
-			array2 = text12.Split(separator2);
-			string text13 = array2[0];
-			string[] array3 = null;
-			string text14 = txtTinPanLi.Text;
+			townParts = townText.Split(separator2);
+			string townName = townParts[0];
+			string[] taxParts = null;
+			string taxText = txtTinPanLi.Text;
 			char[] separator3 = new char[1]
 			{
 				'/'
 			};
 			// The tax field is read by position. "T1/P2/L3" gives tin "T1" and licno "L3", and the
 			// middle part is not stored. With fewer than three parts, licno stays empty.
-			array3 = text14.Split(separator3);
-			string text15 = array3[0];
-			string text16 = "";
-			if (array3.Length > 2)
+			taxParts = taxText.Split(separator3);
+			string tinNo = taxParts[0];
+			string licNoText = "";
+			if (taxParts.Length > 2)
 			{
-				text16 = array3[2];
+				licNoText = taxParts[2];
 			}
 			int gCrNoteId = GCrNoteId;
 			int gDrNoteId = GDrNoteId;
-			string text18 = "0";
+			string transportAcId = "0";
 			// The transport account id is read here, before the combo's text is cleared below, so
 			// the value is captured first.
 			if (cmbTransAc.SelectedValue != null)
 			{
-				text18 = cmbTransAc.SelectedValue.ToString();
+				transportAcId = cmbTransAc.SelectedValue.ToString();
 			}
-			string arg = txtWayBilNo.Text.Trim();
-			string arg2 = txtLrNo.Text.Trim();
-			string arg3 = txtTrnsName.Text.Trim();
-			int value = txtNoCase.Value;
-			double value2 = txtTransAmt.Value;
-			string arg4 = txtTypeOfGoods.Text.Trim();
-			string text19 = txtLrDt.Value.Month.ToString() + "/" + txtLrDt.Value.Day.ToString() + "/" + txtLrDt.Value.Year.ToString();
+			string wayBillText = txtWayBilNo.Text.Trim();
+			string lrNoText = txtLrNo.Text.Trim();
+			string transportName = txtTrnsName.Text.Trim();
+			int caseCount = txtNoCase.Value;
+			double transportAmt = txtTransAmt.Value;
+			string goodsType = txtTypeOfGoods.Text.Trim();
+			string lrDateText = txtLrDt.Value.Month.ToString() + "/" + txtLrDt.Value.Day.ToString() + "/" + txtLrDt.Value.Year.ToString();
 			// The transport combo is enabled only when it has entries.
 			if (cmbTransAc.Items.Count > 0)
 			{
@@ -108,7 +108,7 @@ namespace Fenlevio.Entry
 			}
 			// These placeholders must follow the column list in the insert in the same order. The
 			// literal 0,0 fill pydis and site.
-			string arg5 = "@invno,@invform,@cacr,@vctype,@fnsysid,@name,@addr1,@addr2,@town,@mobile,@tin,@licno,@invamt,@crid,@crnote,@cramt,@drid,@dramt,@acyear,@discper,0,0,@usrid,@brnid,@godwnid,@macabr,@nocase,@lrno,@waybilno,@tranid,@tranname,@transamt,@drvname";
+			string insertValues = "@invno,@invform,@cacr,@vctype,@fnsysid,@name,@addr1,@addr2,@town,@mobile,@tin,@licno,@invamt,@crid,@crnote,@cramt,@drid,@dramt,@acyear,@discper,0,0,@usrid,@brnid,@godwnid,@macabr,@nocase,@lrno,@waybilno,@tranid,@tranname,@transamt,@drvname";
 			if (sysnoGlobal == 0)
 			{
 				string billNoPur = GlobalClass.GetBillNoPur(VcType, GlobalClass.GlobalBrID, GlobalClass.GlobalAcYear.ToString());
@@ -118,46 +118,46 @@ namespace Fenlevio.Entry
 				// usrdt takes the server time. chdt and orderdt reuse the invoice date, and drnote
 				// is stored empty. scope_identity returns the new row's identity from this same
 				// statement batch.
-				sqlCommand.CommandText = "insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname,rcvdt,invdt,usrdt,chdt,lrdt,drnote,orderdt) values(@sys," + arg5 + ",@rcvdt,@invdt,getdate(),@invdt,@lrdt,'',@invdt);select scope_identity()";
+				sqlCommand.CommandText = "insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname,rcvdt,invdt,usrdt,chdt,lrdt,drnote,orderdt) values(@sys," + insertValues + ",@rcvdt,@invdt,getdate(),@invdt,@lrdt,'',@invdt);select scope_identity()";
 				sqlCommand.Parameters.AddWithValue("@sys", (object)billNoPur ?? "");
-				sqlCommand.Parameters.AddWithValue("@invno", text);
-				sqlCommand.Parameters.AddWithValue("@invform", num);
-				sqlCommand.Parameters.AddWithValue("@cacr", num2);
+				sqlCommand.Parameters.AddWithValue("@invno", purBillNo);
+				sqlCommand.Parameters.AddWithValue("@invform", invForm);
+				sqlCommand.Parameters.AddWithValue("@cacr", cashCredit);
 				sqlCommand.Parameters.AddWithValue("@vctype", VcType);
 				sqlCommand.Parameters.AddWithValue("@fnsysid", fn_sysid);
-				sqlCommand.Parameters.AddWithValue("@name", text6);
-				sqlCommand.Parameters.AddWithValue("@addr1", text9);
-				sqlCommand.Parameters.AddWithValue("@addr2", text10);
-				sqlCommand.Parameters.AddWithValue("@town", text13);
-				sqlCommand.Parameters.AddWithValue("@mobile", (object)text8 ?? "");
-				sqlCommand.Parameters.AddWithValue("@tin", text15);
-				sqlCommand.Parameters.AddWithValue("@licno", text16);
-				sqlCommand.Parameters.AddWithValue("@invamt", d);
+				sqlCommand.Parameters.AddWithValue("@name", partyNameText);
+				sqlCommand.Parameters.AddWithValue("@addr1", addrLine1);
+				sqlCommand.Parameters.AddWithValue("@addr2", addrLine2);
+				sqlCommand.Parameters.AddWithValue("@town", townName);
+				sqlCommand.Parameters.AddWithValue("@mobile", (object)mobileText ?? "");
+				sqlCommand.Parameters.AddWithValue("@tin", tinNo);
+				sqlCommand.Parameters.AddWithValue("@licno", licNoText);
+				sqlCommand.Parameters.AddWithValue("@invamt", invAmount);
 				sqlCommand.Parameters.AddWithValue("@crid", gCrNoteId);
-				sqlCommand.Parameters.AddWithValue("@crnote", text7);
+				sqlCommand.Parameters.AddWithValue("@crnote", noteText);
 				sqlCommand.Parameters.AddWithValue("@cramt", txtCrAmt.Value);
 				sqlCommand.Parameters.AddWithValue("@drid", gDrNoteId);
 				sqlCommand.Parameters.AddWithValue("@dramt", txtDrAmt.Value);
 				sqlCommand.Parameters.AddWithValue("@acyear", acYear);
-				sqlCommand.Parameters.AddWithValue("@discper", num3);
+				sqlCommand.Parameters.AddWithValue("@discper", discPer);
 				sqlCommand.Parameters.AddWithValue("@usrid", (object)GlobalClass.GlobalUserID ?? "");
 				sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-				sqlCommand.Parameters.AddWithValue("@godwnid", text5);
+				sqlCommand.Parameters.AddWithValue("@godwnid", godownIdText);
 				sqlCommand.Parameters.AddWithValue("@macabr", (object)GlobalClass.GlobalMacAbr ?? "");
-				sqlCommand.Parameters.AddWithValue("@nocase", value);
-				sqlCommand.Parameters.AddWithValue("@lrno", arg2);
-				sqlCommand.Parameters.AddWithValue("@waybilno", arg);
-				sqlCommand.Parameters.AddWithValue("@tranid", text18);
-				sqlCommand.Parameters.AddWithValue("@tranname", arg3);
-				sqlCommand.Parameters.AddWithValue("@transamt", value2);
-				sqlCommand.Parameters.AddWithValue("@drvname", arg4);
-				sqlCommand.Parameters.AddWithValue("@rcvdt", text3);
-				sqlCommand.Parameters.AddWithValue("@invdt", text2);
-				sqlCommand.Parameters.AddWithValue("@lrdt", text19);
-				object obj = sqlCommand.ExecuteScalar();
+				sqlCommand.Parameters.AddWithValue("@nocase", caseCount);
+				sqlCommand.Parameters.AddWithValue("@lrno", lrNoText);
+				sqlCommand.Parameters.AddWithValue("@waybilno", wayBillText);
+				sqlCommand.Parameters.AddWithValue("@tranid", transportAcId);
+				sqlCommand.Parameters.AddWithValue("@tranname", transportName);
+				sqlCommand.Parameters.AddWithValue("@transamt", transportAmt);
+				sqlCommand.Parameters.AddWithValue("@drvname", goodsType);
+				sqlCommand.Parameters.AddWithValue("@rcvdt", purReceiveDate);
+				sqlCommand.Parameters.AddWithValue("@invdt", purBillDate);
+				sqlCommand.Parameters.AddWithValue("@lrdt", lrDateText);
+				object newId = sqlCommand.ExecuteScalar();
 				// scope_identity comes back as a decimal, so it goes through its text form before
 				// conversion to int. sysnoGlobal1 keeps the same number as a string.
-				sysnoGlobal = Convert.ToInt32(obj.ToString());
+				sysnoGlobal = Convert.ToInt32(newId.ToString());
 				sysnoGlobal1 = sysnoGlobal.ToString();
 				// After the header is saved, the grid gets no blank new-row line. New lines come
 				// only from code such as the size panel.
