@@ -429,28 +429,28 @@ namespace Fenlevio.Entry
         /// </summary>
         private void UserSecurity(DateTime InvoiceDate, DateTime CurrentDate)
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int allowedRows = 0;
+            int allowedDays = 0;
+            int rowSlno = 0;
             System.Data.DataTable dt = new System.Data.DataTable();
-            string text = "";
+            string limitsQuery = "";
             if (SaleTypeV == 1)
             {
                 // Each sale type reads its own menu command's limits. For a sale type other than
                 // 1, 16 or 3, no query runs and the limits stay 0.
-                text = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menucmnd='SaleInvClick'");
+                limitsQuery = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and menucmnd='SaleInvClick'");
             }
             else if (SaleTypeV == 0x10)
             {
-                text = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and  menucmnd='LocSaleInvClick'");
+                limitsQuery = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and  menucmnd='LocSaleInvClick'");
             }
             else if (SaleTypeV == 3)
             {
-                text = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and  menucmnd='SaleDebitNoteClick'");
+                limitsQuery = ("select novoch,nodays from usrmenu where usrid=@usrid and brnid = @brnid and  menucmnd='SaleDebitNoteClick'");
             }
-            if (text != "")
+            if (limitsQuery != "")
             {
-                SqlDataAdapter adapt = new SqlDataAdapter(text, GlobalClassSqlSev.Sqlcon);
+                SqlDataAdapter adapt = new SqlDataAdapter(limitsQuery, GlobalClassSqlSev.Sqlcon);
                 adapt.SelectCommand.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
                 adapt.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                 // The results are filled into a local table, so row 0 always belongs to this
@@ -461,24 +461,24 @@ namespace Fenlevio.Entry
             {
                 // NoVoch is the highest row number that may still be edited. NoDays is the maximum
                 // age in days. A blank or non-numeric value throws here.
-                num = Convert.ToInt32(dt.Rows[0]["NoVoch"].ToString().Trim());
-                num2 = Convert.ToInt32(dt.Rows[0]["NoDays"].ToString().Trim());
+                allowedRows = Convert.ToInt32(dt.Rows[0]["NoVoch"].ToString().Trim());
+                allowedDays = Convert.ToInt32(dt.Rows[0]["NoDays"].ToString().Trim());
             }
-            DateTime value = DateTime.Parse(InvoiceDate.ToString().Trim());
-            DateTime time2 = DateTime.Parse(CurrentDate.ToString().Trim());
+            DateTime invoiceTime = DateTime.Parse(InvoiceDate.ToString().Trim());
+            DateTime currentTime = DateTime.Parse(CurrentDate.ToString().Trim());
             // The value is whole days between the invoice date and the current date, with the time
             // of day included. For example, an invoice at 18:00 on the 1st, checked at 09:00 on
             // the 3rd, gives Days = 1, not 2.
-            TimeSpan time3 = time2.Subtract(value);
+            TimeSpan invoiceAge = currentTime.Subtract(invoiceTime);
             if (this.dgvsale.Rows.Count > 0)
             {
                 // CurrentRow is read without a null check, so this needs a current row to be
                 // selected whenever dgvsale has rows.
-                num3 = Convert.ToInt32(this.dgvsale.CurrentRow.Cells["Row"].Value);
+                rowSlno = Convert.ToInt32(this.dgvsale.CurrentRow.Cells["Row"].Value);
             }
             // The comparisons are strict. With NoDays = 3, an invoice exactly 3 days old can still
             // be edited, and one 4 days old is locked.
-            if ((time3.Days > num2) || (num3 > num))
+            if ((invoiceAge.Days > allowedDays) || (rowSlno > allowedRows))
             {
                 // The locked branch hides btnTrsfer but the unlocked branch never shows it again,
                 // so once the button is hidden it stays hidden for later invoices in this form.
