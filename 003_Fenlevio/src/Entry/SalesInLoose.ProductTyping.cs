@@ -145,10 +145,10 @@ namespace Fenlevio.Entry
 								DispPrdImg(GlobalClass.GlobalBrID.ToString(), sysprdGlobal.ToString().Trim());
 							}
 						}
-						double num = 0.0;
+						double enteredQty = 0.0;
 						if (DGVSaleInv.Rows.Count > 0 && DGVSaleInv.CurrentRow.Cells["ColQnty"].Value != null)
 						{
-							num = Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
+							enteredQty = Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColQnty"].Value);
 						}
 						DGVSaleInv.Focus();
 					}
@@ -266,56 +266,56 @@ namespace Fenlevio.Entry
 			}
 			if (BarSearch == 0 && DgvPrd.Visible)
 			{
-				string text = "";
-				// A comma splits the input into name and pack. For "PARA 500,10", text2 is "PARA
-				// 500" and text3 is "10". Inside text2, a space splits off a second word: text is
+				string secondWord = "";
+				// A comma splits the input into name and pack. For "PARA 500,10", namePart is "PARA
+				// 500" and packPart is "10". Inside namePart, a space splits off a second word: secondWord is
 				// " 500", kept with its leading space. The filter then needs prdname to start with
 				// "PARA", contain " 500", and prdpack to start with "10".
 				if (gbstr.IndexOf(",") != -1)
 				{
 					int startIndex = 0;
 					startIndex = gbstr.IndexOf(",", startIndex);
-					string text2 = "";
-					string text3 = "";
-					text2 = gbstr.Substring(0, startIndex);
-					text3 = gbstr.Substring(startIndex, gbstr.Length - startIndex).Replace(",", "");
-					if (text2.IndexOf(" ") != -1)
+					string namePart = "";
+					string packPart = "";
+					namePart = gbstr.Substring(0, startIndex);
+					packPart = gbstr.Substring(startIndex, gbstr.Length - startIndex).Replace(",", "");
+					if (namePart.IndexOf(" ") != -1)
 					{
 						int startIndex2 = 0;
-						startIndex2 = text2.IndexOf(" ", startIndex2);
-						text = gbstr.Substring(startIndex2, gbstr.IndexOf(",") - startIndex2);
+						startIndex2 = namePart.IndexOf(" ", startIndex2);
+						secondWord = gbstr.Substring(startIndex2, gbstr.IndexOf(",") - startIndex2);
 						// Sale type 15 also limits matches to the manufacturer held in
 						// mfridGlobal.
 						if (SaleTypeV == 15)
 						{
-							dv.RowFilter = "prdname like '" + text2.Substring(0, startIndex2) + "%' and prdname like '%" + text + "%' and prdpack like '" + text3.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+							dv.RowFilter = "prdname like '" + namePart.Substring(0, startIndex2) + "%' and prdname like '%" + secondWord + "%' and prdpack like '" + packPart.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
 						}
 						else
 						{
-							dv.RowFilter = "prdname like '" + text2.Substring(0, startIndex2) + "%' and prdname like '%" + text + "%' and prdpack like '" + text3.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+							dv.RowFilter = "prdname like '" + namePart.Substring(0, startIndex2) + "%' and prdname like '%" + secondWord + "%' and prdpack like '" + packPart.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
 						}
 					}
 					else if (SaleTypeV == 15)
 					{
-						dv.RowFilter = "prdname like '" + text2.Trim() + "%' and prdpack like '%" + text3.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+						dv.RowFilter = "prdname like '" + namePart.Trim() + "%' and prdpack like '%" + packPart.Trim() + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
 					}
 					else
 					{
-						dv.RowFilter = "prdname like '" + text2.Trim() + "%' and prdpack like '%" + text3.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+						dv.RowFilter = "prdname like '" + namePart.Trim() + "%' and prdpack like '%" + packPart.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
 					}
 				}
 				else if (gbstr.IndexOf(" ") != -1)
 				{
 					int startIndex3 = 0;
 					startIndex3 = gbstr.IndexOf(" ", startIndex3);
-					text = gbstr.Substring(startIndex3, gbstr.Length - startIndex3);
+					secondWord = gbstr.Substring(startIndex3, gbstr.Length - startIndex3);
 					if (SaleTypeV == 15)
 					{
-						dv.RowFilter = "prdname like '" + gbstr.Substring(0, startIndex3) + "%' and prdname like '%" + text + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+						dv.RowFilter = "prdname like '" + gbstr.Substring(0, startIndex3) + "%' and prdname like '%" + secondWord + "%' and mfgid='" + mfridGlobal + "' and brnid='" + GlobalClass.GlobalBrID + "'";
 					}
 					else
 					{
-						dv.RowFilter = "prdname like '" + gbstr.Substring(0, startIndex3) + "%' and prdname like '%" + text + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+						dv.RowFilter = "prdname like '" + gbstr.Substring(0, startIndex3) + "%' and prdname like '%" + secondWord + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
 					}
 				}
 				else
@@ -381,12 +381,12 @@ namespace Fenlevio.Entry
 					GlobalClass.SetRowIndex = 0;
 				}
 				e.Handled = true;
-				if (text != "")
+				if (secondWord != "")
 				{
 					// When a second word was typed, the caret goes just after that word in the
 					// completed name, and the rest is selected.
-					txtProduct.SelectionStart = txtProduct.Text.IndexOf(text.ToUpper()) + text.Length;
-					txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text.ToUpper()) + text.Length);
+					txtProduct.SelectionStart = txtProduct.Text.IndexOf(secondWord.ToUpper()) + secondWord.Length;
+					txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(secondWord.ToUpper()) + secondWord.Length);
 				}
 				else
 				{
