@@ -17,13 +17,13 @@ namespace Fenlevio.Entry
             GlobalClass.DeleteBFW(LocalFile, ServerRtnFile);
             string macAdd = GlobalClass.GetMACAddress();
             Random rn = new Random();
-            int num = rn.Next();
+            int randomNo = rn.Next();
 
             LocalFile = GlobalClass.ActualPathForCsvFile(LocalFile);
             ServerRtnFile = GlobalClass.ActualPathForCsvFile(GlobalClass.GlobalBrID + ServerRtnFile + ".zip");
 
             string strFilName = GlobalClass.GlobalBrID + Convert.ToString(GlobalClass.GlobalMacAbr) + Convert.ToString(GlobalClass.CurrentDateTime())
-                                    + num.ToString();
+                                    + randomNo.ToString();
             string ZipFilName = strFilName + ".txt.zip";
             //Start Creating File
             string txt = "MU~fields~" + data + "~" + sysno + "~" + GlobalClass.GlobalMacAbr + "~1~1~" + GlobalClass.GlobalBrID + "~" + macAdd + "~" + strFilName +
