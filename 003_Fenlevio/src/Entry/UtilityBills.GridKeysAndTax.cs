@@ -310,15 +310,15 @@ namespace Fenlevio.Entry
         /// </summary>
         private void taxcal(decimal qnty, decimal totQnty, decimal rate, decimal Trate, decimal DiscAmt, decimal SplDiscAmt, decimal Pdisc, decimal Sdisc, decimal Bdisc, decimal TxRt, int TxOQty, int TxORt, int TxBfDis, int ltIncl, int stype, int rowndx, decimal unit)
         {
-            decimal num = 0m;
-            decimal num2 = 0m;
+            decimal grossAmt = 0m;
+            decimal schemeDiscAmt = 0m;
             // The special discount is always recomputed here, so any value passed in is discarded.
             SplDiscAmt = 0m;
-            num = qnty * rate;
+            grossAmt = qnty * rate;
             // When Pdisc is zero, the DiscAmt passed in is kept as the line discount.
             if (Pdisc != 0m && Pdisc > 0m)
             {
-                DiscAmt = num * Pdisc / 100m;
+                DiscAmt = grossAmt * Pdisc / 100m;
             }
             // A negative Pdisc is folded into the second-stage rate, and the first-stage discount
             // is set to zero.
@@ -329,28 +329,28 @@ namespace Fenlevio.Entry
             }
             if (Sdisc != 0m)
             {
-                num2 = (num - DiscAmt) * Sdisc / 100m;
+                schemeDiscAmt = (grossAmt - DiscAmt) * Sdisc / 100m;
             }
             if (Bdisc != 0m)
             {
-                SplDiscAmt = (num - num2 - DiscAmt) * Bdisc / 100m;
+                SplDiscAmt = (grossAmt - schemeDiscAmt - DiscAmt) * Bdisc / 100m;
             }
             // Sale types 8 and 11 store every amount negated.
             if (stype == 8 || stype == 11)
             {
                 DGVSaleInv.Rows[rowndx].Cells["ColDiscAmt"].Value = Convert.ToDouble(0m - DiscAmt);
-                DGVSaleInv.Rows[rowndx].Cells["ColSdamt"].Value = Convert.ToDouble(0m - num2);
+                DGVSaleInv.Rows[rowndx].Cells["ColSdamt"].Value = Convert.ToDouble(0m - schemeDiscAmt);
                 DGVSaleInv.Rows[rowndx].Cells["ColTdAmt"].Value = Convert.ToDouble(0m - SplDiscAmt);
-                DGVSaleInv.Rows[rowndx].Cells["ColRQ"].Value = Convert.ToDouble(0m - num);
-                DGVSaleInv.Rows[rowndx].Cells["ColNetAmt"].Value = Convert.ToDouble(0m - (num - (DiscAmt + num2 + SplDiscAmt)));
+                DGVSaleInv.Rows[rowndx].Cells["ColRQ"].Value = Convert.ToDouble(0m - grossAmt);
+                DGVSaleInv.Rows[rowndx].Cells["ColNetAmt"].Value = Convert.ToDouble(0m - (grossAmt - (DiscAmt + schemeDiscAmt + SplDiscAmt)));
             }
             else
             {
                 DGVSaleInv.Rows[rowndx].Cells["ColDiscAmt"].Value = Convert.ToDouble(DiscAmt);
-                DGVSaleInv.Rows[rowndx].Cells["ColSdamt"].Value = Convert.ToDouble(num2);
+                DGVSaleInv.Rows[rowndx].Cells["ColSdamt"].Value = Convert.ToDouble(schemeDiscAmt);
                 DGVSaleInv.Rows[rowndx].Cells["ColTdAmt"].Value = Convert.ToDouble(SplDiscAmt);
-                DGVSaleInv.Rows[rowndx].Cells["ColRQ"].Value = Convert.ToDouble(num);
-                DGVSaleInv.Rows[rowndx].Cells["ColNetAmt"].Value = Convert.ToDouble(num - (DiscAmt + num2 + SplDiscAmt));
+                DGVSaleInv.Rows[rowndx].Cells["ColRQ"].Value = Convert.ToDouble(grossAmt);
+                DGVSaleInv.Rows[rowndx].Cells["ColNetAmt"].Value = Convert.ToDouble(grossAmt - (DiscAmt + schemeDiscAmt + SplDiscAmt));
             }
         }
 
@@ -388,15 +388,15 @@ namespace Fenlevio.Entry
         private void DGVSaleInv_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             txtsubtotal.Value = 0.0;
-            decimal num = default(decimal);
-            decimal num2 = default(decimal);
+            decimal amountTotal = default(decimal);
+            decimal taxTotal = default(decimal);
             for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
             {
-                num += Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
-                num2 += Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColTaxamt"].Value);
+                amountTotal += Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
+                taxTotal += Convert.ToDecimal(DGVSaleInv.Rows[i].Cells["ColTaxamt"].Value);
             }
-            txtsubtotal.Value = Convert.ToDouble(num);
-            txtTotalTax.Value = Convert.ToDouble(num2);
+            txtsubtotal.Value = Convert.ToDouble(amountTotal);
+            txtTotalTax.Value = Convert.ToDouble(taxTotal);
         }
         private void txtnote_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -432,8 +432,8 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SplDiscAmtSet()
         {
-            double num = 0.0;
-            double num2 = 0.0;
+            double netOfDiscounts = 0.0;
+            double splDiscPer = 0.0;
             for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
             {
                 // In this mode each line stores the same percentage, and its special amount is
@@ -441,19 +441,19 @@ namespace Fenlevio.Entry
                 // special amount. For example, a remainder of 200 at 5% gives 10.
                 if (!GlobalClass.AllowSchemeDiscFirst)
                 {
-                    double num3 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
-                    double num4 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
-                    num = num3 - num4;
-                    num2 = txtdsc.Value;
-                    DGVSaleInv.Rows[i].Cells["ColSDisc"].Value = num2;
-                    DGVSaleInv.Rows[i].Cells["ColSplDisAmt"].Value = num * (num2 / 100.0);
+                    double lineGross = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
+                    double lineDiscounts = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
+                    netOfDiscounts = lineGross - lineDiscounts;
+                    splDiscPer = txtdsc.Value;
+                    DGVSaleInv.Rows[i].Cells["ColSDisc"].Value = splDiscPer;
+                    DGVSaleInv.Rows[i].Cells["ColSplDisAmt"].Value = netOfDiscounts * (splDiscPer / 100.0);
                 }
                 else if (GlobalClass.AllowSchemeDiscFirst)
                 {
-                    double num3 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
-                    double num4 = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
-                    num = num3 - num4;
-                    DGVSaleInv.Rows[i].Cells["ColNetAmt"].Value = num;
+                    double lineGross = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColRQ"].Value);
+                    double lineDiscounts = Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value) + Convert.ToDouble(DGVSaleInv.Rows[i].Cells["ColSdamt"].Value);
+                    netOfDiscounts = lineGross - lineDiscounts;
+                    DGVSaleInv.Rows[i].Cells["ColNetAmt"].Value = netOfDiscounts;
                 }
             }
         }
@@ -468,41 +468,41 @@ namespace Fenlevio.Entry
         /// </summary>
         private void CalcQnty(int rinxd)
         {
-            double num = 1.0;
-            double num2 = 0.0;
-            double num3 = 0.0;
-            double num4 = 1.0;
-            double num5 = 0.0;
+            double unitSize = 1.0;
+            double caseCount = 0.0;
+            double looseCount = 0.0;
+            double boxSize = 1.0;
+            double caseQnty = 0.0;
             if (Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) != 0.0)
             {
-                num3 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value);
+                looseCount = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value);
             }
             if (Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColUnit"].Value) != 0.0)
             {
-                num = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColUnit"].Value);
+                unitSize = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColUnit"].Value);
             }
             if (Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) != 0.0)
             {
-                num2 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value);
+                caseCount = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value);
             }
             if (Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value) != 0.0)
             {
-                num4 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
+                boxSize = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColBox"].Value);
             }
             // The conversion happens when loose reaches the unit, so loose equal to the unit
             // becomes a case; only full cases are added. For example, with unit 12, 25 loose
             // becomes 1 loose and 2 more cases, and 20 loose 8 loose and 1 more case.
-            if (num3 >= num)
+            if (looseCount >= unitSize)
             {
-                DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(num3 % num);
-                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = num2 + Math.Floor(num3 / num);
-                num5 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
-                DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(num5);
+                DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value = Convert.ToInt32(looseCount % unitSize);
+                DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value = caseCount + Math.Floor(looseCount / unitSize);
+                caseQnty = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
+                DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(caseQnty);
             }
-            else if (!(num3 == 0.0))
+            else if (!(looseCount == 0.0))
             {
-                num5 = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
-                DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(num5);
+                caseQnty = Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColCase"].Value) + Convert.ToDouble(DGVSaleInv.Rows[rinxd].Cells["ColLoose"].Value) / Convert.ToDouble(GlobalClass.DecDvdr);
+                DGVSaleInv.Rows[rinxd].Cells["ColQnty"].Value = Convert.ToDouble(caseQnty);
             }
         }
     }
