@@ -110,10 +110,10 @@ namespace Fenlevio.Entry
 				// The total is subtotal + rt + (debit − credit), rounded to a whole unit. For
 				// example, 1000.40 + 18.00 + (5.00 − 2.60) = 1020.80, which gives 1021.
 				// Decimal.Round rounds halves to even, so 1020.50 gives 1020.
-				decimal d = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
-				double num = this.txtDrAmt.Value - this.txtCrAmt.Value;
-				d = d + Convert.ToDecimal(num);
-				this.txttot.Value = Convert.ToDouble(Decimal.Round(d, 0));
+				decimal billTotal = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
+				double drCrDiff = this.txtDrAmt.Value - this.txtCrAmt.Value;
+				billTotal = billTotal + Convert.ToDecimal(drCrDiff);
+				this.txttot.Value = Convert.ToDouble(Decimal.Round(billTotal, 0));
 			}
 		}
 
@@ -123,10 +123,10 @@ namespace Fenlevio.Entry
 			{
 				// This uses the same formula as the debit handler, so a change to either amount
 				// gives the same total.
-				decimal d = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
-				double num = this.txtDrAmt.Value - this.txtCrAmt.Value;
-				d = d + Convert.ToDecimal(num);
-				this.txttot.Value = Convert.ToDouble(Decimal.Round(d, 0));
+				decimal billTotal = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
+				double drCrDiff = this.txtDrAmt.Value - this.txtCrAmt.Value;
+				billTotal = billTotal + Convert.ToDecimal(drCrDiff);
+				this.txttot.Value = Convert.ToDouble(Decimal.Round(billTotal, 0));
 			}
 		}
 
@@ -246,20 +246,20 @@ namespace Fenlevio.Entry
 			if (this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value != null && this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value.ToString() != "")
 			{
 				DataTable dataTable = new DataTable();
-				int num = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value);
+				int lineBatchId = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value);
 				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select sysprd from batchinfo where brnid=@brnid and batchid=@batchid", GlobalClassSqlSev.Sqlcon);
 				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
-				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@batchid", num);
+				sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@batchid", lineBatchId);
 				sqlDataAdapter.Fill(dataTable);
 				if (dataTable.Rows.Count > 0)
 				{
-					int num2 = Convert.ToInt32(dataTable.Rows[0]["sysprd"].ToString().Trim());
+					int batchSysprd = Convert.ToInt32(dataTable.Rows[0]["sysprd"].ToString().Trim());
 					// Products are matched when held at either the branch or the company level.
 					string str = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
 					sqlDataAdapter = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
 					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
 					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@compid", (object)GlobalClass.GlobalCompID ?? DBNull.Value);
-					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", num2);
+					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", batchSysprd);
 					dataTable = new DataTable();
 					sqlDataAdapter.Fill(dataTable);
 				}
@@ -276,16 +276,16 @@ namespace Fenlevio.Entry
 					this.cmbTax.DisplayMember = "taxdesc";
 					this.cmbTax.ValueMember = "taxid";
 					// The line's own tax id is preselected in the list.
-					int num3 = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["Coltaxid"].Value.ToString().Trim());
-					this.cmbTax.SelectedValue = num3;
+					int lineTaxId = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["Coltaxid"].Value.ToString().Trim());
+					this.cmbTax.SelectedValue = lineTaxId;
 					// SlRtOn "1" selects the first choice and "2" selects the second. Any other
 					// value leaves the current selection unchanged.
-					string text = dataTable.Rows[0]["SlRtOn"].ToString().Trim();
-					if (text == "1")
+					string saleRateOn = dataTable.Rows[0]["SlRtOn"].ToString().Trim();
+					if (saleRateOn == "1")
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 0;
 					}
-					else if (text == "2")
+					else if (saleRateOn == "2")
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 1;
 					}
