@@ -29,32 +29,32 @@ namespace Fenlevio.Entry
         private void SaveParty(int index)
         {
             this.partySaved = false;
-            string str = txtSuplName.Text.ToString();
-            if (str == "")
+            string suplName = txtSuplName.Text.ToString();
+            if (suplName == "")
             {
                 MessageBox.Show("Suplier Name Should Not Be Blank.");
                 txtSuplName.Focus();
             }
             else
             {
-                string str1 = txtAddrr1.Text.Trim();
-                string str2 = txtAddrr2.Text.Trim();
-                string str3 = txtDrugLic1.Text.Trim();
-                string str4 = txtdrugLic2.Text.Trim();
-                string str5 = txtdrugLic3.Text.Trim();
-                string str6 = txtTin.Text.Trim();
-                string str7 = txtEntryPan.Text.Trim();
-                string str8 = txtSrin.Text.Trim();
-                string str9 = txtTwnCty.Text.Trim();
-                string str10 = txtPhNo.Text.Trim();
-                double num = dblDisc.Value;
+                string addr1Text = txtAddrr1.Text.Trim();
+                string addr2Text = txtAddrr2.Text.Trim();
+                string drugLic1 = txtDrugLic1.Text.Trim();
+                string drugLic2 = txtdrugLic2.Text.Trim();
+                string drugLic3 = txtdrugLic3.Text.Trim();
+                string tinText = txtTin.Text.Trim();
+                string panText = txtEntryPan.Text.Trim();
+                string srinText = txtSrin.Text.Trim();
+                string townText = txtTwnCty.Text.Trim();
+                string phoneText = txtPhNo.Text.Trim();
+                double partyDisc = dblDisc.Value;
                 string str11 = DateTime.Now.Month.ToString() + "/" + DateTime.Now.Day.ToString() + "/" + DateTime.Now.Year.ToString();
                 if (this.FlgParty == 1)
                 {
                     DataTable dataTable = new DataTable();
                     SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select fname from fmaster where fname=@fname and town=@town and brnid='" + GlobalClass.GlobalBrID + "'", GlobalClassSqlSev.Sqlcon);
-                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@fname", str);
-                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@town", str9);
+                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@fname", suplName);
+                    sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@town", townText);
                     if (sqlDataAdapter.Fill(dataTable) > 0)
                     {
                         MessageBox.Show("Party Name Already Exists", "Message");
@@ -64,7 +64,7 @@ namespace Fenlevio.Entry
                     }
                     SqlCommand sqlCommand1 = new SqlCommand();
                     sqlCommand1.Connection = GlobalClassSqlSev.Sqlcon;
-                    this.AddPartyParameters(sqlCommand1, str, str1, str2, str9, str6, str7, str8, str3, str4, str5, str10);
+                    this.AddPartyParameters(sqlCommand1, suplName, addr1Text, addr2Text, townText, tinText, panText, srinText, drugLic1, drugLic2, drugLic3, phoneText);
                     SqlCommand sqlCommand2 = sqlCommand1;
                     sqlCommand2.CommandText = "insert into fmaster (fname,add1,add2,town,tin,pan,srin,lic1,lic2,lic3,mobile,grpid,usrid,brnid,updt) values (@fname,@add1,@add2,@town,@tin,@pan,@srin,@lic1,@lic2,@lic3,@mobile,'14','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "',getdate());select scope_identity()";
                     this.Fn_sysid = Convert.ToInt32(sqlCommand1.ExecuteScalar().ToString());
@@ -82,13 +82,13 @@ namespace Fenlevio.Entry
                 {
                     SqlCommand sqlCommand4 = new SqlCommand();
                     sqlCommand4.Connection = GlobalClassSqlSev.Sqlcon;
-                    this.AddPartyParameters(sqlCommand4, str, str1, str2, str9, str6, str7, str8, str3, str4, str5, str10);
+                    this.AddPartyParameters(sqlCommand4, suplName, addr1Text, addr2Text, townText, tinText, panText, srinText, drugLic1, drugLic2, drugLic3, phoneText);
                     SqlCommand sqlCommand5 = sqlCommand4;
                     sqlCommand5.CommandText = string.Concat(new object[] { "update fmaster set fname=@fname,add1=@add1,add2=@add2,town=@town,tin=@tin,pan=@pan,srin=@srin,lic1=@lic1,lic2=@lic2,lic3=@lic3,mobile=@mobile,grpid='14',usrid='", GlobalClass.UserID, "',updt=getdate() where Fn_sysId='", this.Fn_sysid, "' and brnid='", GlobalClass.GlobalBrID, "'" });
                     DataTable dataTable1 = new DataTable();
                     SqlDataAdapter sqlDataAdapter1 = new SqlDataAdapter(string.Concat(new object[] { "exec ChkDuplPartyU ", GlobalClass.GlobalBrID, ",@fname,", this.Fn_sysid, ",@town" }), GlobalClassSqlSev.Sqlcon);
-                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@fname", str);
-                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@town", str9);
+                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@fname", suplName);
+                    sqlDataAdapter1.SelectCommand.Parameters.AddWithValue("@town", townText);
                     if (sqlDataAdapter1.Fill(dataTable1) > 0)
                     {
                         SqlCommand sqlCommand6 = sqlCommand4;
