@@ -383,18 +383,18 @@ namespace Fenlevio.Admin
 			{
 				SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
 				DataTable dataTable = new DataTable();
-				int num = 0;
-				while (num < DGV_Prd1.Rows.Count)
+				int rowIdx = 0;
+				while (rowIdx < DGV_Prd1.Rows.Count)
 				{
 					// A row counts as selected only when its Colselect cell holds "1". Null or any
 					// other value leaves the row alone.
-					if (DGV_Prd1.Rows[num].Cells["Colselect"].Value != null && DGV_Prd1.Rows[num].Cells["Colselect"].Value.ToString() == "1")
+					if (DGV_Prd1.Rows[rowIdx].Cells["Colselect"].Value != null && DGV_Prd1.Rows[rowIdx].Cells["Colselect"].Value.ToString() == "1")
 					{
 						// A product may be deleted only when no invtran row refers to any of its
 						// batches. A single matching row blocks the delete and shows the message
 						// instead.
 						sqlDataAdapter = new SqlDataAdapter("select batchid from invtran where batchid in(select batchid from batchinfo where sysprd = @sysprd)", GlobalClassSqlSev.Sqlcon);
-						sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", AsSqlText(DGV_Prd1.Rows[num].Cells["sysprd"].Value));
+						sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", AsSqlText(DGV_Prd1.Rows[rowIdx].Cells["sysprd"].Value));
 						// The same table is reused for every selected row, so it is emptied first.
 						// Otherwise an earlier product's matches would block this one.
 						dataTable.Rows.Clear();
@@ -404,15 +404,15 @@ namespace Fenlevio.Admin
 							// Batch rows are removed before the stockinfo row in one command. Both
 							// statements share the same @sysprd value.
 							SqlCommand sqlCommand = new SqlCommand("delete from batchinfo where sysprd =@sysprd;delete from stockinfo where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
-							sqlCommand.Parameters.AddWithValue("@sysprd", AsSqlText(DGV_Prd1.Rows[num].Cells["sysprd"].Value));
+							sqlCommand.Parameters.AddWithValue("@sysprd", AsSqlText(DGV_Prd1.Rows[rowIdx].Cells["sysprd"].Value));
 							sqlCommand.ExecuteNonQuery();
 						}
 						else
 						{
-							MessageBox.Show(string.Concat(string.Concat(DGV_Prd1.Rows[num].Cells["Product"].Value.ToString(), ", ", DGV_Prd1.Rows[num].Cells["Packing"].Value.ToString()), "\nProduct cannot be deleted because dependent records exist"), "Message");
+							MessageBox.Show(string.Concat(string.Concat(DGV_Prd1.Rows[rowIdx].Cells["Product"].Value.ToString(), ", ", DGV_Prd1.Rows[rowIdx].Cells["Packing"].Value.ToString()), "\nProduct cannot be deleted because dependent records exist"), "Message");
 						}
 					}
-					num++;
+					rowIdx++;
 				}
 			}
 			// The product list is rebuilt after the dialog whether the user chose Yes or No.
