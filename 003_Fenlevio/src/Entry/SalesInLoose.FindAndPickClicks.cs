@@ -65,8 +65,8 @@ namespace Fenlevio.Entry
             flgMfgmast = 1;
             // Column headers are shown only when Display reports a result, so an empty search
             // shows no bare header row.
-            bool flag1 = Display(txtfind.Text.Trim());
-            if (flag1)
+            bool invoicesFound = Display(txtfind.Text.Trim());
+            if (invoicesFound)
             {
                 dgvsale.ColumnHeadersVisible = true;
             }
