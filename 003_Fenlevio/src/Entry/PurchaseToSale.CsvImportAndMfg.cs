@@ -236,12 +236,8 @@ namespace Fenlevio.Entry
 
             GetDataFromStockExpert(DGV_Purchase, dtGetItmCsv);
 
-            var d = 0.0;
-
             // The invoice discount is reset to zero after each import.
-            decimal value = new Decimal(d);
-
-            txtDisc.Value = Convert.ToDouble(value);
+            txtDisc.Value = 0.0;
             txtNote.Focus();
             // Switches the view to the tax grid and hides the detail panel and the detail grid.
             panel_InTaxGrid.Visible = true;
