@@ -198,14 +198,14 @@ namespace Fenlevio.Admin
                 + slprt + "','" + stkprt + "','" + trnprt + "','" + r1rt + "','" + r2rt + "'," + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + "," +
                 OpStk + ",'" + R1Rt + "','" + R2Rt + "','" + OpStk + "'";
 
-            string str1 = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk";
-            string str2 = GlobalClass.GlobalBrID + ",'" + GlobalClass.GlobalAcYear + "','',''," + "'" + Barcd.Replace("'", "''") + "','',"
+            string batchColumns = "sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk";
+            string batchValues = GlobalClass.GlobalBrID + ",'" + GlobalClass.GlobalAcYear + "','',''," + "'" + Barcd.Replace("'", "''") + "','',"
                 + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + ",0,0," + OpStk + ",'" + Rack.Replace("'", "''") + "','" + R1Rt + "','" + R2Rt + "','" + OpStk + "'" + "";
 
             string stockinfovalues = brnid + "," + GlobalClass.GlobalAcYear + ",,," + Barcd + ",,"
                 + Pur + "," + Strat + "," + Trat + "," + Mrp + "," + Sal + ",0,0," + OpStk + "," + Rack + "," + R1Rt + "," + R2Rt + "," + OpStk;
 
-            GlobalClass.NewProduct(queryx, queryxvalues, str1, str2, Prd, "", stockinfovalues, Pack, Pur, Sal, Mrp, Strat, sysprdGlobal.ToString(), "", GlobalClass.GlobalAcYear.ToString());
+            GlobalClass.NewProduct(queryx, queryxvalues, batchColumns, batchValues, Prd, "", stockinfovalues, Pack, Pur, Sal, Mrp, Strat, sysprdGlobal.ToString(), "", GlobalClass.GlobalAcYear.ToString());
             Panel_StockInfo.Visible = false;
         }
 
