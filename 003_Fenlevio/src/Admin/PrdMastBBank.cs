@@ -490,12 +490,12 @@ namespace Fenlevio.Admin
 
             // The header line is "MU~sysprd~data~name~1~branch~mac~batchfile~pack". Each grid row
             // adds one line made of str[i], the branch, mac, batch file name and str1[i].
-            string str2 = "MU~" + sysprd + "~" + data + "~" + prdname + "~" + 1 + "~" + GlobalClass.GlobalBrID + "~" + macaddr + "~"
+            string headerLine = "MU~" + sysprd + "~" + data + "~" + prdname + "~" + 1 + "~" + GlobalClass.GlobalBrID + "~" + macaddr + "~"
                    + Bfilename + "~" + prdpack;
 
             System.IO.FileStream fs0 = new System.IO.FileStream(LocalFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fs0);
-            sw.WriteLine(str2);
+            sw.WriteLine(headerLine);
 
 
 
@@ -503,10 +503,10 @@ namespace Fenlevio.Admin
 
             for (int i = 0; i < DGV_Prd.Rows.Count; i++)
             {
-                string str3 = str[i] + "~" + GlobalClass.GlobalBrID +"~"+ macaddr + "~" +Bfilename + "~" + str1[i];
+                string rowLine = str[i] + "~" + GlobalClass.GlobalBrID +"~"+ macaddr + "~" +Bfilename + "~" + str1[i];
 
 
-                sw.WriteLine(str3);
+                sw.WriteLine(rowLine);
             }
 
             // The writer must be closed so the file is flushed before Compress reads it.
