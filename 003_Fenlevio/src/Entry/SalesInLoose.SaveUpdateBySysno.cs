@@ -297,10 +297,10 @@ namespace Fenlevio.Entry
             }
 
             UpdateSales("NewSales.txt", "NewSalesSrv.txt", StrInvedit, Convert.ToInt32(sysnoGlobal), SaleTypeV, InvDate, InvDt, ChequeDt);
-            string str3 = "Sale" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt";
-            File.Delete(GlobalClass.ActualPathForBackUpFile(str3));
-            str3 = "SaleLog" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt";
-            File.Delete(GlobalClass.ActualPathForBackUpFile(str3));
+            string backupFile = "Sale" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt";
+            File.Delete(GlobalClass.ActualPathForBackUpFile(backupFile));
+            backupFile = "SaleLog" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt";
+            File.Delete(GlobalClass.ActualPathForBackUpFile(backupFile));
 
             flg = 100; //clear screen after bill generation
             Clear(true);
