@@ -493,16 +493,16 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SmsHistData(string SmsMsg, string SmsMob)
         {
-            string str1 = "insert into SmsData (Compid,SendData,senddate,sendMobNo)values(@Compid,@SendData,getdate(),@SendMobNo);";
+            string insertSql = "insert into SmsData (Compid,SendData,senddate,sendMobNo)values(@Compid,@SendData,getdate(),@SendMobNo);";
             if (GlobalClassSqlSev.Sqlcon.State.ToString() == "Closed")
             {
                 GlobalClassSqlSev.Sqlcon.Open();
             }
-            SqlCommand str = new SqlCommand(str1, GlobalClassSqlSev.Sqlcon);
-            str.Parameters.AddWithValue("@Compid", GlobalClass.GlobalBrID.ToString());
-            str.Parameters.AddWithValue("@SendData", (object)SmsMsg ?? DBNull.Value);
-            str.Parameters.AddWithValue("@SendMobNo", (object)SmsMob ?? DBNull.Value);
-            str.ExecuteNonQuery();
+            SqlCommand smsCommand = new SqlCommand(insertSql, GlobalClassSqlSev.Sqlcon);
+            smsCommand.Parameters.AddWithValue("@Compid", GlobalClass.GlobalBrID.ToString());
+            smsCommand.Parameters.AddWithValue("@SendData", (object)SmsMsg ?? DBNull.Value);
+            smsCommand.Parameters.AddWithValue("@SendMobNo", (object)SmsMob ?? DBNull.Value);
+            smsCommand.ExecuteNonQuery();
             // These assignments change only the local parameters and have no effect on the caller.
             SmsMsg = "";
             SmsMob = "";
