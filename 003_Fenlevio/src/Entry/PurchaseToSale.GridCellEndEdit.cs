@@ -629,23 +629,23 @@ namespace Fenlevio.Entry
                                 InStantSave = true;
                                 SaveDataSinglePur();
                                 InStantSave = false;
-                                int n1 = 0;
+                                int entryIdx = 0;
 
                                 // str is expected to hold "id~batchId" entries ending in a null
                                 // entry. Every entry is written into the same edited row, so the
                                 // last one wins. An entry without '~' throws inside the try, and
-                                // then n1 is not advanced.
-                                while (str[n1] != null)
+                                // then entryIdx is not advanced.
+                                while (str[entryIdx] != null)
                                 {
                                     String[] arrSplit = null;
-                                    arrSplit = str[n1].Split(new char[] { '~' });
+                                    arrSplit = str[entryIdx].Split(new char[] { '~' });
                                     try
                                     {
 
                                         DGV_Purchase.Rows[e.RowIndex].Cells["ColumnId"].Value = arrSplit[0];
                                         DGV_Purchase.Rows[e.RowIndex].Cells["ColumnBatchId"].Value = arrSplit[1];
                                         DGV_Purchase.Rows[e.RowIndex].Cells["ColumnSysno"].Value = sysnoGlobal.ToString();
-                                        n1++;
+                                        entryIdx++;
 
                                     }
                                     catch { }
