@@ -362,9 +362,9 @@ namespace Fenlevio.Entry
         {
             if (DGVSaleInv.Rows[RwIndex].Cells["ColSysrec"].Value != null && !(DGVSaleInv.Rows[RwIndex].Cells["ColSysrec"].Value.ToString() == ""))
             {
-                string text = DGVSaleInv.Rows[RwIndex].Cells["ColSysrec"].Value.ToString();
+                string lineSysrec = DGVSaleInv.Rows[RwIndex].Cells["ColSysrec"].Value.ToString();
                 SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select taxsuf,saltax,othtax,edcess,rq,disamnt,sqamt,spldisamt,amt from invtran where sysrec=@sysrec", GlobalClassSqlSev.Sqlcon);
-                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysrec", text);
+                sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysrec", lineSysrec);
                 DataTable dataTable = new DataTable();
                 sqlDataAdapter.Fill(dataTable);
                 if (dataTable.Rows.Count > 0)
