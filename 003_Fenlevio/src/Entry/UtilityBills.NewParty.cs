@@ -132,7 +132,7 @@ namespace Fenlevio.Entry
         {
             SqlCommand sqlCommand1 = new SqlCommand();
             sqlCommand1.Connection = GlobalClassSqlSev.Sqlcon;
-            string str = "";
+            string savedFnSysid = "";
             DataTable dataTable;
             if (FlgParty == 0)
             {
@@ -158,7 +158,7 @@ namespace Fenlevio.Entry
                     SqlCommand sqlCommand4 = sqlCommand1;
                     sqlCommand4.CommandText = string.Concat("update fmtran set updt=getdate() where fn_sysid= ", dataTable1.Rows[0].ItemArray[0].ToString());
                     sqlCommand4.ExecuteNonQuery();
-                    str = dataTable1.Rows[0].ItemArray[0].ToString();
+                    savedFnSysid = dataTable1.Rows[0].ItemArray[0].ToString();
                     MessageBox.Show("Party Name Already Exists");
                     return;
                 }
@@ -196,7 +196,7 @@ namespace Fenlevio.Entry
                 {
                     sqlCommand1.CommandText = string.Concat("insert into fmaster (fname,add1,add2,town,tin,srin,lic1,mobile,grpid,usrid,brnid,updt) values (", data, ",getdate());select scope_identity()");
                     FnSysid = Convert.ToInt32(sqlCommand1.ExecuteScalar().ToString());
-                    str = FnSysid.ToString();
+                    savedFnSysid = FnSysid.ToString();
                     SqlCommand sqlCommand6 = sqlCommand1;
                     object[] objArray2 = new object[7];
                     objArray2[0] = "insert into fmtran(Fn_sysId,";
