@@ -176,13 +176,13 @@ namespace Fenlevio.Admin
 		private void BtnPtaxOk_Click(object sender, EventArgs e)
 		{
 			string stkgrpid = DGV_Prd1.CurrentRow.Cells["stkgrpid"].Value.ToString();
-			string str = DGV_Prd1.CurrentRow.Cells["sysprd"].Value.ToString();
+			string rowSysprd = DGV_Prd1.CurrentRow.Cells["sysprd"].Value.ToString();
 			string selectedValue = cmbTax.SelectedValue.ToString();
 			SqlCommand sqlCommand = new SqlCommand("update stockinfo set stkgrpid=@stkgrpid where sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
 			sqlCommand.Parameters.AddWithValue("@stkgrpid", selectedValue);
-			sqlCommand.Parameters.AddWithValue("@sysprd", str);
+			sqlCommand.Parameters.AddWithValue("@sysprd", rowSysprd);
 			sqlCommand.ExecuteNonQuery();
-			DataRow[] dataRowArray = dvprd.Table.Select(string.Concat("sysprd = '", str, "'"));
+			DataRow[] dataRowArray = dvprd.Table.Select(string.Concat("sysprd = '", rowSysprd, "'"));
 			if (dataRowArray.Length > 0)
 			{
 				dataRowArray[0]["stkgrpid"] = selectedValue;
