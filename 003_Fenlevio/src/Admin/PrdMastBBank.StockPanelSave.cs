@@ -25,9 +25,9 @@ namespace Fenlevio.Admin
             FilterStock();
 
             // Refresh
-            string str = this.txtFind.Text;
+            string typedFind = this.txtFind.Text;
             this.txtFind.Text = "";
-            this.txtFind.Text = str;
+            this.txtFind.Text = typedFind;
             DGV_Prd1.Focus();
         }
 
