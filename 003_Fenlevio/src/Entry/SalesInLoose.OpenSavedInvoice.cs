@@ -64,12 +64,12 @@ namespace Fenlevio.Entry
                     comAdjustInAc.SelectedIndex = 1;
                 }
 
-                var str = dtInvMast.Rows[0]["fn_sysid"].ToString();
+                var partyFnSysid = dtInvMast.Rows[0]["fn_sysid"].ToString();
                 int ifNull = 0;
                 // A fn_sysid of "0" or empty marks a cash or walk-in party. The name, town and TIN
                 // come from the invoice row itself. Otherwise the party is read again from the
                 // account master.
-                if (str == ifNull.ToString() || dtInvMast.Rows[0]["fn_sysid"].ToString() == "")
+                if (partyFnSysid == ifNull.ToString() || dtInvMast.Rows[0]["fn_sysid"].ToString() == "")
                 {
                     txtcash.Text = dtInvMast.Rows[0]["name"].ToString().Trim();
                     txtPartyName.Text = dtInvMast.Rows[0]["name"].ToString().Trim();
