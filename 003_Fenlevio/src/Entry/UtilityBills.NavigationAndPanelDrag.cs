@@ -255,8 +255,8 @@ namespace Fenlevio.Entry
 				{
 					int batchSysprd = Convert.ToInt32(dataTable.Rows[0]["sysprd"].ToString().Trim());
 					// Products are matched when held at either the branch or the company level.
-					string str = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
-					sqlDataAdapter = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+					string stockQuery = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+					sqlDataAdapter = new SqlDataAdapter(stockQuery, GlobalClassSqlSev.Sqlcon);
 					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", (object)GlobalClass.GlobalBrID ?? DBNull.Value);
 					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@compid", (object)GlobalClass.GlobalCompID ?? DBNull.Value);
 					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", batchSysprd);
@@ -305,7 +305,7 @@ namespace Fenlevio.Entry
 		{
 			if (MessageBox.Show("Do you want to remove checked invoice ?", "message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
-				string str = "0";
+				string sysnoParams = "0";
 				SqlCommand sqlCommand = new SqlCommand();
 				int i = 0;
 				while (i < this.dgvsale.Rows.Count)
@@ -318,21 +318,21 @@ namespace Fenlevio.Entry
 						// placeholder and value.
 						string name = "@sysno" + i;
 						sqlCommand.Parameters.AddWithValue(name, this.dgvsale.Rows[i].Cells["sysno"].Value.ToString().Trim());
-						if (str == "0")
+						if (sysnoParams == "0")
 						{
-							str = name;
+							sysnoParams = name;
 						}
 						else
 						{
-							str = str + "," + name;
+							sysnoParams = sysnoParams + "," + name;
 						}
 					}
 					i++;
 				}
-				// With no checked rows, str stays "0" and the statement becomes "sysno in (0)".
+				// With no checked rows, sysnoParams stays "0" and the statement becomes "sysno in (0)".
 				// Otherwise it lists one placeholder per checked row, for example
 				// "@sysno0,@sysno3".
-				sqlCommand.CommandText = "update invmaster set status=1 where sysno in (" + str + ")";
+				sqlCommand.CommandText = "update invmaster set status=1 where sysno in (" + sysnoParams + ")";
 				sqlCommand.Connection = GlobalClassSqlSev.Sqlcon;
 				sqlCommand.ExecuteNonQuery();
 				// Reloads the invoice list so the marked invoices show their new status.
