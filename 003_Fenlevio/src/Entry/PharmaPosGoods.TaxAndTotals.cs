@@ -56,68 +56,68 @@ namespace Fenlevio.Entry
 		/// </summary>
 		private void MarginAmount(int RwIndex)
 		{
-			decimal num = default(decimal);
-			decimal num2 = default(decimal);
-			decimal num3 = default(decimal);
-			decimal num4 = default(decimal);
-			decimal num5 = default(decimal);
-			decimal num6 = default(decimal);
-			int num7 = 1;
-			decimal num8 = default(decimal);
+			decimal lineCost = default(decimal);
+			decimal purchaseRate = default(decimal);
+			decimal lineMargin = default(decimal);
+			decimal lineTaxAmount = default(decimal);
+			decimal lineAmount = default(decimal);
+			decimal netAmount = default(decimal);
+			int unitSize = 1;
+			decimal soldQuantity = default(decimal);
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value.ToString() != "")
 			{
-				num2 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value);
+				purchaseRate = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColPrate"].Value);
 			}
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value.ToString() != "")
 			{
-				num7 = Convert.ToInt32(this.DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value);
+				unitSize = Convert.ToInt32(this.DGVSaleInv.Rows[RwIndex].Cells["ColUnit"].Value);
 			}
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value.ToString() != "")
 			{
-				num8 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
+				soldQuantity = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColQnty"].Value);
 			}
 			// A unit of 0 would divide by zero. The cost then stays 0, so the whole net amount
 			// counts as margin.
-			if (num7 != 0)
+			if (unitSize != 0)
 			{
-				num = num2 / (decimal)num7 * (decimal)num8;
+				lineCost = purchaseRate / (decimal)unitSize * soldQuantity;
 			}
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColAmount"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColAmount"].Value.ToString() != "")
 			{
-				num5 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColAmount"].Value);
+				lineAmount = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColAmount"].Value);
 			}
 			if (this.DGVSaleInv.Rows[RwIndex].Cells["ColTaxamt"].Value != null && this.DGVSaleInv.Rows[RwIndex].Cells["ColTaxamt"].Value.ToString() != "")
 			{
-				num4 = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColTaxamt"].Value);
+				lineTaxAmount = Convert.ToDecimal(this.DGVSaleInv.Rows[RwIndex].Cells["ColTaxamt"].Value);
 			}
 			// Tax is taken off first so the margin is measured on the net amount.
-			num6 = num5 - num4;
-			num3 = num6 - num;
-			this.DGVSaleInv.Rows[RwIndex].Cells["ColMargin"].Value = num3.ToString();
+			netAmount = lineAmount - lineTaxAmount;
+			lineMargin = netAmount - lineCost;
+			this.DGVSaleInv.Rows[RwIndex].Cells["ColMargin"].Value = lineMargin.ToString();
 		}
 
 		private void TotalRowsAmt()
 		{
-			decimal num = default(decimal);
+			decimal totalAmount = default(decimal);
 			for (int i = 0; i < this.DGVSaleInv.Rows.Count; i++)
 			{
 				// Rows with no amount add nothing to the total.
 				if (this.DGVSaleInv.Rows[i].Cells["ColAmount"].Value != null)
 				{
-					num += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
+					totalAmount += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
 				}
 			}
 			// The bill discount comes off the summed line amounts before rounding.
-			num -= Convert.ToDecimal(this.txtDisAmt.Value);
+			totalAmount -= Convert.ToDecimal(this.txtDisAmt.Value);
 			if (!GlobalClass.RemoveRoundoffSaleInvamt)
 			{
 				// Math.Round on a decimal rounds halves to the even number, so 12.5 becomes 12 and
 				// 13.5 becomes 14.
-				this.txttot.Value = Convert.ToDouble(Math.Round(num, 0));
+				this.txttot.Value = Convert.ToDouble(Math.Round(totalAmount, 0));
 			}
 			else
 			{
-				this.txttot.Value = Convert.ToDouble(num);
+				this.txttot.Value = Convert.ToDouble(totalAmount);
 			}
 		}
 
