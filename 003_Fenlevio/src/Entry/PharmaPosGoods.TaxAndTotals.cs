@@ -131,81 +131,81 @@ namespace Fenlevio.Entry
 			{
 				// The batch text grows one update per row that has a sysrec. If no row has one,
 				// the text stays empty and no command is sent.
-				string text = "";
+				string updateBatchSql = "";
 				SqlCommand sqlCommand = new SqlCommand();
 				for (int i = 0; i < this.DGVSaleInv.Rows.Count; i++)
 				{
-					decimal num = default(decimal);
-					decimal num2 = default(decimal);
-					decimal num3 = default(decimal);
-					decimal num4 = default(decimal);
-					decimal num5 = default(decimal);
-					decimal num6 = default(decimal);
-					decimal num7 = default(decimal);
-					decimal num8 = default(decimal);
+					decimal saleQnty = default(decimal);
+					decimal freeQnty = default(decimal);
+					decimal totalQnty = default(decimal);
+					decimal retailRate = default(decimal);
+					decimal mrpRate = default(decimal);
+					decimal discPercent = default(decimal);
+					decimal sDiscValue = default(decimal);
+					decimal billDiscPercent = default(decimal);
 					decimal num9 = default(decimal);
-					decimal num10 = default(decimal);
-					decimal num11 = default(decimal);
-					decimal num12 = default(decimal);
-					decimal num13 = default(decimal);
-					decimal num14 = default(decimal);
-					decimal num15 = default(decimal);
-					decimal num16 = default(decimal);
+					decimal stockRate = default(decimal);
+					decimal transferRate = default(decimal);
+					decimal taxRate = default(decimal);
+					decimal rowPurchaseRate = default(decimal);
+					decimal rate1Value = default(decimal);
+					decimal rate2Value = default(decimal);
+					decimal lineUnit = default(decimal);
 					int num17 = 0;
-					int num18 = 0;
-					int num19 = 0;
+					int taxOnQty = 0;
+					int taxOnRate = 0;
 					int num20 = 0;
-					int num21 = 0;
+					int saleType = 0;
 					if (this.DGVSaleInv.Rows[i].Cells["ColQnty"].Value != null)
 					{
-						num = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColQnty"].Value);
+						saleQnty = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColQnty"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColFree"].Value != null)
 					{
-						num2 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColFree"].Value);
+						freeQnty = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColFree"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value != null)
 					{
-						num16 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value);
+						lineUnit = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value);
 					}
 					// Quantity and free quantity are each turned into loose units, added, and then
 					// turned back into the unit's quantity form.
-					num3 = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(num, num16) + GlobalClass.Qnty2Lose(num2, num16), num16);
+					totalQnty = GlobalClass.Lose2Qnty(GlobalClass.Qnty2Lose(saleQnty, lineUnit) + GlobalClass.Qnty2Lose(freeQnty, lineUnit), lineUnit);
 					if (this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value.ToString() != "")
 					{
-						num6 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
+						discPercent = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColDisc"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
 					{
-						num7 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
+						sDiscValue = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColRate"].Value != null)
 					{
-						num4 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate"].Value);
+						retailRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColMRP"].Value != null)
 					{
-						num5 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
+						mrpRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColMRP"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColStkRate"].Value != null)
 					{
-						num10 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColStkRate"].Value);
+						stockRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColStkRate"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColTrnRate"].Value != null)
 					{
-						num11 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTrnRate"].Value);
+						transferRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTrnRate"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColRate1"].Value != null)
 					{
-						num14 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate1"].Value);
+						rate1Value = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate1"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColRate2"].Value != null)
 					{
-						num15 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate2"].Value);
+						rate2Value = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColRate2"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColPrate"].Value != null)
 					{
-						num13 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColPrate"].Value);
+						rowPurchaseRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColPrate"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColDiscAmt"].Value != null)
 					{
@@ -213,7 +213,7 @@ namespace Fenlevio.Entry
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColStype"].Value != null)
 					{
-						num21 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColStype"].Value);
+						saleType = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColStype"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColTxBfDis"].Value != null)
 					{
@@ -221,81 +221,81 @@ namespace Fenlevio.Entry
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColTxOnRt"].Value != null)
 					{
-						num19 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTxOnRt"].Value);
+						taxOnRate = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTxOnRt"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColTxOnQty"].Value != null)
 					{
-						num18 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTxOnQty"].Value);
+						taxOnQty = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTxOnQty"].Value);
 					}
 					if (this.DGVSaleInv.Rows[i].Cells["ColTxRt"].Value != null)
 					{
-						num12 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTxRt"].Value);
+						taxRate = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTxRt"].Value);
 					}
 					// The price basis picked here depends on GlobalClass.POSON. Any other basis
 					// value leaves the discount amount as read from the grid.
 					if (GlobalClass.POSON == "Retail Rate")
 					{
-						num9 = num4;
+						num9 = retailRate;
 					}
 					else if (GlobalClass.POSON == "MRP")
 					{
-						num9 = num5;
+						num9 = mrpRate;
 					}
 					else if (GlobalClass.POSON == "Transfer Rate")
 					{
-						num9 = num11;
+						num9 = transferRate;
 					}
 					else if (GlobalClass.POSON == "Stock Rate")
 					{
-						num9 = num10;
+						num9 = stockRate;
 					}
 					else if (GlobalClass.POSON == "Rate 1")
 					{
-						num9 = num14;
+						num9 = rate1Value;
 					}
 					else if (GlobalClass.POSON == "Rate 2")
 					{
-						num9 = num15;
+						num9 = rate2Value;
 					}
 					num20 = this.cmbsale.SelectedIndex + 1;
-					num8 = Convert.ToDecimal(this.txtdsc.Value);
+					billDiscPercent = Convert.ToDecimal(this.txtdsc.Value);
 					// A unit of 0 is treated as 1 so the per-unit rate below cannot divide by
 					// zero.
-					if (num16 == 0m)
+					if (lineUnit == 0m)
 					{
-						num16 = 1m;
+						lineUnit = 1m;
 					}
 					// This is the line value at the retail rate. For example, a rate of 100 for a
 					// unit of 10 and a quantity of 5 gives 50. A bill discount of 10 in txtdsc is
 					// used as a percentage, so the special discount is 5.
-					decimal num22 = num4 / num16 * num;
-					decimal d = num22 * (Convert.ToDecimal(this.txtdsc.Value) / 100m);
+					decimal retailValue = retailRate / lineUnit * saleQnty;
+					decimal d = retailValue * (Convert.ToDecimal(this.txtdsc.Value) / 100m);
 					if (this.DGVSaleInv.Rows[i].Cells["ColSysrec"].Value != null)
 					{
 						// Sale types 8 and 11 store the special discount as a negative number. In
 						// the example above, that would be -5.
-						if (num21 == 8 || num21 == 11)
+						if (saleType == 8 || saleType == 11)
 						{
 							d = 0m - d;
 							// Each parameter name carries the row index, such as @amt3 and @rec3.
 							// This keeps the names unique within the one batched command.
-							text = string.Concat(text, "update invtran set spldisamt=@amt", i, " where sysrec=@rec", i, ";");
+							updateBatchSql = string.Concat(updateBatchSql, "update invtran set spldisamt=@amt", i, " where sysrec=@rec", i, ";");
 							sqlCommand.Parameters.AddWithValue("@amt" + i, d);
 							sqlCommand.Parameters.AddWithValue("@rec" + i, this.DGVSaleInv.Rows[i].Cells["ColSysrec"].Value.ToString());
 						}
 						else
 						{
-							text = string.Concat(text, "update invtran set spldisamt=@amt", i, " where sysrec=@rec", i, ";");
+							updateBatchSql = string.Concat(updateBatchSql, "update invtran set spldisamt=@amt", i, " where sysrec=@rec", i, ";");
 							sqlCommand.Parameters.AddWithValue("@amt" + i, d);
 							sqlCommand.Parameters.AddWithValue("@rec" + i, this.DGVSaleInv.Rows[i].Cells["ColSysrec"].Value.ToString());
 						}
 					}
 				}
-				if (text != "")
+				if (updateBatchSql != "")
 				{
 					// The command uses the shared connection, so that connection must already be
 					// open when this runs.
-					sqlCommand.CommandText = text;
+					sqlCommand.CommandText = updateBatchSql;
 					sqlCommand.Connection = GlobalClassSqlSev.Sqlcon;
 					sqlCommand.ExecuteNonQuery();
 				}
