@@ -153,24 +153,24 @@ namespace Fenlevio.Entry
                 // The grid holds dates as DD/MM/YYYY. They are converted before use as the stored
                 // invoice date.
                 string txtinvdt = GlobalClass.DDMMYYYY2YYYYMMDD(this.dgvPrdFetch.Rows[0].Cells["invdt"].Value.ToString());
-                string str2 = GlobalClass.MM_DD_YYYY(DateTime.Now);
-                string str3 = GlobalClass.MM_DD_YYYY(DateTime.Now);
+                string receiveDate = GlobalClass.MM_DD_YYYY(DateTime.Now);
+                string currentDate = GlobalClass.MM_DD_YYYY(DateTime.Now);
                 // Voucher type default. It is overwritten to 5 or 11 by the branch below that
                 // builds the insert.
-                int num = 5;
-                int num2 = 1;
-                int num3 = 1;
-                string str4 = "0";
+                int voucherType = 5;
+                int invoiceForm = 1;
+                int cashCredit = 1;
+                string godownId = "0";
                 string txtFirName = "";
-                decimal num5 = 0;
+                decimal invoiceAmount = 0;
                 // A null amount is saved as 0. Non-numeric text makes Convert.ToDecimal throw.
                 if (this.dgvPrdFetch.Rows[0].Cells["invamt"].Value != null)
                 {
-                    num5 = Convert.ToDecimal(this.dgvPrdFetch.Rows[0].Cells["invamt"].Value);
+                    invoiceAmount = Convert.ToDecimal(this.dgvPrdFetch.Rows[0].Cells["invamt"].Value);
                 }
                 int globalBrID = GlobalClass.GlobalBrID;
-                string str5 = GlobalClass.GlobalAcYear.ToString();
-                double num6 = 0.0;
+                string accountYear = GlobalClass.GlobalAcYear.ToString();
+                double discountPercent = 0.0;
                 string txtCrNote = "";
                 string txtMobile = "";
                 string txtPlace = "";
@@ -180,13 +180,13 @@ namespace Fenlevio.Entry
                 string txLIC = "";
                 // Stays "0" when no supplier id is set, and the supplier detail fields then stay
                 // empty.
-                string str12 = "0";
+                string supplierId = "0";
                 if (this.dgvCust.CurrentRow.Cells["clmSuplId"].Value != null)
                 {
-                    str12 = this.dgvCust.CurrentRow.Cells["clmSuplId"].Value.ToString();
+                    supplierId = this.dgvCust.CurrentRow.Cells["clmSuplId"].Value.ToString();
                     DataTable table2 = new DataTable();
                     SqlDataAdapter SqlDa = new SqlDataAdapter("select fname,town,add1,add2,tin,lic1,mobile from fmaster where fn_sysid=@fn_sysid", GlobalClassSqlSev.Sqlcon);
-                    SqlDa.SelectCommand.Parameters.AddWithValue("@fn_sysid", str12);
+                    SqlDa.SelectCommand.Parameters.AddWithValue("@fn_sysid", supplierId);
                     SqlDa.Fill(table2);
 
                     // If the supplier is not found in fmaster, the header is saved with blank name
@@ -208,11 +208,11 @@ namespace Fenlevio.Entry
                 string txtLRno = "";
                 string txtWayBill = "";
                 string txtDriverName = "";
-                int num14 = 0;
-                double num15 = 0.0;
+                int caseCount = 0;
+                double transportAmount = 0.0;
                 string txtTransName = "";
                 string txtLRdt = GlobalClass.MM_DD_YYYY(DateTime.Now);
-                string str22 = "";
+                string insertSql = "";
                 string sysID = "";
                 // Purchase bill: ticked as a bill and not ticked as a challan. Voucher type 5.
                 if (
@@ -223,11 +223,11 @@ namespace Fenlevio.Entry
                 {
                     // The next purchase number is taken for this voucher type, branch and year
                     // before the insert.
-                    num = 5;
-                    sysID = GlobalClass.GetBillNoPur(num, globalBrID, str5);
+                    voucherType = 5;
+                    sysID = GlobalClass.GetBillNoPur(voucherType, globalBrID, accountYear);
                     // The trailing select scope_identity() returns the new header's identity
                     // value, which is used below as the key for the line items.
-                    str22 ="insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,"
+                    insertSql ="insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,"
                          +"mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,"
                          +"brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname,rcvdt,invdt,"
                          +"usrdt,duedt,lrdt,drnote,orderdt) values(@sys"
@@ -244,19 +244,19 @@ namespace Fenlevio.Entry
                     && (this.dgvCust.CurrentRow.Cells["ColChalanBills"].Value.ToString() == "1")
                 )
                 {
-                    num = 11;
-                    sysID = GlobalClass.GetBillNoPur(num, globalBrID, str5);
-                    str22 = "insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,"
+                    voucherType = 11;
+                    sysID = GlobalClass.GetBillNoPur(voucherType, globalBrID, accountYear);
+                    insertSql = "insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,"
                          +"tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,"
                          +"nocase,lrno,waybilno,tranid,tranname,transamt,drvname,rcvdt,invdt,usrdt,chdt,lrdt,drnote,orderdt) values(";
-                    str22 = str22 + "@sys,@invno,@invform,@cacr,@vctype,@fn_sysid,@name,@addr1,@addr2,@town,"
+                    insertSql = insertSql + "@sys,@invno,@invform,@cacr,@vctype,@fn_sysid,@name,@addr1,@addr2,@town,"
                         + "@mobile,@tin,@licno,@invamt,@crid,@crnote,'0',"
                         + "@drid,'0',@acyear,@discper,0,0,@Usrid,@brnid,@GodwnId,@macabr,@nocase,@lrno,@waybilno,@tranid,@tranname,"
                           + "@transamt,@drvname,@rcvdt,@invdt,@invdt,@invdt,@lrdt,'',@invdt);select scope_identity()";
                 }
                 // An empty query means neither combination matched, for example both boxes ticked
                 // or both empty. No header is inserted, and no line items are saved.
-                if (str22 != "")
+                if (insertSql != "")
                 {
                     // Second duplicate check. It looks at voucher type 5 only, limited to the
                     // current year and the invoice date, so it never catches repeated delivery
@@ -265,7 +265,7 @@ namespace Fenlevio.Entry
                     SqlDataAdapter SqlDa3 = new SqlDataAdapter(tbQry, GlobalClassSqlSev.Sqlcon);
                     SqlDa3.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                     SqlDa3.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
-                    SqlDa3.SelectCommand.Parameters.AddWithValue("@fn_sysid", str12);
+                    SqlDa3.SelectCommand.Parameters.AddWithValue("@fn_sysid", supplierId);
                     SqlDa3.SelectCommand.Parameters.AddWithValue("@invdt", txtinvdt ?? "");
                     SqlDa3.SelectCommand.Parameters.AddWithValue("@invno", txtinvno);
                     DataTable table4 = new DataTable();
@@ -278,13 +278,13 @@ namespace Fenlevio.Entry
                         MessageBox.Show(msg, "Message");
                         return;
                     }
-                    SqlCommand cmd = new SqlCommand(str22, GlobalClassSqlSev.Sqlcon);
+                    SqlCommand cmd = new SqlCommand(insertSql, GlobalClassSqlSev.Sqlcon);
                     cmd.Parameters.AddWithValue("@sys", sysID ?? "");
                     cmd.Parameters.AddWithValue("@invno", txtinvno);
-                    cmd.Parameters.AddWithValue("@invform", num2);
-                    cmd.Parameters.AddWithValue("@cacr", num3);
-                    cmd.Parameters.AddWithValue("@vctype", num);
-                    cmd.Parameters.AddWithValue("@fn_sysid", str12);
+                    cmd.Parameters.AddWithValue("@invform", invoiceForm);
+                    cmd.Parameters.AddWithValue("@cacr", cashCredit);
+                    cmd.Parameters.AddWithValue("@vctype", voucherType);
+                    cmd.Parameters.AddWithValue("@fn_sysid", supplierId);
                     cmd.Parameters.AddWithValue("@name", txtFirName);
                     cmd.Parameters.AddWithValue("@addr1", txtAdr1);
                     cmd.Parameters.AddWithValue("@addr2", txtAdr2);
@@ -292,37 +292,37 @@ namespace Fenlevio.Entry
                     cmd.Parameters.AddWithValue("@mobile", txtMobile);
                     cmd.Parameters.AddWithValue("@tin", txFSSAI);
                     cmd.Parameters.AddWithValue("@licno", txLIC);
-                    cmd.Parameters.AddWithValue("@invamt", num5);
+                    cmd.Parameters.AddWithValue("@invamt", invoiceAmount);
                     cmd.Parameters.AddWithValue("@crid", transID);
                     cmd.Parameters.AddWithValue("@crnote", txtCrNote);
                     cmd.Parameters.AddWithValue("@drid", drvID);
-                    cmd.Parameters.AddWithValue("@acyear", str5);
-                    cmd.Parameters.AddWithValue("@discper", num6);
+                    cmd.Parameters.AddWithValue("@acyear", accountYear);
+                    cmd.Parameters.AddWithValue("@discper", discountPercent);
                     cmd.Parameters.AddWithValue("@Usrid", Convert.ToString(GlobalClass.GlobalUserID) ?? "");
                     cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                    cmd.Parameters.AddWithValue("@GodwnId", str4);
+                    cmd.Parameters.AddWithValue("@GodwnId", godownId);
                     cmd.Parameters.AddWithValue("@macabr", Convert.ToString(GlobalClass.GlobalMacAbr) ?? "");
-                    cmd.Parameters.AddWithValue("@nocase", num14);
+                    cmd.Parameters.AddWithValue("@nocase", caseCount);
                     cmd.Parameters.AddWithValue("@lrno", txtLRno);
                     cmd.Parameters.AddWithValue("@waybilno", txtWayBill);
                     cmd.Parameters.AddWithValue("@tranid", txRcvLocal);
                     cmd.Parameters.AddWithValue("@tranname", txtTransName);
-                    cmd.Parameters.AddWithValue("@transamt", num15);
+                    cmd.Parameters.AddWithValue("@transamt", transportAmount);
                     cmd.Parameters.AddWithValue("@drvname", txtDriverName);
-                    cmd.Parameters.AddWithValue("@rcvdt", str2 ?? "");
+                    cmd.Parameters.AddWithValue("@rcvdt", receiveDate ?? "");
                     cmd.Parameters.AddWithValue("@invdt", txtinvdt ?? "");
                     cmd.Parameters.AddWithValue("@lrdt", txtLRdt ?? "");
                     // ExecuteScalar returns the scope_identity() value. It is converted through
                     // int so that a decimal such as "42" is stored without a fraction.
-                    object obj2 = cmd.ExecuteScalar();
-                    string tb2 = obj2.ToString();
-                    this.sysnoGlobal = Convert.ToInt32(tb2).ToString();
+                    object newHeaderId = cmd.ExecuteScalar();
+                    string newHeaderIdText = newHeaderId.ToString();
+                    this.sysnoGlobal = Convert.ToInt32(newHeaderIdText).ToString();
                 }
                 // The line items are saved against the header number and voucher type just
                 // determined.
-                if (str22 != "" && this.dgvPrdFetch.Rows.Count > 0)
+                if (insertSql != "" && this.dgvPrdFetch.Rows.Count > 0)
                 {
-                    this.instD(globalBrID, str3, txtinvdt, this.sysnoGlobal, str12, num);
+                    this.instD(globalBrID, currentDate, txtinvdt, this.sysnoGlobal, supplierId, voucherType);
                 }
                 // The grids are unbound after saving so the same bill cannot be saved twice from
                 // the screen.
