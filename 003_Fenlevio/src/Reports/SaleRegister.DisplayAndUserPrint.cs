@@ -59,32 +59,32 @@ namespace Fenlevio.Reports
 				}
 			}
 			dtInv = new DataTable();
-			string text = "";
+			string saleQuery = "";
 			GlobalClass.FromSrv = true;
 			// These are the display dates, built as day/month/year. They reach every row through
 			// @frmdtshow and @todtshow, which is how the report gets its period.
-			string text2 = GlobalClass.d2ddDate(MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Year.ToString());
-			string text3 = GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
+			string fromDateShown = GlobalClass.d2ddDate(MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Year.ToString());
+			string toDateShown = GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
 			// Challan-only limits the list to vctype 2. Otherwise vctypes 1, 2 and 16 are listed.
 			// The list is pasted into the SQL text in both the outer query and the join, so both
 			// must keep the same set.
-			string text4 = "1,2,16";
-			text4 = (chkChallan.Checked ? "2" : "1,2,16");
+			string voucherTypes = "1,2,16";
+			voucherTypes = (chkChallan.Checked ? "2" : "1,2,16");
 			// The Cash, Credit, Card and UPI columns come from cacr codes 2, 1, 3 and 4. Each row
 			// has its amount in exactly one of them and 0 in the others. rtn is 1 when the invoice
 			// has an invtran row with stype 8, and 0 otherwise. Rows come newest Sysno first.
-			text = "select x.*,case when y.sysnotrn is null then 0 else y.sysnotrn end rtn from (select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Invmaster.DrvName,Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',case when cacr = 4 then  round(invamt,2) else 0 End as 'UPI',@frmdtshow as 'frmdt', @todtshow as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',invamt,addr1,orderno" +
+			saleQuery = "select x.*,case when y.sysnotrn is null then 0 else y.sysnotrn end rtn from (select Convert(nvarchar(10),invdt,103) as Date,LTRIM(RIGHT(CONVERT(VARCHAR(20), Invmaster.usrdt, 100), 7)) as Time,invno as 'Invoice No',Invmaster.DrvName,Name,Town , case when cacr = 2 then  round(invamt,2) else 0 End as 'Cash' ,case when cacr = 1 then  round(invamt,2) else 0 End as 'Credit',case when cacr = 3 then  round(invamt,2) else 0 End as 'Card',case when cacr = 4 then  round(invamt,2) else 0 End as 'UPI',@frmdtshow as 'frmdt', @todtshow as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',invamt,addr1,orderno" +
 			           " from invmaster where brnid=@brnid " +
-			           "and vctype in (" + text4 + ")" + (cr != "" ? " and (" + cr + " or cacr not in (1,2,3))" : "") +
+			           "and vctype in (" + voucherTypes + ")" + (cr != "" ? " and (" + cr + " or cacr not in (1,2,3))" : "") +
 			           " and rcvdt >=  @frmdt  " +
 			           "and  rcvdt <= @todt) x" +
-			           " left join (select distinct invtran.sysno sysnotrn  from Invtran,invmaster where invmaster.brnid=@brnid and invmaster.vctype in (" + text4 + ") " +
+			           " left join (select distinct invtran.sysno sysnotrn  from Invtran,invmaster where invmaster.brnid=@brnid and invmaster.vctype in (" + voucherTypes + ") " +
 			           "and invtran.stype=8 and invmaster.rcvdt >=  @frmdt  and  invmaster.rcvdt <= @todt " +
 			           "and Invmaster.Sysno=Invtran.sysno ) y on y.sysnotrn=x.Sysno order by x.Sysno desc";
 			SqlDataAdapter selectCommand =
-				new SqlDataAdapter(text, GlobalClassSqlSev.Sqlcon);
-			selectCommand.SelectCommand.Parameters.AddWithValue("@frmdtshow", text2 + "");
-			selectCommand.SelectCommand.Parameters.AddWithValue("@todtshow", text3 + "");
+				new SqlDataAdapter(saleQuery, GlobalClassSqlSev.Sqlcon);
+			selectCommand.SelectCommand.Parameters.AddWithValue("@frmdtshow", fromDateShown + "");
+			selectCommand.SelectCommand.Parameters.AddWithValue("@todtshow", toDateShown + "");
 			selectCommand.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID + "");
 			// FrmDt and ToDt arrive as month/day/year with no padding. Month 3, day 7 gives "3/7/"
 			// plus the year. The range includes both ends.
@@ -102,11 +102,11 @@ namespace Fenlevio.Reports
 			{
 				if (DgvSales.Columns.Count > 0)
 				{
-					for (int num = 0;
-						num < DgvSales.Columns.Count;
-						num++)
+					for (int colIndex = 0;
+						colIndex < DgvSales.Columns.Count;
+						colIndex++)
 					{
-						DgvSales.Columns[num].ReadOnly = true;
+						DgvSales.Columns[colIndex].ReadOnly = true;
 					}
 					// Only the ColChk tick column stays editable.
 					DgvSales.Columns["ColChk"].ReadOnly = false;
@@ -227,8 +227,8 @@ namespace Fenlevio.Reports
 
 		private void BillWiseSale(string ReportName)
 		{
-			string text = GlobalClass.ActualPathForReports(ReportName);
-			if (!File.Exists(text))
+			string reportPath = GlobalClass.ActualPathForReports(ReportName);
+			if (!File.Exists(reportPath))
 			{
 				MessageBox.Show("File not found - " + ReportName);
 				return;
@@ -281,7 +281,7 @@ namespace Fenlevio.Reports
 				dataRow7["ToDate"] = MskTDt.Text;
 			}
 			ReportForm reportForm = new ReportForm();
-			reportDocument.Load(text);
+			reportDocument.Load(reportPath);
 			DataView dataView = new DataView(dtInv);
 			// The report is sorted on the bill date (BillDtMDY, a date), not on the Date text or Sysno.
 			dataView.Sort = "BillDtMDY desc";
@@ -342,9 +342,9 @@ namespace Fenlevio.Reports
 
 		private void CurrentDateSaleData()
 		{
-			string text = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-			string text2 = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-			Display(text, text2);
+			string fromDate = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
+			string toDate = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+			Display(fromDate, toDate);
 		}
 
 		private void btnNext_Click(object sender, EventArgs e)
@@ -355,9 +355,9 @@ namespace Fenlevio.Reports
 			{
 				GlobalFrom = GlobalTo + 1;
 				GlobalTo = GlobalFrom + 99;
-				string text = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-				string text2 = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-				Display(text, text2);
+				string fromDate = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
+				string toDate = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+				Display(fromDate, toDate);
 			}
 		}
 
@@ -368,9 +368,9 @@ namespace Fenlevio.Reports
 			{
 				GlobalTo = GlobalFrom - 1;
 				GlobalFrom = GlobalTo - 99;
-				string text = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-				string text2 = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-				Display(text, text2);
+				string fromDate = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
+				string toDate = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+				Display(fromDate, toDate);
 			}
 		}
 
@@ -379,9 +379,9 @@ namespace Fenlevio.Reports
 			// The last page covers the final 100 rows. With 350 rows it is 250 to 350.
 			GlobalFrom = GlobalTotRow - 100;
 			GlobalTo = GlobalTotRow;
-			string dt = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-			string text = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-			Display(dt, text);
+			string fromDate = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
+			string toDate = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+			Display(fromDate, toDate);
 		}
 
 		private void MskFDt_KeyPress(object sender, KeyPressEventArgs e)
@@ -393,9 +393,9 @@ namespace Fenlevio.Reports
 		{
 			if (e.KeyChar == '\r')
 			{
-				string dt = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
-				string text = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
-				Display(dt, text);
+				string fromDate = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
+				string toDate = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
+				Display(fromDate, toDate);
 			}
 		}
 
@@ -494,36 +494,36 @@ namespace Fenlevio.Reports
 		/// </summary>
 		private string CheckedIds()
 		{
-			string text = "";
+			string checkedIdList = "";
 			for (int i = 0; i < DGVusr.Rows.Count; i++)
 			{
 				if (PanelPeOrdTop.Text == "Select User")
 				{
 					if (DGVusr.Rows[i].Cells["ColSelectP"].Value != null && DGVusr.Rows[i].Cells["ColSelectP"].Value.ToString() == 1.ToString() && !(DGVusr.Rows[i].Cells["userid"].Value.ToString() == ""))
 					{
-						if (text == "")
+						if (checkedIdList == "")
 						{
-							text = DGVusr.Rows[i].Cells["userid"].Value.ToString();
+							checkedIdList = DGVusr.Rows[i].Cells["userid"].Value.ToString();
 						}
 						else
 						{
-							text = text + "," + DGVusr.Rows[i].Cells["userid"].Value.ToString();
+							checkedIdList = checkedIdList + "," + DGVusr.Rows[i].Cells["userid"].Value.ToString();
 						}
 					}
 				}
 				else if (PanelPeOrdTop.Text == "Select Company" && DGVusr.Rows[i].Cells["ColSelectP"].Value != null && DGVusr.Rows[i].Cells["ColSelectP"].Value.ToString() == 1.ToString() && !(DGVusr.Rows[i].Cells["mfgid"].Value.ToString() == ""))
 				{
-					if (text == "")
+					if (checkedIdList == "")
 					{
-						text = DGVusr.Rows[i].Cells["mfgid"].Value.ToString();
+						checkedIdList = DGVusr.Rows[i].Cells["mfgid"].Value.ToString();
 					}
 					else
 					{
-						text = text + "," + DGVusr.Rows[i].Cells["mfgid"].Value.ToString();
+						checkedIdList = checkedIdList + "," + DGVusr.Rows[i].Cells["mfgid"].Value.ToString();
 					}
 				}
 			}
-			return text;
+			return checkedIdList;
 		}
 
 		private void btnPrintUsr_Click(object sender, EventArgs e)
@@ -534,17 +534,17 @@ namespace Fenlevio.Reports
 				MessageBox.Show("Select one", "Message");
 				return;
 			}
-			string text;
-			string text2;
+			string fromDate;
+			string toDate;
 			if (PanelPeOrdTop.Text == "Select User")
 			{
-				text = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-				text2 = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+				fromDate = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+				toDate = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
 				// Any cacr other than 1 or 2 is labelled Card. The customer name is kept only for
 				// credit sales.
-				string text3 = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, username,userid" +
+				string userSaleQuery = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, username,userid" +
 				               " from invmaster, userinfo where invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1" +
-				               " and invmaster.invdt >= '" + text + "' and invmaster.usrid=userinfo.userid and invmaster.invdt <= '" + text2 + "'" +
+				               " and invmaster.invdt >= '" + fromDate + "' and invmaster.usrid=userinfo.userid and invmaster.invdt <= '" + toDate + "'" +
 				               "and userid in (" + CheckedIds() + ")  order by username, cacr, name, invno";
 				string[] gstrfieldlist = new string[]
 				{
@@ -552,7 +552,7 @@ namespace Fenlevio.Reports
 				};
 				ReportDs.Tables["SaleDetails"].Rows.Clear();
 				DtSaleDtl = new DataTable();
-				DtSaleDtl = GlobalClass.FindDataServerF(text3, gstrfieldlist, ReportDs.Tables["SaleDetails"], 1);
+				DtSaleDtl = GlobalClass.FindDataServerF(userSaleQuery, gstrfieldlist, ReportDs.Tables["SaleDetails"], 1);
 				dvSaleDtl = new DataView(DtSaleDtl);
 
 				if (DtSaleDtl.Rows.Count > 0)
@@ -565,11 +565,11 @@ namespace Fenlevio.Reports
 			}
 			else if (PanelPeOrdTop.Text == "Select Company")
 			{
-				text = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-				text2 = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
-				string text4 = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid" +
+				fromDate = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+				toDate = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+				string mfgSaleQuery = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid" +
 				               " from mfgmast,invmaster,invtran where Invmaster.Sysno=Invtran.sysno and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1" +
-				               " and invmaster.invdt >= '" + text + "' and  invmaster.invdt <= '" + text2 + "'" +
+				               " and invmaster.invdt >= '" + fromDate + "' and  invmaster.invdt <= '" + toDate + "'" +
 				               "and mfgmast.mfgid in (" + CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
 				string[] gstrfieldlist2 = new string[]
 				{
@@ -577,7 +577,7 @@ namespace Fenlevio.Reports
 				};
 				ReportDs.Tables["SaleDetails"].Rows.Clear();
 				DtSaleDtl = new DataTable();
-				DtSaleDtl = GlobalClass.FindDataServerF(text4, gstrfieldlist2, ReportDs.Tables["SaleDetails"], 1);
+				DtSaleDtl = GlobalClass.FindDataServerF(mfgSaleQuery, gstrfieldlist2, ReportDs.Tables["SaleDetails"], 1);
 				dvSaleDtl = new DataView(DtSaleDtl);
 
 				if (DtSaleDtl.Rows.Count > 0)
@@ -618,9 +618,9 @@ namespace Fenlevio.Reports
 
 		private void SaleStock()
 		{
-			string text = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
-			string text2 = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
-			string gstrsql = "exec DatewiseStocks '" + GlobalClass.GlobalBrID + "','" + text + "','" + text2 + "'";
+			string fromDate = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
+			string toDate = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
+			string gstrsql = "exec DatewiseStocks '" + GlobalClass.GlobalBrID + "','" + fromDate + "','" + toDate + "'";
 			string[] gstrfieldlist = new string[]
 			{
 				"Frmdt", "Todt", "prdname", "prdpack", "unitid", "slqty", "slamt", "clstk"
