@@ -10,64 +10,64 @@ namespace Fenlevio.Entry
 	{
 		private void SaveChalToPurch()
 		{
-			string text = txtBillNo.Text.Trim();
+			string supplierBillNo = txtBillNo.Text.Trim();
 			// Dates are built as month/day/year text and placed into the SQL as quoted literals,
 			// so this order must match what the server expects for date text.
-			string text2 = txtBillDt.Value.Month.ToString() + "/" + txtBillDt.Value.Day + "/" + txtBillDt.Value.Year;
-			string text3 = txtReceDt.Value.Month.ToString() + "/" + txtReceDt.Value.Day + "/" + txtReceDt.Value.Year;
-			string text4 = Dt_InputC.Value.Month.ToString() + "/" + Dt_InputC.Value.Day + "/" + Dt_InputC.Value.Year;
-			int num = this.cmbSaletype.SelectedIndex + 1;
-			int num2 = this.cmbcrd.SelectedIndex + 1;
-			string text5 = "0";
+			string supplierBillDate = txtBillDt.Value.Month.ToString() + "/" + txtBillDt.Value.Day + "/" + txtBillDt.Value.Year;
+			string receiveDate = txtReceDt.Value.Month.ToString() + "/" + txtReceDt.Value.Day + "/" + txtReceDt.Value.Year;
+			string inputDate = Dt_InputC.Value.Month.ToString() + "/" + Dt_InputC.Value.Day + "/" + Dt_InputC.Value.Year;
+			int invoiceForm = this.cmbSaletype.SelectedIndex + 1;
+			int cashCredit = this.cmbcrd.SelectedIndex + 1;
+			string godownId = "0";
 			if (this.cmbGodwn.Items.Count > 0)
 			{
-				text5 = this.cmbGodwn.SelectedValue.ToString();
+				godownId = this.cmbGodwn.SelectedValue.ToString();
 			}
-			string text6 = this.txtPartyName.Text.ToString();
-			decimal value = Convert.ToDecimal(this.txttot.Value);
+			string partyName = this.txtPartyName.Text.ToString();
+			decimal invoiceAmount = Convert.ToDecimal(this.txttot.Value);
 			int globalBrID = GlobalClass.GlobalBrID;
 			int globalAcYear = GlobalClass.GlobalAcYear;
-			double value2 = this.txtDiscp.Value;
-			string text7 = this.txtNote.Text.Trim();
+			double discountPercent = this.txtDiscp.Value;
+			string creditNote = this.txtNote.Text.Trim();
 			int fn_sysid = this.Fn_sysid;
-			string text8 = this.mobile;
-			string text9 = "";
-			string text10 = "";
+			string partyMobile = this.mobile;
+			string addressLine1 = "";
+			string addressLine2 = "";
 			// Address holds "line1/line2". Without a slash both parts stay empty. With one slash,
 			// index 1 always exists.
 			if (this.txtAddress.Text.Contains("/"))
 			{
-				string[] array = this.txtAddress.Text.Split('/');
-				text9 = array[0].Trim();
-				text10 = array[1].Trim();
+				string[] addressParts = this.txtAddress.Text.Split('/');
+				addressLine1 = addressParts[0].Trim();
+				addressLine2 = addressParts[1].Trim();
 			}
 			// Split always returns at least one element, so index 0 is safe even with no slash.
-			string[] array2 = this.txtTownCity.Text.Split('/');
-			string text11 = array2[0];
-			string[] array3 = this.txtTinPanLi.Text.Split('/');
-			string text12 = array3[0];
-			string text13 = "";
+			string[] townParts = this.txtTownCity.Text.Split('/');
+			string partyTown = townParts[0];
+			string[] tinParts = this.txtTinPanLi.Text.Split('/');
+			string tinNo = tinParts[0];
+			string licenceNo = "";
 			// The licence number is taken only from a third slash part. For example "T/P" gives
 			// none, and "T/P/L" gives "L".
-			if (array3.Length > 2)
+			if (tinParts.Length > 2)
 			{
-				text13 = array3[2];
+				licenceNo = tinParts[2];
 			}
-			string text14 = "";
+			string valueParams = "";
 			int gCrNoteId = this.GCrNoteId;
 			int gDrNoteId = this.GDrNoteId;
-			string text15 = "0";
+			string transportId = "0";
 			if (this.cmbTransAc.SelectedValue != null)
 			{
-				text15 = this.cmbTransAc.SelectedValue.ToString();
+				transportId = this.cmbTransAc.SelectedValue.ToString();
 			}
-			string text16 = this.txtWayBilNo.Text.Trim();
-			string text17 = this.txtLrNo.Text.Trim();
-			string text18 = this.txtTrnsName.Text.Trim();
-			int value3 = this.txtNoCase.Value;
-			double value4 = this.txtTransAmt.Value;
-			string text19 = this.txtTypeOfGoods.Text.Trim();
-			string text20 = this.txtLrDt.Value.Month.ToString() + "/" + this.txtLrDt.Value.Day + "/" + this.txtLrDt.Value.Year;
+			string wayBillNo = this.txtWayBilNo.Text.Trim();
+			string lrNo = this.txtLrNo.Text.Trim();
+			string transportName = this.txtTrnsName.Text.Trim();
+			int caseCount = this.txtNoCase.Value;
+			double transportAmount = this.txtTransAmt.Value;
+			string typeOfGoods = this.txtTypeOfGoods.Text.Trim();
+			string lrDate = this.txtLrDt.Value.Month.ToString() + "/" + this.txtLrDt.Value.Day + "/" + this.txtLrDt.Value.Year;
 			if (this.cmbTransAc.Items.Count > 0)
 			{
 				this.cmbTransAc.Enabled = true;
@@ -79,7 +79,7 @@ namespace Fenlevio.Entry
 			}
 			// Parameter list for the insert below, in the same column order. The two literal zeros
 			// fill pydis and site.
-			text14 = "@invno,@invform,@cacr,@vctype,@fnsysid,@name,@addr1,@addr2,@town,@mobile,@tin,@licno,@invamt,@crid,@crnote,@cramt,@drid,@dramt,@acyear,@discper,0,0,@usrid,@brnid,@godwnid,@macabr,@nocase,@lrno,@waybilno,@tranid,@tranname,@transamt,@drvname";
+			valueParams = "@invno,@invform,@cacr,@vctype,@fnsysid,@name,@addr1,@addr2,@town,@mobile,@tin,@licno,@invamt,@crid,@crnote,@cramt,@drid,@dramt,@acyear,@discper,0,0,@usrid,@brnid,@godwnid,@macabr,@nocase,@lrno,@waybilno,@tranid,@tranname,@transamt,@drvname";
 			// The invoice header is inserted only once. A non-zero sysnoGlobal means the bill
 			// already exists and only the challan lines are linked below.
 			if (this.sysnoGlobal == 0)
@@ -95,60 +95,60 @@ namespace Fenlevio.Entry
 					"insert into invmaster(sys,invno,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,invamt,crid,crnote,cramt,drid,dramt,acyear,discper,pydis,site,Usrid,brnid,GodwnId,macabr,nocase,lrno,waybilno,tranid,tranname,transamt,drvname,rcvdt,invdt,usrdt,chdt,lrdt,drnote,orderdt) values('",
 					billNoPur,
 					"',",
-					text14,
+					valueParams,
 					",'",
-					text3,
+					receiveDate,
 					"','",
-					text2,
+					supplierBillDate,
 					"',getdate(),'",
-					text2,
+					supplierBillDate,
 					"','",
-					text20,
+					lrDate,
 					"','','",
-					text2,
+					supplierBillDate,
 					"');select scope_identity()"
 				});
-				sqlCommand.Parameters.AddWithValue("@invno", text);
-				sqlCommand.Parameters.AddWithValue("@invform", num);
-				sqlCommand.Parameters.AddWithValue("@cacr", num2);
+				sqlCommand.Parameters.AddWithValue("@invno", supplierBillNo);
+				sqlCommand.Parameters.AddWithValue("@invform", invoiceForm);
+				sqlCommand.Parameters.AddWithValue("@cacr", cashCredit);
 				sqlCommand.Parameters.AddWithValue("@vctype", this.VcType);
 				sqlCommand.Parameters.AddWithValue("@fnsysid", fn_sysid);
-				sqlCommand.Parameters.AddWithValue("@name", text6);
-				sqlCommand.Parameters.AddWithValue("@addr1", text9);
-				sqlCommand.Parameters.AddWithValue("@addr2", text10);
-				sqlCommand.Parameters.AddWithValue("@town", text11);
-				sqlCommand.Parameters.AddWithValue("@mobile", (object)text8 ?? "");
-				sqlCommand.Parameters.AddWithValue("@tin", text12);
-				sqlCommand.Parameters.AddWithValue("@licno", text13);
-				sqlCommand.Parameters.AddWithValue("@invamt", value);
+				sqlCommand.Parameters.AddWithValue("@name", partyName);
+				sqlCommand.Parameters.AddWithValue("@addr1", addressLine1);
+				sqlCommand.Parameters.AddWithValue("@addr2", addressLine2);
+				sqlCommand.Parameters.AddWithValue("@town", partyTown);
+				sqlCommand.Parameters.AddWithValue("@mobile", (object)partyMobile ?? "");
+				sqlCommand.Parameters.AddWithValue("@tin", tinNo);
+				sqlCommand.Parameters.AddWithValue("@licno", licenceNo);
+				sqlCommand.Parameters.AddWithValue("@invamt", invoiceAmount);
 				sqlCommand.Parameters.AddWithValue("@crid", gCrNoteId);
-				sqlCommand.Parameters.AddWithValue("@crnote", text7);
+				sqlCommand.Parameters.AddWithValue("@crnote", creditNote);
 				sqlCommand.Parameters.AddWithValue("@cramt", this.txtCrAmt.Value);
 				sqlCommand.Parameters.AddWithValue("@drid", gDrNoteId);
 				sqlCommand.Parameters.AddWithValue("@dramt", this.txtDrAmt.Value);
 				sqlCommand.Parameters.AddWithValue("@acyear", globalAcYear);
-				sqlCommand.Parameters.AddWithValue("@discper", value2);
+				sqlCommand.Parameters.AddWithValue("@discper", discountPercent);
 				sqlCommand.Parameters.AddWithValue("@usrid", (object)GlobalClass.GlobalUserID ?? "");
 				sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-				sqlCommand.Parameters.AddWithValue("@godwnid", text5);
+				sqlCommand.Parameters.AddWithValue("@godwnid", godownId);
 				sqlCommand.Parameters.AddWithValue("@macabr", (object)GlobalClass.GlobalMacAbr ?? "");
-				sqlCommand.Parameters.AddWithValue("@nocase", value3);
-				sqlCommand.Parameters.AddWithValue("@lrno", text17);
-				sqlCommand.Parameters.AddWithValue("@waybilno", text16);
-				sqlCommand.Parameters.AddWithValue("@tranid", text15);
-				sqlCommand.Parameters.AddWithValue("@tranname", text18);
-				sqlCommand.Parameters.AddWithValue("@transamt", value4);
-				sqlCommand.Parameters.AddWithValue("@drvname", text19);
+				sqlCommand.Parameters.AddWithValue("@nocase", caseCount);
+				sqlCommand.Parameters.AddWithValue("@lrno", lrNo);
+				sqlCommand.Parameters.AddWithValue("@waybilno", wayBillNo);
+				sqlCommand.Parameters.AddWithValue("@tranid", transportId);
+				sqlCommand.Parameters.AddWithValue("@tranname", transportName);
+				sqlCommand.Parameters.AddWithValue("@transamt", transportAmount);
+				sqlCommand.Parameters.AddWithValue("@drvname", typeOfGoods);
 				// Convert.ToInt32 on the scalar's text fails if the insert yields no identity.
-				object obj = sqlCommand.ExecuteScalar();
-				this.sysnoGlobal = Convert.ToInt32(obj.ToString());
+				object newHeaderId = sqlCommand.ExecuteScalar();
+				this.sysnoGlobal = Convert.ToInt32(newHeaderId.ToString());
 				this.sysnoGlobal1 = this.sysnoGlobal.ToString();
 				// Once the bill exists, the grid stops offering a blank new row.
 				this.DGV_Purchase.AllowUserToAddRows = false;
 			}
 			if (this.sysnoGlobal != 0)
 			{
-				string text21 = "";
+				string linkSql = "";
 				SqlCommand sqlCommand2 = new SqlCommand();
 				// Each checked challan line gets its own statement and its own parameter, suffixed
 				// with the row index. For example rows 0 and 2 give @sysrec0 and @sysrec2, so the
@@ -157,9 +157,9 @@ namespace Fenlevio.Entry
 				{
 					if (this.dgvChallanDtls.Rows[i].Cells["ColChalDtlsCheck"].Value != null && this.dgvChallanDtls.Rows[i].Cells["ColChalDtlsCheck"].Value.ToString() == "1")
 					{
-						text21 = string.Concat(new object[]
+						linkSql = string.Concat(new object[]
 						{
-							text21,
+							linkSql,
 							"update invtran set sysno='",
 							this.sysnoGlobal,
 							"' where sysrec = @sysrec",
@@ -170,9 +170,9 @@ namespace Fenlevio.Entry
 					}
 				}
 				// If no line is checked, the batch is empty and no command is sent.
-				if (text21.Trim() != "")
+				if (linkSql.Trim() != "")
 				{
-					sqlCommand2.CommandText = text21;
+					sqlCommand2.CommandText = linkSql;
 					sqlCommand2.Connection = GlobalClassSqlSev.Sqlcon;
 					sqlCommand2.ExecuteNonQuery();
 				}
