@@ -189,32 +189,32 @@ namespace Fenlevio.Entry
 		/// </summary>
 		private void PurRtnReplaceInPurch()
 		{
-			string text = this.txtBillNo.Text.Trim();
+			string purchaseBillNo = this.txtBillNo.Text.Trim();
 			if (this.sysnoGlobal != 0)
 			{
-				string text2 = "";
+				string challanLinkSql = "";
 				SqlCommand sqlCommand = new SqlCommand();
 				for (int i = 0; i < this.dgvChallanDtls.Rows.Count; i++)
 				{
 					if (this.dgvChallanDtls.Rows[i].Cells["ColChalDtlsCheck"].Value != null && this.dgvChallanDtls.Rows[i].Cells["ColChalDtlsCheck"].Value.ToString() == "1")
 					{
-						text2 = text2 + "update invtran set chlno=@chlno,chladjsysid='" + this.sysnoGlobal + "' where sysrec = @sysrec" + i + ";";
+						challanLinkSql = challanLinkSql + "update invtran set chlno=@chlno,chladjsysid='" + this.sysnoGlobal + "' where sysrec = @sysrec" + i + ";";
 					}
 					else
 					{
-						text2 = text2 + "update invtran set chlno='',chladjsysid='0' where sysrec = @sysrec" + i + ";";
+						challanLinkSql = challanLinkSql + "update invtran set chlno='',chladjsysid='0' where sysrec = @sysrec" + i + ";";
 					}
 					// A parameter is added for every row, checked or not, because every row has a
 					// statement.
 					sqlCommand.Parameters.AddWithValue("@sysrec" + i, this.dgvChallanDtls.Rows[i].Cells["sysrec"].Value.ToString());
 				}
-				if (text2 != "")
+				if (challanLinkSql != "")
 				{
-					sqlCommand.CommandText = text2;
+					sqlCommand.CommandText = challanLinkSql;
 					sqlCommand.Connection = GlobalClassSqlSev.Sqlcon;
 					// @chlno is shared by all the checked-row statements, so it is added once
 					// after the loop.
-					sqlCommand.Parameters.AddWithValue("@chlno", text);
+					sqlCommand.Parameters.AddWithValue("@chlno", purchaseBillNo);
 					sqlCommand.ExecuteNonQuery();
 				}
 			}
@@ -235,99 +235,99 @@ namespace Fenlevio.Entry
 		/// </summary>
 		private void UpdateGst()
 		{
-			string text = "";
+			string taxInfoSql = "";
 			if (this.DGV_InvTax.Rows.Count > 0)
 			{
-				text = "delete from invtaxinfo where sysno='" + this.sysnoGlobal + "';";
+				taxInfoSql = "delete from invtaxinfo where sysno='" + this.sysnoGlobal + "';";
 				for (int i = 0; i < this.DGV_InvTax.Rows.Count; i++)
 				{
 					// Each empty cell is saved as 0 rather than skipped, so every grid row
 					// produces one insert.
-					int num = 0;
-					decimal d = 0m;
-					decimal d2 = 0m;
-					decimal d3 = 0m;
-					decimal d4 = 0m;
-					decimal d5 = 0m;
-					decimal d6 = 0m;
-					decimal d7 = 0m;
-					decimal d8 = 0m;
-					decimal d9 = 0m;
+					int rowTaxId = 0;
+					decimal productValue = 0m;
+					decimal taxValue = 0m;
+					decimal mrpValue = 0m;
+					decimal crNoteValue = 0m;
+					decimal drNoteValue = 0m;
+					decimal cgstValue = 0m;
+					decimal sgstValue = 0m;
+					decimal igstValue = 0m;
+					decimal cessValue = 0m;
 					if (this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value != null)
 					{
-						d = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value);
+						productValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value != null)
 					{
-						d2 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value);
+						taxValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value != null)
 					{
-						d3 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value);
+						mrpValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value != null)
 					{
-						num = Convert.ToInt32(this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value);
+						rowTaxId = Convert.ToInt32(this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value != null)
 					{
-						d4 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value);
+						crNoteValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value != null)
 					{
-						d5 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value);
+						drNoteValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColCgst"].Value != null)
 					{
-						d6 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCgst"].Value);
+						cgstValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCgst"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColSgst"].Value != null)
 					{
-						d7 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColSgst"].Value);
+						sgstValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColSgst"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColIgst"].Value != null)
 					{
-						d8 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColIgst"].Value);
+						igstValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColIgst"].Value);
 					}
 					if (this.DGV_InvTax.Rows[i].Cells["ColCess"].Value != null)
 					{
-						d9 = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCess"].Value);
+						cessValue = Convert.ToDecimal(this.DGV_InvTax.Rows[i].Cells["ColCess"].Value);
 					}
-					// The column order here lists drnote before crnote, so d5 (ColDrNote) must
-					// come before d4 (ColCrNote).
-					text = string.Concat(new object[]
+					// The column order here lists drnote before crnote, so drNoteValue (ColDrNote) must
+					// come before crNoteValue (ColCrNote).
+					taxInfoSql = string.Concat(new object[]
 					{
-						text,
+						taxInfoSql,
 						"insert into invtaxinfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid,cgst,sgst,igst,cess) values('",
 						this.sysnoGlobal,
 						"','",
-						num,
+						rowTaxId,
 						"','",
-						d,
+						productValue,
 						"','",
-						d2,
+						taxValue,
 						"','",
-						d3,
+						mrpValue,
 						"','",
-						d5,
+						drNoteValue,
 						"','",
-						d4,
+						crNoteValue,
 						"','",
 						GlobalClass.GlobalBrID,
 						"','",
-						d6,
+						cgstValue,
 						"','",
-						d7,
+						sgstValue,
 						"','",
-						d8,
+						igstValue,
 						"','",
-						d9,
+						cessValue,
 						"');"
 					});
 				}
-				if (text != "")
+				if (taxInfoSql != "")
 				{
-					SqlCommand sqlCommand = new SqlCommand(text, GlobalClassSqlSev.Sqlcon);
+					SqlCommand sqlCommand = new SqlCommand(taxInfoSql, GlobalClassSqlSev.Sqlcon);
 					sqlCommand.ExecuteNonQuery();
 				}
 			}
