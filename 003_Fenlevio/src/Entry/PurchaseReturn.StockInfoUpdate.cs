@@ -12,17 +12,17 @@ namespace Fenlevio.Entry
     {
         private void SaveUpdateStock(int sysprd)
         {
-            string text = this.txtPrd.Text.ToString();
-            if (text == "")
+            string prdNameText = this.txtPrd.Text.ToString();
+            if (prdNameText == "")
             {
                 MessageBox.Show("Product Name Should Not Be Blank.");
                 this.txtPrd.Focus();
             }
             else
             {
-                string text2 = this.txtPack.Text.ToString().Trim();
-                string text3 = this.txtRemark.Text.ToString().Trim();
-                string text4 = this.txtUBarcode.Text.ToString().Trim();
+                string packText = this.txtPack.Text.ToString().Trim();
+                string remarkText = this.txtRemark.Text.ToString().Trim();
+                string barcodeText = this.txtUBarcode.Text.ToString().Trim();
                 // The checks run in this order: name, then manufacturer, then group. Each failure
                 // shows a message, moves focus to the offending field and returns without touching
                 // the database.
@@ -33,15 +33,15 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    int num = 0;
+                    int grpId = 0;
                     bool flag = this.CmbGrpName.Text != "";
                     if (flag)
                     {
-                        // The group must resolve to a non-zero id. An empty combo leaves num at 0,
+                        // The group must resolve to a non-zero id. An empty combo leaves grpId at 0,
                         // and the check below then stops the save.
-                        num = Convert.ToInt32(this.CmbGrpName.SelectedValue);
+                        grpId = Convert.ToInt32(this.CmbGrpName.SelectedValue);
                     }
-                    bool flag2 = num == 0;
+                    bool flag2 = grpId == 0;
                     if (flag2)
                     {
                         MessageBox.Show("Stock Group Not Selected");
@@ -49,69 +49,69 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        decimal num2 = 0m;
+                        decimal boxValue = 0m;
                         bool flag3 = this.txtBox.Text != "";
                         if (flag3)
                         {
                             // Convert throws FormatException on text that is not numeric, so a bad
                             // box or unit value aborts the save before anything is written.
-                            num2 = Convert.ToDecimal(this.txtBox.Text.Trim());
+                            boxValue = Convert.ToDecimal(this.txtBox.Text.Trim());
                         }
-                        string text5 = this.txtSRack.Text.Trim();
-                        int num3 = 0;
+                        string rackText = this.txtSRack.Text.Trim();
+                        int unitValue = 0;
                         bool flag4 = this.txtUnit.Text != "";
                         if (flag4)
                         {
-                            num3 = Convert.ToInt32(this.txtUnit.Text.Trim());
+                            unitValue = Convert.ToInt32(this.txtUnit.Text.Trim());
                         }
-                        int num4 = 0;
+                        int txBfDis = 0;
                         bool @checked = this.chkTaxBDisc.Checked;
                         if (@checked)
                         {
-                            num4 = 1;
+                            txBfDis = 1;
                         }
-                        int num5 = 0;
+                        int alwDis = 0;
                         bool checked2 = this.chkAlwDisc.Checked;
                         if (checked2)
                         {
-                            num5 = 1;
+                            alwDis = 1;
                         }
-                        int num6 = 0;
+                        int keepStk = 0;
                         bool checked3 = this.chkKeepStk.Checked;
                         if (checked3)
                         {
-                            num6 = 1;
+                            keepStk = 1;
                         }
                         // Each rate starts as the value typed on screen and is replaced below only
                         // when its percentage is non-zero and the base it is worked from is above
                         // zero.
-                        double num7 = Convert.ToDouble(this.numPRate.Value);
-                        double num8 = Convert.ToDouble(this.numStkRate.Value);
-                        double num9 = Convert.ToDouble(this.numTrRate.Value);
-                        double num10 = Convert.ToDouble(this.numMrp.Value);
-                        double num11 = Convert.ToDouble(this.numSaleRate.Value);
-                        double value = this.numRate1.Value;
-                        double value2 = this.numRate2.Value;
-                        double value3 = this.numRate3.Value;
-                        double num12 = Convert.ToDouble(this.numOpStk.Value);
-                        int num13 = 0;
+                        double purRateValue = Convert.ToDouble(this.numPRate.Value);
+                        double stkRate = Convert.ToDouble(this.numStkRate.Value);
+                        double trRate = Convert.ToDouble(this.numTrRate.Value);
+                        double mrpValue = Convert.ToDouble(this.numMrp.Value);
+                        double retRateValue = Convert.ToDouble(this.numSaleRate.Value);
+                        double rate1Value = this.numRate1.Value;
+                        double rate2Value = this.numRate2.Value;
+                        double rate3Value = this.numRate3.Value;
+                        double opStk = Convert.ToDouble(this.numOpStk.Value);
+                        int slRtOn = 0;
                         // Selectors are stored one-based, so index 0 is saved as 1. A selector
                         // with no choice (index -1) is saved as 0.
-                        num13 = this.cmbSRt.SelectedIndex + 1;
-                        int num14 = 0;
-                        num14 = this.cmbStkRt.SelectedIndex + 1;
-                        int num15 = 0;
-                        num15 = this.cmbTrRt.SelectedIndex + 1;
-                        int num16 = 0;
-                        num16 = this.cmbR1Rt.SelectedIndex + 1;
-                        int num17 = 0;
-                        num17 = this.cmbR2Rt.SelectedIndex + 1;
-                        double value4 = this.txtSlrt.Value;
-                        double value5 = this.txtStkrt.Value;
-                        double value6 = this.txtTrnRt.Value;
-                        double value7 = this.txtR1Rt.Value;
-                        double value8 = this.txtR2Rt.Value;
-                        bool flag5 = num7 > 0.0;
+                        slRtOn = this.cmbSRt.SelectedIndex + 1;
+                        int stkRtOn = 0;
+                        stkRtOn = this.cmbStkRt.SelectedIndex + 1;
+                        int trnRtOn = 0;
+                        trnRtOn = this.cmbTrRt.SelectedIndex + 1;
+                        int rt1RtOn = 0;
+                        rt1RtOn = this.cmbR1Rt.SelectedIndex + 1;
+                        int rt2RtOn = 0;
+                        rt2RtOn = this.cmbR2Rt.SelectedIndex + 1;
+                        double slRt = this.txtSlrt.Value;
+                        double stkRt = this.txtStkrt.Value;
+                        double trnRt = this.txtTrnRt.Value;
+                        double rt1Rt = this.txtR1Rt.Value;
+                        double rt2Rt = this.txtR2Rt.Value;
+                        bool flag5 = purRateValue > 0.0;
                         if (flag5)
                         {
                             // The rates are derived in three passes: first from the purchase rate,
@@ -119,102 +119,102 @@ namespace Fenlevio.Entry
                             // selector is at index 0, the purchase-rate pass sets it to the
                             // purchase rate plus the percentage. For example, a purchase rate of
                             // 100 at 10 percent gives 110.
-                            bool flag6 = this.cmbStkRt.SelectedIndex == 0 && value4 != 0.0;
+                            bool flag6 = this.cmbStkRt.SelectedIndex == 0 && slRt != 0.0;
                             if (flag6)
                             {
-                                num11 = Convert.ToDouble(num7 + num7 * (value4 / 100.0));
+                                retRateValue = Convert.ToDouble(purRateValue + purRateValue * (slRt / 100.0));
                             }
-                            bool flag7 = this.cmbStkRt.SelectedIndex == 0 && value5 != 0.0;
+                            bool flag7 = this.cmbStkRt.SelectedIndex == 0 && stkRt != 0.0;
                             if (flag7)
                             {
-                                num8 = Convert.ToDouble(num7 + num7 * (value5 / 100.0));
+                                stkRate = Convert.ToDouble(purRateValue + purRateValue * (stkRt / 100.0));
                             }
-                            bool flag8 = this.cmbTrRt.SelectedIndex == 0 && value6 != 0.0;
+                            bool flag8 = this.cmbTrRt.SelectedIndex == 0 && trnRt != 0.0;
                             if (flag8)
                             {
-                                num9 = Convert.ToDouble(num7 + num7 * (value6 / 100.0));
+                                trRate = Convert.ToDouble(purRateValue + purRateValue * (trnRt / 100.0));
                             }
-                            bool flag9 = this.cmbR1Rt.SelectedIndex == 0 && value7 != 0.0;
+                            bool flag9 = this.cmbR1Rt.SelectedIndex == 0 && rt1Rt != 0.0;
                             if (flag9)
                             {
-                                value = Convert.ToDouble(num7 + num7 * (value7 / 100.0));
+                                rate1Value = Convert.ToDouble(purRateValue + purRateValue * (rt1Rt / 100.0));
                             }
-                            bool flag10 = this.cmbR2Rt.SelectedIndex == 0 && value8 != 0.0;
+                            bool flag10 = this.cmbR2Rt.SelectedIndex == 0 && rt2Rt != 0.0;
                             if (flag10)
                             {
-                                value2 = Convert.ToDouble(num7 + num7 * (value8 / 100.0));
+                                rate2Value = Convert.ToDouble(purRateValue + purRateValue * (rt2Rt / 100.0));
                             }
                         }
-                        // This pass works from num11, which the purchase-rate pass may already
+                        // This pass works from retRateValue, which the purchase-rate pass may already
                         // have replaced. For a selector at index 2, the rate becomes the sale rate
                         // less the percentage. For example, a sale rate of 150 at 20 percent gives
                         // 120. The order of the passes matters; changing it changes which base
                         // each rate is worked from.
-                        bool flag11 = num11 > 0.0;
+                        bool flag11 = retRateValue > 0.0;
                         if (flag11)
                         {
-                            bool flag12 = this.cmbStkRt.SelectedIndex == 2 && value4 != 0.0;
+                            bool flag12 = this.cmbStkRt.SelectedIndex == 2 && slRt != 0.0;
                             if (flag12)
                             {
-                                num11 = Convert.ToDouble(num11 - num11 * (value4 / 100.0));
+                                retRateValue = Convert.ToDouble(retRateValue - retRateValue * (slRt / 100.0));
                             }
-                            bool flag13 = this.cmbStkRt.SelectedIndex == 2 && value5 != 0.0;
+                            bool flag13 = this.cmbStkRt.SelectedIndex == 2 && stkRt != 0.0;
                             if (flag13)
                             {
-                                num8 = Convert.ToDouble(num11 - num11 * (value5 / 100.0));
+                                stkRate = Convert.ToDouble(retRateValue - retRateValue * (stkRt / 100.0));
                             }
-                            bool flag14 = this.cmbTrRt.SelectedIndex == 2 && value6 != 0.0;
+                            bool flag14 = this.cmbTrRt.SelectedIndex == 2 && trnRt != 0.0;
                             if (flag14)
                             {
-                                num9 = Convert.ToDouble(num11 - num11 * (value6 / 100.0));
+                                trRate = Convert.ToDouble(retRateValue - retRateValue * (trnRt / 100.0));
                             }
-                            bool flag15 = this.cmbR1Rt.SelectedIndex == 2 && value7 != 0.0;
+                            bool flag15 = this.cmbR1Rt.SelectedIndex == 2 && rt1Rt != 0.0;
                             if (flag15)
                             {
-                                value = Convert.ToDouble(num11 - num11 * (value7 / 100.0));
+                                rate1Value = Convert.ToDouble(retRateValue - retRateValue * (rt1Rt / 100.0));
                             }
-                            bool flag16 = this.cmbR2Rt.SelectedIndex == 2 && value8 != 0.0;
+                            bool flag16 = this.cmbR2Rt.SelectedIndex == 2 && rt2Rt != 0.0;
                             if (flag16)
                             {
-                                value2 = Convert.ToDouble(num11 - num11 * (value8 / 100.0));
+                                rate2Value = Convert.ToDouble(retRateValue - retRateValue * (rt2Rt / 100.0));
                             }
                         }
                         // The MRP pass runs last, so a rate whose selector is at index 1 always
                         // ends as MRP less the percentage, whatever the earlier passes set. For
                         // example, an MRP of 200 at 5 percent gives 190.
-                        bool flag17 = num10 > 0.0;
+                        bool flag17 = mrpValue > 0.0;
                         if (flag17)
                         {
-                            bool flag18 = this.cmbStkRt.SelectedIndex == 1 && value4 != 0.0;
+                            bool flag18 = this.cmbStkRt.SelectedIndex == 1 && slRt != 0.0;
                             if (flag18)
                             {
-                                num11 = Convert.ToDouble(num10 - num10 * (value4 / 100.0));
+                                retRateValue = Convert.ToDouble(mrpValue - mrpValue * (slRt / 100.0));
                             }
-                            bool flag19 = this.cmbStkRt.SelectedIndex == 1 && value5 != 0.0;
+                            bool flag19 = this.cmbStkRt.SelectedIndex == 1 && stkRt != 0.0;
                             if (flag19)
                             {
-                                num8 = Convert.ToDouble(num10 - num10 * (value5 / 100.0));
+                                stkRate = Convert.ToDouble(mrpValue - mrpValue * (stkRt / 100.0));
                             }
-                            bool flag20 = this.cmbTrRt.SelectedIndex == 1 && value6 != 0.0;
+                            bool flag20 = this.cmbTrRt.SelectedIndex == 1 && trnRt != 0.0;
                             if (flag20)
                             {
-                                num9 = Convert.ToDouble(num10 - num10 * (value6 / 100.0));
+                                trRate = Convert.ToDouble(mrpValue - mrpValue * (trnRt / 100.0));
                             }
-                            bool flag21 = this.cmbR1Rt.SelectedIndex == 1 && value7 != 0.0;
+                            bool flag21 = this.cmbR1Rt.SelectedIndex == 1 && rt1Rt != 0.0;
                             if (flag21)
                             {
-                                value = Convert.ToDouble(num10 - num10 * (value7 / 100.0));
+                                rate1Value = Convert.ToDouble(mrpValue - mrpValue * (rt1Rt / 100.0));
                             }
-                            bool flag22 = this.cmbR2Rt.SelectedIndex == 1 && value8 != 0.0;
+                            bool flag22 = this.cmbR2Rt.SelectedIndex == 1 && rt2Rt != 0.0;
                             if (flag22)
                             {
-                                value2 = Convert.ToDouble(num10 - num10 * (value8 / 100.0));
+                                rate2Value = Convert.ToDouble(mrpValue - mrpValue * (rt2Rt / 100.0));
                             }
                         }
                         DataTable dataTable = new DataTable();
                         SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select stkgroup.ptaxid,taxmast.taxdesc,stkgroup.staxid,stkgroup.psysid,stkgroup.ssysid from stockinfo,stkgroup,taxmast where stockinfo.stkgrpid=stkgroup.stkgrpid and stkgroup.ptaxid=taxmast.taxid and stockinfo.brnid=@brnid and stockinfo.stkgrpid=@stkgrpid and stockinfo.sysprd=@sysprd", GlobalClassSqlSev.Sqlcon);
                         sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                        sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@stkgrpid", num);
+                        sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@stkgrpid", grpId);
                         sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
                         sqlDataAdapter.Fill(dataTable);
                         // Every detail except the product name is written before the duplicate
@@ -224,36 +224,36 @@ namespace Fenlevio.Entry
                         SqlCommand sqlCommand = new SqlCommand();
                         sqlCommand.Connection = GlobalClassSqlSev.Sqlcon;
                         sqlCommand.CommandText = commandText;
-                        sqlCommand.Parameters.AddWithValue("@prdpack", text2);
-                        sqlCommand.Parameters.AddWithValue("@prdremark", text3);
-                        sqlCommand.Parameters.AddWithValue("@unqbarcd", text4);
+                        sqlCommand.Parameters.AddWithValue("@prdpack", packText);
+                        sqlCommand.Parameters.AddWithValue("@prdremark", remarkText);
+                        sqlCommand.Parameters.AddWithValue("@unqbarcd", barcodeText);
                         sqlCommand.Parameters.AddWithValue("@mfgid", this.mfgid);
-                        sqlCommand.Parameters.AddWithValue("@stkgrpid", num);
-                        sqlCommand.Parameters.AddWithValue("@box", num2);
-                        sqlCommand.Parameters.AddWithValue("@unitid", num3);
-                        sqlCommand.Parameters.AddWithValue("@txbfdis", num4);
-                        sqlCommand.Parameters.AddWithValue("@aldis", num5);
-                        sqlCommand.Parameters.AddWithValue("@keepstk", num6);
-                        sqlCommand.Parameters.AddWithValue("@SRack", text5);
-                        sqlCommand.Parameters.AddWithValue("@SlRtOn", num13);
-                        sqlCommand.Parameters.AddWithValue("@StkRtOn", num14);
-                        sqlCommand.Parameters.AddWithValue("@TrnRtOn", num15);
-                        sqlCommand.Parameters.AddWithValue("@Rt1RtOn", num16);
-                        sqlCommand.Parameters.AddWithValue("@Rt2RtOn", num17);
-                        sqlCommand.Parameters.AddWithValue("@SlRt", value4);
-                        sqlCommand.Parameters.AddWithValue("@StkRt", value5);
-                        sqlCommand.Parameters.AddWithValue("@TrnRt", value6);
-                        sqlCommand.Parameters.AddWithValue("@Rt1Rt", value7);
-                        sqlCommand.Parameters.AddWithValue("@Rt2Rt", value8);
-                        sqlCommand.Parameters.AddWithValue("@prate", num7);
-                        sqlCommand.Parameters.AddWithValue("@stkrate", num8);
-                        sqlCommand.Parameters.AddWithValue("@trnrate", num9);
-                        sqlCommand.Parameters.AddWithValue("@mrp", num10);
-                        sqlCommand.Parameters.AddWithValue("@retrate", num11);
-                        sqlCommand.Parameters.AddWithValue("@opstk", num12);
-                        sqlCommand.Parameters.AddWithValue("@rate1", value);
-                        sqlCommand.Parameters.AddWithValue("@rate2", value2);
-                        sqlCommand.Parameters.AddWithValue("@rate3", value3);
+                        sqlCommand.Parameters.AddWithValue("@stkgrpid", grpId);
+                        sqlCommand.Parameters.AddWithValue("@box", boxValue);
+                        sqlCommand.Parameters.AddWithValue("@unitid", unitValue);
+                        sqlCommand.Parameters.AddWithValue("@txbfdis", txBfDis);
+                        sqlCommand.Parameters.AddWithValue("@aldis", alwDis);
+                        sqlCommand.Parameters.AddWithValue("@keepstk", keepStk);
+                        sqlCommand.Parameters.AddWithValue("@SRack", rackText);
+                        sqlCommand.Parameters.AddWithValue("@SlRtOn", slRtOn);
+                        sqlCommand.Parameters.AddWithValue("@StkRtOn", stkRtOn);
+                        sqlCommand.Parameters.AddWithValue("@TrnRtOn", trnRtOn);
+                        sqlCommand.Parameters.AddWithValue("@Rt1RtOn", rt1RtOn);
+                        sqlCommand.Parameters.AddWithValue("@Rt2RtOn", rt2RtOn);
+                        sqlCommand.Parameters.AddWithValue("@SlRt", slRt);
+                        sqlCommand.Parameters.AddWithValue("@StkRt", stkRt);
+                        sqlCommand.Parameters.AddWithValue("@TrnRt", trnRt);
+                        sqlCommand.Parameters.AddWithValue("@Rt1Rt", rt1Rt);
+                        sqlCommand.Parameters.AddWithValue("@Rt2Rt", rt2Rt);
+                        sqlCommand.Parameters.AddWithValue("@prate", purRateValue);
+                        sqlCommand.Parameters.AddWithValue("@stkrate", stkRate);
+                        sqlCommand.Parameters.AddWithValue("@trnrate", trRate);
+                        sqlCommand.Parameters.AddWithValue("@mrp", mrpValue);
+                        sqlCommand.Parameters.AddWithValue("@retrate", retRateValue);
+                        sqlCommand.Parameters.AddWithValue("@opstk", opStk);
+                        sqlCommand.Parameters.AddWithValue("@rate1", rate1Value);
+                        sqlCommand.Parameters.AddWithValue("@rate2", rate2Value);
+                        sqlCommand.Parameters.AddWithValue("@rate3", rate3Value);
                         sqlCommand.Parameters.AddWithValue("@sysprd", sysprd);
                         sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         sqlCommand.ExecuteNonQuery();
@@ -263,9 +263,9 @@ namespace Fenlevio.Entry
                         // same name.
                         SqlDataAdapter sqlDataAdapter2 = new SqlDataAdapter("exec ChkDuplPrdU @brnid,@prdname,@sysprd,@prdpack", GlobalClassSqlSev.Sqlcon);
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@prdname", text);
+                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@prdname", prdNameText);
                         sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
-                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@prdpack", text2);
+                        sqlDataAdapter2.SelectCommand.Parameters.AddWithValue("@prdpack", packText);
                         sqlDataAdapter2.Fill(dataTable2);
                         bool flag23 = dataTable2.Rows.Count > 0;
                         if (flag23)
@@ -289,7 +289,7 @@ namespace Fenlevio.Entry
                             // product's name is never repeated through this path.
                             sqlCommand.Parameters.Clear();
                             sqlCommand.CommandText = "update stockinfo set prdname=@prdname where sysprd=@sysprd and brnid=@brnid";
-                            sqlCommand.Parameters.AddWithValue("@prdname", text);
+                            sqlCommand.Parameters.AddWithValue("@prdname", prdNameText);
                             sqlCommand.Parameters.AddWithValue("@sysprd", sysprd);
                             sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             sqlCommand.ExecuteNonQuery();
@@ -304,10 +304,10 @@ namespace Fenlevio.Entry
                             SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter("exec ChkDuplBatchNoU @brnid,'',@batchid,@prate,@retrate,@mrp,@stkrate,@sysprd,@size,@acyear,@barcode,@fnsysid,@sysno", GlobalClassSqlSev.Sqlcon);
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@batchid", Convert.ToInt32(this.batchidGlobal));
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@prate", Convert.ToDecimal(num7));
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@retrate", Convert.ToDecimal(num11));
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(num10));
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(num8));
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@prate", Convert.ToDecimal(purRateValue));
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@retrate", Convert.ToDecimal(retRateValue));
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrpValue));
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(stkRate));
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@size", this.Size.ToString());
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
                         {
                             SqlDataAdapter sqlDataAdapter3 = new SqlDataAdapter("exec ChkDuplBatchNoUMrp @brnid,'','',@mrp,@sysprd,@acyear", GlobalClassSqlSev.Sqlcon);
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(num10));
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrpValue));
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                             sqlDataAdapter3.Fill(dataTable3);
@@ -335,10 +335,10 @@ namespace Fenlevio.Entry
                             sqlCommand.Parameters.AddWithValue("@sysprd", sysprd);
                             sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             sqlCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
-                            sqlCommand.Parameters.AddWithValue("@prate", num7);
-                            sqlCommand.Parameters.AddWithValue("@stkrate", num8);
-                            sqlCommand.Parameters.AddWithValue("@mrp", num10);
-                            sqlCommand.Parameters.AddWithValue("@retrate", num11);
+                            sqlCommand.Parameters.AddWithValue("@prate", purRateValue);
+                            sqlCommand.Parameters.AddWithValue("@stkrate", stkRate);
+                            sqlCommand.Parameters.AddWithValue("@mrp", mrpValue);
+                            sqlCommand.Parameters.AddWithValue("@retrate", retRateValue);
                             sqlCommand.ExecuteNonQuery();
                         }
                         // Whatever the outcome, the entry panels are restored and the stock panel
@@ -354,8 +354,8 @@ namespace Fenlevio.Entry
                         this.DgvBatch.Visible = false;
                         this.DGV_Prd.BringToFront();
                         this.CIndex = this.DGV_Purchase.Columns["ColumnPrdName"].Index;
-                        this.txt_prdName.Text = text;
-                        this.gbstr = text;
+                        this.txt_prdName.Text = prdNameText;
+                        this.gbstr = prdNameText;
                         // Putting the caret after the last character lets further typing extend
                         // the name rather than replace it.
                         this.txt_prdName.SelectionStart = this.gbstr.Length;
