@@ -376,7 +376,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void UpdateSlno()
         {
-            string text = "";
+            string slnoUpdateSql = "";
             SqlCommand sqlCommand = new SqlCommand();
             sqlCommand.Connection = GlobalClassSqlSev.Sqlcon;
             for (int i = 0; i < this.DGV_Purchase.Rows.Count; i++)
@@ -390,9 +390,9 @@ namespace Fenlevio.Entry
                         // Each statement's parameter names carry the row index, for example @slno3
                         // and @sysrec3. This keeps names unique across a batch that shares one
                         // command.
-                        text = string.Concat(new string[]
+                        slnoUpdateSql = string.Concat(new string[]
                         {
-                            text,
+                            slnoUpdateSql,
                             "update invtran set slno=@slno",
                             i.ToString(),
                             " where sysrec=@sysrec",
@@ -411,11 +411,11 @@ namespace Fenlevio.Entry
             }
             // The branch parameter is added once and shared by every statement. Nothing is sent
             // when no row qualified.
-            bool flag5 = text != "";
+            bool flag5 = slnoUpdateSql != "";
             if (flag5)
             {
                 sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-                sqlCommand.CommandText = text;
+                sqlCommand.CommandText = slnoUpdateSql;
                 sqlCommand.ExecuteNonQuery();
             }
         }
