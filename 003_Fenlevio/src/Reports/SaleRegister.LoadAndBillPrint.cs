@@ -333,30 +333,30 @@ namespace Fenlevio.Reports
 		{
 			// These two strings are day-first and are returned as FrmDt and ToDt columns, so the
 			// report can print the range. For 5 March 2024 the input is "5/3/2024".
-			string str = GlobalClass.d2ddDate(string.Concat(new string[] { this.MskFDt.Value.Day.ToString(), "/", this.MskFDt.Value.Month.ToString(), "/", this.MskFDt.Value.Year.ToString() }));
-			string str1 = GlobalClass.d2ddDate(string.Concat(new string[] { this.MskTDt.Value.Day.ToString(), "/", this.MskTDt.Value.Month.ToString(), "/", this.MskTDt.Value.Year.ToString() }));
+			string fromDateDmy = GlobalClass.d2ddDate(string.Concat(new string[] { this.MskFDt.Value.Day.ToString(), "/", this.MskFDt.Value.Month.ToString(), "/", this.MskFDt.Value.Year.ToString() }));
+			string toDateDmy = GlobalClass.d2ddDate(string.Concat(new string[] { this.MskTDt.Value.Day.ToString(), "/", this.MskTDt.Value.Month.ToString(), "/", this.MskTDt.Value.Year.ToString() }));
 			GlobalClass.YYYY_MM_DD(this.MskFDt);
 			GlobalClass.YYYY_MM_DD(this.MskTDt);
 			// These two strings are month-first and are the ones compared against invdt in the
 			// query. For 5 March 2024 the input is "3/5/2024".
-			string str2 = GlobalClass.m2mmDate(string.Concat(new string[] { this.MskFDt.Value.Month.ToString(), "/", this.MskFDt.Value.Day.ToString(), "/", this.MskFDt.Value.Year.ToString() }));
-			string str3 = GlobalClass.m2mmDate(string.Concat(new string[] { this.MskTDt.Value.Month.ToString(), "/", this.MskTDt.Value.Day.ToString(), "/", this.MskTDt.Value.Year.ToString() }));
+			string fromDateMdy = GlobalClass.m2mmDate(string.Concat(new string[] { this.MskFDt.Value.Month.ToString(), "/", this.MskFDt.Value.Day.ToString(), "/", this.MskFDt.Value.Year.ToString() }));
+			string toDateMdy = GlobalClass.m2mmDate(string.Concat(new string[] { this.MskTDt.Value.Month.ToString(), "/", this.MskTDt.Value.Day.ToString(), "/", this.MskTDt.Value.Year.ToString() }));
 			// The summary table is refilled on each call, so the old groups are removed first.
 			this.QblDs.Tables["StkGrpSumry"].Rows.Clear();
-			int num = 1;
+			int voucherType = 1;
 			// vctype 1 selects sales invoices and vctype 2 selects delivery challans.
 			if (this.chkChallan.Checked)
 			{
-				num = 2;
+				voucherType = 2;
 			}
-			string str4 = "";
+			string groupSummarySql = "";
 			// count(*) counts invoice lines, not invoices. Three lines on one bill in the same
 			// group add 3 to notrns. Both bounds are inclusive, so a single-day range uses the
 			// same date twice.
-			str4 = string.Concat(new object[] { "select grphdr,stkgrpname,sum(qty) as qty,count(*) as notrns,sum(amt) as Amount,'", str, "' as FrmDt,'", str1, "' as ToDt from invtran,invmaster,stockinfo,batchinfo,stkgroup where invmaster.invdt>='", str2, "' and invmaster.invdt<='", str3, "' and invmaster.vctype='", num, "'  and invmaster.brnid='", GlobalClass.GlobalBrID, "' and invtran.sysno=invmaster.sysno and batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid=stockinfo.stkgrpid group by grphdr,stkgrpname" });
+			groupSummarySql = string.Concat(new object[] { "select grphdr,stkgrpname,sum(qty) as qty,count(*) as notrns,sum(amt) as Amount,'", fromDateDmy, "' as FrmDt,'", toDateDmy, "' as ToDt from invtran,invmaster,stockinfo,batchinfo,stkgroup where invmaster.invdt>='", fromDateMdy, "' and invmaster.invdt<='", toDateMdy, "' and invmaster.vctype='", voucherType, "'  and invmaster.brnid='", GlobalClass.GlobalBrID, "' and invtran.sysno=invmaster.sysno and batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid=stockinfo.stkgrpid group by grphdr,stkgrpname" });
 			// The result is kept in stkInvDt, and the view is built over the dataset table that
 			// the call fills.
-			this.stkInvDt = GlobalClass.FindDataServerF(str4, GlobalClass.fldsD, this.QblDs.Tables["StkGrpSumry"], 1);
+			this.stkInvDt = GlobalClass.FindDataServerF(groupSummarySql, GlobalClass.fldsD, this.QblDs.Tables["StkGrpSumry"], 1);
 			this.dvstkInv = new DataView(this.QblDs.Tables["StkGrpSumry"]);
 		}
 	}
