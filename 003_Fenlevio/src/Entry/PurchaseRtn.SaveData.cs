@@ -468,8 +468,8 @@ namespace Fenlevio.Entry
             cmd.Parameters.AddWithValue("@invdt", invdt);
             cmd.Parameters.AddWithValue("@chdt", DueDt);
             cmd.Parameters.AddWithValue("@lrdt", LrDt);
-            object obj2 = cmd.ExecuteScalar();
-            this.sysnoGlobal = Convert.ToInt32(obj2.ToString());
+            object insertedSysno = cmd.ExecuteScalar();
+            this.sysnoGlobal = Convert.ToInt32(insertedSysno.ToString());
             this.sysnoGlobal1 = this.sysnoGlobal.ToString();
             this.DGV_Purchase.AllowUserToAddRows = false;
             if (this.DGV_Purchase.Rows.Count > 0)
