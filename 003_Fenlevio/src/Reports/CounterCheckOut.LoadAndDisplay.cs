@@ -179,14 +179,14 @@ namespace Fenlevio.Reports
             string toShow = GlobalClass.d2ddDate(MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Year.ToString());
             // The invoice number comes twice: invno for the grid and the scheme colouring,
             // 'Invoice No' for the patient list.
-            string text = "select Convert(nvarchar(10),invdt,103) as Date,invno,invno as 'Invoice No',Name,Town,"
+            string saleListQuery = "select Convert(nvarchar(10),invdt,103) as Date,invno,invno as 'Invoice No',Name,Town,"
                 + "case when cacr = 1 then 'Credit' when cacr = 2 then 'Cash' when cacr = 3 then 'Card' when cacr = 4 then 'UPI' else '' end as Type,"
                 + "case when cacr = 2 then round(invamt,2) else 0 end as 'Cash',case when cacr = 1 then round(invamt,2) else 0 end as 'Credit',"
                 + "case when cacr = 3 then round(invamt,2) else 0 end as 'Card',case when cacr = 4 then round(invamt,2) else 0 end as 'UPI',"
                 + "invamt,mobile as Mobile,case when cntchk is null then 0 else cntchk end as cntchk,@frmdtshow as 'frmdt',@todtshow as 'todt',sysno,vctype,'0' as Flag,rem as 'Contact',licno as 'CardNo',addr1,orderno"
                 + " from invmaster where brnid=@brnid and vctype in (" + vctypes + ") and cacr in (" + types + ")"
                 + " and rcvdt >= @frmdt and rcvdt <= @todt order by sysno desc";
-            SqlDataAdapter da = new SqlDataAdapter(text, GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter da = new SqlDataAdapter(saleListQuery, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@frmdtshow", frmShow);
             da.SelectCommand.Parameters.AddWithValue("@todtshow", toShow);
             da.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
