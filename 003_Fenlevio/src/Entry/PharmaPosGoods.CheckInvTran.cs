@@ -34,10 +34,10 @@ namespace Fenlevio.Entry
                         // first line is 1. It is the only per-line key besides sysno, so
                         // inserting, deleting or reordering grid lines makes later lines match
                         // different table rows.
-                        int num6 = 0;
+                        int linePosition = 0;
                         if (DGVSaleInv.Rows.Count > 0)
                         {
-                            int num7 = 0;
+                            int loopCount = 0;
                             for (int i = 0; i < DGVSaleInv.Rows.Count; i++)
                             {
                                 string barcode = "";
@@ -296,10 +296,10 @@ namespace Fenlevio.Entry
                                 {
                                     acno = DGVSaleInv.Rows[i].Cells["ColBatchid"].Value.ToString();
                                 }
-                                int num34 = 0;
+                                int rowPrdId = 0;
                                 if (DGVSaleInv.Rows[i].Cells["ColPrdid"].Value != null)
                                 {
-                                    num34 = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColPrdid"].Value);
+                                    rowPrdId = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColPrdid"].Value);
                                 }
                                 string sysrec = "";
                                 if (DGVSaleInv.Rows[i].Cells["ColSysrec"].Value != null)
@@ -316,10 +316,10 @@ namespace Fenlevio.Entry
                                 {
                                     sysno = DGVSaleInv.Rows[i].Cells["ColSysno"].Value.ToString();
                                 }
-                                int num39 = 0;
+                                int rowSlno = 0;
                                 if (DGVSaleInv.Rows[i].Cells["ColSlno"].Value != null)
                                 {
-                                    num39 = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColSlno"].Value);
+                                    rowSlno = Convert.ToInt32(DGVSaleInv.Rows[i].Cells["ColSlno"].Value);
                                 }
                                 string slno1 = "";
                                 if (DGVSaleInv.Rows[i].Cells["ColSlNo1"].Value != null)
@@ -389,13 +389,13 @@ namespace Fenlevio.Entry
                                 {
                                     batchid1 = DGVSaleInv.Rows[i].Cells["ColBatchid1"].Value.ToString();
                                 }
-                                num6++;
+                                linePosition++;
                                 DataRow[] selRows;
                                 // Lines with a system number are tagged MBIU and lines without one
                                 // MBI. Lookup includes the tag, so the two kinds never update each
-                                // other's rows even at the same position. The num6 > 0 test always
+                                // other's rows even at the same position. The linePosition > 0 test always
                                 // holds after the increment above.
-                                if ((sysno != "") && (num6 > 0))
+                                if ((sysno != "") && (linePosition > 0))
                                 {
                                     // The update path relies on selRows[0] throwing
                                     // IndexOutOfRangeException when Select finds no row. That
@@ -411,12 +411,12 @@ namespace Fenlevio.Entry
                                             // DataTable.Select compares dramt as text against the
                                             // counter, so a stored value is found only while it
                                             // still reads as that same whole number.
-                                            selRows = dtSaleU.Select("M = 'MBIU' and sysno='" + sysno + "' and dramt='" + num6 + "' ");
+                                            selRows = dtSaleU.Select("M = 'MBIU' and sysno='" + sysno + "' and dramt='" + linePosition + "' ");
                                             selRows[0]["sysno"] = sysno.Trim();
                                         }
                                         else
                                         {
-                                            selRows = dtSaleU.Select("M = 'MBIU' and sysno='" + sysno + "' and dramt='" + num6 + "' ");
+                                            selRows = dtSaleU.Select("M = 'MBIU' and sysno='" + sysno + "' and dramt='" + linePosition + "' ");
                                             selRows[0]["sysno"] = sysno.Trim();
                                         }
                                         // Table columns do not carry the grid value their names
@@ -448,11 +448,11 @@ namespace Fenlevio.Entry
                                         selRows[0]["crnote"] = cramt.ToString().Trim();
                                         selRows[0]["cramt"] = sysid.ToString().Trim();
                                         selRows[0]["drid"] = drid.ToString().Trim();
-                                        selRows[0]["Usrid"] = num34.ToString().Trim();
+                                        selRows[0]["Usrid"] = rowPrdId.ToString().Trim();
                                         selRows[0]["brnid"] = brnid.Trim();
                                         // Rewriting dramt with the same counter keeps the row
                                         // findable by the same position on the next call.
-                                        selRows[0]["dramt"] = num6.ToString().Trim();
+                                        selRows[0]["dramt"] = linePosition.ToString().Trim();
                                         selRows[0]["acyear"] = acyear.Trim();
                                         selRows[0]["discper"] = userid.ToString().Trim();
                                         selRows[0]["duedt"] = duedt.ToString().Trim();
@@ -519,9 +519,9 @@ namespace Fenlevio.Entry
                                         row2["crnote"] = cramt.ToString().Trim();
                                         row2["cramt"] = sysid.ToString().Trim();
                                         row2["drid"] = drid.ToString().Trim();
-                                        row2["Usrid"] = num34.ToString().Trim();
+                                        row2["Usrid"] = rowPrdId.ToString().Trim();
                                         row2["brnid"] = brnid.Trim();
-                                        row2["dramt"] = num6.ToString().Trim();
+                                        row2["dramt"] = linePosition.ToString().Trim();
                                         row2["acyear"] = acyear.Trim();
                                         row2["discper"] = userid.ToString().Trim();
                                         row2["duedt"] = duedt.ToString().Trim();
@@ -555,7 +555,7 @@ namespace Fenlevio.Entry
                                         dtSaleU.Rows.Add(row2);
                                     }
                                 }
-                                else if ((sysno == "") && (num6 > 0))
+                                else if ((sysno == "") && (linePosition > 0))
                                 {
                                     try
                                     {
@@ -564,12 +564,12 @@ namespace Fenlevio.Entry
                                             // Lines without a system number are looked up with
                                             // sysno = '', so only the tag and the position tell
                                             // them apart.
-                                            selRows = dtSaleU.Select("M = 'MBI' and sysno='" + sysno + "' and dramt='" + num6 + "' ");
+                                            selRows = dtSaleU.Select("M = 'MBI' and sysno='" + sysno + "' and dramt='" + linePosition + "' ");
                                             selRows[0]["sysno"] = sysno.Trim();
                                         }
                                         else
                                         {
-                                            selRows = dtSaleU.Select("M = 'MBI' and sysno='" + sysno + "' and dramt='" + num6 + "' ");
+                                            selRows = dtSaleU.Select("M = 'MBI' and sysno='" + sysno + "' and dramt='" + linePosition + "' ");
                                             selRows[0]["sysno"] = sysno.Trim();
                                         }
                                         selRows[0]["vctype"] = acno.Trim();
@@ -589,9 +589,9 @@ namespace Fenlevio.Entry
                                         selRows[0]["crnote"] = cramt.ToString().Trim();
                                         selRows[0]["cramt"] = sysid.ToString().Trim();
                                         selRows[0]["drid"] = drid.ToString().Trim();
-                                        selRows[0]["Usrid"] = num34.ToString().Trim();
+                                        selRows[0]["Usrid"] = rowPrdId.ToString().Trim();
                                         selRows[0]["brnid"] = brnid.Trim();
-                                        selRows[0]["dramt"] = num6.ToString().Trim();
+                                        selRows[0]["dramt"] = linePosition.ToString().Trim();
                                         selRows[0]["acyear"] = acyear.Trim();
                                         selRows[0]["discper"] = userid.ToString().Trim();
                                         selRows[0]["duedt"] = duedt.ToString().Trim();
@@ -648,9 +648,9 @@ namespace Fenlevio.Entry
                                         row1["crnote"] = cramt.ToString().Trim();
                                         row1["cramt"] = sysid.ToString().Trim();
                                         row1["drid"] = drid.ToString().Trim();
-                                        row1["Usrid"] = num34.ToString().Trim();
+                                        row1["Usrid"] = rowPrdId.ToString().Trim();
                                         row1["brnid"] = brnid.Trim();
-                                        row1["dramt"] = num6.ToString().Trim();
+                                        row1["dramt"] = linePosition.ToString().Trim();
                                         row1["acyear"] = acyear.Trim();
                                         row1["discper"] = userid.ToString().Trim();
                                         row1["duedt"] = duedt.ToString().Trim();
@@ -686,7 +686,7 @@ namespace Fenlevio.Entry
                                 }
                                 // The counter is kept in step with the loop but is not read
                                 // anywhere in this method.
-                                num7++;
+                                loopCount++;
                             }
                         }
                     }
