@@ -125,7 +125,7 @@ namespace Fenlevio.Reports
 
                 DataTable TtlRetAmt = new DataTable();
 
-                Finisar.SQLite.SQLiteDataAdapter da = new Finisar.SQLite.SQLiteDataAdapter((string)"select  vctype from invmaster where brnid=" + GlobalClass.GlobalBrID + " and status=0 and locide is not null", SqliteCon);
+                Finisar.SQLite.SQLiteDataAdapter da = new Finisar.SQLite.SQLiteDataAdapter("select  vctype from invmaster where brnid=" + GlobalClass.GlobalBrID + " and status=0 and locide is not null", SqliteCon);
                 da.Fill(TtlRetAmt);
 
 
