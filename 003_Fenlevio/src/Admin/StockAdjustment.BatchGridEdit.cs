@@ -16,8 +16,7 @@ namespace Fenlevio.Admin
             // Trims the fractional part of a quantity when it reaches the unit's size, read as
             // whole units after scaling by 10^CompNDecimal. CompNDecimal of 2 to 6 gives a
             // multiplier of 10^n; any other value leaves it at 1.
-            decimal num = new decimal(0);
-            decimal num2 = new decimal(0);
+            decimal fractionUnits = new decimal(0);
 
             int multiplier = 1;
 
@@ -43,20 +42,19 @@ namespace Fenlevio.Admin
             }
             
             
-            // Zero or negative quantities leave num2 at 0, so they are truncated only when Unitid
+            // Zero or negative quantities leave fractionUnits at 0, so they are truncated only when Unitid
             // is 0 or less.
             if (clvalue > 0)
             {
-                // decimal.Truncate drops the fraction, so num2 is the scaled fractional part.
+                // decimal.Truncate drops the fraction, so fractionUnits is the scaled fractional part.
                 // Example with 3 decimals: 2.012 - 2 = 0.012, times 1000 = 12.
-                num2 = ((clvalue - decimal.Truncate(clvalue)) * multiplier);
+                fractionUnits = ((clvalue - decimal.Truncate(clvalue)) * multiplier);
             }
             // With Unitid 12, the 12 from the example meets it and 2.012 becomes 2. With Unitid 24
             // the value stays 2.012.
-            if (num2 >= Unitid)
+            if (fractionUnits >= Unitid)
             {
-                num = decimal.Truncate(clvalue);
-                return num;
+                return decimal.Truncate(clvalue);
             }
             return clvalue;
         }
@@ -345,20 +343,20 @@ namespace Fenlevio.Admin
                 SetClmWidth();
                 PanelChkLDgv.Visible = false;
             }
-            int num = 0;
+            int checkValue = 0;
             // Assumes dgvClmSetting rows are in the same order as configDtGlobal rows. Active "1"
             // ticks the box; any other value clears it.
             for (int i = 0; i < configDtGlobal.Rows.Count; i++)
             {
                 if (configDtGlobal.Rows[i]["active"].ToString() == "1")
                 {
-                    num = 1;
-                    dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value =  num;
+                    checkValue = 1;
+                    dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value =  checkValue;
                 }
                 else
                 {
-                    num = 0;
-                    dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value =  num;
+                    checkValue = 0;
+                    dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value =  checkValue;
                 }
             }
         }
