@@ -560,68 +560,68 @@ namespace Fenlevio.Admin
 		/// </summary>
 		private void SaveDonor()
 		{
-			int num = 0;
+			int donorType = 0;
 			if (cmbDonorType.SelectedIndex == 0)
 			{
-				num = 1;
+				donorType = 1;
 			}
 			else if (cmbDonorType.SelectedIndex == 1)
 			{
-				num = 2;
+				donorType = 2;
 			}
-			string text = txtDonorName.Text.Trim();
-			string text2 = txtDonorFathersName.Text.Trim();
-			string text3 = dblDonorAge.Value.ToString();
-			string text4 = "0";
+			string donorName = txtDonorName.Text.Trim();
+			string fatherName = txtDonorFathersName.Text.Trim();
+			string donorAge = dblDonorAge.Value.ToString();
+			string donorSex = "0";
 			if (cmbDonrSex.SelectedIndex == 0)
 			{
-				text4 = "1";
+				donorSex = "1";
 			}
 			else if (cmbDonrSex.SelectedIndex == 1)
 			{
-				text4 = "2";
+				donorSex = "2";
 			}
-			string text5 = txtDonorContactNo.Text.Trim();
-			string text6 = "0";
+			string donorMobile = txtDonorContactNo.Text.Trim();
+			string maritalStatus = "0";
 			if (cmbDonorMaritalStatus.SelectedIndex == 0)
 			{
-				text6 = "1";
+				maritalStatus = "1";
 			}
 			else if (cmbDonorMaritalStatus.SelectedIndex == 1)
 			{
-				text6 = "2";
+				maritalStatus = "2";
 			}
 			else if (cmbDonorMaritalStatus.SelectedIndex == 2)
 			{
-				text6 = "3";
+				maritalStatus = "3";
 			}
-			string text7 = GlobalClass.YYYY_MM_DD(dtDonorDbo);
-			string text8 = txtDonorAddress1.Text.Trim();
-			string text9 = txtDonorAddress2.Text.Trim();
-			string text10 = txtDonorTown.Text.Trim();
-			string text11;
+			string donorDob = GlobalClass.YYYY_MM_DD(dtDonorDbo);
+			string donorAddress1 = txtDonorAddress1.Text.Trim();
+			string donorAddress2 = txtDonorAddress2.Text.Trim();
+			string donorTown = txtDonorTown.Text.Trim();
+			string donorQuery;
 			// Like SaveIndent, "0" means insert. The insert ends with scope_identity() so the new
 			// key can be captured below.
 			if (GlobalDonId == "0")
 			{
-				text11 = "insert into donrmst(dontype,don_name,don_fh,don_age,don_sex,mobile,don_stus,don_dob,don_add1,don_add2,don_town) values (@dontype,@don_name,@don_fh,@don_age,@don_sex,@mobile,@don_stus,@don_dob,@don_add1,@don_add2,@don_town);select scope_identity()";
+				donorQuery = "insert into donrmst(dontype,don_name,don_fh,don_age,don_sex,mobile,don_stus,don_dob,don_add1,don_add2,don_town) values (@dontype,@don_name,@don_fh,@don_age,@don_sex,@mobile,@don_stus,@don_dob,@don_add1,@don_add2,@don_town);select scope_identity()";
 			}
 			else
 			{
-				text11 = "update donrmst  set dontype=@dontype,don_name=@don_name,don_fh=@don_fh,don_age=@don_age,don_sex=@don_sex,mobile=@mobile,don_stus=@don_stus,don_dob=@don_dob,don_add1=@don_add1,don_add2=@don_add2,don_town=@don_town where donid=@donid";
+				donorQuery = "update donrmst  set dontype=@dontype,don_name=@don_name,don_fh=@don_fh,don_age=@don_age,don_sex=@don_sex,mobile=@mobile,don_stus=@don_stus,don_dob=@don_dob,don_add1=@don_add1,don_add2=@don_add2,don_town=@don_town where donid=@donid";
 			}
-			SqlCommand sqlCommand = new SqlCommand(text11, GlobalClassSqlSev.Sqlcon);
-			sqlCommand.Parameters.AddWithValue("@dontype", num);
-			sqlCommand.Parameters.AddWithValue("@don_name", text);
-			sqlCommand.Parameters.AddWithValue("@don_fh", text2);
-			sqlCommand.Parameters.AddWithValue("@don_age", text3);
-			sqlCommand.Parameters.AddWithValue("@don_sex", text4);
-			sqlCommand.Parameters.AddWithValue("@mobile", text5);
-			sqlCommand.Parameters.AddWithValue("@don_stus", text6);
-			sqlCommand.Parameters.AddWithValue("@don_dob", text7);
-			sqlCommand.Parameters.AddWithValue("@don_add1", text8);
-			sqlCommand.Parameters.AddWithValue("@don_add2", text9);
-			sqlCommand.Parameters.AddWithValue("@don_town", text10);
+			SqlCommand sqlCommand = new SqlCommand(donorQuery, GlobalClassSqlSev.Sqlcon);
+			sqlCommand.Parameters.AddWithValue("@dontype", donorType);
+			sqlCommand.Parameters.AddWithValue("@don_name", donorName);
+			sqlCommand.Parameters.AddWithValue("@don_fh", fatherName);
+			sqlCommand.Parameters.AddWithValue("@don_age", donorAge);
+			sqlCommand.Parameters.AddWithValue("@don_sex", donorSex);
+			sqlCommand.Parameters.AddWithValue("@mobile", donorMobile);
+			sqlCommand.Parameters.AddWithValue("@don_stus", maritalStatus);
+			sqlCommand.Parameters.AddWithValue("@don_dob", donorDob);
+			sqlCommand.Parameters.AddWithValue("@don_add1", donorAddress1);
+			sqlCommand.Parameters.AddWithValue("@don_add2", donorAddress2);
+			sqlCommand.Parameters.AddWithValue("@don_town", donorTown);
 			// The insert text ignores @donid; only the update uses it.
 			sqlCommand.Parameters.AddWithValue("@donid", GlobalDonId);
 			if (GlobalDonId == "0")
