@@ -335,150 +335,150 @@ namespace Fenlevio.Admin
 		/// </summary>
 		private void SaveIndent()
 		{
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
-			string text6 = "";
-			string text7 = "";
-			string text8 = "";
-			string text9 = "";
-			string text10 = "0";
-			string text11 = "0";
-			string text12 = "0";
-			string text13 = "0";
-			string text14 = "0";
-			string text15 = "0";
-			string text16 = "0";
-			string text17 = "";
-			string text18 = "";
-			string text19 = "0";
-			string text20 = "";
-			string text21 = "0";
-			string text22 = "";
-			text = txtIndentNo.Text.Trim();
-			text2 = txtHospitalName.Text.Trim();
-			text5 = txtRegdNo.Text.Trim();
-			text6 = TxtWard.Text.Trim();
-			text9 = txtRemark.Text.Trim();
-			text8 = dblHbVal.Value.ToString();
-			text10 = txtAge.Value.ToString();
-			text11 = txtQnty.Value.ToString();
-			text17 = txtBedNo.Text.Trim();
-			text4 = txtAdharNo.Text.Trim();
+			string indentNo = "";
+			string hospitalName = "";
+			string tpcNo = "";
+			string aadharNo = "";
+			string regdNo = "";
+			string wardName = "";
+			string transfusionDate = "";
+			string hbValue = "";
+			string indentRemarks = "";
+			string patientAge = "0";
+			string indentQty = "0";
+			string patientSex = "0";
+			string bloodProductId = "0";
+			string prevTransfusion = "0";
+			string reactionUnit = "0";
+			string reactionFlag = "0";
+			string bedNo = "";
+			string patientName = "";
+			string uomText = "0";
+			string donationDate = "";
+			string indentType = "0";
+			string schemeName = "";
+			indentNo = txtIndentNo.Text.Trim();
+			hospitalName = txtHospitalName.Text.Trim();
+			regdNo = txtRegdNo.Text.Trim();
+			wardName = TxtWard.Text.Trim();
+			indentRemarks = txtRemark.Text.Trim();
+			hbValue = dblHbVal.Value.ToString();
+			patientAge = txtAge.Value.ToString();
+			indentQty = txtQnty.Value.ToString();
+			bedNo = txtBedNo.Text.Trim();
+			aadharNo = txtAdharNo.Text.Trim();
 			// Stored codes are the combo index plus one (index 0 becomes "1").
 			// dgvFindIndent_CellDoubleClick maps them back the same way.
 			if (cmbSex.SelectedIndex == 0)
 			{
-				text12 = "1";
+				patientSex = "1";
 			}
 			else if (cmbSex.SelectedIndex == 1)
 			{
-				text12 = "2";
+				patientSex = "2";
 			}
 			else if (cmbSex.SelectedIndex == 2)
 			{
-				text12 = "3";
+				patientSex = "3";
 			}
 			if (cmbFreeReplace.SelectedIndex == 0)
 			{
-				text21 = "1";
+				indentType = "1";
 			}
 			else if (cmbFreeReplace.SelectedIndex == 1)
 			{
-				text21 = "2";
+				indentType = "2";
 			}
 			// The index order here must match the item order of cmbScheme and the string checks in
 			// dgvFindIndent_CellDoubleClick. Index 3 is stored as "BKKY" and maps back to index 3
 			// on reopen. Any other index stores an empty scheme.
 			if (cmbScheme.SelectedIndex == 0)
 			{
-				text22 = "GENERAL";
+				schemeName = "GENERAL";
 			}
 			else if (cmbScheme.SelectedIndex == 1)
 			{
-				text22 = "RSBY";
+				schemeName = "RSBY";
 			}
 			else if (cmbScheme.SelectedIndex == 2)
 			{
-				text22 = "OSTF";
+				schemeName = "OSTF";
 			}
 			else if (cmbScheme.SelectedIndex == 3)
 			{
-				text22 = "BKKY";
+				schemeName = "BKKY";
 			}
 			else if (cmbScheme.SelectedIndex == 4)
 			{
-				text22 = "DENGUE";
+				schemeName = "DENGUE";
 			}
 			else if (cmbScheme.SelectedIndex == 5)
 			{
-				text22 = "BKSY";
+				schemeName = "BKSY";
 			}
 			else if (cmbScheme.SelectedIndex == 6)
 			{
-				text22 = "BP";
+				schemeName = "BP";
 			}
 			else if (cmbScheme.SelectedIndex == 7)
 			{
-				text22 = "OTHERS";
+				schemeName = "OTHERS";
 			}
 			// tprdid is the stockinfo sysprd id bound as ValueMember in BloodGroups, not the
 			// displayed product name.
 			if (cmbBolldGroup.SelectedValue != null)
 			{
-				text13 = cmbBolldGroup.SelectedValue.ToString();
+				bloodProductId = cmbBolldGroup.SelectedValue.ToString();
 			}
 			if (!btnPreviousHistory.Value)
 			{
-				text14 = "0";
+				prevTransfusion = "0";
 			}
 			else
 			{
-				text14 = "1";
+				prevTransfusion = "1";
 			}
-			text7 = GlobalClass.YYYY_MM_DD(txtDateofTransfusion);
+			transfusionDate = GlobalClass.YYYY_MM_DD(txtDateofTransfusion);
 			// rect_pt_unit, rect_pt_yn, uom and don_date are always written with the fixed
 			// defaults declared above. Nothing on this form changes them.
-			text15 = "0";
-			text3 = txtTPC.Text.Trim();
-			text18 = txtPentName.Text.Trim();
-			string text23;
+			reactionUnit = "0";
+			tpcNo = txtTPC.Text.Trim();
+			patientName = txtPentName.Text.Trim();
+			string indentQuery;
 			// The insert batch also advances the vchtype=1 counter that GetBillNo(1) reads, so the
 			// next indent gets a fresh number. An update leaves the counter alone, so editing an
 			// old indent does not use up a number.
 			if (GlobalIndentId == "0")
 			{
-				text23 = "insert into indntmst(indentno,hospname,Scheme,name,adhar,Regno,ward,bedno,trbc,hbper,remarks,age,qty,sex,tprdid,prvtrns,rect_pt_yn,rect_pt_unit,rect_pt_dt,uom,don_date,indtype,donid) values(@indentno,@hospname,@Scheme,@name,@adhar,@Regno,@ward,@bedno,@trbc,@hbper,@remarks,@age,@qty,@sex,@tprdid,@prvtrns,@rect_pt_yn,@rect_pt_unit,@rect_pt_dt,@uom,@don_date,@indtype,@donid);update sysinfo set vchcounter=vchcounter+1 where vchtype=1;";
+				indentQuery = "insert into indntmst(indentno,hospname,Scheme,name,adhar,Regno,ward,bedno,trbc,hbper,remarks,age,qty,sex,tprdid,prvtrns,rect_pt_yn,rect_pt_unit,rect_pt_dt,uom,don_date,indtype,donid) values(@indentno,@hospname,@Scheme,@name,@adhar,@Regno,@ward,@bedno,@trbc,@hbper,@remarks,@age,@qty,@sex,@tprdid,@prvtrns,@rect_pt_yn,@rect_pt_unit,@rect_pt_dt,@uom,@don_date,@indtype,@donid);update sysinfo set vchcounter=vchcounter+1 where vchtype=1;";
 			}
 			else
 			{
-				text23 = "update indntmst set indentno=@indentno,hospname=@hospname,Scheme=@Scheme,name=@name,adhar=@adhar,Regno=@Regno,ward=@ward,bedno=@bedno,trbc=@trbc,hbper=@hbper,remarks=@remarks,age=@age,qty=@qty,sex=@sex,tprdid=@tprdid,prvtrns=@prvtrns,rect_pt_yn=@rect_pt_yn,rect_pt_unit=@rect_pt_unit,rect_pt_dt=@rect_pt_dt,uom=@uom,don_date=@don_date,indtype=@indtype,donid=@donid where indntid=@indntid";
+				indentQuery = "update indntmst set indentno=@indentno,hospname=@hospname,Scheme=@Scheme,name=@name,adhar=@adhar,Regno=@Regno,ward=@ward,bedno=@bedno,trbc=@trbc,hbper=@hbper,remarks=@remarks,age=@age,qty=@qty,sex=@sex,tprdid=@tprdid,prvtrns=@prvtrns,rect_pt_yn=@rect_pt_yn,rect_pt_unit=@rect_pt_unit,rect_pt_dt=@rect_pt_dt,uom=@uom,don_date=@don_date,indtype=@indtype,donid=@donid where indntid=@indntid";
 			}
-			SqlCommand sqlCommand = new SqlCommand(text23, GlobalClassSqlSev.Sqlcon);
-			sqlCommand.Parameters.AddWithValue("@indentno", text);
-			sqlCommand.Parameters.AddWithValue("@hospname", text2);
-			sqlCommand.Parameters.AddWithValue("@Scheme", text22);
-			sqlCommand.Parameters.AddWithValue("@name", text18);
-			sqlCommand.Parameters.AddWithValue("@adhar", text4);
-			sqlCommand.Parameters.AddWithValue("@Regno", text5);
-			sqlCommand.Parameters.AddWithValue("@ward", text6);
-			sqlCommand.Parameters.AddWithValue("@bedno", text17);
-			sqlCommand.Parameters.AddWithValue("@trbc", text3);
-			sqlCommand.Parameters.AddWithValue("@hbper", text8);
-			sqlCommand.Parameters.AddWithValue("@remarks", text9);
-			sqlCommand.Parameters.AddWithValue("@age", text10);
-			sqlCommand.Parameters.AddWithValue("@qty", text11);
-			sqlCommand.Parameters.AddWithValue("@sex", text12);
-			sqlCommand.Parameters.AddWithValue("@tprdid", text13);
-			sqlCommand.Parameters.AddWithValue("@prvtrns", text14);
-			sqlCommand.Parameters.AddWithValue("@rect_pt_yn", text16);
-			sqlCommand.Parameters.AddWithValue("@rect_pt_unit", text15);
-			sqlCommand.Parameters.AddWithValue("@rect_pt_dt", text7);
-			sqlCommand.Parameters.AddWithValue("@uom", text19);
-			sqlCommand.Parameters.AddWithValue("@don_date", text20);
-			sqlCommand.Parameters.AddWithValue("@indtype", text21);
+			SqlCommand sqlCommand = new SqlCommand(indentQuery, GlobalClassSqlSev.Sqlcon);
+			sqlCommand.Parameters.AddWithValue("@indentno", indentNo);
+			sqlCommand.Parameters.AddWithValue("@hospname", hospitalName);
+			sqlCommand.Parameters.AddWithValue("@Scheme", schemeName);
+			sqlCommand.Parameters.AddWithValue("@name", patientName);
+			sqlCommand.Parameters.AddWithValue("@adhar", aadharNo);
+			sqlCommand.Parameters.AddWithValue("@Regno", regdNo);
+			sqlCommand.Parameters.AddWithValue("@ward", wardName);
+			sqlCommand.Parameters.AddWithValue("@bedno", bedNo);
+			sqlCommand.Parameters.AddWithValue("@trbc", tpcNo);
+			sqlCommand.Parameters.AddWithValue("@hbper", hbValue);
+			sqlCommand.Parameters.AddWithValue("@remarks", indentRemarks);
+			sqlCommand.Parameters.AddWithValue("@age", patientAge);
+			sqlCommand.Parameters.AddWithValue("@qty", indentQty);
+			sqlCommand.Parameters.AddWithValue("@sex", patientSex);
+			sqlCommand.Parameters.AddWithValue("@tprdid", bloodProductId);
+			sqlCommand.Parameters.AddWithValue("@prvtrns", prevTransfusion);
+			sqlCommand.Parameters.AddWithValue("@rect_pt_yn", reactionFlag);
+			sqlCommand.Parameters.AddWithValue("@rect_pt_unit", reactionUnit);
+			sqlCommand.Parameters.AddWithValue("@rect_pt_dt", transfusionDate);
+			sqlCommand.Parameters.AddWithValue("@uom", uomText);
+			sqlCommand.Parameters.AddWithValue("@don_date", donationDate);
+			sqlCommand.Parameters.AddWithValue("@indtype", indentType);
 			sqlCommand.Parameters.AddWithValue("@donid", GlobalDonId);
 			// Both statements share one parameter set. The insert text never references @indntid,
 			// so its value of "0" is ignored there.
