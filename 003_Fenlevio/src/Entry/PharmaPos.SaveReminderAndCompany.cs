@@ -20,29 +20,29 @@ namespace Fenlevio.Entry
 		{
 			// GenerateBillno is asked for the REMINDER series, the same vchname whose sysinfo
 			// counter the header batch then sets from this.vchcounter.
-			string text = GenerateBillno("REMINDER");
-			string text2 = GlobalClass.YYYY_MM_DD(this.dateRemind);
+			string reminderNo = GenerateBillno("REMINDER");
+			string reminderDate = GlobalClass.YYYY_MM_DD(this.dateRemind);
 			// usrdt on both the header and every line item is taken from the invoice date, not
 			// from dateRemind, which only feeds OrdDt.
-			string text3 = GlobalClass.YYYY_MM_DD(this.txtInvDt);
+			string reminderEntryDate = GlobalClass.YYYY_MM_DD(this.txtInvDt);
 			string text4 = GlobalClass.YYYY_MM_DD(this.txtInvDt);
-			// cacr is stored as 2 for every reminder, and discper as 0.0 through num3; neither is
+			// cacr is stored as 2 for every reminder, and discper as 0.0 through discPercent; neither is
 			// read from the form here.
-			int num = 2;
-			string text5 = this.txtPatient.Text.Trim();
-			decimal d = Convert.ToDecimal(this.txttot.Value);
+			int cashCredit = 2;
+			string patientName = this.txtPatient.Text.Trim();
+			decimal orderAmount = Convert.ToDecimal(this.txttot.Value);
 			int globalBrID = GlobalClass.GlobalBrID;
 			int globalAcYear = GlobalClass.GlobalAcYear;
-			double num3 = 0.0;
-			string text6 = "";
+			double discPercent = 0.0;
+			string doctorText = "";
 			string text7 = "";
 			int fn_sysid = this.Fn_sysid;
-			string text8 = this.txtMobno.Text.Trim();
-			string text9 = "";
-			string text10 = "";
-			string text11 = "";
-			string text12 = "";
-			string text13 = "";
+			string mobileNo = this.txtMobno.Text.Trim();
+			string patientAddr1 = "";
+			string patientAddr2 = "";
+			string townName = "";
+			string tinNo = "";
+			string licenceNo = "";
 			string text14 = "";
 			string cmdText = "";
 			System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand();
@@ -54,25 +54,25 @@ namespace Fenlevio.Entry
 			// which the line inserts below use as their sysno.
 			cmdText = "insert into OrderMast (name,town,addr1,addr2,mobile,tin,licno,ltincl,cacr,OrdNo,OrdDt,ordamt,Doc,discper,fn_sysid,slm_id,acyear,Usrid,brnid,usrdt,vctype,ordtype,toid) values (@name,@town,@addr1,@addr2,@mobile,@tin,@licno,@ltincl,@cacr,@ordno,@orddt,@ordamt,@doc,@discper,@fnsysid,'0',@acyear,@usrid,@brnid,@usrdt,'6','5','0');select scope_identity();update sysinfo set vchcounter=@vchcounter where  brnid=@brnid and vchname='REMINDER'  and acyear=@acyear;";
 			System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand(cmdText, GlobalClassSqlSev.Sqlcon);
-			sqlCommand2.Parameters.AddWithValue("@name", text5.Trim());
-			sqlCommand2.Parameters.AddWithValue("@town", text11.Trim());
-			sqlCommand2.Parameters.AddWithValue("@addr1", text9.Trim());
-			sqlCommand2.Parameters.AddWithValue("@addr2", text10.Trim());
-			sqlCommand2.Parameters.AddWithValue("@mobile", text8);
-			sqlCommand2.Parameters.AddWithValue("@tin", text12.Trim());
-			sqlCommand2.Parameters.AddWithValue("@licno", text13.Trim());
+			sqlCommand2.Parameters.AddWithValue("@name", patientName.Trim());
+			sqlCommand2.Parameters.AddWithValue("@town", townName.Trim());
+			sqlCommand2.Parameters.AddWithValue("@addr1", patientAddr1.Trim());
+			sqlCommand2.Parameters.AddWithValue("@addr2", patientAddr2.Trim());
+			sqlCommand2.Parameters.AddWithValue("@mobile", mobileNo);
+			sqlCommand2.Parameters.AddWithValue("@tin", tinNo.Trim());
+			sqlCommand2.Parameters.AddWithValue("@licno", licenceNo.Trim());
 			sqlCommand2.Parameters.AddWithValue("@ltincl", Convert.ToString(this.ltInclG));
-			sqlCommand2.Parameters.AddWithValue("@cacr", num);
-			sqlCommand2.Parameters.AddWithValue("@ordno", Convert.ToString(text));
-			sqlCommand2.Parameters.AddWithValue("@orddt", Convert.ToString(text2));
-			sqlCommand2.Parameters.AddWithValue("@ordamt", d);
-			sqlCommand2.Parameters.AddWithValue("@doc", text6);
-			sqlCommand2.Parameters.AddWithValue("@discper", num3);
+			sqlCommand2.Parameters.AddWithValue("@cacr", cashCredit);
+			sqlCommand2.Parameters.AddWithValue("@ordno", Convert.ToString(reminderNo));
+			sqlCommand2.Parameters.AddWithValue("@orddt", Convert.ToString(reminderDate));
+			sqlCommand2.Parameters.AddWithValue("@ordamt", orderAmount);
+			sqlCommand2.Parameters.AddWithValue("@doc", doctorText);
+			sqlCommand2.Parameters.AddWithValue("@discper", discPercent);
 			sqlCommand2.Parameters.AddWithValue("@fnsysid", this.Fn_sysid);
 			sqlCommand2.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
 			sqlCommand2.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
 			sqlCommand2.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
-			sqlCommand2.Parameters.AddWithValue("@usrdt", Convert.ToString(text3));
+			sqlCommand2.Parameters.AddWithValue("@usrdt", Convert.ToString(reminderEntryDate));
 			sqlCommand2.Parameters.AddWithValue("@vchcounter", Convert.ToString(this.vchcounter));
 			System.Data.SqlClient.SqlTransaction trnRem = GlobalClassSqlSev.Sqlcon.BeginTransaction();
 			sqlCommand2.Transaction = trnRem;
@@ -82,31 +82,31 @@ namespace Fenlevio.Entry
 			object obj = sqlCommand2.ExecuteScalar();
 			// A null result here would throw, so the header insert must return a row before any
 			// line items are written.
-			string text15 = obj.ToString();
+			string orderSysno = obj.ToString();
 			if (this.DGVSaleInv.Rows.Count > 0)
 			{
-				int num4 = 0;
+				int rowSlno = 0;
 				for (int i = 0; i < this.DGVSaleInv.Rows.Count; i++)
 				{
-					string text16 = "";
+					string rowSize = "";
 					if (this.DGVSaleInv.Rows[i].Cells["ColSize"].Value != null)
 					{
-						text16 = GlobalClass.ReplaceText(this.DGVSaleInv.Rows[i].Cells["ColSize"].Value.ToString());
+						rowSize = GlobalClass.ReplaceText(this.DGVSaleInv.Rows[i].Cells["ColSize"].Value.ToString());
 					}
-					string text17 = "";
+					string invBillNo = "";
 					if (this.panelBillNo.Text != "")
 					{
-						text17 = this.panelBillNo.Text;
+						invBillNo = this.panelBillNo.Text;
 					}
-					string text18 = "";
+					string rowType = "";
 					if (this.DGVSaleInv.Rows[i].Cells["ColType"].Value != null)
 					{
-						text18 = GlobalClass.ReplaceText(this.DGVSaleInv.Rows[i].Cells["ColType"].Value.ToString());
+						rowType = GlobalClass.ReplaceText(this.DGVSaleInv.Rows[i].Cells["ColType"].Value.ToString());
 					}
-					int num5 = 0;
+					int rowSaleType = 0;
 					if (this.DGVSaleInv.Rows[i].Cells["ColSType"].Value != null)
 					{
-						num5 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColSType"].Value);
+						rowSaleType = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColSType"].Value);
 					}
 					decimal d2 = default(decimal);
 					if (this.DGVSaleInv.Rows[i].Cells["ColPrate"].Value != null)
@@ -188,10 +188,10 @@ namespace Fenlevio.Entry
 					}
 					decimal d15 = default(decimal);
 					d15 = d2 * d12;
-					int num6 = 0;
+					int rowTaxId = 0;
 					if (this.DGVSaleInv.Rows[i].Cells["ColTaxid"].Value != null)
 					{
-						num6 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTaxid"].Value);
+						rowTaxId = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColTaxid"].Value);
 					}
 					decimal d16 = default(decimal);
 					if (this.DGVSaleInv.Rows[i].Cells["ColTaxamt"].Value != null)
@@ -203,30 +203,30 @@ namespace Fenlevio.Entry
 					{
 						d17 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTdAmt"].Value);
 					}
-					string text19 = "";
+					string rowBatchId = "";
 					if (this.DGVSaleInv.Rows[i].Cells["ColBatchID"].Value != null)
 					{
-						text19 = this.DGVSaleInv.Rows[i].Cells["ColBatchID"].Value.ToString();
+						rowBatchId = this.DGVSaleInv.Rows[i].Cells["ColBatchID"].Value.ToString();
 					}
-					int num7 = 0;
+					int rowProductId = 0;
 					if (this.DGVSaleInv.Rows[i].Cells["ColPrdid"].Value != null)
 					{
-						num7 = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColPrdid"].Value);
+						rowProductId = Convert.ToInt32(this.DGVSaleInv.Rows[i].Cells["ColPrdid"].Value);
 					}
 					decimal d18 = default(decimal);
 					if (this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value != null && this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value.ToString() != "")
 					{
 						d18 = Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColSDisc"].Value);
 					}
-					string text20 = "0";
+					string rowLocRec = "0";
 					if (this.DGVSaleInv.Rows[i].Cells["ColLocRec"].Value != null)
 					{
-						text20 = this.DGVSaleInv.Rows[i].Cells["ColLocRec"].Value.ToString();
+						rowLocRec = this.DGVSaleInv.Rows[i].Cells["ColLocRec"].Value.ToString();
 					}
-					string text21 = "0";
+					string rowUnitId = "0";
 					if (this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value != null)
 					{
-						text21 = this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value.ToString();
+						rowUnitId = this.DGVSaleInv.Rows[i].Cells["ColUnit"].Value.ToString();
 					}
 					// Only rows with a positive quantity plus free count are written; a row with
 					// both at zero, such as the blank new row at the end of the grid, is skipped
@@ -236,7 +236,7 @@ namespace Fenlevio.Entry
 						// num4 counts written rows only, so slno stays gapless from 1 even when
 						// skipped rows sit between saved ones. For grid rows with quantities 2, 0
 						// and 1, the saved slno values are 1 and 2.
-						num4++;
+						rowSlno++;
 						if (d2 > 0m || d12 > 0m)
 						{
 							// The rate times quantity here replaces the purchase-rate product from
@@ -250,18 +250,18 @@ namespace Fenlevio.Entry
 						// The same command object is reused for every row, so its parameters must
 						// be cleared first or the second AddWithValue for a name would fail.
 						sqlCommand.Parameters.Clear();
-						sqlCommand.Parameters.AddWithValue("@locsys", num7);
-						sqlCommand.Parameters.AddWithValue("@sysno", text15);
-						sqlCommand.Parameters.AddWithValue("@slno", num4);
-						sqlCommand.Parameters.AddWithValue("@batchid", text19);
+						sqlCommand.Parameters.AddWithValue("@locsys", rowProductId);
+						sqlCommand.Parameters.AddWithValue("@sysno", orderSysno);
+						sqlCommand.Parameters.AddWithValue("@slno", rowSlno);
+						sqlCommand.Parameters.AddWithValue("@batchid", rowBatchId);
 						sqlCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
 						sqlCommand.Parameters.AddWithValue("@qty", d12);
 						sqlCommand.Parameters.AddWithValue("@free", d13);
 						sqlCommand.Parameters.AddWithValue("@retrate", d4);
 						sqlCommand.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
 						sqlCommand.Parameters.AddWithValue("@mrp", d3);
-						sqlCommand.Parameters.AddWithValue("@usrdt", Convert.ToString(text3));
-						sqlCommand.Parameters.AddWithValue("@unitid", text21);
+						sqlCommand.Parameters.AddWithValue("@usrdt", Convert.ToString(reminderEntryDate));
+						sqlCommand.Parameters.AddWithValue("@unitid", rowUnitId);
 						// amt comes straight from the grid's ColAmount cell, not from the rate
 						// times quantity worked out above.
 						sqlCommand.Parameters.AddWithValue("@amt", d14);
