@@ -13,7 +13,7 @@ namespace Fenlevio.Entry
         private void SmsSendMsg()
         {
             string text;
-            string text2;
+            string smsText;
             text = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
             if (GlobalClass.OwnSmsLink)
             {
@@ -24,20 +24,20 @@ namespace Fenlevio.Entry
                     // Must run before SendOwnlinkSms so that the cached link fields are filled on
                     // the first send.
                     GetSmsLink();
-                    text2 = "";
+                    smsText = "";
                     // The due clause is added only when PartyPrevBal is nonzero. A balance of
                     // 250.5 adds " Previous Due Balance Rs.250.5" before SmsLastText. The balance
                     // uses decimal formatting as it stands and gets no ".00" padding, unlike the
                     // total.
                     if (PartyPrevBal == 0M)
                     {
-                        text2 = GlobalClass.OwnSmsMessage + " Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
+                        smsText = GlobalClass.OwnSmsMessage + " Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
                     }
                     else
                     {
-                        text2 = GlobalClass.OwnSmsMessage + " Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " Previous Due Balance Rs." + PartyPrevBal + " " +  GlobalClass.SmsLastText;
+                        smsText = GlobalClass.OwnSmsMessage + " Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " Previous Due Balance Rs." + PartyPrevBal + " " +  GlobalClass.SmsLastText;
                     }
-                    GlobalClass.SendOwnlinkSms(mobileG, text2);
+                    GlobalClass.SendOwnlinkSms(mobileG, smsText);
                 }
             }
         }
@@ -49,24 +49,24 @@ namespace Fenlevio.Entry
         private void SendWhatsAppMsg()
         {
             string vMsg;
-            string text;
+            string whatsAppText;
             vMsg = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
             // When the number is not exactly 10 characters, WhatsAppMsgGlobal keeps whatever
             // message an earlier call left in it.
             if (mobileG.Length == 10)
             {
-                text = "";
+                whatsAppText = "";
                 // Same rule as the SMS: the previous due balance is mentioned only when it is
                 // nonzero.
                 if (PartyPrevBal == 0M)
                 {
-                    text = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
+                    whatsAppText = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " " + GlobalClass.SmsLastText;
                 }
                 else
                 {
-                    text = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " Previous Due Balance Rs." + PartyPrevBal + " " + GlobalClass.SmsLastText;
+                    whatsAppText = GlobalClass.OwnSmsMessage + "Rs." + this.txttot.Value + ".00 against Invoice No." + this.txtBillNo.Text.Trim() + " Previous Due Balance Rs." + PartyPrevBal + " " + GlobalClass.SmsLastText;
                 }
-                WhatsAppMsgGlobal = text;
+                WhatsAppMsgGlobal = whatsAppText;
             }
             
         }
@@ -355,11 +355,11 @@ namespace Fenlevio.Entry
                 return;
             }
             this.StypeG = 11;
-            decimal num = 0m;
-            // A missing unit leaves num at 0 for the quantity conversion below.
+            decimal unitSize = 0m;
+            // A missing unit leaves unitSize at 0 for the quantity conversion below.
             if (this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value != null)
             {
-                num = Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
+                unitSize = Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
             }
             // The type is written here as a string and to "ColStype", while the other commands
             // write an integer to "ColSType".
@@ -370,7 +370,7 @@ namespace Fenlevio.Entry
             // then turned back.
             if (Convert.ToDouble(this.DGVSaleInv.CurrentRow.Cells["ColAmount"].Value) > 0.0)
             {
-                this.DGVSaleInv.CurrentRow.Cells["ColAmount"].Value = GlobalClass.Lose2Qnty(-1M * GlobalClass.Qnty2Lose(Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColAmount"].Value), num), num);
+                this.DGVSaleInv.CurrentRow.Cells["ColAmount"].Value = GlobalClass.Lose2Qnty(-1M * GlobalClass.Qnty2Lose(Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColAmount"].Value), unitSize), unitSize);
             }
             // Clearing both batch ids means the next batch choice for this line starts fresh.
             this.BatchIDGlbOld = "";
@@ -398,10 +398,10 @@ namespace Fenlevio.Entry
                 sqlCommand.Parameters.AddWithValue("@sysrec", this.DGVSaleInv.CurrentRow.Cells["ColSysrec"].Value.ToString());
                 sqlCommand.ExecuteNonQuery();
             }
-            decimal num = 1m;
+            decimal unitSize = 1m;
             if (this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value != null)
             {
-                num = Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
+                unitSize = Convert.ToDecimal(this.DGVSaleInv.CurrentRow.Cells["ColUnit"].Value);
             }
             if (this.DGVSaleInv.Rows.Count > 0 && this.DGVSaleInv.CurrentRow.Cells["ColQnty"].Value != null)
             {
