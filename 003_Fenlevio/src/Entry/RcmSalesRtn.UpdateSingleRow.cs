@@ -16,7 +16,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private void UpdtSingleD(int Sysno,string currDt,string invdt, int row)
         {
-            int num = 0;
+            int lineSlno = 0;
             SqlCommand _SqlCmd = new SqlCommand();
             _SqlCmd.Connection = GlobalClassSqlSev.Sqlcon;
 
@@ -300,11 +300,11 @@ namespace Fenlevio.Entry
                 {
                     saldis = Convert.ToDecimal(DGV_Purchase.Rows[row].Cells["ColumnSDisc"].Value);
                 }
-                // num mirrors the serial number but stays 0 when the cell holds an empty string.
+                // lineSlno mirrors the serial number but stays 0 when the cell holds an empty string.
                 // It feeds slno in the update, while inserts use @slNo.
                 if (DGV_Purchase.Rows[row].Cells["ColumnSlNo"].Value != null && DGV_Purchase.Rows[row].Cells["ColumnSlNo"].Value.ToString() != "") 
                 {
-                    num = Convert.ToInt32(DGV_Purchase.Rows[row].Cells["ColumnSlNo"].Value);
+                    lineSlno = Convert.ToInt32(DGV_Purchase.Rows[row].Cells["ColumnSlNo"].Value);
                 }
                 
                 // All later statements on _SqlCmd share this single parameter set. Any name used
@@ -318,7 +318,7 @@ namespace Fenlevio.Entry
                 _SqlCmd.Parameters.AddWithValue("@batchid", batchid);
                 _SqlCmd.Parameters.AddWithValue("@batchno", batchno);
                 _SqlCmd.Parameters.AddWithValue("@stype", stype);
-                _SqlCmd.Parameters.AddWithValue("@num", num);
+                _SqlCmd.Parameters.AddWithValue("@num", lineSlno);
                 _SqlCmd.Parameters.AddWithValue("@slNo", slNo);
                 _SqlCmd.Parameters.AddWithValue("@qty", qty);
                 _SqlCmd.Parameters.AddWithValue("@free", free);
@@ -447,31 +447,31 @@ namespace Fenlevio.Entry
                         sqlDataAdapter.Fill(dataTable1);
                     }
                     object obj = null;
-                    object obj1;
+                    object insertedTranId;
                     if (dataTable1.Rows.Count > 0)
                     {
                         // The first column of the first returned row is taken as the existing
                         // batch id. It must be convertible to an integer.
-                        int num1 = Convert.ToInt32(dataTable1.Rows[0].ItemArray[0].ToString());
-                        _SqlCmd.Parameters.AddWithValue("@num1", num1);
-                        obj1 = null;
+                        int dupBatchId = Convert.ToInt32(dataTable1.Rows[0].ItemArray[0].ToString());
+                        _SqlCmd.Parameters.AddWithValue("@num1", dupBatchId);
+                        insertedTranId = null;
                         if (dataView.Count > 0)
                         {
                             // Values are bound by position. The othtax column always receives
                             // @taxamt here, and sqper receives @nb. The two inserts differ only in
                             // whether expmnth gets @value1 or @size.
                             _SqlCmd.CommandText = "insert into invtran(sysno,Batchid,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,othtax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,UnitId,GodwnId,Spldisamt,chlno,chldt,usrdt) values(@sysnoGlobal,@num1,@batchno,@qty,@free,@retrate,@prate,@spRate,@trrate,@mrp,@dispercent,@rqamt,@disamount,@amt,@stype,@taxid,@fnSysID,@taxamt,@userid,@brnid,@slNo,@value1,@mark,@nb,@rate1,@rate2,@rate3,@unitid,@godwnid,@spldisamt,@chlno,@chldt,getdate());select scope_identity()";
-                            obj1 = _SqlCmd.ExecuteScalar();
+                            insertedTranId = _SqlCmd.ExecuteScalar();
                         }
                         else
                         {
                             _SqlCmd.CommandText = "insert into invtran(sysno,Batchid,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,othtax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,UnitId,GodwnId,Spldisamt,chlno,chldt,usrdt) values(@sysnoGlobal,@num1,@batchno,@qty,@free,@retrate,@prate,@spRate,@trrate,@mrp,@dispercent,@rqamt,@disamount,@amt,@stype,@taxid,@fnSysID,@taxamt,@userid,@brnid,@slNo,@size,@mark,@nb,@rate1,@rate2,@rate3,@unitid,@godwnid,@spldisamt,@chlno,@chldt,getdate());select scope_identity()";
-                            obj1 = _SqlCmd.ExecuteScalar();
+                            insertedTranId = _SqlCmd.ExecuteScalar();
                         }
                         // scope_identity returns the new invtran id, which is stored in the
                         // current grid row as text. Convert.ToInt32 fails if the insert yields no
                         // identity.
-                        DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(obj1).ToString();
+                        DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(insertedTranId).ToString();
                     }
                     else
                     {
@@ -479,14 +479,14 @@ namespace Fenlevio.Entry
                         // as Batchid. The batch records the invoice date passed in as invdt.
                         _SqlCmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,size,saldis,rate1,rate2,rate3,usrdt,bsysno,binvdt,binvno,bfn_sysid,expmnth) values(@sysprd,@brnid,@acyear,@prdcode,@batchno,@prate,@spRate,@trrate,@mrp,@retrate,@size,@saldis,@rate1,@rate2,@rate3, getdate(),@sysnoGlobal,@invdt,@invno,@bfnSysid,@value1);select scope_identity()";
                         obj = _SqlCmd.ExecuteScalar();
-                        obj1 = null;
+                        insertedTranId = null;
                         _SqlCmd.Parameters.AddWithValue("@newBatchid", Convert.ToInt32(obj.ToString()));
                        // updSQL2 is spliced into the values list, so the column list and the
                        // chosen string must stay aligned one for one.
                        _SqlCmd.CommandText = "insert into invtran(sysno,Batchid,batchno,qty,free,retrate,prate,stkrate,trnrate,mrp,disper,rq,disamnt,amt,stype,taxid,fn_sysid,othtax,Usrid,brnid,slno,expmnth,remarks,sqper,rate1,rate2,rate3,UnitId,GodwnId,Spldisamt,chlno,chldt,usrdt) values(@sysnoGlobal,@newBatchid," + updSQL2 + ",@chlno,@chldt,getdate());select scope_identity()";
-                        obj1 = _SqlCmd.ExecuteScalar();
+                        insertedTranId = _SqlCmd.ExecuteScalar();
                         // The id goes to the current grid row, as in the existing-batch branch.
-                        DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(obj1).ToString();
+                        DGV_Purchase.Rows[DGV_Purchase.CurrentRow.Index].Cells["ColumnId"].Value = Convert.ToInt32(insertedTranId).ToString();
                     }
                 }
             }
