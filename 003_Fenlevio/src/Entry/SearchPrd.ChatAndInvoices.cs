@@ -253,8 +253,8 @@ namespace Fenlevio.Entry
                     {
                         if (tv1.Nodes[j].Text == dtNames.Rows[i]["CompTown"].ToString())
                         {
-                            string text = dtNames.Rows[i]["CompName"].ToString();
-                            tv1.Nodes[j].Nodes.Add(text);
+                            string nodeText = dtNames.Rows[i]["CompName"].ToString();
+                            tv1.Nodes[j].Nodes.Add(nodeText);
                             // ImageKey carries the CompId so a selected node can be mapped back to
                             // its company.
                             tv1.Nodes[j].Nodes[tv1.Nodes[j].Nodes.Count - 1].ImageKey = dtNames.Rows[i]["CompId"].ToString();
@@ -298,8 +298,8 @@ namespace Fenlevio.Entry
                     {
                         if (tvOnline.Nodes[j].Text == dtNames.Rows[i]["CompTown"].ToString())
                         {
-                            string text = dtNames.Rows[i]["CompName"].ToString() + "  ( " + dtNames.Rows[i]["drgbzrid"].ToString() + " ) (Mob-" + dtNames.Rows[i]["Mobile"].ToString() + " ) ( IP-" + dtNames.Rows[i]["IP"].ToString() + " )";
-                            tvOnline.Nodes[j].Nodes.Add(text);
+                            string nodeText = dtNames.Rows[i]["CompName"].ToString() + "  ( " + dtNames.Rows[i]["drgbzrid"].ToString() + " ) (Mob-" + dtNames.Rows[i]["Mobile"].ToString() + " ) ( IP-" + dtNames.Rows[i]["IP"].ToString() + " )";
+                            tvOnline.Nodes[j].Nodes.Add(nodeText);
                             // In this tree ImageKey holds the IP instead of the CompId, with '0'
                             // when no IP is stored.
                             tvOnline.Nodes[j].Nodes[tvOnline.Nodes[j].Nodes.Count - 1].ImageKey = dtNames.Rows[i]["IP"].ToString();
