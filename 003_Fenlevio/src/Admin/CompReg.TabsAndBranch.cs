@@ -62,8 +62,8 @@ namespace Fenlevio.Admin
         private void cmbInvType_Enter(object sender, EventArgs e)
         {
             global::System.Windows.Forms.SendKeys.Send("{F4}");
-            this.lblHelp1.Text = (string)" 1. Choose your sale invoice type.";
-            this.lblHelp2.Text = (string)" 2. Bill generate according to you invoice type.";
+            this.lblHelp1.Text = " 1. Choose your sale invoice type.";
+            this.lblHelp2.Text = " 2. Bill generate according to you invoice type.";
         }
 
         private void CompReg_Shown(object sender, EventArgs e)
@@ -395,156 +395,156 @@ namespace Fenlevio.Admin
 
         private void txtPrntComp_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter your company name.";
-            this.lblHelp2.Text = (string)" 2. Company name not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter your company name.";
+            this.lblHelp2.Text = " 2. Company name not more than 50 characters.";
         }
 
         private void txtPrntTown_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company town name.";
-            this.lblHelp2.Text = (string)" 2. Town name not more than 30 characters.";
+            this.lblHelp1.Text = " 1. Enter company town name.";
+            this.lblHelp2.Text = " 2. Town name not more than 30 characters.";
         }
 
         private void txtPrntUsrId_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company user Id.";
-            this.lblHelp2.Text = (string)" 2. User Id not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter company user Id.";
+            this.lblHelp2.Text = " 2. User Id not more than 15 characters.";
         }
 
         private void txtPrntUsrPwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter user password";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter user password";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
         }
 
         private void txtBrnchComp_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter your branch name.";
-            this.lblHelp2.Text = (string)" 2. Branch name not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter your branch name.";
+            this.lblHelp2.Text = " 2. Branch name not more than 50 characters.";
         }
 
         private void txtBrnchTown_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter branch town name.";
-            this.lblHelp2.Text = (string)" 2. Branch town name not more than 30 characters.";
+            this.lblHelp1.Text = " 1. Enter branch town name.";
+            this.lblHelp2.Text = " 2. Branch town name not more than 30 characters.";
         }
 
         private void txtBrnchUsrId_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter branch user Id.";
-            this.lblHelp2.Text = (string)" 2. User Id not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter branch user Id.";
+            this.lblHelp2.Text = " 2. User Id not more than 15 characters.";
         }
 
         private void txtBrnchUsrPwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter branch user password.";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter branch user password.";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
         }
 
         private void txtBrnchUsrRePwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter branch user retype password.";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
-            this.lblHelp3.Text = (string)" 3. Retype password always match with password.";
+            this.lblHelp1.Text = " 1. Enter branch user retype password.";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
+            this.lblHelp3.Text = " 3. Retype password always match with password.";
         }
 
         private void txtBrnchPc_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Branch Machine Name.";
-            this.lblHelp2.Text = (string)" 2. Machine Name not more than 20 characters.";
+            this.lblHelp1.Text = " 1. Enter Branch Machine Name.";
+            this.lblHelp2.Text = " 2. Machine Name not more than 20 characters.";
         }
 
         private void txtBrnchAcYear_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter 4 degits accounting year.";
+            this.lblHelp1.Text = " 1. Enter 4 degits accounting year.";
             if (System.DateTime.Now.Month >= 4 && System.DateTime.Now.Month <= 12)
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
             }
             else
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
             }
         }
 
         private void txtBrnchMacArb_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Machine abrivation.";
-            this.lblHelp2.Text = (string)" 2. Machine abrivation not more than 2 characters.";
+            this.lblHelp1.Text = " 1. Enter Machine abrivation.";
+            this.lblHelp2.Text = " 2. Machine abrivation not more than 2 characters.";
         }
 
         private void txtComp_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter your company name.";
-            this.lblHelp2.Text = (string)" 2. Company name not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter your company name.";
+            this.lblHelp2.Text = " 2. Company name not more than 50 characters.";
         }
 
         private void txtTown_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company town name.";
-            this.lblHelp2.Text = (string)" 2. Town name not more than 30 characters.";
+            this.lblHelp1.Text = " 1. Enter company town name.";
+            this.lblHelp2.Text = " 2. Town name not more than 30 characters.";
         }
 
         private void txtUsrId_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company user Id.";
-            this.lblHelp2.Text = (string)" 2. User Id not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter company user Id.";
+            this.lblHelp2.Text = " 2. User Id not more than 15 characters.";
         }
 
         private void txtPwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter user password";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter user password";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
         }
 
         private void txtRepwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter retype password";
-            this.lblHelp2.Text = (string)" 2. Retype password always match with password.";
+            this.lblHelp1.Text = " 1. Enter retype password";
+            this.lblHelp2.Text = " 2. Retype password always match with password.";
         }
 
         private void txtEmail_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company Email address";
-            this.lblHelp2.Text = (string)" 2. Email address not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter company Email address";
+            this.lblHelp2.Text = " 2. Email address not more than 50 characters.";
         }
 
         private void ques_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Select secreate question";
-            this.lblHelp2.Text = (string)" 2. Select one from drop down questions.";
+            this.lblHelp1.Text = " 1. Select secreate question";
+            this.lblHelp2.Text = " 2. Select one from drop down questions.";
             global::System.Windows.Forms.SendKeys.Send("{F4}");
         }
 
         private void txtAnswar_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter answer for your secreate question";
-            this.lblHelp2.Text = (string)" 2. Secreate answer not more than 25 characters.";
+            this.lblHelp1.Text = " 1. Enter answer for your secreate question";
+            this.lblHelp2.Text = " 2. Secreate answer not more than 25 characters.";
         }
 
         private void txtCName_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Branch Machine Name.";
-            this.lblHelp2.Text = (string)" 2. Machine Name not more than 20 characters.";
+            this.lblHelp1.Text = " 1. Enter Branch Machine Name.";
+            this.lblHelp2.Text = " 2. Machine Name not more than 20 characters.";
         }
 
         private void txtAcYear_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter 4 degits accounting year.";
+            this.lblHelp1.Text = " 1. Enter 4 degits accounting year.";
             if (System.DateTime.Now.Month >= 4 && System.DateTime.Now.Month <= 12)
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
             }
             else
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
             }
         }
 
         private void txtMacAbr_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Machine abrivation.";
-            this.lblHelp2.Text = (string)" 2. Machine abrivation not more than 2 characters.";
+            this.lblHelp1.Text = " 1. Enter Machine abrivation.";
+            this.lblHelp2.Text = " 2. Machine abrivation not more than 2 characters.";
         }
 
         private void TabNewBranch_Click(object sender, EventArgs e)
@@ -609,75 +609,75 @@ namespace Fenlevio.Admin
 
         private void txtCompM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter your company name.";
-            this.lblHelp2.Text = (string)" 2. Company name not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter your company name.";
+            this.lblHelp2.Text = " 2. Company name not more than 50 characters.";
         }
 
         private void txtTownM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company town name.";
-            this.lblHelp2.Text = (string)" 2. Town name not more than 30 characters.";
+            this.lblHelp1.Text = " 1. Enter company town name.";
+            this.lblHelp2.Text = " 2. Town name not more than 30 characters.";
         }
 
         private void txtUsrIdM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company user Id.";
-            this.lblHelp2.Text = (string)" 2. User Id not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter company user Id.";
+            this.lblHelp2.Text = " 2. User Id not more than 15 characters.";
         }
 
         private void txtPwdM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter user password";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter user password";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
         }
 
         private void txtCmpNameM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Branch Machine Name.";
-            this.lblHelp2.Text = (string)" 2. Machine Name not more than 20 characters.";
+            this.lblHelp1.Text = " 1. Enter Branch Machine Name.";
+            this.lblHelp2.Text = " 2. Machine Name not more than 20 characters.";
         }
 
         private void txtAcyearM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter 4 degits accounting year.";
+            this.lblHelp1.Text = " 1. Enter 4 degits accounting year.";
             if (System.DateTime.Now.Month >= 4 && System.DateTime.Now.Month <= 12)
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year).ToString() + " )";
             }
             else
             {
-                this.lblHelp2.Text = (string)" 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
+                this.lblHelp2.Text = " 2. Accounting year like ( " + ((int)System.DateTime.Now.Year - 1).ToString() + " )";
             }
         }
 
         private void txtMacAbrM_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter Machine abrivation.";
-            this.lblHelp2.Text = (string)" 2. Machine abrivation not more than 2 characters.";
+            this.lblHelp1.Text = " 1. Enter Machine abrivation.";
+            this.lblHelp2.Text = " 2. Machine abrivation not more than 2 characters.";
         }
 
         private void txtExistComp_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter your company name.";
-            this.lblHelp2.Text = (string)" 2. Company name not more than 50 characters.";
+            this.lblHelp1.Text = " 1. Enter your company name.";
+            this.lblHelp2.Text = " 2. Company name not more than 50 characters.";
         }
 
         private void txtExistTown_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company town name.";
-            this.lblHelp2.Text = (string)" 2. Town name not more than 30 characters.";
+            this.lblHelp1.Text = " 1. Enter company town name.";
+            this.lblHelp2.Text = " 2. Town name not more than 30 characters.";
         }
 
         private void txtExistUid_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter company user Id.";
-            this.lblHelp2.Text = (string)" 2. User Id not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter company user Id.";
+            this.lblHelp2.Text = " 2. User Id not more than 15 characters.";
         }
 
         private void txtExistPwd_Enter(object sender, EventArgs e)
         {
-            this.lblHelp1.Text = (string)" 1. Enter user password";
-            this.lblHelp2.Text = (string)" 2. Password not more than 15 characters.";
+            this.lblHelp1.Text = " 1. Enter user password";
+            this.lblHelp2.Text = " 2. Password not more than 15 characters.";
         }
 
         private void btnClose_Click(object sender, EventArgs e)
