@@ -467,9 +467,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private string GetRefId(string lcWord)
         {
-            string vcWord;
-            vcWord = Metaphone(lcWord.Trim());
-            return vcWord;
+            return Metaphone(lcWord.Trim());
         }
 
         /// <summary>
