@@ -16,13 +16,13 @@ namespace Fenlevio.Entry
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string str2;
+            string widthSql;
             string cmdText = "";
             // Position in CheckedIndices of the next checked item to match; it only advances when
             // a checked item is consumed.
             int index = 0;
-            int num2 = 0;
-            string str3 = "";
+            int checkedIndex = 0;
+            string columnCaption = "";
             // Items are walked in list order and paired with CheckedIndices, which are ascending,
             // so a single cursor (index) is enough to tell checked items from unchecked ones.
             for (int i = 0; i < this.chklPrdLis.Items.Count; i++)
@@ -33,25 +33,25 @@ namespace Fenlevio.Entry
                     break;
                 }
                 // Once every checked item has been consumed, CheckedIndices[index] throws and the
-                // empty catch keeps num2 and str3 at the last checked values. Because i is then
-                // past num2, every remaining item falls to the hide branch. Example: 5 items with
-                // 1 and 3 checked gives i=0 hide, 1 show, 2 hide, 3 show, 4 hide (num2 still 3).
+                // empty catch keeps checkedIndex and columnCaption at the last checked values. Because i is then
+                // past checkedIndex, every remaining item falls to the hide branch. Example: 5 items with
+                // 1 and 3 checked gives i=0 hide, 1 show, 2 hide, 3 show, 4 hide (checkedIndex still 3).
                 try
                 {
-                    num2 = this.chklPrdLis.CheckedIndices[index];
-                    str3 = this.chklPrdLis.Items[this.chklPrdLis.CheckedIndices[index]].ToString();
+                    checkedIndex = this.chklPrdLis.CheckedIndices[index];
+                    columnCaption = this.chklPrdLis.Items[this.chklPrdLis.CheckedIndices[index]].ToString();
                 }
                 catch
                 {
                 }
                 // The current item is treated as checked only when its position equals the next
                 // checked index.
-                if (i == num2)
+                if (i == checkedIndex)
                 {
-                    // In this branch the column name comes from the checked item's text (str3).
+                    // In this branch the column name comes from the checked item's text (columnCaption).
                     // Each case makes the grid column visible and sets active=1 for the matching
                     // ColName row.
-                    switch (str3)
+                    switch (columnCaption)
                     {
                         case "Sl.No":
                             this.DGV_Purchase.Columns["ColumnSlNo"].Visible = true;
@@ -165,21 +165,21 @@ namespace Fenlevio.Entry
                         // active=1.
                         case "Free":
                             this.DGV_Purchase.Columns["ColumnFree"].Visible = true;
-                            strArray = new string[] { "update config set active=1,DisName='", str3, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='ColumnFree'" };
+                            strArray = new string[] { "update config set active=1,DisName='", columnCaption, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='ColumnFree'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
 
                         case "Sh.Q":
                             this.DGV_Purchase.Columns["Colshq"].Visible = true;
-                            strArray = new string[] { "update config set active=1,DisName='", str3, "', usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshq'" };
+                            strArray = new string[] { "update config set active=1,DisName='", columnCaption, "', usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshq'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
 
                         case "Sh.F":
                             this.DGV_Purchase.Columns["Colshf"].Visible = true;
-                            strArray = new string[] { "update config set active=1,DisName='", str3, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshf'" };
+                            strArray = new string[] { "update config set active=1,DisName='", columnCaption, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshf'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
@@ -244,12 +244,12 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
-                    // In this branch the name comes from the item at position i, because str3 may
+                    // In this branch the name comes from the item at position i, because columnCaption may
                     // still hold the last checked item's text.
-                    str3 = this.chklPrdLis.Items[i].ToString();
+                    columnCaption = this.chklPrdLis.Items[i].ToString();
                     // Each case hides the grid column and sets active=0 for the matching ColName
                     // row.
-                    switch (str3)
+                    switch (columnCaption)
                     {
                         case "Sl.No":
                             this.DGV_Purchase.Columns["ColumnSlNo"].Visible = false;
@@ -368,14 +368,14 @@ namespace Fenlevio.Entry
                         // Sh.Q and Sh.F also write the item text into DisName along with active=0.
                         case "Sh.Q":
                             this.DGV_Purchase.Columns["ColumnFree"].Visible = false;
-                            strArray = new string[] { "update config set active=0,disname='", str3, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshq'" };
+                            strArray = new string[] { "update config set active=0,disname='", columnCaption, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshq'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
 
                         case "Sh.F":
                             this.DGV_Purchase.Columns["ColumnFree"].Visible = false;
-                            strArray = new string[] { "update config set active=0,disname='", str3, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshf'" };
+                            strArray = new string[] { "update config set active=0,disname='", columnCaption, "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='colshf'" };
                             cmdText = string.Concat(strArray);
                             GlobalClass.QueryExec(cmdText);
                             break;
@@ -438,27 +438,27 @@ namespace Fenlevio.Entry
             }
             // After visibility is saved, widths for all grid columns, hidden ones included, are
             // put into one semicolon-separated batch.
-            str2 = "";
+            widthSql = "";
             for (int j = 0; j < this.DGV_Purchase.Columns.Count; j++)
             {
                 string[] strArray;
                 int width = Convert.ToInt32(this.DGV_Purchase.Columns[j].Width);
                 // The first statement starts the batch, and each later one is appended to it. With
                 // three columns the text holds three update statements, each ending in ';'.
-                if (str2 == "")
+                if (widthSql == "")
                 {
                     strArray = new string[] { "update config set clmSize='", width.ToString(), "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='", this.DGV_Purchase.Columns[j].Name, "';" };
-                    str2 = string.Concat(strArray);
+                    widthSql = string.Concat(strArray);
                 }
                 else
                 {
-                    strArray = new string[] { str2, "update config set clmSize='", width.ToString(), "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='", this.DGV_Purchase.Columns[j].Name, "';" };
-                    str2 = string.Concat(strArray);
+                    strArray = new string[] { widthSql, "update config set clmSize='", width.ToString(), "',usrdt=getdate() where brnid='", GlobalClass.GlobalBrID.ToString(), "' and vctype='10' and ColName='", this.DGV_Purchase.Columns[j].Name, "';" };
+                    widthSql = string.Concat(strArray);
                 }
             }
             // The whole batch is sent in one QueryExec call, so widths are written once per save
             // rather than once per column.
-            GlobalClass.QueryExec(str2);
+            GlobalClass.QueryExec(widthSql);
             // Widths are re-applied from config right after they are stored, and only then is the
             // picker panel closed.
             this.SetClmWidth();
