@@ -17,179 +17,177 @@ namespace Fenlevio.Entry
 		{
 			// The date is built without zero padding, so day 5 of month 3 starts as 5/3/ followed
 			// by the year.
-			string text = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
-			int num = 0;
+			string logDate = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
+			int pairChanged = 0;
 			// LogReport is cleared once here and not for each pair, so each log row also carries
 			// the remarks from pairs compared before it.
 			LogReport = "";
 			string mACAddress = GlobalClass.GetMACAddress();
-			DataRow[] array = dtPurchase.Select("M = 'MU'");
-			DataRow[] array2 = dtLPurchase.Select("M = 'MU'");
-			DataRow[] array3 = array2;
-			for (int i = 0; i < array3.Length; i++)
+			DataRow[] currentRows = dtPurchase.Select("M = 'MU'");
+			DataRow[] loadedRows = dtLPurchase.Select("M = 'MU'");
+			for (int i = 0; i < loadedRows.Length; i++)
 			{
-				DataRow dataRow = array3[i];
-				DataRow[] array4 = array;
-				for (int j = 0; j < array4.Length; j++)
+				DataRow dataRow = loadedRows[i];
+				for (int j = 0; j < currentRows.Length; j++)
 				{
-					DataRow dataRow2 = array4[j];
+					DataRow dataRow2 = currentRows[j];
 					// The change flag is reset for each pair, so only pairs that differ add a log
 					// row.
-					num = 0;
+					pairChanged = 0;
 					if (dataRow["name"].ToString() != dataRow2["name"].ToString() || dataRow["town"].ToString() != dataRow2["town"].ToString())
 					{
 						object[] obj = new object[10] { LogReport, "Party Changed.From :", dataRow["name"], ",", dataRow["town"], "  To : ", dataRow2["name"], ",", dataRow2["town"], " ^ " };
 						LogReport = string.Concat(obj);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["discper"].ToString() != dataRow2["discper"].ToString())
 					{
 						object[] obj2 = new object[6] { LogReport, "Bill Discount Changed.From :", dataRow["discper"], " To :", dataRow2["discper"], " ^ " };
 						LogReport = string.Concat(obj2);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["invno"].ToString() != dataRow2["invno"].ToString())
 					{
 						object[] obj3 = new object[6] { LogReport, "Bill No Changed.From :", dataRow["invno"], "  To :", dataRow2["invno"], " ^ " };
 						LogReport = string.Concat(obj3);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["cacr"].ToString() != dataRow2["cacr"].ToString())
 					{
-						string text2 = "";
-						string text3 = "";
+						string oldPayMode = "";
+						string newPayMode = "";
 						// Payment codes 1, 2 and 3 map to Credit, Cash and Card. Any other code
 						// shows as an empty string.
 						if (dataRow["cacr"].ToString() == 1.ToString())
 						{
-							text2 = "Credit";
+							oldPayMode = "Credit";
 						}
 						if (dataRow["cacr"].ToString() == 2.ToString())
 						{
-							text2 = "Cash";
+							oldPayMode = "Cash";
 						}
 						if (dataRow["cacr"].ToString() == 3.ToString())
 						{
-							text2 = "Card";
+							oldPayMode = "Card";
 						}
 						if (dataRow2["cacr"].ToString() == 1.ToString())
 						{
-							text3 = "Credit";
+							newPayMode = "Credit";
 						}
 						if (dataRow2["cacr"].ToString() == 2.ToString())
 						{
-							text3 = "Cash";
+							newPayMode = "Cash";
 						}
 						if (dataRow2["cacr"].ToString() == 3.ToString())
 						{
-							text3 = "Card";
+							newPayMode = "Card";
 						}
-						object[] obj4 = new object[6] { LogReport, "Sale Type Changed.From :", text2, "  To :", text3, " ^ " };
+						object[] obj4 = new object[6] { LogReport, "Sale Type Changed.From :", oldPayMode, "  To :", newPayMode, " ^ " };
 						LogReport = string.Concat(obj4);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["invamt"].ToString() != dataRow2["invamt"].ToString())
 					{
 						object[] obj5 = new object[6] { LogReport, "Bill Amount Changed.From :", dataRow["invamt"], " To :", dataRow2["invamt"], " ^ " };
 						LogReport = string.Concat(obj5);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["crnote"].ToString() != dataRow2["crnote"].ToString())
 					{
 						object[] obj6 = new object[6] { LogReport, "Remarks Note Changed.From :", dataRow["crnote"], " To :", dataRow2["crnote"], " ^ " };
 						LogReport = string.Concat(obj6);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["TrnsName"].ToString() != dataRow2["TrnsName"].ToString())
 					{
 						object[] obj7 = new object[6] { LogReport, "Transport Name Changed.From :", dataRow["TrnsName"], " To :", dataRow2["TrnsName"], " ^ " };
 						LogReport = string.Concat(obj7);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["TransAmt"].ToString() != dataRow2["TransAmt"].ToString())
 					{
 						object[] obj8 = new object[6] { LogReport, "Transport Amount Changed.From :", dataRow["TransAmt"], " To :", dataRow2["TransAmt"], " ^ " };
 						LogReport = string.Concat(obj8);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["TypeOfGoods"].ToString() != dataRow2["TypeOfGoods"].ToString())
 					{
 						object[] obj9 = new object[6] { LogReport, "TypeOfGoods Changed.From :", dataRow["TypeOfGoods"], " To :", dataRow2["TypeOfGoods"], " ^ " };
 						LogReport = string.Concat(obj9);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["NoCase"].ToString() != dataRow2["NoCase"].ToString())
 					{
 						object[] obj10 = new object[6] { LogReport, "NoCase Changed.From :", dataRow["NoCase"], " To :", dataRow2["NoCase"], " ^ " };
 						LogReport = string.Concat(obj10);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["WayBilNo"].ToString() != dataRow2["WayBilNo"].ToString())
 					{
 						object[] obj11 = new object[6] { LogReport, "WayBilNo Changed.From :", dataRow["WayBilNo"], " To :", dataRow2["WayBilNo"], " ^ " };
 						LogReport = string.Concat(obj11);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["LrNo"].ToString() != dataRow2["LrNo"].ToString())
 					{
 						object[] obj12 = new object[6] { LogReport, "LrNo Changed.From :", dataRow["LrNo"], " To :", dataRow2["LrNo"], " ^ " };
 						LogReport = string.Concat(obj12);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["LrDt"].ToString() != dataRow2["LrDt"].ToString())
 					{
 						object[] obj13 = new object[6] { LogReport, "LrDt Changed.From :", dataRow["LrDt"], " To :", dataRow2["LrDt"], " ^ " };
 						LogReport = string.Concat(obj13);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["cramt"].ToString() != dataRow2["cramt"].ToString())
 					{
 						object[] obj14 = new object[6] { LogReport, " Credit Note Amount Changed.From :", dataRow["cramt"], " To :", dataRow2["cramt"], " ^ " };
 						LogReport = string.Concat(obj14);
-						num = 1;
+						pairChanged = 1;
 					}
 					if (dataRow["invform"].ToString() != dataRow2["invform"].ToString())
 					{
-						string text4 = "";
-						string text5 = "";
+						string oldFormName = "";
+						string newFormName = "";
 						// Form codes 1 to 4 have labels. Other values show as empty.
 						if (dataRow["invform"].ToString() == 1.ToString())
 						{
-							text4 = "Normal";
+							oldFormName = "Normal";
 						}
 						if (dataRow["invform"].ToString() == 2.ToString())
 						{
-							text4 = "Against C form";
+							oldFormName = "Against C form";
 						}
 						if (dataRow["invform"].ToString() == 3.ToString())
 						{
-							text4 = "Without C Form";
+							oldFormName = "Without C Form";
 						}
 						if (dataRow["invform"].ToString() == 4.ToString())
 						{
-							text4 = "F form";
+							oldFormName = "F form";
 						}
 						if (dataRow2["invform"].ToString() == 1.ToString())
 						{
-							text5 = "Normal";
+							newFormName = "Normal";
 						}
 						if (dataRow2["invform"].ToString() == 2.ToString())
 						{
-							text5 = "Against C form";
+							newFormName = "Against C form";
 						}
 						if (dataRow2["invform"].ToString() == 3.ToString())
 						{
-							text5 = "Without C Form";
+							newFormName = "Without C Form";
 						}
 						if (dataRow2["invform"].ToString() == 4.ToString())
 						{
-							text5 = "F form";
+							newFormName = "F form";
 						}
-						object[] obj15 = new object[6] { LogReport, "Sale Type Changed.From :", text4, " To :", text5, " ^ " };
+						object[] obj15 = new object[6] { LogReport, "Sale Type Changed.From :", oldFormName, " To :", newFormName, " ^ " };
 						LogReport = string.Concat(obj15);
-						num = 1;
+						pairChanged = 1;
 					}
-					if (num == 1)
+					if (pairChanged == 1)
 					{
 						DataRow dataRow3 = dtLog.NewRow();
 						dataRow3["brnid"] = GlobalClass.GlobalBrID.ToString();
@@ -200,7 +198,7 @@ namespace Fenlevio.Entry
 						dataRow3["frmName"] = Text;
 						dataRow3["LogRmk"] = LogReport;
 						dataRow3["SysNo"] = txtBillNo.Text.Trim();
-						dataRow3["LogDt"] = text;
+						dataRow3["LogDt"] = logDate;
 						dtLog.Rows.Add(dataRow3);
 					}
 				}
