@@ -375,12 +375,12 @@ namespace Fenlevio.Entry
         /// </summary>
         private void SaveNewPurchase()
         {
-            bool flag = true;
+            bool allMatched = true;
             foreach (DataRow row in this.dtPurchase.Select("Match <> ''"))
             {
-                flag = false;
+                allMatched = false;
             }
-            if (!flag)
+            if (!allMatched)
             {
                 MessageBox.Show("Can Not Save Check The Data.");
             }
@@ -407,19 +407,19 @@ namespace Fenlevio.Entry
         {
             string invno = this.txtSys.Text.Trim();
             string idts = GlobalClass.YYYY_MM_DD(this.txtBillDt);
-            string str3 = GlobalClass.YYYY_MM_DD(DateTime.Now);
+            string receiveDate = GlobalClass.YYYY_MM_DD(DateTime.Now);
             string usrdt = GlobalClass.YYYY_MM_DD(this.Dt_InputC);
             // The combo indexes are zero based, while the stored codes start at 1.
             int invform = this.cmbSaletype.SelectedIndex + 1;
             int cacr = this.cmbcrd.SelectedIndex + 1;
-            string str6 = this.txtPartyName.Text.ToString().Trim();
+            string partyName = this.txtPartyName.Text.ToString().Trim();
             decimal invamt = System.Convert.ToDecimal(this.txttot.Value);
             int brnid = GlobalClass.GlobalBrID;
             int icyear = GlobalClass.GlobalAcYear;
             double discper = this.txtDiscp.Value;
             string crnote = this.txtNote.Text.Trim();
             int fn_sysid = this.Fn_sysid;
-            string str7 = this.mobile;
+            string mobileNo = this.mobile;
             // The address fields are always written as empty strings. Any address already on the
             // header is cleared on each update.
             string area = "";
@@ -431,14 +431,14 @@ namespace Fenlevio.Entry
             int drid = this.GDrNoteId;
             // Text fields go in as parameters. Numbers and dates are placed straight into the
             // statement.
-            string cmdText = "update invmaster set vctype='" + VcType + "',invno=@invno,invform='" + invform + "',cacr='" + cacr + "',fn_sysid='" + fn_sysid + "',name=@name,addr1=@addr1,addr2=@addr2,town=@town,mobile=@mobile,tin=@tin,licno=@licno,invamt='" + invamt + "',crid='" + crid + "',crnote=@crnote,cramt='" + this.txtCrAmt.Value + "',drid='" + drid + "',dramt='" + this.txtDrAmt.Value + "',acyear='" + icyear + "',discper='" + discper + "',invdt='" + idts + "',usrdt='" + usrdt + "',chdt='" + idts + "',rcvdt='" + str3 + "' where sysno='" + this.sysnoGlobal + "'";
+            string cmdText = "update invmaster set vctype='" + VcType + "',invno=@invno,invform='" + invform + "',cacr='" + cacr + "',fn_sysid='" + fn_sysid + "',name=@name,addr1=@addr1,addr2=@addr2,town=@town,mobile=@mobile,tin=@tin,licno=@licno,invamt='" + invamt + "',crid='" + crid + "',crnote=@crnote,cramt='" + this.txtCrAmt.Value + "',drid='" + drid + "',dramt='" + this.txtDrAmt.Value + "',acyear='" + icyear + "',discper='" + discper + "',invdt='" + idts + "',usrdt='" + usrdt + "',chdt='" + idts + "',rcvdt='" + receiveDate + "' where sysno='" + this.sysnoGlobal + "'";
             SqlDataAdapter adapter = new SqlDataAdapter(cmdText, GlobalClassSqlSev.Sqlcon);
             adapter.SelectCommand.Parameters.AddWithValue("@invno", invno ?? "");
-            adapter.SelectCommand.Parameters.AddWithValue("@name", str6 ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@name", partyName ?? "");
             adapter.SelectCommand.Parameters.AddWithValue("@addr1", area);
             adapter.SelectCommand.Parameters.AddWithValue("@addr2", addr1);
             adapter.SelectCommand.Parameters.AddWithValue("@town", town);
-            adapter.SelectCommand.Parameters.AddWithValue("@mobile", str7 ?? "");
+            adapter.SelectCommand.Parameters.AddWithValue("@mobile", mobileNo ?? "");
             adapter.SelectCommand.Parameters.AddWithValue("@tin", tin);
             adapter.SelectCommand.Parameters.AddWithValue("@licno", licno);
             adapter.SelectCommand.Parameters.AddWithValue("@crnote", crnote ?? "");
