@@ -262,16 +262,16 @@ namespace Fenlevio.Entry
         private void TotalSave()
         {
             string cmdText = "";
-            int num2 = 0;
+            int serialNo = 0;
             SqlCommand command = new SqlCommand("", GlobalClassSqlSev.Sqlcon);
             // Parameter names carry the grid row index, so each statement in the batch binds its
             // own values. Two rows never share a name because each index is used once.
             for (int i = 0; i < this.DGV_Purchase.Rows.Count; i++)
             {
-                string str2;
-                string str6;
-                string str8;
-                string str7;
+                string lineFnSysid;
+                string detachSql;
+                string previousSql;
+                string terminator;
                 // A null quantity is not caught here and falls to the else branch. There
                 // Convert.ToDecimal turns null into 0, so a row with no quantity and no free
                 // quantity is detached as well.
@@ -281,13 +281,13 @@ namespace Fenlevio.Entry
                     // they get no serial number.
                     if ((this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value != null) && ((this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value.ToString() != "") && (this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value.ToString() != "0")))
                     {
-                        str2 = "0";
+                        lineFnSysid = "0";
                         if ((this.DGV_Purchase.Rows[i].Cells["ColFn_sysid"].Value != null) && (this.DGV_Purchase.Rows[i].Cells["ColFn_sysid"].Value.ToString() != ""))
                         {
-                            str2 = this.DGV_Purchase.Rows[i].Cells["ColFn_sysid"].Value.ToString();
+                            lineFnSysid = this.DGV_Purchase.Rows[i].Cells["ColFn_sysid"].Value.ToString();
                         }
                         // Counts only kept rows, so serial numbers stay continuous.
-                        num2++;
+                        serialNo++;
                         if ("" == cmdText)
                         {
                             string[] strArray2 = new string[9];
@@ -317,8 +317,8 @@ namespace Fenlevio.Entry
                             strArray[9] = ";";
                             cmdText = string.Concat(strArray);
                         }
-                        command.Parameters.AddWithValue("@slno" + i, num2.ToString());
-                        command.Parameters.AddWithValue("@fn_sysid" + i, str2);
+                        command.Parameters.AddWithValue("@slno" + i, serialNo.ToString());
+                        command.Parameters.AddWithValue("@fn_sysid" + i, lineFnSysid);
                         command.Parameters.AddWithValue("@sysrec" + i, this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value.ToString());
                         command.Parameters.AddWithValue("@sysno" + i, System.Convert.ToString(this.DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value));
                     }
@@ -331,10 +331,10 @@ namespace Fenlevio.Entry
                     }
                     else
                     {
-                        str8 = cmdText;
-                        str6 = "update invtran set sysno=0 where sysrec=@sysrec" + i;
-                        str7 = ";";
-                        cmdText = str8 + str6 + str7;
+                        previousSql = cmdText;
+                        detachSql = "update invtran set sysno=0 where sysrec=@sysrec" + i;
+                        terminator = ";";
+                        cmdText = previousSql + detachSql + terminator;
                     }
                     command.Parameters.AddWithValue("@sysrec" + i, System.Convert.ToString(this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value));
                 }
