@@ -112,24 +112,24 @@ namespace Fenlevio.Entry
             {
                 try
                 {
-                    string text = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdid"].Value.ToString();
-                    DataRow[] array = GlobalDataTable.stkprddt.Select(string.Concat(new object[] { "sysprd = '", text, "' and brnid='", GlobalClass.GlobalBrID, "'" }));
-                    string text2 = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
-                    // If the batch is not in the batch table, array2 is empty and indexing it
+                    string lineProductId = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdid"].Value.ToString();
+                    DataRow[] productRows = GlobalDataTable.stkprddt.Select(string.Concat(new object[] { "sysprd = '", lineProductId, "' and brnid='", GlobalClass.GlobalBrID, "'" }));
+                    string lineBatchId = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
+                    // If the batch is not in the batch table, batchRows is empty and indexing it
                     // throws. The catch then falls back to the product-level closing stock.
-                    DataRow[] array2 = GlobalDataTable.BatchInfoDt.Select("batchid = '" + text2 + "'");
-                    this.panelTaxPB.Text = array[0]["stkgrpName"].ToString().Trim();
-                    this.PanelStockB.Text = array2[0]["clstk"].ToString().Trim();
+                    DataRow[] batchRows = GlobalDataTable.BatchInfoDt.Select("batchid = '" + lineBatchId + "'");
+                    this.panelTaxPB.Text = productRows[0]["stkgrpName"].ToString().Trim();
+                    this.PanelStockB.Text = batchRows[0]["clstk"].ToString().Trim();
                     return;
                 }
                 catch
                 {
-                    // The fallback still indexes array3[0]. A product missing for this branch
+                    // The fallback still indexes fallbackProductRows[0]. A product missing for this branch
                     // throws out of the handler.
-                    string text3 = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdid"].Value.ToString();
-                    DataRow[] array3 = GlobalDataTable.stkprddt.Select(string.Concat(new object[] { "sysprd = '", text3, "' and brnid='", GlobalClass.GlobalBrID, "'" }));
-                    this.panelTaxPB.Text = array3[0]["stkgrpName"].ToString().Trim();
-                    this.PanelStockB.Text = array3[0]["clstk"].ToString().Trim();
+                    string fallbackProductId = this.DGVSaleInv.Rows[e.RowIndex].Cells["ColPrdid"].Value.ToString();
+                    DataRow[] fallbackProductRows = GlobalDataTable.stkprddt.Select(string.Concat(new object[] { "sysprd = '", fallbackProductId, "' and brnid='", GlobalClass.GlobalBrID, "'" }));
+                    this.panelTaxPB.Text = fallbackProductRows[0]["stkgrpName"].ToString().Trim();
+                    this.PanelStockB.Text = fallbackProductRows[0]["clstk"].ToString().Trim();
                     return;
                 }
             }
@@ -143,20 +143,20 @@ namespace Fenlevio.Entry
         {
             this.txtsubtotal.Value = 0.0;
             this.txtDscAmt.Value = 0.0;
-            decimal num = default(decimal);
-            decimal num2 = default(decimal);
-            decimal num3 = default(decimal);
+            decimal amountTotal = default(decimal);
+            decimal discountTotal = default(decimal);
+            decimal taxTotal = default(decimal);
             for (int i = 0; i < this.DGVSaleInv.Rows.Count; i++)
             {
                 // Convert.ToDecimal turns a null cell into zero. Blank cells, including the
                 // new-row placeholder, add nothing.
-                num += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
-                num2 += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTdAmt"].Value);
-                num3 += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTaxamt"].Value);
+                amountTotal += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColAmount"].Value);
+                discountTotal += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTdAmt"].Value);
+                taxTotal += Convert.ToDecimal(this.DGVSaleInv.Rows[i].Cells["ColTaxamt"].Value);
             }
-            this.txtsubtotal.Value = Convert.ToDouble(num);
-            this.txtDscAmt.Value = Convert.ToDouble(num2);
-            this.txtTotalTax.Value = Convert.ToDouble(num3);
+            this.txtsubtotal.Value = Convert.ToDouble(amountTotal);
+            this.txtDscAmt.Value = Convert.ToDouble(discountTotal);
+            this.txtTotalTax.Value = Convert.ToDouble(taxTotal);
         }
 
         /// <summary>
@@ -222,7 +222,7 @@ namespace Fenlevio.Entry
             }
             else
             {
-                decimal num2;
+                decimal billTotal;
                 if (e.KeyChar != '\r')
                 {
                     // The first key typed in the product name cell opens the lookup panel over the
@@ -328,8 +328,8 @@ namespace Fenlevio.Entry
                             // 1250.
                             if (this.txtsubtotal.Value == 0.0 || this.txtsubtotal.Value != 0.0)
                             {
-                                num2 = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
-                                this.txttot.Value = Convert.ToDouble(decimal.Round(num2, 0));
+                                billTotal = Convert.ToDecimal(this.txtsubtotal.Value + this.txtrt.Value);
+                                this.txttot.Value = Convert.ToDouble(decimal.Round(billTotal, 0));
                             }
                             this.addInvTax();
                             return;
