@@ -21,15 +21,14 @@ namespace Fenlevio.Entry
 		{
 			this.dgvsale.DataSource = null;
 			this.dgvsale.Rows.Clear();
-			string text = GlobalClass.YYYY_MM_DD(this.MskFDt);
-			string text2 = GlobalClass.YYYY_MM_DD(this.MskTDt);
+			string fromDate = GlobalClass.YYYY_MM_DD(this.MskFDt);
+			string toDate = GlobalClass.YYYY_MM_DD(this.MskTDt);
 			bool result = false;
 			string sSql = "";
 			// Central rows are tagged LocIde '0'. Only local rows are dropped, so the central rows
 			// cached in SalesFind survive and the local ones are not duplicated on refill.
-			DataRow[] array = this.QblDs.Tables["SalesFind"].Select("LocIde <> '0'");
-			DataRow[] array2 = array;
-			foreach (DataRow dataRow in array2)
+			DataRow[] localRows = this.QblDs.Tables["SalesFind"].Select("LocIde <> '0'");
+			foreach (DataRow dataRow in localRows)
 			{
 				dataRow.Delete();
 			}
@@ -73,8 +72,8 @@ namespace Fenlevio.Entry
 			}
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
 			sqlDataAdapter = new SqlDataAdapter(sSql, GlobalClassSqlSev.Sqlcon);
-			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@FromDate", text ?? "");
-			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@ToDate", text2 ?? "");
+			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@FromDate", fromDate ?? "");
+			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@ToDate", toDate ?? "");
 			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@VcType", this.SaleTypeV);
 			sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
 			// dtLocalInv is cleared before filling so it holds only this search's local rows,
