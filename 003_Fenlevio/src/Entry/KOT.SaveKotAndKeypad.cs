@@ -39,7 +39,7 @@ namespace Fenlevio.Entry
             {
                 // Next free slot in str1. It counts only the rows queued in the existing-bill
                 // branch.
-                int num3 = 0;
+                int queueSlot = 0;
                 // flg == 0 with a real sysnoGlobal (not "0") is the case of an existing bill. Here
                 // nothing is deleted and the rows are queued into str1 instead of being inserted.
                 // In every other case the old rows for this sysno and branch are deleted first, so
@@ -59,57 +59,57 @@ namespace Fenlevio.Entry
                 {
                     // A row whose branch cell is null counts as branch 0, so it only matches when
                     // Brnid is 0.
-                    int num5 = 0;
+                    int rowBrnId = 0;
                     if (DGV_InvTax.Rows[j].Cells["ColBrnid1"].Value != null)
                     {
-                        num5 = Convert.ToInt32(DGV_InvTax.Rows[j].Cells["ColBrnid1"].Value);
+                        rowBrnId = Convert.ToInt32(DGV_InvTax.Rows[j].Cells["ColBrnid1"].Value);
                     }
-                    if (num5 == Brnid)
+                    if (rowBrnId == Brnid)
                     {
                         // Any cell left null is written as 0 instead of failing the conversion.
-                        int num6 = 0;
-                        decimal num7 = 0M;
-                        decimal num8 = 0M;
-                        decimal num9 = 0M;
-                        decimal num10 = 0M;
-                        decimal num11 = 0M;
+                        int rowTaxId = 0;
+                        decimal prdValue = 0M;
+                        decimal taxValue = 0M;
+                        decimal mrpValue = 0M;
+                        decimal crNoteAmt = 0M;
+                        decimal drNoteAmt = 0M;
                         if (DGV_InvTax.Rows[j].Cells["ColPrdVal"].Value != null)
                         {
-                            num7 = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColPrdVal"].Value);
+                            prdValue = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColPrdVal"].Value);
                         }
                         if (DGV_InvTax.Rows[j].Cells["ColTaxVal"].Value != null)
                         {
-                            num8 = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColTaxVal"].Value);
+                            taxValue = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColTaxVal"].Value);
                         }
                         if (DGV_InvTax.Rows[j].Cells["ColMRP1"].Value != null)
                         {
-                            num9 = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColMRP1"].Value);
+                            mrpValue = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColMRP1"].Value);
                         }
                         if (DGV_InvTax.Rows[j].Cells["CTaxid"].Value != null)
                         {
-                            num6 = Convert.ToInt32(DGV_InvTax.Rows[j].Cells["CTaxid"].Value);
+                            rowTaxId = Convert.ToInt32(DGV_InvTax.Rows[j].Cells["CTaxid"].Value);
                         }
                         if (DGV_InvTax.Rows[j].Cells["ColCrNote"].Value != null)
                         {
-                            num10 = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColCrNote"].Value);
+                            crNoteAmt = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColCrNote"].Value);
                         }
                         if (DGV_InvTax.Rows[j].Cells["ColDrNote"].Value != null)
                         {
-                            num11 = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColDrNote"].Value);
+                            drNoteAmt = Convert.ToDecimal(DGV_InvTax.Rows[j].Cells["ColDrNote"].Value);
                         }
                         if (flg == 1)
                         {
                             SqlCommand insert = new SqlCommand("insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@sysno,@taxid,@prdvalue,@taxamt,@mrpamt,@drnote,@crnote,@brnid)", GlobalClassSqlSev.Sqlcon);
                             insert.Connection = GlobalClassSqlSev.Sqlcon;
                             insert.Parameters.AddWithValue("@sysno", Sysno ?? "");
-                            insert.Parameters.AddWithValue("@taxid", num6);
-                            insert.Parameters.AddWithValue("@prdvalue", num7);
-                            insert.Parameters.AddWithValue("@taxamt", num8);
-                            insert.Parameters.AddWithValue("@mrpamt", num9);
-                            // ColDrNote goes to drnote and ColCrNote goes to crnote; num11 and
-                            // num10 are in that order on purpose.
-                            insert.Parameters.AddWithValue("@drnote", num11);
-                            insert.Parameters.AddWithValue("@crnote", num10);
+                            insert.Parameters.AddWithValue("@taxid", rowTaxId);
+                            insert.Parameters.AddWithValue("@prdvalue", prdValue);
+                            insert.Parameters.AddWithValue("@taxamt", taxValue);
+                            insert.Parameters.AddWithValue("@mrpamt", mrpValue);
+                            // ColDrNote goes to drnote and ColCrNote goes to crnote; drNoteAmt and
+                            // crNoteAmt are in that order on purpose.
+                            insert.Parameters.AddWithValue("@drnote", drNoteAmt);
+                            insert.Parameters.AddWithValue("@crnote", crNoteAmt);
                             insert.Parameters.AddWithValue("@brnid", Brnid);
                             insert.ExecuteNonQuery();
                         }
@@ -118,27 +118,27 @@ namespace Fenlevio.Entry
                             string fields = "taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid";
                             // Every value is quoted, numbers included, so the consumer of str1
                             // receives the same text layout as the other queued entries.
-                            string values = "'" + num6 + "','" + num7 + "','" + num8 + "','" + num9 + "','" + num11 + "','" + num10 + "','" + Brnid + "'";
+                            string values = "'" + rowTaxId + "','" + prdValue + "','" + taxValue + "','" + mrpValue + "','" + drNoteAmt + "','" + crNoteAmt + "','" + Brnid + "'";
                             string[] strArray2 = this.str1;
-                            int num13 = num3;
+                            int num13 = queueSlot;
                             // Entry layout is "fields~values~0~taxid~0~0". Whoever splits str1
                             // depends on this order of six '~'-separated parts. Clear sizes str1
                             // to 0x270f (9999) slots, so at most that many rows can be queued per
                             // bill.
-                            strArray2[num13] = fields + "~" + values + "~0~" + num6 + "~0~0";
-                            num3++;
+                            strArray2[num13] = fields + "~" + values + "~0~" + rowTaxId + "~0~0";
+                            queueSlot++;
                         }
                         else
                         {
                             SqlCommand insert = new SqlCommand("insert into invTaxInfo(sysno,taxid,prdvalue,taxamt,mrpamt,drnote,crnote,brnid) values (@sysno,@taxid,@prdvalue,@taxamt,@mrpamt,@drnote,@crnote,@brnid)", GlobalClassSqlSev.Sqlcon);
                             insert.Connection = GlobalClassSqlSev.Sqlcon;
                             insert.Parameters.AddWithValue("@sysno", Sysno ?? "");
-                            insert.Parameters.AddWithValue("@taxid", num6);
-                            insert.Parameters.AddWithValue("@prdvalue", num7);
-                            insert.Parameters.AddWithValue("@taxamt", num8);
-                            insert.Parameters.AddWithValue("@mrpamt", num9);
-                            insert.Parameters.AddWithValue("@drnote", num11);
-                            insert.Parameters.AddWithValue("@crnote", num10);
+                            insert.Parameters.AddWithValue("@taxid", rowTaxId);
+                            insert.Parameters.AddWithValue("@prdvalue", prdValue);
+                            insert.Parameters.AddWithValue("@taxamt", taxValue);
+                            insert.Parameters.AddWithValue("@mrpamt", mrpValue);
+                            insert.Parameters.AddWithValue("@drnote", drNoteAmt);
+                            insert.Parameters.AddWithValue("@crnote", crNoteAmt);
                             insert.Parameters.AddWithValue("@brnid", Brnid);
                             insert.ExecuteNonQuery();
                         }
