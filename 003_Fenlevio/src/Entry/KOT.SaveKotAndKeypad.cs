@@ -119,13 +119,11 @@ namespace Fenlevio.Entry
                             // Every value is quoted, numbers included, so the consumer of str1
                             // receives the same text layout as the other queued entries.
                             string values = "'" + rowTaxId + "','" + prdValue + "','" + taxValue + "','" + mrpValue + "','" + drNoteAmt + "','" + crNoteAmt + "','" + Brnid + "'";
-                            string[] strArray2 = this.str1;
-                            int num13 = queueSlot;
                             // Entry layout is "fields~values~0~taxid~0~0". Whoever splits str1
                             // depends on this order of six '~'-separated parts. Clear sizes str1
                             // to 0x270f (9999) slots, so at most that many rows can be queued per
                             // bill.
-                            strArray2[num13] = fields + "~" + values + "~0~" + rowTaxId + "~0~0";
+                            this.str1[queueSlot] = fields + "~" + values + "~0~" + rowTaxId + "~0~0";
                             queueSlot++;
                         }
                         else
