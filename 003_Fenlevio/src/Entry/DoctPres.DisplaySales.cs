@@ -281,15 +281,11 @@ namespace Fenlevio.Entry
 					// any other value gives "1".
 					if (taxMastRows[0]["txaftdisc"].ToString() == 1.ToString())
 					{
-						DataGridViewCell obj = DGVSaleInv.Rows[i].Cells["ColTxBfDis"];
-						int num2 = 0;
-						obj.Value = num2.ToString();
+						DGVSaleInv.Rows[i].Cells["ColTxBfDis"].Value = 0.ToString();
 					}
 					else
 					{
-						DataGridViewCell obj2 = DGVSaleInv.Rows[i].Cells["ColTxBfDis"];
-						int num2 = 1;
-						obj2.Value = num2.ToString();
+						DGVSaleInv.Rows[i].Cells["ColTxBfDis"].Value = 1.ToString();
 					}
 				}
 				DGVSaleInv.Rows[i].Cells["ColRemarks"].Value = orderTranDt.Rows[i]["remarks"].ToString();
