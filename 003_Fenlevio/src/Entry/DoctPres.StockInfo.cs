@@ -335,19 +335,19 @@ namespace Fenlevio.Entry
 			DGVSaleInv.Rows[RwIndx].Cells["ColStype"].Value = StypeG.ToString();
 			// The tax id written to Coltaxid above is the lookup key, so this step must run after
 			// the product fields are filled.
-			DataRow[] array = dtTaxMst.Select("taxid = '" + DGVSaleInv.Rows[RwIndx].Cells["Coltaxid"].Value + "'");
-			if (array.Length > 0)
+			DataRow[] lineTaxRows = dtTaxMst.Select("taxid = '" + DGVSaleInv.Rows[RwIndx].Cells["Coltaxid"].Value + "'");
+			if (lineTaxRows.Length > 0)
 			{
 				// The grid holds half the master tax rate; a taxrate of 18 is stored as 9. This
 				// throws if taxrate is not numeric.
-				DGVSaleInv.Rows[RwIndx].Cells["ColTxRt"].Value = Convert.ToDecimal(array[0]["taxrate"].ToString()) / 2m;
-				DGVSaleInv.Rows[RwIndx].Cells["ColTxOnQty"].Value = array[0]["txonqty"].ToString();
-				DGVSaleInv.Rows[RwIndx].Cells["ColTxOnRt"].Value = array[0]["txonrt"].ToString();
-				DGVSaleInv.Rows[RwIndx].Cells["ColTxAftDis"].Value = array[0]["txaftdisc"].ToString();
+				DGVSaleInv.Rows[RwIndx].Cells["ColTxRt"].Value = Convert.ToDecimal(lineTaxRows[0]["taxrate"].ToString()) / 2m;
+				DGVSaleInv.Rows[RwIndx].Cells["ColTxOnQty"].Value = lineTaxRows[0]["txonqty"].ToString();
+				DGVSaleInv.Rows[RwIndx].Cells["ColTxOnRt"].Value = lineTaxRows[0]["txonrt"].ToString();
+				DGVSaleInv.Rows[RwIndx].Cells["ColTxAftDis"].Value = lineTaxRows[0]["txaftdisc"].ToString();
 			}
 			// ColTxBfDis is the inverse of txaftdisc: 0 only when tax is applied after discount.
 			// With no matching tax row it defaults to 1.
-			if (array.Length > 0 && array[0]["txaftdisc"].ToString() == 1.ToString())
+			if (lineTaxRows.Length > 0 && lineTaxRows[0]["txaftdisc"].ToString() == 1.ToString())
 			{
 				DGVSaleInv.Rows[RwIndx].Cells["ColTxBfDis"].Value = 0.ToString();
 			}
@@ -383,10 +383,10 @@ namespace Fenlevio.Entry
 			// product's own saldis when non-zero, then the party's product-level rule (distyp 2),
 			// otherwise the party's maker-level rule (distyp 1). Each later match overwrites
 			// ColDisc.
-			DataRow[] array2 = GlobalDataTable.Manufacture.Select("mfgid = '" + stkprddt.Rows[0]["mfgid"].ToString() + "'");
-			if (array2.Length > 0)
+			DataRow[] mfgMastRows = GlobalDataTable.Manufacture.Select("mfgid = '" + stkprddt.Rows[0]["mfgid"].ToString() + "'");
+			if (mfgMastRows.Length > 0)
 			{
-				DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(array2[0]["disper"].ToString());
+				DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(mfgMastRows[0]["disper"].ToString());
 			}
 			// An empty saldis is skipped before conversion. A non-numeric value would throw here.
 			if (stkprddt.Rows[0]["saldis"].ToString() != "" && Convert.ToDouble(stkprddt.Rows[0]["saldis"].ToString()) != 0.0)
@@ -395,29 +395,29 @@ namespace Fenlevio.Entry
 			}
 			// Only the party rules set ColSDisc. It is reset above, so without a party match
 			// it stays 0.
-			DataRow[] array3 = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + stkprddt.Rows[0]["sysprd"].ToString() + "' and distyp = '2'");
-			if (array3.Length > 0)
+			DataRow[] partyPrdDiscRows = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + stkprddt.Rows[0]["sysprd"].ToString() + "' and distyp = '2'");
+			if (partyPrdDiscRows.Length > 0)
 			{
-				DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(array3[0]["disper"].ToString());
-				DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(array3[0]["sqdisper"].ToString());
+				DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(partyPrdDiscRows[0]["disper"].ToString());
+				DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(partyPrdDiscRows[0]["sqdisper"].ToString());
 			}
 			else
 			{
 				// The maker-level party rule is consulted only when no product-level party rule
 				// exists.
-				DataRow[] array4 = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + stkprddt.Rows[0]["mfgid"].ToString() + "' and distyp = '1'");
-				if (array4.Length > 0)
+				DataRow[] partyMfgDiscRows = GlobalDataTable.DistranDt.Select("fn_sysid = '" + Fn_sysid + "' and disid = '" + stkprddt.Rows[0]["mfgid"].ToString() + "' and distyp = '1'");
+				if (partyMfgDiscRows.Length > 0)
 				{
-					DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(array4[0]["disper"].ToString());
-					DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(array4[0]["sqdisper"].ToString());
+					DGVSaleInv.Rows[RwIndx].Cells["ColDisc"].Value = Convert.ToDouble(partyMfgDiscRows[0]["disper"].ToString());
+					DGVSaleInv.Rows[RwIndx].Cells["ColSDisc"].Value = Convert.ToDouble(partyMfgDiscRows[0]["sqdisper"].ToString());
 				}
 			}
 			// Last purchase details for this party and product come from the first matching
 			// InvrecDt row. When there is no match, the label is cleared.
-			DataRow[] array5 = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
-			if (array5.Length > 0)
+			DataRow[] partyLastBillRows = GlobalDataTable.InvrecDt.Select("fn_sysid = '" + Fn_sysid + "' and sysprd = '" + sysprd + "'");
+			if (partyLastBillRows.Length > 0)
 			{
-				lblInvDiry.Text = "Bill No :- " + array5[0]["invno"].ToString() + ", Date :- " + array5[0]["invdt"].ToString() + ", Rate :- " + array5[0]["rate"].ToString() + ", Qnty :- " + array5[0]["qty"].ToString() + ", Free :- " + array5[0]["free"].ToString() + ", Disc% :- " + array5[0]["disper"].ToString() + ", SDisc% :- " + array5[0]["sqper"].ToString() + ", DiscAmt. :- " + array5[0]["disamt"].ToString() + ", BDisc% :- " + array5[0]["bdisper"].ToString();
+				lblInvDiry.Text = "Bill No :- " + partyLastBillRows[0]["invno"].ToString() + ", Date :- " + partyLastBillRows[0]["invdt"].ToString() + ", Rate :- " + partyLastBillRows[0]["rate"].ToString() + ", Qnty :- " + partyLastBillRows[0]["qty"].ToString() + ", Free :- " + partyLastBillRows[0]["free"].ToString() + ", Disc% :- " + partyLastBillRows[0]["disper"].ToString() + ", SDisc% :- " + partyLastBillRows[0]["sqper"].ToString() + ", DiscAmt. :- " + partyLastBillRows[0]["disamt"].ToString() + ", BDisc% :- " + partyLastBillRows[0]["bdisper"].ToString();
 			}
 			else
 			{
