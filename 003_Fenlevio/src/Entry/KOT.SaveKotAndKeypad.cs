@@ -359,10 +359,10 @@ namespace Fenlevio.Entry
             {
                 // Sums only the rows whose Total is non-zero. The result is cast straight to
                 // double, so the column must hold double values.
-                double num = (double)GlobalClass.dtKotData.Compute("Sum(total)", "Total <> 0");
+                double itemsTotal = (double)GlobalClass.dtKotData.Compute("Sum(total)", "Total <> 0");
                 // Total = sum × (1 − p/100). For example, 500 at 10% gives 500 − 50 = 450. With no
                 // grid rows the total is left unchanged.
-                lblTotal.Value = (Convert.ToDouble(num)) - (Convert.ToDouble(num) * (Convert.ToDouble(txtDiscP.Value) * 0.01));
+                lblTotal.Value = (Convert.ToDouble(itemsTotal)) - (Convert.ToDouble(itemsTotal) * (Convert.ToDouble(txtDiscP.Value) * 0.01));
             }
         }
 
@@ -484,8 +484,8 @@ namespace Fenlevio.Entry
             }
             if (DGV_Sale.Rows.Count > 0)
             {
-                double num = Convert.ToDouble(GlobalClass.dtKotData.Compute("Sum(total)", "Total <> 0") as decimal? ?? 0);
-                lblTotal.Value = num - txtDiscAmt.Value;
+                double itemsSum = Convert.ToDouble(GlobalClass.dtKotData.Compute("Sum(total)", "Total <> 0") as decimal? ?? 0);
+                lblTotal.Value = itemsSum - txtDiscAmt.Value;
             }
         }
 
