@@ -131,7 +131,7 @@ namespace Fenlevio.Entry
                 this.btnRtnItm.Checked = false;
             }
             this.expandablePanel1.Expanded = true;
-            decimal num = new decimal(0);
+            decimal unroundedTotal = new decimal(0);
             if (this.DGV_Sale.Rows.Count < 1)
             {
                 this.txtBarcdPrd.Focus();
@@ -159,14 +159,14 @@ namespace Fenlevio.Entry
                     // The net total is row 0 plus row 1 minus row 2. It is recomputed as decimal
                     // from the grid cells after they are updated, so this line must follow the
                     // three updates above.
-                    num = (Convert.ToDecimal(this.GrdTot.Rows[0].Cells["ColAmt"].Value) + Convert.ToDecimal(this.GrdTot.Rows[1].Cells["ColAmt"].Value)) - Convert.ToDecimal(this.GrdTot.Rows[2].Cells["ColAmt"].Value);
+                    unroundedTotal = (Convert.ToDecimal(this.GrdTot.Rows[0].Cells["ColAmt"].Value) + Convert.ToDecimal(this.GrdTot.Rows[1].Cells["ColAmt"].Value)) - Convert.ToDecimal(this.GrdTot.Rows[2].Cells["ColAmt"].Value);
                     // The payable total is rounded to whole units with Math.Round, which uses
                     // banker's rounding for decimal. For example, 12.5 becomes 12 and 13.5 becomes
                     // 14.
-                    this.txtTotAmt.Text = Math.Round(num, 0).ToString();
+                    this.txtTotAmt.Text = Math.Round(unroundedTotal, 0).ToString();
                     // Row 3 keeps the round-off, which is the rounded total minus the exact net.
                     // For example, a net of 245.60 shows 246, and row 3 gets 0.40.
-                    this.GrdTot.Rows[3].Cells["ColAmt"].Value = Convert.ToDecimal(this.txtTotAmt.Text) - num;
+                    this.GrdTot.Rows[3].Cells["ColAmt"].Value = Convert.ToDecimal(this.txtTotAmt.Text) - unroundedTotal;
                 }
                 else
                 {
@@ -180,9 +180,9 @@ namespace Fenlevio.Entry
                     this.GrdTot.Rows[1].Cells["ColAmt"].Value = Convert.ToDouble(this.GrdTot.Rows[1].Cells["ColAmt"].Value) + (Math.Abs(Convert.ToDouble(this.DGV_Sale.CurrentRow.Cells["ColAmount"].Value)) + Math.Abs(Convert.ToDouble(this.DGV_Sale.CurrentRow.Cells["ColTdAmt"].Value)));
                     this.GrdTot.Rows[0].Cells["ColAmt"].Value = Convert.ToDouble(this.GrdTot.Rows[0].Cells["ColAmt"].Value) + (Math.Abs(Convert.ToDouble(this.DGV_Sale.CurrentRow.Cells["ColAmount"].Value)) + Math.Abs(Convert.ToDouble(this.DGV_Sale.CurrentRow.Cells["ColTdAmt"].Value)));
                     this.GrdTot.Rows[2].Cells["ColAmt"].Value = Convert.ToDouble(this.GrdTot.Rows[2].Cells["ColAmt"].Value) + (Math.Abs(Convert.ToDouble(this.DGV_Sale.CurrentRow.Cells["ColTdAmt"].Value)) * 2.0);
-                    num = (Convert.ToDecimal(this.GrdTot.Rows[0].Cells["ColAmt"].Value) + Convert.ToDecimal(this.GrdTot.Rows[1].Cells["ColAmt"].Value)) - Convert.ToDecimal(this.GrdTot.Rows[2].Cells["ColAmt"].Value);
-                    this.txtTotAmt.Text = Math.Round(num, 0).ToString();
-                    this.GrdTot.Rows[3].Cells["ColAmt"].Value = Convert.ToDecimal(this.txtTotAmt.Text) - num;
+                    unroundedTotal = (Convert.ToDecimal(this.GrdTot.Rows[0].Cells["ColAmt"].Value) + Convert.ToDecimal(this.GrdTot.Rows[1].Cells["ColAmt"].Value)) - Convert.ToDecimal(this.GrdTot.Rows[2].Cells["ColAmt"].Value);
+                    this.txtTotAmt.Text = Math.Round(unroundedTotal, 0).ToString();
+                    this.GrdTot.Rows[3].Cells["ColAmt"].Value = Convert.ToDecimal(this.txtTotAmt.Text) - unroundedTotal;
                 }
                 this.ActiveRefresh = true;
                 this.Refresh1();
