@@ -44,7 +44,7 @@ namespace Fenlevio.Entry
                 }
                 if (BarSearch == 0 && DgvPrd.Visible)
                 {
-                    string text = "";
+                    string secondWord = "";
                     // A comma splits the input into name and pack. "para 500,tab" searches for
                     // names starting "para", names containing " 500", and packs starting "tab".
                     if (gbstr.IndexOf(",") != -1)
@@ -55,14 +55,14 @@ namespace Fenlevio.Entry
                         if (namePart.IndexOf(" ") != -1)
                         {
                             int spacePos = namePart.IndexOf(" ", 0);
-                            // text starts at the space, so it keeps its leading space. It is
+                            // secondWord starts at the space, so it keeps its leading space. It is
                             // reused below to place the caret after the matched word.
-                            text = gbstr.Substring(spacePos, gbstr.IndexOf(",") - spacePos);
+                            secondWord = gbstr.Substring(spacePos, gbstr.IndexOf(",") - spacePos);
                             dtFtlrPrd = new DataTable();
                             daFltrPrd = new SqlDataAdapter("select top 100 prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid from viewprdlst where Brnid =@brnid and prdname like @prdname1 and prdname like @prdname2 and prdpack like @prdpack order by prdname,prdpack", GlobalClassSqlSev.Sqlcon);
                             daFltrPrd.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname1", namePart.Substring(0, spacePos) + "%");
-                            daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname2", "%" + text + "%");
+                            daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname2", "%" + secondWord + "%");
                             daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdpack", packPart.Trim() + "%");
                             daFltrPrd.Fill(dtFtlrPrd);
                         }
@@ -83,12 +83,12 @@ namespace Fenlevio.Entry
                         if (gbstr.IndexOf(" ") != -1)
                         {
                             int length = gbstr.IndexOf(" ", 0);
-                            text = gbstr.Substring(length, gbstr.Length - length);
+                            secondWord = gbstr.Substring(length, gbstr.Length - length);
                             dtFtlrPrd = new DataTable();
                             daFltrPrd = new SqlDataAdapter("select top 100 prdname,prdpack,unqbarcd,staxid,mfgname,sysprd ,txbfdis,saldis,Brnid,ssysid,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(trnrate,2) as trnrate,round(rate1,2) as rate1,round(rate2,2) as rate2,round(prate,2) as PRate,stkgrpName,Altprd,SRack,prdRemark,clstk,mfgid,box,unitid,stkgrpid from viewprdlst where Brnid =@brnid and prdname like @prdname1 and prdname like @prdname2 order by prdname,prdpack", GlobalClassSqlSev.Sqlcon);
                             daFltrPrd.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname1", gbstr.Substring(0, length) + "%");
-                            daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname2", "%" + text + "%");
+                            daFltrPrd.SelectCommand.Parameters.AddWithValue("@prdname2", "%" + secondWord + "%");
                             daFltrPrd.Fill(dtFtlrPrd);
                             // A two-word search with no hits swallows the key and drops the last
                             // character, so the prefix stays on something that still matches.
@@ -186,12 +186,12 @@ namespace Fenlevio.Entry
                         GlobalClass.SetRowIndex = 0;
                     }
                     e.Handled = true;
-                    if (text != "")
+                    if (secondWord != "")
                     {
                         // The start and the length both locate the upper-cased word in the
                         // displayed name.
-                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(text.ToUpper()) + text.Length;
-                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(text.ToUpper()) + text.Length);
+                        txtProduct.SelectionStart = txtProduct.Text.IndexOf(secondWord.ToUpper()) + secondWord.Length;
+                        txtProduct.SelectionLength = txtProduct.Text.Length - (txtProduct.Text.IndexOf(secondWord.ToUpper()) + secondWord.Length);
                     }
                     else
                     {
@@ -309,7 +309,7 @@ namespace Fenlevio.Entry
                     }
                     else if (xBatchflg == 1)
                     {
-                        int num = 0;
+                        int barcodeMatched = 0;
                         // On Enter the barcode must match exactly. The prefix match used while
                         // typing is not enough here.
                         SqlDataAdapter sqlDataAdapter = new SqlDataAdapter("select Barcode,batchid,round(prate,2) as PRate,round(mrp,2) as MRP,round(retrate,2) as retrate,round(stkrate,2) as stkrate,round(transrate,2) as transrate,sysprd,batchno,round(rate1,2) as rate1,round(rate2,2) as rate2,round(ClStk," + GlobalClass.QntyDecPp.Length + ") as ClStk,SalDis as SDisc,expmnth,round(opstk," + GlobalClass.QntyDecPp.Length + ") as opstk,purdis,cldfstk,round(ClStk," + GlobalClass.QntyDecPp.Length + ") as ClStk1,cldfstk as cldfstk1,size,LocBatchid,LocSysprd,bsysno,convert(nvarchar(10), binvdt,103) as binvdt,binvno,bfn_sysid from batchinfo where  Brnid=@brnid and acyear=@acyear and barcode = @barcode", GlobalClassSqlSev.Sqlcon);
@@ -323,13 +323,13 @@ namespace Fenlevio.Entry
                         {
                             batchidGlobal = dataRow["batchid"].ToString();
                             SysprdL = dataRow["sysprd"].ToString();
-                            num = 1;
+                            barcodeMatched = 1;
                             txtProduct.Text = "";
                             flgBat = 1;
                         }
                         // An unknown barcode clears the box and the typed prefix so the next
                         // search starts fresh.
-                        if (num == 0)
+                        if (barcodeMatched == 0)
                         {
                             MessageBox.Show("Barcode Not Found", "Message");
                             txtProduct.Text = "";
@@ -414,11 +414,11 @@ namespace Fenlevio.Entry
                             DGVSaleInv.CurrentCell = DGVSaleInv.CurrentRow.Cells["ColRate"];
                             colindx = DGVSaleInv.Columns["ColRate"].Index;
                         }
-                        // num2 is read but not used further here.
-                        double num2 = 0.0;
+                        // lineQty is read but not used further here.
+                        double lineQty = 0.0;
                         if (DGVSaleInv.CurrentRow.Cells["Colqnty"].Value != null)
                         {
-                            num2 = Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["Colqnty"].Value);
+                            lineQty = Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["Colqnty"].Value);
                         }
                         DGVSaleInv.Focus();
                     }
