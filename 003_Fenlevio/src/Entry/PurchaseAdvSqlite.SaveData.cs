@@ -520,7 +520,7 @@ namespace Fenlevio.Entry
                 String tranname1 = qryData.Rows[0]["tranname"].ToString();
                 decimal transamt1 = Convert.ToDecimal(qryData.Rows[0]["transamt"]);
                 String drvname1 = qryData.Rows[0]["drvname"].ToString();
-                String flag11 = "0";
+                String allowTaxFlag = "0";
                 String description = "";
                 DataTable dtm11 = new DataTable();
 
@@ -578,7 +578,7 @@ namespace Fenlevio.Entry
                     AddSqlParam(cmdInsert, "@usrdt", curdt);
                     AddSqlParam(cmdInsert, "@chdt", invdt);
                     AddSqlParam(cmdInsert, "@lrdt", lrdt1);
-                    AddSqlParam(cmdInsert, "@allowtax", flag11);
+                    AddSqlParam(cmdInsert, "@allowtax", allowTaxFlag);
                     // scope_identity returns the identity of the invmaster row inserted by this
                     // same batch. It becomes the sysno that every item row and the sync procedure
                     // below attach to.
