@@ -142,15 +142,15 @@ namespace Fenlevio.Entry
         {
             if (DGV_Purchase.Rows.Count > 0)
             {
-                decimal a1 = 0;
-                decimal a2 = 0;
+                decimal linesTotal = 0;
+                decimal linesQty = 0;
                 for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
                 {
-                    a1 =a1+ Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value);
-                    a2 =a2+ Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value);
+                    linesTotal =linesTotal+ Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value);
+                    linesQty =linesQty+ Convert.ToDecimal(DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value);
                 }
-                txtsubtotal.Value= Convert.ToDouble(a1);
-                lblMsg.Text = "Total Qnty :" + a2.ToString();
+                txtsubtotal.Value= Convert.ToDouble(linesTotal);
+                lblMsg.Text = "Total Qnty :" + linesQty.ToString();
             }
         }
         private void txtDiscp_KeyPress(object sender, KeyPressEventArgs e)
