@@ -79,39 +79,39 @@ namespace Fenlevio.Entry
 
                     string prevstr = "";
                     // "name,pack" form. The text before the first comma matches the product and
-                    // the text after it matches the pack. For example "PARA 500,10" gives str1
-                    // "PARA 500" and str2 "10".
+                    // the text after it matches the pack. For example "PARA 500,10" gives namePart
+                    // "PARA 500" and packPart "10".
                     if (!(this.gbstr.IndexOf(',') == -1))
                     {
                         int i = 0;
                         i = this.gbstr.IndexOf(',', i);
-                        string str1 = "";
-                        string str2 = "";
-                        str1 = this.gbstr.Substring(0, i);
-                        str2 = this.gbstr.Substring(i, this.gbstr.Length - i).Replace(",", "");
-                        // If str1 also has a space, the first word must start the product and the
+                        string namePart = "";
+                        string packPart = "";
+                        namePart = this.gbstr.Substring(0, i);
+                        packPart = this.gbstr.Substring(i, this.gbstr.Length - i).Replace(",", "");
+                        // If namePart also has a space, the first word must start the product and the
                         // rest must appear anywhere in it. For "PARA 500" j is 4, so "PARA" is the
                         // prefix and prevstr is " 500", with its leading space kept.
-                        if (!(str1.IndexOf(' ') == -1))
+                        if (!(namePart.IndexOf(' ') == -1))
                         {
                             int j = 0;
-                            j = str1.IndexOf(' ', j);
+                            j = namePart.IndexOf(' ', j);
                             prevstr = this.gbstr.Substring(j, this.gbstr.IndexOf(',') - j);
                             // SaleTypeV 15 also restricts rows to mfgidG. Every branch restricts
                             // rows to the current branch.
                             if (SaleTypeV == 15)
-                                dv.RowFilter = "product like '" + str1.Substring(0, j) + "%' and product like '%" + prevstr + "%' and prdpack like '" + str2.Trim() + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "product like '" + namePart.Substring(0, j) + "%' and product like '%" + prevstr + "%' and prdpack like '" + packPart.Trim() + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                             else
-                                dv.RowFilter = "product like '" + str1.Substring(0, j) + "%' and product like '%" + prevstr + "%' and prdpack like '" + str2.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "product like '" + namePart.Substring(0, j) + "%' and product like '%" + prevstr + "%' and prdpack like '" + packPart.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
                         }
                         else
                         {
-                            // Without a space the whole str1 is a prefix match. Note that the
+                            // Without a space the whole namePart is a prefix match. Note that the
                             // non-15 branch matches on a column named packing, not prdpack.
                             if (SaleTypeV == 15)
-                                dv.RowFilter = "product like '" + str1.Trim() + "%' and prdpack like '%" + str2.Trim() + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "product like '" + namePart.Trim() + "%' and prdpack like '%" + packPart.Trim() + "%' and mfgid='" + mfgidG + "' and brnid='" + GlobalClass.GlobalBrID + "'";
                             else
-                                dv.RowFilter = "product like '" + str1.Trim() + "%' and packing like '%" + str2.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
+                                dv.RowFilter = "product like '" + namePart.Trim() + "%' and packing like '%" + packPart.Trim() + "%' and brnid='" + GlobalClass.GlobalBrID + "'";
 
                         }
                     }
