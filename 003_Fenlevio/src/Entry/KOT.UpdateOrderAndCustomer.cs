@@ -557,9 +557,9 @@ namespace Fenlevio.Entry
                 return chk1;
             }
 
-            string a1 = "";
+            string custQuery = "";
 
-            a1 = "select BrnId ,CustId ,CustName ,CustAddr ,CustPhone " +
+            custQuery = "select BrnId ,CustId ,CustName ,CustAddr ,CustPhone " +
                        " from customer " +
                         " where BrnId ='" + GlobalClass.GlobalBrID + "' and CustId='" + custIdValue + "'";
 
@@ -569,9 +569,9 @@ namespace Fenlevio.Entry
             if (btn_CustFind.Checked)
             {
                 string[] erString = new string[] {"BrnId","CustId","CustName","CustAddr","CustPhone"};
-                dtDisp = GlobalClass.FindDataServerF(a1, erString, dtDisp, 0);
+                dtDisp = GlobalClass.FindDataServerF(custQuery, erString, dtDisp, 0);
             }
-            da = new SqlDataAdapter(a1, GlobalClassSqlSev.Sqlcon);
+            da = new SqlDataAdapter(custQuery, GlobalClassSqlSev.Sqlcon);
             da.Fill(dtDisp);
 
             // Fills the edit fields and CustmIdG from the first matching row. It returns true only
