@@ -428,12 +428,12 @@ namespace Fenlevio.Entry
             if (gbstr.IndexOf(",") != -1)
             {
 
-                int i1 = 0;
-                i1 = gbstr.IndexOf(",", i1);
+                int commaPos = 0;
+                commaPos = gbstr.IndexOf(",", commaPos);
                 String sStr1 = "";
                 String sStr2 = "";
-                sStr1 = gbstr.Substring(0, i1);
-                sStr2 = gbstr.Substring(i1, gbstr.Length - i1).Replace(",", "");
+                sStr1 = gbstr.Substring(0, commaPos);
+                sStr2 = gbstr.Substring(commaPos, gbstr.Length - commaPos).Replace(",", "");
 
                 if (sStr1.IndexOf(" ") != -1)
                 {
