@@ -277,8 +277,8 @@ namespace Fenlevio.Entry
             {
                 if (DGV_Purchase.CurrentCell.Value != null)
                 {
-                    string s1 = DGV_Purchase.CurrentCell.Value.ToString();
-                    DGV_Purchase.CurrentCell.Value = GlobalClass.ReplaceChar(s1);
+                    string cellText = DGV_Purchase.CurrentCell.Value.ToString();
+                    DGV_Purchase.CurrentCell.Value = GlobalClass.ReplaceChar(cellText);
                 }
             }
             // When flag equals 3, recalculation and the backup are both skipped.
