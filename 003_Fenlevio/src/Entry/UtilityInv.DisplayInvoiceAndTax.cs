@@ -298,13 +298,11 @@ namespace Fenlevio.Entry
                     // that taxcal reads.
                     if (TAX[0]["txaftdisc"].ToString() == "1")
                     {
-                        System.Windows.Forms.DataGridViewCell cell2 = DGVSaleInv.Rows[y].Cells["ColTxBfDis"];
-                        cell2.Value = "0";
+                        DGVSaleInv.Rows[y].Cells["ColTxBfDis"].Value = "0";
                     }
                     else
                     {
-                        System.Windows.Forms.DataGridViewCell cell1 = DGVSaleInv.Rows[y].Cells["ColTxBfDis"];
-                        cell1.Value = "1";
+                        DGVSaleInv.Rows[y].Cells["ColTxBfDis"].Value = "1";
                     }
                 }
                 DGVSaleInv.Rows[y].Cells["ColRemarks"].Value = Disp_invtran.Rows[y]["remarks"].ToString();
