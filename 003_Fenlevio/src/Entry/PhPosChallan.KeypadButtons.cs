@@ -415,7 +415,7 @@ namespace Fenlevio.Entry
                 adapter.SelectCommand.Parameters.AddWithValue("@brnid", this.BrnidG);
                 adapter.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                 // The previous year is GlobalAcYear minus 1.
-                adapter.SelectCommand.Parameters.AddWithValue("@prevacyear", Convert.ToInt32((int) (GlobalClass.GlobalAcYear - 1)));
+                adapter.SelectCommand.Parameters.AddWithValue("@prevacyear", Convert.ToInt32(GlobalClass.GlobalAcYear - 1));
                 adapter.Fill(dataTable);
                 // The DataView is kept in dvYearInv so the list can be filtered without a new
                 // query.
