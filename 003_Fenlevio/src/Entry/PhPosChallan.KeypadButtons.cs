@@ -406,7 +406,7 @@ namespace Fenlevio.Entry
             // until the grid is cleared.
             if (this.dgvYearInv.Rows.Count == 0)
             {
-                DataTable dataTable = new DataTable();
+                DataTable yearInvoiceDt = new DataTable();
                 // This lists sales bills (vctype 1) of this branch from the current and previous
                 // accounting year, newest sysno first. cacr 2 maps to Cash, 1 to Credit and 3 to
                 // Card. Any other value gives a null Type.
@@ -416,10 +416,10 @@ namespace Fenlevio.Entry
                 adapter.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                 // The previous year is GlobalAcYear minus 1.
                 adapter.SelectCommand.Parameters.AddWithValue("@prevacyear", Convert.ToInt32(GlobalClass.GlobalAcYear - 1));
-                adapter.Fill(dataTable);
+                adapter.Fill(yearInvoiceDt);
                 // The DataView is kept in dvYearInv so the list can be filtered without a new
                 // query.
-                this.dvYearInv = new DataView(dataTable);
+                this.dvYearInv = new DataView(yearInvoiceDt);
                 this.dgvYearInv.DataSource = this.dvYearInv;
                 this.DgvSrchInvDtls.Visible = false;
                 this.DgvYearInvStyle();
