@@ -150,7 +150,7 @@ namespace Fenlevio.Entry
             this.dgvsale.Rows.Clear();
             string fromDate = GlobalClass.YYYY_MM_DD(this.MskFDt);
             string toDate = GlobalClass.YYYY_MM_DD(this.MskTDt);
-            bool flag = false;
+            bool ordersFound = false;
             string selectCommandText = "";
             // Orders have no separate print type or maker, so the constant '0' columns keep the
             // result shaped like the invoice lookup, which lets both use the same grid code.
@@ -170,11 +170,11 @@ namespace Fenlevio.Entry
             if (this.dvFind.Count > 0)
             {
                 this.showDgvSale(this.dgvsale, this.OrderTypeV, this.InvType);
-                flag = true;
+                ordersFound = true;
             }
             this.BtnVisible();
             // Returns true only when orders were found in the date range.
-            return flag;
+            return ordersFound;
         }
 
         private void btnsave_Click(object sender, EventArgs e)
