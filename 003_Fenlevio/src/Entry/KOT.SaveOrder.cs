@@ -107,7 +107,7 @@ namespace Fenlevio.Entry
                     }
                     taxtotVal = taxtotVal + taxamt;
                 }
-                int flag = 0;
+                int taxRowFound = 0;
                 if (DGV_InvTax.Rows.Count > 0)
                 {
                     // The summary keeps one row for each pair of tax id and branch id. A matching
@@ -126,10 +126,10 @@ namespace Fenlevio.Entry
                             DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = Convert.ToDecimal(DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value) + taxVal;
                             DGV_InvTax.Rows[i].Cells["ColMRP1"].Value = Convert.ToDecimal(DGV_InvTax.Rows[i].Cells["ColMRP1"].Value) + taxtotVal;
                             DGV_InvTax.Rows[i].Cells["ColBrnid1"].Value = BrIds.ToString();
-                            flag = 1;
+                            taxRowFound = 1;
                         }
                     }
-                    if (flag == 0)
+                    if (taxRowFound == 0)
                     {
                         DGV_InvTax.Rows.Add(1);
                         DGV_InvTax.Rows[DGV_InvTax.Rows.Count - 1].Cells["CTaxid"].Value = tId.ToString();
