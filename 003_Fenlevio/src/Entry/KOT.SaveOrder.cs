@@ -17,7 +17,7 @@ namespace Fenlevio.Entry
         {
             int y = 0;
             // Turns off the grid's blank new-entry row. That row has a null Staxid and would stop
-            // the loop at line 56 early.
+            // the loop below early.
             DGV_Sale.AllowUserToAddRows = false;
             DGV_InvTax.Rows.Clear();
             int i = -1; int r = 0; int x = 0;
@@ -112,7 +112,7 @@ namespace Fenlevio.Entry
                 {
                     // The summary keeps one row for each pair of tax id and branch id. A matching
                     // row has this sale row's values added to it. Otherwise a new row is appended
-                    // at line 119.
+                    // below.
                     foreach (DataGridViewRow CTaxRow in DGV_InvTax.Rows)
                     {
                         i = CTaxRow.Index;
