@@ -501,8 +501,8 @@ namespace Fenlevio.Entry
             // MskTDt is set to tomorrow's date and that date is used as FromDate.
             dt = DateTime.Now;
             dt = dt.AddDays(1);
-            string c = dt.Day + "/" + dt.Month + "/" + dt.Year;
-            MskTDt.Value = DateTime.ParseExact(GlobalClass.d2ddDate(c), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+            string tomorrowDmy = dt.Day + "/" + dt.Month + "/" + dt.Year;
+            MskTDt.Value = DateTime.ParseExact(GlobalClass.d2ddDate(tomorrowDmy), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
 
             FromDate = GlobalClass.YYYY_MM_DD(MskTDt);
 
