@@ -254,11 +254,11 @@ namespace Fenlevio.Entry
         /// </summary>
         private double grdtotal(double qty, double rate, double discAmt, double gtot, double taxAmt)
         {
-            double a = 0;
+            double lineNetAmt = 0;
             decimal tot = 0;
-            a = rate * qty;
-            a = a - discAmt;
-            GrdTot.Rows[0].Cells["ColAmt"].Value = Convert.ToDouble(GrdTot.Rows[0].Cells["ColAmt"].Value) + a - gtot;
+            lineNetAmt = rate * qty;
+            lineNetAmt = lineNetAmt - discAmt;
+            GrdTot.Rows[0].Cells["ColAmt"].Value = Convert.ToDouble(GrdTot.Rows[0].Cells["ColAmt"].Value) + lineNetAmt - gtot;
             tot = Convert.ToDecimal(GrdTot.Rows[0].Cells["ColAmt"].Value) + Convert.ToDecimal(GrdTot.Rows[1].Cells["ColAmt"].Value) + Convert.ToDecimal(GrdTot.Rows[2].Cells["ColAmt"].Value);
             txtTotAmt.Text = decimal.Round(tot, 0).ToString();
             // This reads back the rounded text just written, so the rounding row always equals the
@@ -269,7 +269,7 @@ namespace Fenlevio.Entry
             // The result of the MoneyReceive call is not used here.
             Money = RtnPrice.Money.MoneyReceive(Convert.ToInt32(txtTotAmt.Text));
 
-            return a;
+            return lineNetAmt;
         }
 
         
