@@ -139,9 +139,9 @@ namespace Fenlevio.Entry
 
             // Headers are shown only when the search returned rows, so an empty result shows a
             // blank grid.
-            bool s = DisplayInv(txtfind.Text.Trim());
+            bool invoicesFound = DisplayInv(txtfind.Text.Trim());
 
-            if (s == true)
+            if (invoicesFound == true)
             {
                 dgvsale.ColumnHeadersVisible = true;
             }
