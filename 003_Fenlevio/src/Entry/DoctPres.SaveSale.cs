@@ -62,9 +62,8 @@ namespace Fenlevio.Entry
             }
             if (cacr != 1)
             {
-                int temp = 0;
-                Fn_sysid = temp;
-                fnsysid = temp;
+                Fn_sysid = 0;
+                fnsysid = 0;
             }
 
             int crno = GCrNoteId;
