@@ -115,14 +115,14 @@ namespace Fenlevio.Entry
                 }
                 if (dt1.Rows[k].ItemArray[0].ToString() == "MSY")
                 {
-                    string str = mt;                    // This is Voucher.No Showning In Voucher txt Box 
-                    DataRow dataRow = GlobalDataTable.SysPurchaseDt.NewRow();
-                    dataRow["sysno"] = sysnoGlobal.ToString();
+                    string voucherNo = mt;                    // This is Voucher.No Showning In Voucher txt Box 
+                    DataRow sysPurchaseRow = GlobalDataTable.SysPurchaseDt.NewRow();
+                    sysPurchaseRow["sysno"] = sysnoGlobal.ToString();
                     // If no MSY row arrives, m stays empty and the backup below is stored as "P_"
                     // plus the branch id only.
-                    dataRow["sys"] = m = str;           // This Voucher.No is Stored in m variable 
-                    GlobalDataTable.SysPurchaseDt.Rows.Add(dataRow);
-                    this.txtSys.Text = str;
+                    sysPurchaseRow["sys"] = m = voucherNo;           // This Voucher.No is Stored in m variable 
+                    GlobalDataTable.SysPurchaseDt.Rows.Add(sysPurchaseRow);
+                    this.txtSys.Text = voucherNo;
                 }
             }
             
