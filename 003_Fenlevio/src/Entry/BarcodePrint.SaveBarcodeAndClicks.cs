@@ -25,113 +25,113 @@ namespace Fenlevio.Entry
         /// </summary>
         private void btnBarRateChan_Click(object sender, EventArgs e)
         {
-            string text = "";
-            string text2 = "";
-            int num = 0;
-            object[] array;
+            string batchinfoSql = "";
+            string prdposSql = "";
+            int rowNo = 0;
+            object[] sqlParts;
             SqlCommand sqlCommand;
             Finisar.SQLite.SQLiteConnection sqlConnection;
             Finisar.SQLite.SQLiteCommand cmd;
-            DataRow[] array2;
-            while (num < this.DGV_InvTrn.Rows.Count)
+            DataRow[] cachedRows;
+            while (rowNo < this.DGV_InvTrn.Rows.Count)
             {
-                string text3 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnPRate2"].Value.ToString());
-                string text4 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnMRP2"].Value.ToString());
-                string text5 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnReRate2"].Value.ToString());
-                string text6 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnDiscp2"].Value.ToString());
-                string text7 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnBatchId2"].Value.ToString());
+                string newPRate = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnPRate2"].Value.ToString());
+                string newMrp = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnMRP2"].Value.ToString());
+                string newRetRate = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnReRate2"].Value.ToString());
+                string newSalDis = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnDiscp2"].Value.ToString());
+                string rowBatchId = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnBatchId2"].Value.ToString());
                 // The first row starts both scripts and later rows append to them, so each script
                 // holds one batchinfo or prdpos update per row.
-                if (text == "")
+                if (batchinfoSql == "")
                 {
-                    // text is only ever batchinfo updates and is the only script the server
+                    // batchinfoSql is only ever batchinfo updates and is the only script the server
                     // receives.
-                    array = new object[]
+                    sqlParts = new object[]
                     {
                         "update batchinfo set mrp='",
-                        text4,
+                        newMrp,
                         "',PRate='",
-                        text3,
+                        newPRate,
                         "',retrate='",
-                        text5,
+                        newRetRate,
                         "',saldis='",
-                        text6,
+                        newSalDis,
                         "' where batchid='",
-                        text7,
+                        rowBatchId,
                         "' and brnid='",
                         GlobalClass.GlobalBrID,
                         "';"
                     };
-                    text = string.Concat(array);
-                    // text2 holds the prdpos updates, which are sent only to the local SQLite
+                    batchinfoSql = string.Concat(sqlParts);
+                    // prdposSql holds the prdpos updates, which are sent only to the local SQLite
                     // store.
-                    array = new object[]
+                    sqlParts = new object[]
                     {
                         "update Prdpos set mrp='",
-                        text4,
+                        newMrp,
                         "',PRate='",
-                        text3,
+                        newPRate,
                         "',retrate='",
-                        text5,
+                        newRetRate,
                         "',saldis='",
-                        text6,
+                        newSalDis,
                         "' where batchid='",
-                        text7,
+                        rowBatchId,
                         "' and brnid='",
                         GlobalClass.GlobalBrID,
                         "';"
                     };
-                    text2 = string.Concat(array);
+                    prdposSql = string.Concat(sqlParts);
                 }
                 else
                 {
-                    array = new object[]
+                    sqlParts = new object[]
                     {
-                        text,
+                        batchinfoSql,
                         "update batchinfo set mrp='",
-                        text4,
+                        newMrp,
                         "',PRate='",
-                        text3,
+                        newPRate,
                         "',retrate='",
-                        text5,
+                        newRetRate,
                         "',saldis='",
-                        text6,
+                        newSalDis,
                         "' where batchid='",
-                        text7,
+                        rowBatchId,
                         "' and brnid='",
                         GlobalClass.GlobalBrID,
                         "';"
                     };
-                    text = string.Concat(array);
-                    array = new object[]
+                    batchinfoSql = string.Concat(sqlParts);
+                    sqlParts = new object[]
                     {
-                        text2,
+                        prdposSql,
                         "update prdpos set  mrp='",
-                        text4,
+                        newMrp,
                         "',PRate='",
-                        text3,
+                        newPRate,
                         "',retrate='",
-                        text5,
+                        newRetRate,
                         "',saldis='",
-                        text6,
+                        newSalDis,
                         "' where batchid='",
-                        text7,
+                        rowBatchId,
                         "' and brnid='",
                         GlobalClass.GlobalBrID,
                         "';"
                     };
-                    text2 = string.Concat(array);
+                    prdposSql = string.Concat(sqlParts);
                 }
-                num++;
+                rowNo++;
             }
-            // An empty grid leaves text empty, so no connection is opened and the cache is
+            // An empty grid leaves batchinfoSql empty, so no connection is opened and the cache is
             // untouched.
-            if (text != "")
+            if (batchinfoSql != "")
             {
                 // The server update runs first; if it throws, the local store and the cache stay
                 // unchanged.
                 GlobalClassSqlSev.OpenSqlCon();
-                sqlCommand = new SqlCommand(text, GlobalClassSqlSev.Sqlcon);
+                sqlCommand = new SqlCommand(batchinfoSql, GlobalClassSqlSev.Sqlcon);
                 sqlCommand.ExecuteNonQuery();
                 // GarmentOnline shops skip the local store here, even though the single-cell
                 // discount edit writes locally only for GarmentOnline.
@@ -144,27 +144,27 @@ namespace Fenlevio.Entry
                     }
                     // The local store gets both scripts, so it updates its own batchinfo and
                     // prdpos copies together.
-                    cmd = new Finisar.SQLite.SQLiteCommand(text + text2, sqlConnection);
+                    cmd = new Finisar.SQLite.SQLiteCommand(batchinfoSql + prdposSql, sqlConnection);
                     cmd.ExecuteNonQuery();
                 }
                 // Clears the scripts and restarts the row index so the grid can be walked again
                 // for the cache refresh.
-                text = "";
-                text2 = "";
-                num = 0;
-                while (num < this.DGV_InvTrn.Rows.Count)
+                batchinfoSql = "";
+                prdposSql = "";
+                rowNo = 0;
+                while (rowNo < this.DGV_InvTrn.Rows.Count)
                 {
-                    string text7 = SqlText(this.DGV_InvTrn.Rows[num].Cells["ColumnBatchId2"].Value.ToString());
+                    string rowBatchId = SqlText(this.DGV_InvTrn.Rows[rowNo].Cells["ColumnBatchId2"].Value.ToString());
                     // Only the first cached row with the batch id is changed; saldis is not copied
                     // into the cache, only PRate, MRP and RetRate.
-                    array2 = GlobalDataTable.ProductSale.Select("batchid ='" + text7 + "'");
-                    if (array2.Length > 0)
+                    cachedRows = GlobalDataTable.ProductSale.Select("batchid ='" + rowBatchId + "'");
+                    if (cachedRows.Length > 0)
                     {
-                        array2[0]["PRate"] = this.DGV_InvTrn.Rows[num].Cells["ColumnPRate2"].Value.ToString();
-                        array2[0]["MRP"] = this.DGV_InvTrn.Rows[num].Cells["ColumnMRP2"].Value.ToString();
-                        array2[0]["RetRate"] = this.DGV_InvTrn.Rows[num].Cells["ColumnReRate2"].Value.ToString();
+                        cachedRows[0]["PRate"] = this.DGV_InvTrn.Rows[rowNo].Cells["ColumnPRate2"].Value.ToString();
+                        cachedRows[0]["MRP"] = this.DGV_InvTrn.Rows[rowNo].Cells["ColumnMRP2"].Value.ToString();
+                        cachedRows[0]["RetRate"] = this.DGV_InvTrn.Rows[rowNo].Cells["ColumnReRate2"].Value.ToString();
                     }
-                    num++;
+                    rowNo++;
                 }
             }
             // The grid is cleared whether or not anything was saved, so the edits cannot be sent
