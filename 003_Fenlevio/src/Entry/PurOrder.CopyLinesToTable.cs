@@ -32,7 +32,7 @@ namespace Fenlevio.Entry
                 // tell a complete copy from a partial one.
                 if (flag != 1)
                 {
-                    var num = 0;
+                    var linePos = 0;
                     if (DGV_PurOrd.Rows.Count > 0)
                     {
                         for (var i = 0; i < DGV_PurOrd.Rows.Count; i++)
@@ -40,37 +40,37 @@ namespace Fenlevio.Entry
                             // Text cells pass through GlobalClass.ReplaceText before storing.
                             // Batch id, type, unit id and order id are copied as they stand. Each
                             // field defaults to an empty string when its cell is null.
-                            var text = "";
+                            var lineSize = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnSize"].Value != null)
                             {
-                                text = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnSize"].Value.ToString());
+                                lineSize = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnSize"].Value.ToString());
                             }
 
-                            var text2 = "";
+                            var linePrdName = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnPrdName"].Value != null)
                             {
-                                text2 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnPrdName"].Value
+                                linePrdName = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnPrdName"].Value
                                     .ToString());
                             }
 
-                            var text3 = "";
+                            var linePrdPack = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColPrdPack"].Value != null)
                             {
-                                text3 =
+                                linePrdPack =
                                     GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColPrdPack"].Value.ToString());
                             }
 
-                            var text4 = "";
+                            var linePrdCode = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnPrdCode"].Value != null)
                             {
-                                text4 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnPrdCode"].Value
+                                linePrdCode = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnPrdCode"].Value
                                     .ToString());
                             }
 
-                            var text5 = "";
+                            var lineTaxType = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnTaxType"].Value != null)
                             {
-                                text5 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnTaxType"].Value
+                                lineTaxType = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnTaxType"].Value
                                     .ToString());
                             }
 
@@ -78,275 +78,275 @@ namespace Fenlevio.Entry
                             // number. The outer catch then ends the whole pass silently. Lines
                             // before this one stay written, and the lines after it are skipped.
                             // The other numeric conversions below behave the same way.
-                            var num3 = 0;
+                            var lineNb = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnNB"].Value != null)
                             {
-                                num3 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnNB"].Value.ToString());
+                                lineNb = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnNB"].Value.ToString());
                             }
 
-                            var text6 = "";
+                            var lineMark = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnMark"].Value != null)
                             {
-                                text6 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnMark"].Value
+                                lineMark = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColumnMark"].Value
                                     .ToString());
                             }
 
                             // Unit id defaults to "0" rather than an empty string when the cell is
                             // null, so the "UnitId" column always holds a number-like value.
-                            var text7 = "0";
+                            var lineUnitId = "0";
                             if (DGV_PurOrd.Rows[i].Cells["ColUnitId"].Value != null)
                             {
-                                text7 = DGV_PurOrd.Rows[i].Cells["ColUnitId"].Value.ToString();
+                                lineUnitId = DGV_PurOrd.Rows[i].Cells["ColUnitId"].Value.ToString();
                             }
 
-                            var text9 = "";
+                            var lineType = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnType"].Value != null)
                             {
-                                text9 = DGV_PurOrd.Rows[i].Cells["ColumnType"].Value.ToString();
+                                lineType = DGV_PurOrd.Rows[i].Cells["ColumnType"].Value.ToString();
                             }
 
-                            var d = 0m;
+                            var linePRate = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value) == 0.0)
                             {
-                                d = 0m;
+                                linePRate = 0m;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value) != 0.0)
                             {
-                                d = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value);
+                                linePRate = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnPRate"].Value);
                             }
 
                             // MRP and ReRate have no fallback. Empty, zero or hidden-and-zero all
                             // store 0.
-                            var d2 = 0m;
+                            var lineMrp = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnMRP"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnMRP"].Value) == 0.0)
                             {
-                                d2 = 0m;
+                                lineMrp = 0m;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnMRP"].Value) != 0.0)
                             {
-                                d2 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnMRP"].Value);
+                                lineMrp = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnMRP"].Value);
                             }
 
-                            var d3 = 0m;
+                            var lineReRate = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnReRate"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnReRate"].Value) == 0.0)
                             {
-                                d3 = 0m;
+                                lineReRate = 0m;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnReRate"].Value) != 0.0)
                             {
-                                d3 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnReRate"].Value);
+                                lineReRate = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnReRate"].Value);
                             }
 
                             // Stock, trade, Rate1 and Rate2 fall back to the purchase rate
                             // whenever they are zero or empty, whether the column is visible or
                             // hidden. Example: PRate 12.50 with TrRate left blank stores "12.50"
                             // in "addr2". A purchase rate of 0 leaves all four at 0.
-                            var d5 = 0m;
+                            var lineStkRate = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnStkRate"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnStkRate"].Value) == 0.0)
                             {
-                                d5 = d;
+                                lineStkRate = linePRate;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnStkRate"].Value) != 0.0)
                             {
-                                d5 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnStkRate"].Value);
+                                lineStkRate = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnStkRate"].Value);
                             }
                             else
                             {
-                                d5 = d;
+                                lineStkRate = linePRate;
                             }
 
-                            var d6 = 0m;
+                            var lineTrRate = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnTrRate"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnTrRate"].Value) == 0.0)
                             {
-                                d6 = d;
+                                lineTrRate = linePRate;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnTrRate"].Value) != 0.0)
                             {
-                                d6 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTrRate"].Value);
+                                lineTrRate = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTrRate"].Value);
                             }
                             else
                             {
-                                d6 = d;
+                                lineTrRate = linePRate;
                             }
 
-                            var d7 = 0m;
+                            var lineRate1 = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnRate1"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnRate1"].Value) == 0.0)
                             {
-                                d7 = d;
+                                lineRate1 = linePRate;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnRate1"].Value) != 0.0)
                             {
-                                d7 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnRate1"].Value);
+                                lineRate1 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnRate1"].Value);
                             }
                             else
                             {
-                                d7 = d;
+                                lineRate1 = linePRate;
                             }
 
-                            var d8 = 0m;
+                            var lineRate2 = 0m;
                             if (!DGV_PurOrd.Rows[i].Cells["ColumnRate2"].Visible &&
                                 Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnRate2"].Value) == 0.0)
                             {
-                                d8 = d;
+                                lineRate2 = linePRate;
                             }
                             else if (Convert.ToDouble(DGV_PurOrd.Rows[i].Cells["ColumnRate2"].Value) != 0.0)
                             {
-                                d8 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnRate2"].Value);
+                                lineRate2 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnRate2"].Value);
                             }
                             else
                             {
-                                d8 = d;
+                                lineRate2 = linePRate;
                             }
 
                             // Numeric cells that are null default to 0. Decimal values are stored
                             // through ToString, so their format follows the current culture.
-                            var num4 = 0;
+                            var lineSType = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColSType"].Value != null)
                             {
-                                num4 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColSType"].Value);
+                                lineSType = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColSType"].Value);
                             }
 
-                            var num5 = 0m;
+                            var lineDiscPer = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnDiscp"].Value != null)
                             {
-                                num5 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnDiscp"].Value);
+                                lineDiscPer = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnDiscp"].Value);
                             }
 
-                            var num6 = 0m;
+                            var lineDiscAmt = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnDiscAmt"].Value != null)
                             {
-                                num6 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnDiscAmt"].Value);
+                                lineDiscAmt = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnDiscAmt"].Value);
                             }
 
-                            var num7 = 0m;
+                            var lineQty = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnQnty"].Value != null)
                             {
-                                num7 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnQnty"].Value);
+                                lineQty = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnQnty"].Value);
                             }
 
-                            var num8 = 0m;
+                            var lineFree = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnFree"].Value != null)
                             {
-                                num8 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnFree"].Value);
+                                lineFree = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnFree"].Value);
                             }
 
-                            var num9 = 0m;
+                            var lineTotal = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnTotal"].Value != null)
                             {
-                                num9 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTotal"].Value);
+                                lineTotal = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTotal"].Value);
                             }
 
                             // Gross line value is the purchase rate times the quantity, not the
                             // grid's total cell. Example: rate 12.50 × qty 4 = 50.00, stored in
                             // "tin". The free quantity and discounts are not included. The grid
                             // total is copied separately into "invamt".
-                            var num10 = 0m;
-                            num10 = d * num7;
-                            var num11 = 0;
+                            var lineGrossValue = 0m;
+                            lineGrossValue = linePRate * lineQty;
+                            var lineTaxId = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnTaxid"].Value != null)
                             {
-                                num11 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnTaxid"].Value);
+                                lineTaxId = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnTaxid"].Value);
                             }
 
-                            var num12 = 0m;
+                            var lineTaxAmt = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnTaxAmt"].Value != null)
                             {
-                                num12 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTaxAmt"].Value);
+                                lineTaxAmt = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnTaxAmt"].Value);
                             }
 
-                            var text10 = "";
+                            var lineBatchId = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColumnBatchId"].Value != null)
                             {
-                                text10 = DGV_PurOrd.Rows[i].Cells["ColumnBatchId"].Value.ToString();
+                                lineBatchId = DGV_PurOrd.Rows[i].Cells["ColumnBatchId"].Value.ToString();
                             }
 
-                            var num13 = 0;
+                            var lineSysprd = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnSysprd"].Value != null)
                             {
-                                num13 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnSysprd"].Value);
+                                lineSysprd = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnSysprd"].Value);
                             }
 
-                            var num14 = 0;
+                            var lineId = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnId"].Value != null)
                             {
-                                num14 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnId"].Value);
+                                lineId = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnId"].Value);
                             }
 
-                            var num15 = 0;
+                            var linePSys = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColPSys"].Value != null)
                             {
-                                num15 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColPSys"].Value);
+                                linePSys = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColPSys"].Value);
                             }
 
-                            var text11 = "";
+                            var lineOrdId = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColOrdId"].Value != null)
                             {
-                                text11 = DGV_PurOrd.Rows[i].Cells["ColOrdId"].Value.ToString();
+                                lineOrdId = DGV_PurOrd.Rows[i].Cells["ColOrdId"].Value.ToString();
                             }
 
-                            var num16 = 0;
+                            var lineSlNo = 0;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnSlNo"].Value != null)
                             {
-                                num16 = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnSlNo"].Value);
+                                lineSlNo = Convert.ToInt32(DGV_PurOrd.Rows[i].Cells["ColumnSlNo"].Value);
                             }
 
-                            var num17 = 0m;
+                            var lineSDisc = 0m;
                             if (DGV_PurOrd.Rows[i].Cells["ColumnSDisc"].Value != null)
                             {
-                                num17 = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnSDisc"].Value);
+                                lineSDisc = Convert.ToDecimal(DGV_PurOrd.Rows[i].Cells["ColumnSDisc"].Value);
                             }
 
-                            var text12 = "";
+                            var lineTxOnQty = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColTxOnQty"].Value != null)
                             {
-                                text12 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxOnQty"].Value
+                                lineTxOnQty = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxOnQty"].Value
                                     .ToString());
                             }
 
-                            var text13 = "";
+                            var lineTxOnRt = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColTxOnRt"].Value != null)
                             {
-                                text13 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxOnRt"].Value
+                                lineTxOnRt = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxOnRt"].Value
                                     .ToString());
                             }
 
-                            var text14 = "";
+                            var lineTxAftDis = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColTxAftDis"].Value != null)
                             {
-                                text14 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxAftDis"].Value
+                                lineTxAftDis = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxAftDis"].Value
                                     .ToString());
                             }
 
-                            var text15 = "";
+                            var lineTxBfDis = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColTxBfDis"].Value != null)
                             {
-                                text15 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxBfDis"].Value
+                                lineTxBfDis = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxBfDis"].Value
                                     .ToString());
                             }
 
-                            var text16 = "";
+                            var lineTxRt = "";
                             if (DGV_PurOrd.Rows[i].Cells["ColTxRt"].Value != null)
                             {
-                                text16 = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxRt"].Value.ToString());
+                                lineTxRt = GlobalClass.ReplaceText(DGV_PurOrd.Rows[i].Cells["ColTxRt"].Value.ToString());
                             }
 
-                            // num is incremented before the lookup, so positions start at 1, not
-                            // 0. Because of this, the "num > 0" tests below are always true, and
-                            // only text11 decides which branch runs.
-                            num++;
-                            DataRow[] array;
+                            // linePos is incremented before the lookup, so positions start at 1, not
+                            // 0. Because of this, the "linePos > 0" tests below are always true, and
+                            // only lineOrdId decides which branch runs.
+                            linePos++;
+                            DataRow[] matchedRows;
                             DataRow row;
                             // Lines with an order id are stored under M = 'MBIU' and matched on
                             // both the order id ("sys") and the position. Lines without one are
                             // stored under M = 'MBI' and matched on position alone. The same
                             // position can therefore have one record of each kind.
-                            if (text11 != "" && num > 0)
+                            if (lineOrdId != "" && linePos > 0)
                             {
                                 try
                                 {
@@ -354,47 +354,47 @@ namespace Fenlevio.Entry
                                     // string literal inside the DataTable filter expression. The
                                     // position is compared as text ('1', '2', ...), which matches
                                     // how "dramt" is written below.
-                                    array = dtPurOrd.Select(string.Concat("M = 'MBIU' and sys='", text11.Replace("'", "''"),
-                                        "' and dramt='", num, "' "));
-                                    // When Select finds nothing, array[0] throws. The catch below
+                                    matchedRows = dtPurOrd.Select(string.Concat("M = 'MBIU' and sys='", lineOrdId.Replace("'", "''"),
+                                        "' and dramt='", linePos, "' "));
+                                    // When Select finds nothing, matchedRows[0] throws. The catch below
                                     // then treats the line as new and adds a record. Any other
                                     // exception thrown part-way through these assignments also
                                     // leads to a new record being added, and the fields already
                                     // written to the matched record stay changed.
-                                    array[0]["vctype"] = text10.Trim();
-                                    array[0]["invno"] = text9.Trim();
-                                    array[0]["cacr"] = num8.ToString().Trim();
-                                    array[0]["fn_sysid"] = d3.ToString().Trim();
-                                    array[0]["name"] = d.ToString().Trim();
-                                    array[0]["addr1"] = d5.ToString().Trim();
-                                    array[0]["addr2"] = d6.ToString().Trim();
-                                    array[0]["town"] = d2.ToString().Trim();
-                                    array[0]["mobile"] = num5.ToString().Trim();
-                                    array[0]["tin"] = num10.ToString().Trim();
-                                    array[0]["licno"] = num6.ToString().Trim();
-                                    array[0]["invamt"] = num9.ToString().Trim();
-                                    array[0]["crid"] = num4.ToString().Trim();
-                                    array[0]["crnote"] = num11.ToString().Trim();
-                                    array[0]["cramt"] = num15.ToString().Trim();
-                                    array[0]["drid"] = num12.ToString().Trim();
-                                    array[0]["Usrid"] = num13.ToString().Trim();
-                                    array[0]["brnid"] = text2.Trim();
-                                    array[0]["dramt"] = num.ToString().Trim();
-                                    array[0]["acyear"] = text.Trim();
-                                    array[0]["discper"] = text6.Trim();
-                                    array[0]["rcvdt"] = num3.ToString().Trim();
-                                    array[0]["invdt"] = d7.ToString().Trim();
-                                    array[0]["pydis"] = d8.ToString().Trim();
-                                    array[0]["unqbarcd"] = text4.Trim();
-                                    array[0]["taxdesc"] = text5.Trim();
-                                    array[0]["prdpack"] = text3.Trim();
-                                    array[0]["sysrec"] = num14.ToString().Trim();
-                                    array[0]["taxrt"] = text16.Trim();
-                                    array[0]["TxBfDis"] = text15.Trim();
-                                    array[0]["TxAftDis"] = text14.Trim();
-                                    array[0]["TxOnRt"] = text13.Trim();
-                                    array[0]["TxOnQty"] = text12.Trim();
-                                    array[0]["UnitId"] = text7.Trim();
+                                    matchedRows[0]["vctype"] = lineBatchId.Trim();
+                                    matchedRows[0]["invno"] = lineType.Trim();
+                                    matchedRows[0]["cacr"] = lineFree.ToString().Trim();
+                                    matchedRows[0]["fn_sysid"] = lineReRate.ToString().Trim();
+                                    matchedRows[0]["name"] = linePRate.ToString().Trim();
+                                    matchedRows[0]["addr1"] = lineStkRate.ToString().Trim();
+                                    matchedRows[0]["addr2"] = lineTrRate.ToString().Trim();
+                                    matchedRows[0]["town"] = lineMrp.ToString().Trim();
+                                    matchedRows[0]["mobile"] = lineDiscPer.ToString().Trim();
+                                    matchedRows[0]["tin"] = lineGrossValue.ToString().Trim();
+                                    matchedRows[0]["licno"] = lineDiscAmt.ToString().Trim();
+                                    matchedRows[0]["invamt"] = lineTotal.ToString().Trim();
+                                    matchedRows[0]["crid"] = lineSType.ToString().Trim();
+                                    matchedRows[0]["crnote"] = lineTaxId.ToString().Trim();
+                                    matchedRows[0]["cramt"] = linePSys.ToString().Trim();
+                                    matchedRows[0]["drid"] = lineTaxAmt.ToString().Trim();
+                                    matchedRows[0]["Usrid"] = lineSysprd.ToString().Trim();
+                                    matchedRows[0]["brnid"] = linePrdName.Trim();
+                                    matchedRows[0]["dramt"] = linePos.ToString().Trim();
+                                    matchedRows[0]["acyear"] = lineSize.Trim();
+                                    matchedRows[0]["discper"] = lineMark.Trim();
+                                    matchedRows[0]["rcvdt"] = lineNb.ToString().Trim();
+                                    matchedRows[0]["invdt"] = lineRate1.ToString().Trim();
+                                    matchedRows[0]["pydis"] = lineRate2.ToString().Trim();
+                                    matchedRows[0]["unqbarcd"] = linePrdCode.Trim();
+                                    matchedRows[0]["taxdesc"] = lineTaxType.Trim();
+                                    matchedRows[0]["prdpack"] = linePrdPack.Trim();
+                                    matchedRows[0]["sysrec"] = lineId.ToString().Trim();
+                                    matchedRows[0]["taxrt"] = lineTxRt.Trim();
+                                    matchedRows[0]["TxBfDis"] = lineTxBfDis.Trim();
+                                    matchedRows[0]["TxAftDis"] = lineTxAftDis.Trim();
+                                    matchedRows[0]["TxOnRt"] = lineTxOnRt.Trim();
+                                    matchedRows[0]["TxOnQty"] = lineTxOnQty.Trim();
+                                    matchedRows[0]["UnitId"] = lineUnitId.Trim();
                                 }
                                 catch
                                 {
@@ -407,86 +407,86 @@ namespace Fenlevio.Entry
                                     // The order id is stored untrimmed and unescaped. The lookup
                                     // above compares against this exact value, so trimming it here
                                     // would stop later passes from finding the record.
-                                    row["sys"] = text11;
-                                    row["vctype"] = text10.Trim();
-                                    row["invno"] = text9.Trim();
-                                    row["cacr"] = num8.ToString().Trim();
-                                    row["fn_sysid"] = d3.ToString().Trim();
-                                    row["name"] = d.ToString().Trim();
-                                    row["addr1"] = d5.ToString().Trim();
-                                    row["addr2"] = d6.ToString().Trim();
-                                    row["town"] = d2.ToString().Trim();
-                                    row["mobile"] = num5.ToString().Trim();
-                                    row["tin"] = num10.ToString().Trim();
-                                    row["licno"] = num6.ToString().Trim();
-                                    row["invamt"] = num9.ToString().Trim();
-                                    row["crid"] = num4.ToString().Trim();
-                                    row["crnote"] = num11.ToString().Trim();
-                                    row["cramt"] = num15.ToString().Trim();
-                                    row["drid"] = num12.ToString().Trim();
-                                    row["Usrid"] = num13.ToString().Trim();
-                                    row["brnid"] = text2.Trim();
-                                    row["dramt"] = num.ToString().Trim();
-                                    row["acyear"] = text.Trim();
-                                    row["discper"] = text6.Trim();
-                                    row["rcvdt"] = num3.ToString().Trim();
-                                    row["invdt"] = d7.ToString().Trim();
-                                    row["pydis"] = d8.ToString().Trim();
-                                    row["unqbarcd"] = text4.Trim();
-                                    row["taxdesc"] = text5.Trim();
-                                    row["prdpack"] = text3.Trim();
-                                    row["sysrec"] = num14.ToString().Trim();
-                                    row["taxrt"] = text16.Trim();
-                                    row["TxBfDis"] = text15.Trim();
-                                    row["TxAftDis"] = text14.Trim();
-                                    row["TxOnRt"] = text13.Trim();
-                                    row["TxOnQty"] = text12.Trim();
-                                    row["UnitId"] = text7.Trim();
+                                    row["sys"] = lineOrdId;
+                                    row["vctype"] = lineBatchId.Trim();
+                                    row["invno"] = lineType.Trim();
+                                    row["cacr"] = lineFree.ToString().Trim();
+                                    row["fn_sysid"] = lineReRate.ToString().Trim();
+                                    row["name"] = linePRate.ToString().Trim();
+                                    row["addr1"] = lineStkRate.ToString().Trim();
+                                    row["addr2"] = lineTrRate.ToString().Trim();
+                                    row["town"] = lineMrp.ToString().Trim();
+                                    row["mobile"] = lineDiscPer.ToString().Trim();
+                                    row["tin"] = lineGrossValue.ToString().Trim();
+                                    row["licno"] = lineDiscAmt.ToString().Trim();
+                                    row["invamt"] = lineTotal.ToString().Trim();
+                                    row["crid"] = lineSType.ToString().Trim();
+                                    row["crnote"] = lineTaxId.ToString().Trim();
+                                    row["cramt"] = linePSys.ToString().Trim();
+                                    row["drid"] = lineTaxAmt.ToString().Trim();
+                                    row["Usrid"] = lineSysprd.ToString().Trim();
+                                    row["brnid"] = linePrdName.Trim();
+                                    row["dramt"] = linePos.ToString().Trim();
+                                    row["acyear"] = lineSize.Trim();
+                                    row["discper"] = lineMark.Trim();
+                                    row["rcvdt"] = lineNb.ToString().Trim();
+                                    row["invdt"] = lineRate1.ToString().Trim();
+                                    row["pydis"] = lineRate2.ToString().Trim();
+                                    row["unqbarcd"] = linePrdCode.Trim();
+                                    row["taxdesc"] = lineTaxType.Trim();
+                                    row["prdpack"] = linePrdPack.Trim();
+                                    row["sysrec"] = lineId.ToString().Trim();
+                                    row["taxrt"] = lineTxRt.Trim();
+                                    row["TxBfDis"] = lineTxBfDis.Trim();
+                                    row["TxAftDis"] = lineTxAftDis.Trim();
+                                    row["TxOnRt"] = lineTxOnRt.Trim();
+                                    row["TxOnQty"] = lineTxOnQty.Trim();
+                                    row["UnitId"] = lineUnitId.Trim();
                                     dtPurOrd.Rows.Add(row);
                                 }
                             }
-                            else if (text11 == "" && num > 0)
+                            else if (lineOrdId == "" && linePos > 0)
                             {
                                 try
                                 {
                                     // Lines without an order id are matched on position only, so
                                     // the same position always updates the same 'MBI' record
                                     // across repeated passes.
-                                    array = dtPurOrd.Select("M = 'MBI' and dramt='" + num + "'");
-                                    array[0]["vctype"] = text10.Trim();
-                                    array[0]["invno"] = text9.Trim();
-                                    array[0]["cacr"] = num8.ToString().Trim();
-                                    array[0]["fn_sysid"] = d3.ToString().Trim();
-                                    array[0]["name"] = d.ToString().Trim();
-                                    array[0]["addr1"] = d5.ToString().Trim();
-                                    array[0]["addr2"] = d6.ToString().Trim();
-                                    array[0]["town"] = d2.ToString().Trim();
-                                    array[0]["mobile"] = num5.ToString().Trim();
-                                    array[0]["tin"] = num10.ToString().Trim();
-                                    array[0]["licno"] = num6.ToString().Trim();
-                                    array[0]["invamt"] = num9.ToString().Trim();
-                                    array[0]["crid"] = num4.ToString().Trim();
-                                    array[0]["crnote"] = num11.ToString().Trim();
-                                    array[0]["cramt"] = num15.ToString().Trim();
-                                    array[0]["drid"] = num12.ToString().Trim();
-                                    array[0]["Usrid"] = num13.ToString().Trim();
-                                    array[0]["brnid"] = text2.Trim();
-                                    array[0]["dramt"] = num.ToString().Trim();
-                                    array[0]["acyear"] = text.Trim();
-                                    array[0]["discper"] = text6.Trim();
-                                    array[0]["rcvdt"] = num3.ToString().Trim();
-                                    array[0]["invdt"] = d7.ToString().Trim();
-                                    array[0]["pydis"] = d8.ToString().Trim();
-                                    array[0]["unqbarcd"] = text4.Trim();
-                                    array[0]["taxdesc"] = text5.Trim();
-                                    array[0]["prdpack"] = text3.Trim();
-                                    array[0]["sysrec"] = num14.ToString().Trim();
-                                    array[0]["taxrt"] = text16.Trim();
-                                    array[0]["TxBfDis"] = text15.Trim();
-                                    array[0]["TxAftDis"] = text14.Trim();
-                                    array[0]["TxOnRt"] = text13.Trim();
-                                    array[0]["TxOnQty"] = text12.Trim();
-                                    array[0]["UnitId"] = text7.Trim();
+                                    matchedRows = dtPurOrd.Select("M = 'MBI' and dramt='" + linePos + "'");
+                                    matchedRows[0]["vctype"] = lineBatchId.Trim();
+                                    matchedRows[0]["invno"] = lineType.Trim();
+                                    matchedRows[0]["cacr"] = lineFree.ToString().Trim();
+                                    matchedRows[0]["fn_sysid"] = lineReRate.ToString().Trim();
+                                    matchedRows[0]["name"] = linePRate.ToString().Trim();
+                                    matchedRows[0]["addr1"] = lineStkRate.ToString().Trim();
+                                    matchedRows[0]["addr2"] = lineTrRate.ToString().Trim();
+                                    matchedRows[0]["town"] = lineMrp.ToString().Trim();
+                                    matchedRows[0]["mobile"] = lineDiscPer.ToString().Trim();
+                                    matchedRows[0]["tin"] = lineGrossValue.ToString().Trim();
+                                    matchedRows[0]["licno"] = lineDiscAmt.ToString().Trim();
+                                    matchedRows[0]["invamt"] = lineTotal.ToString().Trim();
+                                    matchedRows[0]["crid"] = lineSType.ToString().Trim();
+                                    matchedRows[0]["crnote"] = lineTaxId.ToString().Trim();
+                                    matchedRows[0]["cramt"] = linePSys.ToString().Trim();
+                                    matchedRows[0]["drid"] = lineTaxAmt.ToString().Trim();
+                                    matchedRows[0]["Usrid"] = lineSysprd.ToString().Trim();
+                                    matchedRows[0]["brnid"] = linePrdName.Trim();
+                                    matchedRows[0]["dramt"] = linePos.ToString().Trim();
+                                    matchedRows[0]["acyear"] = lineSize.Trim();
+                                    matchedRows[0]["discper"] = lineMark.Trim();
+                                    matchedRows[0]["rcvdt"] = lineNb.ToString().Trim();
+                                    matchedRows[0]["invdt"] = lineRate1.ToString().Trim();
+                                    matchedRows[0]["pydis"] = lineRate2.ToString().Trim();
+                                    matchedRows[0]["unqbarcd"] = linePrdCode.Trim();
+                                    matchedRows[0]["taxdesc"] = lineTaxType.Trim();
+                                    matchedRows[0]["prdpack"] = linePrdPack.Trim();
+                                    matchedRows[0]["sysrec"] = lineId.ToString().Trim();
+                                    matchedRows[0]["taxrt"] = lineTxRt.Trim();
+                                    matchedRows[0]["TxBfDis"] = lineTxBfDis.Trim();
+                                    matchedRows[0]["TxAftDis"] = lineTxAftDis.Trim();
+                                    matchedRows[0]["TxOnRt"] = lineTxOnRt.Trim();
+                                    matchedRows[0]["TxOnQty"] = lineTxOnQty.Trim();
+                                    matchedRows[0]["UnitId"] = lineUnitId.Trim();
                                 }
                                 catch
                                 {
@@ -495,41 +495,41 @@ namespace Fenlevio.Entry
                                     // lookups.
                                     row = dtPurOrd.NewRow();
                                     row["M"] = "MBI";
-                                    row["sys"] = text11;
-                                    row["vctype"] = text10.Trim();
-                                    row["invno"] = text9.Trim();
-                                    row["cacr"] = num8.ToString().Trim();
-                                    row["fn_sysid"] = d3.ToString().Trim();
-                                    row["name"] = d.ToString().Trim();
-                                    row["addr1"] = d5.ToString().Trim();
-                                    row["addr2"] = d6.ToString().Trim();
-                                    row["town"] = d2.ToString().Trim();
-                                    row["mobile"] = num5.ToString().Trim();
-                                    row["tin"] = num10.ToString().Trim();
-                                    row["licno"] = num6.ToString().Trim();
-                                    row["invamt"] = num9.ToString().Trim();
-                                    row["crid"] = num4.ToString().Trim();
-                                    row["crnote"] = num11.ToString().Trim();
-                                    row["cramt"] = num15.ToString().Trim();
-                                    row["drid"] = num12.ToString().Trim();
-                                    row["Usrid"] = num13.ToString().Trim();
-                                    row["brnid"] = text2.Trim();
-                                    row["dramt"] = num.ToString().Trim();
-                                    row["acyear"] = text.Trim();
-                                    row["discper"] = text6.Trim();
-                                    row["rcvdt"] = num3.ToString().Trim();
-                                    row["invdt"] = d7.ToString().Trim();
-                                    row["pydis"] = d8.ToString().Trim();
-                                    row["unqbarcd"] = text4.Trim();
-                                    row["taxdesc"] = text5.Trim();
-                                    row["prdpack"] = text3.Trim();
-                                    row["sysrec"] = num14.ToString().Trim();
-                                    row["taxrt"] = text16.Trim();
-                                    row["TxBfDis"] = text15.Trim();
-                                    row["TxAftDis"] = text14.Trim();
-                                    row["TxOnRt"] = text13.Trim();
-                                    row["TxOnQty"] = text12.Trim();
-                                    row["UnitId"] = text7.Trim();
+                                    row["sys"] = lineOrdId;
+                                    row["vctype"] = lineBatchId.Trim();
+                                    row["invno"] = lineType.Trim();
+                                    row["cacr"] = lineFree.ToString().Trim();
+                                    row["fn_sysid"] = lineReRate.ToString().Trim();
+                                    row["name"] = linePRate.ToString().Trim();
+                                    row["addr1"] = lineStkRate.ToString().Trim();
+                                    row["addr2"] = lineTrRate.ToString().Trim();
+                                    row["town"] = lineMrp.ToString().Trim();
+                                    row["mobile"] = lineDiscPer.ToString().Trim();
+                                    row["tin"] = lineGrossValue.ToString().Trim();
+                                    row["licno"] = lineDiscAmt.ToString().Trim();
+                                    row["invamt"] = lineTotal.ToString().Trim();
+                                    row["crid"] = lineSType.ToString().Trim();
+                                    row["crnote"] = lineTaxId.ToString().Trim();
+                                    row["cramt"] = linePSys.ToString().Trim();
+                                    row["drid"] = lineTaxAmt.ToString().Trim();
+                                    row["Usrid"] = lineSysprd.ToString().Trim();
+                                    row["brnid"] = linePrdName.Trim();
+                                    row["dramt"] = linePos.ToString().Trim();
+                                    row["acyear"] = lineSize.Trim();
+                                    row["discper"] = lineMark.Trim();
+                                    row["rcvdt"] = lineNb.ToString().Trim();
+                                    row["invdt"] = lineRate1.ToString().Trim();
+                                    row["pydis"] = lineRate2.ToString().Trim();
+                                    row["unqbarcd"] = linePrdCode.Trim();
+                                    row["taxdesc"] = lineTaxType.Trim();
+                                    row["prdpack"] = linePrdPack.Trim();
+                                    row["sysrec"] = lineId.ToString().Trim();
+                                    row["taxrt"] = lineTxRt.Trim();
+                                    row["TxBfDis"] = lineTxBfDis.Trim();
+                                    row["TxAftDis"] = lineTxAftDis.Trim();
+                                    row["TxOnRt"] = lineTxOnRt.Trim();
+                                    row["TxOnQty"] = lineTxOnQty.Trim();
+                                    row["UnitId"] = lineUnitId.Trim();
                                     dtPurOrd.Rows.Add(row);
                                 }
                             }
