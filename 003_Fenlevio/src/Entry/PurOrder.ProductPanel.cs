@@ -137,7 +137,7 @@ namespace Fenlevio.Entry
                 return;
             }
 
-            string str3 = txtPack.Text.ToString().Trim();
+            string productPack = txtPack.Text.ToString().Trim();
             string remarks = txtRemark.Text.ToString().Trim();
             string batchBarcode = txtUBarcode.Text.ToString().Trim();
             if (mfgid == 0)
@@ -194,57 +194,57 @@ namespace Fenlevio.Entry
                 keepStock = 1;
             }
 
-            double num12 = Convert.ToDouble(numPRate.Value);
-            double num13 = Convert.ToDouble(numStkRate.Value);
-            double num14 = Convert.ToDouble(numTrRate.Value);
-            double num15 = Convert.ToDouble(numMrp.Value);
-            double num16 = Convert.ToDouble(numSaleRate.Value);
-            double num17 = numRate1.Value;
-            double num18 = numRate2.Value;
-            double num19 = Convert.ToDouble(numOpStk.Value);
-            double num20 = 0.0;
-            double num21 = 0.0;
-            double num22 = txtSlrt.Value;
-            double num23 = txtStkrt.Value;
-            double num24 = txtTrnRt.Value;
-            double num25 = txtR1Rt.Value;
-            double num26 = txtR2Rt.Value;
+            double newPRate = Convert.ToDouble(numPRate.Value);
+            double newStkRate = Convert.ToDouble(numStkRate.Value);
+            double newTrRate = Convert.ToDouble(numTrRate.Value);
+            double newMrp = Convert.ToDouble(numMrp.Value);
+            double newSaleRate = Convert.ToDouble(numSaleRate.Value);
+            double typedRate1 = numRate1.Value;
+            double typedRate2 = numRate2.Value;
+            double newOpStk = Convert.ToDouble(numOpStk.Value);
+            double newRate1 = 0.0;
+            double newRate2 = 0.0;
+            double saleRatePct = txtSlrt.Value;
+            double stkRatePct = txtStkrt.Value;
+            double trRatePct = txtTrnRt.Value;
+            double rate1Pct = txtR1Rt.Value;
+            double rate2Pct = txtR2Rt.Value;
 
-            if (num12 > 0.0)
+            if (newPRate > 0.0)
             {
                 // Selector index 0 derives a rate by marking up the purchase rate. For example,
                 // purchase rate 100 with 20 percent gives 100 + 100 * 0.20 = 120. A zero
                 // percentage leaves the typed rate as entered.
-                if ((cmbSRt.SelectedIndex == 0) && (num22 != 0.0)) num16 = Convert.ToDouble(num12 + (num12 * (num22 / 100.0)));
-                if ((cmbStkRt.SelectedIndex == 0) && (num23 != 0.0)) num13 = Convert.ToDouble(num12 + (num12 * (num23 / 100.0)));
-                if ((cmbTrRt.SelectedIndex == 0) && (num24 != 0.0)) num14 = Convert.ToDouble(num12 + (num12 * (num24 / 100.0)));
-                if ((cmbR1Rt.SelectedIndex == 0) && (num25 != 0.0)) num20 = Convert.ToDouble(num12 + (num12 * (num25 / 100.0)));
-                if ((cmbR2Rt.SelectedIndex == 0) && (num26 != 0.0)) num21 = Convert.ToDouble(num12 + (num12 * (num26 / 100.0)));
+                if ((cmbSRt.SelectedIndex == 0) && (saleRatePct != 0.0)) newSaleRate = Convert.ToDouble(newPRate + (newPRate * (saleRatePct / 100.0)));
+                if ((cmbStkRt.SelectedIndex == 0) && (stkRatePct != 0.0)) newStkRate = Convert.ToDouble(newPRate + (newPRate * (stkRatePct / 100.0)));
+                if ((cmbTrRt.SelectedIndex == 0) && (trRatePct != 0.0)) newTrRate = Convert.ToDouble(newPRate + (newPRate * (trRatePct / 100.0)));
+                if ((cmbR1Rt.SelectedIndex == 0) && (rate1Pct != 0.0)) newRate1 = Convert.ToDouble(newPRate + (newPRate * (rate1Pct / 100.0)));
+                if ((cmbR2Rt.SelectedIndex == 0) && (rate2Pct != 0.0)) newRate2 = Convert.ToDouble(newPRate + (newPRate * (rate2Pct / 100.0)));
             }
 
             // This block runs after the purchase-rate block, so it uses a sale rate that may
             // already have been marked up. Index 2 takes a discount off that sale rate, and for
             // the sale rate itself it discounts the value just derived.
-            if (num16 > 0.0)
+            if (newSaleRate > 0.0)
             {
                 // For example, sale rate 120 with 10 percent gives 120 - 12 = 108.
-                if ((cmbSRt.SelectedIndex == 2) && (num22 != 0.0)) num16 = Convert.ToDouble(num16 - (num16 * (num22 / 100.0)));
-                if ((cmbStkRt.SelectedIndex == 2) && (num23 != 0.0)) num13 = Convert.ToDouble(num16 - (num16 * (num23 / 100.0)));
-                if ((cmbTrRt.SelectedIndex == 2) && (num24 != 0.0)) num14 = Convert.ToDouble(num16 - (num16 * (num24 / 100.0)));
-                if ((cmbR1Rt.SelectedIndex == 2) && (num25 != 0.0)) num20 = Convert.ToDouble(num16 - (num16 * (num25 / 100.0)));
-                if ((cmbR2Rt.SelectedIndex == 2) && (num26 != 0.0)) num21 = Convert.ToDouble(num16 - (num16 * (num26 / 100.0)));
+                if ((cmbSRt.SelectedIndex == 2) && (saleRatePct != 0.0)) newSaleRate = Convert.ToDouble(newSaleRate - (newSaleRate * (saleRatePct / 100.0)));
+                if ((cmbStkRt.SelectedIndex == 2) && (stkRatePct != 0.0)) newStkRate = Convert.ToDouble(newSaleRate - (newSaleRate * (stkRatePct / 100.0)));
+                if ((cmbTrRt.SelectedIndex == 2) && (trRatePct != 0.0)) newTrRate = Convert.ToDouble(newSaleRate - (newSaleRate * (trRatePct / 100.0)));
+                if ((cmbR1Rt.SelectedIndex == 2) && (rate1Pct != 0.0)) newRate1 = Convert.ToDouble(newSaleRate - (newSaleRate * (rate1Pct / 100.0)));
+                if ((cmbR2Rt.SelectedIndex == 2) && (rate2Pct != 0.0)) newRate2 = Convert.ToDouble(newSaleRate - (newSaleRate * (rate2Pct / 100.0)));
             }
 
             // This block runs last, so index 1 (discount off MRP) overrides anything the earlier
             // blocks set for the same rate. For example, MRP 200 with 15 percent gives 200 - 30 =
             // 170.
-            if (num15 > 0.0)
+            if (newMrp > 0.0)
             {
-                if ((cmbSRt.SelectedIndex == 1) && (num22 != 0.0)) num16 = Convert.ToDouble(num15 - (num15 * (num22 / 100.0)));
-                if ((cmbStkRt.SelectedIndex == 1) && (num23 != 0.0)) num13 = Convert.ToDouble(num15 - (num15 * (num23 / 100.0)));
-                if ((cmbTrRt.SelectedIndex == 1) && (num24 != 0.0)) num14 = Convert.ToDouble(num15 - (num15 * (num24 / 100.0)));
-                if ((cmbR1Rt.SelectedIndex == 1) && (num25 != 0.0)) num20 = Convert.ToDouble(num15 - (num15 * (num25 / 100.0)));
-                if ((cmbR2Rt.SelectedIndex == 1) && (num26 != 0.0)) num21 = Convert.ToDouble(num15 - (num15 * (num26 / 100.0)));
+                if ((cmbSRt.SelectedIndex == 1) && (saleRatePct != 0.0)) newSaleRate = Convert.ToDouble(newMrp - (newMrp * (saleRatePct / 100.0)));
+                if ((cmbStkRt.SelectedIndex == 1) && (stkRatePct != 0.0)) newStkRate = Convert.ToDouble(newMrp - (newMrp * (stkRatePct / 100.0)));
+                if ((cmbTrRt.SelectedIndex == 1) && (trRatePct != 0.0)) newTrRate = Convert.ToDouble(newMrp - (newMrp * (trRatePct / 100.0)));
+                if ((cmbR1Rt.SelectedIndex == 1) && (rate1Pct != 0.0)) newRate1 = Convert.ToDouble(newMrp - (newMrp * (rate1Pct / 100.0)));
+                if ((cmbR2Rt.SelectedIndex == 1) && (rate2Pct != 0.0)) newRate2 = Convert.ToDouble(newMrp - (newMrp * (rate2Pct / 100.0)));
             }
 
             int brnID = GlobalClass.GlobalBrID;
@@ -266,7 +266,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter selectCommand = new SqlDataAdapter(
                 "exec ChkDuplPrd " + GlobalClass.GlobalBrID.ToString() + ",@prdname,@prdpack", GlobalClassSqlSev.Sqlcon);
             selectCommand.SelectCommand.Parameters.AddWithValue("@prdname", productName);
-            selectCommand.SelectCommand.Parameters.AddWithValue("@prdpack", str3);
+            selectCommand.SelectCommand.Parameters.AddWithValue("@prdpack", productPack);
             selectCommand.Fill(dataTable);
             // Any row returned means the name and packing are already used in this branch. Nothing
             // has been inserted at this point.
@@ -285,17 +285,17 @@ namespace Fenlevio.Entry
                 mfgid + "," + stockGroupId +
                 "," + box + "," + unit + "," + txBDisc + "," + alwDisc + "," + keepStock + "," + brnID + ",@srack,'" +
                 stSlRtOn + "','" + stStkRtOn + "','" + stTrnRtOn + "','" + stRt1RtOn + "','" +
-                stRt2RtOn + "','" + num22 + "','" + num23 + "','" + num24 + "','" + num25 + "','" + num26 + "'," +
-                num12 + "," + num13 + "," + num14 + "," + num15 + "," + num16 + "," + num19 + ",'" + num17 + "','" +
-                num18 + "','" + num19 + "',getdate());select scope_identity()", GlobalClassSqlSev.Sqlcon);
+                stRt2RtOn + "','" + saleRatePct + "','" + stkRatePct + "','" + trRatePct + "','" + rate1Pct + "','" + rate2Pct + "'," +
+                newPRate + "," + newStkRate + "," + newTrRate + "," + newMrp + "," + newSaleRate + "," + newOpStk + ",'" + typedRate1 + "','" +
+                typedRate2 + "','" + newOpStk + "',getdate());select scope_identity()", GlobalClassSqlSev.Sqlcon);
             command.Parameters.AddWithValue("@prdname", productName);
-            command.Parameters.AddWithValue("@prdpack", str3);
+            command.Parameters.AddWithValue("@prdpack", productPack);
             command.Parameters.AddWithValue("@prdremark", remarks);
             command.Parameters.AddWithValue("@unqbarcd", batchBarcode);
             command.Parameters.AddWithValue("@srack", rackName);
-            object obj2 = command.ExecuteScalar();
+            object newSysprd = command.ExecuteScalar();
             // This id keys the batch check, the batch insert and the list query below.
-            sysprdGlobal = Convert.ToInt32(obj2.ToString());
+            sysprdGlobal = Convert.ToInt32(newSysprd.ToString());
 
             DataTable table2 = new DataTable();
             SqlDataAdapter adapter2;
@@ -304,8 +304,8 @@ namespace Fenlevio.Entry
             if (!GlobalClass.AlowFarma)
             {
                 adapter2 = new SqlDataAdapter(
-                    "exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",''," + Convert.ToDecimal(num12) + "," +
-                    Convert.ToDecimal(num16) + "," + Convert.ToDecimal(num15) + "," + Convert.ToDecimal(num13) + "," +
+                    "exec ChkDuplBatchNo " + GlobalClass.GlobalBrID + ",''," + Convert.ToDecimal(newPRate) + "," +
+                    Convert.ToDecimal(newSaleRate) + "," + Convert.ToDecimal(newMrp) + "," + Convert.ToDecimal(newStkRate) + "," +
                     sysprdGlobal + ",'" + str37 + "','" + batchNo + "','" + GlobalClass.GlobalAcYear + "','" + str38 +
                     "'", GlobalClassSqlSev.Sqlcon);
                 adapter2.Fill(table2);
@@ -314,7 +314,7 @@ namespace Fenlevio.Entry
             {
                 adapter2 = new SqlDataAdapter(
                     "exec ChkDuplBatchNoMrp " + GlobalClass.GlobalBrID + ",'',''," +
-                    Convert.ToDecimal(num15) + ",'" + batchNo + "'," + sysprdGlobal + ",'" + GlobalClass.GlobalAcYear +
+                    Convert.ToDecimal(newMrp) + ",'" + batchNo + "'," + sysprdGlobal + ",'" + GlobalClass.GlobalAcYear +
                     "'", GlobalClassSqlSev.Sqlcon);
                 adapter2.Fill(table2);
             }
@@ -333,11 +333,11 @@ namespace Fenlevio.Entry
                 command2.CommandText =
                     "insert into batchinfo(sysprd,brnid,acyear,descrp,barcode,prdbarcd,batchno,prate,stkrate,transrate,mrp,retrate,saldis,purdis,opstk,BRack,rate1,rate2,clstk,usrdt) values(" +
                     sysprdGlobal + "," + brnID + ",'" + GlobalClass.GlobalAcYear + "','','',@unqbarcd,'',"
-                    + num12 + "," + num13 + "," + num14 + "," + num15 + "," + num16 + ",0,0," + num19 + ",@srack,'" +
-                    num17 + "','" + num18 + "','" + num19 + "',getdate());select scope_identity()";
+                    + newPRate + "," + newStkRate + "," + newTrRate + "," + newMrp + "," + newSaleRate + ",0,0," + newOpStk + ",@srack,'" +
+                    typedRate1 + "','" + typedRate2 + "','" + newOpStk + "',getdate());select scope_identity()";
                 // Sale and purchase discounts start at 0. Opening stock again also becomes closing
                 // stock.
-                obj2 = command.ExecuteScalar();
+                newSysprd = command.ExecuteScalar();
             }
 
             panelTop.Enabled = true;
