@@ -16,19 +16,19 @@ namespace Fenlevio.Entry
 			{
 				if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnType"])
 				{
-					string text = "0";
-					string text2 = "";
+					string rowSysprd = "0";
+					string rowBatch = "";
 					// The query runs with "0" and an empty batch when no product is set on the
 					// row. The filled table is not read afterwards within this method.
 					if (DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysprd"].Value != null && DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysprd"].Value.ToString() != "")
 					{
-						text = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysprd"].Value.ToString();
-						text2 = DGV_Purchase.Rows[this.RIndex].Cells["ColumnType"].Value.ToString();
+						rowSysprd = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysprd"].Value.ToString();
+						rowBatch = DGV_Purchase.Rows[this.RIndex].Cells["ColumnType"].Value.ToString();
 					}
 					string selectCommandText = "SELECT invno  as \'BillNo\',convert(nvarchar(10),invdt,103) as \'Bill Date\', Invtran.Batchno, Invtran.expmnth as \'Expiry\',Invtran.mrp as \'MRP\',Invtran.prate as \'PRate\',Invtran.retrate as \'Retrate\', Invtran.qty as Qty,Invtran.free as Free, Invtran.disper as \'Disc%\', Invtran.stype, Invtran.amt as \'Bill Amount\',name as Name,Town, batchinfo.sysprd  FROM INVMASTER, Invtran, Batchinfo  WHERE Batchinfo.sysprd = @sysprd AND batchinfo.batchno=@batchno and Invtran.batchid=Batchinfo.batchid and Invmaster.Sysno = Invtran.sysno and Invmaster.vctype =5 order by Invmaster.invdt";
 					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, GlobalClassSqlSev.Sqlcon);
-					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", text);
-					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@batchno", text2);
+					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@sysprd", rowSysprd);
+					sqlDataAdapter.SelectCommand.Parameters.AddWithValue("@batchno", rowBatch);
 					System.Data.DataTable dataTable = new System.Data.DataTable();
 					sqlDataAdapter.Fill(dataTable);
 				}
@@ -68,32 +68,32 @@ namespace Fenlevio.Entry
 						if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"] || DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"] || DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"])
 						{
 							this.flgTax = 1;
-							double num = 0.0;
-							double num2 = 0.0;
-							double num3 = 0.0;
-							double num4 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColSlRtOn"].Value);
-							double num5 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColStkRtOn"].Value);
-							double num6 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColTrnRtOn"].Value);
-							double num7 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt1RtOn"].Value);
-							double num8 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt2RtOn"].Value);
-							double num9 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColSlRt"].Value);
-							double num10 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColStkRt"].Value);
-							double num11 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColTrnRt"].Value);
-							double num12 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt1Rt"].Value);
-							double num13 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt2Rt"].Value);
+							double basePRate = 0.0;
+							double baseReRate = 0.0;
+							double baseMrp = 0.0;
+							double slRtOn = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColSlRtOn"].Value);
+							double stkRtOn = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColStkRtOn"].Value);
+							double trnRtOn = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColTrnRtOn"].Value);
+							double rt1RtOn = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt1RtOn"].Value);
+							double rt2RtOn = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt2RtOn"].Value);
+							double slRtPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColSlRt"].Value);
+							double stkRtPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColStkRt"].Value);
+							double trnRtPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColTrnRt"].Value);
+							double rt1RtPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt1Rt"].Value);
+							double rt2RtPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColRt2Rt"].Value);
 							// A blank or zero rate keeps the base at 0, and any rate derived from
 							// it then becomes 0 too.
 							if (Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"].Value) != 0.0)
 							{
-								num = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"].Value);
+								basePRate = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"].Value);
 							}
 							if (Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Value) != 0.0)
 							{
-								num3 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Value);
+								baseMrp = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Value);
 							}
 							if (Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value) != 0.0)
 							{
-								num2 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value);
+								baseReRate = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value);
 							}
 							if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"])
 							{
@@ -102,79 +102,79 @@ namespace Fenlevio.Entry
 								// MRP. A value of 3 discounts from the retail rate. A percentage
 								// of 0 leaves that rate untouched. Example: a PRate of 80 at 25%
 								// gives 80 + 20 = 100.
-								if (num4 == 1.0 && num9 != 0.0)
+								if (slRtOn == 1.0 && slRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(num + num * (num9 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(basePRate + basePRate * (slRtPct / 100.0));
 								}
-								if (num5 == 1.0 && num10 != 0.0)
+								if (stkRtOn == 1.0 && stkRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(num + num * (num10 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(basePRate + basePRate * (stkRtPct / 100.0));
 								}
-								if (num6 == 1.0 && num11 != 0.0)
+								if (trnRtOn == 1.0 && trnRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(num + num * (num11 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(basePRate + basePRate * (trnRtPct / 100.0));
 								}
-								if (num7 == 1.0 && num12 != 0.0)
+								if (rt1RtOn == 1.0 && rt1RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(num + num * (num12 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(basePRate + basePRate * (rt1RtPct / 100.0));
 								}
-								if (num8 == 1.0 && num13 != 0.0)
+								if (rt2RtOn == 1.0 && rt2RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(num + num * (num13 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(basePRate + basePRate * (rt2RtPct / 100.0));
 								}
 							}
 							if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"])
 							{
 								// Example: an MRP of 120 at 10% gives 120 - 12 = 108.
-								if (num4 == 2.0 && num9 != 0.0)
+								if (slRtOn == 2.0 && slRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(num3 - num3 * (num9 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(baseMrp - baseMrp * (slRtPct / 100.0));
 								}
-								if (num5 == 2.0 && num10 != 0.0)
+								if (stkRtOn == 2.0 && stkRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(num3 - num3 * (num10 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(baseMrp - baseMrp * (stkRtPct / 100.0));
 								}
-								if (num6 == 2.0 && num11 != 0.0)
+								if (trnRtOn == 2.0 && trnRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(num3 - num3 * (num11 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(baseMrp - baseMrp * (trnRtPct / 100.0));
 								}
-								if (num7 == 2.0 && num12 != 0.0)
+								if (rt1RtOn == 2.0 && rt1RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(num3 - num3 * (num12 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(baseMrp - baseMrp * (rt1RtPct / 100.0));
 								}
-								if (num8 == 2.0 && num13 != 0.0)
+								if (rt2RtOn == 2.0 && rt2RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(num3 - num3 * (num13 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(baseMrp - baseMrp * (rt2RtPct / 100.0));
 								}
 							}
 							if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"])
 							{
 								// This branch can overwrite ColumnReRate, the very cell just
 								// edited, with its own discounted value.
-								if (num4 == 3.0 && num9 != 0.0)
+								if (slRtOn == 3.0 && slRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(num2 - num2 * (num9 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value = Convert.ToDouble(baseReRate - baseReRate * (slRtPct / 100.0));
 								}
-								if (num5 == 3.0 && num10 != 0.0)
+								if (stkRtOn == 3.0 && stkRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(num2 - num2 * (num10 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value = Convert.ToDouble(baseReRate - baseReRate * (stkRtPct / 100.0));
 								}
-								if (num6 == 3.0 && num11 != 0.0)
+								if (trnRtOn == 3.0 && trnRtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(num2 - num2 * (num11 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value = Convert.ToDouble(baseReRate - baseReRate * (trnRtPct / 100.0));
 								}
-								if (num7 == 3.0 && num12 != 0.0)
+								if (rt1RtOn == 3.0 && rt1RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(num2 - num2 * (num12 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate1"].Value = Convert.ToDouble(baseReRate - baseReRate * (rt1RtPct / 100.0));
 								}
-								if (num8 == 3.0 && num13 != 0.0)
+								if (rt2RtOn == 3.0 && rt2RtPct != 0.0)
 								{
-									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(num2 - num2 * (num13 / 100.0));
+									DGV_Purchase.Rows[this.RIndex].Cells["ColumnRate2"].Value = Convert.ToDouble(baseReRate - baseReRate * (rt2RtPct / 100.0));
 								}
 							}
 							// MRP is flagged when it is below the purchase rate. A zero MRP is
 							// flagged as well whenever PRate is positive.
-							if (num3 < num)
+							if (baseMrp < basePRate)
 							{
 								DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Style.BackColor = Color.LightPink;
 							}
@@ -186,8 +186,8 @@ namespace Fenlevio.Entry
 							// above a nonzero MRP. The MRP check is skipped when MRP is 0, so a
 							// missing MRP does not flag every rate. The retail rate is read again
 							// after the recalculation above.
-							num2 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value);
-							if (num2 < num || (num3 < num2 && num3 != 0.0))
+							baseReRate = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value);
+							if (baseReRate < basePRate || (baseMrp < baseReRate && baseMrp != 0.0))
 							{
 								DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Style.BackColor = Color.LightPink;
 							}
@@ -196,16 +196,16 @@ namespace Fenlevio.Entry
 								DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Style.BackColor = Color.White;
 							}
 						}
-						double num14 = 0.0;
+						double discPct = 0.0;
 						if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnDiscp"])
 						{
 							if (Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnDiscp"].Value) != 0.0)
 							{
-								num14 = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnDiscp"].Value);
+								discPct = Convert.ToDouble(DGV_Purchase.Rows[this.RIndex].Cells["ColumnDiscp"].Value);
 							}
 							// A zero or blank percentage also clears the discount amount, so no
 							// stale amount survives.
-							if (num14 == 0.0)
+							if (discPct == 0.0)
 							{
 								DGV_Purchase.Rows[this.RIndex].Cells["ColumnDiscAmt"].Value = 0;
 							}
@@ -213,21 +213,21 @@ namespace Fenlevio.Entry
 						if (DGV_Purchase.CurrentCell == DGV_Purchase.Rows[this.RIndex].Cells["ColumnSize"])
 						{
 							DGV_SizeD.Rows.Clear();
-							string[] array = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSize"].Value.ToString().Split(new char[]
+							string[] sizeParts = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSize"].Value.ToString().Split(new char[]
 							{
 								'-',
 								','
 							});
 							// Both bounds must be numeric and present. A value with no '-' or ','
 							// throws here, before any row is added.
-							int num15 = Convert.ToInt32(array[0]);
-							int num16 = Convert.ToInt32(array[1]);
-							int num17 = 0;
+							int sizeFrom = Convert.ToInt32(sizeParts[0]);
+							int sizeTo = Convert.ToInt32(sizeParts[1]);
+							int sizeStep = 0;
 							try
 							{
-								// The step is optional. A missing third part leaves num17 at 0,
+								// The step is optional. A missing third part leaves sizeStep at 0,
 								// and the loop then falls back to a step of 1.
-								num17 = Convert.ToInt32(array[2]);
+								sizeStep = Convert.ToInt32(sizeParts[2]);
 							}
 							catch
 							{
@@ -235,64 +235,64 @@ namespace Fenlevio.Entry
 							// Bounds given high-first are swapped so the loop still runs. When the
 							// bounds are equal, no row is added, and the later Rows[0] access then
 							// fails.
-							if (num15 > num16)
+							if (sizeFrom > sizeTo)
 							{
-								int num18 = num15;
-								num15 = num16;
-								num16 = num18;
+								int swapSize = sizeFrom;
+								sizeFrom = sizeTo;
+								sizeTo = swapSize;
 							}
 							PanelSize.Visible = true;
 							PanelSize.Dock = DockStyle.Right;
-							int num20 = 0;
-							int num21 = num15;
-							// Rows run while num21 < num16, so the upper bound is excluded and at
-							// most num16 - num15 rows are added. For "10-14" the sizes are 10, 11,
+							int sizeRow = 0;
+							int sizeValue = sizeFrom;
+							// Rows run while sizeValue < sizeTo, so the upper bound is excluded and at
+							// most sizeTo - sizeFrom rows are added. For "10-14" the sizes are 10, 11,
 							// 12, 13. With a step of 2 the sizes are 10, 12, 14, 16, because the
 							// count stays fixed and only the value advances.
-							while (num21 < num16)
+							while (sizeValue < sizeTo)
 							{
 								DGV_SizeD.Rows.Add(1);
-								DGV_SizeD.Rows[num20].Cells["ColumnType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnType"].Value;				
-								if (num20 == 0)
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnType"].Value;				
+								if (sizeRow == 0)
 								{
 									// The first row takes the lower bound unchanged. Later rows
-									// add the step before writing, so num21 always holds the last
+									// add the step before writing, so sizeValue always holds the last
 									// size written.
-									DGV_SizeD.Rows[num20].Cells["ColumnSize3"].Value = num21;
+									DGV_SizeD.Rows[sizeRow].Cells["ColumnSize3"].Value = sizeValue;
 								}
 								else
 								{
-									if (num17 > 0)
+									if (sizeStep > 0)
 									{
-										DGV_SizeD.Rows[num20].Cells["ColumnSize3"].Value = num21 + num17;
-										num21 += num17;
+										DGV_SizeD.Rows[sizeRow].Cells["ColumnSize3"].Value = sizeValue + sizeStep;
+										sizeValue += sizeStep;
 									}
 									else
 									{
-										DGV_SizeD.Rows[num20].Cells["ColumnSize3"].Value = num21 + 1;
-										num21++;
+										DGV_SizeD.Rows[sizeRow].Cells["ColumnSize3"].Value = sizeValue + 1;
+										sizeValue++;
 									}
 								}
-								DGV_SizeD.Rows[num20].Cells["ColumnPRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"].Value;	
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnPRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnPRate"].Value;	
 
-								DGV_SizeD.Rows[num20].Cells["ColumnMRP3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Value;							
-								DGV_SizeD.Rows[num20].Cells["ColumnReRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value;		
-								DGV_SizeD.Rows[num20].Cells["ColumnStkRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value;	
-								DGV_SizeD.Rows[num20].Cells["ColumnTrRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value;	
-								DGV_SizeD.Rows[num20].Cells["ColumnTaxid3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxid"].Value;							
-								DGV_SizeD.Rows[num20].Cells["ColumnTaxType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxType"].Value;									
-								DGV_SizeD.Rows[num20].Cells["ColPSys3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColPSys"].Value;							
-								DGV_SizeD.Rows[num20].Cells["ColSType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColSType"].Value;				
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnMRP3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnMRP"].Value;							
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnReRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnReRate"].Value;		
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnStkRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnStkRate"].Value;	
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnTrRate3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTrRate"].Value;	
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnTaxid3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxid"].Value;							
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnTaxType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxType"].Value;									
+								DGV_SizeD.Rows[sizeRow].Cells["ColPSys3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColPSys"].Value;							
+								DGV_SizeD.Rows[sizeRow].Cells["ColSType3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColSType"].Value;				
 								
-								DGV_SizeD.Rows[num20].Cells["ColumnNB3"].Value = 1;
-								DGV_SizeD.Rows[num20].Cells["ColumnBatchId3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnBatchId"].Value;
-								DGV_SizeD.Rows[num20].Cells["ColumnSysno3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysno"].Value;
-								DGV_SizeD.Rows[num20].Cells["ColumnId3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnId"].Value;
-								DGV_SizeD.Rows[num20].Cells["ColumnTaxAmt3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxAmt"].Value;
-								DGV_SizeD.Rows[num20].Cells["ColumnMark3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnMark"].Value;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnNB3"].Value = 1;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnBatchId3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnBatchId"].Value;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnSysno3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnSysno"].Value;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnId3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnId"].Value;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnTaxAmt3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnTaxAmt"].Value;
+								DGV_SizeD.Rows[sizeRow].Cells["ColumnMark3"].Value = DGV_Purchase.Rows[this.RIndex].Cells["ColumnMark"].Value;
 								
 								PanelSize.Size = new Size(550, 60);
-								num20++;
+								sizeRow++;
 							}
 							PanelSize.Focus();
 							DGV_SizeD.Focus();
