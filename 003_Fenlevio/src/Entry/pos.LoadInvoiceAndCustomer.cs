@@ -24,37 +24,37 @@ namespace Fenlevio.Entry
         {
             // Total credit amount: it starts from the header's cramt, and each line's spldisamt is
             // added to it. It ends up in GrdTot row 2.
-            decimal num = new decimal(0);
+            decimal cramtTotal = new decimal(0);
             // Running total of amt plus spldisamt for every line whose stype is not 8. It ends up
             // in GrdTot row 0 and in subtot.
-            decimal num2 = new decimal(0);
+            decimal saleTotal = new decimal(0);
             // Running total of amt plus spldisamt for lines with stype 8. It ends up in GrdTot row
             // 1.
-            decimal num3 = new decimal(0);
-            DataTable dataTable = new DataTable();
+            decimal stype8Total = new decimal(0);
+            DataTable headerTable = new DataTable();
             SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("select vehno,addr1,addr2,mobile,tin,licno,rem,duedt,challan,invform,ltincl,cacr,round(invamt,2) as invamt,Usrid,vctype,tranname,drnote,name,town,invtype,discper,acyear,brnid,round(transamt,2) as transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,round(cramt,2) as cramt,drid,round(dramt,2) as dramt,round(retnamt,2) as retname,round(rndof,2) as rndof,round(tendcash,2) as tendcash from invmaster where locide='" + (sysno ?? "").Replace("'", "''") + "' ", this.con);
-            sqliteDataAdapter.Fill(dataTable);
+            sqliteDataAdapter.Fill(headerTable);
             int i = 0;
-            while (i < dataTable.Rows.Count)
+            while (i < headerTable.Rows.Count)
             {
                 // cacr picks the payment mode: 1 is credit, 2 is cash, 3 is card. Any other value
                 // leaves PmtTyp and the button colours as they were. The active button is shown in
                 // red.
-                if (dataTable.Rows[i].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString() == "1")
+                if (headerTable.Rows[i].ItemArray[headerTable.Columns.IndexOf("cacr")].ToString() == "1")
                 {
                     this.PmtTyp = "crdt";
                     this.BtnCrdt.ForeColor = System.Drawing.Color.Red;
                     this.BtnCash.ForeColor = System.Drawing.Color.Black;
                     this.BtnCard.ForeColor = System.Drawing.Color.Black;
                 }
-                else if (dataTable.Rows[i].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString() == "2")
+                else if (headerTable.Rows[i].ItemArray[headerTable.Columns.IndexOf("cacr")].ToString() == "2")
                 {
                     this.PmtTyp = "ca";
                     this.BtnCash.ForeColor = System.Drawing.Color.Red;
                     this.BtnCrdt.ForeColor = System.Drawing.Color.Black;
                     this.BtnCard.ForeColor = System.Drawing.Color.Black;
                 }
-                else if (dataTable.Rows[i].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString() == "3")
+                else if (headerTable.Rows[i].ItemArray[headerTable.Columns.IndexOf("cacr")].ToString() == "3")
                 {
                     this.PmtTyp = "cd";
                     this.BtnCard.ForeColor = System.Drawing.Color.Red;
@@ -63,76 +63,76 @@ namespace Fenlevio.Entry
                 }
                 // This always reads row 0, so when several header rows match, FindInvno comes from
                 // the first one while the other fields come from the last.
-                this.FindInvno = dataTable.Rows[0]["vehno"].ToString();
+                this.FindInvno = headerTable.Rows[0]["vehno"].ToString();
                 // This seeds the discount total. Line-level special discounts are added to it in
                 // the item loop, and the result replaces the value written to GrdTot row 2 just
                 // below.
-                num = System.Convert.ToDecimal(dataTable.Rows[i]["cramt"].ToString());
-                this.GrdTot.Rows[2].Cells["ColAmt"].Value = dataTable.Rows[i]["cramt"].ToString();
-                this.GrdTot.Rows[3].Cells["ColAmt"].Value = dataTable.Rows[i]["rndof"].ToString();
+                cramtTotal = System.Convert.ToDecimal(headerTable.Rows[i]["cramt"].ToString());
+                this.GrdTot.Rows[2].Cells["ColAmt"].Value = headerTable.Rows[i]["cramt"].ToString();
+                this.GrdTot.Rows[3].Cells["ColAmt"].Value = headerTable.Rows[i]["rndof"].ToString();
                 // Convert throws on an empty or non-numeric string, so discper, cramt and the
                 // other numeric header columns must hold numbers.
-                this.txtDiscP.Value = System.Convert.ToDouble(dataTable.Rows[i]["discper"].ToString());
-                this.txtDiscAmt.Value = System.Convert.ToDouble(dataTable.Rows[i]["cramt"].ToString());
-                this.lblDue.Text = dataTable.Rows[i]["tendcash"].ToString();
-                this.txtTotAmt.Text = dataTable.Rows[i]["invamt"].ToString();
+                this.txtDiscP.Value = System.Convert.ToDouble(headerTable.Rows[i]["discper"].ToString());
+                this.txtDiscAmt.Value = System.Convert.ToDouble(headerTable.Rows[i]["cramt"].ToString());
+                this.lblDue.Text = headerTable.Rows[i]["tendcash"].ToString();
+                this.txtTotAmt.Text = headerTable.Rows[i]["invamt"].ToString();
                 i++;
             }
-            string text = "";
+            string itemQuery = "";
             // Unmerged: only the lines of this invoice for the current branch. Merged: the lines
             // of every invoice that shares the selected bill's vehno, limited to the branches in
             // AllBrnchIds, the current year and the selected bill's date.
             if (!this.chkMergeInv.Checked)
             {
-                string[] array = new string[5];
-                array[0] = "select invtran.slno,invtran.sysno,invtran.Hsncode,invtran.batchno,invtran.rq,invtran.qty,invtran.mrp,invtran.retrate,invtran.disper,invtran.batchid,invtran.taxid,invtran.disamnt,invtran.amt,stockinfo.prdname,stockinfo.prdpack,stockinfo.unqbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,invtran.free,invtran.stype,invtran.othtax,invtran.remarks,RateVar,ActualRt,invtran.sqper,stkgrpName,invtran.sqamt,invtran.spldisamt,invtran.unitid,stockinfo.box as Box,batchinfo.barcode,invtran.brnid,invtran.slmid,LocRec,chlno,stockinfo.H1,stockinfo.Form6 from invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid  and invtran.sysno='";
-                array[1] = (sysno ?? "").Replace("'", "''");
-                array[2] = "' and invtran.brnid='";
-                array[3] = this.BrnidG.ToString().Replace("'", "''");
-                array[4] = "' order by invtran.brnid,invtran.slno ";
-                text = string.Concat(array);
+                string[] queryParts = new string[5];
+                queryParts[0] = "select invtran.slno,invtran.sysno,invtran.Hsncode,invtran.batchno,invtran.rq,invtran.qty,invtran.mrp,invtran.retrate,invtran.disper,invtran.batchid,invtran.taxid,invtran.disamnt,invtran.amt,stockinfo.prdname,stockinfo.prdpack,stockinfo.unqbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,invtran.free,invtran.stype,invtran.othtax,invtran.remarks,RateVar,ActualRt,invtran.sqper,stkgrpName,invtran.sqamt,invtran.spldisamt,invtran.unitid,stockinfo.box as Box,batchinfo.barcode,invtran.brnid,invtran.slmid,LocRec,chlno,stockinfo.H1,stockinfo.Form6 from invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid  and invtran.sysno='";
+                queryParts[1] = (sysno ?? "").Replace("'", "''");
+                queryParts[2] = "' and invtran.brnid='";
+                queryParts[3] = this.BrnidG.ToString().Replace("'", "''");
+                queryParts[4] = "' order by invtran.brnid,invtran.slno ";
+                itemQuery = string.Concat(queryParts);
             }
             else
             {
-                string[] array2 = new string[13];
-                array2[0] = "select  invtran.slno,invtran.sysno,invtran.Hsncode,invtran.batchno,invtran.rq,invtran.qty,invtran.mrp,invtran.retrate,invtran.disper,invtran.batchid,invtran.taxid,invtran.disamnt,invtran.amt,stockinfo.prdname,stockinfo.prdpack,stockinfo.unqbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,invtran.free,invtran.stype,invtran.othtax,invtran.remarks,RateVar,ActualRt,invtran.sqper,stkgrpName,invtran.sqamt,invtran.spldisamt,invtran.unitid,stockinfo.box as Box,batchinfo.barcode,invtran.brnid,invtran.slmid,LocRec,chlno,stockinfo.H1,stockinfo.Form6 from (select  invmaster.* from invmaster where vehno = (select vehno from invmaster where invno='";
+                string[] mergedQueryParts = new string[13];
+                mergedQueryParts[0] = "select  invtran.slno,invtran.sysno,invtran.Hsncode,invtran.batchno,invtran.rq,invtran.qty,invtran.mrp,invtran.retrate,invtran.disper,invtran.batchid,invtran.taxid,invtran.disamnt,invtran.amt,stockinfo.prdname,stockinfo.prdpack,stockinfo.unqbarcd as 'ProdCode',stockinfo.sysprd,invtran.fn_sysid,invtran.free,invtran.stype,invtran.othtax,invtran.remarks,RateVar,ActualRt,invtran.sqper,stkgrpName,invtran.sqamt,invtran.spldisamt,invtran.unitid,stockinfo.box as Box,batchinfo.barcode,invtran.brnid,invtran.slmid,LocRec,chlno,stockinfo.H1,stockinfo.Form6 from (select  invmaster.* from invmaster where vehno = (select vehno from invmaster where invno='";
                 // The merged query takes the bill number and date from the current row of
                 // DGV_Find, so that grid must have a current row when merging is on.
-                array2[1] = this.DGV_Find.CurrentRow.Cells["Billno"].Value.ToString().Replace("'", "''");
-                array2[2] = "' and brnid in(";
+                mergedQueryParts[1] = this.DGV_Find.CurrentRow.Cells["Billno"].Value.ToString().Replace("'", "''");
+                mergedQueryParts[2] = "' and brnid in(";
                 // AllBrnchIds goes into the IN list as it is, without quoting, so it must already
                 // be a valid comma-separated list.
-                array2[3] = GlobalClass.AllBrnchIds;
-                array2[4] = ") and acyear = '";
-                array2[5] = GlobalClass.GlobalAcYear.ToString().Replace("'", "''");
-                array2[6] = "' and invdt='";
-                array2[7] = (GlobalClass.DMY_To_YMD(this.DGV_Find.CurrentRow.Cells["invdate"].Value.ToString()) ?? "").Replace("'", "''");
-                array2[8] = "')) invx,invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and invtran.brnid = invx.brnid and invmaster.locide = invx.locide and invmaster.invdt='";
-                array2[9] = (GlobalClass.DMY_To_YMD(this.DGV_Find.CurrentRow.Cells["invdate"].Value.ToString()) ?? "").Replace("'", "''");
-                array2[10] = "' and   batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and invtran.sysno in (select locide from invmaster where vehno='";
-                array2[11] = (this.FindInvno ?? "").Replace("'", "''");
-                array2[12] = "')  order by invtran.brnid,invtran.slno ";
-                text = string.Concat(array2);
+                mergedQueryParts[3] = GlobalClass.AllBrnchIds;
+                mergedQueryParts[4] = ") and acyear = '";
+                mergedQueryParts[5] = GlobalClass.GlobalAcYear.ToString().Replace("'", "''");
+                mergedQueryParts[6] = "' and invdt='";
+                mergedQueryParts[7] = (GlobalClass.DMY_To_YMD(this.DGV_Find.CurrentRow.Cells["invdate"].Value.ToString()) ?? "").Replace("'", "''");
+                mergedQueryParts[8] = "')) invx,invtran, batchinfo,stockinfo,stkgroup,invmaster where invtran.sysno=invmaster.locide and invtran.brnid = invx.brnid and invmaster.locide = invx.locide and invmaster.invdt='";
+                mergedQueryParts[9] = (GlobalClass.DMY_To_YMD(this.DGV_Find.CurrentRow.Cells["invdate"].Value.ToString()) ?? "").Replace("'", "''");
+                mergedQueryParts[10] = "' and   batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and stkgroup.stkgrpid = stockinfo.stkgrpid and invtran.sysno in (select locide from invmaster where vehno='";
+                mergedQueryParts[11] = (this.FindInvno ?? "").Replace("'", "''");
+                mergedQueryParts[12] = "')  order by invtran.brnid,invtran.slno ";
+                itemQuery = string.Concat(mergedQueryParts);
             }
-            sqliteDataAdapter = new SQLiteDataAdapter(text, this.con);
-            DataTable dataTable2 = new DataTable();
-            sqliteDataAdapter.Fill(dataTable2);
+            sqliteDataAdapter = new SQLiteDataAdapter(itemQuery, this.con);
+            DataTable itemTable = new DataTable();
+            sqliteDataAdapter.Fill(itemTable);
             // The grid is rebuilt from scratch. Row i of DGV_Sale always matches row i of
-            // dataTable2, and the serial numbers restart at 1.
+            // itemTable, and the serial numbers restart at 1.
             this.DGV_Sale.Rows.Clear();
-            for (i = 0; i < dataTable2.Rows.Count; i++)
+            for (i = 0; i < itemTable.Rows.Count; i++)
             {
                 this.DGV_Sale.Rows.Add(1);
                 this.DGV_Sale.Rows[i].Cells["ColSlno"].Value = i + 1;
 
                 // If the salesman id is not in SalesMenDt, the line gets id 0 and a blank code.
                 // slmidGlobal is left holding the last line's value.
-                this.slmidGlobal = System.Convert.ToInt32(dataTable2.Rows[i]["slmid"].ToString());
-                DataRow[] array3 = GlobalDataTable.SalesMenDt.Select("slmid = '" + this.slmidGlobal + "'");
-                if (array3.Length > 0)
+                this.slmidGlobal = System.Convert.ToInt32(itemTable.Rows[i]["slmid"].ToString());
+                DataRow[] salesmanRows = GlobalDataTable.SalesMenDt.Select("slmid = '" + this.slmidGlobal + "'");
+                if (salesmanRows.Length > 0)
                 {
-                    this.DGV_Sale.Rows[i].Cells["ColSlmnId"].Value = array3[0]["slmid"].ToString();
-                    this.DGV_Sale.Rows[i].Cells["ColSMan"].Value = array3[0]["SmanCode"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColSlmnId"].Value = salesmanRows[0]["slmid"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColSMan"].Value = salesmanRows[0]["SmanCode"].ToString();
                 }
                 else
                 {
@@ -140,53 +140,53 @@ namespace Fenlevio.Entry
                     this.DGV_Sale.Rows[i].Cells["ColSlmnId"].Value = 0.ToString();
                     this.DGV_Sale.Rows[i].Cells["ColSMan"].Value = "";
                 }
-                this.DGV_Sale.Rows[i].Cells["ColMark"].Value = dataTable2.Rows[i]["chlno"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColSysno"].Value = dataTable2.Rows[i]["sysno"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColHsncode"].Value = dataTable2.Rows[i]["Hsncode"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColType"].Value = dataTable2.Rows[i]["batchno"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColBarcd"].Value = dataTable2.Rows[i]["barcode"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColBatchid"].Value = dataTable2.Rows[i]["batchid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColBatchid1"].Value = dataTable2.Rows[i]["batchid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColBrnId"].Value = dataTable2.Rows[i]["brnid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColQnty"].Value = dataTable2.Rows[i]["qty"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColMark"].Value = itemTable.Rows[i]["chlno"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColSysno"].Value = itemTable.Rows[i]["sysno"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColHsncode"].Value = itemTable.Rows[i]["Hsncode"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColType"].Value = itemTable.Rows[i]["batchno"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColBarcd"].Value = itemTable.Rows[i]["barcode"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColBatchid"].Value = itemTable.Rows[i]["batchid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColBatchid1"].Value = itemTable.Rows[i]["batchid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColBrnId"].Value = itemTable.Rows[i]["brnid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColQnty"].Value = itemTable.Rows[i]["qty"].ToString();
                 // The integer part of qty is the case count. The fraction is turned into loose
                 // units with DecDvdr. For example, qty 2.5 with DecDvdr 12 gives 2 cases and 6
                 // loose.
-                this.DGV_Sale.Rows[i].Cells["ColCase"].Value = decimal.Truncate(System.Convert.ToDecimal(dataTable2.Rows[i]["qty"].ToString()));
-                this.DGV_Sale.Rows[i].Cells["ColLoose"].Value = (System.Convert.ToDecimal(dataTable2.Rows[i]["qty"].ToString()) - decimal.Truncate(System.Convert.ToDecimal(dataTable2.Rows[i]["qty"].ToString()))) * GlobalClass.DecDvdr;
+                this.DGV_Sale.Rows[i].Cells["ColCase"].Value = decimal.Truncate(System.Convert.ToDecimal(itemTable.Rows[i]["qty"].ToString()));
+                this.DGV_Sale.Rows[i].Cells["ColLoose"].Value = (System.Convert.ToDecimal(itemTable.Rows[i]["qty"].ToString()) - decimal.Truncate(System.Convert.ToDecimal(itemTable.Rows[i]["qty"].ToString()))) * GlobalClass.DecDvdr;
                 // The clone column holds the billed quantity plus the free quantity, for example 3
                 // + 1 = 4.
-                this.DGV_Sale.Rows[i].Cells["ColQntyClone"].Value = System.Convert.ToDouble(dataTable2.Rows[i]["qty"].ToString()) + System.Convert.ToDouble(dataTable2.Rows[i]["free"].ToString());
-                this.DGV_Sale.Rows[i].Cells["ColLocRec"].Value = dataTable2.Rows[i]["LocRec"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColFree"].Value = dataTable2.Rows[i]["free"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColRate"].Value = dataTable2.Rows[i]["retrate"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColMRP"].Value = dataTable2.Rows[i]["mrp"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColDisc"].Value = dataTable2.Rows[i]["disper"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColDiscAmt"].Value = dataTable2.Rows[i]["disamnt"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColAmount"].Value = dataTable2.Rows[i]["amt"].ToString();
-                this.DGV_Sale.Rows[i].Cells["Coltaxid"].Value = dataTable2.Rows[i]["taxid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColRQ"].Value = dataTable2.Rows[i]["rq"].ToString();
-                double num4 = System.Convert.ToDouble(dataTable2.Rows[i]["disamnt"].ToString()) + System.Convert.ToDouble(dataTable2.Rows[i]["sqamt"].ToString()) + System.Convert.ToDouble(dataTable2.Rows[i]["spldisamt"].ToString());
-                this.DGV_Sale.Rows[i].Cells["ColPrd"].Value = dataTable2.Rows[i]["prdname"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColPacking"].Value = dataTable2.Rows[i]["PrdPack"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColPrdCode"].Value = dataTable2.Rows[i]["ProdCode"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColSysPrd"].Value = dataTable2.Rows[i]["sysprd"].ToString();
-                this.DGV_Sale.Rows[i].Cells["colSsysid"].Value = dataTable2.Rows[i]["fn_sysid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColStype"].Value = dataTable2.Rows[i]["stype"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColTaxamt"].Value = dataTable2.Rows[i]["othtax"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColSDisc"].Value = dataTable2.Rows[i]["sqper"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColSdamt"].Value = dataTable2.Rows[i]["sqamt"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColTdAmt"].Value = dataTable2.Rows[i]["spldisamt"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColUnit"].Value = dataTable2.Rows[i]["unitid"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColBox"].Value = dataTable2.Rows[i]["box"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColH1"].Value = dataTable2.Rows[i]["H1"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColForm6"].Value = dataTable2.Rows[i]["Form6"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColQntyClone"].Value = System.Convert.ToDouble(itemTable.Rows[i]["qty"].ToString()) + System.Convert.ToDouble(itemTable.Rows[i]["free"].ToString());
+                this.DGV_Sale.Rows[i].Cells["ColLocRec"].Value = itemTable.Rows[i]["LocRec"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColFree"].Value = itemTable.Rows[i]["free"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColRate"].Value = itemTable.Rows[i]["retrate"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColMRP"].Value = itemTable.Rows[i]["mrp"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColDisc"].Value = itemTable.Rows[i]["disper"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColDiscAmt"].Value = itemTable.Rows[i]["disamnt"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColAmount"].Value = itemTable.Rows[i]["amt"].ToString();
+                this.DGV_Sale.Rows[i].Cells["Coltaxid"].Value = itemTable.Rows[i]["taxid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColRQ"].Value = itemTable.Rows[i]["rq"].ToString();
+                double lineDiscount = System.Convert.ToDouble(itemTable.Rows[i]["disamnt"].ToString()) + System.Convert.ToDouble(itemTable.Rows[i]["sqamt"].ToString()) + System.Convert.ToDouble(itemTable.Rows[i]["spldisamt"].ToString());
+                this.DGV_Sale.Rows[i].Cells["ColPrd"].Value = itemTable.Rows[i]["prdname"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColPacking"].Value = itemTable.Rows[i]["PrdPack"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColPrdCode"].Value = itemTable.Rows[i]["ProdCode"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColSysPrd"].Value = itemTable.Rows[i]["sysprd"].ToString();
+                this.DGV_Sale.Rows[i].Cells["colSsysid"].Value = itemTable.Rows[i]["fn_sysid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColStype"].Value = itemTable.Rows[i]["stype"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColTaxamt"].Value = itemTable.Rows[i]["othtax"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColSDisc"].Value = itemTable.Rows[i]["sqper"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColSdamt"].Value = itemTable.Rows[i]["sqamt"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColTdAmt"].Value = itemTable.Rows[i]["spldisamt"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColUnit"].Value = itemTable.Rows[i]["unitid"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColBox"].Value = itemTable.Rows[i]["box"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColH1"].Value = itemTable.Rows[i]["H1"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColForm6"].Value = itemTable.Rows[i]["Form6"].ToString();
                 this.PrdAndDiscCellBackColor(i);
-                if (dataTable2.Rows[i]["stype"].ToString() == 8.ToString())
+                if (itemTable.Rows[i]["stype"].ToString() == 8.ToString())
                 {
                     this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Pink;
                 }
-                else if (dataTable2.Rows[i]["stype"].ToString() == 11.ToString())
+                else if (itemTable.Rows[i]["stype"].ToString() == 11.ToString())
                 {
                     this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.LightGoldenrodYellow;
                 }
@@ -194,57 +194,57 @@ namespace Fenlevio.Entry
                 {
                     this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
                 }
-                this.DGV_Sale.Rows[i].Cells["ColRateVar"].Value = dataTable2.Rows[i]["RateVar"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColActualRt"].Value = dataTable2.Rows[i]["ActualRt"].ToString();
-                this.DGV_Sale.Rows[i].Cells["ColTax"].Value = dataTable2.Rows[i]["stkgrpName"].ToString();
-                decimal num5 = default(decimal);
-                decimal num6 = default(decimal);
-                int num7 = 0;
+                this.DGV_Sale.Rows[i].Cells["ColRateVar"].Value = itemTable.Rows[i]["RateVar"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColActualRt"].Value = itemTable.Rows[i]["ActualRt"].ToString();
+                this.DGV_Sale.Rows[i].Cells["ColTax"].Value = itemTable.Rows[i]["stkgrpName"].ToString();
+                decimal actualRate = default(decimal);
+                decimal retRate = default(decimal);
+                int rateVar = 0;
                 // A zero rate is left at the default of 0, so a line where both retrate and
                 // ActualRt are zero still counts as equal.
-                if (!(System.Convert.ToDouble(dataTable2.Rows[i]["retrate"].ToString()) == 0.0))
+                if (!(System.Convert.ToDouble(itemTable.Rows[i]["retrate"].ToString()) == 0.0))
                 {
-                    num6 = System.Convert.ToDecimal(dataTable2.Rows[i]["retrate"].ToString());
+                    retRate = System.Convert.ToDecimal(itemTable.Rows[i]["retrate"].ToString());
                 }
-                if (!(System.Convert.ToDouble(dataTable2.Rows[i]["ActualRt"].ToString()) == 0.0))
+                if (!(System.Convert.ToDouble(itemTable.Rows[i]["ActualRt"].ToString()) == 0.0))
                 {
-                    num5 = System.Convert.ToDecimal(dataTable2.Rows[i]["ActualRt"].ToString());
+                    actualRate = System.Convert.ToDecimal(itemTable.Rows[i]["ActualRt"].ToString());
                 }
                 // An empty RateVar becomes 0, which matches none of the colours below, so the rate
                 // cell keeps its colour.
-                if (dataTable2.Rows[i]["RateVar"].ToString() != "")
+                if (itemTable.Rows[i]["RateVar"].ToString() != "")
                 {
-                    num7 = System.Convert.ToInt32(dataTable2.Rows[i]["RateVar"].ToString());
+                    rateVar = System.Convert.ToInt32(itemTable.Rows[i]["RateVar"].ToString());
                 }
                 // The RateVar colour shows only when the billed rate equals the actual rate. Any
                 // difference gives LightSteelBlue whatever RateVar holds.
-                if (num6 == num5)
+                if (retRate == actualRate)
                 {
-                    if (num7 == 1)
+                    if (rateVar == 1)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightCoral;
                     }
-                    else if (num7 == 2)
+                    else if (rateVar == 2)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightCyan;
                     }
-                    else if (num7 == 3)
+                    else if (rateVar == 3)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightGoldenrodYellow;
                     }
-                    else if (num7 == 4)
+                    else if (rateVar == 4)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightGray;
                     }
-                    else if (num7 == 5)
+                    else if (rateVar == 5)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightGreen;
                     }
-                    else if (num7 == 6)
+                    else if (rateVar == 6)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightSalmon;
                     }
-                    else if (num7 == 7)
+                    else if (rateVar == 7)
                     {
                         this.DGV_Sale.Rows[i].Cells["ColRate"].Style.BackColor = System.Drawing.Color.LightSkyBlue;
                     }
@@ -255,22 +255,22 @@ namespace Fenlevio.Entry
                 }
                 // taxid comes from the cell set above, so that cell must be filled before this
                 // lookup. With no match, the tax-rate columns stay empty.
-                DataRow[] array4 = GlobalDataTable.TaxDt.Select(string.Concat(new object[]
+                DataRow[] taxRows = GlobalDataTable.TaxDt.Select(string.Concat(new object[]
 				{
 					"taxid = '",
 					this.DGV_Sale.Rows[i].Cells["Coltaxid"].Value,
 					"'"
 				}));
-                if (array4.Length > 0)
+                if (taxRows.Length > 0)
                 {
-                    this.DGV_Sale.Rows[i].Cells["ColTxRt"].Value = array4[0]["taxrate"].ToString();
-                    this.DGV_Sale.Rows[i].Cells["ColTxOnQty"].Value = array4[0]["txonqty"].ToString();
-                    this.DGV_Sale.Rows[i].Cells["ColTxOnRt"].Value = array4[0]["txonrt"].ToString();
-                    this.DGV_Sale.Rows[i].Cells["ColTxAftDis"].Value = array4[0]["txaftdisc"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColTxRt"].Value = taxRows[0]["taxrate"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColTxOnQty"].Value = taxRows[0]["txonqty"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColTxOnRt"].Value = taxRows[0]["txonrt"].ToString();
+                    this.DGV_Sale.Rows[i].Cells["ColTxAftDis"].Value = taxRows[0]["txaftdisc"].ToString();
                 }
                 // ColTxBfDis is 0 only when the tax row exists and txaftdisc is "1". A missing tax
                 // row counts as tax before discount.
-                if (array4.Length > 0 && array4[0]["txaftdisc"].ToString() == 1.ToString())
+                if (taxRows.Length > 0 && taxRows[0]["txaftdisc"].ToString() == 1.ToString())
                 {
                     this.DGV_Sale.Rows[i].Cells["ColTxBfDis"].Value = 0.ToString();
                 }
@@ -278,30 +278,30 @@ namespace Fenlevio.Entry
                 {
                     this.DGV_Sale.Rows[i].Cells["ColTxBfDis"].Value = 1.ToString();
                 }
-                this.DGV_Sale.Rows[i].Cells["ColRemarks"].Value = dataTable2.Rows[i]["remarks"].ToString();
-                num += System.Convert.ToDecimal(dataTable2.Rows[i]["spldisamt"].ToString());
+                this.DGV_Sale.Rows[i].Cells["ColRemarks"].Value = itemTable.Rows[i]["remarks"].ToString();
+                cramtTotal += System.Convert.ToDecimal(itemTable.Rows[i]["spldisamt"].ToString());
                 // This second stype check sets the colour that remains: pink for stype 8 and white
                 // for every other line except stype 11, which keeps its light yellow. It also decides
                 // which running total the line joins.
-                if (dataTable2.Rows[i]["stype"].ToString() == 8.ToString())
+                if (itemTable.Rows[i]["stype"].ToString() == 8.ToString())
                 {
                     this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.Pink;
-                    num3 = num3 + System.Convert.ToDecimal(dataTable2.Rows[i]["amt"].ToString()) + System.Convert.ToDecimal(dataTable2.Rows[i]["spldisamt"].ToString());
+                    stype8Total = stype8Total + System.Convert.ToDecimal(itemTable.Rows[i]["amt"].ToString()) + System.Convert.ToDecimal(itemTable.Rows[i]["spldisamt"].ToString());
                 }
                 else
                 {
-                    if (dataTable2.Rows[i]["stype"].ToString() != 11.ToString())
+                    if (itemTable.Rows[i]["stype"].ToString() != 11.ToString())
                     {
                         this.DGV_Sale.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.White;
                     }
-                    num2 = num2 + System.Convert.ToDecimal(dataTable2.Rows[i]["amt"].ToString()) + System.Convert.ToDecimal(dataTable2.Rows[i]["spldisamt"].ToString());
+                    saleTotal = saleTotal + System.Convert.ToDecimal(itemTable.Rows[i]["amt"].ToString()) + System.Convert.ToDecimal(itemTable.Rows[i]["spldisamt"].ToString());
                 }
             }
             // Order of the total rows: 0 is the stype-not-8 total, 1 is the stype-8 total, 2 is
             // the discount and credit total. Row 3 keeps the header's rndof.
-            this.GrdTot.Rows[0].Cells["ColAmt"].Value = num2;
-            this.GrdTot.Rows[2].Cells["ColAmt"].Value = num;
-            this.GrdTot.Rows[1].Cells["ColAmt"].Value = num3;
+            this.GrdTot.Rows[0].Cells["ColAmt"].Value = saleTotal;
+            this.GrdTot.Rows[2].Cells["ColAmt"].Value = cramtTotal;
+            this.GrdTot.Rows[1].Cells["ColAmt"].Value = stype8Total;
             this.subtot = System.Convert.ToDouble(this.GrdTot.Rows[0].Cells["ColAmt"].Value);
             // flg is reset once loading is done.
             this.flg = 0;
