@@ -501,31 +501,31 @@ namespace Fenlevio.Entry
         private string GetBillNo1(int InvType)
         {
             string result = "";
-            string text = "";
-            DataTable dataTable = new DataTable();
-            int num = 0;
+            string receiptPrefix = "";
+            DataTable sysinfoTable = new DataTable();
+            int nextCounter = 0;
 
             SQLiteDataAdapter sqliteDataAdapter = new SQLiteDataAdapter("select vchcounter,Vchprefix,MacAbr from sysinfo where  brnid='" + this.BrnidG.ToString().Replace("'", "''") + "' and vchname='COLLECTION'  and acyear='" + GlobalClass.GlobalAcYear.ToString().Replace("'", "''") + "'", this.con);
-            sqliteDataAdapter.Fill(dataTable);
-            if (dataTable.Rows.Count > 0)
+            sqliteDataAdapter.Fill(sysinfoTable);
+            if (sysinfoTable.Rows.Count > 0)
             {
                 // A counter of 0 gives 1, and any other value gives counter + 1. A non-numeric
                 // counter makes ToInt32 throw.
-                if (dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("vchcounter")].ToString() == 0.ToString())
+                if (sysinfoTable.Rows[0].ItemArray[sysinfoTable.Columns.IndexOf("vchcounter")].ToString() == 0.ToString())
                 {
                     this.vchcounter1 = 1.ToString();
                 }
                 else
                 {
-                    num = System.Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("vchcounter")].ToString()) + 1;
-                    this.vchcounter1 = num.ToString();
+                    nextCounter = System.Convert.ToInt32(sysinfoTable.Rows[0].ItemArray[sysinfoTable.Columns.IndexOf("vchcounter")].ToString()) + 1;
+                    this.vchcounter1 = nextCounter.ToString();
                 }
-                text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("Vchprefix")].ToString() + dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("MacAbr")].ToString();
+                receiptPrefix = sysinfoTable.Rows[0].ItemArray[sysinfoTable.Columns.IndexOf("Vchprefix")].ToString() + sysinfoTable.Rows[0].ItemArray[sysinfoTable.Columns.IndexOf("MacAbr")].ToString();
                 // The counter is right-aligned in six characters, and spaces are then turned into
                 // zeros. For example, prefix "CR", MacAbr "A" and next counter 42 give
                 // "CRA000042". A space inside the prefix also becomes a zero, and a counter longer
                 // than six digits is not cut short.
-                result = string.Format(text + "{0,6}", this.vchcounter1).Replace(' ', '0');
+                result = string.Format(receiptPrefix + "{0,6}", this.vchcounter1).Replace(' ', '0');
             }
             return result;
         }
