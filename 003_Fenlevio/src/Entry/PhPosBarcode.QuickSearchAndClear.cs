@@ -17,7 +17,7 @@ namespace Fenlevio.Entry
 		public void prdsrchQuick()
 		{
 			SqlDataAdapter sqlDataAdapter = new SqlDataAdapter();
-			int num = 0;
+			int matchFound = 0;
 			if (this.BarSearch == 0)
 			{
 				if (this.gbstr.Length > 0)
@@ -56,10 +56,10 @@ namespace Fenlevio.Entry
 				// filter the view already holds.
 				if (this.DvAllPrds.ToTable().Rows.Count > 0)
 				{
-					// flgg 2 marks a product-list hit and flgg 1 a batch hit; num records that
+					// flgg 2 marks a product-list hit and flgg 1 a batch hit; matchFound records that
 					// this call found something, which the final branch uses.
 					this.flgg = 2;
-					num = 1;
+					matchFound = 1;
 					this.xBatchflg = 1;
 					this.panelMfg.Text = this.DvAllPrds.ToTable().Rows[0]["mfgname"].ToString();
 					this.panelTax.Text = this.DvAllPrds.ToTable().Rows[0]["StkGrpName"].ToString();
@@ -89,7 +89,7 @@ namespace Fenlevio.Entry
 				if (this.DtFilterBatchs.Rows.Count > 0)
 				{
 					this.flgg = 1;
-					num = 1;
+					matchFound = 1;
 					this.xBatchflg = 1;
 				}
 			}
@@ -132,7 +132,7 @@ namespace Fenlevio.Entry
 			{
 				this.txtBarcdPrd.Text = this.gbstr;
 			}
-			else if ((this.flgg == 2 && num == 0) || (this.flgg == 1 && this.gbstr.Length <= 3))
+			else if ((this.flgg == 2 && matchFound == 0) || (this.flgg == 1 && this.gbstr.Length <= 3))
 			{
 				if (this.gbstr.Length > 0 && !this.PrssBackSpace)
 				{
