@@ -32,69 +32,69 @@ namespace Fenlevio.Entry
 		/// </summary>
 		public void disp_Purchase(int brnid, int Sysno)
 		{
-			string str = "select sys,convert(nvarchar(10),rcvdt,103) as rcvdt,invno,convert(nvarchar(10),invdt,103) as invdt,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,case when invamt is null then 0 else invamt end as invamt,crid,crnote,cramt,drid,drnote,dramt,acyear,discper from invmaster where brnid='" + brnid + "' and sysno='" + Sysno + "'";
+			string invoiceQuery = "select sys,convert(nvarchar(10),rcvdt,103) as rcvdt,invno,convert(nvarchar(10),invdt,103) as invdt,invform,cacr,vctype,fn_sysid,name,addr1,addr2,town,mobile,tin,licno,case when invamt is null then 0 else invamt end as invamt,crid,crnote,cramt,drid,drnote,dramt,acyear,discper from invmaster where brnid='" + brnid + "' and sysno='" + Sysno + "'";
 			// The field names must follow the select list in order. The last two are read back by
 			// name ("discper" later), so a renamed entry here breaks the lookup of that column.
 			string[] strArrays = new string[] { "sys", "rcvdt", "invno", "invdt", "invform", "cacr", "vctype", "fn_sysid", "name", "addr1", "addr2", "town", "mobile", "tin", "licno", "invamt", "crid", "crnote", "cramt", "drid", "drnote", "dramt", "acr", "discper" };
 			string[] strArrays1 = strArrays;
-			DataTable dataTable = new DataTable();
-			dataTable = GlobalClass.FindDataServerF(str, strArrays1, dataTable, 0);
-			if (dataTable.Rows.Count > 0)
+			DataTable headerTable = new DataTable();
+			headerTable = GlobalClass.FindDataServerF(invoiceQuery, strArrays1, headerTable, 0);
+			if (headerTable.Rows.Count > 0)
 			{
-				this.txtBillNo.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invno")].ToString();
+				this.txtBillNo.Text = headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("invno")].ToString();
 				// Dates come back as dd/MM/yyyy text (style 103) and are parsed with
 				// GlobalClass.Formats, so that list must accept this layout.
-				this.txtBillDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-				this.txtReceDt.Value = DateTime.ParseExact(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rcvdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+				this.txtBillDt.Value = DateTime.ParseExact(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("invdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+				this.txtReceDt.Value = DateTime.ParseExact(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("rcvdt")].ToString(), GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
 				// invform and cacr are stored 1-based and the combo boxes are 0-based, so 1
 				// selects the first item.
-				this.cmbSaletype.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invform")].ToString()) - 1;
-				this.cmbcrd.SelectedIndex = Convert.ToInt32(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("cacr")].ToString()) - 1;
-				this.Globaltot = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("invamt")].ToString());
-				this.txtPartyName.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("name")].ToString();
-				this.lblSysno.Text = dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("sys")].ToString();
-				this.txtAddress.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr1")].ToString(), "/", dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("addr2")].ToString());
-				this.txtTownCity.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("town")].ToString(), "/");
-				this.txtTinPanLi.Text = string.Concat(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("tin")].ToString(), "//", dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("licno")].ToString());
+				this.cmbSaletype.SelectedIndex = Convert.ToInt32(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("invform")].ToString()) - 1;
+				this.cmbcrd.SelectedIndex = Convert.ToInt32(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("cacr")].ToString()) - 1;
+				this.Globaltot = Convert.ToDecimal(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("invamt")].ToString());
+				this.txtPartyName.Text = headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("name")].ToString();
+				this.lblSysno.Text = headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("sys")].ToString();
+				this.txtAddress.Text = string.Concat(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("addr1")].ToString(), "/", headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("addr2")].ToString());
+				this.txtTownCity.Text = string.Concat(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("town")].ToString(), "/");
+				this.txtTinPanLi.Text = string.Concat(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("tin")].ToString(), "//", headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("licno")].ToString());
 			}
 			strArrays = new string[] { "sysrec", "sysno", "batchid", "batchno", "qty", "free", "retrate", "prate", "stkrate", "trnrate", "mrp", "disper", "disamnt", "amt", "taxid", "prdname", "unqbarcd", "sysprd", "TaxType", "fn_sysid", "othtax", "slno", "stype", "prdpack", "expmnth", "remarks", "sqper" };
 			string[] strArrays2 = strArrays;
-			string str1 = string.Concat("select invtran.sysrec,invtran.sysno,invtran.batchid,invtran.batchno,invtran.qty,invtran.free,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate,invtran.mrp,invtran.disper,invtran.disamnt,invtran.amt,invtran.taxid,stockinfo.prdname,stockinfo.unqbarcd,stockinfo.sysprd,taxmast.taxdesc,invtran.fn_sysid,invtran.othtax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper from invtran, batchinfo,stockinfo,taxmast where invtran.taxid=taxmast.taxid and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='", Sysno, "' order by invtran.slno");
-			DataTable dataTable1 = new DataTable();
-			dataTable1 = GlobalClass.FindDataServerF(str1, strArrays2, dataTable1, 0);
+			string lineQuery = string.Concat("select invtran.sysrec,invtran.sysno,invtran.batchid,invtran.batchno,invtran.qty,invtran.free,invtran.retrate,invtran.prate,invtran.stkrate,invtran.trnrate,invtran.mrp,invtran.disper,invtran.disamnt,invtran.amt,invtran.taxid,stockinfo.prdname,stockinfo.unqbarcd,stockinfo.sysprd,taxmast.taxdesc,invtran.fn_sysid,invtran.othtax,invtran.slno,invtran.stype,stockinfo.prdpack,invtran.expmnth,invtran.remarks,CAST(invtran.sqper AS INTEGER) as sqper from invtran, batchinfo,stockinfo,taxmast where invtran.taxid=taxmast.taxid and  batchinfo.batchid=invtran.batchid and stockinfo.sysprd=batchinfo.sysprd and invtran.sysno='", Sysno, "' order by invtran.slno");
+			DataTable lineTable = new DataTable();
+			lineTable = GlobalClass.FindDataServerF(lineQuery, strArrays2, lineTable, 0);
 			this.DGV_Purchase.Rows.Clear();
-			for (int i = 0; i < dataTable1.Rows.Count; i++)
+			for (int i = 0; i < lineTable.Rows.Count; i++)
 			{
 				this.DGV_Purchase.Rows.Add(1);
 				this.index = i;
-				this.DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysprd")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("slno")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prdname")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnPrdCode"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("unqbarcd")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnType"].Value = GlobalClass.RetriveText(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("batchno")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prate")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("mrp")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("retrate")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stkrate")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("trnrate")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnTaxid"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("taxid")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("qty")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnFree"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("free")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("disper")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("disamnt")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("amt")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColumnBatchId"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("batchid")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnTaxType"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("TaxType")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysrec")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sysrec")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColPSys"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("fn_sysid")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnTaxAmt"].Value = Convert.ToDouble(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("othtax")].ToString());
-				this.DGV_Purchase.Rows[i].Cells["ColSType"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stype")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColPrdPack"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("prdpack")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnSize"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("expmnth")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnMark"].Value = dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("remarks")].ToString();
-				this.DGV_Purchase.Rows[i].Cells["ColumnNB"].Value = Convert.ToInt32(dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("sqper")].ToString());
-				if (dataTable1.Rows[i].ItemArray[dataTable1.Columns.IndexOf("stype")].ToString() != 4.ToString())
+				this.DGV_Purchase.Rows[i].Cells["ColumnSysprd"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("sysprd")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSlNo"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("slno")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnPrdName"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("prdname")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnPrdCode"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("unqbarcd")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnType"].Value = GlobalClass.RetriveText(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("batchno")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnPRate"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("prate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnMRP"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("mrp")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnReRate"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("retrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnStkRate"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("stkrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTrRate"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("trnrate")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxid"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("taxid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnQnty"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("qty")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnFree"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("free")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnDiscp"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("disper")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnDiscAmt"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("disamnt")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnTotal"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("amt")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColumnBatchId"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("batchid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxType"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("TaxType")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSysno"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("sysrec")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnId"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("sysrec")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColPSys"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("fn_sysid")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnTaxAmt"].Value = Convert.ToDouble(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("othtax")].ToString());
+				this.DGV_Purchase.Rows[i].Cells["ColSType"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("stype")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColPrdPack"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("prdpack")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnSize"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("expmnth")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnMark"].Value = lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("remarks")].ToString();
+				this.DGV_Purchase.Rows[i].Cells["ColumnNB"].Value = Convert.ToInt32(lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("sqper")].ToString());
+				if (lineTable.Rows[i].ItemArray[lineTable.Columns.IndexOf("stype")].ToString() != 4.ToString())
 				{
 					this.DGV_Purchase.Rows[i].DefaultCellStyle.BackColor = Color.White;
 				}
@@ -104,29 +104,29 @@ namespace Fenlevio.Entry
 				}
 			}
 			this.DGV_Purchase.AllowUserToAddRows = false;
-			if (dataTable.Rows.Count > 0)
+			if (headerTable.Rows.Count > 0)
 			{
-				this.GlobalDiscp = Convert.ToDecimal(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("discper")].ToString());
+				this.GlobalDiscp = Convert.ToDecimal(headerTable.Rows[0].ItemArray[headerTable.Columns.IndexOf("discper")].ToString());
 			}
-			DataTable dataTable2 = new DataTable();
+			DataTable taxTable = new DataTable();
 			// The tax lines are keyed on sysnoGlobal and the global branch, not on the Sysno and
 			// brnid parameters, so the caller must set sysnoGlobal to the same invoice beforehand.
-			object[] globalClass = new object[] { "select  invtaxinfo.taxid,invtaxinfo.prdvalue,invtaxinfo.taxamt,invtaxinfo.mrpamt,invtaxinfo.drnote,invtaxinfo.crnote,taxmast.taxdesc as TaxType from invtaxinfo,taxmast where invtaxinfo.taxid=taxmast.taxid and  invtaxinfo.sysno='", this.sysnoGlobal, "' and invtaxinfo.brnid='", GlobalClass.GlobalBrID, "'" };
-			str = string.Concat(globalClass);
+			object[] taxQueryParts = new object[] { "select  invtaxinfo.taxid,invtaxinfo.prdvalue,invtaxinfo.taxamt,invtaxinfo.mrpamt,invtaxinfo.drnote,invtaxinfo.crnote,taxmast.taxdesc as TaxType from invtaxinfo,taxmast where invtaxinfo.taxid=taxmast.taxid and  invtaxinfo.sysno='", this.sysnoGlobal, "' and invtaxinfo.brnid='", GlobalClass.GlobalBrID, "'" };
+			invoiceQuery = string.Concat(taxQueryParts);
 			strArrays = new string[] { "taxid", "prdvalue", "taxamt", "mrpamt", "drnote", "crnote", "TaxType" };
 			strArrays2 = strArrays;
-			dataTable2 = GlobalClass.FindDataServerF(str, strArrays2, dataTable2, 0);
+			taxTable = GlobalClass.FindDataServerF(invoiceQuery, strArrays2, taxTable, 0);
 			this.DGV_InvTax.Rows.Clear();
-			for (int i = 0; i < dataTable2.Rows.Count; i++)
+			for (int i = 0; i < taxTable.Rows.Count; i++)
 			{
 				this.DGV_InvTax.Rows.Add(1);
-				this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("taxid")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColTaxType"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("TaxType")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("prdvalue")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("taxamt")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("mrpamt")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("drnote")].ToString();
-				this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value = dataTable2.Rows[i].ItemArray[dataTable2.Columns.IndexOf("crnote")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["CTaxid"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("taxid")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColTaxType"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("TaxType")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("prdvalue")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("taxamt")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColMRP"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("mrpamt")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColDrNote"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("drnote")].ToString();
+				this.DGV_InvTax.Rows[i].Cells["ColCrNote"].Value = taxTable.Rows[i].ItemArray[taxTable.Columns.IndexOf("crnote")].ToString();
 			}
 			// Resets the shared flags once the invoice has been loaded.
 			this.flg = 0;
@@ -140,12 +140,12 @@ namespace Fenlevio.Entry
 		/// </summary>
 		public bool Display(string find)
 		{
-			bool flag = false;
+			bool invoiceFound = false;
 			string[] strArrays = new string[] { "Sysno", "Sys", "BillNo", "Bill Dt", "Rcv Dt", "Name", "Town", "Bill Amount" };
 			string[] strArrays1 = strArrays;
 			this.dtInv = new DataTable();
-			string str = string.Concat(new object[] { "select Sysno,sys ,invno as 'BillNo',CONVERT(nvarchar(10), invdt,103) as 'Bill Dt',CONVERT(nvarchar(10), rcvdt,103) as 'Rcv Dt',name ,town as 'Town',invamt as 'Bill Amount' from invmaster where brnid='", GlobalClass.GlobalBrID, "' and vctype=5 and acyear='", GlobalClass.GlobalAcYear, "' order by sysno desc " });
-			this.dtInv = GlobalClass.FindDataServerF(str, strArrays1, this.dtInv, 0);
+			string listQuery = string.Concat(new object[] { "select Sysno,sys ,invno as 'BillNo',CONVERT(nvarchar(10), invdt,103) as 'Bill Dt',CONVERT(nvarchar(10), rcvdt,103) as 'Rcv Dt',name ,town as 'Town',invamt as 'Bill Amount' from invmaster where brnid='", GlobalClass.GlobalBrID, "' and vctype=5 and acyear='", GlobalClass.GlobalAcYear, "' order by sysno desc " });
+			this.dtInv = GlobalClass.FindDataServerF(listQuery, strArrays1, this.dtInv, 0);
 			this.DGV_Invoice.DataSource = null;
 			DataView dataView = new DataView(this.dtInv);
 			if (dataView.Count > 0)
@@ -159,9 +159,9 @@ namespace Fenlevio.Entry
 				this.DGV_Invoice.DataSource = dataView;
 				// Sysno stays in the bound view for selection but is hidden from the user.
 				this.DGV_Invoice.Columns["Sysno"].Visible = false;
-				flag = true;
+				invoiceFound = true;
 			}
-			return flag;
+			return invoiceFound;
 		}
 
 		private void cmb_PurSys_Enter(object sender, EventArgs e)
@@ -187,9 +187,9 @@ namespace Fenlevio.Entry
 		public bool Display11(string sysno, string batchID)
 		{
 			this.DGV_InvDetails.AllowUserToAddRows = false;
-			bool flag = false;
-			string str = "";
-			DataTable dataTable = new DataTable();
+			bool rowsAdded = false;
+			string labelQuery = "";
+			DataTable labelTable = new DataTable();
 			if (batchID != "")
 			{
 				// "GarmentOnline" installs read the batch from the local SQLite store. All others
@@ -199,63 +199,63 @@ namespace Fenlevio.Entry
 					// mrpdis is the whole-number percentage of retrate below mrp, forced to 0 when
 					// either is 0 so the division cannot fail. For example, mrp 200 and retrate
 					// 150 give round((100/200)*50,2) = 25.
-					object[] sqlcon = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
-					str = string.Concat(sqlcon);
-					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+					object[] serverQueryParts = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
+					labelQuery = string.Concat(serverQueryParts);
+					SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(labelQuery, GlobalClassSqlSev.Sqlcon);
 					// The same adapter fills two tables: the shared print table and a local copy
 					// that drives the grid loop below.
 					sqlDataAdapter.Fill(this.QblDs.Tables["BarcodePrint"]);
-					sqlDataAdapter.Fill(dataTable);
+					sqlDataAdapter.Fill(labelTable);
 				}
 				else if (GlobalClass.GetSetting("section", "Comptype", "Retailer") == "GarmentOnline")
 				{
 					Finisar.SQLite.SQLiteConnection sQLiteConnection = GlobalClassSqliteCon.SqliteConStr();
-					object[] globalClass = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
-					str = string.Concat(globalClass);
-					Finisar.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new Finisar.SQLite.SQLiteDataAdapter(str, sQLiteConnection);
+					object[] localQueryParts = new object[] { "select '0' as slno,batchinfo.barcode,batchinfo.saldis, mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,batchinfo.batchno, '' as sys, batchinfo.saldis as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,'0' as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,'' as sysno,'' as sysrec,'' as mark,'1' as NB,'0' as stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, mfgmast where  batchinfo.batchid='", BarcodePrint.EscapeSqlLiteral(batchID), "' and batchinfo.brnid in (", GlobalClass.Brnids, ") and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid " };
+					labelQuery = string.Concat(localQueryParts);
+					Finisar.SQLite.SQLiteDataAdapter sQLiteDataAdapter = new Finisar.SQLite.SQLiteDataAdapter(labelQuery, sQLiteConnection);
 					sQLiteDataAdapter.Fill(this.QblDs.Tables["BarcodePrint"]);
-					sQLiteDataAdapter.Fill(dataTable);
+					sQLiteDataAdapter.Fill(labelTable);
 				}
 			}
 			else if (sysno != "" && sysno != "0")
 			{
 				// Invoice mode: the label quantity is qty plus free, and remarks and sqper, where
 				// the save keeps the mark and label count, are renamed to mark and NB.
-				object[] objArray = new object[] { "select invtran.slno,batchinfo.barcode,batchinfo.saldis,mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,invtran.qty + invtran.free as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.remarks as mark,invtran.sqper as NB,invtran.stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '", BarcodePrint.EscapeSqlLiteral(sysno), "' and batchinfo.brnid = '", GlobalClass.GlobalBrID, "' and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid  order by invtran.slno" };
-				str = string.Concat(objArray);
-				dataTable = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, this.QblDs.Tables["BarcodePrint"], 1);
+				object[] invoiceQueryParts = new object[] { "select invtran.slno,batchinfo.barcode,batchinfo.saldis,mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,invtran.qty + invtran.free as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.remarks as mark,invtran.sqper as NB,invtran.stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '", BarcodePrint.EscapeSqlLiteral(sysno), "' and batchinfo.brnid = '", GlobalClass.GlobalBrID, "' and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid  order by invtran.slno" };
+				labelQuery = string.Concat(invoiceQueryParts);
+				labelTable = GlobalClass.FindDataServerF(labelQuery, GlobalClass.fldsD, this.QblDs.Tables["BarcodePrint"], 1);
 			}
-			for (int i = 0; i < dataTable.Rows.Count; i++)
+			for (int i = 0; i < labelTable.Rows.Count; i++)
 			{
 				this.DGV_InvDetails.Rows.Add(1);
 				this.index = this.DGV_InvDetails.Rows.Count - 1;
 				// The serial number is the grid position plus one, so it keeps counting across
 				// rows appended by earlier calls.
 				this.DGV_InvDetails.Rows[this.index].Cells["ColSlno"].Value = Convert.ToInt32(this.DGV_InvDetails.Rows[this.index].Index + 1).ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysprd1"].Value = dataTable.Rows[i]["sysprd"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdName1"].Value = dataTable.Rows[i]["prdname"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdCode1"].Value = dataTable.Rows[i]["unqbarcd"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnType1"].Value = GlobalClass.RetriveText(dataTable.Rows[i]["batchno"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMRP1"].Value = Convert.ToDouble(dataTable.Rows[i]["mrp"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReRate1"].Value = Convert.ToDouble(dataTable.Rows[i]["retrate"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSalDis"].Value = Convert.ToDouble(dataTable.Rows[i]["saldis"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReQnty1"].Value = Convert.ToDouble(dataTable.Rows[i]["qty"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnDiscp1"].Value = Convert.ToDouble(dataTable.Rows[i]["discount"].ToString());
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBatchId1"].Value = dataTable.Rows[i]["batchid"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysno1"].Value = dataTable.Rows[i]["sysno"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnId1"].Value = dataTable.Rows[i]["sysrec"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColPrdPack1"].Value = dataTable.Rows[i]["prdpack"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSize1"].Value = dataTable.Rows[i]["size"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMark1"].Value = dataTable.Rows[i]["mark"].ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColRemarks"].Value = dataTable.Rows[i]["Remarks"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysprd1"].Value = labelTable.Rows[i]["sysprd"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdName1"].Value = labelTable.Rows[i]["prdname"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnPrdCode1"].Value = labelTable.Rows[i]["unqbarcd"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnType1"].Value = GlobalClass.RetriveText(labelTable.Rows[i]["batchno"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMRP1"].Value = Convert.ToDouble(labelTable.Rows[i]["mrp"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReRate1"].Value = Convert.ToDouble(labelTable.Rows[i]["retrate"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSalDis"].Value = Convert.ToDouble(labelTable.Rows[i]["saldis"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnQnty1"].Value = Convert.ToDouble(labelTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnReQnty1"].Value = Convert.ToDouble(labelTable.Rows[i]["qty"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnDiscp1"].Value = Convert.ToDouble(labelTable.Rows[i]["discount"].ToString());
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBatchId1"].Value = labelTable.Rows[i]["batchid"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSysno1"].Value = labelTable.Rows[i]["sysno"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnId1"].Value = labelTable.Rows[i]["sysrec"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColPrdPack1"].Value = labelTable.Rows[i]["prdpack"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnSize1"].Value = labelTable.Rows[i]["size"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnMark1"].Value = labelTable.Rows[i]["mark"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColRemarks"].Value = labelTable.Rows[i]["Remarks"].ToString();
 				this.DGV_InvDetails.Columns["ColSlno"].Width = 30;
 				// The label count per row always starts at 1 here, whatever NB the query returned.
 				this.DGV_InvDetails.Rows[this.index].Cells["ColumnNB1"].Value = 1.ToString();
-				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBarcode1"].Value = dataTable.Rows[i]["barcode"].ToString();
+				this.DGV_InvDetails.Rows[this.index].Cells["ColumnBarcode1"].Value = labelTable.Rows[i]["barcode"].ToString();
 				// Lines with stype 4 are marked yellow. The comparison is on text, so the value
 				// must read exactly "4".
-				if (dataTable.Rows[i]["stype"].ToString() != 4.ToString())
+				if (labelTable.Rows[i]["stype"].ToString() != 4.ToString())
 				{
 					this.DGV_InvDetails.Rows[this.index].DefaultCellStyle.BackColor = Color.White;
 				}
@@ -263,10 +263,10 @@ namespace Fenlevio.Entry
 				{
 					this.DGV_InvDetails.Rows[this.index].DefaultCellStyle.BackColor = Color.Yellow;
 				}
-				flag = true;
+				rowsAdded = true;
 			}
 			this.DGV_InvDetails.AllowUserToAddRows = false;
-			return flag;
+			return rowsAdded;
 		}
 
 		private void tabControl1_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
