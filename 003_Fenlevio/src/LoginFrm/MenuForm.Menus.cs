@@ -78,20 +78,20 @@ namespace Fenlevio.LoginFrm
                     continue;
                 }
                 long key = parent == 0 ? position : parent * 1000 + position;
-                string text = row["MenuTxt"].ToString();
+                string menuText = row["MenuTxt"].ToString();
                 if (parent == 0 || children.ContainsKey(key))
                 {
-                    MenuItem subMenu = new MenuItem(text);
+                    MenuItem subMenu = new MenuItem(menuText);
                     AddMenuItems(subMenu.MenuItems, key, children, showColumn);
                     items.Add(subMenu);
                 }
-                else if (text == "-")
+                else if (menuText == "-")
                 {
                     items.Add(new MenuItem("-"));
                 }
                 else
                 {
-                    items.Add(MenuClick(text, row["MenuCmnd"].ToString(), GlobalClass.ChkShortcut(row["KeyTxt"].ToString())));
+                    items.Add(MenuClick(menuText, row["MenuCmnd"].ToString(), GlobalClass.ChkShortcut(row["KeyTxt"].ToString())));
                 }
             }
         }
