@@ -28,13 +28,13 @@ namespace Fenlevio.Entry
                 // before d2ddDate converts it. The rcvdt and LrDt fields below are built the same
                 // way.
                 string Dt_In = GlobalClass.d2ddDate(txtBillDt.Value.Day + "/" + txtBillDt.Value.Month + "/" + txtBillDt.Value.Year);
-                string d2 = GlobalClass.d2ddDate(txtReceDt.Value.Day + "/" + txtReceDt.Value.Month + "/" + txtReceDt.Value.Year);
+                string receiveDate = GlobalClass.d2ddDate(txtReceDt.Value.Day + "/" + txtReceDt.Value.Month + "/" + txtReceDt.Value.Year);
                 // The combo indexes are zero based, and the stored codes start at 1. Reordering
                 // the combo items changes the saved codes.
                 int salet = cmbSaletype.SelectedIndex + 1;
                 int ca = cmbcrd.SelectedIndex + 1;
                 string pname = txtPartyName.Text.ToString();
-                var d5 = Convert.ToDecimal(txttot.Value);
+                var billTotal = Convert.ToDecimal(txttot.Value);
                 int brid = GlobalClass.GlobalBrID;
                 int ayid = GlobalClass.GlobalAcYear;
                 double dispc = txtDiscp.Value;
@@ -94,7 +94,7 @@ namespace Fenlevio.Entry
                         ro[0]["mobile"] = No.Trim();
                         ro[0]["tin"] = Tin.Trim();
                         ro[0]["licno"] = Pan.Trim();
-                        ro[0]["invamt"] = d5.ToString().Trim();
+                        ro[0]["invamt"] = billTotal.ToString().Trim();
                         ro[0]["crid"] = cr.ToString().Trim();
                         ro[0]["crnote"] = note.Trim();
                         ro[0]["cramt"] = txtCrAmt.Value.ToString().Trim();
@@ -102,7 +102,7 @@ namespace Fenlevio.Entry
                         ro[0]["dramt"] = txtDrAmt.Value.ToString().Trim();
                         ro[0]["acyear"] = ayid.ToString().Trim();
                         ro[0]["discper"] = dispc.ToString().Trim();
-                        ro[0]["rcvdt"] = d2.Trim();
+                        ro[0]["rcvdt"] = receiveDate.Trim();
                         ro[0]["invdt"] = Dt_In.Trim();
                         // AlwModify is stored without Trim, unlike the other columns.
                         ro[0]["AlwModify"] = AllowModify.ToString();
@@ -134,7 +134,7 @@ namespace Fenlevio.Entry
                         newPurU["mobile"] = No.Trim();
                         newPurU["tin"] = Tin.Trim();
                         newPurU["licno"] = Pan.Trim();
-                        newPurU["invamt"] = d5.ToString().Trim();
+                        newPurU["invamt"] = billTotal.ToString().Trim();
                         newPurU["crid"] = cr.ToString().Trim();
                         newPurU["crnote"] = note.Trim();
                         newPurU["cramt"] = txtCrAmt.Value.ToString().Trim();
@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
                         newPurU["dramt"] = txtDrAmt.Value.ToString().Trim();
                         newPurU["acyear"] = ayid.ToString().Trim();
                         newPurU["discper"] = dispc.ToString().Trim();
-                        newPurU["rcvdt"] = d2.Trim();
+                        newPurU["rcvdt"] = receiveDate.Trim();
                         newPurU["invdt"] = Dt_In.Trim();
                         newPurU["AlwModify"] = AllowModify.ToString();
                         newPurU["trnid"] = trid.Trim();
@@ -177,7 +177,7 @@ namespace Fenlevio.Entry
                         ro[0]["mobile"] = No.Trim();
                         ro[0]["tin"] = Tin.Trim();
                         ro[0]["licno"] = Pan.Trim();
-                        ro[0]["invamt"] = d5.ToString().Trim();
+                        ro[0]["invamt"] = billTotal.ToString().Trim();
                         ro[0]["crid"] = cr.ToString().Trim();
                         ro[0]["crnote"] = note.Trim();
                         ro[0]["cramt"] = txtCrAmt.Value.ToString().Trim();
@@ -185,7 +185,7 @@ namespace Fenlevio.Entry
                         ro[0]["dramt"] = txtDrAmt.Value.ToString().Trim();
                         ro[0]["acyear"] = ayid.ToString().Trim();
                         ro[0]["discper"] = dispc.ToString().Trim();
-                        ro[0]["rcvdt"] = d2.Trim();
+                        ro[0]["rcvdt"] = receiveDate.Trim();
                         ro[0]["invdt"] = Dt_In.Trim();
                         ro[0]["AlwModify"] = AllowModify.ToString();
                         ro[0]["trnid"] = trid.Trim();
@@ -216,7 +216,7 @@ namespace Fenlevio.Entry
                         newPurU["mobile"] = No.Trim();
                         newPurU["tin"] = Tin.Trim();
                         newPurU["licno"] = Pan.Trim();
-                        newPurU["invamt"] = d5.ToString().Trim();
+                        newPurU["invamt"] = billTotal.ToString().Trim();
                         newPurU["crid"] = cr.ToString().Trim();
                         newPurU["crnote"] = note.Trim();
                         newPurU["cramt"] = txtCrAmt.Value.ToString().Trim();
@@ -224,7 +224,7 @@ namespace Fenlevio.Entry
                         newPurU["dramt"] = txtDrAmt.Value.ToString().Trim();
                         newPurU["acyear"] = ayid.ToString().Trim();
                         newPurU["discper"] = dispc.ToString().Trim();
-                        newPurU["rcvdt"] = d2.Trim();
+                        newPurU["rcvdt"] = receiveDate.Trim();
                         newPurU["invdt"] = Dt_In.Trim();
                         newPurU["AlwModify"] = AllowModify.ToString();
                         newPurU["trnid"] = trid.Trim();
@@ -270,7 +270,7 @@ namespace Fenlevio.Entry
             var salet = cmbSaletype.SelectedIndex + 1;
             var ca = cmbcrd.SelectedIndex + 1;
             var pname = txtPartyName.Text.ToString().Trim();
-            var d5 = Convert.ToDecimal(txttot.Value);
+            var billTotal = Convert.ToDecimal(txttot.Value);
             var brid = GlobalClass.GlobalBrID;
             var ayid = GlobalClass.GlobalAcYear;
             double dispc = txtDiscp.Value;
@@ -315,7 +315,7 @@ namespace Fenlevio.Entry
             prm.AddWithValue("@mobile", No ?? "");
             prm.AddWithValue("@tin", Tin);
             prm.AddWithValue("@licno", Pan);
-            prm.AddWithValue("@invamt", d5);
+            prm.AddWithValue("@invamt", billTotal);
             prm.AddWithValue("@crid", cr);
             prm.AddWithValue("@crnote", note);
             prm.AddWithValue("@cramt", txtCrAmt.Value);
