@@ -35,8 +35,8 @@ namespace Fenlevio.Entry
             GlobalClass.DeleteBFW(LocalFile, ServerRtnFile);
             string iMsg = "";
                     string macadd = GlobalClass.GetMACAddress();
-                    Random obj = new Random();
-                    int rectranno = obj.Next();
+                    Random randomSource = new Random();
+                    int rectranno = randomSource.Next();
                     LocalFile = GlobalClass.ActualPathForCsvFile(LocalFile);
                     ServerRtnFile = GlobalClass.ActualPathForCsvFile(GlobalClass.GlobalBrID + ServerRtnFile + ".zip");
 
