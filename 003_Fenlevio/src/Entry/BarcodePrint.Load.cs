@@ -197,8 +197,8 @@ namespace Fenlevio.Entry
         private void FetchSysPur()
         {
             dtSys.Rows.Clear();
-            string str = "select Sysno,Sys,Brnid from Invmaster where Brnid=@brnid and vctype in (5,11) and acyear=@acyear order by sysno desc";
-            SqlDataAdapter da = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+            string sysQuery = "select Sysno,Sys,Brnid from Invmaster where Brnid=@brnid and vctype in (5,11) and acyear=@acyear order by sysno desc";
+            SqlDataAdapter da = new SqlDataAdapter(sysQuery, GlobalClassSqlSev.Sqlcon);
             da.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
             // The year is passed as text to match how the query's parameter is given here.
             da.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
@@ -245,18 +245,18 @@ namespace Fenlevio.Entry
                 
                 try
                 {
-                    string str = "";
+                    string receiveDateText = "";
                     // When the current year is on or after the accounting year, the receipt date
                     // defaults to today, but no later than the last day of the accounting period.
                     // Otherwise it defaults to the last day of the accounting
                     // period.
                     if (DateTime.Now.Year >= GlobalClass.GlobalAcYear)
                     {
-                        str = GlobalClass.d2ddDate(System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString());                        
+                        receiveDateText = GlobalClass.d2ddDate(System.DateTime.Now.Day.ToString() + "/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Year.ToString());                        
                         // MaxDate is set before Value because DateTimePicker throws when Value
                         // lies outside the current range.
                         txtReceDt.MaxDate = DateTime.ParseExact(GlobalClass.GlobalToDt, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
-                        DateTime recDt = DateTime.ParseExact(str, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
+                        DateTime recDt = DateTime.ParseExact(receiveDateText, GlobalClass.Formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal);
                         txtReceDt.Value = recDt > txtReceDt.MaxDate ? txtReceDt.MaxDate : recDt;
                     }
                     else
