@@ -206,11 +206,11 @@ namespace Fenlevio.Entry
                 // Cleared first so that FindDataServerF fills the table with only this bill's
                 // lines.
                 QblDs.Tables["BarcodePrint"].Clear();
-                string str = "";
-                str = "select batchinfo.barcode, mfgname,invtran.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, invtran.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size, '" + SqlLiteralText(GlobalClass.CompanyName) + "' CompanyName, stockinfo.prdpack,(qty)*(case when sqper = 0 then 1 else sqper end ) as qty from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '" + SqlLiteralText(sysnoGlobal1) + "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and batchinfo.brnid = '" + SqlLiteralText(GlobalClass.GlobalBrID) + "' and batchinfo.acyear='" + SqlLiteralText(GlobalClass.GlobalAcYear) + "'";
+                string billLabelQuery = "";
+                billLabelQuery = "select batchinfo.barcode, mfgname,invtran.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, invtran.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size, '" + SqlLiteralText(GlobalClass.CompanyName) + "' CompanyName, stockinfo.prdpack,(qty)*(case when sqper = 0 then 1 else sqper end ) as qty from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '" + SqlLiteralText(sysnoGlobal1) + "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and batchinfo.brnid = '" + SqlLiteralText(GlobalClass.GlobalBrID) + "' and batchinfo.acyear='" + SqlLiteralText(GlobalClass.GlobalAcYear) + "'";
 
                 DataTable dt = new DataTable();
-                dt = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, QblDs.Tables["BarcodePrint"], 1);
+                dt = GlobalClass.FindDataServerF(billLabelQuery, GlobalClass.fldsD, QblDs.Tables["BarcodePrint"], 1);
 
                 DataTable dt1 = new DataTable();
                 SqlDataAdapter da1 = new SqlDataAdapter("select DriverNm,barlbname,barid,barline,brnid,lblwidth,barwidth,barhight,bargap,Nobars from barmast where Brnid=@brnid and barid = @barid", GlobalClassSqlSev.Sqlcon);
