@@ -349,19 +349,19 @@ namespace Fenlevio.Entry
             string sTaxAmt = "";
             int Sysid = Fn_sysid;
             string smob = mobile;
-            string[] str = null;
-            str = txtAddress.Text.Split('/');
-            string Addr1 = str[0];
-            string Addr2 = str[1];
+            string[] addressParts = null;
+            addressParts = txtAddress.Text.Split('/');
+            string Addr1 = addressParts[0];
+            string Addr2 = addressParts[1];
 
-            string[] str2 = null;
-            str2 = txtTownCity.Text.Split('/');
-            string Tdwon = str2[0];
+            string[] townParts = null;
+            townParts = txtTownCity.Text.Split('/');
+            string Tdwon = townParts[0];
 
-            string[] str3 = null;
-            str3 = txtTinPanLi.Text.Split('/');
-            string itin1 = str3[0];
-            string itin3 = str3[2];
+            string[] tinParts = null;
+            tinParts = txtTinPanLi.Text.Split('/');
+            string itin1 = tinParts[0];
+            string itin3 = tinParts[2];
 
             string sitin2 = "";
             string logname = "";
@@ -413,19 +413,19 @@ namespace Fenlevio.Entry
             string sTaxAmt = "";
             int Sysid = Fn_sysid;
             string smob = mobile;
-            string[] str = null;
-            str = txtAddress.Text.Split('/');
-            string Addr1 = str[0];
-            string Addr2 = str[1];
+            string[] addressParts = null;
+            addressParts = txtAddress.Text.Split('/');
+            string Addr1 = addressParts[0];
+            string Addr2 = addressParts[1];
 
-            string[] str2 = null;
-            str2 = txtTownCity.Text.Split('/');
-            string Tdwon = str2[0];
+            string[] townParts = null;
+            townParts = txtTownCity.Text.Split('/');
+            string Tdwon = townParts[0];
 
-            string[] str3 = null;
-            str3 = txtTinPanLi.Text.Split('/');
-            string itin1 = str3[0];
-            string itin3 = str3[2];
+            string[] tinParts = null;
+            tinParts = txtTinPanLi.Text.Split('/');
+            string itin1 = tinParts[0];
+            string itin3 = tinParts[2];
 
             int crid = 0;
             int drid = 0;
