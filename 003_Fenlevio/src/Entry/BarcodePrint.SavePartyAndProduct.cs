@@ -29,13 +29,13 @@ namespace Fenlevio.Entry
             }
             else
             {
-                var str1 = txtAddrr1.Text.Trim();
-                string str2 = txtAddrr2.Text.Trim();
-                string str3 = txtOtherLic.Text.Trim();
-                string str4 = txtTin.Text.Trim();
-                string str5 = txtSrin.Text.Trim();
-                string str6 = txtTwnCty.Text.Trim();
-                string str7 = txtPhNo.Text.Trim();
+                var address1 = txtAddrr1.Text.Trim();
+                string address2 = txtAddrr2.Text.Trim();
+                string otherLicence = txtOtherLic.Text.Trim();
+                string tinNo = txtTin.Text.Trim();
+                string srinNo = txtSrin.Text.Trim();
+                string townCity = txtTwnCty.Text.Trim();
+                string phoneNo = txtPhNo.Text.Trim();
 
                 string cDiscnt = "0";
                 double dbl = dblDisc.Value;
@@ -57,14 +57,14 @@ namespace Fenlevio.Entry
                     // The supplier name is inserted as it comes from ReplaceText, while the other
                     // text fields go through EscapeSqlText. grpid is fixed at 17 for every
                     // supplier saved here.
-                    dtValue = "'" + PartName + "','" + EscapeSqlText(str1) + "','" + EscapeSqlText(str2) + "','" + EscapeSqlText(str6) + "','" + EscapeSqlText(str4) + "','" + EscapeSqlText(str5) + "','" + EscapeSqlText(str3) + "','" + EscapeSqlText(str7) + "','" + cDiscnt + "','17','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "'";
+                    dtValue = "'" + PartName + "','" + EscapeSqlText(address1) + "','" + EscapeSqlText(address2) + "','" + EscapeSqlText(townCity) + "','" + EscapeSqlText(tinNo) + "','" + EscapeSqlText(srinNo) + "','" + EscapeSqlText(otherLicence) + "','" + EscapeSqlText(phoneNo) + "','" + cDiscnt + "','17','" + GlobalClass.GlobalUserID + "','" + GlobalClass.GlobalBrID + "'";
                     AdFields = "acyear,active,show";
                     val = "'" + GlobalClass.GlobalAcYear + "','1','1'";
                 }
                 // Update form: a "column=value" SET list, with show='1' as the extra assignment.
                 if (FlgParty == 0)
                 {
-                    dtValue = "fname='" + PartName + "',add1='" + EscapeSqlText(str1) + "',add2='" + EscapeSqlText(str2) + "',town='" + EscapeSqlText(str6) + "',tin='" + EscapeSqlText(str4) + "',srin='" + EscapeSqlText(str5) + "',lic1='" + EscapeSqlText(str3) + "',telno='" + EscapeSqlText(str7) + "',discntper='" + cDiscnt + "',grpid='17',usrid='" + GlobalClass.GlobalUserID + "',brnid='" + GlobalClass.GlobalBrID + "'";
+                    dtValue = "fname='" + PartName + "',add1='" + EscapeSqlText(address1) + "',add2='" + EscapeSqlText(address2) + "',town='" + EscapeSqlText(townCity) + "',tin='" + EscapeSqlText(tinNo) + "',srin='" + EscapeSqlText(srinNo) + "',lic1='" + EscapeSqlText(otherLicence) + "',telno='" + EscapeSqlText(phoneNo) + "',discntper='" + cDiscnt + "',grpid='17',usrid='" + GlobalClass.GlobalUserID + "',brnid='" + GlobalClass.GlobalBrID + "'";
                     AdFields = "Fields";
                     val = "show='1'";
                 }
@@ -72,7 +72,7 @@ namespace Fenlevio.Entry
                 // NewParty returns one of three things: the literal "Party Name Already Exists",
                 // the literal "Remote Sever Error.", or the saved party id as text. The string
                 // comparisons below must match these exactly, spelling included.
-                string flage = GlobalClass.NewParty(dtValue, AdFields, val, PartName, Fn_sysid, ToDate, str6, FlgParty, dbl);
+                string flage = GlobalClass.NewParty(dtValue, AdFields, val, PartName, Fn_sysid, ToDate, townCity, FlgParty, dbl);
 
 
 
