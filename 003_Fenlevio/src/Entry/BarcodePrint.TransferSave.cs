@@ -174,10 +174,10 @@ namespace Fenlevio.Entry
             DataTable dtMSg = GlobalClass.ReadFile(ServerRtnFile.Substring(0, ServerRtnFile.Length - 4), "~", colArr);
             for (int i = 0; i < dtMSg.Rows.Count; i++)
             {
-                string flag = (dtMSg.Rows[i].ItemArray[1].ToString());
+                string replyText = (dtMSg.Rows[i].ItemArray[1].ToString());
                 if (dtMSg.Rows[i].ItemArray[0].ToString() == "MLE")
                 {
-                    string arrMsg = flag;
+                    string arrMsg = replyText;
                     String[] spearator = null;
                     // The MLE message must hold at least three '^'-separated parts: the existing
                     // bill number is at index 1 and the row count is at index 2. Fewer parts
@@ -235,12 +235,12 @@ namespace Fenlevio.Entry
                 {
                     // An M row must come before any MSY row, because each sys row is tagged with
                     // the latest sysnoGlobal.
-                    sysnoGlobal = Convert.ToInt32(flag);
-                    sysnoGlobal1 = flag;
+                    sysnoGlobal = Convert.ToInt32(replyText);
+                    sysnoGlobal1 = replyText;
                 }
                 if (dtMSg.Rows[i].ItemArray[0].ToString() == "MSY")
                 {
-                    string sysMsg = flag;
+                    string sysMsg = replyText;
                     DataRow dr = dtSys.NewRow();
                     dr["sysno"] = sysnoGlobal.ToString();
                     dr["sys"] = sysMsg;
@@ -249,7 +249,7 @@ namespace Fenlevio.Entry
                 }
                 if (dtMSg.Rows[i].ItemArray[0].ToString() == "MBAT")
                 {
-                    Batchids = flag;
+                    Batchids = replyText;
                 }
             }
             // The record buffers are cleared only after the barcode rows are updated, so the next
