@@ -83,7 +83,7 @@ namespace Fenlevio.Entry
 
                 }
 
-                int flag = 0;
+                int taxRowFound = 0;
                 if (DGV_InvTax.Rows.Count > 0)
                 {
                     foreach (DataGridViewRow row2 in DGV_InvTax.Rows)
@@ -96,10 +96,10 @@ namespace Fenlevio.Entry
                             DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value = Convert.ToDecimal(DGV_InvTax.Rows[i].Cells["ColPrdVal"].Value) + v_prdVal;
                             DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value = Convert.ToDecimal(DGV_InvTax.Rows[i].Cells["ColTaxVal"].Value) + v_taxVal;
                             DGV_InvTax.Rows[i].Cells["ColMRP"].Value = Convert.ToDecimal(DGV_InvTax.Rows[i].Cells["ColMRP"].Value) + onTaxPer;
-                            flag = 1;
+                            taxRowFound = 1;
                         }
                     }
-                    if (flag == 0)
+                    if (taxRowFound == 0)
                     {
                         DGV_InvTax.Rows.Add(1);
                         DGV_InvTax.Rows[DGV_InvTax.Rows.Count - 1].Cells["CTaxid"].Value = v_cTaxid.ToString();
