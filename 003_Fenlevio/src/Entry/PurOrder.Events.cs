@@ -69,26 +69,26 @@ namespace Fenlevio.Entry
                     }
                     // On the first character the selected row is reset to the top of the new list.
                     if (gbstr.Length == 1) GlobalClass.SetRowIndex = 0;
-                    string str = "";
+                    string nameFragment = "";
                     // A comma splits the search into a name part (before it) and a pack part
-                    // (after it). For example, "PARA 500,10" gives str1 "PARA 500" and str2 "10".
+                    // (after it). For example, "PARA 500,10" gives namePart "PARA 500" and packPart "10".
                     if (gbstr.IndexOf(",") != -1)
                     {
                         int index = 0;
                         index = gbstr.IndexOf(",", index);
-                        string str1 = "";
-                        string str2 = "";
-                        str1 = gbstr.Substring(0, index);
-                        str2 = gbstr.Substring(index, gbstr.Length - index).Replace(",", "");
+                        string namePart = "";
+                        string packPart = "";
+                        namePart = gbstr.Substring(0, index);
+                        packPart = gbstr.Substring(index, gbstr.Length - index).Replace(",", "");
                         // When the name part also has a space, the text between the first space
                         // and the comma becomes a second name fragment. For "PARA 500,10", @prd is
                         // "PARA" and @str is " 500" with its leading space kept, so the name must
                         // contain " 500".
-                        if (str1.IndexOf(" ") != -1)
+                        if (namePart.IndexOf(" ") != -1)
                         {
                             int brkIndex = 0;
-                            brkIndex = str1.IndexOf(" ", brkIndex);
-                            str = gbstr.Substring(brkIndex, gbstr.IndexOf(",") - brkIndex);
+                            brkIndex = namePart.IndexOf(" ", brkIndex);
+                            nameFragment = gbstr.Substring(brkIndex, gbstr.IndexOf(",") - brkIndex);
                             // Both branches here run the same query and bind the same parameters,
                             // so SaleTypeV currently has no effect on this path.
                             if (SaleTypeV == 15)
@@ -96,9 +96,9 @@ namespace Fenlevio.Entry
                                 dtFilterPrd = new DataTable();
                                 sda = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = @brnid and (prdname like @prd + '%' and prdname like '%' + @str + '%' or prdpack like @pack + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk", GlobalClassSqlSev.Sqlcon);
                                 sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                                sda.SelectCommand.Parameters.AddWithValue("@prd", str1.Substring(0, brkIndex));
-                                sda.SelectCommand.Parameters.AddWithValue("@str", str);
-                                sda.SelectCommand.Parameters.AddWithValue("@pack", str2);
+                                sda.SelectCommand.Parameters.AddWithValue("@prd", namePart.Substring(0, brkIndex));
+                                sda.SelectCommand.Parameters.AddWithValue("@str", nameFragment);
+                                sda.SelectCommand.Parameters.AddWithValue("@pack", packPart);
                                 sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                                 sda.Fill(dtFilterPrd);
                                 // Unlike the first query, these results are bound even when empty,
@@ -111,9 +111,9 @@ namespace Fenlevio.Entry
                                 dtFilterPrd = new DataTable();
                                 sda = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = @brnid and (prdname like @prd + '%' and prdname like '%' + @str + '%' or prdpack like @pack + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk", GlobalClassSqlSev.Sqlcon);
                                 sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                                sda.SelectCommand.Parameters.AddWithValue("@prd", str1.Substring(0, brkIndex));
-                                sda.SelectCommand.Parameters.AddWithValue("@str", str);
-                                sda.SelectCommand.Parameters.AddWithValue("@pack", str2);
+                                sda.SelectCommand.Parameters.AddWithValue("@prd", namePart.Substring(0, brkIndex));
+                                sda.SelectCommand.Parameters.AddWithValue("@str", nameFragment);
+                                sda.SelectCommand.Parameters.AddWithValue("@pack", packPart);
                                 sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                                 sda.Fill(dtFilterPrd);
                                 dvPrdInfo = new DataView(dtFilterPrd);
@@ -122,7 +122,7 @@ namespace Fenlevio.Entry
                         }
                         else
                         {
-                            // With a comma but no space, str stays empty, so '%' + @str + '%'
+                            // With a comma but no space, nameFragment stays empty, so '%' + @str + '%'
                             // matches any name. When SaleTypeV is 15, the rows are also limited to
                             // the manufacturer held in mfgidG.
                             if (SaleTypeV == 15)
@@ -130,9 +130,9 @@ namespace Fenlevio.Entry
                                 dtFilterPrd = new DataTable();
                                 sda = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = @brnid and (prdname like @prd + '%' and prdname like '%' + @str + '%' or prdpack like '%' + @pack + '%') and mfgid=@mfgid) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk", GlobalClassSqlSev.Sqlcon);
                                 sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                                sda.SelectCommand.Parameters.AddWithValue("@prd", str1);
-                                sda.SelectCommand.Parameters.AddWithValue("@str", str);
-                                sda.SelectCommand.Parameters.AddWithValue("@pack", str2);
+                                sda.SelectCommand.Parameters.AddWithValue("@prd", namePart);
+                                sda.SelectCommand.Parameters.AddWithValue("@str", nameFragment);
+                                sda.SelectCommand.Parameters.AddWithValue("@pack", packPart);
                                 sda.SelectCommand.Parameters.AddWithValue("@mfgid", Convert.ToString(mfgidG));
                                 sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                                 sda.Fill(dtFilterPrd);
@@ -144,9 +144,9 @@ namespace Fenlevio.Entry
                                 dtFilterPrd = new DataTable();
                                 sda = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = @brnid and (prdname like @prd + '%' and prdname like '%' + @str + '%' or prdpack like '%' + @pack + '%')) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk", GlobalClassSqlSev.Sqlcon);
                                 sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
-                                sda.SelectCommand.Parameters.AddWithValue("@prd", str1);
-                                sda.SelectCommand.Parameters.AddWithValue("@str", str);
-                                sda.SelectCommand.Parameters.AddWithValue("@pack", str2);
+                                sda.SelectCommand.Parameters.AddWithValue("@prd", namePart);
+                                sda.SelectCommand.Parameters.AddWithValue("@str", nameFragment);
+                                sda.SelectCommand.Parameters.AddWithValue("@pack", packPart);
                                 sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                                 sda.Fill(dtFilterPrd);
                                 dvPrdInfo = new DataView(dtFilterPrd);
@@ -164,7 +164,7 @@ namespace Fenlevio.Entry
                             int brkIndex = 0;
 
                             brkIndex = gbstr.IndexOf(" ", brkIndex);
-                            str = gbstr.Substring(brkIndex, gbstr.Length - brkIndex);
+                            nameFragment = gbstr.Substring(brkIndex, gbstr.Length - brkIndex);
                             // Only SaleTypeV 15 runs the space query, and it is scoped to
                             // manufacturer mfgidG.
                             if (SaleTypeV == 15)
@@ -173,7 +173,7 @@ namespace Fenlevio.Entry
                                 sda = new SqlDataAdapter("select  vStDtl.sysprd,prdname as 'Product', prdpack as 'Packing', unqbarcd as 'PrdCode',round(vStDtl.prate,2) as 'Pur Rate',round(vStDtl.retrate,2) as 'Sale Rate',round(vStDtl.mrp,2) as 'M R P',round(vStDtl.stkrate,2) as 'Stock Rate',round(vStDtl.trnrate,2) as 'Transfer Rate',ptaxid,taxdesc,psysid,round(vStDtl.saldis,2) as 'Sale Discount',SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1 as 'Rate1',vStDtl.rate2 as 'Rate2',round(vStDtl.purdis,2) as PurDis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vStDtl.clstk from ( select stk.*, ptaxid, taxdesc, psysid, mfgname from ( select top " + GlobalClass.RowFilterRange + " sysprd,prdname, prdpack, unqbarcd, prate, retrate, mrp, stkrate, trnrate, saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt, Rt2Rt,rate1,rate2,round(purdis,2) as PurDis,stockinfo.brnid, SRack as Rack,clfrstk,opstk,clstk, unitid,LocSysprd, stkgrpid,mfgid  from stockinfo where brnid = @brnid and  prdname like @prd + '%' and prdname like '%' + @str + '%' and mfgid=@mfgid) stk, stkgroup,taxmast,mfgmast where mfgmast.mfgid = stk.mfgid and stkgroup.stkgrpid = stk.stkgrpid and taxmast.taxid= stkgroup.ptaxid) vstdtl left join batchinfo on batchinfo.acyear = @acyear and batchinfo.sysprd = vStDtl.sysprd group by vStDtl.sysprd,vStDtl.prdname, vStDtl.prdpack, vStDtl.unqbarcd, vStDtl.prate, vStDtl.retrate, vStDtl.mrp, vStDtl.stkrate,vStDtl.trnrate, ptaxid, taxdesc, psysid,vStDtl.saldis,SlRtOn,StkRtOn,TrnRtOn,Rt1RtOn,Rt2RtOn,SlRt,StkRt,TrnRt,Rt1Rt,Rt2Rt,vStDtl.rate1,vStDtl.rate2,vStDtl.purdis,vStDtl.brnid,mfgname,Rack,vStDtl.clfrstk, unitid,vStDtl.opstk,vstdtl.clstk", GlobalClassSqlSev.Sqlcon);
                                 sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
                                 sda.SelectCommand.Parameters.AddWithValue("@prd", gbstr);
-                                sda.SelectCommand.Parameters.AddWithValue("@str", str);
+                                sda.SelectCommand.Parameters.AddWithValue("@str", nameFragment);
                                 sda.SelectCommand.Parameters.AddWithValue("@mfgid", Convert.ToString(mfgidG));
                                 sda.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                                 sda.Fill(dtFilterPrd);
@@ -292,15 +292,15 @@ namespace Fenlevio.Entry
                     // The key is swallowed, so the box text comes only from the assignments in
                     // this method.
                     e.Handled = true;
-                    if (str != "")
+                    if (nameFragment != "")
                     {
                         if (dtFilterPrd.Rows.Count > 0)
                         {
                             // The selection starts after the inner fragment in the completed name.
                             // The start and the length both look up the
                             // fragment in any case.
-                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length;
-                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(str, StringComparison.OrdinalIgnoreCase) + str.Length);
+                            txt_prdName.SelectionStart = txt_prdName.Text.IndexOf(nameFragment, StringComparison.OrdinalIgnoreCase) + nameFragment.Length;
+                            txt_prdName.SelectionLength = txt_prdName.Text.Length - (txt_prdName.Text.IndexOf(nameFragment, StringComparison.OrdinalIgnoreCase) + nameFragment.Length);
                         }
                     }
                     else
