@@ -164,7 +164,7 @@ namespace Fenlevio.Entry
                 string DueDt;
                 DueDt = fdtbil;
 
-                string str = "";
+                string statementSql = "";
                 double Staxamt;
                 Staxamt = txtTotalTax.Value;
 
@@ -175,7 +175,7 @@ namespace Fenlevio.Entry
                     // licnoG there instead.
                     if (chkMergeInv.Checked == false)
                     {
-                        str = "update invmaster set " +
+                        statementSql = "update invmaster set " +
                            "addr2=@addr2,mobile=@mobile," +
                            "tin=@tin,licno=@cardno,rem=@rem," +
                            "duedt='" + DueDt + "',cacr='" + prnt + "',invamt='" + BillTot + "'," +
@@ -191,7 +191,7 @@ namespace Fenlevio.Entry
                     {
                         // For a merged invoice only the customer address is updated.
                         // The amounts, discount and payment fields stay as they were.
-                        str = "update invmaster set addr1=@custname" +
+                        statementSql = "update invmaster set addr1=@custname" +
                                                " WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                 }
@@ -199,7 +199,7 @@ namespace Fenlevio.Entry
                 {
                     if (chkMergeInv.Checked == false)
                     {
-                        str = "update invmaster set addr1=@custname," +
+                        statementSql = "update invmaster set addr1=@custname," +
                                                         "addr2=@addr2,mobile=@mobile," +
                             "tin=@tin,licno=@licno,rem=@rem," +
                             "duedt='" + DueDt + "',cacr='" + prnt + "',invamt='" + BillTot + "'," +
@@ -213,13 +213,13 @@ namespace Fenlevio.Entry
                     }
                     else if (chkMergeInv.Checked == true)
                     {
-                        str = "update invmaster set addr1=@custname" +
+                        statementSql = "update invmaster set addr1=@custname" +
                                   " WHERE VCTYPE='" + SaleTypeV + "' AND locide=@sysno";
                     }
                 }
                 // Parameters that the chosen statement does not use, such as @licno or @cardno, are
                 // still added.
-                cmd = new SQLiteCommand(str, con);
+                cmd = new SQLiteCommand(statementSql, con);
                 AddTextParam(cmd, "@addr2", addr2G);
                 AddTextParam(cmd, "@mobile", mobileG);
                 AddTextParam(cmd, "@tin", tinG);
@@ -432,15 +432,15 @@ namespace Fenlevio.Entry
                             slno = slno + 1;
                             if (SysNo == "")
                             {
-                                str = "insert into invtran (hsncode,batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,chlno)" +
+                                statementSql = "insert into invtran (hsncode,batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,chlno)" +
                                     " values (@hsncode,@batchno,@qty,@retrate,@usrid,@mrp,@disamnt,@amt,@sysno,@stype,@taxid,@slno,@batchid,@disper,@free,@rq,@fn_sysid,@brnid,@sqper,@sqamt,@spldisamt,@usrdt,@usrdt,@othtax,@remarks,@RateVar,@ActualRt,@slmid,@unitid,@chlno)";
                             }
                             else
                             {
-                                str = "update invtran set unitid=@unitid,remarks=@remarks,rq=@rq,stype=@stype,slno=@slno,batchno=@batchno,qty=@qty,retrate=@retrate,mrp=@mrp,disamnt=@disamnt,disper=@disper,amt=@amt,batchid=@batchid,taxid=@taxid,free=@free," +
+                                statementSql = "update invtran set unitid=@unitid,remarks=@remarks,rq=@rq,stype=@stype,slno=@slno,batchno=@batchno,qty=@qty,retrate=@retrate,mrp=@mrp,disamnt=@disamnt,disper=@disper,amt=@amt,batchid=@batchid,taxid=@taxid,free=@free," +
                                     "fn_sysid=@fn_sysid,chldt=@chldt,usrdt=@usrdt,sqper=@sqper,sqamt=@sqamt,spldisamt=@spldisamt,othtax=@othtax,RateVar=@RateVar,ActualRt=@ActualRt,slmid=@slmid,chlno=@chlno where locrec=@locrec";
                             }
-                            cmd = new SQLiteCommand(str, con);
+                            cmd = new SQLiteCommand(statementSql, con);
                             AddTextParam(cmd, "@hsncode", HsnCode);
                             AddTextParam(cmd, "@batchno", batno);
                             AddTextParam(cmd, "@qty", Qty);
