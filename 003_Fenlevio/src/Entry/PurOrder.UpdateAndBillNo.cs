@@ -330,18 +330,18 @@ namespace Fenlevio.Entry
         }
         public string FetchLBillNo()
         {
-            string str = "";
+            string lastBillNo = "";
             if (flg == 1)
             {
-                str = GetBillNoOrder();
+                lastBillNo = GetBillNoOrder();
             }
-            if (str == "")
+            if (lastBillNo == "")
             {
                 MessageBox.Show("Billno Not Generated", "Message");
                 txtBillNo.Focus();
-                return str = "";
+                return lastBillNo = "";
             }
-            return str;
+            return lastBillNo;
         }
         public string GetBillNoOrder()
         {
