@@ -428,7 +428,7 @@ namespace Fenlevio.Entry
             string[] strArr = { "SchId", "prdmkid", "SchName", "SON", "Scheme On", "FDate", "TDate", "Sale Rate", "Schper", "Schamt", "Schqty", "QtyFrm", "QtyTo" };
             dtScheme = new DataTable();
             List<SqlParameter> prms = new List<SqlParameter>();
-            string str = "select Schmast.SchId,Schtran.prdmkid,Schmast.SchName,Schtran.schon as SON,"
+            string schemeQuery = "select Schmast.SchId,Schtran.prdmkid,Schmast.SchName,Schtran.schon as SON,"
                         + "Case When Schtran.schon=1 Then (select prdname from stockinfo where sysprd=Schtran.prdmkid) "
                         + "When Schtran.schon=3 Then (select mfgname from mfgmast where mfgid=Schtran.prdmkid) End as Name1,"
                         + "CONVERT(nvarchar(10),Schmast.FDate,103) as 'FDate',CONVERT(nvarchar(10),Schmast.TDate,103) as 'TDate',"
@@ -436,7 +436,7 @@ namespace Fenlevio.Entry
                          + " and (Schtran.prdmkid in(" + InList("@sp", SysPrds, prms) + ") or Schtran.prdmkid in(" + InList("@mf", MfgIds, prms) + ") or Schtran.prdmkid in(" + InList("@sg", StkgrpIds, prms) + ")) "
                         + "and convert(nvarchar(50),getdate(),112)>=convert(nvarchar(50),Schmast.FDate,112) and convert(nvarchar(50),getdate(),112)<=convert(nvarchar(50),Schmast.TDate,112) order by Schmast.SchId desc ";
             prms.Add(new SqlParameter("@brnid", BrnidG.ToString()));
-            SqlDataAdapter sda = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+            SqlDataAdapter sda = new SqlDataAdapter(schemeQuery, GlobalClassSqlSev.Sqlcon);
             sda.SelectCommand.Parameters.AddRange(prms.ToArray());
             sda.Fill(dtScheme);
             dtScheme.Columns["Name1"].ColumnName = strArr[4];
