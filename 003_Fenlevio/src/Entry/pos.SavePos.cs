@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
             CrystalDecisions.CrystalReports.Engine.ReportDocument cryRpt = null;
             try
             {
-                string str = "";
+                string dailyQuery = "";
                 DataTable dt;
                 if (srv)
                 {
@@ -328,12 +328,12 @@ namespace Fenlevio.Entry
                     // Sales (vctype 1) are grouped per bill, user, stock group and product. The
                     // range takes invdt from the start date up to but not including the end date;
                     // MskFDt moves the end date to the next day.
-                    str = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
+                    dailyQuery = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
                           " from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = @BrnId and invmaster.invdt >= @FromDt and Invmaster.invdt < @ToDt and Invmaster.vctype=1 " +
                          " and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid group by " +
                          " invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
                     dt = new DataTable();
-                    SqlDataAdapter da = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+                    SqlDataAdapter da = new SqlDataAdapter(dailyQuery, GlobalClassSqlSev.Sqlcon);
                     da.SelectCommand.Parameters.AddWithValue("@BrnId", (object)BrnidG ?? "");
                     da.SelectCommand.Parameters.AddWithValue("@FromDt", (object)sdate1 ?? "");
                     da.SelectCommand.Parameters.AddWithValue("@ToDt", (object)sdate2 ?? "");
@@ -347,11 +347,11 @@ namespace Fenlevio.Entry
                     QblDs.Tables["PosBillFind"].Rows.Clear();
                     SQLiteDataAdapter da = new SQLiteDataAdapter();
                     // Unlike the server query, status=0 is also required here.
-                    str = "select userinfo.username as UserName,strftime('%d/%m/%Y', invdt) as 'INVDATE',strftime('%m/%d/%Y', invmaster.invdt) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt,discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
+                    dailyQuery = "select userinfo.username as UserName,strftime('%d/%m/%Y', invdt) as 'INVDATE',strftime('%m/%d/%Y', invmaster.invdt) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt,discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
                           " from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = @BrnId and invmaster.invdt >= @FromDt and Invmaster.invdt < @ToDt and Invmaster.vctype=1 and status=0 " +
                           " and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid	" + 
                           " group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno"; 
-                    da = new SQLiteDataAdapter(str, con);
+                    da = new SQLiteDataAdapter(dailyQuery, con);
                     AddSqliteParam(da.SelectCommand, "@BrnId", Convert.ToString(BrnidG));
                     AddSqliteParam(da.SelectCommand, "@FromDt", date1);
                     AddSqliteParam(da.SelectCommand, "@ToDt", date2);
@@ -582,9 +582,9 @@ namespace Fenlevio.Entry
                 SQLiteDataAdapter da = new SQLiteDataAdapter();
                 // The day's sales are split by cacr: 2 is Cash, 1 is Credit and 3 is Card. Any
                 // other value gives a null type.
-                string str = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice'," +
+                string summaryQuery = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice'," +
                     "round(sum(invamt),2) as 'Amount' from invmaster where invdt = @InvDt and vctype = 1 and status=0 group by invdt, cacr";
-                da = new SQLiteDataAdapter(str, con);
+                da = new SQLiteDataAdapter(summaryQuery, con);
                 AddSqliteParam(da.SelectCommand, "@InvDt", Dt);
                 da.Fill(dt);
                 string Alert = "";
