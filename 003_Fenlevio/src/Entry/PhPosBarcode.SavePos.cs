@@ -183,21 +183,21 @@ namespace Fenlevio.Entry
         }
         private void DailyPosPrint(string BillPath, bool srv, string date1, string date2, string sdate1, string sdate2)
         {
-            string str = "";
+            string dailyQuery = "";
             if (srv)
             {
                 QblDs.Tables["PosBillFind"].Rows.Clear();
-                str = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = '" + BrnidG + "' and invmaster.invdt >= '" + sdate1 + "' and Invmaster.invdt < '" + sdate2 + "' and Invmaster.vctype=1 and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
+                dailyQuery = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = '" + BrnidG + "' and invmaster.invdt >= '" + sdate1 + "' and Invmaster.invdt < '" + sdate2 + "' and Invmaster.vctype=1 and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
                 DataTable tmp = new DataTable();
-                tmp = GlobalClass.FindDataServerF(str, GlobalClass.fldsD, (QblDs.Tables["PosBillFind"]), 1);
+                tmp = GlobalClass.FindDataServerF(dailyQuery, GlobalClass.fldsD, (QblDs.Tables["PosBillFind"]), 1);
             }
             else
             {
                 QblDs.Tables["PosBillFind"].Rows.Clear();
                 SqlDataAdapter sda = new SqlDataAdapter();
-                str = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE1',invmaster.invno as BillNo, SUM(invtran.amt) amt,discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = @BrnId and invmaster.invdt >= @Date1 and Invmaster.invdt < @Date2 and Invmaster.vctype=1 and status=0 and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid"
+                dailyQuery = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE1',invmaster.invno as BillNo, SUM(invtran.amt) amt,discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = @BrnId and invmaster.invdt >= @Date1 and Invmaster.invdt < @Date2 and Invmaster.vctype=1 and status=0 and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid"
                      + "	group by invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
-                sda = new SqlDataAdapter(str, GlobalClassSqlSev.Sqlcon);
+                sda = new SqlDataAdapter(dailyQuery, GlobalClassSqlSev.Sqlcon);
                 sda.SelectCommand.Parameters.AddWithValue("@BrnId", BrnidG);
                 sda.SelectCommand.Parameters.AddWithValue("@Date1", date1);
                 sda.SelectCommand.Parameters.AddWithValue("@Date2", date2);
@@ -265,30 +265,30 @@ namespace Fenlevio.Entry
         {
             if (e.Button == MouseButtons.Right && GlobalClass.RightClickPosSaleAmt == true)
             {
-                string str = GlobalClass.YYYY_MM_DD(txtCurDt);
+                string invDate = GlobalClass.YYYY_MM_DD(txtCurDt);
                 DataTable tmp1 = new DataTable();
                 SqlDataAdapter sda1 = new SqlDataAdapter();
-                string str1 = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice',round(sum(invamt),2) as 'Amount' from invmaster where brnid = @BrnId and invdt = @InvDt and vctype = 1  group by invdt, cacr";
-                sda1 = new SqlDataAdapter(str1, GlobalClassSqlSev.Sqlcon);
+                string summaryQuery = "select case when cacr = 2 then 'Cash' when cacr = 1 then  'Credit' when cacr = 3 then 'Card' end as 'Type',  count(*) as 'Total Invoice',round(sum(invamt),2) as 'Amount' from invmaster where brnid = @BrnId and invdt = @InvDt and vctype = 1  group by invdt, cacr";
+                sda1 = new SqlDataAdapter(summaryQuery, GlobalClassSqlSev.Sqlcon);
                 sda1.SelectCommand.Parameters.AddWithValue("@BrnId", BrnidG);
-                sda1.SelectCommand.Parameters.AddWithValue("@InvDt", str);
+                sda1.SelectCommand.Parameters.AddWithValue("@InvDt", invDate);
                 sda1.Fill(tmp1);
-                string str2 = "";
+                string summaryText = "";
                 for (int k = 0; k < tmp1.Rows.Count; k++)
                 {
-                    if (str2 == "")
+                    if (summaryText == "")
                     {
-                        str2 = tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Type")].ToString() + " : Invoices : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Total Invoice")].ToString() + " Amount : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Amount")].ToString();
+                        summaryText = tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Type")].ToString() + " : Invoices : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Total Invoice")].ToString() + " Amount : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Amount")].ToString();
                     }
                     else
                     {
-                        str2 = str2+"\n" + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Type")].ToString() + " : Invoices : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Total Invoice")].ToString() + " Amount : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Amount")].ToString();
+                        summaryText = summaryText+"\n" + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Type")].ToString() + " : Invoices : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Total Invoice")].ToString() + " Amount : " + tmp1.Rows[k].ItemArray[tmp1.Columns.IndexOf("Amount")].ToString();
 
                     }
                 }
-                if (str2 != "")
+                if (summaryText != "")
                 {
-                    MessageBox.Show(str2);
+                    MessageBox.Show(summaryText);
                 }
 
             }
