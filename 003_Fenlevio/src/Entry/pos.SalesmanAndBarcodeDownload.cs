@@ -459,11 +459,11 @@ namespace Fenlevio.Entry
                 // Sets usrdt to the server's own time for that barcode, but only in the listed
                 // branches. The barcode is passed as a parameter, while the branch list is
                 // inserted into the SQL text as it is.
-                string str1 = "update batchinfo set usrdt=getdate() " + 
+                string touchBatchSql = "update batchinfo set usrdt=getdate() " + 
                           " where barcode=@barcode and brnid in(" + GlobalClass.AllBrnchIds + ")";
                 try
                 {
-                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(str1, GlobalClassSqlSev.Sqlcon);
+                    System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(touchBatchSql, GlobalClassSqlSev.Sqlcon);
                     cmd.Parameters.AddWithValue("@barcode", txtBarcdDwn.Text.Trim());
                     cmd.ExecuteNonQuery();
 
