@@ -52,9 +52,9 @@ namespace Fenlevio.Entry
              {
                  if (GlobalCadMembId != "0")
                  {
-                        string str1 = "update cardmast set CadNo=@CadNo,CadName=@CadName,CadAdd1=@CadAdd1,CadAdd2=@CadAdd2,CadTown=@CadTown,CadMob=@CadMob,CadMrgAnv=@CadMrgAnv,CadIssueDt=@CadIssueDt,CadAmt=@CadAmt,CadDisc=@CadDisc,CadDiscAmt=@CadDiscAmt where brnid=@BrnId and CadId=@CadId";
+                        string updateSql = "update cardmast set CadNo=@CadNo,CadName=@CadName,CadAdd1=@CadAdd1,CadAdd2=@CadAdd2,CadTown=@CadTown,CadMob=@CadMob,CadMrgAnv=@CadMrgAnv,CadIssueDt=@CadIssueDt,CadAmt=@CadAmt,CadDisc=@CadDisc,CadDiscAmt=@CadDiscAmt where brnid=@BrnId and CadId=@CadId";
                         GlobalClassSqlSev.OpenSqlCon();
-                        SqlCommand cmdpos1 = new SqlCommand(str1, GlobalClassSqlSev.Sqlcon);
+                        SqlCommand cmdpos1 = new SqlCommand(updateSql, GlobalClassSqlSev.Sqlcon);
                         AddCadMembParams(cmdpos1, Brn, AniDt, IssuDt, Amt, Disc, CadDiscAmt);
                         cmdpos1.Parameters.AddWithValue("@CadId", GlobalCadMembId);
                         cmdpos1.ExecuteNonQuery();
