@@ -22,333 +22,333 @@ namespace Fenlevio.Entry
             LogReportMaster();
             TaxCalcTot();
             LogReportTran();
-            string str1 = txtbill.Text.ToString();
-            var str2 = txtnote.Text.ToString();
-            var str3 = txtInvDt.Value.Day + "/" + txtInvDt.Value.Month + "/" +
+            string orderNo = txtbill.Text.ToString();
+            var orderNote = txtnote.Text.ToString();
+            var ordDateDmy = txtInvDt.Value.Day + "/" + txtInvDt.Value.Month + "/" +
                          txtInvDt.Value.Year;
-            var str4 = txtInvDt.Value.Month + "/" + txtInvDt.Value.Day + "/" +
+            var ordDateMdy = txtInvDt.Value.Month + "/" + txtInvDt.Value.Day + "/" +
                          txtInvDt.Value.Year;
-            var str5 = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
-            var str6 = DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
-            var num1 = txtdsc.Value;
-            var num2 = 1;
+            var todayDmy = DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
+            var todayMdy = DateTime.Now.Month + "/" + DateTime.Now.Day + "/" + DateTime.Now.Year;
+            var billDiscPer = txtdsc.Value;
+            var orderInvForm = 1;
             ltinclGobal = 1;
-            double num3 = InvType;
+            double orderInvType = InvType;
             cacr = 1;
-            var num4 = Fn_sysid;
-            var num5 = Convert.ToDecimal(txtsubtotal.Value);
-            var str7 = txtPartyName.Text.ToString();
-            var str8 = GlobalClass.ReplaceText(txttown.Text.Trim());
-            var num6 = Convert.ToDecimal(txttot.Value);
-            var str9 = txtcash.Text.ToString();
-            if (str9 == "")
-                str9 = str7;
-            var num7 = GlobalClass.GlobalAcYear;
-            var str10 = "";
-            var str11 = "";
-            var str12 = "";
-            var str13 = "";
-            var str14 = "";
+            var partyId = Fn_sysid;
+            var orderSubTotal = Convert.ToDecimal(txtsubtotal.Value);
+            var orderPartyName = txtPartyName.Text.ToString();
+            var orderTown = GlobalClass.ReplaceText(txttown.Text.Trim());
+            var orderAmt = Convert.ToDecimal(txttot.Value);
+            var orderCashName = txtcash.Text.ToString();
+            if (orderCashName == "")
+                orderCashName = orderPartyName;
+            var orderAcYear = GlobalClass.GlobalAcYear;
+            var orderAddr1 = "";
+            var orderAddr2 = "";
+            var orderTin = "";
+            var orderLicNo = "";
+            var orderPan = "";
             if (Fn_sysid != 0)
             {
                 var dataRowArray =
                     GlobalDataTable.FMastersale.Select("fn_sysid = '" + Fn_sysid + "'");
-                str12 = dataRowArray[0]["Tin"].ToString();
-                str13 = dataRowArray[0]["Lic"].ToString();
-                str14 = dataRowArray[0]["Pan"].ToString();
-                str10 = dataRowArray[0]["Address1"].ToString();
-                str11 = dataRowArray[0]["Address2"].ToString();
+                orderTin = dataRowArray[0]["Tin"].ToString();
+                orderLicNo = dataRowArray[0]["Lic"].ToString();
+                orderPan = dataRowArray[0]["Pan"].ToString();
+                orderAddr1 = dataRowArray[0]["Address1"].ToString();
+                orderAddr2 = dataRowArray[0]["Address2"].ToString();
             }
             else
             {
  
-                str12 = txt_TIN1.Text.Trim();
-                str13 = txt_Lic1.Text.Trim();
-                str10 = txtadd.Text.Trim();
+                orderTin = txt_TIN1.Text.Trim();
+                orderLicNo = txt_Lic1.Text.Trim();
+                orderAddr1 = txtadd.Text.Trim();
             }
  
             var DRS = "";
-            var str15 = "town='" + str8.Replace("'", "''") +
-                        "',OrdNo= '" + str1.Replace("'", "''") + "' , Doc='" + str2.Replace("'", "''") + "',addr1='" + str10.Replace("'", "''") +
-                        "',addr2='" + str11.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + str12 + "',licno='" + str13 +
-                        "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',name='" + str7.Replace("'", "''") + "',ordamt='" + num6 +
-                        "',discper='" + num1 + "',invform='" + num2 + "',fn_sysid='" + num4 + "',slm_id='" + slmidGlobal +
+            var masterFields = "town='" + orderTown.Replace("'", "''") +
+                        "',OrdNo= '" + orderNo.Replace("'", "''") + "' , Doc='" + orderNote.Replace("'", "''") + "',addr1='" + orderAddr1.Replace("'", "''") +
+                        "',addr2='" + orderAddr2.Replace("'", "''") + "',mobile='" + mobile + "',tin='" + orderTin + "',licno='" + orderLicNo +
+                        "',ltincl=" + ltinclGobal + ",cacr='" + cacr + "',name='" + orderPartyName.Replace("'", "''") + "',ordamt='" + orderAmt +
+                        "',discper='" + billDiscPer + "',invform='" + orderInvForm + "',fn_sysid='" + partyId + "',slm_id='" + slmidGlobal +
                         "'";
             var dataRowArray1 = QblDs.Tables["OrderFind"].Select("OrdId = '" + OrdIdGlobal + "'");
             foreach (var row in dataRowArray1)
             {
-                row["OrdAmt"] = num6.ToString();
-                row["OrdNo"] = str1.ToString();
+                row["OrdAmt"] = orderAmt.ToString();
+                row["OrdNo"] = orderNo.ToString();
                 row["cacr"] = "Credit";
-                row["Name"] = str7.ToString();
-                row["Town"] = str8.ToString();
-                row["fn_sysid"] = num4.ToString();
-                row["OrdDt"] = GlobalClass.d2ddDate(str3);
+                row["Name"] = orderPartyName.ToString();
+                row["Town"] = orderTown.ToString();
+                row["fn_sysid"] = partyId.ToString();
+                row["OrdDt"] = GlobalClass.d2ddDate(ordDateDmy);
             }
             DGVOrdInv.AllowUserToAddRows = false;
             if (DGVOrdInv.Rows.Count > 0)
             {
-                var num9 = 0;
-                var num10 = 0;
+                var lineNo = 0;
+                var fileLineCount = 0;
                 for (var index = 0; index < DGVOrdInv.Rows.Count; ++index)
                 {
-                    var str16 = "";
+                    var lineBatchNo = "";
                     if (
                         DGVOrdInv.Rows[index].Cells["ColType"].Value != null)
-                        str16 =
+                        lineBatchNo =
                             DGVOrdInv.Rows[index].Cells["ColType"].Value.ToString();
-                    var num11 = 0;
+                    var lineBatchId = 0;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColPrdid"].Value != null)
-                        num11 =
+                        lineBatchId =
                              Convert.ToInt32(
                             DGVOrdInv.Rows[index].Cells["ColPrdid"].Value
                                 .ToString());
-                    double num12 = 0;
+                    double lineUnitId = 0;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColUnit"].Value != null)
-                        num12 =
+                        lineUnitId =
                          Convert.ToDouble(
                             DGVOrdInv.Rows[index].Cells["ColUnit"].Value);
-                    var num13 = new decimal();
+                    var lineRate = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColRate"].Value != null)
-                        num13 =
+                        lineRate =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColRate"].Value);
-                    var num14 = new decimal();
+                    var lineQty = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["colQnty"].Value != null)
-                        num14 =
+                        lineQty =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["colQnty"].Value);
-                    var str17 = "";
+                    var lineSysrec = "";
                     if (
                         DGVOrdInv.Rows[index].Cells["ColSysrec"].Value != null)
-                        str17 =
+                        lineSysrec =
                             DGVOrdInv.Rows[index].Cells["ColSysrec"].Value.ToString();
-                    var num15 = new decimal();
+                    var lineMrp = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColMRP"].Value != null)
-                        num15 =
+                        lineMrp =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColMRP"].Value);
-                    var num16 = new decimal();
+                    var linePRate = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColPrate"].Value != null)
-                        num16 =
+                        linePRate =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColPrate"].Value);
-                    var num17 = new decimal();
+                    var lineStkRate = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColStkRate"].Value != null)
-                        num17 =
+                        lineStkRate =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColStkRate"].Value);
-                    var num18 = new decimal();
+                    var lineTrnRate = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColTrnRate"].Value != null)
-                        num18 =
+                        lineTrnRate =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColTrnRate"].Value);
-                    decimal num19;
+                    decimal lineDiscPer;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColDisc"].Value == null)
                     {
-                        num19 = new decimal();
+                        lineDiscPer = new decimal();
                     }
                     else
                     {
-                        num19 =
+                        lineDiscPer =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColDisc"].Value);
                     }
 
-                    decimal num20;
+                    decimal lineDiscAmt;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColDiscAmt"].Value == null)
                     {
-                        num20 = new decimal();
+                        lineDiscAmt = new decimal();
                     }
                     else
                     {
-                        num20 =
+                        lineDiscAmt =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColDiscAmt"].Value);
                     }
  
-                    var num21 = new decimal();
+                    var lineAmount = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColAmount"].Value != null)
-                        num21 =
+                        lineAmount =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColAmount"].Value);
-                    var num22 = new decimal();
+                    var lineTaxAmt = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColTaxamt"].Value != null)
-                        num22 =
+                        lineTaxAmt =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColTaxamt"].Value);
-                    var num23 = new decimal();
+                    var lineFree = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColFree"].Value != null)
-                        num23 =
+                        lineFree =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColFree"].Value);
-                    decimal num24;
+                    decimal lineSdAmt;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColSdAmt"].Value == null)
                     {
-                        num24 = new decimal();
+                        lineSdAmt = new decimal();
                     }
                     else
                     {
-                        num24 =
+                        lineSdAmt =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColSdAmt"].Value);
                     }
 
-                    decimal num25;
+                    decimal lineTdAmt;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColTdAmt"].Value == null)
                     {
-                        num25 = new decimal();
+                        lineTdAmt = new decimal();
                     }
                     else
                     {
-                        num25 =
+                        lineTdAmt =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColTdAmt"].Value);
                     }
 
-                    decimal num26;
+                    decimal lineSDisc;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColSDisc"].Value == null)
                     {
-                        num26 = new decimal();
+                        lineSDisc = new decimal();
                     }
                     else
                     {
-                        num26 =
+                        lineSDisc =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColSDisc"].Value);
                     }
 
-                    var num27 = 0;
+                    var lineFnSysid = 0;
                     if (
                         DGVOrdInv.Rows[index].Cells["colSsysid"].Value != null)
-                        num27 =
+                        lineFnSysid =
                              Convert.ToInt32(
                             DGVOrdInv.Rows[index].Cells["colSsysid"].Value);
-                    var num28 = new decimal();
+                    var lineRq = new decimal();
                     if (
                         DGVOrdInv.Rows[index].Cells["ColRQ"].Value != null)
-                        num28 =
+                        lineRq =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColRQ"].Value);
-                    var str18 = "";
+                    var lineRemarks = "";
                     if (GlobalClass.AllowSaleAddNote)
                         if (
                             DGVOrdInv.Rows[index].Cells["ColRemarks"].Value != null)
-                            str18 =
+                            lineRemarks =
                                 DGVOrdInv.Rows[index].Cells["ColRemarks"].Value
                                     .ToString();
-                    var num29 = 0;
+                    var lineTaxId = 0;
                     if (
                         DGVOrdInv.Rows[index].Cells["Coltaxid"].Value != null)
-                        num29 =
+                        lineTaxId =
                             Convert.ToInt32(
                             DGVOrdInv.Rows[index].Cells["Coltaxid"].Value);
-                    var num30 = new decimal();
-                    var num31 = 0;
+                    var lineActualRate = new decimal();
+                    var lineRateVar = 0;
                     if (
                         DGVOrdInv.Rows[index].Cells["ColActualRt"].Value != null)
-                        num30 =
+                        lineActualRate =
                              Convert.ToDecimal(
                             DGVOrdInv.Rows[index].Cells["ColActualRt"].Value);
                     if (
                         DGVOrdInv.Rows[index].Cells["ColRateVar"].Value != null)
-                        num31 =
+                        lineRateVar =
                             Convert.ToInt32(
                             DGVOrdInv.Rows[index].Cells["ColRateVar"].Value);
-                    var str19 = "";
+                    var lineStype = "";
                     if (
                         DGVOrdInv.Rows[index].Cells["ColPromot"].Value == null)
-                        str19 = "1";
+                        lineStype = "1";
                     else if (
                         DGVOrdInv.Rows[index].Cells["ColPromot"].Value.ToString() == "1")
-                        str19 = "2";
+                        lineStype = "2";
                     else
-                        str19 = "1";
-                    if (num14 + num23 > 0)
-                        ++num9;
-                    var str20 = "";
+                        lineStype = "1";
+                    if (lineQty + lineFree > 0)
+                        ++lineNo;
+                    var gridSlNo = "";
                     if (
                         DGVOrdInv.Rows[index].Cells["ColSlNo1"].Value != null)
-                        str20 =
+                        gridSlNo =
                             DGVOrdInv.Rows[index].Cells["ColSlNo1"].Value.ToString();
                     var MACAddress = GlobalClass.GetMACAddress();
                     var dataRowArray3 =
                         dtLog.Select("machid = '" + MACAddress + "'");
                     foreach (var row in dataRowArray3)
-                        if (row["Slnos"].ToString().IndexOf("'" + str20 + "'") != -1)
+                        if (row["Slnos"].ToString().IndexOf("'" + gridSlNo + "'") != -1)
                         {
-                            int num32;
-                            if (str17 != "" && num14 + num23 == 0)
+                            int fileLineIndex;
+                            if (lineSysrec != "" && lineQty + lineFree == 0)
                             {
 
-                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18.Replace("'", "''") + "',slno='" + num9 +
-                                    "',batchno='" + str16.Replace("'", "''") + "',qty=" + num14 + ",retrate=" + num13 +
-                                    ",mrp=" + num15 + ",disamnt =" + num20 + ",disper=" + num19 + ",amt="
-                                    + num21 + " ,batchid=" + num11 + ",taxid='" + num29 + "',rq='" + num28 +
-                                    "',free='" + num23 + "',fn_sysid='" + num27 + "',sqper='" + num26
-                                    + "',sqamt='" + num24 + "',spldisamt='" + num25 + "',othtax='" + num22
-                                    + "',RateVar='" + num31 + "',ActualRt='" + num30 + "',slmid='" + slmidGlobal + "',PRate='" + num16 + "',StkRate='" + num17 + "',TrnRate='" + num18 + "'";
-                                var str21 = str;
-                                num32 = num10;
-                                str21[num32] = "MBU~fields~" + DRS 
-                                     + "~" + OrdIdGlobal + "~" + num9 +
-                                               "~" + str17 + "~0";
-                                ++num10;
+                                DRS = "stype='" + lineStype + "',unitid='" + lineUnitId + "',Remarks='" + lineRemarks.Replace("'", "''") + "',slno='" + lineNo +
+                                    "',batchno='" + lineBatchNo.Replace("'", "''") + "',qty=" + lineQty + ",retrate=" + lineRate +
+                                    ",mrp=" + lineMrp + ",disamnt =" + lineDiscAmt + ",disper=" + lineDiscPer + ",amt="
+                                    + lineAmount + " ,batchid=" + lineBatchId + ",taxid='" + lineTaxId + "',rq='" + lineRq +
+                                    "',free='" + lineFree + "',fn_sysid='" + lineFnSysid + "',sqper='" + lineSDisc
+                                    + "',sqamt='" + lineSdAmt + "',spldisamt='" + lineTdAmt + "',othtax='" + lineTaxAmt
+                                    + "',RateVar='" + lineRateVar + "',ActualRt='" + lineActualRate + "',slmid='" + slmidGlobal + "',PRate='" + linePRate + "',StkRate='" + lineStkRate + "',TrnRate='" + lineTrnRate + "'";
+                                var fileLines = str;
+                                fileLineIndex = fileLineCount;
+                                fileLines[fileLineIndex] = "MBU~fields~" + DRS 
+                                     + "~" + OrdIdGlobal + "~" + lineNo +
+                                               "~" + lineSysrec + "~0";
+                                ++fileLineCount;
                             }
-                            else if (str17 != "")
+                            else if (lineSysrec != "")
                             {
-                                DRS = "stype='" + str19 + "',unitid='" + num12 + "',Remarks='" + str18.Replace("'", "''") + "',slno='" + num9 +
-                                    "',batchno='" + str16.Replace("'", "''") + "',qty=" + num14 + ",retrate=" + num13 +
-                                     ",mrp=" + num15 + ",disamnt =" + num20 + ",disper=" + num19 + ",amt="
-                                    + num21 + " ,batchid=" + num11 + ",taxid='" + num29 + "',rq='" + num28 +
-                                    "',free='" + num23 + "',fn_sysid='" + num27 + "',sqper='" + num26
-                                    + "',sqamt='" + num24 + "',spldisamt='" + num25 + "',othtax='" + num22
-                                    + "',RateVar='" + num31 + "',ActualRt='" + num30 + "',slmid='" + slmidGlobal + "',PRate='" + num16 + "',StkRate='" + num17 + "',TrnRate='" + num18 + "'";
-                                var str21 = str;
-                                num32 = num10;
-                                str21[num32] = "MBU~fields~" + DRS 
-                                     + "~" + OrdIdGlobal + "~" + num9 +
-                                               "~" + str17 + "~" + num14;
-                                ++num10;
+                                DRS = "stype='" + lineStype + "',unitid='" + lineUnitId + "',Remarks='" + lineRemarks.Replace("'", "''") + "',slno='" + lineNo +
+                                    "',batchno='" + lineBatchNo.Replace("'", "''") + "',qty=" + lineQty + ",retrate=" + lineRate +
+                                     ",mrp=" + lineMrp + ",disamnt =" + lineDiscAmt + ",disper=" + lineDiscPer + ",amt="
+                                    + lineAmount + " ,batchid=" + lineBatchId + ",taxid='" + lineTaxId + "',rq='" + lineRq +
+                                    "',free='" + lineFree + "',fn_sysid='" + lineFnSysid + "',sqper='" + lineSDisc
+                                    + "',sqamt='" + lineSdAmt + "',spldisamt='" + lineTdAmt + "',othtax='" + lineTaxAmt
+                                    + "',RateVar='" + lineRateVar + "',ActualRt='" + lineActualRate + "',slmid='" + slmidGlobal + "',PRate='" + linePRate + "',StkRate='" + lineStkRate + "',TrnRate='" + lineTrnRate + "'";
+                                var fileLines = str;
+                                fileLineIndex = fileLineCount;
+                                fileLines[fileLineIndex] = "MBU~fields~" + DRS 
+                                     + "~" + OrdIdGlobal + "~" + lineNo +
+                                               "~" + lineSysrec + "~" + lineQty;
+                                ++fileLineCount;
                             }
 
 
                           }
-                    if (str17 == "" || str17 == "0")
+                    if (lineSysrec == "" || lineSysrec == "0")
                     {
                         DRS =
                             "batchno,qty,retrate,Usrid,mrp,disamnt,amt,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,othtax,Remarks,RateVar,ActualRt,slmid,unitid,stype,prate,stkrate,trnrate";
-                        var str21 = "'" + str16.Replace("'", "''") + "','" + num14 + "','" +
-                                    num13 + "'," + GlobalClass.GlobalUserID + "," + num15 + "," + num20 + "," +
-                                    num21 + "," + num29 + "," + num9 + "," + num11 + "," + num19 + "," + num23 + "," +
-                                    num28 + ",'" + num27 +
-                                    "','" + GlobalClass.GlobalBrID + "','" + num26 + "','" + num24 + "','" +
-                                    num25 + "','" + num22 + "','" + str18.Replace("'", "''") + "','" + num31 + "','" + num30 + "','" + slmidGlobal + "','" + num12 + "','" + str19 + "','" + num16 + "','" + num17 + "','" + num18 + "'";
-                        var str22 = str;
-                        var num32 = num10;
-                        str22[num32] = "MBI~" + DRS + "~" + str21 + "~" + OrdIdGlobal +
-                                       "~" + num9 + "~1~1";
-                        ++num10;
+                        var insertValues = "'" + lineBatchNo.Replace("'", "''") + "','" + lineQty + "','" +
+                                    lineRate + "'," + GlobalClass.GlobalUserID + "," + lineMrp + "," + lineDiscAmt + "," +
+                                    lineAmount + "," + lineTaxId + "," + lineNo + "," + lineBatchId + "," + lineDiscPer + "," + lineFree + "," +
+                                    lineRq + ",'" + lineFnSysid +
+                                    "','" + GlobalClass.GlobalBrID + "','" + lineSDisc + "','" + lineSdAmt + "','" +
+                                    lineTdAmt + "','" + lineTaxAmt + "','" + lineRemarks.Replace("'", "''") + "','" + lineRateVar + "','" + lineActualRate + "','" + slmidGlobal + "','" + lineUnitId + "','" + lineStype + "','" + linePRate + "','" + lineStkRate + "','" + lineTrnRate + "'";
+                        var fileLines = str;
+                        var fileLineIndex = fileLineCount;
+                        fileLines[fileLineIndex] = "MBI~" + DRS + "~" + insertValues + "~" + OrdIdGlobal +
+                                       "~" + lineNo + "~1~1";
+                        ++fileLineCount;
                     }
                 }
             }
-            UpdateOrder("NewOrder.txt", "NewOrderSrv.txt", str15, Convert.ToInt32(OrdIdGlobal), InvType, str3);
+            UpdateOrder("NewOrder.txt", "NewOrderSrv.txt", masterFields, Convert.ToInt32(OrdIdGlobal), InvType, ordDateDmy);
  
             File.Delete(GlobalClass.ActualPathForBackUpFile("Order" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt"));
             File.Delete(GlobalClass.ActualPathForBackUpFile("OrderLog" + GlobalClass.GlobalBrID.ToString().Trim() + GlobalClass.GlobalAcYear.ToString().Trim() + SaleTypeV + ".txt"));
