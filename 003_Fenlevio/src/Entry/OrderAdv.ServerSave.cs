@@ -383,14 +383,14 @@ namespace Fenlevio.Entry
             for (var index = 0; str[index] != null; ++index)
             {
                
-                var str4 = string.Concat(str[index] , "~", GlobalClass.GlobalBrID, "~", macAddress, "~", cBatch, "~", VcType, "~", InvDt);
+                var fileLine = string.Concat(str[index] , "~", GlobalClass.GlobalBrID, "~", macAddress, "~", cBatch, "~", VcType, "~", InvDt);
  
-                streamWriter1.WriteLine(str4);
+                streamWriter1.WriteLine(fileLine);
             }
        
-            const string str5 = "OrdId";
-            var str6 = OrdId.ToString();
-            var msT = "MTUD~" + str5 + "~" + str6 + "~" + OrdId + "~1~1~1~" + GlobalClass.GlobalBrID.ToString().Trim() + "~" +
+            const string idField = "OrdId";
+            var ordIdText = OrdId.ToString();
+            var msT = "MTUD~" + idField + "~" + ordIdText + "~" + OrdId + "~1~1~1~" + GlobalClass.GlobalBrID.ToString().Trim() + "~" +
                        macAddress + "~" + cBatch + "~" + VcType + "~" + InvDt;
  
             streamWriter1.WriteLine(msT);
@@ -413,7 +413,7 @@ namespace Fenlevio.Entry
 
             for (var index = 0; index < rdata.Rows.Count; ++index)
             {
-                var str7 = rdata.Rows[index].ItemArray[1].ToString();
+                var replyMessage = rdata.Rows[index].ItemArray[1].ToString();
             }
             OrdIdGlobal1 = OrdIdGlobal;
             GlobalClass.DeleteAFW(LocalFile, ServerRtnFile, zippath);
