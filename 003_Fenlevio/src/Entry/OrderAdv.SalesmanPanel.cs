@@ -289,48 +289,48 @@ namespace Fenlevio.Entry
         return;
       // Defaults apply when a cell is zero: one unit per case, one per box and a rate of zero.
       // This also keeps the loose cap from comparing against zero.
-      double num1 = 1.0;
-      double num2 = 0.0;
-      double num3 = 1.0;
-      double num4 = 0.0;
-      double num5 = 0.0;
-      Decimal d = 0M;
+      double unitsPerCase = 1.0;
+      double caseCount = 0.0;
+      double unitsPerBox = 1.0;
+      double looseCount = 0.0;
+      double lineRateValue = 0.0;
+      Decimal enteredQty = 0M;
       if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColUnit"].Value) != 0.0)
-        num1 = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColUnit"].Value);
+        unitsPerCase = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColUnit"].Value);
       if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColCase"].Value) != 0.0)
-        num2 = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColCase"].Value);
+        caseCount = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColCase"].Value);
       if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColBox"].Value) != 0.0)
-        num3 = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColBox"].Value);
+        unitsPerBox = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColBox"].Value);
       if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value) != 0.0)
-        num5 = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value);
+        lineRateValue = Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColRate"].Value);
       if (DGVOrdInv.CurrentCell == DGVOrdInv.CurrentRow.Cells["ColQnty"])
       {
         if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColQnty"].Value) != 0.0)
         {
-          d = Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColQnty"].Value);
+          enteredQty = Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColQnty"].Value);
           // The fractional part of the entry holds loose units, scaled by DecDvdr. For example, if
           // DecDvdr is 100, an entry of 3.05 gives 3 cases and 5 loose units.
-          num4 = Convert.ToDouble((d - Decimal.Truncate(d)) * GlobalClass.DecDvdr);
+          looseCount = Convert.ToDouble((enteredQty - Decimal.Truncate(enteredQty)) * GlobalClass.DecDvdr);
         }
         // A loose count can never reach the units per case. With 12 units per case and DecDvdr
         // 100, an entry of 3.15 is rewritten to 3.11, so loose becomes 11.
-        if (num4 >= num1)
+        if (looseCount >= unitsPerCase)
         {
-          if (num1 > 1.0)
+          if (unitsPerCase > 1.0)
           {
-            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr) + (num1 - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
-            num4 = num1 - 1.0;
-            num2 = 1.0 * Convert.ToDouble(d);
+            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
+            looseCount = unitsPerCase - 1.0;
+            caseCount = 1.0 * Convert.ToDouble(enteredQty);
           }
           else
           {
-            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr));
-            num4 = 0.0;
+            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
+            looseCount = 0.0;
           }
         }
         // ColCase always takes the whole part of the entry, even after the loose part is capped.
-        DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(d);
-        DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) num4;
+        DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(enteredQty);
+        DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) looseCount;
         // Tax is recalculated only after the case and loose cells are updated, because it reads
         // the new split.
         this.TaxCalculation(DGVOrdInv.CurrentRow.Index);
@@ -341,25 +341,25 @@ namespace Fenlevio.Entry
       // same ColCase and ColLoose cells.
       if (Convert.ToDouble(DGVOrdInv.CurrentRow.Cells["ColFree"].Value) != 0.0)
       {
-        d = Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColFree"].Value);
-        num4 = Convert.ToDouble((d - Decimal.Truncate(d)) * GlobalClass.DecDvdr);
+        enteredQty = Convert.ToDecimal(DGVOrdInv.CurrentRow.Cells["ColFree"].Value);
+        looseCount = Convert.ToDouble((enteredQty - Decimal.Truncate(enteredQty)) * GlobalClass.DecDvdr);
       }
-      if (num4 >= num1)
+      if (looseCount >= unitsPerCase)
       {
-        if (num1 > 1.0)
+        if (unitsPerCase > 1.0)
         {
-          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr) + (num1 - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
-          num4 = num1 - 1.0;
-          num2 = 1.0 * Convert.ToDouble(d);
+          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
+          looseCount = unitsPerCase - 1.0;
+          caseCount = 1.0 * Convert.ToDouble(enteredQty);
         }
         else
         {
-          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(d) - num4 / Convert.ToDouble(GlobalClass.DecDvdr));
-          num4 = 0.0;
+          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
+          looseCount = 0.0;
         }
       }
-      DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(d);
-      DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) num4;
+      DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(enteredQty);
+      DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) looseCount;
       this.TaxCalculation(DGVOrdInv.CurrentRow.Index);
     }
 
