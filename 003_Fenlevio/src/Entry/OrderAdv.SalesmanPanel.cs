@@ -318,19 +318,19 @@ namespace Fenlevio.Entry
         {
           if (unitsPerCase > 1.0)
           {
-            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
+            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
             looseCount = unitsPerCase - 1.0;
             caseCount = 1.0 * Convert.ToDouble(enteredQty);
           }
           else
           {
-            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
+            DGVOrdInv.CurrentRow.Cells["ColQnty"].Value = (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
             looseCount = 0.0;
           }
         }
         // ColCase always takes the whole part of the entry, even after the loose part is capped.
-        DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(enteredQty);
-        DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) looseCount;
+        DGVOrdInv.CurrentRow.Cells["ColCase"].Value = Decimal.Truncate(enteredQty);
+        DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = looseCount;
         // Tax is recalculated only after the case and loose cells are updated, because it reads
         // the new split.
         this.TaxCalculation(DGVOrdInv.CurrentRow.Index);
@@ -348,18 +348,18 @@ namespace Fenlevio.Entry
       {
         if (unitsPerCase > 1.0)
         {
-          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
+          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr) + (unitsPerCase - 1.0) / Convert.ToDouble(GlobalClass.DecDvdr));
           looseCount = unitsPerCase - 1.0;
           caseCount = 1.0 * Convert.ToDouble(enteredQty);
         }
         else
         {
-          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (object) (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
+          DGVOrdInv.CurrentRow.Cells["ColFree"].Value = (Convert.ToDouble(enteredQty) - looseCount / Convert.ToDouble(GlobalClass.DecDvdr));
           looseCount = 0.0;
         }
       }
-      DGVOrdInv.CurrentRow.Cells["ColCase"].Value = (object) Decimal.Truncate(enteredQty);
-      DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = (object) looseCount;
+      DGVOrdInv.CurrentRow.Cells["ColCase"].Value = Decimal.Truncate(enteredQty);
+      DGVOrdInv.CurrentRow.Cells["ColLoose"].Value = looseCount;
       this.TaxCalculation(DGVOrdInv.CurrentRow.Index);
     }
 
