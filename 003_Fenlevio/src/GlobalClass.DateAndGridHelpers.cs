@@ -377,179 +377,179 @@ namespace Fenlevio
 
         public static string YYYY_MM_DD(DateTimeInput MskDate1)             //Datetimeinput  date format change
         {
-            string str1 = "";
-            string str2 = "";
+            string monthText = "";
+            string dayText = "";
 
             if (MskDate1.Value.Month.ToString().Length == 1)
             {
-                str1 = "0" + MskDate1.Value.Month.ToString();
+                monthText = "0" + MskDate1.Value.Month.ToString();
             }
             else
             {
-                str1 = MskDate1.Value.Month.ToString();
+                monthText = MskDate1.Value.Month.ToString();
             }
             if (MskDate1.Value.Day.ToString().Length == 1)
             {
-                str2 = "0" + MskDate1.Value.Day.ToString();
+                dayText = "0" + MskDate1.Value.Day.ToString();
             }
             else
             {
-                str2 = MskDate1.Value.Day.ToString();
+                dayText = MskDate1.Value.Day.ToString();
             }
-            var str3 = MskDate1.Value.Year.ToString() + "-" + str1.ToString() + "-" + str2.ToString();
-            return str3;
+            var dateText = MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
+            return dateText;
         }
 
         public static string YYYY_MM_DD_Time(DateTimeInput MskDate1)             //Datetimeinput  date format change
         {
-            string str1 = "";
-            string str2 = "";
+            string monthText = "";
+            string dayText = "";
 
             if (MskDate1.Value.Month.ToString().Length == 1)
             {
-                str1 = "0" + MskDate1.Value.Month.ToString();
+                monthText = "0" + MskDate1.Value.Month.ToString();
             }
             else
             {
-                str1 = MskDate1.Value.Month.ToString();
+                monthText = MskDate1.Value.Month.ToString();
             }
             if (MskDate1.Value.Day.ToString().Length == 1)
             {
-                str2 = "0" + MskDate1.Value.Day.ToString();
+                dayText = "0" + MskDate1.Value.Day.ToString();
             }
             else
             {
-                str2 = MskDate1.Value.Day.ToString();
+                dayText = MskDate1.Value.Day.ToString();
             }
-            var str3 = MskDate1.Value.Year.ToString() + "-" + str1.ToString() + "-" + str2.ToString() + " " + System.DateTime.Now.Hour.ToString() + " : " + System.DateTime.Now.Minute.ToString() + " : " + System.DateTime.Now.Second.ToString();
-            return str3;
+            var dateText = MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString() + " " + System.DateTime.Now.Hour.ToString() + " : " + System.DateTime.Now.Minute.ToString() + " : " + System.DateTime.Now.Second.ToString();
+            return dateText;
         }
 
         public static string YYYY_MM_DD(DateTime TodayDt)             //Datetime date format change
         {
-            string str1 = "";
-            string str2 = "";
+            string monthText = "";
+            string dayText = "";
 
             if (TodayDt.Month.ToString().Length == 1)
             {
-                str1 = "0" + TodayDt.Month.ToString();
+                monthText = "0" + TodayDt.Month.ToString();
             }
             else
             {
-                str1 = TodayDt.Month.ToString();
+                monthText = TodayDt.Month.ToString();
             }
             if (TodayDt.Day.ToString().Length == 1)
             {
-                str2 = "0" + TodayDt.Day.ToString();
+                dayText = "0" + TodayDt.Day.ToString();
             }
             else
             {
-                str2 = TodayDt.Day.ToString();
+                dayText = TodayDt.Day.ToString();
             }
-            var str3 = TodayDt.Year.ToString() + "-" + str1.ToString() + "-" + str2.ToString();
-            return str3;
+            var dateText = TodayDt.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
+            return dateText;
         }
 
         public static string MM_DD_YYYY(DateTime TodayDt)            //Date format change
         {
-            string str1 = "";
-            string str2 = "";
+            string monthText = "";
+            string dayText = "";
 
             if (TodayDt.Month.ToString().Length == 1)
             {
-                str1 = "0" + TodayDt.Month.ToString();
+                monthText = "0" + TodayDt.Month.ToString();
             }
             else
             {
-                str1 = TodayDt.Month.ToString();
+                monthText = TodayDt.Month.ToString();
             }
             if (TodayDt.Day.ToString().Length == 1)
             {
-                str2 = "0" + TodayDt.Day.ToString();
+                dayText = "0" + TodayDt.Day.ToString();
             }
             else
             {
-                str2 = TodayDt.Day.ToString();
+                dayText = TodayDt.Day.ToString();
             }
-            var str3 = str1.ToString() + "-" + str2.ToString() + "-" + TodayDt.Year.ToString();
-            return str3;
+            var dateText = monthText.ToString() + "-" + dayText.ToString() + "-" + TodayDt.Year.ToString();
+            return dateText;
         }
 
         public static string MM_DD_YYYY(DateTimeInput MskDate1)             //Datetimeinput  date format change
         {
-            string str1 = "";
-            string str2 = "";
+            string monthText = "";
+            string dayText = "";
 
             if (MskDate1.Value.Month.ToString().Length == 1)
             {
-                str1 = "0" + MskDate1.Value.Month.ToString();
+                monthText = "0" + MskDate1.Value.Month.ToString();
             }
             else
             {
-                str1 = MskDate1.Value.Month.ToString();
+                monthText = MskDate1.Value.Month.ToString();
             }
             if (MskDate1.Value.Day.ToString().Length == 1)
             {
-                str2 = "0" + MskDate1.Value.Day.ToString();
+                dayText = "0" + MskDate1.Value.Day.ToString();
             }
             else
             {
-                str2 = MskDate1.Value.Day.ToString();
+                dayText = MskDate1.Value.Day.ToString();
             }
-            var str3 = str1.ToString() + "/" + str2.ToString() + "/" + MskDate1.Value.Year.ToString();
-            return str3;
+            var dateText = monthText.ToString() + "/" + dayText.ToString() + "/" + MskDate1.Value.Year.ToString();
+            return dateText;
         }
 
         public static string DD_MM_YYYY(DateTimeInput MskDate1)             //Datetimeinput  date format change
         {
-            string str1 = "";
-            string str2 = "";string str3 = "";
+            string monthText = "";
+            string dayText = "";string yearText = "";
             
             if (MskDate1.Value.Month.ToString().Length == 1)
             {
-                str1 = "0" + MskDate1.Value.Month.ToString();
+                monthText = "0" + MskDate1.Value.Month.ToString();
             }
             else
             {
-                str1 = MskDate1.Value.Month.ToString();
+                monthText = MskDate1.Value.Month.ToString();
             }
             if (MskDate1.Value.Day.ToString().Length == 1)
             {
-                str2 = "0" + MskDate1.Value.Day.ToString();
+                dayText = "0" + MskDate1.Value.Day.ToString();
             }
             else
             {
-                str2 = MskDate1.Value.Day.ToString();
+                dayText = MskDate1.Value.Day.ToString();
             }
-            str3 = MskDate1.Value.Year.ToString();
-            string str4 = str2.ToString() + "/" + str1.ToString() + "/" + str3;
-            return str4;
+            yearText = MskDate1.Value.Year.ToString();
+            string dateText = dayText.ToString() + "/" + monthText.ToString() + "/" + yearText;
+            return dateText;
         }
 
         public static string DD_MM_YYYY(DateTime dt1)             //Date to dd/mm/yyyy
         {
-            string str1 = "";
-            string str2 = ""; string str3 = "";
+            string dayText = "";
+            string monthText = ""; string yearText = "";
             
             if (dt1.Month.ToString().Length == 1)
             {
-                str2 = "0" + dt1.Month.ToString();
+                monthText = "0" + dt1.Month.ToString();
             }
             else
             {
-                str2 = dt1.Month.ToString();
+                monthText = dt1.Month.ToString();
             }
             if (dt1.Day.ToString().Length == 1)
             {
-                str1 = "0" + dt1.Day.ToString();
+                dayText = "0" + dt1.Day.ToString();
             }
             else
             {
-                str1 = dt1.Day.ToString();
+                dayText = dt1.Day.ToString();
             }
-            str3 = dt1.Year.ToString();
-            string str4 = str1 + "/" + str2 + "/" + str3;
-            return str4;
+            yearText = dt1.Year.ToString();
+            string dateText = dayText + "/" + monthText + "/" + yearText;
+            return dateText;
         }
 
         public static void GridEqualClmnWidth(DataGridView DataGridviewName)             //Datagridview make all columns equal width
