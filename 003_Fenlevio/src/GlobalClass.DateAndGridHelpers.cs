@@ -396,8 +396,7 @@ namespace Fenlevio
             {
                 dayText = MskDate1.Value.Day.ToString();
             }
-            var dateText = MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
-            return dateText;
+            return MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
         }
 
         public static string YYYY_MM_DD_Time(DateTimeInput MskDate1)             //Datetimeinput  date format change
@@ -421,8 +420,7 @@ namespace Fenlevio
             {
                 dayText = MskDate1.Value.Day.ToString();
             }
-            var dateText = MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString() + " " + System.DateTime.Now.Hour.ToString() + " : " + System.DateTime.Now.Minute.ToString() + " : " + System.DateTime.Now.Second.ToString();
-            return dateText;
+            return MskDate1.Value.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString() + " " + System.DateTime.Now.Hour.ToString() + " : " + System.DateTime.Now.Minute.ToString() + " : " + System.DateTime.Now.Second.ToString();
         }
 
         public static string YYYY_MM_DD(DateTime TodayDt)             //Datetime date format change
@@ -446,8 +444,7 @@ namespace Fenlevio
             {
                 dayText = TodayDt.Day.ToString();
             }
-            var dateText = TodayDt.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
-            return dateText;
+            return TodayDt.Year.ToString() + "-" + monthText.ToString() + "-" + dayText.ToString();
         }
 
         public static string MM_DD_YYYY(DateTime TodayDt)            //Date format change
@@ -471,8 +468,7 @@ namespace Fenlevio
             {
                 dayText = TodayDt.Day.ToString();
             }
-            var dateText = monthText.ToString() + "-" + dayText.ToString() + "-" + TodayDt.Year.ToString();
-            return dateText;
+            return monthText.ToString() + "-" + dayText.ToString() + "-" + TodayDt.Year.ToString();
         }
 
         public static string MM_DD_YYYY(DateTimeInput MskDate1)             //Datetimeinput  date format change
@@ -496,8 +492,7 @@ namespace Fenlevio
             {
                 dayText = MskDate1.Value.Day.ToString();
             }
-            var dateText = monthText.ToString() + "/" + dayText.ToString() + "/" + MskDate1.Value.Year.ToString();
-            return dateText;
+            return monthText.ToString() + "/" + dayText.ToString() + "/" + MskDate1.Value.Year.ToString();
         }
 
         public static string DD_MM_YYYY(DateTimeInput MskDate1)             //Datetimeinput  date format change
@@ -522,8 +517,7 @@ namespace Fenlevio
                 dayText = MskDate1.Value.Day.ToString();
             }
             yearText = MskDate1.Value.Year.ToString();
-            string dateText = dayText.ToString() + "/" + monthText.ToString() + "/" + yearText;
-            return dateText;
+            return dayText.ToString() + "/" + monthText.ToString() + "/" + yearText;
         }
 
         public static string DD_MM_YYYY(DateTime dt1)             //Date to dd/mm/yyyy
@@ -548,8 +542,7 @@ namespace Fenlevio
                 dayText = dt1.Day.ToString();
             }
             yearText = dt1.Year.ToString();
-            string dateText = dayText + "/" + monthText + "/" + yearText;
-            return dateText;
+            return dayText + "/" + monthText + "/" + yearText;
         }
 
         public static void GridEqualClmnWidth(DataGridView DataGridviewName)             //Datagridview make all columns equal width
