@@ -30,7 +30,7 @@ namespace Fenlevio
 
         public static void DwnUpdtTotRecords(string TableName)
         {
-            string str = "";
+            string lineTag = "";
             System.Data.DataTable table = new System.Data.DataTable();
             if (GlobalClassSqlSev.Sqlcon.State == System.Data.ConnectionState.Closed)
             {
@@ -45,7 +45,7 @@ namespace Fenlevio
             {
             for (int i = 0; i < table.Rows.Count; i++)
             {
-                str = table.Rows[i].ItemArray[table.Columns.IndexOf("M")].ToString();
+                lineTag = table.Rows[i].ItemArray[table.Columns.IndexOf("M")].ToString();
                 string rtnStr = table.Rows[i].ItemArray[table.Columns.IndexOf("RtnMessage")].ToString();
                 if (rtnStr == "Remote Server Error")
                 {
@@ -56,28 +56,28 @@ namespace Fenlevio
                     }
                     continue;
                 }
-                string str3 = str;
-                if (str3 != null)
+                string tableTag = lineTag;
+                if (tableTag != null)
                 {
                     object[] objArray;
-                    if (str3 == "Sysinfo")
+                    if (tableTag == "Sysinfo")
                     {
-                        string[] str4 = rtnStr.Split(new char[] { '^' });
-                        string str5 = str4[0];
-                        string str6 = str4[1];
-                        string str7 = str4[2];
-                        string str8 = str4[3];
-                        string str9 = str4[4];
-                        string str10 = str4[5];
-                        string str11 = str4[6];
-                        string str12 = str4[7];
-                        string str13 = str4[8];
-                        string str14 = str4[9];
-                        string str15 = str4[10];
+                        string[] sysinfoParts = rtnStr.Split(new char[] { '^' });
+                        string str5 = sysinfoParts[0];
+                        string str6 = sysinfoParts[1];
+                        string str7 = sysinfoParts[2];
+                        string str8 = sysinfoParts[3];
+                        string str9 = sysinfoParts[4];
+                        string str10 = sysinfoParts[5];
+                        string str11 = sysinfoParts[6];
+                        string str12 = sysinfoParts[7];
+                        string str13 = sysinfoParts[8];
+                        string str14 = sysinfoParts[9];
+                        string str15 = sysinfoParts[10];
                     }
                     else
                     {
-                        switch (str3)
+                        switch (tableTag)
                         {
                             case "distran":
                                 command.CommandText = "Insert into distran(fn_sysid ,disid,distyp,disper,sqdisper,acyear,brnid,usrdt,mcrlimit)  values(" + rtnStr + ")";
@@ -250,19 +250,19 @@ namespace Fenlevio
                 conn.Open();
             }
             System.Data.DataTable table = new System.Data.DataTable();
-            string str3 = "";
+            string columnList = "";
             Finisar.SQLite.SQLiteDataAdapter adapter = new Finisar.SQLite.SQLiteDataAdapter("select * from  " + TableName + " limit 1", conn);
             adapter.Fill(table);
             for (int i = 0; i < table.Columns.Count; i++)
             {
-                if (str3 == "")
+                if (columnList == "")
                 {
-                    str3 = table.Columns[i].ToString();
+                    columnList = table.Columns[i].ToString();
                     continue;
                 }
-                str3 = str3 + "," + table.Columns[i].ToString();
+                columnList = columnList + "," + table.Columns[i].ToString();
             }
-            return str3;
+            return columnList;
         }
 
         public static string DefaultPrinterName()
