@@ -388,7 +388,7 @@ namespace Fenlevio.Entry
                 }
                 // Widths are gathered only after the visibility pass, so a column shown in this
                 // same save has its width stored and a column just hidden is skipped.
-                string str2 = "";
+                string columnSizeSql = "";
                 for (int j = 0; j < ((DataGridViewX)DGVOrdInv).Columns.Count; j++)
                 {
                     if (((DataGridViewX)DGVOrdInv).Columns[j].Visible == true)
@@ -397,19 +397,19 @@ namespace Fenlevio.Entry
                         // ColName is the grid column's Name. For example, ColQnty at 80 pixels
                         // gives clmSize='80'.
                         intSelItem = Convert.ToInt32(((DataGridViewX)DGVOrdInv).Columns[j].Width);
-                        if (str2 == "")
+                        if (columnSizeSql == "")
                         {
-                            str2 = "update config set clmSize='" + intSelItem + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='" + ((DataGridViewX)DGVOrdInv).Columns[j].Name + "';";
+                            columnSizeSql = "update config set clmSize='" + intSelItem + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='" + ((DataGridViewX)DGVOrdInv).Columns[j].Name + "';";
                         }
                         else
                         {
-                            str2 = str2 + "update config set clmSize='" + intSelItem + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='" + ((DataGridViewX)DGVOrdInv).Columns[j].Name + "';";
+                            columnSizeSql = columnSizeSql + "update config set clmSize='" + intSelItem + "',usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='" + ((DataGridViewX)DGVOrdInv).Columns[j].Name + "';";
                         }
                     }
                 }
                 // If no column is visible, nothing is written, and that includes the visibility
                 // statements gathered in strLocSer.
-                if (str2 != "")
+                if (columnSizeSql != "")
                 {
                     // The local SQLite write happens only when the Comptype setting, which
                     // defaults to "Retailer", equals "GarmentOnline".
@@ -417,13 +417,13 @@ namespace Fenlevio.Entry
                     {
                         // The ",usrdt=getdate()" part is removed from both statement batches
                         // before they reach SQLite.
-                        str2 = str2.Replace(",usrdt=getdate()", "");
+                        columnSizeSql = columnSizeSql.Replace(",usrdt=getdate()", "");
                         Finisar.SQLite.SQLiteConnection LocSqlconlcl = GlobalClassSqliteCon.SqliteConStr();
                         strLocSer = strLocSer.Replace(",usrdt=getdate()", "");
                         // The width updates and the visibility updates run together as one
                         // multi-statement command, with the widths first.
-                        str2 = str2 + strLocSer;
-                        Finisar.SQLite.SQLiteCommand LocQrylcl = new Finisar.SQLite.SQLiteCommand(str2, LocSqlconlcl);
+                        columnSizeSql = columnSizeSql + strLocSer;
+                        Finisar.SQLite.SQLiteCommand LocQrylcl = new Finisar.SQLite.SQLiteCommand(columnSizeSql, LocSqlconlcl);
                         LocQrylcl.ExecuteNonQuery();
                     }
                 }
