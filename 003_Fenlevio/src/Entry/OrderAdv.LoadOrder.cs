@@ -195,7 +195,7 @@ namespace Fenlevio.Entry
                 // zero they still compare equal and go to the RateVar colour.
                 decimal ColCheckValue = new decimal(0.00);
                 decimal ColCheckValue1 = new decimal(0.00);
-                int i1 = 0;
+                int rateVarCode = 0;
                 if (!(Convert.ToDouble(dt2.Rows[i].ItemArray[dt2.Columns.IndexOf("retrate")].ToString()) == 0))
                     ColCheckValue1 = Convert.ToDecimal(dt2.Rows[i].ItemArray[dt2.Columns.IndexOf("retrate")].ToString());
 
@@ -204,37 +204,37 @@ namespace Fenlevio.Entry
 
                 // A blank RateVar counts as 0, and 0 matches no colour below.
                 if (dt2.Rows[i].ItemArray[dt2.Columns.IndexOf("RateVar")].ToString() != "")
-                    i1 = Convert.ToInt32(dt2.Rows[i].ItemArray[dt2.Columns.IndexOf("RateVar")].ToString());
+                    rateVarCode = Convert.ToInt32(dt2.Rows[i].ItemArray[dt2.Columns.IndexOf("RateVar")].ToString());
 
                 // The rate cell is colour-coded by RateVar (1 to 7) only when the line's rate
                 // equals its ActualRt. Values outside 1 to 7 leave the cell's existing colour.
                 if (ColCheckValue1 == ColCheckValue)
                 {
-                    if (i1 == 1)
+                    if (rateVarCode == 1)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightCoral;
                     }
-                    else if (i1 == 2)
+                    else if (rateVarCode == 2)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightCyan;
                     }
-                    else if (i1 == 3)
+                    else if (rateVarCode == 3)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightGoldenrodYellow;
                      }
-                    else if (i1 == 4)
+                    else if (rateVarCode == 4)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightGray;
                     }
-                    else if (i1 == 5)
+                    else if (rateVarCode == 5)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightGreen;
                     }
-                    else if (i1 == 6)
+                    else if (rateVarCode == 6)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightSalmon;
                     }
-                    else if (i1 == 7)
+                    else if (rateVarCode == 7)
                     {
                         DGVOrdInv.Rows[i].Cells["ColRate"].Style.BackColor = Color.LightSkyBlue;
                     }
