@@ -212,7 +212,7 @@ namespace Fenlevio.Entry
         /// </summary>
         public void disp_BackUpPur()
         {
-            int i1 = 0;
+            int gridRow = 0;
             DGV_PurOrd.Rows.Clear();
             string tp = "";
             for (int i = 0; i < dtPurOrd.Rows.Count; i++)
@@ -259,65 +259,65 @@ namespace Fenlevio.Entry
                 // name. Read each cell by the mapping below, not by what the column is called.
                 if (M == "MBI" || M == "MBIU")
                 {
-                    // Item rows with an empty "brnid" (product name) add no grid row. i1 therefore
+                    // Item rows with an empty "brnid" (product name) add no grid row. gridRow therefore
                     // counts only the rows added and can fall behind i. Grid rows must be
-                    // addressed by i1, never by i.
+                    // addressed by gridRow, never by i.
                     if (dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("brnid")].ToString() != "")
                     {
                         DGV_PurOrd.Rows.Add(1);
-                        index = i1;
+                        index = gridRow;
 
-                        DGV_PurOrd.Rows[i1].Cells["ColumnSysprd"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("Usrid")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnSlNo"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("dramt")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnPrdName"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("brnid")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnPrdCode"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("unqbarcd")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnType"].Value = GlobalClass.RetriveText(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invno")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnPRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("name")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnMRP"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("town")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnReRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("fn_sysid")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnStkRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("addr1")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnTrRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("addr2")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnTaxid"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("crnote")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnFree"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("cacr")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnDiscp"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("mobile")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnDiscAmt"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("licno")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnTotal"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invamt")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnBatchId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("vctype")].ToString(); ;
-                        DGV_PurOrd.Rows[i1].Cells["ColumnTaxType"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("taxdesc")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColOrdId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("sys")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("sysrec")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColPSys"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("cramt")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnTaxAmt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("drid")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnSysprd"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("Usrid")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnSlNo"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("dramt")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnPrdName"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("brnid")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnPrdCode"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("unqbarcd")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnType"].Value = GlobalClass.RetriveText(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invno")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnPRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("name")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnMRP"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("town")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnReRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("fn_sysid")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnStkRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("addr1")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnTrRate"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("addr2")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnTaxid"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("crnote")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnFree"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("cacr")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnDiscp"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("mobile")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnDiscAmt"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("licno")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnTotal"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invamt")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnBatchId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("vctype")].ToString(); ;
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnTaxType"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("taxdesc")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColOrdId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("sys")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("sysrec")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColPSys"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("cramt")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnTaxAmt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("drid")].ToString();
                         // Net amount is "tin" minus "licno", and "licno" is also the value put in
                         // ColumnDiscAmt. For example tin 500 and licno 25 give a net amount of
                         // 475. A blank or non-numeric value in either field throws here.
-                        DGV_PurOrd.Rows[i1].Cells["ColumnNetAmt"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("tin")].ToString()) - Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("licno")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColSType"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("crid")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColUnitId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("UnitId")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnNetAmt"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("tin")].ToString()) - Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("licno")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColSType"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("crid")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColUnitId"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("UnitId")].ToString();
 
                         // A "crid" (ColSType) value of "4" shows the row in yellow. Every other
                         // row is set to white explicitly, so colours left by earlier rows do not
                         // carry over.
                         if (dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("crid")].ToString() == "4")
                         {
-                            DGV_PurOrd.Rows[i1].DefaultCellStyle.BackColor = Color.Yellow;
+                            DGV_PurOrd.Rows[gridRow].DefaultCellStyle.BackColor = Color.Yellow;
                         }
-                        else DGV_PurOrd.Rows[i1].DefaultCellStyle.BackColor = Color.White;
+                        else DGV_PurOrd.Rows[gridRow].DefaultCellStyle.BackColor = Color.White;
 
-                        DGV_PurOrd.Rows[i1].Cells["ColPrdPack"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("prdpack")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnSize"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("acyear")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColumnMark"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("discper")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColPrdPack"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("prdpack")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnSize"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("acyear")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnMark"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("discper")].ToString();
                         // "rcvdt" on an item row must be a whole number, and "invdt" must be
                         // numeric for Rate1. On header rows the same columns hold dates.
-                        DGV_PurOrd.Rows[i1].Cells["ColumnNB"].Value = Convert.ToInt32(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("rcvdt")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnRate1"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invdt")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColumnRate2"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("pydis")].ToString());
-                        DGV_PurOrd.Rows[i1].Cells["ColTxOnQty"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxOnQty")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColTxOnRt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxOnRt")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColTxAftDis"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxAftDis")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColTxBfDis"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxBfDis")].ToString();
-                        DGV_PurOrd.Rows[i1].Cells["ColTxRt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("taxrt")].ToString();
-                        i1++;
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnNB"].Value = Convert.ToInt32(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("rcvdt")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnRate1"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("invdt")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColumnRate2"].Value = Convert.ToDouble(dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("pydis")].ToString());
+                        DGV_PurOrd.Rows[gridRow].Cells["ColTxOnQty"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxOnQty")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColTxOnRt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxOnRt")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColTxAftDis"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxAftDis")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColTxBfDis"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("TxBfDis")].ToString();
+                        DGV_PurOrd.Rows[gridRow].Cells["ColTxRt"].Value = dtPurOrd.Rows[i].ItemArray[dtPurOrd.Columns.IndexOf("taxrt")].ToString();
+                        gridRow++;
                     }
                 }
 
