@@ -483,16 +483,16 @@ namespace Fenlevio.LoginFrm
                 command2.Connection = connection;
                 // Each update text is sent to SQLite and then to the SQL Server connection
                 // through command3.
-                string str2 = "update config set active=1,DisName='" + this.cmbPosOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='6' and ColName='cmbPosOn'";
-                command2.CommandText = str2;
+                string configSql = "update config set active=1,DisName='" + this.cmbPosOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='6' and ColName='cmbPosOn'";
+                command2.CommandText = configSql;
                 command2.ExecuteNonQuery();
                 GlobalClass.POSON = this.cmbPosOn.Text;
-                SqlCommand command3 = new SqlCommand(str2, GlobalClassSqlSev.Sqlcon);
+                SqlCommand command3 = new SqlCommand(configSql, GlobalClassSqlSev.Sqlcon);
                 command3.ExecuteNonQuery();
-                str2 = "update config set active=1,DisName='" + this.cmbSaleOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='2' and ColName='cmbSaleOn';";
-                command2.CommandText = str2;
+                configSql = "update config set active=1,DisName='" + this.cmbSaleOn.Text + "' where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='2' and ColName='cmbSaleOn';";
+                command2.CommandText = configSql;
                 command2.ExecuteNonQuery();
-                command3.CommandText = str2;
+                command3.CommandText = configSql;
                 command3.ExecuteNonQuery();
                 GlobalClass.SALEON = this.cmbSaleOn.Text;
                 Finisar.SQLite.SQLiteCommand command4 = new Finisar.SQLite.SQLiteCommand("update company set nmdec='" + this.txtQnty.Value + "' where brnid='" + GlobalClass.GlobalBrID + "'", connection);
