@@ -424,15 +424,15 @@ namespace Fenlevio.LoginFrm
         /// </summary>
         private void SetDecimalPlace()
         {
-            string str = "########.";
-            string str2 = "";
+            string qtyFormat = "########.";
+            string decimalZeros = "";
             for (int i = 0; i < this.txtQnty.Value; i++)
             {
-                str2 = str2 + "0";
+                decimalZeros = decimalZeros + "0";
             }
-            str = str + str2;
-            GlobalClass.SaveSetting("CompSet", "DispFormarQnty", str);
-            GlobalClass.SaveSetting("CompSet", "DecZero", str2);
+            qtyFormat = qtyFormat + decimalZeros;
+            GlobalClass.SaveSetting("CompSet", "DispFormarQnty", qtyFormat);
+            GlobalClass.SaveSetting("CompSet", "DecZero", decimalZeros);
             GlobalClass.QntyDecP = GlobalClass.GetSetting("CompSet", "DispFormarQnty", "");
             GlobalClass.QntyDecPp = GlobalClass.GetSetting("CompSet", "DecZero", "");
             // DecDvdr is read back from the stored setting, so it always agrees with what was
