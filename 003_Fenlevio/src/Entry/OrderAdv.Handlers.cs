@@ -91,7 +91,7 @@ namespace Fenlevio.Entry
             else
             {
                 string macadd = GlobalClass.GetMACAddress();
-                string str = "";
+                string columnActiveSql = "";
                 string strLocSer = "";
                 int intChk = 0;
                 int ind = -1;
@@ -128,125 +128,125 @@ namespace Fenlevio.Entry
                         {
                             case "Sl.No":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSlno"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSlno';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSlno';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Product Name":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPrdName"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdName';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdName';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Packing":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPacking"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPacking';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPacking';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Product Code":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPrdCode"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdCode';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdCode';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "HSN":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColHsnCode"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColHsnCode';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColHsnCode';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Type":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColType"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColType';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColType';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Size":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSize"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSize';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSize';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "M.R.P":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColMRP"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColMRP';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColMRP';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Rate":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColRate"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColRate';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColRate';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Qnty":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColQnty"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColQnty';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColQnty';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Free":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColFree"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColFree';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColFree';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Disc%":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColDisc"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             // "S.Disc" and "S.Disc%" both drive the single ColSDisc column and its
                             // config row.
                             case "S.Disc":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSDisc"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "S.Disc%":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSDisc"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Disc.Amt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColDiscAmt"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDiscAmt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDiscAmt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Tax Desc.":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColTax"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTax';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTax';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "TaxAmt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColTaxamt"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTaxamt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTaxamt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Amount":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColAmount"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColAmount';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColAmount';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Unit":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColUnit"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColUnit';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColUnit';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Box":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColBox"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColBox';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColBox';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Case":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColCase"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColCase';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColCase';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Loose":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColLoose"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColLoose';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColLoose';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Net.Amt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColNetAmt"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColNetAmt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColNetAmt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "ExDt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColExDt"].Visible = true;
-                                str = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColExDt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=1,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColExDt';";
+                                strLocSer += columnActiveSql;
                                 break;
                         }
                         // Advance to the next checked index only after a checked item has been
@@ -265,123 +265,123 @@ namespace Fenlevio.Entry
                         {
                             case "Sl.No":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSlno"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSlno';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSlno';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Product Name":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPrdName"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdName';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdName';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Packing":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPacking"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPacking';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPacking';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Product Code":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColPrdCode"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdCode';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColPrdCode';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "HSN":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColHsncode"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColHsncode';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColHsncode';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Type":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColType"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColType';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColType';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "M.R.P":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColMRP"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColMRP';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColMRP';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Rate":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColRate"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColRate';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColRate';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Qnty":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColQnty"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColQnty';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColQnty';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Free":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColFree"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColFree';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColFree';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Disc%":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColDisc"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "S.Disc":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSDisc"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "S.Disc%":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSDisc"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSDisc';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Disc.Amt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColDiscAmt"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDiscAmt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColDiscAmt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Tax Desc.":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColTax"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTax';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTax';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "TaxAmt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColTaxamt"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTaxamt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColTaxamt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Amount":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColAmount"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColAmount';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColAmount';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Unit":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColUnit"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColUnit';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColUnit';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Box":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColBox"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColBox';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColBox';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Case":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColCase"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColCase';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColCase';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Loose":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColLoose"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColLoose';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColLoose';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Net.Amt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColNetAmt"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColNetAmt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColNetAmt';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "Size":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColSize"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSize';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColSize';";
+                                strLocSer += columnActiveSql;
                                 break;
                             case "ExDt":
                                 ((DataGridViewX)DGVOrdInv).Columns["ColExDt"].Visible = false;
-                                str = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColExDt';";
-                                strLocSer += str;
+                                columnActiveSql = "update config set active=0,usrdt=getdate() where brnid='" + GlobalClass.GlobalBrID.ToString() + "' and vctype='8' and ColName='ColExDt';";
+                                strLocSer += columnActiveSql;
                                 break;
                         }
                     }
