@@ -100,7 +100,7 @@ namespace Fenlevio.Entry
         /// </summary>
         private bool Display_Sale(string date1, string date2, string sdate1, string sdate2)
         {
-            bool flag = false;
+            bool hasRows = false;
             // The shared table is cleared first so rows from an earlier search are not mixed with
             // the new ones.
             QblDs.Tables["PosBillFind"].Clear();
@@ -142,7 +142,7 @@ namespace Fenlevio.Entry
             // those columns may not have been created.
             if (DGV_Find.Rows.Count > 0)
             {
-                flag = true;
+                hasRows = true;
                 DGV_Find.Columns["INVDATE"].Width = 75;
                 DGV_Find.Columns["billno"].Width = 75;
                 DGV_Find.Columns["AMOUNT"].Width = 60;
@@ -158,7 +158,7 @@ namespace Fenlevio.Entry
                 DGV_Find.Columns["prdname"].Visible = false;
                 DGV_Find.Columns["AMOUNT"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             }
-            return flag;
+            return hasRows;
         }
 
         private void txt_ContactNo_KeyPress(object sender, KeyPressEventArgs e)
