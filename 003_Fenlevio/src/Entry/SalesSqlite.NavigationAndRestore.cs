@@ -451,12 +451,12 @@ namespace Fenlevio.Entry
 			if (this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value != null && this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value.ToString() != "")
 			{
 				DataTable dataTable = new DataTable();
-				int num = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value);
-				(new SQLiteDataAdapter(string.Concat("select sysprd from batchinfo where brnid='", GlobalClass.GlobalBrID, "' and batchid='", num, "'"), this.con)).Fill(dataTable);
+				int rowBatchId = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["ColBatchid"].Value);
+				(new SQLiteDataAdapter(string.Concat("select sysprd from batchinfo where brnid='", GlobalClass.GlobalBrID, "' and batchid='", rowBatchId, "'"), this.con)).Fill(dataTable);
 				if (dataTable.Rows.Count > 0)
 				{
-					int num1 = Convert.ToInt32(dataTable.Rows[0]["sysprd"].ToString());
-					string str = string.Concat(new object[] { "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in ('", GlobalClass.GlobalBrID, "','", GlobalClass.GlobalCompID, "') and stockinfo.sysprd='", num1, "'" });
+					int productId = Convert.ToInt32(dataTable.Rows[0]["sysprd"].ToString());
+					string str = string.Concat(new object[] { "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in ('", GlobalClass.GlobalBrID, "','", GlobalClass.GlobalCompID, "') and stockinfo.sysprd='", productId, "'" });
 					(new SQLiteDataAdapter(str, this.con)).Fill(dataTable = new DataTable());
 				}
 				// If the batch row is missing, dataTable is still the empty batch result, so
@@ -470,16 +470,16 @@ namespace Fenlevio.Entry
 					this.cmbTax.DisplayMember = "taxdesc";
 					this.cmbTax.ValueMember = "taxid";
 					// Coltaxid must hold an integer, because Convert.ToInt32 throws otherwise.
-					int num2 = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["Coltaxid"].Value.ToString());
-					this.cmbTax.SelectedValue = num2;
-					string str1 = dataTable.Rows[0]["SlRtOn"].ToString();
+					int rowTaxId = Convert.ToInt32(this.DGVSaleInv.CurrentRow.Cells["Coltaxid"].Value.ToString());
+					this.cmbTax.SelectedValue = rowTaxId;
+					string saleRateOn = dataTable.Rows[0]["SlRtOn"].ToString();
 					// SlRtOn "1" or "2" selects the first or second rate choice. Any other value
 					// leaves the current selection unchanged.
-					if (str1 == "1")
+					if (saleRateOn == "1")
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 0;
 					}
-					else if (str1 == "2")
+					else if (saleRateOn == "2")
 					{
 						this.cmbGripSaleChoose.SelectedIndex = 1;
 					}
