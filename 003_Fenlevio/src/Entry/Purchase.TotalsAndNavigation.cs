@@ -14,24 +14,24 @@ namespace Fenlevio.Entry
     {
         private void AutoCalPrateAndSRate(DataGridViewCellEventArgs e)
         {
-            decimal num1 = new decimal(0);
-            decimal num2 = new decimal(0);
+            decimal rowMrp = new decimal(0);
+            decimal stockDiscPct = new decimal(0);
             if (DGV_Purchase.Rows[e.RowIndex].Cells["ColumnMrp"].Value != null)
-                num1 = Convert.ToDecimal(DGV_Purchase.Rows[e.RowIndex].Cells["ColumnMrp"].Value);
+                rowMrp = Convert.ToDecimal(DGV_Purchase.Rows[e.RowIndex].Cells["ColumnMrp"].Value);
             if (DGV_Purchase.Rows[e.RowIndex].Cells["ColStkDis"].Value != null)
-                num2 = Convert.ToDecimal(DGV_Purchase.Rows[e.RowIndex].Cells["ColStkDis"].Value);
+                stockDiscPct = Convert.ToDecimal(DGV_Purchase.Rows[e.RowIndex].Cells["ColStkDis"].Value);
             // Purchase rate is MRP less the stock discount percent. For example, MRP 200 with 10%
             // gives 200 - 200 * (10 / 100) = 180. An empty MRP or discount cell counts as 0.
-            DGV_Purchase.Rows[e.RowIndex].Cells["ColumnPRate"].Value = num1 - num1 * (num2 / new decimal(100));
+            DGV_Purchase.Rows[e.RowIndex].Cells["ColumnPRate"].Value = rowMrp - rowMrp * (stockDiscPct / new decimal(100));
             // The retail rate gets the same derived value as the purchase rate. It is not computed
             // separately.
-            DGV_Purchase.Rows[e.RowIndex].Cells["ColumnReRate"].Value = num1 - num1 * (num2 / new decimal(100));
+            DGV_Purchase.Rows[e.RowIndex].Cells["ColumnReRate"].Value = rowMrp - rowMrp * (stockDiscPct / new decimal(100));
         }
 
         private void DispSubTotalValue()
         {
-            decimal num1 = new decimal(0);
-            decimal num2 = new decimal(0);
+            decimal linesTotal = new decimal(0);
+            decimal qtyWithFree = new decimal(0);
             for (int rowIndex = 0; rowIndex < DGV_Purchase.Rows.Count; ++rowIndex)
             {
                 if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value != null)
@@ -40,17 +40,17 @@ namespace Fenlevio.Entry
                     // quantity. Rows of any other stype, or with no stype, are left out of both.
                     if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value.ToString() == "6")
                     {
-                        num1 = num1 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
+                        linesTotal = linesTotal + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
                         // The quantity shown here includes free units. The painted summary reports
                         // paid and free quantities separately.
-                        num2 = num2 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnQnty"].Value) + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnFree"].Value);
+                        qtyWithFree = qtyWithFree + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnQnty"].Value) + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnFree"].Value);
                     }
                     else if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value.ToString() == "4")
-                        num1 = num1 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
+                        linesTotal = linesTotal + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
                 }
             }
-            txtsubtotal.Value = (double)num1;
-            lblMsg.Text = "Total Qnty : " + num2.ToString();
+            txtsubtotal.Value = (double)linesTotal;
+            lblMsg.Text = "Total Qnty : " + qtyWithFree.ToString();
         }
 
         private void DGV_Detail_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -278,21 +278,21 @@ namespace Fenlevio.Entry
             // The totals are rebuilt from every row on each row paint. This makes the cost grow
             // with rows squared per repaint. Writing txtsubtotal also fires the adjustment
             // recalculation.
-            decimal num1 = new decimal(0);
-            decimal num2 = new decimal(0);
-            decimal num3 = new decimal(0);
+            decimal linesTotal = new decimal(0);
+            decimal paidQty = new decimal(0);
+            decimal freeUnits = new decimal(0);
             for (int rowIndex = 0; rowIndex < DGV_Purchase.Rows.Count; ++rowIndex)
             {
                 if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value != null)
                 {
                     if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value.ToString() == "6")
                     {
-                        num1 = num1 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
-                        num2 = num2 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnQnty"].Value);
-                        num3 = num3 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnFree"].Value);
+                        linesTotal = linesTotal + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
+                        paidQty = paidQty + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnQnty"].Value);
+                        freeUnits = freeUnits + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnFree"].Value);
                     }
                     else if (DGV_Purchase.Rows[rowIndex].Cells["ColSType"].Value.ToString() == "4")
-                        num1 = num1 + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
+                        linesTotal = linesTotal + Convert.ToDecimal(DGV_Purchase.Rows[rowIndex].Cells["ColumnTotal"].Value);
                 }
                 // A non "9" row whose adjustment id is set, non-zero and differs from its own
                 // sysno is tinted in full. A "9" row with the same condition gets only its name,
@@ -313,8 +313,8 @@ namespace Fenlevio.Entry
                 else
                     DGV_Purchase.Rows[rowIndex].Cells["ColPrdPack"].Style.BackColor = Color.LightGray;
             }
-            txtsubtotal.Value = (double)num1;
-            lblMsg.Text = "Total Row(s) " + DGV_Purchase.Rows.Count.ToString() + " of Qnty : " + num2.ToString() + " + " + num3.ToString();
+            txtsubtotal.Value = (double)linesTotal;
+            lblMsg.Text = "Total Row(s) " + DGV_Purchase.Rows.Count.ToString() + " of Qnty : " + paidQty.ToString() + " + " + freeUnits.ToString();
         }
 
         private void panelEx13_MouseDown(object sender, MouseEventArgs e)
