@@ -169,7 +169,7 @@ namespace Fenlevio.Entry
             {
                 // SelectedValue is the bank's fn_sysid and must parse as an int. Convert.ToInt32
                 // throws on a non-numeric value.
-                int num = Convert.ToInt32(this.cmbType.SelectedValue.ToString());
+                int bankAccountId = Convert.ToInt32(this.cmbType.SelectedValue.ToString());
                 int vctype = 8;
                 DataRow[] rowArray;
                 string bildt = GlobalClass.MDY_To_YMD(this.MskDate1.Value.Month.ToString() + "/" + this.MskDate1.Value.Day.ToString() + "/" + this.MskDate1.Value.Year.ToString());
@@ -210,7 +210,7 @@ namespace Fenlevio.Entry
                         rowArray[0]["Usrid"] = GlobalClass.GlobalUserID.ToString();
                         rowArray[0]["cramt"] = cramt.ToString();
                         rowArray[0]["dramt"] = dramt.ToString();
-                        rowArray[0]["Bankid"] = num;
+                        rowArray[0]["Bankid"] = bankAccountId;
                         rowArray[0]["BankChar"] = bankChar;
                     }
                     catch
@@ -239,7 +239,7 @@ namespace Fenlevio.Entry
                         row2["Usrid"] = GlobalClass.GlobalUserID.ToString();
                         row2["cramt"] = cramt.ToString();
                         row2["dramt"] = dramt.ToString();
-                        row2["Bankid"] = num;
+                        row2["Bankid"] = bankAccountId;
                         row2["BankChar"] = bankChar;
                         dtBankU.Rows.Add(row2);
                     }
@@ -269,7 +269,7 @@ namespace Fenlevio.Entry
                         rowArray[0]["Usrid"] = GlobalClass.GlobalUserID.ToString();
                         rowArray[0]["cramt"] = cramt.ToString();
                         rowArray[0]["dramt"] = dramt.ToString();
-                        rowArray[0]["Bankid"] = num;
+                        rowArray[0]["Bankid"] = bankAccountId;
                         rowArray[0]["BankChar"] = bankChar;
                     }
                     catch
@@ -298,7 +298,7 @@ namespace Fenlevio.Entry
                         row3["Usrid"] = GlobalClass.GlobalUserID.ToString();
                         row3["cramt"] = cramt.ToString();
                         row3["dramt"] = dramt.ToString();
-                        row3["Bankid"] = num;
+                        row3["Bankid"] = bankAccountId;
                         row3["BankChar"] = bankChar;
                         dtBankU.Rows.Add(row3);
                     }
