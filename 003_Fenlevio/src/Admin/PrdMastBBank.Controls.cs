@@ -3,7 +3,7 @@ namespace Fenlevio.Admin
     public partial class PrdMastBBank
     {
         // The controls InitializeComponent and its parts create and lay out (the rest are
-        // declared in PrdMastBBank.3.cs).
+        // declared in PrdMastBBank.ProductDisplay.cs).
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.PanelEx panelEx1;
         private DevComponents.DotNetBar.PanelEx panelEx2;
