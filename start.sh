@@ -15,11 +15,11 @@ port="${FENLEVIO_PORT:-14330}"
 data="${FENLEVIO_DATA:-$HOME/fenlevio-sql}"
 db="${FENLEVIO_DB:-Fins}"
 bin="bin${BUILD_SLOT:+.$BUILD_SLOT}/Debug/net48"   # BUILD_SLOT as in Directory.Build.props
-exe="003_Fenlevio/$bin/Fenlevio.exe"
+exe="Fenlevio/$bin/Fenlevio.exe"
 sql="stubs/SqlServer/$bin/SqlServer.exe"
 confighost="stubs/ConfigHost/$bin/ConfigHost.exe"
 
-dotnet build -nologo -v q 003_Fenlevio/Fenlevio.csproj >/dev/null
+dotnet build -nologo -v q Fenlevio/Fenlevio.csproj >/dev/null
 dotnet build -nologo -v q stubs/SqlServer/SqlServer.csproj >/dev/null
 
 # The program's settings (GlobalClass.GetSetting) live in the registry: under Mono, files below
