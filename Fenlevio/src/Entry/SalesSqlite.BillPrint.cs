@@ -181,7 +181,7 @@ namespace Fenlevio.Entry
                     {
                         try
                         {
-                            client.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + EmailFrom + "&FrmPwd=" + Pwd + "&ToEmail=" + EmailTo + "&Sub=" + Subject + "&Msg=" + Msg + "&AtchFileName=" + File, _filepath);
+                            client.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + Uri.EscapeDataString(EmailFrom) + "&FrmPwd=" + Uri.EscapeDataString(Pwd) + "&ToEmail=" + Uri.EscapeDataString(EmailTo) + "&Sub=" + Uri.EscapeDataString(Subject) + "&Msg=" + Uri.EscapeDataString(Msg) + "&AtchFileName=" + Uri.EscapeDataString(File), _filepath);
                         }
                         catch
                         {
