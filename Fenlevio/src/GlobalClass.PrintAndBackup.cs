@@ -55,8 +55,8 @@ namespace Fenlevio
                     {
                         try
                         {
-                            wed.UploadFile(FenlevioPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + FromMail + "&FrmPwd=" + FromPass +
-                                    "&ToEmail=" + Tomail + "&Sub=" + MailSub + "&Msg=" + MailTxt + "&AtchFileName=" + MailAttchName, SaveToDiskFilename);
+                            wed.UploadFile(FenlevioPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + Uri.EscapeDataString(FromMail) + "&FrmPwd=" + Uri.EscapeDataString(FromPass) +
+                                    "&ToEmail=" + Uri.EscapeDataString(Tomail) + "&Sub=" + Uri.EscapeDataString(MailSub) + "&Msg=" + Uri.EscapeDataString(MailTxt) + "&AtchFileName=" + Uri.EscapeDataString(MailAttchName), SaveToDiskFilename);
                         }
                         catch
                         {
