@@ -287,7 +287,7 @@ namespace Fenlevio.Entry
                     {
                         try
                         {
-                            client.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + Id + "&FrmPwd=" + Pwd + "&ToEmail=" + ToId + "&Sub=" + Tsub + "&Msg=" + Tmsg + "&AtchFileName=" + A1 + "", csvFilePath);
+                            client.UploadFile(GlobalClass.QbillsPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail=" + Uri.EscapeDataString(Id) + "&FrmPwd=" + Uri.EscapeDataString(Pwd) + "&ToEmail=" + Uri.EscapeDataString(ToId) + "&Sub=" + Uri.EscapeDataString(Tsub) + "&Msg=" + Uri.EscapeDataString(Tmsg) + "&AtchFileName=" + Uri.EscapeDataString(A1) + "", csvFilePath);
                         }
                         catch
                         {

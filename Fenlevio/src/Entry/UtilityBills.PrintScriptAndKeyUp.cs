@@ -200,7 +200,7 @@ namespace Fenlevio.Entry
                         try
                         {
                             wc.UploadFile(GlobalClass.FenlevioPath + "/TextFiles/Tax/SendEmailParameter.aspx?FrmEmail="
-                            + FrmEmail + "&FrmPwd=" + FrmPwd + "&ToEmail=" + ToEmail + "&Sub=" + Sub + "&Msg=" + Msg + "&AtchFileName=" + AtchFileName, FileNBuse);
+                            + Uri.EscapeDataString(FrmEmail) + "&FrmPwd=" + Uri.EscapeDataString(FrmPwd) + "&ToEmail=" + Uri.EscapeDataString(ToEmail) + "&Sub=" + Uri.EscapeDataString(Sub) + "&Msg=" + Uri.EscapeDataString(Msg) + "&AtchFileName=" + Uri.EscapeDataString(AtchFileName), FileNBuse);
                         }
                         catch
                         {
