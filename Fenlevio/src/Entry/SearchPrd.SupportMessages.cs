@@ -140,7 +140,7 @@ namespace Fenlevio.Entry
             {
             if (txtZipFilePath.Text.Trim() != "")
             {
-                objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + strEmail + "&FrmPwd=" + strPassword + "&ToEmail=" + StrTomail + "&Sub=" + StrSubject + "&Msg=" + myStringVariable + "&AtchFileName=" + AttchFileName, txtZipFilePath.Text);
+                objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + Uri.EscapeDataString(strEmail) + "&FrmPwd=" + Uri.EscapeDataString(strPassword) + "&ToEmail=" + Uri.EscapeDataString(StrTomail) + "&Sub=" + Uri.EscapeDataString(StrSubject) + "&Msg=" + myStringVariable + "&AtchFileName=" + Uri.EscapeDataString(AttchFileName), txtZipFilePath.Text);
             }
             else
             {
@@ -157,7 +157,7 @@ namespace Fenlevio.Entry
                 fs.Close();
                 }
 
-                objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + strEmail + "&FrmPwd=" + strPassword + "&ToEmail=" + StrTomail + "&Sub=" + StrSubject + "&Msg=" + myStringVariable + "&AtchFileName=" + AttchFileName, GlobalClass.ActualPathForCsvFile("uf.csv"));
+                objWC.UploadFile("http://203.0.113.10/dbz/AspFiles/SendEmailParameter.aspx" + "?FrmEmail=" + Uri.EscapeDataString(strEmail) + "&FrmPwd=" + Uri.EscapeDataString(strPassword) + "&ToEmail=" + Uri.EscapeDataString(StrTomail) + "&Sub=" + Uri.EscapeDataString(StrSubject) + "&Msg=" + myStringVariable + "&AtchFileName=" + Uri.EscapeDataString(AttchFileName), GlobalClass.ActualPathForCsvFile("uf.csv"));
                 }
                 finally
                 {
