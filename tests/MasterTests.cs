@@ -258,6 +258,24 @@ namespace Fenlevio.Tests
             Session.Close(sale);
         }
 
+        /// <summary>
+        /// A name refused as a duplicate, then corrected to a new name on the same screen, saves as the new name.
+        /// </summary>
+        [Fact]
+        public void SalesManInformationSavesANewNameTypedAfterADuplicate()
+        {
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            Put(sman, "txtSalesMan", "ANIL"); Put(sman, "txtSmanCode", "A1");
+            Assert.Empty(Click(sman, "BtnSaveNew_Click"));
+            Put(sman, "txtSalesMan", "ANIL"); Put(sman, "txtSmanCode", "A2");
+            Assert.Equal(new List<string> { "message: Name Already Exists  ANIL" }, Click(sman, "BtnSaveNew_Click"));
+            Put(sman, "txtSalesMan", "ANIL KUMAR");
+            Assert.Empty(Click(sman, "BtnSaveNew_Click"));
+            Session.Close(sman);
+            DataTable rows = Session.Query("select salesman, smancode from salesman where salesman in ('ANIL', 'ANIL KUMAR') order by slmid");
+            Assert.Equal(new[] { "ANIL/A1", "ANIL KUMAR/A2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1]));
+        }
+
         [Fact]
         public void DoctorInformationSavesEditsAndChecksDoctors()
         {
@@ -678,5 +696,6 @@ namespace Fenlevio.Tests
             Assert.Equal("1/O'NEIL GEL", Session.Ui(() => grid.Rows.Count + "/" + Convert.ToString(grid.Rows[0].Cells["Product"].Value).Trim()));
             Session.Close(prd);
         }
+
     }
 }

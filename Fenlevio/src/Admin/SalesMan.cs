@@ -117,6 +117,7 @@ namespace Fenlevio.Admin
                     SqlDataAdapter ChkMpDA = new SqlDataAdapter("exec ChkDuplSalesMan @brnid, @salesman", GlobalClassSqlSev.Sqlcon);
                     ChkMpDA.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                     ChkMpDA.SelectCommand.Parameters.AddWithValue("@salesman", SalesMan);
+                    ChkFMpDt.Clear();
                     ChkMpDA.Fill(ChkFMpDt);
                     if (ChkFMpDt.Rows.Count > 0)
                     {
