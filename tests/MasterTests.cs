@@ -697,5 +697,38 @@ namespace Fenlevio.Tests
             Session.Close(prd);
         }
 
+        /// <summary>
+        /// The blood bank type's Product Master: a new product whose batch's opening stock is not the product's opening
+        /// stock saves nothing, so the same product with the opening stock corrected then saves once with its batch.
+        /// </summary>
+        [Fact]
+        public void ProductMasterOfTheBloodBankTypeSavesAProductOnceItsOpeningStockMatchesItsBatch()
+        {
+            SaleTests.Masters();
+            Control prd;
+            using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", "BBank");
+            try
+            {
+                prd = Session.OpenTab("Product Master");
+            }
+            finally
+            {
+                using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", Session.Comptype);
+            }
+            Assert.Equal("PrdMastBBank", prd.GetType().Name);
+            Put(prd, "txtPrd", "PLASMA BAG"); Put(prd, "txtPack", "1 BAG"); Put(prd, "CmbMFName", "SL PHARMA"); Put(prd, "CmbGrpName", "SL MEDICINE");
+            Put(prd, "numPRate", 100.0); Put(prd, "numSaleRate", 120.0); Put(prd, "numMrp", 150.0); Put(prd, "numOpStk", 20.0);
+            Click(prd, "toolStripMenuItem1_Click");
+            var batches = (DataGridView)Session.Field(prd, "DGV_Prd");
+            GridTypingTests.Type(batches, 0, "ColBatNo", "PB1");
+            GridTypingTests.Type(batches, 0, "ColOpStk", "15");
+            Assert.Equal(new List<string> { "message: Opening Stock not matched" }, Click(prd, "BtnSaveNew_Click"));
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from stockinfo where prdname = 'PLASMA BAG'")));
+            Put(prd, "numOpStk", 15.0);
+            Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+            DataTable rows = Session.Query("select stockinfo.opstk, batchinfo.batchno, batchinfo.opstk from stockinfo join batchinfo on batchinfo.sysprd = stockinfo.sysprd where stockinfo.prdname = 'PLASMA BAG'");
+            Assert.Equal(new[] { "15/PB1/15" }, Array.ConvertAll(rows.Select(), r => Convert.ToDouble(r[0]) + "/" + r[1] + "/" + Convert.ToDouble(r[2])));
+        }
     }
 }

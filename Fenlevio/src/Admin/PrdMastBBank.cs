@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 
@@ -9,6 +10,21 @@ namespace Fenlevio.Admin
 {
     public partial class PrdMastBBank : Form
     {
+        /// <summary>
+        /// Adds up the opening stock of the batch rows in the grid, skipping the blank entry row.
+        /// </summary>
+        private double GridOpStk()
+        {
+            double total = 0;
+            foreach (DataGridViewRow row in DGV_Prd.Rows)
+            {
+                if (!row.IsNewRow)
+                {
+                    total += Convert.ToDouble(Convert.ToDecimal(row.Cells["ColOpStk"].Value ?? 0));
+                }
+            }
+            return total;
+        }
 
         private void SaveNewData()  // Save New Product Master
         {
@@ -145,6 +161,11 @@ namespace Fenlevio.Admin
                 MessageBox.Show("Product Already Exists");
                 txtPrd.Focus();
             }
+            else if (DGV_Prd.Rows.Cast<DataGridViewRow>().Any(x => !x.IsNewRow) && GridOpStk() != Convert.ToDouble(Opstk))
+            {
+                MessageBox.Show("Opening Stock not matched");
+                txtPrd.Focus();
+            }
             else
             {
 
@@ -249,8 +270,9 @@ namespace Fenlevio.Admin
 
                 // OpstkGlobal must equal the entered opening stock here. In the no-grid branch it
                 // was just set from Opstk, so this check always passes there. With grid rows it
-                // holds whatever instD left. The stockInfo row is already inserted by this point,
-                // so returning here skips only the image save and Clear.
+                // holds the total instD added up, which the check before the insert has already
+                // matched. The stockInfo row is already inserted by this point, so returning here
+                // skips only the image save and Clear.
                 if (OpstkGlobal != Convert.ToDouble(Opstk))
                 {
                     MessageBox.Show("Opening Stock not matched");
