@@ -386,10 +386,15 @@ namespace Fenlevio.Entry
                 else
                 {
 
-                    if (MessageBox.Show("Previous bill will be changed. Do you want to Continue ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    DialogResult drs = MessageBox.Show("Previous bill will be changed. Do you want to Continue ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                    if (drs == DialogResult.Yes)
                     {
                         CheckAdmin chk = new CheckAdmin();
                         chk.ShowDialog();
+                    }
+                    if (drs == DialogResult.Yes && GlobalClass.ChkAdm == 1)
+                    {
+                        GlobalClass.ChkAdm = 0;
                         string updatecount = "update fmTran set bilcnt='" + vchcounter + "' where fn_sysid='" + Fn_sysid + "' and acyear='" + GlobalClass.GlobalAcYear + "'";
                         cmgcompany.CommandText = updatecount; cmgcompany.ExecuteNonQuery();
                         str[j] = "MSYS~" + updatecount + "~a~b~c~1~1"; j = j + 1;
