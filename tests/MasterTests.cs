@@ -565,6 +565,27 @@ namespace Fenlevio.Tests
         }
 
         [Fact]
+        public void StockGroupInformationsTopPrevNextEndButtonsShowEachGroup()
+        {
+            Control grp = StockGroupWith("NAV PURCHASE", "NAV SALES", "NAV GST");
+            foreach (string name in new[] { "NAVA GROUP", "NAVB GROUP" })
+            {
+                Put(grp, "txtGrpHrdName", "NAV"); Put(grp, "txtGroupName", name);
+                Put(grp, "cmbPurAc", "NAV PURCHASE"); Put(grp, "cmbSalesAc", "NAV SALES"); Put(grp, "cmbPurTax", "NAV GST PUR"); Put(grp, "cmbSaleTax", "NAV GST SAL");
+                Assert.Empty(Click(grp, "BtnSaveNew_Click"));
+            }
+            Put(grp, "txtFind", "NAV");
+            var shown = new List<string>();
+            foreach (string button in new[] { "btnnTop_Click_1", "btnnNext_Click_1", "btnnPrev_Click_1", "btnnEnd_Click_1" })
+            {
+                Assert.Empty(Click(grp, button));
+                shown.Add(Session.Ui(() => ((Control)Session.Field(grp, "txtGroupName")).Text.Trim()));
+            }
+            Assert.Equal(new List<string> { "NAVA GROUP", "NAVB GROUP", "NAVA GROUP", "NAVB GROUP" }, shown);
+            Session.Close(grp);
+        }
+
+        [Fact]
         public void ProductInformationSavesProductsWithBatchAndOpeningStock()
         {
             // The manufacturer and stock group come from their screens.

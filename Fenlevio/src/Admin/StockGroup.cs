@@ -417,11 +417,12 @@ namespace Fenlevio.Admin
         }
 
         /// <summary>
-        /// Fills the fields from the group whose id is in StkGrpIDGlobal for this branch. Nothing
-        /// changes when no row comes back.
+        /// Fills the fields from the group at row Indx of dvstkgrp for this branch, and keeps its
+        /// id in StkGrpIDGlobal. Nothing changes when no row comes back.
         /// </summary>
         public void Datafetch(int Indx)
         {
+            StkGrpIDGlobal = Convert.ToInt32(dvstkgrp[Indx]["stkgrpid"]);
 
             string query = "SELECT stkgroup.stkgrpid,stkgroup.grphdr as 'Group Header',stkgroup.stkgrpname as 'Group Name'" +
               ", a.taxdesc as 'Purchase Tax', b.taxdesc as 'Sales Tax', c.fname as 'Purchase A/C', d.fname as 'Sales A/C',stkgroup.ptaxid,stkgroup.staxid,stkgroup.psysid,stkgroup.ssysid from " +
