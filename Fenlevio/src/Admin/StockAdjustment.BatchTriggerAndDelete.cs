@@ -109,6 +109,8 @@ namespace Fenlevio.Admin
                 if (MessageBox.Show("Do you want to delete select batch  ?", "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     SqlDataAdapter da; DataTable dt; SqlCommand cmd;
+                    // True while DelRecLock_Batchinfo is dropped and not yet made again.
+                    bool delTrigDropped = false;
                     try
                     {
                         da = new SqlDataAdapter("select name from dbo.sysobjects  where name = 'TrigBatch'", GlobalClassSqlSev.Sqlcon);
@@ -158,6 +160,7 @@ namespace Fenlevio.Admin
                                     // the delete.
                                     cmd = new SqlCommand("drop trigger DelRecLock_Batchinfo;", GlobalClassSqlSev.Sqlcon);
                                     cmd.ExecuteNonQuery();
+                                    delTrigDropped = true;
                                 }
                                 // Stock goes to the first row returned. The query has no ORDER BY,
                                 // so which other batch receives it is not fixed.
@@ -175,9 +178,10 @@ namespace Fenlevio.Admin
                                 cmd.Parameters.AddWithValue("@acyear", (object)GlobalClass.GlobalAcYear ?? "");
                                 cmd.ExecuteNonQuery();
                                 // Restores the after-delete trigger dropped above. If the delete
-                                // throws, the catch block does not recreate it.
+                                // throws, the catch block recreates it.
                                 cmd = new SqlCommand("create TRIGGER [dbo].[DelRecLock_Batchinfo]   ON  [dbo].[Batchinfo]   AFTER DELETE AS \n BEGIN \n SET NOCOUNT ON; \n EXECUTE \n MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' \n end;;", GlobalClassSqlSev.Sqlcon);
                                 cmd.ExecuteNonQuery();
+                                delTrigDropped = false;
                                 // Reloads the grids so the deleted batch disappears.
                                 dataclick();
                             }
@@ -193,6 +197,13 @@ namespace Fenlevio.Admin
                     }
                     catch
                     {
+                        // The after-delete trigger is made again, with the same text, when the
+                        // try dropped it and did not get to make it again.
+                        if (delTrigDropped)
+                        {
+                            cmd = new SqlCommand("create TRIGGER [dbo].[DelRecLock_Batchinfo]   ON  [dbo].[Batchinfo]   AFTER DELETE AS \n BEGIN \n SET NOCOUNT ON; \n EXECUTE \n MSDB.dbo.sp_send_dbmail @profile_name =  'Mail Profile 1' \n end;;", GlobalClassSqlSev.Sqlcon);
+                            cmd.ExecuteNonQuery();
+                        }
                         // Same trigger text as the try block. Any
                         // exception from the try block is swallowed here, and the user is not
                         // told.
