@@ -686,13 +686,11 @@ namespace Fenlevio.Tests
         }
 
         /// <summary>
-        /// The blood bank type's Product Master (PrdMastBBank, the menu's Product Master for Comptype BBank): a product whose
-        /// name holds an apostrophe, entered in the list's New Product panel, is saved with its batch and found again.
+        /// Opens the menu's Product Master with the company type set to BBank for the opening only, and checks that it is
+        /// the blood bank type's screen.
         /// </summary>
-        [Fact]
-        public void ProductMasterOfTheBloodBankTypeSavesAndFindsANameWithAnApostrophe()
+        private static Control OpenBloodBankProductMaster()
         {
-            SaleTests.Masters();
             Control prd;
             using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", "BBank");
             try
@@ -704,6 +702,18 @@ namespace Fenlevio.Tests
                 using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", Session.Comptype);
             }
             Assert.Equal("PrdMastBBank", prd.GetType().Name);
+            return prd;
+        }
+
+        /// <summary>
+        /// The blood bank type's Product Master (PrdMastBBank, the menu's Product Master for Comptype BBank): a product whose
+        /// name holds an apostrophe, entered in the list's New Product panel, is saved with its batch and found again.
+        /// </summary>
+        [Fact]
+        public void ProductMasterOfTheBloodBankTypeSavesAndFindsANameWithAnApostrophe()
+        {
+            SaleTests.Masters();
+            Control prd = OpenBloodBankProductMaster();
             var grid = (DataGridView)Session.Field(prd, "DGV_Prd1");
             Click(prd, "BtnFind_Click");
             Click(prd, "cmNewPrd_Click", null, EventArgs.Empty);
@@ -726,17 +736,7 @@ namespace Fenlevio.Tests
         public void ProductMasterOfTheBloodBankTypeSavesAProductOnceItsOpeningStockMatchesItsBatch()
         {
             SaleTests.Masters();
-            Control prd;
-            using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", "BBank");
-            try
-            {
-                prd = Session.OpenTab("Product Master");
-            }
-            finally
-            {
-                using (var section = Application.UserAppDataRegistry.CreateSubKey("section")) section.SetValue("Comptype", Session.Comptype);
-            }
-            Assert.Equal("PrdMastBBank", prd.GetType().Name);
+            Control prd = OpenBloodBankProductMaster();
             Put(prd, "txtPrd", "PLASMA BAG"); Put(prd, "txtPack", "1 BAG"); Put(prd, "CmbMFName", "SL PHARMA"); Put(prd, "CmbGrpName", "SL MEDICINE");
             Put(prd, "numPRate", 100.0); Put(prd, "numSaleRate", 120.0); Put(prd, "numMrp", 150.0); Put(prd, "numOpStk", 20.0);
             Click(prd, "toolStripMenuItem1_Click");
