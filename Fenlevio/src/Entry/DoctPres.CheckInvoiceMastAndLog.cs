@@ -541,8 +541,8 @@ namespace Fenlevio.Entry
                     this.TaxCalculation(DGVSaleInv.CurrentRow.Index);
 
                 }
-                // Free quantity follows the same packs.loose rules, and it also writes ColCase and
-                // ColLoose.
+                // Free quantity follows the same packs.loose rules; ColCase and ColLoose stay the
+                // sold quantity's.
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                 {
                     if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
@@ -563,8 +563,6 @@ namespace Fenlevio.Entry
                         else
                             DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(chQnty) - colind1 / Convert.ToDouble(GlobalClass.DecDvdr);
                     }
-                    DGVSaleInv.CurrentRow.Cells["ColCase"].Value = decimal.Truncate(chQnty);
-                    DGVSaleInv.CurrentRow.Cells["ColLoose"].Value = colind1;
                     this.TaxCalculation(DGVSaleInv.CurrentRow.Index);
 
                 }

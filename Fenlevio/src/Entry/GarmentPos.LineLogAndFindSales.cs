@@ -225,8 +225,8 @@ namespace Fenlevio.Entry
         }
 
         /// <summary>
-        /// Quantity and free entries are typed as whole.fraction. The whole part goes to ColCase
-        /// and the fraction, scaled by GlobalClass.DecDvdr, goes to ColLoose.
+        /// Quantity and free entries are typed as whole.fraction. The quantity's whole part goes to
+        /// ColCase and its fraction, scaled by GlobalClass.DecDvdr, goes to ColLoose.
         /// </summary>
         private void DGVSaleInv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -305,10 +305,6 @@ namespace Fenlevio.Entry
                             DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(strQty) - qtyLtr / Convert.ToDouble(GlobalClass.DecDvdr);
                         }
                     }
-                    // Case and loose are written before TaxCalculation so that the tax for the row
-                    // uses the split values.
-                    DGVSaleInv.CurrentRow.Cells["ColCase"].Value = Decimal.Truncate(strQty);
-                    DGVSaleInv.CurrentRow.Cells["ColLoose"].Value = qtyLtr;
                     TaxCalculation(DGVSaleInv.CurrentRow.Index);
                 }
             }
