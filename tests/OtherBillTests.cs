@@ -271,6 +271,18 @@ namespace Fenlevio.Tests
                 // The line's tax-inclusive 80, its product value and the tax the line holds, under the product's tax.
                 Assert.Equal(Session.Scalar("select staxid from stkgroup where stkgrpname = 'SL MEDICINE'") + " 80.00", Session.Ui(() => tax.Rows[0].Cells["CTaxid"].Value + " "
                     + (Convert.ToDecimal(tax.Rows[0].Cells["ColPrdVal"].Value) + Convert.ToDecimal(tax.Rows[0].Cells["ColTaxVal"].Value)).ToString("0.00")));
+                // A free quantity typed on the line (Free shown, as the screen's column list shows it) keeps the packs of its
+                // quantity 3 (they took the free's), and Alt+T there opens the product list (it raised the line grid, leaving
+                // the list hidden).
+                Session.Ui(() => grid.Columns["ColFree"].Visible = true);
+                GridTypingTests.Type(grid, 0, "ColQnty", "3");
+                GridTypingTests.Type(grid, 0, "ColFree", "1");
+                Assert.Equal("3", Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColCase"].Value)));
+                Session.Call(bill, "PharmaPos_KeyDown", bill, new KeyEventArgs(Keys.Escape));
+                Assert.False(Session.Ui(() => ((Control)Session.Field(bill, "DgvPrd")).Visible));
+                Session.Ui(() => grid.CurrentCell = grid.Rows[0].Cells["ColPrdName"]);
+                Session.Call(bill, "PharmaPos_KeyDown", bill, new KeyEventArgs(Keys.Alt | Keys.T));
+                Assert.True(Session.Ui(() => ((Control)Session.Field(bill, "DgvPrd")).Visible));
                 Session.Close(bill);
             }
             finally

@@ -82,9 +82,9 @@ namespace Fenlevio.Entry
             {
                 if (this.DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
-                    this.DGVSaleInv.Visible = true;
+                    this.DgvPrd.Visible = true;
                     this.PanelPrd.Visible = true;
-                    this.DGVSaleInv.BringToFront();
+                    this.DgvPrd.BringToFront();
                     this.txtProduct.Focus();
                 }
             }
