@@ -187,14 +187,14 @@ private void SaveData()
                     if (pBatchId == 0)
                     {
                         MessageBox.Show("Blank Batch Should Not Allowed." + "Check Row " + (i + 1));
-                        sqlTrans.Commit();
+                        sqlTrans.Rollback();
                         return;
                     }
                 }
                 catch
                 {
                     MessageBox.Show("Blank Batch Should Not Allowed." + "Check Row " + (i + 1));
-                    sqlTrans.Commit();
+                    sqlTrans.Rollback();
                     return;
                 }
             }

@@ -335,7 +335,7 @@ namespace Fenlevio.Entry
                             if (itemid == 0)
                             {
                                 MessageBox.Show("Blank Batch Should Not Allowed.Check Row " + (x + 1));
-                                sqltransaction.Commit();
+                                sqltransaction.Rollback();
                                 return;
                             }
 
@@ -343,7 +343,7 @@ namespace Fenlevio.Entry
                         catch
                         {
                             MessageBox.Show("Blank Batch Should Not Allowed.Check Row " + (x + 1));
-                            sqltransaction.Commit();
+                            sqltransaction.Rollback();
                             return;
                         }
 
