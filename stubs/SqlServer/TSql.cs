@@ -476,10 +476,42 @@ namespace SqlServerStandIn
 
             if (first >= 0 && t[first].Is("UPDATE")) TargetInFrom(t);
             if (first >= 0 && t[first].Is("DELETE")) DeleteFrom(t);
+            if (first >= 0 && t[first].Is("SELECT")) OrderBySelectedColumns(t, first);
             StoredDates(t, session);
             DateLiterals(t);
             StringPlus(t);
             return Join(t);
+        }
+
+        /// <summary>
+        /// ORDER BY name, where the select list holds table.name without an alias: SQL Server takes that selected
+        /// column, SQLite the name in the FROM tables (ambiguous when two hold it), so the name gets its table.
+        /// </summary>
+        private static void OrderBySelectedColumns(List<Tok> t, int select)
+        {
+            int from = -1, order = -1, depth = 0;
+            for (int i = select; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) depth++;
+                else if (t[i].Is(")")) depth--;
+                else if (depth == 0 && t[i].Is("UNION")) return;
+                else if (depth == 0 && t[i].Is("FROM") && from < 0) from = i;
+                else if (depth == 0 && t[i].Is("ORDER") && NextIs(t, i, "BY")) order = Next(t, i);
+            }
+            if (from < 0 || order < 0) return;
+            var columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (List<Tok> item in SplitTop(t, select + 1, from))
+            {
+                var w = item.Where(x => x.Kind != TK.Space).ToList();
+                string name = w.Count == 3 && w[1].Is(".") ? w[2].Text : w.Count > 0 ? w[w.Count - 1].Text : "";
+                columns[name] = columns.ContainsKey(name) || w.Count != 3 || !w[1].Is(".") ? null : w[0].Text + "." + w[2].Text;
+            }
+            for (int i = Next(t, order); i >= 0 && !t[i].Is(";"); i = Next(t, i))
+            {
+                string col;
+                if (t[i].Kind == TK.Word && !NextIs(t, i, ".") && !t[Prev(t, i)].Is(".") && columns.TryGetValue(t[i].Text, out col) && col != null)
+                    t[i] = new Tok(TK.Word, col);
+            }
         }
 
         /// <summary>An item of a FROM clause: [Start, End), the comma or JOIN words before it, its ON, its table and alias.</summary>
