@@ -453,6 +453,37 @@ namespace Fenlevio.Tests
             Assert.Equal(new object[] { 2, 160m, 17.14m }, new object[] { Convert.ToInt32(bill["cacr"]), Dec(bill["invamt"]), Dec(bill["saletax"]) });
             Assert.Equal(new[] { "2 80 4.29", "1 80 4.29" }, Rows("select qty, amt, taxsuf from invtran where sysno = @p0 order by slno", bill["sysno"]).Select().Select(r => Dec(r["qty"]).ToString("0") + " " + Dec(r["amt"]).ToString("0") + " " + Dec(r["taxsuf"]).ToString("0.00")));
             Assert.Equal(new[] { para - 2, azi - 1 }, new[] { Stock("PARACIP 500"), Stock("AZITHRAL 250") });
+
+            // Three batches of 2 and 5 typed on the one picked: the line keeps 2 and, answered Yes, the next batches take 2
+            // and 1, with no warning (the remainder that fitted the second batch drawn was left, so a third batch drew it
+            // again and "Insufficient Stock" showed).
+            Control prd = Session.Open("Adminstration", "Product Information");
+            Put(prd, "txtPrd", "SPLITCIP 10"); Put(prd, "txtPack", "10 TAB"); Put(prd, "txtHSNCode", "3004"); Put(prd, "CmbMFName", "SL PHARMA"); Put(prd, "CmbGrpName", "SL MEDICINE");
+            Put(prd, "numPRate", 30.0); Put(prd, "numSaleRate", 40.0); Put(prd, "numMrp", 40.0); Put(prd, "numOpStk", 2.0);
+            Assert.Empty(Click(prd, "BtnSaveNew_Click"));
+            Session.Close(prd);
+            object first = BarcodeTests.Purchase("SPL-1", "SPLITCIP 10", "2");
+            BarcodeTests.Purchase("SPL-2", "SPLITCIP 10", "2");
+            BarcodeTests.PickBatch(pos, "SPLITC", first);
+            var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
+            Session.Answer(DialogResult.Yes);
+            // Batches in closing stock order (Setup's choice): the stand-in refuses the default order by barcode in this join.
+            var byStock = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClass").GetField("SaleOrderByClstk");
+            byStock.SetValue(null, true);
+            try
+            {
+                Session.Messages();
+                // The line's Qty (its button), 5 and Enter.
+                Session.Call(pos, "btnchangeQty_Click", pos, EventArgs.Empty);
+                Session.Ui(() => grid.EditingControl.Text = "5");
+                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(System.Windows.Forms.Keys.Enter));
+                Assert.Equal(new List<string> { "message: Do you want to add from next batch ?" }, Session.Messages());
+            }
+            finally
+            {
+                byStock.SetValue(null, false);
+            }
+            Assert.Equal(new[] { "2", "2", "1" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Dec(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
             Session.Close(pos);
         }
 

@@ -310,6 +310,7 @@ namespace Fenlevio.Entry
                                     if (rem <= rat)
                                     {
                                         DGV_Sale.Rows[rowindx].Cells["ColQnty"].Value = rem;
+                                        rem = 0;
                                     }
                                     else
                                     {
@@ -341,6 +342,7 @@ namespace Fenlevio.Entry
                                     if (rem <= rat)
                                     {
                                         DGV_Sale.Rows[rowindx].Cells["ColQnty"].Value = rem;
+                                        rem = 0;
                                     }
                                     else
                                     {
