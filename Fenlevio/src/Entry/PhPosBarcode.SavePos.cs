@@ -26,10 +26,8 @@ namespace Fenlevio.Entry
                     {
                         if (sysnoGlobal == "0")
                         {
-                            Thread thr;
-                            thr = new Thread(PosSmsSend);
-                            thr.Start();
                             SaveDataWithMultiComp();
+                            PosSmsSend();
                         }
                     }
                     else if (flg == 0)

@@ -279,9 +279,8 @@ namespace Fenlevio.Entry
                     {
                         if (sysnoGlobal == 0.ToString())                        
                         {
-                            Thread thread1 = new Thread(PosSmsSend);
-                            thread1.Start();
                             SaveDataWithMultiComp();
+                            PosSmsSend();
                             string MobNo = mobileG;
                             MobNo = GlbMobNo;
                         }
