@@ -109,7 +109,7 @@ namespace Fenlevio.Tests
         /// <summary>
         /// A voucher opened from Journal Entry's Find list (its progress window leaves the focus nowhere under Mono): a click on
         /// the date box and Enter start a line (the account list opens), as in a new voucher; a click on a line's Remarks cell
-        /// and F2 edit it, and the save keeps the text.
+        /// and F2 edit it, and the save keeps the text; a line zeroed there goes and a line added there stands.
         /// </summary>
         [Fact]
         public void JournalEntryTakesClicksAndKeysInAVoucherOpenedFromFind()
@@ -149,6 +149,24 @@ namespace Fenlevio.Tests
                 }
             }
             Assert.Equal("RENT", Convert.ToString(Session.Scalar("select remarks from fintran where vctype = 7 and compstate = @p0 order by ide", sys)));
+
+            // Opened once more: the first line's debit made 0 and a line of 75 added to the supplier; the save deletes the
+            // zeroed line and inserts the new one in the voucher.
+            Session.Call(journal, "btnFind_Click");
+            int again = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().First(r => r.Cells["SystemNo"].Value.ToString() == sys).Index);
+            Session.Call(journal, "dgvX1_CellDoubleClick", found, new DataGridViewCellEventArgs(0, again));
+            Click(grid, 0, "ColDebit");
+            Type("{F2}");
+            Session.Ui(() => grid.EditingControl.Text = "0");
+            Type("{ENTER}");
+            Click(grid, 1, "ColCredit");
+            Type("{ENTER}");
+            AccountBooks.Pick(journal, "ACME P");
+            Session.Ui(() => { grid.CurrentCell = grid.CurrentRow.Cells["ColDebit"]; grid.BeginEdit(true); grid.EditingControl.Text = "75"; });
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(Keys.Enter));
+            Session.Call(journal, "btnsave_Click");
+            Assert.Equal("ACME PHARMA 75.00 0.00|SALES GST 0.00 75.00", string.Join("|", Session.Query("select fname, dramt, cramt from fintran, fmaster where fintran.fn_sysid = fmaster.fn_sysid and vctype = 7 and compstate = @p0 order by fname", sys)
+                .Rows.Cast<System.Data.DataRow>().Select(r => string.Join(" ", r.ItemArray))));
             Session.Close(journal);
         }
 

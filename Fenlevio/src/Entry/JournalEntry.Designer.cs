@@ -1759,7 +1759,15 @@ namespace Fenlevio.Entry
                         IDE = DgvEntry.Rows[i].Cells["ColIde"].Value.ToString();
                     }
                     
-                    if (IDE != "")
+                    if (IDE != "" && DebitAmt == 0 && CreditAmt == 0)
+                    {
+                        fintran_ins_com.CommandText = "delete from fintran where brnid=@brnid and ide=@ide";
+                        fintran_ins_com.Parameters.Clear();
+                        fintran_ins_com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                        fintran_ins_com.Parameters.AddWithValue("@ide", IDE);
+                        fintran_ins_com.ExecuteNonQuery();
+                    }
+                    else if (IDE != "")
                     {
                         fintran_ins_com.CommandText = ("Update fintran set " +
                                               "fn_sysid=@fn_sysid," +
@@ -1780,6 +1788,24 @@ namespace Fenlevio.Entry
                         fintran_ins_com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         fintran_ins_com.Parameters.AddWithValue("@ide", IDE);
                         fintran_ins_com.ExecuteNonQuery();               
+                    }
+                    else if (DebitAmt != 0 || CreditAmt != 0)
+                    {
+                        fintran_ins_com.CommandText = "Insert into Fintran (compstate,fn_sysid,Brnid,vctype,fdate,bildt,duedt,remarks,VoucherNo,Acyear,Usrid,dramt,cramt,sys) values (@compstate,@fn_sysid,@brnid,@vctype,@fdate,@fdate,@fdate,@remarks,@voucherno,@acyear,@usrid,@dramt,@cramt,@sys)";
+                        fintran_ins_com.Parameters.Clear();
+                        fintran_ins_com.Parameters.AddWithValue("@compstate", LblSystemNo.Text.Trim());
+                        fintran_ins_com.Parameters.AddWithValue("@fn_sysid", fnsysid);
+                        fintran_ins_com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                        fintran_ins_com.Parameters.AddWithValue("@vctype", InvType);
+                        fintran_ins_com.Parameters.AddWithValue("@fdate", GlobalClass.YYYY_MM_DD(MskDate1));
+                        fintran_ins_com.Parameters.AddWithValue("@remarks", txtremark);
+                        fintran_ins_com.Parameters.AddWithValue("@voucherno", sChekNo);
+                        fintran_ins_com.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                        fintran_ins_com.Parameters.AddWithValue("@usrid", GlobalClass.GlobalUserID);
+                        fintran_ins_com.Parameters.AddWithValue("@dramt", DebitAmt);
+                        fintran_ins_com.Parameters.AddWithValue("@cramt", CreditAmt);
+                        fintran_ins_com.Parameters.AddWithValue("@sys", Convert.ToString(DgvEntry.Rows[0].Cells["ColSys"].Value));
+                        fintran_ins_com.ExecuteNonQuery();
                     }
                 }
                 Invoke(new MyDelegate(DgvEntryRowAddFalse));
