@@ -53,6 +53,13 @@ namespace Fenlevio.Tests
                     Assert.Equal(i == 0 ? "1 0 40 40" : "1 40 0 40", string.Join(" ", Session.Query("select count(*), sum(dramt), sum(cadr), sum(cacr + cadr + cramt + dramt) from fintran where fn_sysid = @p0 and vctype = 19",
                         party).Rows[0].ItemArray));
                 }
+                // A name with a quote typed in the payment's search box, and Find again with it, search as typed (the filter threw).
+                for (int i = 0; s[0] == "Payment  Entry" && i < 2; i++)
+                {
+                    Session.Call(screen, "BtnFind_Click");
+                    Session.Set(screen, "txtSrchX", "D'SOUZA");
+                    Assert.Equal(0, Session.Ui(() => grid.Rows.Count));
+                }
                 Session.Close(screen);
             }
         }

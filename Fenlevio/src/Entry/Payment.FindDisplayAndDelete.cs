@@ -37,7 +37,8 @@ namespace Fenlevio.Entry
             // Date and amounts match the search text anywhere, and text columns only as a prefix.
             // Discount and Amount are converted to strings so LIKE can apply to them. The current
             // search box text is reapplied, so reloading a date range keeps the user's search.
-            dvfilter.RowFilter = " Date LIKE '%" + txtSrchX.Text.Trim() + "%' or Name like '" + txtSrchX.Text.Trim() + "%' or SystemNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Town like '" + txtSrchX.Text.Trim() + "%'  or SalesMan like '" + txtSrchX.Text.Trim() + "%' or Remarks like '" + txtSrchX.Text.Trim() + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'";
+            string findText = GlobalClass.EscapeFilterValue(txtSrchX.Text.Trim());
+            dvfilter.RowFilter = " Date LIKE '%" + findText + "%' or Name like '" + findText + "%' or SystemNo like '" + findText + "%' or VoucherNo like '" + findText + "%' or Town like '" + findText + "%'  or SalesMan like '" + findText + "%' or Remarks like '" + findText + "%'  or CONVERT (Discount,System.String) LIKE '%" + findText + "%'  or CONVERT (Amount,System.String) LIKE '%" + findText + "%'";
             GlobalClass.GlobalQry = str12;
 
             dgvX1.DataSource = dvfilter;
@@ -262,7 +263,8 @@ namespace Fenlevio.Entry
             // This is the same filter as in FindDataLocal, rebuilt on every keystroke against the
             // already loaded table, so typing never queries the database. Date is converted to a
             // string here because it is matched with a leading wildcard.
-            dvfilter.RowFilter = "CONVERT (date,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%' or Name like '" + txtSrchX.Text.Trim() + "%'  or SystemNo like '" + txtSrchX.Text.Trim() + "%' or VoucherNo like '" + txtSrchX.Text.Trim() + "%' or Town like '" + txtSrchX.Text.Trim() + "%' or SalesMan like '" + txtSrchX.Text.Trim() + "%' or Remarks like '" + txtSrchX.Text.Trim() + "%'  or CONVERT (Discount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'  or CONVERT (Amount,System.String) LIKE '%" + txtSrchX.Text.Trim() + "%'";
+            string findText = GlobalClass.EscapeFilterValue(txtSrchX.Text.Trim());
+            dvfilter.RowFilter = "CONVERT (date,System.String) LIKE '%" + findText + "%' or Name like '" + findText + "%'  or SystemNo like '" + findText + "%' or VoucherNo like '" + findText + "%' or Town like '" + findText + "%' or SalesMan like '" + findText + "%' or Remarks like '" + findText + "%'  or CONVERT (Discount,System.String) LIKE '%" + findText + "%'  or CONVERT (Amount,System.String) LIKE '%" + findText + "%'";
             dgvX1.DataSource = dvfilter;
 
             StatusMsg();
