@@ -210,5 +210,32 @@ namespace Fenlevio.Tests
             Session.Ui(() => { grid.CurrentCell = grid.Rows[row].Cells[col]; grid.Rows[row].Cells[col].Value = qty; });
             Session.Call(rt, "DGV_Sale_CellEndEdit", grid, new DataGridViewCellEventArgs(col, row));
         }
+
+        /// <summary>The KOT form's sale list (no menu item opens the form): a text typed in its find box narrows the bills listed.</summary>
+        [Fact]
+        public void KotSaleFindNarrowsTheBillsToTheTypedText()
+        {
+            SaleTests.Masters();
+            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
+            SaleTests.Head(bill, true);
+            SaleTests.Line(bill, "AZITHRAL 250", "1");
+            Assert.Empty(SaleTests.Click(bill, "btnsave_Click"));
+            Session.Close(bill);
+            Form kot = Session.Ui(() => { var k = new Entry.KOT(); k.Show(); return (Form)k; });
+            try
+            {
+                // Enter in the To date box lists the bills of the dates with the find box's text.
+                var found = (DataGridView)Session.Field(kot, "DGVSale");
+                Session.Call(kot, "MskTDt_KeyPress", Session.Field(kot, "MskTDt"), new KeyPressEventArgs('\r'));
+                Assert.NotEqual(0, Session.Ui(() => found.Rows.Count));
+                Session.Set(kot, "txtSaleFind", "NO SUCH BILL");
+                Session.Call(kot, "MskTDt_KeyPress", Session.Field(kot, "MskTDt"), new KeyPressEventArgs('\r'));
+                Assert.Equal(0, Session.Ui(() => found.Rows.Count));
+            }
+            finally
+            {
+                Session.Ui(() => kot.Close());
+            }
+        }
     }
 }

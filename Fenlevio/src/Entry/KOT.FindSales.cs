@@ -56,7 +56,7 @@ namespace Fenlevio.Entry
             string findText = GlobalClass.EscapeFilterValue(find ?? "");
             dr.RowFilter = "Sys like '" + findText + "%' or invno like '" + findText + "%' or name like '" + findText + "%' or Town like '" + findText + "%' or cacr like '" + findText + "%' or Convert([invamt],System.String) like '%" + findText + "%'";
             dr.Sort = "mac,Sys desc";
-            dr.RowFilter = "Brnid='0' or Brnid = '" + GlobalClass.GlobalBrID.ToString() + "'";
+            dr.RowFilter = "(" + dr.RowFilter + ") and (Brnid='0' or Brnid = '" + GlobalClass.GlobalBrID.ToString() + "')";
             DGVSale.DataSource = dr;
             if (dr.Count > 0)
             {
