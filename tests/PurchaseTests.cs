@@ -408,6 +408,13 @@ namespace Fenlevio.Tests
             int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["System No"].Value.ToString() == sys && r.Cells["BillNo"].Value.ToString() == sys).Index);
             Session.Call(dn, "DGV_Invoice_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
             Assert.Equal("ACME PHARMA", Session.Ui(() => ((Control)Session.Field(dn, "txtPartyName")).Text));
+
+            // A line's expiry of five figures with no slash is refused as invalid (it threw before the screen's own check).
+            var dnGrid = (DataGridView)Session.Field(dn, "DGV_Purchase");
+            Session.Ui(() => { dnGrid.CurrentCell = dnGrid.Rows[0].Cells["ColumnPrdName"]; dnGrid.Rows[0].Cells["ColumnExDt"].Value = "12345"; });
+            Assert.False((bool)Session.Call(dn, "CheckExpiry", 0));
+            Assert.Contains("message: Invalid Expiry", Session.Messages());
+
             Session.Close(dn);
         }
 

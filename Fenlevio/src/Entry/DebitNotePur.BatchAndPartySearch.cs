@@ -40,12 +40,12 @@ namespace Fenlevio.Entry
                 // en-GB. With s1 padded, June 2024 gives "01/06/2024".
                 string ss = s2 + "/" + s1 + "/" + s3; DateTime date2 = Convert.ToDateTime(s2 + "/" + s1 + "/" + s3, cf1);
 
-                // Builds "01/MM/CCYY" by taking the century from the current year and the
-                // two-digit year from the cell, so "07/25" becomes "01/07/2025". A cell with no
-                // '/' makes str11[1] throw here, outside the try below.
-                string str2 = s2 + "/" + str11[0] + "/" + s3.Substring(0, 2) + str11[1];
                 try
                 {
+                    // Builds "01/MM/CCYY" by taking the century from the current year and the
+                    // two-digit year from the cell, so "07/25" becomes "01/07/2025". A cell with no
+                    // '/' makes str11[1] throw here, and is reported as an invalid expiry.
+                    string str2 = s2 + "/" + str11[0] + "/" + s3.Substring(0, 2) + str11[1];
                     date1 = Convert.ToDateTime(str2, cf1);
                 }
                 catch
