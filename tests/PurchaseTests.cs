@@ -415,6 +415,16 @@ namespace Fenlevio.Tests
             Assert.False((bool)Session.Call(dn, "CheckExpiry", 0));
             Assert.Contains("message: Invalid Expiry", Session.Messages());
 
+            // A new product (Ctrl+N) whose sale rate is 20% on the purchase rate, the stock rate's basis left as it is (the sale rate): 120.
+            Session.Call(dn, "txt_prdName_KeyUp", Session.Field(dn, "txt_prdName"), new KeyEventArgs(Keys.Control | Keys.N));
+            Session.Call(dn, "btnNewMfg_Click");
+            Put(dn, "txtMfgName1", "DN LABS");
+            Session.Call(dn, "btnNewMfg_Click");
+            Put(dn, "txtPrd", "DN ZINC"); Put(dn, "txtPack", "15 TAB"); Put(dn, "CmbGrpName", "MEDICINE");
+            Put(dn, "numPRate", 100.0); Put(dn, "txtSlrt", 20.0);
+            Session.Call(dn, "btnSavePrd_Click");
+            Assert.Equal("", Errors());
+            Assert.Equal(120m, Convert.ToDecimal(Session.Scalar("select retrate from stockinfo where prdname = 'DN ZINC'")));
             Session.Close(dn);
         }
 

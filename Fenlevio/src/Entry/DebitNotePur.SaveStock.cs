@@ -55,7 +55,7 @@ namespace Fenlevio.Entry
 
                         if (Xprate > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 0 && xslrt != 0)
+                            if (cmbSRt.SelectedIndex == 0 && xslrt != 0)
                             { XretRt = Convert.ToDouble(Xprate + (Xprate * xslrt / 100)); }
                             if (cmbStkRt.SelectedIndex == 0 && xstkrt != 0)
                             { Xstkrate = Convert.ToDouble(Xprate + (Xprate * xstkrt / 100)); }
@@ -68,7 +68,7 @@ namespace Fenlevio.Entry
                         }
                         if (XretRt > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 2 && xslrt != 0)
+                            if (cmbSRt.SelectedIndex == 2 && xslrt != 0)
                             { XretRt = Convert.ToDouble(XretRt - (XretRt * xslrt / 100)); }
                             if (cmbStkRt.SelectedIndex == 2 && xstkrt != 0)
                             { Xstkrate = Convert.ToDouble(XretRt - (XretRt * xstkrt / 100)); }
@@ -81,7 +81,7 @@ namespace Fenlevio.Entry
                         }
                         if (Xmrp > 0)
                         {
-                            if (cmbStkRt.SelectedIndex == 1 && xslrt != 0)
+                            if (cmbSRt.SelectedIndex == 1 && xslrt != 0)
                             { XretRt = Convert.ToDouble(Xmrp - (Xmrp * xslrt / 100)); }
                             if (cmbStkRt.SelectedIndex == 1 && xstkrt != 0)
                             { Xstkrate = Convert.ToDouble(Xmrp - (Xmrp * xstkrt / 100)); }
