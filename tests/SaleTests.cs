@@ -467,22 +467,12 @@ namespace Fenlevio.Tests
             BarcodeTests.PickBatch(pos, "SPLITC", first);
             var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
             Session.Answer(DialogResult.Yes);
-            // Batches in closing stock order (Setup's choice): the stand-in refuses the default order by barcode in this join.
-            var byStock = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClass").GetField("SaleOrderByClstk");
-            byStock.SetValue(null, true);
-            try
-            {
-                Session.Messages();
-                // The line's Qty (its button), 5 and Enter.
-                Session.Call(pos, "btnchangeQty_Click", pos, EventArgs.Empty);
-                Session.Ui(() => grid.EditingControl.Text = "5");
-                Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(System.Windows.Forms.Keys.Enter));
-                Assert.Equal(new List<string> { "message: Do you want to add from next batch ?" }, Session.Messages());
-            }
-            finally
-            {
-                byStock.SetValue(null, false);
-            }
+            Session.Messages();
+            // The line's Qty (its button), 5 and Enter.
+            Session.Call(pos, "btnchangeQty_Click", pos, EventArgs.Empty);
+            Session.Ui(() => grid.EditingControl.Text = "5");
+            Session.Call(grid, "ProcessDataGridViewKey", new KeyEventArgs(System.Windows.Forms.Keys.Enter));
+            Assert.Equal(new List<string> { "message: Do you want to add from next batch ?" }, Session.Messages());
             Assert.Equal(new[] { "2", "2", "1" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Select(r => Dec(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
             Session.Close(pos);
         }
