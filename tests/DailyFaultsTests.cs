@@ -73,6 +73,15 @@ namespace Fenlevio.Tests
             var grid = (DataGridView)Session.Field(pos, "DGV_Sale");
             Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            // With Merge Invoice ticked (shown by a double click on the rows label) the bill shows its line too (before, the line
+            // query had a stray parenthesis and read the invoice's year and branch outside its scope, and failed).
+            Session.Call(pos, "lblInvRows_DoubleClick", pos, EventArgs.Empty);
+            Session.Ui(() => ((CheckBox)Session.Field(pos, "chkMergeInv")).Checked = true);
+            row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillNo"].Value.ToString() == no).Index);
+            Session.Ui(() => found.CurrentCell = found.Rows[row].Cells["BillNo"]);
+            Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
+            Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
             Session.Ui(() => pos.Close());
         }
 
