@@ -56,6 +56,10 @@ namespace Fenlevio.Tests
         public void PosFindOpensABillOnAProductInformationBatchWithItsLine()
         {
             Product("DF FIND TAB", 50, 20);
+            Control prd = Session.Open("Adminstration", "Product Information");
+            SaleTests.Put(prd, "txtBox", 2);
+            Product(prd, "DF BOX TAB", 50, 20);
+            Session.Close(prd);
             string no = "D1" + (SaleTests.Counter("RETAILINVCE") + 1).ToString("000000");
             Assert.Null(Session.Open("Entry", "Sale Invoice", "POS"));
             var pos = Session.OpenForms().OfType<Entry.PhPos>().Last();
@@ -82,6 +86,19 @@ namespace Fenlevio.Tests
             Session.Call(pos, "DGV_Find_CellEnter", found, new DataGridViewCellEventArgs(found.Columns["BillNo"].Index, row));
             Assert.Equal(new[] { "DF FIND TAB 2" }, Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                 .Select(r => r.Cells["ColPrd"].Value + " " + Convert.ToDecimal(r.Cells["ColQnty"].Value).ToString("0")).ToArray()));
+            // In garment mode a quantity of 0 typed on a box-2 product's line keeps the line's stock group (before, its price per
+            // unit divided by the zero quantity and the edit ended in an error).
+            var garment = typeof(Entry.PhPos).Assembly.GetType("Fenlevio.GlobalClass").GetField("GarmentPos");
+            garment.SetValue(null, true);
+            try
+            {
+                SaleTests.PosLine(pos, "DF BOX TAB", "0");
+            }
+            finally
+            {
+                garment.SetValue(null, false);
+            }
+            Assert.Equal("SL MEDICINE", Session.Ui(() => grid.Rows.Cast<DataGridViewRow>().Last(r => !r.IsNewRow).Cells["ColTax"].Value));
             Session.Ui(() => pos.Close());
         }
 

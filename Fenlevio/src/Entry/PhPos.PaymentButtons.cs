@@ -387,8 +387,9 @@ namespace Fenlevio.Entry
                     }
                     // Amount per unit-multiple: ColAmount divided by the quantity expressed in
                     // units of ColUnit. With amount 2400, qty 2 and unit 1 this gives 1200, which
-                    // picks the 12% group. A zero quantity makes this divide by zero and throw,
-                    // and it runs for every qty, rate or disc edit on a box-2 row.
+                    // picks the 12% group. A zero quantity gives no price per unit, so the row
+                    // keeps the group it has.
+                    if (qty == 0) return;
                     disc = amt / (qty / unit);
                     DataTable dt = new DataTable();
                     // Above 1000 per unit the row takes the '12% GST' stock group, otherwise '5%
