@@ -357,6 +357,12 @@ namespace Fenlevio.Tests
                 SaleTests.Keys(bill, "cmbcrd_KeyPress", "cmbcrd", "\r");
                 PosLine(bill, "PARACIP 500", "1");
                 Assert.Equal(new List<string> { "message: Party Name Should Not Be Blank" }, SaleTests.Click(bill, "btnsave_Click"));
+                // A free quantity typed on the line (Free shown) keeps the packs of its quantity 3 (they took the free's).
+                var line = (DataGridView)Session.Field(bill, "DGVSaleInv");
+                Session.Ui(() => line.Columns["ColFree"].Visible = true);
+                GridTypingTests.Type(line, 0, "ColQnty", "3");
+                GridTypingTests.Type(line, 0, "ColFree", "1");
+                Assert.Equal("3", Session.Ui(() => Convert.ToString(line.Rows[0].Cells["ColCase"].Value)));
                 Session.Answer(DialogResult.Yes);
                 SaleTests.Click(bill, "btnClear_Click");
                 // Rates include tax: each line's value holds 6% + 6% of 112%.

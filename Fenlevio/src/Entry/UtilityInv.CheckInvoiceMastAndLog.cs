@@ -470,9 +470,9 @@ namespace Fenlevio.Entry
             }
         }
         /// <summary>
-        /// Splits a typed quantity or free quantity into whole cases and loose units. The whole
-        /// part goes to ColCase and the decimal part, scaled by GlobalClass.DecDvdr, goes to
-        /// ColLoose. TaxCalculation then runs for the row.
+        /// Splits a typed quantity or free quantity into whole cases and loose units. The
+        /// quantity's whole part goes to ColCase and its decimal part, scaled by
+        /// GlobalClass.DecDvdr, goes to ColLoose. TaxCalculation then runs for the row.
         /// </summary>
         private void DGVSaleInv_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
@@ -537,8 +537,8 @@ namespace Fenlevio.Entry
                     TaxCalculation(DGVSaleInv.CurrentRow.Index);
 
                 }
-                // Free quantity uses the same split and clamp as ColQnty and writes to the same
-                // ColCase and ColLoose cells, so the last edited of the two sets them.
+                // Free quantity uses the same split and clamp as ColQnty; ColCase and ColLoose stay
+                // the sold quantity's.
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                 {
                     if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
@@ -557,12 +557,9 @@ namespace Fenlevio.Entry
                         else
                         {
                             DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(inPut) - (ls / Convert.ToDouble(GlobalClass.DecDvdr));
-                            ls = 0;
                         }
 
                     }
-                    DGVSaleInv.CurrentRow.Cells["ColCase"].Value = decimal.Truncate(inPut);
-                    DGVSaleInv.CurrentRow.Cells["ColLoose"].Value = ls;
                     TaxCalculation(DGVSaleInv.CurrentRow.Index);
 
                 }
