@@ -125,6 +125,12 @@ namespace Fenlevio.Tests
                     var grid = (DataGridView)Session.Field(bill, "DGVSaleInv");
                     string line = Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColPrdName"].Value));
                     Qty(bill, "5");
+                    // A free quantity typed on the line (Free shown) keeps the packs of its quantity 5 (they took the free's); typed away again.
+                    Session.Ui(() => grid.Columns["ColFree"].Visible = true);
+                    GridTypingTests.Type(grid, 0, "ColQnty", "5");
+                    GridTypingTests.Type(grid, 0, "ColFree", "1");
+                    Assert.Equal("5", Session.Ui(() => Convert.ToString(grid.Rows[0].Cells["ColCase"].Value)));
+                    GridTypingTests.Type(grid, 0, "ColFree", "0");
                     // The challan dated a day off today: its line's challan date (chldt) is the challan's (it took today's).
                     var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(bill, "txtInvDt");
                     DateTime day = Session.Ui(() => DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1));

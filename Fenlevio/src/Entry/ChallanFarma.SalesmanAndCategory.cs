@@ -620,9 +620,8 @@ namespace Fenlevio.Entry
                         TaxCalculation(DGVSaleInv.CurrentRow.Index);
                     }
                 }
-                // Free quantity follows the same case and loose split as ColQnty. It writes into
-                // the same ColCase and ColLoose cells, so whichever of the two cells was validated
-                // last decides them.
+                // Free quantity follows the same case and loose split as ColQnty; ColCase and
+                // ColLoose stay the sold quantity's.
                 if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                 {
                     if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
@@ -643,8 +642,6 @@ namespace Fenlevio.Entry
                             DGVSaleInv.CurrentRow.Cells["ColFree"].Value = Convert.ToDouble(qty) - (LooseValue / Convert.ToDouble(GlobalClass.DecDvdr));
                         }
                     }
-                    DGVSaleInv.CurrentRow.Cells["ColCase"].Value = decimal.Truncate(qty);
-                    DGVSaleInv.CurrentRow.Cells["ColLoose"].Value = LooseValue;
                     if (BeginEdit == true)
                     {
                         TaxCalculation(DGVSaleInv.CurrentRow.Index);
