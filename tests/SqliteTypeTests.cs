@@ -635,11 +635,18 @@ namespace Fenlevio.Tests
             string rate = Session.Ui(() => Convert.ToDouble(((DataGridView)Session.Field(sale, "DGVSaleInv")).Rows[0].Cells["ColRate"].Value).ToString());
             // The line's discount cell emptied and left: taken as no discount.
             Cell(sale, (DataGridView)Session.Field(sale, "DGVSaleInv"), "DGVSaleInv_CellEndEdit", 0, "ColDisc", "");
+            // A free quantity typed on the line (Case and Free shown) keeps the packs of its quantity 3 (they took the free's).
+            var line = (DataGridView)Session.Field(sale, "DGVSaleInv");
+            Session.Ui(() => { line.Columns["ColCase"].Visible = true; line.Columns["ColFree"].Visible = true; });
+            GridTypingTests.Type(line, 0, "ColQnty", "3");
+            GridTypingTests.Type(line, 0, "ColFree", "1");
+            string packs = Session.Ui(() => Convert.ToString(line.Rows[0].Cells["ColCase"].Value));
             // Cancel, answered Yes: the screen keeps no unsaved bill to bring back.
             Session.Answer(DialogResult.Yes);
             Click(sale, "btncancel_Click");
             Session.Close(sale);
             Assert.Equal("40", rate);
+            Assert.Equal("3", packs);
         }
 
         [Fact]

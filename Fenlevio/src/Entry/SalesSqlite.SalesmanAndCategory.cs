@@ -440,8 +440,8 @@ namespace Fenlevio.Entry
                         }
                     }
 
-                    // The free quantity is split with the same rules. It writes into the same Case
-                    // and Loose columns.
+                    // The free quantity is split with the same rules; the Case and Loose columns stay
+                    // the sold quantity's.
                     if (DGVSaleInv.CurrentCell == DGVSaleInv.CurrentRow.Cells["ColFree"])
                     {
                         if (Convert.ToDouble(DGVSaleInv.CurrentRow.Cells["ColFree"].Value) != 0)
@@ -464,8 +464,6 @@ namespace Fenlevio.Entry
                                                     (_ColLoose / Convert.ToDouble(GlobalClass.DecDvdr));
                             }
                         }
-                        DGVSaleInv.CurrentRow.Cells["ColCase"].Value = Decimal.Truncate(_ColQnty);
-                        DGVSaleInv.CurrentRow.Cells["ColLoose"].Value = _ColLoose;
                         if (BeginEdit == true)
                         {
                             TaxCalculation(DGVSaleInv.CurrentRow.Index);
