@@ -599,6 +599,12 @@ namespace Fenlevio.Tests
             Put(bill, "txtPartyName", "WALK IN");
             Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
             Assert.Equal("80", Text(bill, "txtsubtotal"));
+            // Alt+T on the line opens the product list (it raised the line grid, leaving the list hidden).
+            Session.Call(bill, "PharmaPos_KeyDown", bill, new KeyEventArgs(System.Windows.Forms.Keys.Escape));
+            Assert.False(Session.Ui(() => ((Control)Session.Field(bill, "DgvPrd")).Visible));
+            Session.Ui(() => { var g = (DataGridView)Session.Field(bill, "DGVSaleInv"); g.CurrentCell = g.Rows[0].Cells["ColPrdName"]; });
+            Session.Call(bill, "PharmaPos_KeyDown", bill, new KeyEventArgs(System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.T));
+            Assert.True(Session.Ui(() => ((Control)Session.Field(bill, "DgvPrd")).Visible));
             Session.Close(bill);
 
             // Issue Products (PharmaPosGoods) refuses a credit bill whose party name was typed but not picked, and keeps the bill.

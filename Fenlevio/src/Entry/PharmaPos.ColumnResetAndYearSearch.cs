@@ -242,8 +242,9 @@ namespace Fenlevio.Entry
                 // lookup throws.
                 if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
+                    DgvPrd.Visible = true;
                     PanelPrd.Visible = true;
-                    DGVSaleInv.BringToFront();
+                    DgvPrd.BringToFront();
                     txtProduct.Focus();
                 }
             }
