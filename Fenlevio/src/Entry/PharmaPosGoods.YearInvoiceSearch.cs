@@ -238,8 +238,9 @@ namespace Fenlevio.Entry
                 // Alt+T opens the product panel only on a row that already has a product.
                 if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
+                    DgvPrd.Visible = true;
                     PanelPrd.Visible = true;
-                    DGVSaleInv.BringToFront();
+                    DgvPrd.BringToFront();
                     txtProduct.Focus();
                 }
             }
