@@ -220,9 +220,15 @@ namespace Fenlevio.Tests
             Click(employee, "dgvX1_CellDoubleClick", grid, First(grid, "Name", "SEEMA"));
             Put(employee, "txtPwd", "s2"); Put(employee, "txtRePwd", "s2"); Put(employee, "cmbUtype", "Manager");
             Assert.Empty(Click(employee, "BtnSaveNew_Click"));
+            // A user opened and saved with only the type changed keeps the password (it was saved empty).
+            Click(employee, "BtnFind_Click");
+            Put(employee, "txtSrchX", "RAVI");
+            Click(employee, "dgvX1_CellDoubleClick", grid, First(grid, "Name", "RAVI"));
+            Put(employee, "cmbUtype", "Accountant");
+            Assert.Empty(Click(employee, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select username, usrpassword, usrtype from userinfo where username in ('ADMIN', 'RAVI', 'SEEMA', 'GOPAL') order by userid");
-            Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/4", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
+            Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/3", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Session.Close(employee);
         }
 

@@ -1204,6 +1204,7 @@ namespace Fenlevio.Admin
             txtUName.Text = DVUsers[Indx]["Name"].ToString();
             RichTxtUdata.Text = DVUsers[Indx]["userinfo"].ToString();
             cmbUtype.Text = DVUsers[Indx]["User Type"].ToString();
+            txtPwd.Text = txtRePwd.Text = DVUsers[Indx]["Password"].ToString();
             flg = 0;
 
             Checkuser(dtuserl);
