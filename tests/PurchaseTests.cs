@@ -447,6 +447,9 @@ namespace Fenlevio.Tests
             Assert.Equal("AMOXYCILLIN|2", Session.Ui(() => lines.Rows[0].Cells["ColumnPrdName1"].Value + "|" + lines.Rows[0].Cells["ColumnReQnty1"].Value));
             // The line's mark comes back as its mark, not its expiry month.
             Assert.Equal("RED", Session.Ui(() => lines.Rows[0].Cells["ColumnMark1"].Value));
+            // The bill chosen once more adds its one line once more (the lines added before came again with it).
+            Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");
+            Assert.Equal(2, Session.Ui(() => lines.Rows.Count));
             // An apostrophe typed in the barcode find box matches no barcode and is dropped.
             Session.Call(bp, "txtBarCodeFind_Enter");
             Session.Call(bp, "txtBarCodeFind_KeyPress", Session.Field(bp, "txtBarCodeFind"), new KeyPressEventArgs('\''));

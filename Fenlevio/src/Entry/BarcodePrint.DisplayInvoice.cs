@@ -223,7 +223,10 @@ namespace Fenlevio.Entry
 				// the save keeps the mark and label count, are renamed to mark and NB.
 				object[] invoiceQueryParts = new object[] { "select invtran.slno,batchinfo.barcode,batchinfo.saldis,mfgname,batchinfo.mrp,prdname,batchinfo.sysprd, stockinfo.mfgid, batchinfo.retrate,invtran.batchno, invmaster.sys, invtran.disper as discount, batchinfo.size,case when batchinfo.mrp <> 0 and batchinfo.retrate <> 0 then cast(round((100/Batchinfo.mrp)*(Batchinfo.mrp-Batchinfo.retrate),2) as int) else 0 end mrpdis, '", GlobalClass.CompanyName, "' Company, stockinfo.prdpack,invtran.qty + invtran.free as qty,batchinfo.batchid,stockinfo.unqbarcd,batchinfo.prate,invtran.sysno,invtran.sysrec,invtran.remarks as mark,invtran.sqper as NB,invtran.stype,batchinfo.bfn_sysid as bfn_sysid,batchinfo.Remarks from batchinfo, stockinfo, invmaster, invtran, mfgmast where invmaster.sysno = '", BarcodePrint.EscapeSqlLiteral(sysno), "' and batchinfo.brnid = '", GlobalClass.GlobalBrID, "' and batchinfo.acyear='", GlobalClass.GlobalAcYear, "' and invtran.sysno = invmaster.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid  order by invtran.slno" };
 				labelQuery = string.Concat(invoiceQueryParts);
-				labelTable = GlobalClass.FindDataServerF(labelQuery, GlobalClass.fldsD, this.QblDs.Tables["BarcodePrint"], 1);
+				// As in batch mode, the shared print table takes the lines and a local copy drives
+				// the grid loop, so lines an earlier call added are not added again.
+				GlobalClass.FindDataServerF(labelQuery, GlobalClass.fldsD, this.QblDs.Tables["BarcodePrint"], 1);
+				labelTable = GlobalClass.FindDataServerF(labelQuery, GlobalClass.fldsD, labelTable, 1);
 			}
 			for (int i = 0; i < labelTable.Rows.Count; i++)
 			{
