@@ -112,7 +112,8 @@ namespace Fenlevio.Tests
             /// Challan Entry on a pharmacy company: a product's first letters and Enter make its line; the challan of that line of 5
             /// dated a day off today and saved, then Find; the challan listed reopened by a double click, its quantity made 7 and a
             /// line added, and saved again; returns the line's product, the party listed, the line's quantity saved and "ok" for the
-            /// first save's line and for each line after the second whose challan date (chldt) is the challan's.
+            /// first save's line and for each line after the second whose challan date (chldt) is the challan's, then the salesman
+            /// box and the count of salesmen saved by that name after MAHESH is added from the challan's salesman list.
             /// </summary>
             public string ChallanFarmaFind(string product)
             {
@@ -169,9 +170,14 @@ namespace Fenlevio.Tests
                     Assert.NotEqual(clicked, SaleTests.Text(bill, "txtDrNote"));
                     Session.Call(bill, "DgvDrNote_CellDoubleClick", notes, new DataGridViewCellEventArgs(Session.Ui(() => notes.Columns["fname"].Index), 0));
                     Assert.Equal(clicked, SaleTests.Text(bill, "txtDrNote"));
+                    // A salesman added from the challan's salesman list (New, the name, Save&Exit) is saved and shown in the salesman box (nothing was saved).
+                    SaleTests.Click(bill, "btnNewSM_Click");
+                    SaleTests.Put(bill, "txtSaleMName", "MAHESH");
+                    Assert.Empty(SaleTests.Click(bill, "btnNewSM_Click"));
+                    string salesman = SaleTests.Text(bill, "txtSalesMan") + " " + Session.Scalar("select count(*) from salesman where salesman = 'MAHESH'");
                     string dates = string.Join(" ", Session.Query("select chldt from invtran where chladjsysid = (select chladjsysid from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)) order by slno", no).Select()
                         .Select(r => Convert.ToDateTime(r[0]).Date == day ? "ok" : Convert.ToString(r[0])));
-                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + first + " " + dates;
+                    return line + " " + party + " " + Convert.ToInt32(Session.Scalar("select qty from invtran where sysno = (select sysno from invmaster where challan = @p0 and vctype = 2)", no)) + " " + first + " " + dates + " " + salesman;
                 }
                 finally
                 {
@@ -218,7 +224,7 @@ namespace Fenlevio.Tests
         {
             SaleTests.Masters();
             AppDomain again = AppDomain.CreateDomain("Retailer again", null, AppDomain.CurrentDomain.SetupInformation);
-            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7 ok ok ok", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
+            Assert.Equal("AZITHRAL 250 RAMESH TRADERS 7 ok ok ok MAHESH 1", ((Again)again.CreateInstanceAndUnwrap(typeof(Again).Assembly.FullName, typeof(Again).FullName)).ChallanFarmaFind("AZITHRAL 250"));
         }
 
         /// <summary>Chooses the rate the sale screens price by (File > Setup's Sale On, the POS rate kept) and returns the one before.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
@@ -402,6 +403,14 @@ namespace Fenlevio.Entry
             {
                 chk = "show='1'";
             }
+            // A new salesman is inserted and becomes the one picked; an edit renames the one picked.
+            SqlCommand cmd = new SqlCommand(FlgSM == 1 ? "insert into salesman (salesman ,brnid,show) values (@salesman,@brnid,1); select cast(scope_identity() as int)" : "update salesman set salesman=@salesman,show=1 where brnid=@brnid and slmid=@slmid", GlobalClassSqlSev.Sqlcon);
+            cmd.Parameters.AddWithValue("@salesman", SalesMName);
+            cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+            cmd.Parameters.AddWithValue("@slmid", slmidGlobal);
+            object newId = cmd.ExecuteScalar();
+            if (FlgSM == 1) { slmidGlobal = Convert.ToInt32(newId); }
+            GlobalClass.FetchSalesMen();
             // An id left in GlobalClass.GId by a search replaces slmidGlobal and is then cleared,
             // so it is used only once.
             if (GlobalClass.GId != "")
