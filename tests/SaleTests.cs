@@ -520,6 +520,15 @@ namespace Fenlevio.Tests
             Session.Close(challan);
             string customer = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
             var lines = Rows("select invtran.sysrec from invtran join invmaster on invmaster.sysno = invtran.sysno where invmaster.vctype = 2 and invmaster.fn_sysid = @p0", customer).Select().Select(r => r[0].ToString()).ToList();
+            // A challan of the customer dated a day off today, outside the range, stays a challan (it was marked billed).
+            challan = Session.Open("Entry", "Sale Invoice", "Challan Entry");
+            Head(challan, true);
+            Line(challan, "PARACIP 500", "1");
+            var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(challan, "txtInvDt");
+            Session.Ui(() => date.Value = DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1));
+            Assert.Empty(Click(challan, "btnsave_Click"));
+            Session.Close(challan);
+            object off = Session.Scalar("select max(sysno) from invmaster where vctype = 2 and fn_sysid = @p0", customer);
             int counter = Counter("RETAILINVCE"), tax = Counter("TAX_INVOICE");
             decimal para = Stock("PARACIP 500");
 
@@ -536,7 +545,8 @@ namespace Fenlevio.Tests
             Assert.Equal(lines.OrderBy(x => x), Rows("select sysrec from invtran where sysno = @p0", bill["sysno"]).Select().Select(r => r[0].ToString()).OrderBy(x => x));
             // The bill is tax inclusive as the challans were: its lines hold their tax and still sum to the challans' amount.
             Assert.Equal(Dec(bill["invamt"]), Dec(Session.Scalar("select sum(amt) from invtran where sysno = @p0", bill["sysno"])));
-            Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from invmaster where vctype = 2 and fn_sysid = @p0", customer)));
+            Assert.Equal(0, Convert.ToInt32(Session.Scalar("select count(*) from invmaster where vctype = 2 and fn_sysid = @p0 and sysno <> @p1", customer, off)));
+            Assert.Equal(2, Convert.ToInt32(Session.Scalar("select vctype from invmaster where sysno = @p0", off)));
             Assert.Equal(new[] { counter + 1, tax }, new[] { Counter("RETAILINVCE"), Counter("TAX_INVOICE") });
             Assert.Equal(para, Stock("PARACIP 500"));
             Session.Close(transfer);

@@ -490,9 +490,14 @@ namespace Fenlevio.Entry
 
                         // This must come after the item move. That query selects challans by
                         // vctype=2, so flipping them first would move nothing. Once set to 0, the
-                        // challans no longer match DispChallans and drop out of the list.
-                        cmd = new SqlCommand("update invmaster set vctype=0 where vctype=2 and fn_sysid=@fn_sysid", GlobalClassSqlSev.Sqlcon);
+                        // challans no longer match DispChallans and drop out of the list. Only the
+                        // challans whose lines were moved (same branch, year and range) are flipped.
+                        cmd = new SqlCommand("update invmaster set vctype=0 where vctype=2 and fn_sysid=@fn_sysid and brnid=@brnid and acyear=@acyear and invdt >=@fdt and invdt<=@tdt", GlobalClassSqlSev.Sqlcon);
                         cmd.Parameters.AddWithValue("@fn_sysid", fn_sysid);
+                        cmd.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
+                        cmd.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
+                        cmd.Parameters.AddWithValue("@fdt", GlobalClass.YYYY_MM_DD(MskFDt));
+                        cmd.Parameters.AddWithValue("@tdt", GlobalClass.YYYY_MM_DD(MskTDt));
                         cmd.ExecuteNonQuery();
                     }
                 }
