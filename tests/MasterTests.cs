@@ -226,9 +226,16 @@ namespace Fenlevio.Tests
             Click(employee, "dgvX1_CellDoubleClick", grid, First(grid, "Name", "RAVI"));
             Put(employee, "cmbUtype", "Accountant");
             Assert.Empty(Click(employee, "BtnSaveNew_Click"));
+            // End shows the last user while the hidden list stays on its first row: the save edits the user shown (it
+            // wrote SEEMA over ADMIN's row).
+            Session.Close(employee);
+            employee = Session.Open("Adminstration", "User Information");
+            Click(employee, "btnnEnd_Click");
+            Put(employee, "cmbUtype", "Operator");
+            Assert.Empty(Click(employee, "BtnSaveNew_Click"));
 
             DataTable rows = Session.Query("select username, usrpassword, usrtype from userinfo where username in ('ADMIN', 'RAVI', 'SEEMA', 'GOPAL') order by userid");
-            Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/3", "SEEMA/s2/2" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
+            Assert.Equal(new[] { "ADMIN/secret1/1", "RAVI/r1/3", "SEEMA/s2/4" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
             Session.Close(employee);
         }
 

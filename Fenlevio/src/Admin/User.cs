@@ -793,7 +793,7 @@ namespace Fenlevio.Admin
                 cmd.Connection = GlobalClassSqlSev.Sqlcon;
 
                 string name = (txtUName.Text.Trim()); string pass = (txtPwd.Text.Trim());
-                string id = dgvX1.CurrentRow.Cells["userid"].Value.ToString();
+                string id = useridGlobal.ToString();
                 int typ = (cmbUtype.SelectedIndex + 1);//(1,2,3,4)..admin,manager,acc,oper  
                 string UpdateString = "Update UserInfo set username=  @username ,usrpassword=@usrpassword,userData=@userData,usrtype=@usrtype,Udt=getdate() where userid=@userid";
 
@@ -1205,6 +1205,7 @@ namespace Fenlevio.Admin
             RichTxtUdata.Text = DVUsers[Indx]["userinfo"].ToString();
             cmbUtype.Text = DVUsers[Indx]["User Type"].ToString();
             txtPwd.Text = txtRePwd.Text = DVUsers[Indx]["Password"].ToString();
+            useridGlobal = Convert.ToInt32(DVUsers[Indx]["userid"]);
             flg = 0;
 
             Checkuser(dtuserl);
