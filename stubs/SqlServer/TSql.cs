@@ -503,8 +503,9 @@ namespace SqlServerStandIn
             foreach (List<Tok> item in SplitTop(t, select + 1, from))
             {
                 var w = item.Where(x => x.Kind != TK.Space).ToList();
-                string name = w.Count == 3 && w[1].Is(".") ? w[2].Text : w.Count > 0 ? w[w.Count - 1].Text : "";
-                columns[name] = columns.ContainsKey(name) || w.Count != 3 || !w[1].Is(".") ? null : w[0].Text + "." + w[2].Text;
+                bool qualified = w.Count == 3 && w[1].Is(".");
+                string name = w.Count > 0 ? w[w.Count - 1].Text : "";
+                columns[name] = columns.ContainsKey(name) || !qualified ? null : w[0].Text + "." + name;
             }
             for (int i = Next(t, order); i >= 0 && !t[i].Is(";"); i = Next(t, i))
             {
