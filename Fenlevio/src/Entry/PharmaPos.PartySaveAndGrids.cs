@@ -239,7 +239,7 @@ namespace Fenlevio.Entry
             SqlDataAdapter qur = new SqlDataAdapter();
             DataColumn[] PrimCols ;
 
-            qur = new SqlDataAdapter("select invno,,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + GlobalClass.DMY_To_YMD(FrmDt) + "' and '" + GlobalClass.DMY_To_YMD(ToDt) + "' and vctype=30 and brnid='" + GlobalClass.GlobalBrID + "' and status=0 order by sysno desc", GlobalClassSqlSev.Sqlcon);
+            qur = new SqlDataAdapter("select invno,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr,convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + GlobalClass.DMY_To_YMD(FrmDt) + "' and '" + GlobalClass.DMY_To_YMD(ToDt) + "' and vctype=30 and brnid='" + GlobalClass.GlobalBrID + "' and status=0 order by sysno desc", GlobalClassSqlSev.Sqlcon);
             PrimCols = new DataColumn[1];
             csDt.Clear();
             qur.Fill(csDt);
@@ -254,7 +254,7 @@ namespace Fenlevio.Entry
                 From = MskFDt.Value.Month.ToString() + "/" + MskFDt.Value.Day.ToString() + "/" + MskFDt.Value.Year.ToString();
                 To = MskTDt.Value.Month.ToString() + "/" + MskTDt.Value.Day.ToString() + "/" + MskTDt.Value.Year.ToString();
 
-                    tempstr = "select invno,Name,Town,case when invamt is null then 0 else invamt end as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr ,convert(nvarchar(20),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + From + "' and '" + To + "' and brnid='" + GlobalClass.GlobalBrID + "' and vctype=  order by sysno desc";
+                    tempstr = "select invno,Name,Town,case when invamt is null then 0 else invamt end as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr ,convert(nvarchar(20),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between '" + From + "' and '" + To + "' and brnid='" + GlobalClass.GlobalBrID + "' and vctype=30 order by sysno desc";
 
                     string[] TabPrimCols = new string[] { "invno", "Name", "Town", "invamt", "cacr", "invdt", "invform", "ltincl", "sysno", "drnote", "discper", "cacr1", "tin", "licno", "addr1", "addr2", "transamt", "tranname" };
                     OtherBillsTab = GlobalClass.FindDataServerF(tempstr, TabPrimCols, OtherBillsTab, 0);
