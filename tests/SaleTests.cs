@@ -575,6 +575,8 @@ namespace Fenlevio.Tests
             decimal para = Stock("PARACIP 500"), azi = Stock("AZITHRAL 250");
             Control bill = Session.Open("Entry", "Sale Invoice", "Pharma Single POS");
             Assert.IsType<Entry.PharmaPos>(bill);
+            // Page Down in the party box with the party list still empty leaves it as it is (it took row -1 and threw).
+            Session.Call(bill, "txtPartyName_KeyDown", Session.Field(bill, "txtPartyName"), new KeyEventArgs(System.Windows.Forms.Keys.PageDown));
             Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbcrd")).SelectedIndex = 0);
             Assert.Contains("message: Party Name Not Selected.", Click(bill, "btnsave_Click"));
 
@@ -621,6 +623,13 @@ namespace Fenlevio.Tests
             Control issue = Session.OpenTab("Issue Products");
             var lines = (DataGridView)Session.Field(issue, "DGVSaleInv");
             Session.Ui(() => { int r = lines.Rows.Add(); lines.Rows[r].Cells["ColPrdName"].Value = "PARACIP 500"; lines.Rows[r].Cells["ColQnty"].Value = "2"; });
+            // Page Down in the patient, mobile and party boxes over a party search with no match leaves the empty list as it is
+            // (it took row -1 and threw).
+            Keys(issue, "txtPartyName_KeyPress", "txtPartyName", "Z");
+            foreach (string box in new[] { "txtPatient", "txtRefNo", "txtPartyName" })
+            {
+                Session.Call(issue, box + "_KeyDown", Session.Field(issue, box), new KeyEventArgs(System.Windows.Forms.Keys.PageDown));
+            }
             Session.Ui(() => ((ComboBox)Session.Field(issue, "cmbcrd")).SelectedIndex = 0);
             Put(issue, "txtPartyName", "RAMESH");
             Assert.Equal(new List<string> { "message: Party Name Not Selected." }, Click(issue, "btnsave_Click"));

@@ -454,6 +454,11 @@ namespace Fenlevio.Entry
                 this.PanelParty.Visible = false;
                 return;
             }
+            // An empty party list has no row to move to.
+            if (this.DgvParty.Rows.Count == 0)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Up)
             {
                 // Up stops at the first row, and Down stops at the last, so SelRowIndex always

@@ -688,7 +688,7 @@ namespace Fenlevio.Entry
                 }
 
                 // The selection is only moved when the index is within the row count.
-                if (DgvParty.Rows.Count > PartyRowIndex)
+                if (PartyRowIndex >= 0 && DgvParty.Rows.Count > PartyRowIndex)
                 {
                     DgvParty.Rows[PartyRowIndex].Cells["fname"].Selected = true;
                     DgvParty.CurrentCell = DgvParty.Rows[PartyRowIndex].Cells["fname"];

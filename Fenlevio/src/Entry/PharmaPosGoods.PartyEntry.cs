@@ -214,6 +214,7 @@ namespace Fenlevio.Entry
             } 
             else if (e.KeyCode == Keys.Up)
             {
+                if (DgvParty.Rows.Count == 0) return;
                 // Up stops at row 0 and Down stops at the last row; neither wraps around.
                 if (SelRowIndex != 0)
                     SelRowIndex--;
@@ -254,6 +255,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageUp)
             {
+                if (DgvParty.Rows.Count == 0) return;
                 // PageUp and PageDown jump 10 rows and are clamped to the first or last row.
                 SelRowIndex -= 10;
                 if (SelRowIndex > 0)
@@ -273,6 +275,7 @@ namespace Fenlevio.Entry
             }
             else if (e.KeyCode == Keys.PageDown)
             {
+                if (DgvParty.Rows.Count == 0) return;
                 SelRowIndex += 10;
                 if (SelRowIndex >= DgvParty.Rows.Count)
                     SelRowIndex = DgvParty.Rows.Count - 1;
