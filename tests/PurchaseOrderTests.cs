@@ -46,12 +46,15 @@ namespace Fenlevio.Tests
 
         private const string Lines = "select stockinfo.prdname, ordertran.qty from ordertran join stockinfo on stockinfo.sysprd = ordertran.sysprd where ordertran.ordid = @p0 order by ordertran.slno";
 
-        /// <summary>Types the product's name in the order grid's product cell, takes the first product listed, types the quantity and ends the line.</summary>
-        private static void Line(Control screen, string product, string qty)
+        /// <summary>
+        /// Types the product's name in the product cell of the order grid's last row (or of the row given), takes the first
+        /// product listed, types the quantity on the line where the cursor then stands and ends that line.
+        /// </summary>
+        private static void Line(Control screen, string product, string qty, int row = -1)
         {
             var grid = (DataGridView)Session.Field(screen, "DGV_PurOrd");
             var list = (DataGridView)Session.Field(screen, "DGV_Prd");
-            Session.Ui(() => { grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
+            Session.Ui(() => { grid.CurrentCell = grid.Rows[row < 0 ? grid.Rows.Count - 1 : row].Cells["ColumnPrdName"]; grid.CurrentCell.Selected = true; });
             Session.Call(screen, "DGV_PurOrd_KeyPress", grid, new KeyPressEventArgs(product[0]));
             // The first letter opens the full list; the rest, typed in its search box, narrow it.
             foreach (char c in product.Substring(1)) Session.Call(screen, "txt_prdName_KeyPress", Session.Field(screen, "txt_prdName"), new KeyPressEventArgs(c));
@@ -109,8 +112,11 @@ namespace Fenlevio.Tests
             Session.Call(ord, "txtPartyName_KeyPress_1", Session.Field(ord, "txtPartyName"), new KeyPressEventArgs('A'));
             Session.Call(ord, "DgvParty_CellDoubleClick", Session.Field(ord, "DgvParty"), new DataGridViewCellEventArgs(0, 0));
             Session.Call(ord, "txtReceDt_KeyPress", Session.Field(ord, "txtReceDt"), new KeyPressEventArgs('\r'));
-            Line(ord, "PARACETAMOL", "7");
+            Line(ord, "PARACETAMOL", "5");
             Line(ord, "AMOXYCILLIN", "3");
+            // PARACETAMOL picked again on the first line: the cursor stays on that line, where 7 is typed (it went to the last
+            // line, and the picked product's rate bases with it).
+            Line(ord, "PARACETAMOL", "7", 0);
             PurchaseTests.Put(ord, "txttot", 100.0);
             long[] before = Ids();
             Session.Call(ord, "BtnSaveNew_Click");

@@ -99,17 +99,17 @@ namespace Fenlevio.Entry
                     this.DGV_Prd.Visible = false;
                     this.panelNote.Enabled = true;
                     this.panelBtn.Enabled = true;
-                    // Focus goes to the last grid row, the new-row line, rather than the row just
-                    // filled. It lands on the type column when that column is shown, otherwise on
+                    // Focus stays on the row just filled, so the rate-basis and rate values below
+                    // reach it. It lands on the type column when that column is shown, otherwise on
                     // the purchase rate. CIndex records the chosen column for later key handling.
-                    if (this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnType"].Visible)
+                    if (this.DGV_PurOrd.CurrentRow.Cells["ColumnType"].Visible)
                     {
-                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnType"];
+                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.CurrentRow.Cells["ColumnType"];
                         this.CIndex = this.DGV_PurOrd.Columns["ColumnType"].Index;
                     }
                     else
                     {
-                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.Rows[this.DGV_PurOrd.Rows.Count - 1].Cells["ColumnPRate"];
+                        this.DGV_PurOrd.CurrentCell = this.DGV_PurOrd.CurrentRow.Cells["ColumnPRate"];
                         this.CIndex = this.DGV_PurOrd.Columns["ColumnPRate"].Index;
                     }
                     // These rate-basis and rate values are copied straight through, with no

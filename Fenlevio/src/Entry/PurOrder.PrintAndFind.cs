@@ -101,7 +101,7 @@ namespace Fenlevio.Entry
                 panelNote.Enabled = true;
                 panelBtn.Enabled = true;
 
-                DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
+                DGV_PurOrd.CurrentCell = DGV_PurOrd.CurrentRow.Cells["ColumnQnty"];
                 CIndex = DGV_PurOrd.Columns["ColumnQnty"].Index;
                 DGV_PurOrd.CurrentRow.Cells["ColSlRtOn"].Value = DGV_Prd.Rows[i].Cells["SlRtOn"].Value.ToString();
                 DGV_PurOrd.CurrentRow.Cells["ColStkRtOn"].Value = DGV_Prd.Rows[i].Cells["StkRtOn"].Value.ToString();

@@ -164,11 +164,10 @@ namespace Fenlevio.Entry
                         panelNote.Enabled = true;
                         panelBtn.Enabled = true;
                   
-                        // The current cell moves to the quantity column of the last row before the
-                        // rate-on and rate columns below are written. Those writes go to
-                        // CurrentRow, so they reach the row picked from the lookup only when that
-                        // row is the last row of the grid.
-                        DGV_PurOrd.CurrentCell = DGV_PurOrd.Rows[DGV_PurOrd.Rows.Count - 1].Cells["ColumnQnty"];
+                        // The current cell moves to the quantity column of the row just filled, so
+                        // the rate-on and rate columns below, written to CurrentRow, reach the row
+                        // picked from the lookup wherever it stands in the grid.
+                        DGV_PurOrd.CurrentCell = DGV_PurOrd.CurrentRow.Cells["ColumnQnty"];
                         CIndex = DGV_PurOrd.Columns["ColumnQnty"].Index;
 
                         DGV_PurOrd.CurrentRow.Cells["ColSlRtOn"].Value = DGV_Prd.Rows[i].Cells["SlRtOn"].Value.ToString();

@@ -169,22 +169,21 @@ namespace Fenlevio.Entry
                     panelGrd.Enabled = true;
                     panelNote.Enabled = true;
                     panelBtn.Enabled = true;
-                    // The cursor lands on the type column of the last grid row when that column is
-                    // shown, and on the purchase rate otherwise. CIndex records the column for
+                    // The cursor lands on the type column of the row just filled when that column
+                    // is shown, and on the purchase rate otherwise. CIndex records the column for
                     // later key handling.
-                    if (DGV_Purchase.Rows[DGV_Purchase.Rows.Count - 1].Cells["ColumnType"].Visible == true)
+                    if (DGV_Purchase.CurrentRow.Cells["ColumnType"].Visible == true)
                     {
-                        DGV_Purchase.CurrentCell = DGV_Purchase.Rows[DGV_Purchase.Rows.Count - 1].Cells["ColumnType"];
+                        DGV_Purchase.CurrentCell = DGV_Purchase.CurrentRow.Cells["ColumnType"];
                         CIndex = DGV_Purchase.Columns["ColumnType"].Index;
                     }
                     else
                     {
-                        DGV_Purchase.CurrentCell = DGV_Purchase.Rows[DGV_Purchase.Rows.Count - 1].Cells["ColumnPRate"];
+                        DGV_Purchase.CurrentCell = DGV_Purchase.CurrentRow.Cells["ColumnPRate"];
                         CIndex = DGV_Purchase.Columns["ColumnPRate"].Index;
                     }
                     // The rate-basis and rate-value fields are copied after the current cell
-                    // moves. CurrentRow is expected to still be the same row, which holds when the
-                    // new row is the last one.
+                    // moves. CurrentRow is still the row just filled, as the cell moved within it.
                     DGV_Purchase.CurrentRow.Cells["ColSlRtOn"].Value = DGV_Prd.Rows[RIndex].Cells["SlRtOn"].Value.ToString();
                     DGV_Purchase.CurrentRow.Cells["ColStkRtOn"].Value = DGV_Prd.Rows[RIndex].Cells["StkRtOn"].Value.ToString();
                     DGV_Purchase.CurrentRow.Cells["ColTrnRtOn"].Value = DGV_Prd.Rows[RIndex].Cells["TrnRtOn"].Value.ToString();
