@@ -249,5 +249,28 @@ namespace Fenlevio.Tests
             putBack();
             Session.Close(gen);
         }
+
+        /// <summary>
+        /// Purchase Return's screen, which no menu entry opens, on PurchaseTests' masters: an expiry of five characters with a
+        /// dash for the slash is refused as invalid (it threw before the screen's own check).
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnRefusesAnExpiryWithoutASlash()
+        {
+            PurchaseTests.Masters();
+            Form rtn = Session.Ui(() => { var r = new Entry.PurReturn(); r.Show(); return (Form)r; });
+            try
+            {
+                var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+                Session.Call(rtn, "txtReceDt_KeyPress", Session.Field(rtn, "txtReceDt"), new KeyPressEventArgs('\r'));
+                Session.Ui(() => { grid.CurrentCell.Selected = true; grid.Rows[0].Cells["ColumnExDt"].Value = "07-26"; });
+                Assert.False((bool)Session.Call(rtn, "CheckExpiry", 0));
+                Assert.Contains("message: Invalid Expiry", Session.Messages());
+            }
+            finally
+            {
+                Session.Ui(() => rtn.Close());
+            }
+        }
     }
 }

@@ -356,13 +356,12 @@ namespace Fenlevio.Entry
                 DateTime ExpDt = Convert.ToDateTime(d + "/" + m + "/" + y, cul);
                 string batno;
 
-                // Builds "01/MM/YYYY" by taking the century from the current year. For example,
-                // "07/26" in 2025 becomes "01/07/2026". A text without a '/' throws here, before
-                // the try block below.
-                batno = d + "/" + RefFnYr[0] + "/" + y.Substring(0, 2) + RefFnYr[1];
-
                 try
                 {
+                    // Builds "01/MM/YYYY" by taking the century from the current year. For example,
+                    // "07/26" in 2025 becomes "01/07/2026". A text without a '/' throws here and
+                    // is reported as an invalid expiry.
+                    batno = d + "/" + RefFnYr[0] + "/" + y.Substring(0, 2) + RefFnYr[1];
                     dtd = Convert.ToDateTime(batno, cul);
                 }
                 catch
