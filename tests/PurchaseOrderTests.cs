@@ -252,20 +252,26 @@ namespace Fenlevio.Tests
 
         /// <summary>
         /// Purchase Return's screen, which no menu entry opens, on PurchaseTests' masters: an expiry of five characters with a
-        /// dash for the slash is refused as invalid (it threw before the screen's own check).
+        /// dash for the slash is refused as invalid (it threw before the screen's own check), and a key typed past a whole
+        /// product name is refused, so that a backspace then takes back the name's last letter.
         /// </summary>
         [Fact]
-        public void PurchaseReturnRefusesAnExpiryWithoutASlash()
+        public void PurchaseReturnRefusesAnExpiryWithoutASlashAndAKeyPastTheName()
         {
             PurchaseTests.Masters();
             Form rtn = Session.Ui(() => { var r = new Entry.PurReturn(); r.Show(); return (Form)r; });
             try
             {
                 var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+                var box = (TextBox)Session.Field(rtn, "txt_prdName");
                 Session.Call(rtn, "txtReceDt_KeyPress", Session.Field(rtn, "txtReceDt"), new KeyPressEventArgs('\r'));
                 Session.Ui(() => { grid.CurrentCell.Selected = true; grid.Rows[0].Cells["ColumnExDt"].Value = "07-26"; });
                 Assert.False((bool)Session.Call(rtn, "CheckExpiry", 0));
                 Assert.Contains("message: Invalid Expiry", Session.Messages());
+                Session.Call(rtn, "DGV_Purchase_KeyPress", grid, new KeyPressEventArgs('P'));
+                foreach (char c in "ARACETAMOLX\b") Session.Call(rtn, "txt_prdName_KeyPress", box, new KeyPressEventArgs(c));
+                Assert.Equal("PARACETAMOL", Session.Ui(() => box.Text));
+                Assert.Equal(10, Session.Ui(() => box.SelectionStart));
             }
             finally
             {

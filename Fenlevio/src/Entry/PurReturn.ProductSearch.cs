@@ -64,12 +64,12 @@ namespace Fenlevio.Entry
                                 AddPrdSearchParams(sa);
                                 sa.SelectCommand.Parameters.AddWithValue("@gbstr", gbstr);
                                 sa.Fill(dtFilterPrd);
-                                // The grid is rebound and shown only when something matched. On no
-                                // match, the earlier list stays on screen until the check further
-                                // down rejects the key.
+                                // The view always holds this search's rows, but the grid is rebound
+                                // and shown only when something matched. On no match, the earlier
+                                // list stays on screen and the check further down rejects the key.
+                                dvPrdInfo = new DataView(dtFilterPrd);
                                 if (dtFilterPrd.Rows.Count > 0)
                                 {
-                                    dvPrdInfo = new DataView(dtFilterPrd);
                                     DGV_Prd.DataSource = dvPrdInfo;
                                     showPrdTablePur();
                                     DGV_Prd.Visible = true;
