@@ -766,10 +766,20 @@ namespace Fenlevio.Tests
             Session.Start();
             Control sale = Bill(new[] { "PARACIP 500", "1", "B1" });
             string batch = Session.Ui(() => Convert.ToString(((DataGridView)Session.Field(sale, "DGVSaleInv")).Rows[0].Cells["ColType"].Value));
+            // Multi-rate on (Setup), a second line's batch taken with Enter leaves the cursor on its rate cell, where the
+            // screen puts it for a rate to be chosen (it was forced on to the quantity).
+            FieldInfo multiRate = typeof(Entry.SalesSqlite).Assembly.GetType("Fenlevio.GlobalClass").GetField("AllowMultiRate");
+            multiRate.SetValue(null, true);
+            Keys(sale, "DGVSaleInv_KeyPress", "DGVSaleInv", "P");
+            Keys(sale, "txtProduct_KeyPress", "txtProduct", "ARACIP 500\r");
+            Keys(sale, "txtProduct_KeyPress", "txtProduct", "B1\r");
+            string rateCell = Session.Ui(() => ((DataGridView)Session.Field(sale, "DGVSaleInv")).CurrentCell.OwningColumn.Name);
+            multiRate.SetValue(null, false);
             Session.Answer(DialogResult.Yes);
             Click(sale, "btncancel_Click");
             Session.Close(sale);
             Assert.Equal("B1", batch);
+            Assert.Equal("ColRate", rateCell);
         }
 
         [Fact]

@@ -448,13 +448,14 @@ namespace Fenlevio.Entry
                 this.FlgDis = 0;
             }
             this.DGVSaleInv.Enabled = true;
-            this.DGVSaleInv.Focus();
+            // An open remarks panel keeps the focus in its box.
+            if (!this.PanelRemarks.Visible) this.DGVSaleInv.Focus();
             this.PanelPrd.Visible = false;
             if (this.DGVSaleInv.Rows.Count > 0)
             {
-                // The cursor always lands on the quantity cell of row rowindx, which overrides the
-                // cell chosen above.
-                this.DGVSaleInv.CurrentCell = this.DGVSaleInv.Rows[this.rowindx].Cells["ColQnty"];
+                // The cursor lands on row rowindx in the column chosen above (colindx: type, rate
+                // or quantity).
+                this.DGVSaleInv.CurrentCell = this.DGVSaleInv.Rows[this.rowindx].Cells[this.colindx];
             }
         }
 
