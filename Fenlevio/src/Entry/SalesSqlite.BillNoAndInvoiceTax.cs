@@ -225,14 +225,14 @@ namespace Fenlevio.Entry
 
         private void instInvTax(int Brnid, string locIde)
         {
-            SQLiteTransaction tran = con.BeginTransaction();
-            var param = new SQLiteParameter();
-            SQLiteCommand Cmd = new SQLiteCommand();
-            Cmd.Connection = con;
             if (con.State == ConnectionState.Closed)
             {
                 con.Open();
             }
+            SQLiteTransaction tran = con.BeginTransaction();
+            var param = new SQLiteParameter();
+            SQLiteCommand Cmd = new SQLiteCommand();
+            Cmd.Connection = con;
             int i;
             int rowsCount = (int)((DataGridView)DGV_InvTax).Rows.Count;
             if (((DataGridView)DGV_InvTax).Rows.Count > 0)
