@@ -153,8 +153,9 @@ namespace Fenlevio.Entry
             {
                 TimeCount++;
                 // Each tick starts a new thread that runs FileSend, so the UI thread never waits
-                // on compression or the network.
-                Thread t1 = new Thread(new ThreadStart(FileSend));
+                // on compression or the network. A failed send ends only that thread, not the
+                // program.
+                Thread t1 = new Thread(() => { try { FileSend(); } catch { } });
                 // The worker is set to single-threaded apartment before Start, because the
                 // apartment cannot be changed once the thread runs.
                 t1.SetApartmentState(ApartmentState.STA);
