@@ -90,7 +90,7 @@ namespace Fenlevio.Entry
                 Decimal Free = 0;
                 Decimal PRate = 0;
                 string OrdRec = "0";
-                if (DgvSendorders.Rows[i].Cells["colqty"].Value != null)
+                if (DgvSendorders.Rows[i].Cells["colqty"].Value != null && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "")
                 {
                     Qty = Convert.ToDecimal(DgvSendorders.Rows[i].Cells["colqty"].Value);
                 }
@@ -128,7 +128,7 @@ namespace Fenlevio.Entry
                             sqlComm.Parameters.AddWithValue("@ordid", "" + ordid);
                             sqlComm.Parameters.AddWithValue("@ordrec", OrdRec);
                           sqlComm.ExecuteNonQuery();
-                        }else if(DgvSendorders.Rows[i].Cells["colqty"].Value == null || DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "" ||  DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() == "0")
+                        }else if(DgvSendorders.Rows[i].Cells["colqty"].Value == null || DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() == "" ||  DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() == "0")
                         {
                               sqlComm =
                             new SqlCommand("delete from mordtran  where ordid=@ordid and ordrec=@ordrec", GlobalClassSqlSev.SqlconTalsano);
@@ -169,7 +169,7 @@ namespace Fenlevio.Entry
             OrdAmt = 0;
             for (var i = 0; i < DgvSendorders.Rows.Count; i++)
             {
-                if(DgvSendorders.Rows[i].Cells["colqty"].Value!=null && DgvSendorders.Rows[i].Cells["colrate"].Value!=null)
+                if(DgvSendorders.Rows[i].Cells["colqty"].Value!=null && DgvSendorders.Rows[i].Cells["colqty"].Value.ToString() != "" && DgvSendorders.Rows[i].Cells["colrate"].Value!=null)
                 OrdAmt += Convert.ToDecimal( DgvSendorders.Rows[i].Cells["colqty"].Value) * Convert.ToDecimal(DgvSendorders.Rows[i].Cells["colrate"].Value);
             }
             lblOrdAmt.Text = "Order Amount :" + OrdAmt.ToString();
