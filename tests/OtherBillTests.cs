@@ -377,6 +377,29 @@ namespace Fenlevio.Tests
                 Assert.Equal("3", Session.Ui(() => Convert.ToString(line.Rows[0].Cells["ColCase"].Value)));
                 Session.Answer(DialogResult.Yes);
                 SaleTests.Click(bill, "btnClear_Click");
+                // A product opened for editing (its first letters, Ctrl+E) and saved as it stands keeps its Rate 1 and the basis
+                // it is set on (both were saved as the panel's cleared defaults: on the sale rate, and 0); then it is set back.
+                // The lists of companies and groups are fetched again, as a login fetches them, for the masters made since.
+                var program = typeof(Entry.SalesInLoose).Assembly.GetType("Fenlevio.GlobalClass");
+                Session.Ui(() => { program.GetMethod("AddManufacturers").Invoke(null, null); program.GetMethod("FetchStockGroups").Invoke(null, null); });
+                DataRow r1 = Session.Query("select Rt1RtOn, rate1 from stockinfo where prdname = 'AZITHRAL 250'").Rows[0];
+                foreach (int pass in new[] { 0, 1, 2 })
+                {
+                    Session.Ui(() => line.CurrentCell = line.Rows[line.Rows.Count - 1].Cells["ColPrdName"]);
+                    SaleTests.Keys(bill, "DGVSaleInv_KeyPress", "DGVSaleInv", "A");
+                    SaleTests.Keys(bill, "txtProduct_KeyPress", "txtProduct", "ZITHRAL 250");
+                    Session.Call(bill, "txtProduct_KeyUp", Session.Field(bill, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.E));
+                    if (pass != 1)
+                    {
+                        Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbR1Rt")).SelectedIndex = pass == 0 ? 1 : Convert.ToInt32(r1["Rt1RtOn"]) - 1);
+                        SaleTests.Put(bill, "numRate1", pass == 0 ? 75.0 : Convert.ToDouble(r1["rate1"]));
+                    }
+                    Assert.Empty(SaleTests.Click(bill, "btnSavePrd_Click"));
+                    if (pass == 1)
+                    {
+                        Assert.Equal("2 75", string.Join(" ", Session.Query("select Rt1RtOn, rate1 from stockinfo where prdname = 'AZITHRAL 250'").Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+                    }
+                }
                 // Rates include tax: each line's value holds 6% + 6% of 112%.
                 string party = Session.Scalar("select fn_sysid from fmaster where fname = 'RAMESH TRADERS'").ToString();
                 Assert.Equal(new[] { "2  160 0: 2 80 4.29 4.29, 1 80 4.29 4.29", "1 RAMESH TRADERS 120 " + party + ": 1 40 2.14 2.14, 1 80 4.29 4.29" }, saved);

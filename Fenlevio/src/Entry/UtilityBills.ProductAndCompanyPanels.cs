@@ -316,7 +316,7 @@ namespace Fenlevio.Entry
                         + "stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,"
                         + "stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,"
                         + "stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,"
-                        + "stockinfo.Rt1Rt,stockinfo.Rt2Rt "
+                        + "stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 "
 
                         + "from stockinfo,mfgmast,stkgroup where "
                         + "MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and "
@@ -399,6 +399,24 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+
+                if (dt.Rows[0]["rate1"] != null && (dt.Rows[0]["rate1"]).ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dt.Rows[0]["rate1"].ToString().Trim());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+
+                if (dt.Rows[0]["rate2"] != null && (dt.Rows[0]["rate2"]).ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dt.Rows[0]["rate2"].ToString().Trim());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 
                 CmbGrpName.SelectedValue = dt.Rows[0]["stkgrpid"].ToString().Trim();

@@ -85,7 +85,7 @@ namespace Fenlevio.Entry
             flgPrd = 0;
             sysprdGlobal = Convert.ToInt32(DgvPrd.CurrentRow.Cells["sysprd"].Value.ToString());
             string selectqry ="";
-            selectqry = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+            selectqry = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter sda = new SqlDataAdapter(selectqry, GlobalClassSqlSev.Sqlcon);
             sda.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sda.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID));
@@ -122,6 +122,8 @@ namespace Fenlevio.Entry
                 if (dtb.Rows[0]["retrate"] != null && dtb.Rows[0]["retrate"].ToString() != "") { numSaleRate.Value = Convert.ToDouble(dtb.Rows[0]["retrate"].ToString()); } else { numSaleRate.Value = 0; } ;
                 if (dtb.Rows[0]["stkrate"] != null && dtb.Rows[0]["stkrate"].ToString() != "") { numStkRate.Value = Convert.ToDouble(dtb.Rows[0]["stkrate"].ToString()); } else { numStkRate.Value = 0; };
                 if (dtb.Rows[0]["trnrate"] != null && dtb.Rows[0]["trnrate"].ToString() != "") { numTrRate.Value = Convert.ToDouble(dtb.Rows[0]["trnrate"].ToString()); } else { numTrRate.Value = 0; } ;
+                if (dtb.Rows[0]["rate1"] != null && dtb.Rows[0]["rate1"].ToString() != "") { numRate1.Value = Convert.ToDouble(dtb.Rows[0]["rate1"].ToString()); } else { numRate1.Value = 0; } ;
+                if (dtb.Rows[0]["rate2"] != null && dtb.Rows[0]["rate2"].ToString() != "") { numRate2.Value = Convert.ToDouble(dtb.Rows[0]["rate2"].ToString()); } else { numRate2.Value = 0; } ;
 
                 CmbGrpName.SelectedValue = dtb.Rows[0]["stkgrpid"].ToString();
                 CmbMFName.SelectedValue = dtb.Rows[0]["mfgid"].ToString();
@@ -133,6 +135,8 @@ namespace Fenlevio.Entry
                 cmbSRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["SlRtOn"].ToString()) - 1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(dtb.Rows[0]["Rt2RtOn"].ToString()) - 1;
 
                 if (dtb.Rows[0]["SlRt"] != null && dtb.Rows[0]["SlRt"].ToString() != "") { txtSlrt.Value = Convert.ToDouble(dtb.Rows[0]["SlRt"].ToString()); } else { txtSlrt.Value = 0; };
                 if (dtb.Rows[0]["StkRt"] != null && dtb.Rows[0]["StkRt"].ToString() != "") { txtStkrt.Value = Convert.ToDouble(dtb.Rows[0]["StkRt"].ToString()); } else { txtStkrt.Value = 0; };
