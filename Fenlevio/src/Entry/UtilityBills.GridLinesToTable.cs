@@ -11,21 +11,25 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGVSaleInv into dtSaleU so the bill can be saved. A grid line that
         /// has a ColSysno value goes to a row tagged M = 'MBIU'. A line without one goes to a row
-        /// tagged M = 'MBI'. The existing row is found by its tag, its sysno and its 1-based
-        /// position in the grid, which is stored in "dramt". If a row matches, its fields are
-        /// overwritten in place. Otherwise a new row is appended. Rows are never removed here, so
-        /// table rows whose position is past the end of the grid stay as they are. When flag is 1
-        /// the method does nothing.
+        /// tagged M = 'MBI'. The line rows of an earlier call are removed first, so a line deleted
+        /// or moved in the grid leaves no row behind. A row is then found by its tag, its sysno and
+        /// its 1-based position in the grid, which is stored in "dramt". If a row matches, its
+        /// fields are overwritten in place. Otherwise a new row is appended. When flag is 1 the
+        /// method does nothing.
         /// </summary>
         private void CheckInvTran(DataTable dtSaleU)
         {
             // With flag equal to 1 the table is left untouched, whatever the grid holds.
             if (flag != 1)
             {
+                foreach (DataRow oldLine in dtSaleU.Select("M = 'MBI' or M = 'MBIU'"))
+                {
+                    dtSaleU.Rows.Remove(oldLine);
+                }
                 // rowind is the 1-based position of the grid line being copied. It goes up once
                 // per grid row, before the lookup, so the first line is 1 and the fifth is 5.
-                // Because it is part of the match key, moving grid lines up or down makes a line
-                // update the table row that held another line's data at that position.
+                // It is part of the match key, so the rows of an earlier call, kept by position,
+                // were removed above.
                 int rowind = 0;
                 if (this.DGVSaleInv.Rows.Count > 0)
                 {
@@ -581,8 +585,7 @@ namespace Fenlevio.Entry
                                 row1["drid"] = (taxamtcol).ToString().Trim();
                                 row1["Usrid"] = (usridcol).ToString().Trim();
                                 row1["brnid"] = (brncol).Trim();
-                                // The position stored here is what the next call will use to find
-                                // this row again.
+                                // The line's position in the grid is stored with it.
                                 row1["dramt"] = (rowind).ToString().Trim();
                                 row1["acyear"] = (finyrcol).Trim();
                                 row1["discper"] = (discpercol).ToString().Trim();
@@ -710,8 +713,7 @@ namespace Fenlevio.Entry
                             else
                             {
                                 // Insert path for a line without a sysno. sysno is stored as an
-                                // empty string, so later calls find this row through the 'MBI'
-                                // lookup by position.
+                                // empty string, as the 'MBI' lookup by position expects.
                                 DataRow row1 = dtSaleU.NewRow();
                                 row1["M"] = "MBI";
 
