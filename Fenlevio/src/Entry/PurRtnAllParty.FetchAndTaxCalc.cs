@@ -341,8 +341,8 @@ namespace Fenlevio.Entry
 
 
         /// <summary>
-        /// Reads the tax rows for txid in txorder and derives the tax from the chosen base rate,
-        /// times quantity, net of discount if flagged.
+        /// Reads the tax rows for txid in txorder and sums the tax each derives from its chosen
+        /// base rate, times quantity, net of discount if flagged.
         /// </summary>
         private decimal taxcal(decimal retrate, decimal mrp, decimal prate, decimal stkrate, decimal rt1, decimal rt2, decimal rt3, decimal qnty, decimal tqnty, decimal disc, int txid, int txbfdis, int ltexin, int stype, int saltype)
         {
@@ -455,8 +455,8 @@ namespace Fenlevio.Entry
                         tax = tqty - tqty * (100 / (100 + tx));
                     else
                         tax = tqty * (tx / 100);
+                    functionReturnValue = functionReturnValue + tax;
                 }
-                functionReturnValue = functionReturnValue + tax;
             }
             finally
             {
