@@ -24,13 +24,12 @@ namespace Fenlevio.Entry
                     // note, 2 fills the credit note. Any other value only hides the panel.
                     if (FlgNote == 1)
                     {
-                        // This takes the row tracked by SelRowIndex, which the arrow keys move,
-                        // not necessarily the row that was double-clicked. The clicked row
-                        // (e.RowIndex) is used only when the name comes back empty.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        // This takes the row that was double-clicked (e.RowIndex), not the row
+                        // the arrow keys moved to.
+                        txtDrNote.Text = DgvDrNote.Rows[result].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[result].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[result].Cells["fn_sysid"].Value.ToString());
                         }
 
                         // A non-empty name means an id was picked, so name and id are re-read from
@@ -56,10 +55,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[result].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[result].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[result].Cells["fn_sysid"].Value.ToString());
                         }
 
                         if (txtCrNote.Text != "")

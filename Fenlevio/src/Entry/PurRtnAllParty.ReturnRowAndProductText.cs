@@ -147,16 +147,16 @@ namespace Fenlevio.Entry
 
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            // Both lookups use SelRowIndex, not the clicked row e.RowIndex. That means the
-            // keyboard-tracked row decides which party is chosen.
-            if (DgvParty.CurrentRow.Selected)
+            // Both lookups use the clicked row e.RowIndex, not the keyboard-tracked SelRowIndex;
+            // a double click on the header row (-1) picks nothing.
+            if (e.RowIndex >= 0 && DgvParty.CurrentRow.Selected)
             {
                 int i = e.RowIndex;
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                 // An empty fn_sysid cell keeps the Fn_sysid already held.
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString() != "")
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString());
                 }
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;

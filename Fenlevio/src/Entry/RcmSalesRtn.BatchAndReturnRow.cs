@@ -158,9 +158,8 @@ namespace Fenlevio.Entry
 
 
         /// <summary>
-        /// Copies the chosen customer into the header fields. SelRowIndex, not the clicked row
-        /// index, picks the name and id, and any exception, such as a null cell value, is swallowed
-        /// so the panel stays open.
+        /// Copies the chosen customer into the header fields. The clicked row picks the name and
+        /// id, and any exception, such as a null cell value, is swallowed so the panel stays open.
         /// </summary>
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -169,11 +168,11 @@ namespace Fenlevio.Entry
                 if (DgvParty.CurrentRow.Selected == true)
                 {
                     int i = e.RowIndex;
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    txtPartyName.Text = DgvParty.Rows[i].Cells["Name"].Value.ToString();
                     // An empty fn_sysid cell leaves the earlier Fn_sysid in place.
-                    if ((DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString()) != "")
+                    if ((DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString()) != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[i].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;

@@ -39,15 +39,14 @@ namespace Fenlevio.Entry
                     int rowindex = e.RowIndex;
                     if (FlgNote == 1)
                     {
-                        // The name and id are read from SelRowIndex, the row moved to with the
-                        // keyboard, not from the clicked row e.RowIndex. Because the name is
-                        // copied first, the text box is never empty here unless the row has no
-                        // name, so the e.RowIndex branch below only runs for an empty name.
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                        // The name and id are read from the clicked row e.RowIndex. Because the
+                        // name is copied first, the text box is never empty here unless the row
+                        // has no name, so the else branch below only runs for an empty name.
+                        txtDrNote.Text = DgvDrNote.Rows[rowindex].Cells["fname"].Value.ToString();
 
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        if (DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtDrNote.Text != "")
                         {
@@ -72,11 +71,11 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
+                        txtCrNote.Text = DgvDrNote.Rows[rowindex].Cells["fname"].Value.ToString();
 
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        if (DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowindex].Cells["fn_sysid"].Value.ToString());
                         }
                         if (txtCrNote.Text != "")
                         {
