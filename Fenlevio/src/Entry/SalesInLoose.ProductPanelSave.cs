@@ -92,9 +92,6 @@ namespace Fenlevio.Entry
             double rate2 = numRate2.Value;
             double openstock = Convert.ToDouble(numOpStk.Value);
 
-            double rat3 = 0;
-            double rat4 = 0;
-
             double Slrt = txtSlrt.Value;
             double Stkrt = txtStkrt.Value;
             double trnrt = txtTrnRt.Value;
@@ -112,11 +109,11 @@ namespace Fenlevio.Entry
                     stkrate2 = Convert.ToDouble((stkrate + ((stkrate * (trnrt / 100)))));
 
                 if (cmbR1Rt.SelectedIndex == 0 && rt1rt != 0)
-                    rat3 = Convert.ToDouble((stkrate + ((stkrate * (rt1rt / 100)))));
+                    rate1 = Convert.ToDouble((stkrate + ((stkrate * (rt1rt / 100)))));
 
 
                 if (cmbR2Rt.SelectedIndex == 0 && rt2rt != 0)
-                    rat4 = Convert.ToDouble((stkrate + ((stkrate * (rt2rt / 100)))));
+                    rate2 = Convert.ToDouble((stkrate + ((stkrate * (rt2rt / 100)))));
 
 
             }
@@ -132,11 +129,11 @@ namespace Fenlevio.Entry
                     stkrate2 = Convert.ToDouble(srate - (srate * (trnrt / 100)));
 
                 if (cmbR1Rt.SelectedIndex == 2 && rt1rt != 0)
-                    rat3 = Convert.ToDouble(srate - (srate * (rt1rt / 100)));
+                    rate1 = Convert.ToDouble(srate - (srate * (rt1rt / 100)));
 
 
                 if (cmbR2Rt.SelectedIndex == 2 && rt2rt != 0)
-                    rat4 = Convert.ToDouble(srate - (srate * (rt2rt / 100)));
+                    rate2 = Convert.ToDouble(srate - (srate * (rt2rt / 100)));
 
             }
             if (mrp > 0)
@@ -152,11 +149,11 @@ namespace Fenlevio.Entry
 
 
                 if (cmbR1Rt.SelectedIndex == 1 && rt1rt != 0)
-                    rat3 = Convert.ToDouble(mrp - (mrp * (rt1rt / 100)));
+                    rate1 = Convert.ToDouble(mrp - (mrp * (rt1rt / 100)));
 
 
                 if (cmbR2Rt.SelectedIndex == 1 && rt2rt != 0)
-                    rat4 = Convert.ToDouble(mrp - (mrp * (rt2rt / 100)));
+                    rate2 = Convert.ToDouble(mrp - (mrp * (rt2rt / 100)));
 
             }
 
