@@ -99,7 +99,7 @@ namespace Fenlevio.Entry
             double rt2rt = txtR2Rt.Value;
             if (stkrate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 0 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 0 && Slrt != 0)
                     srate = Convert.ToDouble(stkrate + (stkrate * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 0 && Stkrt != 0)
@@ -119,7 +119,7 @@ namespace Fenlevio.Entry
             }
             if (srate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 2 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 2 && Slrt != 0)
                     srate = Convert.ToDouble(srate - (srate * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 2 && Stkrt != 0)
@@ -138,7 +138,7 @@ namespace Fenlevio.Entry
             }
             if (mrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 1 && Slrt != 0)
                     srate = Convert.ToDouble(mrp - (mrp * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 1 && Stkrt != 0)
@@ -389,7 +389,7 @@ namespace Fenlevio.Entry
             double rt2rt = txtR2Rt.Value;
             if (stkrate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 0 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 0 && Slrt != 0)
                     srate = Convert.ToDouble(stkrate + (stkrate * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 0 && Stkrt != 0)
@@ -409,7 +409,7 @@ namespace Fenlevio.Entry
             }
             if (srate > 0)
             {
-                if (cmbStkRt.SelectedIndex == 2 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 2 && Slrt != 0)
                     srate = Convert.ToDouble(srate - (srate * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 2 && Stkrt != 0)
@@ -428,7 +428,7 @@ namespace Fenlevio.Entry
             }
             if (mrp > 0)
             {
-                if (cmbStkRt.SelectedIndex == 1 && Slrt != 0)
+                if (cmbSRt.SelectedIndex == 1 && Slrt != 0)
                     srate = Convert.ToDouble(mrp - (mrp * (Slrt / 100)));
 
                 if (cmbStkRt.SelectedIndex == 1 && Stkrt != 0)
