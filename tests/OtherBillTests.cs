@@ -102,6 +102,15 @@ namespace Fenlevio.Tests
             Assert.Contains("message: Party Name Already Exists", SaleTests.Click(bill, "btnEditParty_Click"));
             Assert.Equal("RAMESH TRADERS  27AAAPL1234C1Z5, SL OTHER PARTY MG ROAD ", string.Join(", ", Session.Query("select fname, add1, tin from fmaster where fname in ('RAMESH TRADERS', 'SL OTHER PARTY') or add1 = 'MG ROAD' order by fn_sysid").Select()
                 .Select(r => string.Join(" ", r.ItemArray.Select(v => Convert.ToString(v).Trim())))));
+            // A product added by Ctrl+N in the product box at purchase rate 50, with sale rate 20% and Rate1 10% on the purchase rate,
+            // is saved at 60 and 55 (Rate1 was saved as typed, 0, and the sale rate's percentage went on the stock rate's basis).
+            Session.Call(bill, "txtProduct_KeyUp", Session.Field(bill, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.N));
+            SaleTests.Put(bill, "txtPrd", "SL RATE TAB");
+            Session.Ui(() => { foreach (string c in new[] { "CmbMFName", "CmbGrpName" }) ((ComboBox)Session.Field(bill, c)).SelectedIndex = ((ComboBox)Session.Field(bill, c)).Items.Count - 1; });
+            SaleTests.Put(bill, "numPRate", 50); SaleTests.Put(bill, "txtSlrt", 20); SaleTests.Put(bill, "txtR1Rt", 10);
+            Session.Ui(() => ((ComboBox)Session.Field(bill, "cmbR1Rt")).SelectedIndex = 0);
+            Assert.Empty(SaleTests.Click(bill, "btnSavePrd_Click"));
+            Assert.Equal("60 55", string.Join(" ", Session.Query("select retrate, rate1 from stockinfo where prdname = 'SL RATE TAB'").Rows[0].ItemArray.Select(v => Convert.ToDecimal(v).ToString("0.##"))));
             Session.Close(bill);
         }
 
