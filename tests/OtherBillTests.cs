@@ -532,5 +532,34 @@ namespace Fenlevio.Tests
                 Flag("AlowFarma", farma);
             }
         }
+
+        /// <summary>
+        /// Purchase Returns All Party (no menu entry of the session shows it): a return line of 10 PARACETAMOL taxed again bears
+        /// the tax of both rows of its tax, CGST 6 and SGST 6 (it bore the last row's alone); the debit note's list takes the
+        /// account double-clicked (it took the one the Down key had reached).
+        /// </summary>
+        [Fact]
+        public void PurchaseReturnAllPartyTaxesALineWithEachRowOfItsTaxAndTakesTheNoteClicked()
+        {
+            PurchaseTests.Masters();
+            Control rtn = Session.OpenTab("Purchase Returns All Party");
+            Assert.IsType<Entry.PurRtnAllParty>(rtn);
+            PurchaseTests.Header(rtn, "PRA-1");
+            PurchaseTests.Line(rtn, "PARACETAMOL", "10");
+            var grid = (DataGridView)Session.Field(rtn, "DGV_Purchase");
+            // A special discount typed taxes the line again on its tax's basis, the sale rate 18: 10.8 for each of its two rows.
+            SaleTests.Put(rtn, "txtDiscp", 1);
+            Assert.Equal("21.6", Session.Ui(() => Math.Abs(Convert.ToDecimal(grid.Rows[0].Cells["ColumnTaxAmt"].Value)).ToString("0.##")));
+            // A double click on the debit note's list takes the account clicked, not the one the Down key moved to (it took that).
+            var notes = (DataGridView)Session.Field(rtn, "DgvDrNote");
+            Session.Call(rtn, "txtDrNote_Enter");
+            SaleTests.Keys(rtn, "txtDrNote_KeyPress", "txtDrNote", "P");
+            Session.Call(rtn, "txtDrNote_KeyDown", Session.Field(rtn, "txtDrNote"), new KeyEventArgs(Keys.Down));
+            string clicked = Session.Ui(() => { notes.CurrentCell = notes.Rows[0].Cells["fname"]; return notes.Rows[0].Cells["fname"].Value.ToString(); });
+            Assert.NotEqual(clicked, SaleTests.Text(rtn, "txtDrNote"));
+            Session.Call(rtn, "DgvDrNote_CellDoubleClick", notes, new DataGridViewCellEventArgs(Session.Ui(() => notes.Columns["fname"].Index), 0));
+            Assert.Equal(clicked, SaleTests.Text(rtn, "txtDrNote"));
+            Session.Close(rtn);
+        }
     }
 }
