@@ -839,8 +839,9 @@ namespace Fenlevio.Tests
         /// POS's Find tab lists the cash bill of PosBilled from Fenlevio.qb and its row reopens it; PARACIP 500 scanned once
         /// more and the bill saved again: Fenlevio.qb holds its three lines, the old ones' othtax as first saved (the scan
         /// works every line's tax again, at the rate the reopened lines took), saletax their sum and invamt the new total;
-        /// the online server's invtran has no row more. The name's order runs this test after the POS test and after the
-        /// tests of Find, the upload and the opening stock's sale, which read the local bills and batches as they stand.
+        /// the online server's invtran has no row more. On the way B1 clicked in the batch list puts its number in the list's
+        /// search. The name's order runs this test after the POS test and after the tests of Find, the upload and the opening
+        /// stock's sale, which read the local bills and batches as they stand.
         /// </summary>
         private static void SavesTheReopenedBillAgain()
         {
@@ -860,6 +861,11 @@ namespace Fenlevio.Tests
             Keys(pos, "txtBarcdPrd_KeyPress", "txtBarcdPrd", "PARACIP 500\r");
             Put(pos, "txtBatch", "'");
             Put(pos, "txtBatch", "");
+            // B1 clicked in the list puts its batch number in the list's search (it put the product's name).
+            var batches = (DataGridView)Session.Field(pos, "DGV_Batch");
+            Cell(pos, batches, "DGV_Batch_CellClick", Session.Ui(() => batches.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["batchno"].Value.ToString() == "B1").Index), "batchno", null);
+            string picked = Session.Ui(() => ((Control)Session.Field(pos, "txtBatch")).Text);
+            Put(pos, "txtBatch", "");
             Session.Call(pos, "txtBatch_KeyDown", Session.Field(pos, "txtBatch"), new KeyEventArgs(System.Windows.Forms.Keys.Down));
             Keys(pos, "txtBatch_KeyPress", "txtBatch", "\r");
             Put(pos, "txtReceiveAmt", 500.0);
@@ -867,6 +873,7 @@ namespace Fenlevio.Tests
             Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
             Click(pos, "billPreviewToolStripMenuItem_Click");
             Session.Ui(() => pos.Close());
+            Assert.Equal("B1", picked);
             Assert.Equal(new[] { "PARACIP 500,4.82,18.21,170", "AZITHRAL 250,8.57,18.21,170", "PARACIP 500,4.82,18.21,170" }, Local(
                 "select s.prdname, round(t.othtax, 2), round(m.saletax, 2), round(m.invamt, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd where m.locide = " + posLocide + " order by t.slno")
                 .Select().Select(r => string.Join(",", r.ItemArray)));

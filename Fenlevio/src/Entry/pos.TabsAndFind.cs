@@ -294,7 +294,7 @@ namespace Fenlevio.Entry
         private void DGV_Batch_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             txtBarcdPrd.Text = DGV_Batch.CurrentRow.Cells["prdname"].Value.ToString();
-            txtBatch.Text = DGV_Batch.CurrentRow.Cells["prdname"].Value.ToString();
+            txtBatch.Text = DGV_Batch.CurrentRow.Cells["batchno"].Value.ToString();
             txtBatch.Focus();
         }
 
