@@ -840,8 +840,9 @@ namespace Fenlevio.Tests
         /// more and the bill saved again: Fenlevio.qb holds its three lines, the old ones' othtax as first saved (the scan
         /// works every line's tax again, at the rate the reopened lines took), saletax their sum and invamt the new total;
         /// the online server's invtran has no row more. On the way B1 clicked in the batch list puts its number in the list's
-        /// search. The name's order runs this test after the POS test and after the tests of Find, the upload and the opening
-        /// stock's sale, which read the local bills and batches as they stand.
+        /// search, and the day's sales printed from Find with Server checked hold the online bill's lines. The name's order
+        /// runs this test after the POS test and after the tests of Find, the upload and the opening stock's sale, which
+        /// read the local bills and batches as they stand.
         /// </summary>
         private static void SavesTheReopenedBillAgain()
         {
@@ -872,8 +873,14 @@ namespace Fenlevio.Tests
             Session.Answer(DialogResult.Yes);
             Keys(pos, "txtReceiveAmt_KeyPress", "txtReceiveAmt", "\r");
             Click(pos, "billPreviewToolStripMenuItem_Click");
+            // The day's sales printed from Find with Server checked (a double click on Balance shows it): the online bill's lines.
+            Click(pos, "lblBalance_DoubleClick");
+            Session.Ui(() => ((DevComponents.DotNetBar.Controls.CheckBoxX)Session.Field(pos, "chkServer")).Checked = true);
+            Click(pos, "txtSaleFind_ButtonCustomClick");
+            List<string> daily = Session.Ui(() => ((DataSet)Session.Field(pos, "QblDs")).Tables["PosBillFind"].Select("", "prdname").Select(r => r["BillNo"] + "," + r["prdname"] + "," + Convert.ToDouble(r["qty"])).ToList());
             Session.Ui(() => pos.Close());
             Assert.Equal("B1", picked);
+            Assert.Equal(new[] { "D1000001,AZITHRAL 250,3", "D1000001,PARACIP 500,5" }, daily);
             Assert.Equal(new[] { "PARACIP 500,4.82,18.21,170", "AZITHRAL 250,8.57,18.21,170", "PARACIP 500,4.82,18.21,170" }, Local(
                 "select s.prdname, round(t.othtax, 2), round(m.saletax, 2), round(m.invamt, 2) from invmaster m join invtran t on t.sysno = m.locide join batchinfo b on b.batchid = t.batchid join stockinfo s on s.sysprd = b.sysprd where m.locide = " + posLocide + " order by t.slno")
                 .Select().Select(r => string.Join(",", r.ItemArray)));

@@ -328,7 +328,7 @@ namespace Fenlevio.Entry
                     // Sales (vctype 1) are grouped per bill, user, stock group and product. The
                     // range takes invdt from the start date up to but not including the end date;
                     // MskFDt moves the end date to the next day.
-                    dailyQuery = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
+                    dailyQuery = "select userinfo.username as UserName,convert(nvarchar(10),invmaster.invdt,103) as 'INVDATE',convert(nvarchar(10),invmaster.invdt,101) as INVDATE1,invmaster.invno as BillNo, SUM(invtran.amt) amt, discper,invmaster.Sysno,'0' as locide, SUM(qty) as qty, invmaster.usrid, StkGroup.StkGrpName, prdname " +
                           " from Invmaster, Invtran, stockInfo,Batchinfo,StkGroup,userinfo where invmaster.brnid = @BrnId and invmaster.invdt >= @FromDt and Invmaster.invdt < @ToDt and Invmaster.vctype=1 " +
                          " and invtran.sysno = invmaster.Sysno and batchinfo.batchid = Invtran.batchid and stockInfo.sysprd = Batchinfo.sysprd and StkGroup.StkGrpId = stockInfo.stkgrpid and invmaster.usrid = userinfo.userid group by " +
                          " invmaster.invdt, invmaster.usrid, StkGroup.StkGrpName, prdname,username,invno,discper,Invmaster.Sysno";
@@ -337,10 +337,7 @@ namespace Fenlevio.Entry
                     da.SelectCommand.Parameters.AddWithValue("@BrnId", (object)BrnidG ?? "");
                     da.SelectCommand.Parameters.AddWithValue("@FromDt", (object)sdate1 ?? "");
                     da.SelectCommand.Parameters.AddWithValue("@ToDt", (object)sdate2 ?? "");
-                    // The server rows fill a local table that is never used; the report below
-                    // binds PosBillFind, so in server mode the table it prints was cleared above
-                    // and stays empty.
-                    da.Fill(dt);
+                    da.Fill(QblDs.Tables["PosBillFind"]);
                 }
                 else
                 {
