@@ -165,7 +165,7 @@ namespace Fenlevio.Entry
                 // Open is needed here.
                 SqlDataAdapter ad = new SqlDataAdapter(pr, GlobalClassSqlSev.Sqlcon);
                 ad.Fill(QblDs.Tables["SaleBill"]);
-                DvPrint = new DataView(dt);
+                DvPrint = new DataView(QblDs.Tables["SaleBill"]);
 
             }
             else
