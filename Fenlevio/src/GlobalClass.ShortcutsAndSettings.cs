@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevComponents.DotNetBar;
 using System.Data;
+using System.Linq;
 using System.ServiceProcess;
 using Microsoft.Win32;
 
@@ -816,7 +817,7 @@ namespace Fenlevio
         /// <summary>
         /// KeyDown helper for entry grids. Escape drops a trailing row that is blank in column 0.
         /// Enter moves to the next visible cell, wraps to StartingColumnIndex on the next row, and
-        /// appends a row from the last column of the last row.
+        /// appends a row from the last visible column of the last row.
         /// </summary>
         public static void EnterKeyInDataGridview(DataGridView dgv1, int StartingColumnIndex, KeyEventArgs e, object sender)
         {
@@ -844,11 +845,12 @@ namespace Fenlevio
                     // is done there.
                     if (dgv.CurrentCell.ColumnIndex == dgv.ColumnCount)
                     {;}
-                    else if (dgv.CurrentCell.ColumnIndex == dgv.ColumnCount - 1)
+                    else if (dgv.Columns.Cast<DataGridViewColumn>().All(c => c.Index <= dgv.CurrentCell.ColumnIndex || !c.Visible))
                     {
-                        // A new row is added only if the current last row has a value in the
-                        // starting column. Otherwise focus jumps back to that column on the same
-                        // row, so empty rows do not pile up.
+                        // The last visible column (only hidden columns, if any, follow it) ends
+                        // the row. A new row is added only if the current last row has a value in
+                        // the starting column. Otherwise focus jumps back to that column on the
+                        // same row, so empty rows do not pile up.
                         if (dgv.Rows[dgv.Rows.Count - 1].Cells[StartingColumnIndex].Value != null)
                         {
                             // Rows.Add adds the row after the current one, so RowIndex + 1
@@ -867,10 +869,10 @@ namespace Fenlevio
                     }
                     else
                     {
-                        // Hidden columns are skipped by probing up to nine cells ahead. Each probe
-                        // indexes Cells directly, so a run of hidden cells that reaches past the
-                        // last column throws ArgumentOutOfRangeException. More than nine hidden
-                        // cells in a row leaves the current cell unchanged.
+                        // Hidden columns are skipped by probing up to nine cells ahead. A visible
+                        // column follows (else the branch above ran), so no probe reaches past the
+                        // last column. More than nine hidden cells in a row leaves the current
+                        // cell unchanged.
                         if (dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex + 1].Visible == true)
                         {
                             dgv.CurrentCell = dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex + 1];
@@ -911,16 +913,16 @@ namespace Fenlevio
                 }
                 else
                 {
-                    // On rows other than the last, the last column wraps to the next row, which
-                    // always exists here.
-                    if (dgv.CurrentCell.ColumnIndex == dgv.ColumnCount - 1)
+                    // On rows other than the last, the last visible column wraps to the next row,
+                    // which always exists here.
+                    if (dgv.Columns.Cast<DataGridViewColumn>().All(c => c.Index <= dgv.CurrentCell.ColumnIndex || !c.Visible))
                     {
                         dgv.CurrentCell = dgv.Rows[dgv.CurrentCell.RowIndex + 1].Cells[StartingColumnIndex];
                     }
                     else
                     {
                         // On inner rows only three cells ahead are tested for visibility. The
-                        // fourth is taken without checking, and it must exist.
+                        // fourth is taken without checking; a visible column follows, so it exists.
                         if (dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex + 1].Visible == true)
                         {
                             dgv.CurrentCell = dgv.Rows[dgv.CurrentCell.RowIndex].Cells[dgv.CurrentCell.ColumnIndex + 1];
