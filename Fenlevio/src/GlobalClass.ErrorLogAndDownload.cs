@@ -28,10 +28,15 @@ namespace Fenlevio
             }
         }
 
+        /// <summary>
+        /// Applies the records of a file the server returned (TableName: its name in the CsvFiles
+        /// folder; lines of table~values, read as the M and RtnMessage columns, as
+        /// DwnUpdtTotRecords(LocalFile, ServerRtnFile) reads them).
+        /// </summary>
         public static void DwnUpdtTotRecords(string TableName)
         {
             string lineTag = "";
-            System.Data.DataTable table = new System.Data.DataTable();
+            System.Data.DataTable table = ReadFile(ActualPathForCsvFile(TableName), "~", new string[] { "M", "RtnMessage" });
             if (GlobalClassSqlSev.Sqlcon.State == System.Data.ConnectionState.Closed)
             {
                 GlobalClassSqlSev.OpenSqlCon();
