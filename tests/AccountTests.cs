@@ -235,6 +235,18 @@ namespace Fenlevio.Tests
             Session.Call(cash, "btnnTop_Click");
             Save(cash, "BtnSaveNew_Click");
             Assert.Equal(before, Count(6));
+            // Enter on the party list's last row, in its last visible column (brnid; grpid after it is hidden), and in its
+            // last column when the list shows grpid, stays on the row: it threw before (a hidden cell; a row added to a bound list).
+            var parties = (DataGridView)Session.Field(cash, "DgvParty");
+            foreach (string bind in new[] { "txtFname_Enter", "DgvPartyDataSource" })
+            {
+                Session.Call(cash, bind);
+                string last = bind == "txtFname_Enter" ? "brnid" : "grpid";
+                int count = Session.Ui(() => parties.Rows.Count);
+                Session.Ui(() => parties.CurrentCell = parties.Rows[count - 1].Cells[last]);
+                Session.Call(cash, "DgvParty_KeyDown", parties, new KeyEventArgs(Keys.Return));
+                Assert.Equal((count - 1) + "|fname|" + count, Session.Ui(() => parties.CurrentCell.RowIndex + "|" + parties.CurrentCell.OwningColumn.Name + "|" + parties.Rows.Count));
+            }
         }
 
         [Fact]

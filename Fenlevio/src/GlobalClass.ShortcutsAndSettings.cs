@@ -954,7 +954,8 @@ namespace Fenlevio
 
         /// <summary>
         /// Same as EnterKeyInDataGridview, but on rows other than the last, Enter re-selects the
-        /// current cell instead of moving right. Hidden columns are not skipped on the last row.
+        /// current cell instead of moving right. Hidden columns are not skipped on the last row,
+        /// except that the last visible column ends it as the last column does.
         /// </summary>
         public static void EntKeyInDgvSameCell(DataGridView dgv1, int StartingColumnIndex, KeyEventArgs e, object sender)
         {
@@ -976,9 +977,10 @@ namespace Fenlevio
                 {
                     if (dgv.CurrentCell.ColumnIndex == dgv.ColumnCount)
                     { ;}
-                    else if (dgv.CurrentCell.ColumnIndex == dgv.ColumnCount - 1)
+                    else if (dgv.Columns.Cast<DataGridViewColumn>().All(c => c.Index <= dgv.CurrentCell.ColumnIndex || !c.Visible))
                     {
-                        if (dgv.Rows[dgv.Rows.Count - 1].Cells[StartingColumnIndex].Value != null)
+                        // A grid bound to a data source (the party list) takes no row from Rows.Add.
+                        if (dgv.DataSource == null && dgv.Rows[dgv.Rows.Count - 1].Cells[StartingColumnIndex].Value != null)
                         {
                             dgv.Rows.Add(1);
                             dgv.CurrentCell = dgv.Rows[dgv.CurrentCell.RowIndex + 1].Cells[StartingColumnIndex];
