@@ -259,7 +259,7 @@ public partial class PurchaseRtn : Form
         // this as an edit, not a new product.
         ClearStockInfo();
         flgPrd = 0;
-        string s = "select stockinfo.HSNCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+        string s = "select stockinfo.HSNCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
         SqlDataAdapter page_ad_p = new SqlDataAdapter(s, GlobalClassSqlSev.Sqlcon);
         page_ad_p.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
         page_ad_p.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID) ?? "");
@@ -316,6 +316,10 @@ public partial class PurchaseRtn : Form
                 numTrRate.Value = Convert.ToDouble(tbl.Rows[0]["trnrate"].ToString());
             }
             else { numTrRate.Value = 0; }
+            if (tbl.Rows[0]["rate1"] != null && tbl.Rows[0]["rate1"].ToString() != "") { numRate1.Value = Convert.ToDouble(tbl.Rows[0]["rate1"].ToString()); }
+            else { numRate1.Value = 0; }
+            if (tbl.Rows[0]["rate2"] != null && tbl.Rows[0]["rate2"].ToString() != "") { numRate2.Value = Convert.ToDouble(tbl.Rows[0]["rate2"].ToString()); }
+            else { numRate2.Value = 0; }
             GlobalClass.AddStockGroup(CmbGrpName);
             // This check always passes inside the outer row check.
             if (tbl.Rows.Count > 0)

@@ -126,7 +126,7 @@ namespace Fenlevio.Entry
             // The product may belong to the branch or to the company-level id, so both are passed
             // to the IN list; the joins to mfgmast and stkgroup mean a product with no matching
             // manufacturer or group returns no row.
-            string query = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+            string query = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             var dataAdapter = new System.Data.SqlClient.SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
             dataAdapter.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             dataAdapter.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID));
@@ -213,6 +213,24 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+
+                if (dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate1")] != null && dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate1")].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate1")].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+
+                if (dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate2")] != null && dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate2")].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dataTable.Rows[0].ItemArray[dataTable.Columns.IndexOf("rate2")].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 // The group combo is bound to StkGrpId by AddGroups; if that list was filtered to
                 // another branch the id may not be present and the combo keeps no selection.
