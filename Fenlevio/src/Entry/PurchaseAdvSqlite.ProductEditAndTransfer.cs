@@ -20,7 +20,7 @@ namespace Fenlevio.Entry
             // Stock rows are matched for both the branch id and the company id, so products stored
             // at either level are found. Products without a matching manufacturer or stock group
             // are dropped by the inner join.
-            string sqlPrddata = "select stockinfo.HsnCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in ('" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalCompID + "') and stockinfo.sysprd='" + sysprdGlobal + "'";
+            string sqlPrddata = "select stockinfo.HsnCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in ('" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalCompID + "') and stockinfo.sysprd='" + sysprdGlobal + "'";
             SQLiteDataAdapter daPrd = new SQLiteDataAdapter(sqlPrddata, con);
             DataTable dtPrd = new DataTable();
             daPrd.Fill(dtPrd);
@@ -75,6 +75,16 @@ namespace Fenlevio.Entry
                     numTrRate.Value = Convert.ToDouble(dtPrd.Rows[0]["trnrate"].ToString());
                 else
                     numTrRate.Value = 0;
+
+                if (dtPrd.Rows[0]["rate1"] != null && dtPrd.Rows[0]["rate1"].ToString() != "")
+                    numRate1.Value = Convert.ToDouble(dtPrd.Rows[0]["rate1"].ToString());
+                else
+                    numRate1.Value = 0;
+
+                if (dtPrd.Rows[0]["rate2"] != null && dtPrd.Rows[0]["rate2"].ToString() != "")
+                    numRate2.Value = Convert.ToDouble(dtPrd.Rows[0]["rate2"].ToString());
+                else
+                    numRate2.Value = 0;
 
                 CmbGrpName.SelectedValue = dtPrd.Rows[0]["stkgrpid"].ToString();
                 try

@@ -322,7 +322,7 @@ namespace Fenlevio.Entry
             flgPrd = 0;
             // Products belonging to either the branch or the company id are accepted, so
             // company-level items also open here.
-            string instckinfo = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+            string instckinfo = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter sqlPrdAdp = new SqlDataAdapter(instckinfo, GlobalClassSqlSev.Sqlcon);
             sqlPrdAdp.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
             sqlPrdAdp.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID) ?? "");
@@ -406,6 +406,22 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+                if (dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate1")] != null && dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate1")].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate1")].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+                if (dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate2")] != null && dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate2")].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dtPrd.Rows[0].ItemArray[dtPrd.Columns.IndexOf("rate2")].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 // SelectedValue receives the id as a string. It only selects an item when that
                 // matches a StkGrpId value bound by AddGroups.

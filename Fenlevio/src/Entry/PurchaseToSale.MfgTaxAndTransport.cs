@@ -530,7 +530,7 @@ namespace Fenlevio.Entry
             // flgPrd 0 is set before loading so that a later save is treated as an edit of this
             // product.
             flgPrd = 0;
-            string dataa = "select stockinfo.HSNCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt "
+            string dataa = "select stockinfo.HSNCode,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 "
                        + " from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter dt = new SqlDataAdapter(dataa, GlobalClassSqlSev.Sqlcon);
             dt.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
@@ -616,6 +616,24 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+
+                }
+                if (dtt.Rows[0]["rate1"] != null && dtt.Rows[0]["rate1"].ToString() != "")
+                {
+                   numRate1.Value = Convert.ToDouble(dtt.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+
+                }
+                if (dtt.Rows[0]["rate2"] != null && dtt.Rows[0]["rate2"].ToString() != "")
+                {
+                   numRate2.Value = Convert.ToDouble(dtt.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
 
                 }
                 GlobalClass.AddStockGroup(CmbGrpName);

@@ -68,7 +68,7 @@ namespace Fenlevio.Entry
                 "stockinfo.mfgid," +
                 "stockinfo.stkgrpid," +
                 "stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn," +
-                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt " +
+                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 " +
                 "from stockinfo,mfgmast,stkgroup " +
                 "where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid " +
                 "and stockinfo.brnid in (@brid,@compid) and stockinfo.sysprd=@sysprd";
@@ -162,6 +162,22 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")] != null && dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")] != null && dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 // Binds the group combo by id, read by column name rather than by ItemArray index.
                 CmbGrpName.SelectedValue = dt.Rows[0]["stkgrpid"].ToString();
