@@ -360,7 +360,7 @@ namespace Fenlevio.Entry
                 + "stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,"
                 + "stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,"
                 + "stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,"
-                + "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and "
+                + "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and "
                 + "stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
 
             SqlDataAdapter Da = new SqlDataAdapter(query, GlobalClassSqlSev.Sqlcon);
@@ -447,6 +447,24 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+
+                if (dtb.Rows[0]["rate1"] != null && dtb.Rows[0]["rate1"].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dtb.Rows[0]["rate1"].ToString().Trim());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+
+                if (dtb.Rows[0]["rate2"] != null && dtb.Rows[0]["rate2"].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dtb.Rows[0]["rate2"].ToString().Trim());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
 
                 CmbGrpName.SelectedValue = dtb.Rows[0]["stkgrpid"].ToString().Trim();
