@@ -197,12 +197,12 @@ namespace Fenlevio.Entry
                 {
                     int currid = e.RowIndex;
 
-                    // The name and id come from SelRowIndex, the row tracked by keyboard
-                    // navigation, not from the clicked row e.RowIndex.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    // The name and id come from the clicked row e.RowIndex, not from
+                    // SelRowIndex, the row tracked by keyboard navigation.
+                    txtPartyName.Text = DgvParty.Rows[currid].Cells["Name"].Value.ToString();
+                    if (DgvParty.Rows[currid].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[currid].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;

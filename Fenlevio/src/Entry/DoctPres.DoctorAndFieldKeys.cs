@@ -224,7 +224,7 @@ namespace Fenlevio.Entry
                     txtDoctorName.Text = dgvDoctor.Rows[inc].Cells["Name"].Value.ToString();
                     if (dgvDoctor.Rows[inc].Cells["DocId"].Value.ToString() != "")
                     {
-                        DocId = Convert.ToInt32(dgvDoctor.Rows[SelRowIndex].Cells["DocId"].Value.ToString());
+                        DocId = Convert.ToInt32(dgvDoctor.Rows[inc].Cells["DocId"].Value.ToString());
                     }
 
                     PanelDoc.Visible = false;

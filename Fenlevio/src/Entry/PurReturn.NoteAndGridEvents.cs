@@ -223,10 +223,10 @@ namespace Fenlevio.Entry
                     int rowIndex = e.RowIndex;
                     if (FlgNote == 1)
                     {
-                        txtDrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtDrNote.Text = DgvDrNote.Rows[rowIndex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[rowIndex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GDrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowIndex].Cells["fn_sysid"].Value.ToString());
                         }
 
                         if (txtDrNote.Text != "")
@@ -249,10 +249,10 @@ namespace Fenlevio.Entry
                     }
                     else if (FlgNote == 2)
                     {
-                        txtCrNote.Text = DgvDrNote.Rows[SelRowIndex].Cells["fname"].Value.ToString();
-                        if (DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                        txtCrNote.Text = DgvDrNote.Rows[rowIndex].Cells["fname"].Value.ToString();
+                        if (DgvDrNote.Rows[rowIndex].Cells["fn_sysid"].Value.ToString() != "")
                         {
-                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                            GCrNoteId = Convert.ToInt32(DgvDrNote.Rows[rowIndex].Cells["fn_sysid"].Value.ToString());
                         }
 
                         if (txtCrNote.Text != "")

@@ -328,14 +328,13 @@ namespace Fenlevio.Entry
                 if (DgvParty.CurrentRow.Selected)
                 {
                     int RIndex = e.RowIndex;
-                    // Name and fn_sysid are read from SelRowIndex, not the clicked row. The
-                    // clicked row index RIndex is used only in the fallback branch below.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    // Name and fn_sysid are read from the clicked row RIndex, not SelRowIndex.
+                    txtPartyName.Text = DgvParty.Rows[RIndex].Cells["Name"].Value.ToString();
                     // fn_sysid is parsed only when it is non-empty. Otherwise the previous
                     // Fn_sysid value is kept.
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    if (DgvParty.Rows[RIndex].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[RIndex].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;

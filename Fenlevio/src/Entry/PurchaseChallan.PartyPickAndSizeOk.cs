@@ -19,15 +19,14 @@ namespace Fenlevio.Entry
                 {
                     int ind = e.RowIndex;
 
-                    // The name and id come from the row at SelRowIndex, not from e.RowIndex;
-                    // SelRowIndex is reset to 0 after a pick, so it must be kept in step with the
-                    // highlighted row for the right supplier to load.
-                    txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                    // The name and id come from the clicked row e.RowIndex, not from SelRowIndex,
+                    // the row the arrow keys moved to.
+                    txtPartyName.Text = DgvParty.Rows[ind].Cells["Name"].Value.ToString();
                     // An empty fn_sysid cell leaves Fn_sysid at its previous value, so the query
                     // below then looks up whatever supplier was picked before.
-                    if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    if (DgvParty.Rows[ind].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        Fn_sysid = Convert.ToInt32(DgvParty.Rows[ind].Cells["fn_sysid"].Value.ToString());
                     }
                     PanelPart.Visible = false;
                     PanelParty.Visible = false;

@@ -277,24 +277,24 @@ namespace Fenlevio.Entry
         }
         /// <summary>
         /// Picking a party fills its name, address, town and tax details. The name and fn_sysid
-        /// come from row SelRowIndex, not from the clicked row. The clicked row e.RowIndex is used
-        /// only when the name comes out empty.
+        /// come from the clicked row e.RowIndex, not from row SelRowIndex; a double click on the
+        /// header row (-1) picks nothing.
         /// </summary>
         private void DgvParty_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (DgvParty.CurrentRow.Selected)
+            if (e.RowIndex >= 0 && DgvParty.CurrentRow.Selected)
             {
                 int aa;
                 aa = e.RowIndex;
 
-                txtPartyName.Text = DgvParty.Rows[SelRowIndex].Cells["Name"].Value.ToString();
+                txtPartyName.Text = DgvParty.Rows[aa].Cells["Name"].Value.ToString();
                
 
                 // An empty fn_sysid cell leaves the previous Fn_sysid in place, so the reload
                 // below may run for the earlier party.
-                if (DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                if (DgvParty.Rows[aa].Cells["fn_sysid"].Value.ToString() != "")
                 {
-                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                    Fn_sysid = Convert.ToInt32(DgvParty.Rows[aa].Cells["fn_sysid"].Value.ToString());
                 }
                 PanelPart.Visible = false;
                 PanelParty.Visible = false;
