@@ -386,10 +386,10 @@ namespace Fenlevio.Entry
                     {
                         x = vAmt * (y / 100.000m);
                     }
+                    amt = x;
+                    txamt = txamt + amt;
 
                 }
-                amt = x;
-                txamt = txamt + amt;
             }
             finally
             {
