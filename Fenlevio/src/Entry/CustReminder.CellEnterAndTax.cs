@@ -486,18 +486,18 @@ namespace Fenlevio.Entry
 							// ltexin 0 treats baseAmt as tax-inclusive and extracts the tax from
 							// it. For example, baseAmt 118 at taxRate 18 gives 118 - 118 * 100 /
 							// 118 = 18.
-							taxAmt = baseAmt - baseAmt * (new decimal(100) / (new decimal(100) + taxRate));
+							taxAmt += baseAmt - baseAmt * (new decimal(100) / (new decimal(100) + taxRate));
 						}
 						else
 						{
 							// Any ltexin other than 0 adds tax on top. For example, baseAmt 100 at
 							// taxRate 18 gives 18.
-							taxAmt = baseAmt * (taxRate / new decimal(100));
+							taxAmt += baseAmt * (taxRate / new decimal(100));
 						}
 					}
-					// Only the last taxinfo row read (highest txorder) sets the result, because
-					// each pass overwrites taxAmt rather than adding to it. result is always zero
-					// here, and with no matching rows the method returns zero.
+					// Every taxinfo row read adds its tax to taxAmt, so the result sums all the
+					// components. result is always zero here, and with no matching rows the
+					// method returns zero.
 					return result + taxAmt;
 				}
 			}

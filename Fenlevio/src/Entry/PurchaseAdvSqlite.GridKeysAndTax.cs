@@ -589,10 +589,10 @@ namespace Fenlevio.Entry
                         // a value of 100 at 12 percent gives 12.
                         inclu = valamt * (prcnt / 100);
                     }
+                    ftax = ftax + inclu;
 
 
                 }
-                ftax = ftax + inclu;
             }
             finally
             {
