@@ -245,12 +245,12 @@ namespace Fenlevio.Entry
                     DataRow[] rowArray;
                     string[] textArray;
                     int rowIndex = e.RowIndex;
-                    this.txtPartyName.Text = this.DgvParty.Rows[this.SelRowIndex].Cells["Name"].Value.ToString();
+                    this.txtPartyName.Text = this.DgvParty.Rows[rowIndex].Cells["Name"].Value.ToString();
                     // An empty fn_sysid leaves Fn_sysid holding its previous value, which the
                     // lookup below then uses.
-                    if (this.DgvParty.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    if (this.DgvParty.Rows[rowIndex].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        this.Fn_sysid = Convert.ToInt32(this.DgvParty.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        this.Fn_sysid = Convert.ToInt32(this.DgvParty.Rows[rowIndex].Cells["fn_sysid"].Value.ToString());
                     }
                     this.PanelPart.Visible = false;
                     this.PanelParty.Visible = false;

@@ -23,12 +23,11 @@ namespace Fenlevio.Entry
                 if (this.DgvParty.CurrentRow.Selected)
                 {
                     int rowIndex = e.RowIndex;
-                    // Reads from SelRowIndex, not e.RowIndex, so the name comes from the row
-                    // tracked by the form's own selection, which can differ from the row clicked.
-                    this.txtPartyName.Text = this.DgvParty.Rows[this.SelRowIndex].Cells["Name"].Value.ToString();
-                    if (this.DgvParty.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString() != "")
+                    // The name and id come from the row clicked, e.RowIndex.
+                    this.txtPartyName.Text = this.DgvParty.Rows[rowIndex].Cells["Name"].Value.ToString();
+                    if (this.DgvParty.Rows[rowIndex].Cells["fn_sysid"].Value.ToString() != "")
                     {
-                        this.Fn_sysid = Convert.ToInt32(this.DgvParty.Rows[this.SelRowIndex].Cells["fn_sysid"].Value.ToString());
+                        this.Fn_sysid = Convert.ToInt32(this.DgvParty.Rows[rowIndex].Cells["fn_sysid"].Value.ToString());
                     }
                     this.PanelPart.Visible = false;
                     this.PanelParty.Visible = false;
