@@ -123,7 +123,7 @@ namespace Fenlevio.Entry
             csDt = new DataTable();
             bool flgfind = false;
             System.Data.SqlClient.SqlDataAdapter da = new System.Data.SqlClient.SqlDataAdapter();
-            da = new System.Data.SqlClient.SqlDataAdapter("select invno,,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr," +
+            da = new System.Data.SqlClient.SqlDataAdapter("select invno,prntype,Name,Town,round(invamt,2) as invamt, case when cacr=1 then 'credit' when cacr=2 then 'cash' end as cacr," +
                 "convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,sysno,drnote,discper,cacr as cacr1,tin,licno,addr1,addr2,transamt,tranname from invmaster where invdt between @FrmDt"
                 + " and @ToDt and vctype=30 and brnid=@BrnId and status=0 order by sysno desc", GlobalClassSqlSev.Sqlcon);
             // The dates arrive as day-month-year text and are turned into year-month-year order
