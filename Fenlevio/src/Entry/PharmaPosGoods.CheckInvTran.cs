@@ -15,8 +15,9 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGVSaleInv into dtSaleU, one table row per grid line. Rows are
         /// matched by their M tag, their sysno and their 1-based position in the grid, which is
-        /// stored in dramt. A match is overwritten in place and a miss is appended. Nothing happens
-        /// while flag is 1. Any exception that escapes the per-line handlers stops the loop at that
+        /// stored in dramt. The line rows of an earlier call are removed first, so a line deleted
+        /// or moved in the grid leaves no row behind. A match is overwritten in place and a miss is
+        /// appended. Nothing happens while flag is 1. Any exception that escapes the per-line handlers stops the loop at that
         /// line. The lines already written stay in dtSaleU, and the caller is not told.
         /// </summary>
         private void CheckInvTran(DataTable dtSaleU)
@@ -30,10 +31,13 @@ namespace Fenlevio.Entry
                 {
                     if (flag != 1)
                     {
+                        foreach (DataRow oldLine in dtSaleU.Select("M = 'MBI' or M = 'MBIU'"))
+                        {
+                            dtSaleU.Rows.Remove(oldLine);
+                        }
                         // Position counter for the grid line. It is incremented before use, so the
-                        // first line is 1. It is the only per-line key besides sysno, so
-                        // inserting, deleting or reordering grid lines makes later lines match
-                        // different table rows.
+                        // first line is 1. It is the only per-line key besides sysno, so the rows
+                        // of an earlier call, kept by position, were removed above.
                         int linePosition = 0;
                         if (DGVSaleInv.Rows.Count > 0)
                         {
@@ -450,8 +454,7 @@ namespace Fenlevio.Entry
                                         selRows[0]["drid"] = drid.ToString().Trim();
                                         selRows[0]["Usrid"] = rowPrdId.ToString().Trim();
                                         selRows[0]["brnid"] = brnid.Trim();
-                                        // Rewriting dramt with the same counter keeps the row
-                                        // findable by the same position on the next call.
+                                        // dramt is rewritten with the same counter.
                                         selRows[0]["dramt"] = linePosition.ToString().Trim();
                                         selRows[0]["acyear"] = acyear.Trim();
                                         selRows[0]["discper"] = userid.ToString().Trim();
@@ -491,7 +494,7 @@ namespace Fenlevio.Entry
                                         // The insert path is reached when no MBIU row exists yet
                                         // for this sysno and position, or when the update above
                                         // threw. The new row gets the same field mapping as the
-                                        // update so later calls can find and overwrite it.
+                                        // update.
                                         DataRow row2 = dtSaleU.NewRow();
                                         row2["M"] = "MBIU";
                                         if ((sysnoGlobal != 0.ToString()) && (sysnoGlobal != ""))
@@ -628,8 +631,7 @@ namespace Fenlevio.Entry
                                         DataRow row1 = dtSaleU.NewRow();
                                         row1["M"] = "MBI";
                                         // sysno is set to "" directly, which matches the lookup
-                                        // above, so the next call finds this row instead of adding
-                                        // another.
+                                        // above.
                                         row1["sysno"] = "";
                                         row1["vctype"] = acno.Trim();
                                         row1["invno"] = invform.Trim();
