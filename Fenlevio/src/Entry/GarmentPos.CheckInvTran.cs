@@ -19,8 +19,10 @@ namespace Fenlevio.Entry
 		/// <summary>
 		/// Copies every line of the invoice grid into dtSaleU, one row per grid line. A line is
 		/// matched by its table key M plus sysno plus dramt, and dramt holds the 1-based position
-		/// of the line in the grid. Any exception thrown anywhere in here is swallowed, so a bad
-		/// cell value can leave dtSaleU only partly updated with nothing reported to the caller.
+		/// of the line in the grid. The line rows of an earlier call are removed first, so a line
+		/// deleted or moved in the grid leaves no row behind. Any exception thrown anywhere in here
+		/// is swallowed, so a bad cell value can leave dtSaleU only partly updated with nothing
+		/// reported to the caller.
 		/// </summary>
 		private void CheckInvTran(DataTable dtSaleU)
 		{
@@ -33,10 +35,14 @@ namespace Fenlevio.Entry
 					// When flag is 1 the grid is not copied at all.
 					if (!(this.flag == 1))
 					{
+						foreach (DataRow oldLine in dtSaleU.Select("M = 'MBI' or M = 'MBIU'"))
+						{
+							dtSaleU.Rows.Remove(oldLine);
+						}
 						// Counts every grid row, whatever its content, so the value stored in
 						// dramt follows grid order and not ColSlno. If a row is deleted or
-						// inserted, every later line moves to a new dramt, and the next lookup
-						// finds the row that used to sit at that position.
+						// inserted, every later line moves to a new dramt; the rows of an earlier
+						// call, kept by position, were removed above.
 						int lineNo = 0;
 						if (this.DGVSaleInv.Rows.Count > 0)
 						{
@@ -630,8 +636,7 @@ namespace Fenlevio.Entry
 									catch
 									{
 										// A new row for a line that has no system number. sysno is
-										// stored as empty so that the next call's filter,
-										// sysno='', will find it.
+										// stored as empty, as the filter sysno='' expects.
 										DataRow dataRow = dtSaleU.NewRow();
 										dataRow["M"] = "MBI";
 										dataRow["sysno"] = "";
