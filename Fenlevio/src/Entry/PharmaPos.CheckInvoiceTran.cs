@@ -21,8 +21,10 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGVSaleInv into dtSaleU, one working row per grid line. A row is
         /// keyed by M, sysno and dramt, where dramt holds the 1-based grid position. Lines with no
-        /// sysno go to "MBI" rows; lines with a sysno go to "MBIU" rows. An existing matching row
-        /// is overwritten in place, otherwise a new row is appended. Any exception ends the whole
+        /// sysno go to "MBI" rows; lines with a sysno go to "MBIU" rows. The line rows of an
+        /// earlier call are removed first, so a line deleted or moved in the grid leaves no row
+        /// behind. An existing matching row is overwritten in place, otherwise a new row is
+        /// appended. Any exception ends the whole
         /// pass silently, so grid lines before the failing one stay written and later ones are
         /// skipped.
         /// </summary>
@@ -35,6 +37,10 @@ namespace Fenlevio.Entry
                 // and nothing is copied.
                 if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null && flag != 1)
                 {
+                    foreach (DataRow oldLine in dtSaleU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtSaleU.Rows.Remove(oldLine);
+                    }
                     int rowNumber = 0;
                     if (DGVSaleInv.Rows.Count > 0)
                     {
@@ -372,8 +378,8 @@ namespace Fenlevio.Entry
                             // rowNumber counts every grid row, blank ones included, and is at
                             // least 1 from here on. That makes the dramt key equal to the row's
                             // position in the grid. Inserting, deleting or re-sorting grid lines
-                            // shifts these positions, so a later pass matches each line against
-                            // whichever table row had that number before.
+                            // shifts these positions, so the rows of an earlier pass, kept by
+                            // position, were removed above.
                             rowNumber++;
                             // Because rowNumber is never below 1 at this point, the first branch
                             // is taken exactly when sysNo is empty. Every line with a sysno goes
@@ -471,9 +477,8 @@ namespace Fenlevio.Entry
                                         // A row appended with any other M value would never be
                                         // found again, and each pass would add a duplicate.
                                         newRow["M"] = "MBI";
-                                        // sysno is set to an empty string so that the next pass's
-                                        // "sysno=''" filter finds this row and updates it instead
-                                        // of appending another.
+                                        // sysno is set to an empty string, as the "sysno=''"
+                                        // filter expects.
                                         newRow["sysno"] = "";
                                         newRow["vctype"] = batchId.Trim();
                                         newRow["invno"] = typeText.Trim();
@@ -540,8 +545,7 @@ namespace Fenlevio.Entry
                                     // sysNo plus its grid position, so two lines with the same
                                     // sysno stay separate as long as their positions differ.
                                     DataRow[] matchedRows = dtSaleU.Select(string.Concat("M = 'MBIU' and sysno='", sysNo, "' and dramt='", rowNumber, "' "));
-                                    // Writing sysNo back keeps the row matchable by the same key
-                                    // on the next pass.
+                                    // sysNo is written back as it was matched.
                                     matchedRows[0]["sysno"] = sysNo.Trim();
                                     matchedRows[0]["vctype"] = batchId.Trim();
                                     matchedRows[0]["invno"] = typeText.Trim();
@@ -661,8 +665,6 @@ namespace Fenlevio.Entry
                                     newRow["SlNo1"] = slNo1;
                                     newRow["Size"] = sizeText;
                                     newRow["expmnth"] = expiryText;
-                                    // After this add, the next pass for this grid line finds the
-                                    // row by sysno and position and updates it in place.
                                     dtSaleU.Rows.Add(newRow);
                                 }
                             }
