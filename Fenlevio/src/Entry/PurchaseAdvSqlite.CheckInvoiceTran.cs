@@ -14,12 +14,18 @@ namespace Fenlevio.Entry
             //---------------------------
             try
             {
-                // Runs only when flag is not 1. For each grid row, this updates or adds one detail
-                // row in dtPurU, keyed by the row's 1-based position. Any exception anywhere in
-                // the loop is swallowed by the outer catch. The rest of the rows are then skipped,
-                // and rows already written to dtPurU stay as they are.
+                // Runs only when flag is not 1. The detail rows of an earlier call are removed
+                // first, so a line deleted or moved in the grid leaves no row behind. For each grid
+                // row, this updates or adds one detail row in dtPurU, keyed by the row's 1-based
+                // position. Any exception anywhere in the loop is swallowed by the outer catch. The
+                // rest of the rows are then skipped, and rows already written to dtPurU stay as
+                // they are.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
                     //******** Detail Save
                     if (DGV_Purchase.Rows.Count > 0)
                     {
@@ -674,8 +680,8 @@ namespace Fenlevio.Entry
                                 {
                                     //addrow
                                     DataRow dr = dtPurU.NewRow();
-                                    // A new row carries its keys M, sys and dramt, so the next
-                                    // call finds it with the same Select filter.
+                                    // A new row carries its keys M, sys and dramt, as the
+                                    // Select filter above expects.
                                     dr["M"] = "MBIU";
                                     dr["sys"] = Psysno;
                                     dr["vctype"] = vctype.Trim();
