@@ -100,9 +100,10 @@ namespace Fenlevio.Entry
 
         /// <summary>
         /// Copies every grid line into dtPurReturn, one table row per grid line, keyed by line
-        /// position. Rows that already exist are overwritten in place and missing ones are
-        /// appended. Values are stored as trimmed strings in general-purpose columns, so the column
-        /// names in the table do not describe what each one holds.
+        /// position. The line rows of an earlier call are removed first, so a line deleted or moved
+        /// in the grid leaves no row behind. Rows that already exist are overwritten in place and
+        /// missing ones are appended. Values are stored as trimmed strings in general-purpose
+        /// columns, so the column names in the table do not describe what each one holds.
         /// </summary>
         private void CheckInvTran()
         {
@@ -115,6 +116,10 @@ namespace Fenlevio.Entry
                 // PurReturn form, not just this one.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in this.dtPurReturn.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        this.dtPurReturn.Rows.Remove(oldLine);
+                    }
                     // lineNo is the 1-based position of the grid line and becomes the "dramt" key
                     // used to match table rows. Blank grid lines still advance it, so keys stay
                     // aligned with grid positions.
@@ -409,9 +414,8 @@ namespace Fenlevio.Entry
                             // '1'.
                             lineNo = lineNo + 1;
                             DataRow dataRow;
-                            // The lookup must match both sys and the line number. If lines are
-                            // reordered or deleted in the grid, a line is written over whatever
-                            // row held that position before.
+                            // The lookup must match both sys and the line number. The rows of an
+                            // earlier pass, kept by position, were removed above.
                             if (sysNo != "" && lineNo > 0)
                             {
                                 try
@@ -443,8 +447,7 @@ namespace Fenlevio.Entry
                                     rows[0]["drid"] = taxAmt.ToString().Trim();
                                     rows[0]["Usrid"] = sysPrd.ToString().Trim();
                                     rows[0]["brnid"] = prdName.Trim();
-                                    // dramt is rewritten with the same value it was matched on, so
-                                    // this row keeps its key for the next pass.
+                                    // dramt is rewritten with the same value it was matched on.
                                     rows[0]["dramt"] = lineNo.ToString().Trim();
                                     rows[0]["acyear"] = size.Trim();
                                     rows[0]["discper"] = mark.Trim();
@@ -508,8 +511,6 @@ namespace Fenlevio.Entry
                                     dataRow["TxAftDis"] = txAftDis.Trim();
                                     dataRow["TxOnRt"] = txOnRt.Trim();
                                     dataRow["TxOnQty"] = txOnQty.Trim();
-                                    // Adding the row to the table here is what lets the next pass
-                                    // find it by lookup and update it instead of adding it again.
                                     this.dtPurReturn.Rows.Add(dataRow);
                                 }
                             }
@@ -562,9 +563,7 @@ namespace Fenlevio.Entry
                                 }
                                 catch
                                 {
-                                    // A new MBI row stores an empty sys. If it later gets a Sysno,
-                                    // it will be looked up under MBIU and added a second time,
-                                    // while the MBI row remains.
+                                    // A new MBI row stores an empty sys.
                                     dataRow = this.dtPurReturn.NewRow();
                                     dataRow["M"] = "MBI";
                                     dataRow["sys"] = sysNo;
@@ -602,9 +601,8 @@ namespace Fenlevio.Entry
                                     dataRow["TxAftDis"] = txAftDis.Trim();
                                     dataRow["TxOnRt"] = txOnRt.Trim();
                                     dataRow["TxOnQty"] = txOnQty.Trim();
-                                    // No rows are removed during a pass. Table rows whose line
-                                    // number is past the current end of the grid stay in
-                                    // dtPurReturn unchanged.
+                                    // The line rows of an earlier pass were removed at the
+                                    // start, so none stays past the current end of the grid.
                                     this.dtPurReturn.Rows.Add(dataRow);
                                 }
                             }
