@@ -15,7 +15,9 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGV_Purchase into dtPurU. Lines whose ColumnId is non-zero are kept
         /// as "MBIU" rows and new lines as "MBI" rows, so the two sets never overwrite each other.
-        /// A matching row is updated in place; if there is no match, a new row is appended. Any
+        /// The line rows of an earlier call are removed first, so a line deleted or moved in the
+        /// grid leaves no row behind. A matching row is updated in place; if there is no match, a
+        /// new row is appended. Any
         /// exception escaping a row stops the loop and is swallowed by the outer catch, so rows
         /// already written stay in dtPurU and later grid rows are not copied.
         /// </summary>
@@ -27,15 +29,19 @@ namespace Fenlevio.Entry
                 // passed in.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
                     int lineNo = 0;
-                    // An empty grid leaves dtPurU untouched, so rows from earlier calls are
-                    // neither updated nor removed here.
+                    // An empty grid copies no line, and the line rows of earlier calls were
+                    // removed above.
                     if (DGV_Purchase.Rows.Count > 0)
                     {
                         int j = 0;
                         // Rows are read in display order. The line number given to each row comes
-                        // from this order, so sorting or deleting grid rows changes which dtPurU
-                        // row a line matches on the next call.
+                        // from this order; the rows of earlier calls, kept by position, were
+                        // removed above.
                         for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
                         {
                             // Null cells fall back to a default instead of throwing. Non-null text
@@ -456,8 +462,7 @@ namespace Fenlevio.Entry
                                     rowArray[0]["drid"] = taxAmt.ToString().Trim();
                                     rowArray[0]["Usrid"] = sysPrd.ToString().Trim();
                                     rowArray[0]["brnid"] = prdName.Trim();
-                                    // dramt is written again with the same lineNo, so the row
-                                    // stays findable by the same filter on the next call.
+                                    // dramt is written again with the same lineNo.
                                     rowArray[0]["dramt"] = lineNo.ToString().Trim();
                                     rowArray[0]["acyear"] = size.Trim();
                                     rowArray[0]["discper"] = mark.Trim();
@@ -561,8 +566,6 @@ namespace Fenlevio.Entry
                                     row["Match"] = match.Trim();
                                     row["Mfg"] = mfg;
                                     row["Vat"] = vat;
-                                    // The appended row uses the same dramt, so the next call finds
-                                    // it through the lookup above instead of adding another one.
                                     dtPurU.Rows.Add(row);
                                 }
                             }
