@@ -15,7 +15,9 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGV_Purchase into dtPurU before saving. A line whose ColumnId is
         /// non-zero is matched to an 'MBIU' row by sys and line number. A line whose ColumnId is
-        /// zero is matched to an 'MBI' row by line number alone. If a match is found it is
+        /// zero is matched to an 'MBI' row by line number alone. The line rows of an earlier call
+        /// are removed first, so a line deleted or moved in the grid leaves no row behind. If a
+        /// match is found it is
         /// overwritten in place; if not, a new row is appended. dtPurU is changed directly and
         /// nothing is returned. Everything except Spldisamt is stored as text, so the numbers take
         /// the current culture's formatting.
@@ -26,13 +28,16 @@ namespace Fenlevio.Entry
             // or added.
             if (this.flag != 1)
             {
+                foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                {
+                    dtPurU.Rows.Remove(oldLine);
+                }
                 // lineNo is the 1-based position of the grid row and is the key written to and
                 // searched in dramt. It counts every row, including ones that end up matching
-                // nothing, so grid order decides which stored row a line updates. Reordering or
-                // deleting grid rows before this runs shifts the mapping.
+                // nothing, so grid order decides which stored row a line updates. The rows of an
+                // earlier call, kept by position, were removed above.
                 int lineNo = 0;
-                // With an empty grid the loop never runs and dtPurU keeps whatever it already
-                // held.
+                // With an empty grid the loop never runs and dtPurU keeps no line rows.
                 if (this.DGV_Purchase.Rows.Count > 0)
                 {
                     for (int i = 0; i < this.DGV_Purchase.Rows.Count; i++)
@@ -423,7 +428,6 @@ namespace Fenlevio.Entry
                                 foundRows[0]["Usrid"] = sysProduct.ToString().Trim();
                                 foundRows[0]["brnid"] = productName.Trim();
                                 // dramt is rewritten with the same line number it was found by.
-                                // This keeps the key in place for the next pass.
                                 foundRows[0]["dramt"] = lineNo.ToString().Trim();
                                 foundRows[0]["acyear"] = size.Trim();
                                 foundRows[0]["discper"] = mark.Trim();
@@ -528,8 +532,6 @@ namespace Fenlevio.Entry
                                 newRow["Match"] = match.Trim();
                                 newRow["Mfg"] = mfg;
                                 newRow["Vat"] = vat;
-                                // The row is added to dtPurU, so a later call with the same sys
-                                // and line number finds and updates it rather than adding another.
                                 dtPurU.Rows.Add(newRow);
                                 continue;
                             }
