@@ -9,9 +9,10 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every grid line of the return into dtPurU. A line whose ColumnId is non-zero goes
         /// in as an "MBIU" row and is matched on sys plus dramt. A line whose ColumnId is zero goes
-        /// in as an "MBI" row and is matched on dramt alone. A matching row is overwritten in
-        /// place; otherwise a new row is appended. Values are stored mostly as trimmed strings, so
-        /// the table's columns must accept text for the numeric fields.
+        /// in as an "MBI" row and is matched on dramt alone. The line rows of an earlier call are
+        /// removed first, so a line deleted or moved in the grid leaves no row behind. A matching
+        /// row is overwritten in place; otherwise a new row is appended. Values are stored mostly
+        /// as trimmed strings, so the table's columns must accept text for the numeric fields.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
         {
@@ -24,12 +25,16 @@ namespace Fenlevio.Entry
                 // When flag is 1 the method does nothing and dtPurU is left untouched.
                 if (!(flag == 1))
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
                     // rowNo is the 1-based position of the grid line being copied. It is written
-                    // into dramt and used as the lookup key, so renumbering or skipping grid lines
-                    // changes which stored row each line overwrites.
+                    // into dramt and used as the lookup key; the rows of an earlier call, kept by
+                    // position, were removed above.
                     int rowNo = 0;
-                    // An empty grid leaves dtPurU unchanged. Rows already in the table for lines
-                    // since removed from the grid are not deleted here.
+                    // An empty grid copies no line. Rows of lines since removed from the grid
+                    // were deleted above.
                     if (DGV_Purchase.Rows.Count > 0)
                     {
                         for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
