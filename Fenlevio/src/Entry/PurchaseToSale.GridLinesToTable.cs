@@ -9,8 +9,9 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every row of DGV_Purchase into dtPurU, one working row per grid line, keyed by
         /// the line's position in the grid. A line with a nonzero ColumnId updates or adds an
-        /// "MBIU" row; a line whose ColumnId is zero or empty updates or adds an "MBI" row. Rows
-        /// already in dtPurU that match no grid line are left as they are. Numbers are written as
+        /// "MBIU" row; a line whose ColumnId is zero or empty updates or adds an "MBI" row. The
+        /// line rows of an earlier call are removed first, so a line deleted or moved in the grid
+        /// leaves no row behind. Numbers are written as
         /// strings via ToString(), so their decimal separator follows the current culture.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
@@ -18,9 +19,13 @@ namespace Fenlevio.Entry
             // When flag is 1 the method does nothing, and dtPurU keeps whatever it held before.
             if (flag != 1)
             {
+                foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                {
+                    dtPurU.Rows.Remove(oldLine);
+                }
                 // lineNo is the 1-based position of the grid row. It is written into "dramt" and
-                // used as the lookup key there, so moving or deleting grid rows makes later lines
-                // match different table rows.
+                // used as the lookup key there; the rows of an earlier call, kept by position,
+                // were removed above.
                 int lineNo = 0;
                 if (DGV_Purchase.Rows.Count > 0)
                 {
@@ -430,9 +435,7 @@ namespace Fenlevio.Entry
                                 existingRows[0]["drid"] = taxAmount.ToString().Trim();
                                 existingRows[0]["Usrid"] = sysPrd.ToString().Trim();
                                 existingRows[0]["brnid"] = productName.Trim();
-                                // "dramt" is rewritten with the same line number it was found by,
-                                // so the row keeps matching this line on the next call as long as
-                                // the grid order stays the same.
+                                // "dramt" is rewritten with the same line number it was found by.
                                 existingRows[0]["dramt"] = lineNo.ToString().Trim();
                                 existingRows[0]["acyear"] = size.Trim();
                                 existingRows[0]["discper"] = mark.Trim();
@@ -475,8 +478,7 @@ namespace Fenlevio.Entry
                             catch
                             {
                                 // The fresh row gets the marker "M" and the key "sys", which are
-                                // never rewritten on update, before it is added with Rows.Add, so
-                                // a later call finds it by the same keys.
+                                // never rewritten on update, before it is added with Rows.Add.
                                 DataRow newRow = dtPurU.NewRow();
                                 newRow["M"] = "MBIU";
                                 newRow["sys"] = sysNo;
@@ -606,8 +608,7 @@ namespace Fenlevio.Entry
                             catch
                             {
                                 // The new row is marked "MBI" and given the line number in
-                                // "dramt", so the next call finds and updates it instead of adding
-                                // a duplicate. Its "sys" still takes sysNo, even though the lookup
+                                // "dramt". Its "sys" still takes sysNo, even though the lookup
                                 // above ignores it.
                                 DataRow newItemRow = dtPurU.NewRow();
                                 newItemRow["M"] = "MBI";
