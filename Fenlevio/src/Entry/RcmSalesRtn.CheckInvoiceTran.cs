@@ -16,7 +16,8 @@ namespace Fenlevio.Entry
         /// Copies every grid line into dtPurU, the working table of line records. A line with a
         /// ColumnId (sysrec) is treated as already saved and is kept as an 'MBIU' record. Any other
         /// line is kept as an 'MBI' record. A record is keyed by the line's 1-based position in the
-        /// grid, which is stored as text in the dramt column.
+        /// grid, which is stored as text in the dramt column. The line records of an earlier call
+        /// are removed first, so a line deleted or moved in the grid leaves no record behind.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
         {
@@ -28,6 +29,10 @@ namespace Fenlevio.Entry
                 // When flag is 1 the method does nothing and leaves dtPurU untouched.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
 
                     // Dr is the 1-based grid position of the current line. It is the key written
                     // to, and matched against, the dramt column of the record.
@@ -39,8 +44,8 @@ namespace Fenlevio.Entry
 
 
                         // The lines are processed in grid order. Each line's position becomes its
-                        // record key, so reordering or deleting grid lines changes which record a
-                        // line matches on the next call.
+                        // record key; the records of an earlier call, kept by position, were
+                        // removed above.
                         for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
                         {
 
@@ -627,8 +632,8 @@ namespace Fenlevio.Entry
                                     dr1["drid"] = dramt.ToString().Trim();
                                     dr1["Usrid"] = Usrid.ToString().Trim();
                                     dr1["brnid"] = brnid.Trim();
-                                    // The position stored here is what the next call's Select
-                                    // matches on.
+                                    // The position stored here is what the Select above matches
+                                    // on.
                                     dr1["dramt"] = Dr.ToString().Trim();
                                     dr1["acyear"] = acyear.Trim();
                                     dr1["discper"] = discper.Trim();
