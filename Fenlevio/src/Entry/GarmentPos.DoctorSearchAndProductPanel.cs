@@ -303,7 +303,7 @@ namespace Fenlevio.Entry
                 "stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight," +
                 "stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid," +
                 "stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn," +
-                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt " +
+                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 " +
                 "from stockinfo,mfgmast,stkgroup" +
                 " where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@BrID,@CompID) and stockinfo.sysprd=@SysPrd";
 
@@ -368,6 +368,16 @@ namespace Fenlevio.Entry
                     numTrRate.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("trnrate")].ToString());
                 else
                     numTrRate.Value = 0;
+
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")] != null && dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")].ToString() != "")
+                    numRate1.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate1")].ToString());
+                else
+                    numRate1.Value = 0;
+
+                if (dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")] != null && dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")].ToString() != "")
+                    numRate2.Value = Convert.ToDouble(dt.Rows[0].ItemArray[dt.Columns.IndexOf("rate2")].ToString());
+                else
+                    numRate2.Value = 0;
 
                 CmbGrpName.SelectedValue = dt.Rows[0].ItemArray[dt.Columns.IndexOf("stkgrpid")].ToString();
                 CmbMFName.SelectedValue = dt.Rows[0].ItemArray[dt.Columns.IndexOf("mfgid")].ToString();

@@ -510,7 +510,7 @@ namespace Fenlevio.Entry
                 "MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid," +
                 "stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,"+
                 "stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn," +
-                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt " +
+                "stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 " +
 
                 "from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(selectCommandText, GlobalClassSqlSev.Sqlcon);
@@ -606,6 +606,22 @@ namespace Fenlevio.Entry
                 {
                     this.numTrRate.Value = 0.0;
                 }
+                if (dataTable.Rows[0]["rate1"] != null && dataTable.Rows[0]["rate1"].ToString() != "")
+                {
+                    this.numRate1.Value = Convert.ToDouble(dataTable.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    this.numRate1.Value = 0.0;
+                }
+                if (dataTable.Rows[0]["rate2"] != null && dataTable.Rows[0]["rate2"].ToString() != "")
+                {
+                    this.numRate2.Value = Convert.ToDouble(dataTable.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    this.numRate2.Value = 0.0;
+                }
                 // SelectedValue is set as a string. It only finds an entry when it matches the
                 // bound ValueMember values.
                 this.CmbGrpName.SelectedValue = dataTable.Rows[0]["stkgrpid"].ToString();
@@ -641,6 +657,8 @@ namespace Fenlevio.Entry
                 this.cmbSRt.SelectedIndex = Convert.ToInt32( dataTable.Rows[0]["SlRtOn"].ToString())-1;
                 this.cmbStkRt.SelectedIndex = Convert.ToInt32(dataTable.Rows[0]["StkRtOn"].ToString())-1;
                 this.cmbTrRt.SelectedIndex = Convert.ToInt32(dataTable.Rows[0]["TrnRtOn"].ToString())-1;
+                this.cmbR1Rt.SelectedIndex = Convert.ToInt32(dataTable.Rows[0]["Rt1RtOn"].ToString())-1;
+                this.cmbR2Rt.SelectedIndex = Convert.ToInt32(dataTable.Rows[0]["Rt2RtOn"].ToString())-1;
 
                 if (dataTable.Rows[0]["SlRt"] != null && dataTable.Rows[0]["SlRt"].ToString() != "")
                 {

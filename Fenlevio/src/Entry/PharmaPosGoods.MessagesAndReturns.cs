@@ -500,7 +500,7 @@ namespace Fenlevio.Entry
             mySelectQuery = "select stockinfo.hsncode,stockinfo.active,stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,"
                    + "stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,"
                    + "stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,"
-                   + "stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt "
+                   + "stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 "
                    + "from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid "
                    + "and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
 
@@ -605,6 +605,22 @@ namespace Fenlevio.Entry
                 {
                     numTrRate.Value = 0;
                 }
+                if (((myDatatable2.Rows[0]["rate1"] != null)) && (myDatatable2.Rows[0]["rate1"].ToString() != ""))
+                {
+                    numRate1.Value = Convert.ToDouble(myDatatable2.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+                if (((myDatatable2.Rows[0]["rate2"] != null)) && (myDatatable2.Rows[0]["rate2"].ToString() != ""))
+                {
+                    numRate2.Value = Convert.ToDouble(myDatatable2.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
+                }
                 CmbGrpName.SelectedValue = myDatatable2.Rows[0]["stkgrpid"].ToString();
                 CmbMFName.SelectedValue = myDatatable2.Rows[0]["mfgid"].ToString();
                 if (myDatatable2.Rows[0]["aldis"].ToString() == "1")
@@ -633,12 +649,14 @@ namespace Fenlevio.Entry
                     chkTaxBDisc.Checked = false;
                 }
                 
-                // SlRtOn, StkRtOn and TrnRtOn are stored 1-based while SelectedIndex is 0-based; a
+                // SlRtOn, StkRtOn, TrnRtOn, Rt1RtOn and Rt2RtOn are stored 1-based while SelectedIndex is 0-based; a
                 // stored 0 gives -1, which clears the selection, and a value above the item count
                 // throws.
                 cmbSRt.SelectedIndex = Convert.ToInt32(myDatatable2.Rows[0]["SlRtOn"].ToString()) - 1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(myDatatable2.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(myDatatable2.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(myDatatable2.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(myDatatable2.Rows[0]["Rt2RtOn"].ToString()) - 1;
                 if ((myDatatable2.Rows[0]["SlRt"] != null) && myDatatable2.Rows[0]["SlRt"].ToString() != "")
                 {
                     txtSlrt.Value = Convert.ToDouble(myDatatable2.Rows[0]["SlRt"].ToString());
