@@ -317,7 +317,7 @@ namespace Fenlevio.Entry
                   + "stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,"
                   + "stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,"
                   + "stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,"
-                  + "stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup "
+                  + "stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup "
                   + "where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter CmdProLdr = new SqlDataAdapter(SelQry, GlobalClassSqlSev.Sqlcon);
             CmdProLdr.SelectCommand.Parameters.AddWithValue("@brid", GlobalClass.GlobalBrID);
@@ -404,6 +404,22 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+                if (PrdLdrDt.Rows[0]["rate1"] != null && PrdLdrDt.Rows[0]["rate1"].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(PrdLdrDt.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+                if (PrdLdrDt.Rows[0]["rate2"] != null && PrdLdrDt.Rows[0]["rate2"].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(PrdLdrDt.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 GlobalClass.AddStockGroup(CmbGrpName);
                 if (PrdLdrDt.Rows.Count > 0)

@@ -228,7 +228,7 @@ namespace Fenlevio.Entry
             }
             ClearStockInfo();         
             flgPrd = 0;
-            String Str = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName ,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+            String Str = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,rtrim(stkgroup.StkGrpName) StkGrpName ,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter DaGetId = new SqlDataAdapter(Str, GlobalClassSqlSev.Sqlcon);
             DaGetId.SelectCommand.Parameters.AddWithValue("@brnid", "" + GlobalClass.GlobalBrID);
             DaGetId.SelectCommand.Parameters.AddWithValue("@compid", "" + GlobalClass.GlobalCompID);
@@ -309,6 +309,22 @@ namespace Fenlevio.Entry
                 else
                 {
                     numTrRate.Value = 0;
+                }
+                if (dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate1")] != null && dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate1")].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate1")].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+                if (dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate2")] != null && dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate2")].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dtBill.Rows[0].ItemArray[dtBill.Columns.IndexOf("rate2")].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
                 }
                 #endregion
                 CmbGrpName.SelectedValue = dtBill.Rows[0]["stkgrpid"].ToString();

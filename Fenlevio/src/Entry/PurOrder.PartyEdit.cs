@@ -369,7 +369,7 @@ namespace Fenlevio.Entry
             // A product can belong to the branch or to the company, and both ids are accepted. The
             // inner joins drop a product whose manufacturer or group row is missing, which leaves
             // the panel cleared.
-            string strsqlquery = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
+            string strsqlquery = "select stockinfo.sysprd,stockinfo.prdname,stockinfo.prdpack,stockinfo.prdremark,stockinfo.barcode,stockinfo.unqbarcd,MfgMast.MfgName,stkgroup.StkGrpName,stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid,stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk,stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 from stockinfo,mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
             SqlDataAdapter sqldat = new SqlDataAdapter(strsqlquery, GlobalClassSqlSev.Sqlcon);
             sqldat.SelectCommand.Parameters.AddWithValue("@brnid", Convert.ToString(GlobalClass.GlobalBrID));
             sqldat.SelectCommand.Parameters.AddWithValue("@compid", Convert.ToString(GlobalClass.GlobalCompID));
@@ -461,6 +461,24 @@ namespace Fenlevio.Entry
                 {
                     numTrRate.Value = 0.00;
                 }
+
+                if (dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate1")] != null && dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate1")].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate1")].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0.00;
+                }
+
+                if (dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate2")] != null && dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate2")].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("rate2")].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0.00;
+                }
                 // These match only if AddGroupsMfgName has already bound the combos, which the
                 // first line of this method ensures.
                 CmbGrpName.SelectedValue = dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("stkgrpid")].ToString();
@@ -499,6 +517,8 @@ namespace Fenlevio.Entry
                 cmbSRt.SelectedIndex = Convert.ToInt32(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("SlRtOn")].ToString())-1;
                 cmbStkRt.SelectedIndex = Convert.ToInt32(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("StkRtOn")].ToString()) - 1;
                 cmbTrRt.SelectedIndex = Convert.ToInt32(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("TrnRtOn")].ToString()) - 1;
+                cmbR1Rt.SelectedIndex = Convert.ToInt32(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("Rt1RtOn")].ToString()) - 1;
+                cmbR2Rt.SelectedIndex = Convert.ToInt32(dtProduct.Rows[0].ItemArray[dtProduct.Columns.IndexOf("Rt2RtOn")].ToString()) - 1;
 
             }
 

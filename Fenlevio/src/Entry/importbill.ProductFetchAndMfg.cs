@@ -387,6 +387,8 @@ namespace Fenlevio.Entry
                     txtUBarcode.Text = SqlSelUOM.Rows[0]["unqbarcd"].ToString();
                     this.CmbGrpName.SelectedValue = SqlSelUOM.Rows[0]["stkgrpid"].ToString();
                     txtHSNCode.Text = SqlSelUOM.Rows[0]["Hsncode"].ToString();
+                    cmbR1Rt.SelectedIndex = Convert.ToInt32(SqlSelUOM.Rows[0]["rt1rton"].ToString()) - 1;
+                    cmbR2Rt.SelectedIndex = Convert.ToInt32(SqlSelUOM.Rows[0]["rt2rton"].ToString()) - 1;
                 }
                 txtPrd.Focus();
             }
