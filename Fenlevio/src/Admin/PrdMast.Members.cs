@@ -1547,7 +1547,7 @@ namespace Fenlevio.Admin
                 + " stockinfo.weight,stockinfo.keepstk,stockinfo.altprd,stockinfo.active,stockinfo.SRack,"
                 + " stockinfo.mfgid, stockinfo.stkgrpid,"
                 + " stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn,stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,"
-                + " stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt "
+                + " stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2 "
                 + " from  stockinfo,mfgmast,stkgroup"
                 + " where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid and"
                 + " stockinfo.brnid in (@brnid,@compid)"
@@ -1635,6 +1635,22 @@ namespace Fenlevio.Admin
                 {
                     numTrRateGrid.Value = 0;
                 }
+                if (dt.Rows[0]["rate1"] != null && dt.Rows[0]["rate1"].ToString() != "")
+                {
+                    numRate1Grid.Value = Convert.ToDouble(dt.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    numRate1Grid.Value = 0;
+                }
+                if (dt.Rows[0]["rate2"] != null && dt.Rows[0]["rate2"].ToString() != "")
+                {
+                    numRate2Grid.Value = Convert.ToDouble(dt.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    numRate2Grid.Value = 0;
+                }
                
 
                 // The stock group combo is selected by value, so it relies on the combo's
@@ -1694,6 +1710,8 @@ namespace Fenlevio.Admin
                 cmbSRtGrid.SelectedIndex = Convert.ToInt32(dt.Rows[0]["SlRtOn"].ToString()) - 1;
                 cmbStkRtGrid.SelectedIndex = Convert.ToInt32(dt.Rows[0]["StkRtOn"].ToString()) - 1;
                 cmbTrRtGrid.SelectedIndex = Convert.ToInt32(dt.Rows[0]["TrnRtOn"].ToString()) - 1;
+                cmbR1RtGrid.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Rt1RtOn"].ToString()) - 1;
+                cmbR2RtGrid.SelectedIndex = Convert.ToInt32(dt.Rows[0]["Rt2RtOn"].ToString()) - 1;
 
                 //Rate
                 if (dt.Rows[0]["SlRt"] != null && dt.Rows[0]["SlRt"].ToString() != "")

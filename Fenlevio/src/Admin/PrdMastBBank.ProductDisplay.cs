@@ -169,6 +169,24 @@ namespace Fenlevio.Admin
                     numTrRate.Value = 0;
                 }
 
+                if (dt.Rows[0]["Rate1"] != null && dt.Rows[0]["Rate1"].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dt.Rows[0]["Rate1"].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+
+                if (dt.Rows[0]["Rate2"] != null && dt.Rows[0]["Rate2"].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dt.Rows[0]["Rate2"].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
+                }
+
                 if (dt.Rows[0]["weight"] != null && dt.Rows[0]["weight"].ToString() != "")
                 {
                     numWeight.Value = Convert.ToDouble(dt.Rows[0]["weight"].ToString());

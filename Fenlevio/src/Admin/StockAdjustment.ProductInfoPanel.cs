@@ -356,7 +356,7 @@ namespace Fenlevio.Admin
                         + ",stockinfo.prate,stockinfo.stkrate,stockinfo.trnrate,stockinfo.mrp,stockinfo.retrate,stockinfo.box,stockinfo.unitid"
                         + ",stockinfo.saldis,stockinfo.purdis,stockinfo.opstk,stockinfo.txbfdis,stockinfo.aldis,stockinfo.weight,stockinfo.keepstk"
                         + ",stockinfo.active,stockinfo.SRack,stockinfo.mfgid,stockinfo.stkgrpid,stockinfo.SlRtOn,stockinfo.StkRtOn,stockinfo.TrnRtOn"
-                        + ",stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt from stockinfo"
+                        + ",stockinfo.Rt1RtOn,stockinfo.Rt2RtOn,stockinfo.SlRt,stockinfo.StkRt,stockinfo.TrnRt,stockinfo.Rt1Rt,stockinfo.Rt2Rt,stockinfo.rate1,stockinfo.rate2,stockinfo.rate3 from stockinfo"
                         + ",mfgmast,stkgroup where MfgMast.MfgId=stockinfo.mfgid and stkgroup.StkGrpId=stockinfo.stkgrpid"
                         + " and stockinfo.brnid in (@brnid,@compid) and stockinfo.sysprd=@sysprd";
 
@@ -447,6 +447,33 @@ namespace Fenlevio.Admin
                 else
                 {
                     numTrRate.Value = 0;
+                }
+
+                if (dt.Rows[0]["rate1"] != null && dt.Rows[0]["rate1"].ToString() != "")
+                {
+                    numRate1.Value = Convert.ToDouble(dt.Rows[0]["rate1"].ToString());
+                }
+                else
+                {
+                    numRate1.Value = 0;
+                }
+
+                if (dt.Rows[0]["rate2"] != null && dt.Rows[0]["rate2"].ToString() != "")
+                {
+                    numRate2.Value = Convert.ToDouble(dt.Rows[0]["rate2"].ToString());
+                }
+                else
+                {
+                    numRate2.Value = 0;
+                }
+
+                if (dt.Rows[0]["rate3"] != null && dt.Rows[0]["rate3"].ToString() != "")
+                {
+                    numRate3.Value = Convert.ToDouble(dt.Rows[0]["rate3"].ToString());
+                }
+                else
+                {
+                    numRate3.Value = 0;
                 }
 
                 GlobalClass.AddStockGroup(CmbGrpName);
