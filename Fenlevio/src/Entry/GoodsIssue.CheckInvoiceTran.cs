@@ -10,8 +10,8 @@ namespace Fenlevio.Entry
         /// Copies every line of the issue grid into dtPurU before saving. A line that has an issue
         /// id in ColumnIssId becomes an "MBIU" row. A line without one becomes an "MBI" row. A row
         /// already in dtPurU for the same key is overwritten in place; otherwise a new row is
-        /// appended. Calling this again with the same grid rewrites the same rows instead of
-        /// duplicating them, provided the lines keep their order. The whole body is wrapped in a
+        /// appended. The line rows of an earlier call are removed first, so a line deleted or
+        /// moved in the grid leaves no row behind. The whole body is wrapped in a
         /// catch that shows the error. If any cell conversion throws, for example non-numeric text
         /// in a rate or quantity cell, the remaining grid lines are not copied and a message is
         /// shown.
@@ -23,10 +23,14 @@ namespace Fenlevio.Entry
                 // When flag is 1 nothing is copied and dtPurU is left exactly as it was passed in.
                 if (this.flag != 1)
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
                     // lineNo is the key that matches a grid line to its row in dtPurU. It counts
                     // 1, 2, 3 in grid order for every row, including rows whose cells are all
-                    // empty. Inserting, deleting or reordering grid lines therefore shifts which
-                    // dtPurU row each line updates.
+                    // empty. Inserting, deleting or reordering grid lines shifts these keys, so
+                    // the rows of an earlier call, kept by position, were removed above.
                     int lineNo = 0;
                     if (this.DGV_GodsIss.Rows.Count > 0)
                     {
@@ -525,9 +529,7 @@ namespace Fenlevio.Entry
                                     try
                                     {
                                         // Lines without an issue id are matched on position alone
-                                        // among the "MBI" rows. If two such lines end up with the
-                                        // same lineNo in separate calls, the second call
-                                        // overwrites the first.
+                                        // among the "MBI" rows of this call.
                                         mbiRows = dtPurU.Select("M = 'MBI' and dramt='" + lineNo + "'");
                                         // Same column-to-value mapping as the MBIU blocks.
                                         mbiRows[0]["vctype"] = vctype.Trim();
