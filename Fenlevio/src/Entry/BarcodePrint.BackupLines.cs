@@ -12,8 +12,10 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of the purchase grid into dtBarcode so the labels can be printed from
         /// it. A label row is found by receipt number plus line position, or by position alone when
-        /// the line has no receipt, and it is updated if found or added if not. Any exception ends
-        /// the whole pass silently, and rows already written in this call stay in the table.
+        /// the line has no receipt, and it is updated if found or added if not. The line rows of an
+        /// earlier call are removed first, so a line deleted or moved in the grid leaves no row
+        /// behind. Any exception ends the whole pass silently, and rows already written in this
+        /// call stay in the table.
         /// </summary>
         private void CheckInvTran()
         {
@@ -22,9 +24,13 @@ namespace Fenlevio.Entry
                 // When flag is 1 the table is left exactly as it is.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in dtBarcode.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtBarcode.Rows.Remove(oldLine);
+                    }
                     int cnt = 0;
 
-                    // An empty grid leaves the table unchanged.
+                    // An empty grid adds no line row.
                     if (DGV_Purchase.Rows.Count > 0)
                     {
 
@@ -397,9 +403,9 @@ namespace Fenlevio.Entry
                             }
 
                             // cnt is raised before the lookup, so the first grid line uses key 1,
-                            // the second key 2, and so on. This keeps keys stable between calls as
-                            // long as the grid order does not change. Because cnt is at least 1
-                            // here, the cnt > 0 tests below always pass.
+                            // the second key 2, and so on. The rows of an earlier call, kept by
+                            // position, were removed above. Because cnt is at least 1 here, the
+                            // cnt > 0 tests below always pass.
                             cnt++;
                             DataRow dtrow;
                             // A receipt number selects the 'MBIU' rows keyed by sys and position.
@@ -438,8 +444,7 @@ namespace Fenlevio.Entry
                                     dtrow["drid"] = istatus.ToString().Trim();
                                     dtrow["Usrid"] = iadcnt.ToString().Trim();
                                     dtrow["brnid"] = strBrnid.Trim();
-                                    // Writing dramt back with the same cnt keeps the lookup key
-                                    // unchanged, so the next call finds this row again.
+                                    // dramt is written back with the same cnt it was found by.
                                     dtrow["dramt"] = cnt.ToString().Trim();
                                     dtrow["acyear"] = strAccyear.Trim();
                                     dtrow["discper"] = strdiscnt.Trim();
@@ -474,9 +479,7 @@ namespace Fenlevio.Entry
                                 {
                                     // This path is reached only when no matching row exists, or
                                     // when the lookup or an assignment above threw. The new row
-                                    // carries its own M and sys values, so a later call with the
-                                    // same receipt and position updates it instead of adding a
-                                    // second row.
+                                    // carries its own M and sys values.
                                     DataRow dtrowCol;
                                     dtrowCol = dtBarcode.NewRow();
                                     dtrowCol["M"] = "MBIU";
@@ -645,9 +648,7 @@ namespace Fenlevio.Entry
                                     dtrowCol["UnitId"] = strunitid.Trim();
                                     dtrowCol["expmnth"] = strexpmnth.Trim();
                                     dtrowCol["IsSaleTx"] = istSaleTx;
-                                    // Each new 'MBI' row is keyed only by its position, so a grid
-                                    // with fewer lines than before leaves the higher-numbered rows
-                                    // in the table.
+                                    // Each new 'MBI' row is keyed only by its position.
                                     dtBarcode.Rows.Add(dtrowCol);
                                 }
                             }
