@@ -14,10 +14,10 @@ namespace Fenlevio.Entry
         /// Copies every line of DGV_Purchase into dtPurU as pending changes, updating the entry
         /// found for that line or adding a new one. Lines with a ColumnSysno value go under M =
         /// 'MBIU' and are keyed by sys plus position. Lines without one go under M = 'MBI' and are
-        /// keyed by position alone. Entries already in dtPurU for positions the grid no longer has
-        /// are left as they are. Any exception outside the per-line update/insert blocks is
-        /// swallowed by the outer catch, so the remaining grid lines are then not copied and no
-        /// message is shown.
+        /// keyed by position alone. The line entries of an earlier call are removed first, so a
+        /// line deleted or moved in the grid leaves no entry behind. Any exception outside the
+        /// per-line update/insert blocks is swallowed by the outer catch, so the remaining grid
+        /// lines are then not copied and no message is shown.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
         {
@@ -30,8 +30,12 @@ namespace Fenlevio.Entry
                 }
                 else
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
                     int count = 0;
-                    // With an empty grid dtPurU stays unchanged.
+                    // With an empty grid no line entry is added.
                     if (DGV_Purchase.Rows.Count > 0)
                     {
                         int slno = 0;
@@ -428,7 +432,8 @@ namespace Fenlevio.Entry
                             // always at least 1 there and equals the 1-based grid position. It,
                             // not the ColumnSlNo value read into dramt, is what gets matched
                             // against and written to the dramt column. Reordering or deleting grid
-                            // lines therefore shifts which entry each line updates.
+                            // lines shifts these positions, so the entries of an earlier call,
+                            // kept by position, were removed above.
                             count++;
                             // The two branches keep lines that have a ColumnSysno value (MBIU)
                             // apart from lines that have none (MBI), so an entry in one group is
@@ -465,8 +470,7 @@ namespace Fenlevio.Entry
                                     rows[0]["drid"] = drid.ToString().Trim();
                                     rows[0]["Usrid"] = Usrid.ToString().Trim();
                                     rows[0]["brnid"] = brnid.Trim();
-                                    // dramt is rewritten with the position so it matches the key
-                                    // used for the next lookup.
+                                    // dramt is rewritten with the position it was found by.
                                     rows[0]["dramt"] = count.ToString().Trim();
                                     rows[0]["acyear"] = acyear.Trim();
                                     rows[0]["discper"] = discper.Trim();
