@@ -18,8 +18,8 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Copies every line of DGV_Purchase into dtPurU, one stored row per grid line, keyed by
         /// the line's position. dtPurU must already contain every column named below, or the
-        /// assignments throw. Nothing happens when flag is 1 or the grid has no rows. Stored rows
-        /// beyond the current line count are left as they are.
+        /// assignments throw. Nothing happens when flag is 1. The line rows of an earlier call are
+        /// removed first, so a line deleted or moved in the grid leaves no row behind.
         /// </summary>
         private void CheckInvTran(DataTable dtPurU)
         {
@@ -32,11 +32,14 @@ namespace Fenlevio.Entry
                 // When flag is 1, dtPurU is left untouched.
                 if (flag != 1)
                 {
+                    foreach (DataRow oldLine in dtPurU.Select("M = 'MBI' or M = 'MBIU'"))
+                    {
+                        dtPurU.Rows.Remove(oldLine);
+                    }
 
                     int dramt = 0;
                     int SlNo = 0;
-                    // An empty grid leaves dtPurU unchanged; stored rows are neither updated nor
-                    // removed.
+                    // An empty grid adds no line row.
                     if (DGV_Purchase.Rows.Count > 0)
                     {
                         for (int i = 0; i < DGV_Purchase.Rows.Count; i++)
@@ -342,7 +345,7 @@ namespace Fenlevio.Entry
                                     Ij[0]["Usrid"] = FNSysId.ToString().Trim();
                                     Ij[0]["brnid"] = BrnId.Trim();
                                     // The position written back equals the position used for the
-                                    // lookup, so a later call finds this same row again.
+                                    // lookup.
                                     Ij[0]["dramt"] = dramt.ToString().Trim();
                                     Ij[0]["acyear"] = AcYear.Trim();
                                     Ij[0]["discper"] = DiscPer.Trim();
@@ -389,8 +392,7 @@ namespace Fenlevio.Entry
                                 catch
                                 {
                                     // This is the insert path for a line with no existing 'MBIU'
-                                    // row. It sets M and sys itself so that the next call can find
-                                    // this row through the same filter.
+                                    // row. It sets M and sys itself, the filter's key.
                                     DataRow row;
                                     row = dtPurU.NewRow();
                                     row["M"] = "MBIU";
@@ -459,9 +461,9 @@ namespace Fenlevio.Entry
                                 {
 
                                     // Lines without a ColumnId are matched on position alone under
-                                    // the 'MBI' mark, so reordering or deleting grid lines shifts
-                                    // which stored row each line overwrites. As above, an empty
-                                    // result makes Ij[0] throw and the catch adds the row.
+                                    // the 'MBI' mark; the rows of an earlier call, kept by
+                                    // position, were removed above. As above, an empty result
+                                    // makes Ij[0] throw and the catch adds the row.
                                     DataRow[] Ij = dtPurU.Select("M = 'MBI' and dramt='" + dramt + "'");
                                     Ij[0]["vctype"] = Usr.Trim();
                                     Ij[0]["invno"] = InvForm.Trim();
@@ -521,8 +523,8 @@ namespace Fenlevio.Entry
                                 catch
                                 {
                                     // This is the insert path for a line with no existing 'MBI'
-                                    // row. M and dramt together make it findable by the
-                                    // position-only filter on the next call.
+                                    // row. M and dramt together are the position-only filter's
+                                    // key.
                                     DataRow row;
                                     row = dtPurU.NewRow();
                                     row["M"] = "MBI";
