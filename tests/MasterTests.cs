@@ -259,8 +259,9 @@ namespace Fenlevio.Tests
             Put(sman, "txtSalesMan", "KIRAN JOSHI"); Put(sman, "txtCrLimit", 750.0);
             Assert.Empty(Click(sman, "BtnSaveNew_Click"));
 
-            DataTable rows = Session.Query("select salesman, smancode, crlimit from salesman where salesman in ('VIJAY', 'KIRAN', 'KIRAN JOSHI') order by slmid");
-            Assert.Equal(new[] { "VIJAY/V1/5000", "KIRAN JOSHI/K1/750" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2])));
+            // KIRAN, saved with Disactive unticked (show 1), stays so when opened and saved (the box came ticked).
+            DataTable rows = Session.Query("select salesman, smancode, crlimit, show from salesman where salesman in ('VIJAY', 'KIRAN', 'KIRAN JOSHI') order by slmid");
+            Assert.Equal(new[] { "VIJAY/V1/5000/1", "KIRAN JOSHI/K1/750/1" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + Convert.ToDouble(r[2]) + "/" + r[3]));
             Session.Close(sman);
 
             // Invoice Entry's salesman list.

@@ -365,7 +365,7 @@ namespace Fenlevio.Admin
         private void DataFetch(int Indx)
         {
             txtSalesMan.Text = DvSalesMan[Indx]["SalesMan"].ToString();
-            if (DvSalesMan[Indx]["pshow"].ToString() == 1.ToString())
+            if (DvSalesMan[Indx]["pshow"].ToString() == "Non Active")
             {
                 chkDisActive.Checked = false;
             }
