@@ -139,12 +139,19 @@ namespace Fenlevio.Tests
             Assert.Equal(new List<string> { "message: Party Name Already Exists" }, Click(party, "BtnSaveNew_Click"));
             Assert.Equal(new List<string> { "message: Party Name should not be blank" }, Click(party, "BtnSaveNew_Click"));
 
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            Put(sman, "txtSalesMan", "SURESH"); Click(sman, "BtnSaveNew_Click"); Session.Close(sman);
             Click(party, "BtnFind_Click");
             Put(party, "txtFind", "MEDI");
             var grid = (DataGridView)Session.Field(party, "DGV_Party");
             Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "MEDI DISTRIBUTORS"));
             Put(party, "TxtTown", "THANE"); Put(party, "txtTin", "27AAPFU0939F1ZV");
+            Salesman(party, "SURESH", "800");
             Assert.Empty(Click(party, "BtnSaveNew_Click"));
+            Click(party, "BtnFind_Click");
+            Put(party, "txtFind", "MEDI D");
+            Click(party, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "MEDI DISTRIBUTORS"));
+            Assert.Equal("800", Session.Ui(() => Convert.ToDouble(FindRow((DataGridView)Session.Field(party, "dgvsalesman"), "Colsalesman", "SURESH").Cells["Colcrlimit"].Value).ToString()));
 
             DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.grpid, fmtran.opbal, fmaster.gst from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname in ('RAMESH STORES', 'MEDI DISTRIBUTORS') order by fmaster.fname");
             Assert.Equal(new[] { "MEDI DISTRIBUTORS/THANE/17", "RAMESH STORES/PUNE/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[2]));
@@ -184,12 +191,20 @@ namespace Fenlevio.Tests
             Assert.Equal(new List<string> { "message: Party Name Already Exists" }, Click(member, "BtnSaveNew_Click"));
             Assert.Equal(new List<string> { "message: Party Name should not be blank" }, Click(member, "BtnSaveNew_Click"));
 
+            Control sman = Session.Open("Adminstration", "Sales Man Information");
+            Put(sman, "txtSalesMan", "MOHAN"); Click(sman, "BtnSaveNew_Click"); Session.Close(sman);
             Click(member, "BtnFind_Click");
             Put(member, "txtFind", "SUNITA");
             var grid = (DataGridView)Session.Field(member, "DGV_Party");
             Click(member, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "SUNITA PATIL"));
             Put(member, "TxtTown", "SATARA");
+            Salesman(member, "MOHAN", "500");
             Assert.Empty(Click(member, "BtnSaveNew_Click"));
+            // The opened member's salesman tab lists each salesman with what was saved for the member (it stayed empty).
+            Click(member, "BtnFind_Click");
+            Put(member, "txtFind", "SUNITA P");
+            Click(member, "DGV_Party_CellDoubleClick", grid, First(grid, "Name", "SUNITA PATIL"));
+            Assert.Equal("500", Session.Ui(() => Convert.ToDouble(FindRow((DataGridView)Session.Field(member, "dgvsalesman"), "Colsalesman", "MOHAN").Cells["Colcrlimit"].Value).ToString()));
 
             DataTable rows = Session.Query("select fmaster.fname, fmaster.town, fmaster.fn_sysparent, fmaster.grpid from fmaster join fmtran on fmtran.fn_sysid = fmaster.fn_sysid where fmaster.fn_sysid > 0 and fmaster.fname like '%PATIL' order by fmaster.fname");
             Assert.Equal(new[] { "ANIL PATIL/PUNE/14", "SUNITA PATIL/SATARA/14" }, Array.ConvertAll(rows.Select(), r => r[0] + "/" + r[1] + "/" + r[3]));
@@ -507,6 +522,15 @@ namespace Fenlevio.Tests
             SaveTax(taxes, tax + " SAL", "Sales", 5);
             Session.Close(taxes);
             return Session.Open("Adminstration", "Stock Group Information");
+        }
+
+        /// <summary>A salesman's credit limit typed on the opened party's Salesman tab.</summary>
+        private static void Salesman(Control party, string name, string limit)
+        {
+            var grid = (DataGridView)Session.Field(party, "dgvsalesman");
+            Session.Ui(() => ((DevComponents.DotNetBar.TabControl)Session.Field(party, "tabControl1")).SelectedTabIndex = 4);
+            Session.Ui(() => { grid.CurrentCell = FindRow(grid, "Colsalesman", name).Cells["Colcrlimit"]; grid.BeginEdit(true); grid.EditingControl.Text = limit; grid.EndEdit(); });
+            Session.Ui(() => ((DevComponents.DotNetBar.TabControl)Session.Field(party, "tabControl1")).SelectedTabIndex = 0);
         }
 
         /// <summary>The grid's row whose column holds the text (null when none does).</summary>

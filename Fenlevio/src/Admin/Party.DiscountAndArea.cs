@@ -549,6 +549,29 @@ namespace Fenlevio.Admin
                 string strsalesman = "select x.*, case when lineinfo.linename IS null  then ' ' else Lineinfo.linename end linename, case when lineinfo.lineid IS null  then ' ' else Lineinfo.lineid end lineid, case when slmtran.acyear  IS null then " + GlobalClass.GlobalAcYear + " else slmtran.acyear end acyear, case when slmtran.show IS null then 0 else slmtran.show end show, case when slmtran.crlimit IS null then 0.00 else slmtran.crlimit end crlimit, case when slmtran.crsite IS null then 0 else slmtran.crsite end crsite, case when slmtran.nobils IS null then 0 else slmtran.nobils end nobils, case when slmtran.lockfor IS null then 0 else slmtran.lockfor end lockfor, case when slmtran.opbal IS null then 0.00 else slmtran.opbal end opbal, case when slmtran.clbal IS null then 0.00 else slmtran.clbal end clbal, case when slmtran.slmid IS null then 'false' else 'true' end isdata  from (select fmaster.fn_sysid, salesman, slmid from fmaster, fmTran, salesMan where fmaster.brnid = " + GlobalClass.GlobalBrID + " and fmaster.Fn_sysId = " + Fn_sysIdGlobal + " and fmTran.fn_sysid = fmaster.Fn_sysId and fmTran.acyear = " + GlobalClass.GlobalAcYear + " and salesMan.brnid = "+GlobalClass.GlobalBrID+") x left join slmtran on x.fn_sysid  = slmtran.fn_sysid  and x.slmid = slmtran.slmid and slmtran.brnid = " + GlobalClass.GlobalBrID + " and slmtran.acyear =" + GlobalClass.GlobalAcYear + " left join Lineinfo on slmtran.areaid = Lineinfo.lineid and Lineinfo.brnid =" + GlobalClass.GlobalBrID;
                 cmd.CommandText = strsalesman;
                 SqlDataReader dr2 = cmd.ExecuteReader();
+                int ii = 0;
+                while (dr2.Read())
+                {
+                    dgvsalesman.Rows.Add(1);
+                    dgvsalesman.Rows[ii].Cells["Colslmid"].Value = dr2["slmid"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colfn_sysid"].Value = dr2["fn_sysid"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colsalesman"].Value = dr2["salesman"].ToString();
+                    // A single space marks an unset line, which the line list does not hold.
+                    if (dr2["linename"].ToString() != " ")
+                    {
+                        dgvsalesman.Rows[ii].Cells["Colline"].Value = dr2["linename"].ToString();
+                    }
+                    dgvsalesman.Rows[ii].Cells["ColLineid"].Value = dr2["lineid"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colopbalance"].Value = dr2["opbal"].ToString();
+                    dgvsalesman.Rows[ii].Cells["colclbal"].Value = dr2["clbal"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colcrlimit"].Value = dr2["crlimit"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colcrsite"].Value = dr2["crsite"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colnobill"].Value = dr2["nobils"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Collock"].Value = dr2["lockfor"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Coldisactive"].Value = dr2["show"].ToString();
+                    dgvsalesman.Rows[ii].Cells["Colisdata"].Value = dr2["isdata"].ToString();
+                    ii = ii + 1;
+                }
                 dr2.Close();
             }
         }

@@ -653,6 +653,29 @@ namespace Fenlevio.Admin
                 " left join Lineinfo on slmtran.areaid = Lineinfo.lineid and Lineinfo.brnid =" + GlobalClass.GlobalBrID;
                 cmd.CommandText = style;
                 SqlDataReader dr = cmd.ExecuteReader();
+                int i = 0;
+                while (dr.Read())
+                {
+                    dgvsalesman.Rows.Add(1);
+                    dgvsalesman.Rows[i].Cells["Colslmid"].Value = dr["slmid"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colfn_sysid"].Value = dr["fn_sysid"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colsalesman"].Value = dr["salesman"].ToString();
+                    // A single space marks an unset line, which the line list does not hold.
+                    if (dr["linename"].ToString() != " ")
+                    {
+                        dgvsalesman.Rows[i].Cells["Colline"].Value = dr["linename"].ToString();
+                    }
+                    dgvsalesman.Rows[i].Cells["ColLineid"].Value = dr["lineid"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colopbalance"].Value = dr["opbal"].ToString();
+                    dgvsalesman.Rows[i].Cells["colclbal"].Value = dr["clbal"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colcrlimit"].Value = dr["crlimit"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colcrsite"].Value = dr["crsite"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colnobill"].Value = dr["nobils"].ToString();
+                    dgvsalesman.Rows[i].Cells["Collock"].Value = dr["lockfor"].ToString();
+                    dgvsalesman.Rows[i].Cells["Coldisactive"].Value = dr["show"].ToString();
+                    dgvsalesman.Rows[i].Cells["Colisdata"].Value = dr["isdata"].ToString();
+                    i++;
+                }
                 dr.Close();
                 #endregion
             }
