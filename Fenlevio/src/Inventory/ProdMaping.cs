@@ -321,6 +321,8 @@ namespace Fenlevio.Inventory
                 dgvprd.DataSource = PrdDw;
                 if (dgvprd.Rows.Count > 0)
                 {
+                    Panel_StockInfo.Visible = true;
+                    dgvLocalSupl.Visible = false;
                     this.dgvprd.Columns["prdpack"].Width = 50;
                     this.dgvprd.Columns["unitid"].Width = 50;
                     this.dgvprd.Columns["sysprd"].Visible = false;
