@@ -313,6 +313,12 @@ namespace Fenlevio.Tests
                 Assert.Equal(both.OrderBy(x => x), Rows(Grid(register, "DgvSales"), "Invoice No", new[] { "Invoice No", "Cash", "Credit" }, bills));
                 if (report == "Daily Register")
                 {
+                    // Company wise sales with every company ticked: each bill line under its product's company alone.
+                    Session.Call(register, "toolStripMenuItem4_Click");
+                    Session.Ui(() => { foreach (DataGridViewRow r in ((DataGridView)Session.Field(register, "DGVusr")).Rows) r.Cells["ColSelectP"].Value = "1"; });
+                    Session.Reports();
+                    Session.Call(register, "btnPrintUsr_Click");
+                    Assert.Equal(new[] { bills[0], bills[0], bills[1] }.Select(b => b + "|RPT PHARMA").OrderBy(x => x), Rows(Session.Reports().Single(), "invno", new[] { "invno", "mfgname" }, bills));
                     // Date Wise: the bills in three previews (by bill, date and month), with the screen's amounts.
                     Session.Call(register, "btnDateWise_Click");
                     List<DataTable> previews = Session.Reports();

@@ -365,7 +365,7 @@ namespace Fenlevio.Reports
 
                 BillDtFrom = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
                 BillDtTo = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
-                FldUsrSale = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid from mfgmast,invmaster,invtran where Invmaster.Sysno=Invtran.sysno and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype in(1,16) and invmaster.invdt >= '" + BillDtFrom + "' and  invmaster.invdt <= '" + BillDtTo + "'and mfgmast.mfgid in (" + CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
+                FldUsrSale = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgmast.mfgid from mfgmast,invmaster,invtran,batchinfo,stockinfo where Invmaster.Sysno=Invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype in(1,16) and invmaster.invdt >= '" + BillDtFrom + "' and  invmaster.invdt <= '" + BillDtTo + "'and mfgmast.mfgid in (" + CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
                 string[] flds = { "invno", "invdt", "invamt", "sltype", "name", "addr1", "orderno", "mfgname", "mfgid" };
                 ReportDs.Tables["SaleDetails"].Rows.Clear();
                 DtSaleDtl = new DataTable();

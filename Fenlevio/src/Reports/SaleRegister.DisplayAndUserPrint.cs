@@ -567,8 +567,8 @@ namespace Fenlevio.Reports
 			{
 				fromDate = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
 				toDate = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
-				string mfgSaleQuery = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid" +
-				               " from mfgmast,invmaster,invtran where Invmaster.Sysno=Invtran.sysno and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1" +
+				string mfgSaleQuery = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgmast.mfgid" +
+				               " from mfgmast,invmaster,invtran,batchinfo,stockinfo where Invmaster.Sysno=Invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1" +
 				               " and invmaster.invdt >= '" + fromDate + "' and  invmaster.invdt <= '" + toDate + "'" +
 				               "and mfgmast.mfgid in (" + CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
 				string[] gstrfieldlist2 = new string[]

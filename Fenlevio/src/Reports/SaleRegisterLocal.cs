@@ -838,7 +838,7 @@ namespace Fenlevio.Reports
                     string m2mmDate2 = GlobalClass.m2mmDate(this.MskTDt.Value.ToShortDateString());
                     // Joins sale lines to manufacturers. Rows are sorted by manufacturer, then
                     // sale type, bill name and invoice number.
-                    string label = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid from mfgmast,invmaster,invtran where Invmaster.Sysno=Invtran.sysno and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1 and invmaster.invdt >= '" + m2mmDate1 + "' and  invmaster.invdt <= '" + m2mmDate2 + "'and mfgmast.mfgid in (" + this.CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
+                    string label = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgmast.mfgid from mfgmast,invmaster,invtran,batchinfo,stockinfo where Invmaster.Sysno=Invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and  invmaster.brnid = '" + GlobalClass.GlobalBrID + "' and invmaster.vctype = 1 and invmaster.invdt >= '" + m2mmDate1 + "' and  invmaster.invdt <= '" + m2mmDate2 + "'and mfgmast.mfgid in (" + this.CheckedIds() + ")  order by mfgmast.mfgid, cacr, name, invno";
                     string[] strArray = new string[9]
                     {
             "invno",

@@ -175,7 +175,7 @@ namespace Fenlevio.Reports
                     string dtf = GlobalClass.m2mmDate(MskFDt.Value.ToShortDateString());
                     string dtt = GlobalClass.m2mmDate(MskTDt.Value.ToShortDateString());
                     string ids = CheckedIds();
-                    string cmd = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgid from mfgmast,invmaster,invtran where Invmaster.Sysno=Invtran.sysno and  invmaster.brnid = @brnid and invmaster.vctype = 1 and invmaster.invdt >= @dtf and  invmaster.invdt <= @dtt and mfgmast.mfgid in (" + IdParamList(ids) + ")  order by mfgmast.mfgid, cacr, name, invno";
+                    string cmd = "select '0' as locide, invno, convert(nvarchar(10),invdt,101) as invdt, invamt,case when cacr =1 then 'Credit' when cacr =2 then 'Cash' else 'Card' end  sltype, case when cacr = 1 then name else '' end name,addr1,orderno, mfgname,mfgmast.mfgid from mfgmast,invmaster,invtran,batchinfo,stockinfo where Invmaster.Sysno=Invtran.sysno and batchinfo.batchid = invtran.batchid and stockinfo.sysprd = batchinfo.sysprd and mfgmast.mfgid = stockinfo.mfgid and  invmaster.brnid = @brnid and invmaster.vctype = 1 and invmaster.invdt >= @dtf and  invmaster.invdt <= @dtt and mfgmast.mfgid in (" + IdParamList(ids) + ")  order by mfgmast.mfgid, cacr, name, invno";
                     ReportDs.Tables["SaleDetails"].Rows.Clear();
                     DtSaleDtl = new DataTable();
                     SqlDataAdapter adp = new SqlDataAdapter(cmd, GlobalClassSqlSev.Sqlcon);
