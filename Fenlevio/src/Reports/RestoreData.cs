@@ -304,7 +304,7 @@ namespace Fenlevio.Reports
 
                 // Rows with LocBatchid = 0 are excluded, so only batches brought in with a backup
                 // id take part in the match.
-                cmd = new SqlCommand("update invtran set batchid=x.batchid from(select batchinfo.batchid from invtran,batchinfo where batchinfo.locbatchid= invtran.batchid and batchinfo.LocBatchid <> 0) x", GlobalClassSqlSev.Sqlcon);
+                cmd = new SqlCommand("update invtran set batchid=x.batchid from(select batchinfo.batchid,batchinfo.LocBatchid from invtran,batchinfo where batchinfo.locbatchid= invtran.batchid and batchinfo.LocBatchid <> 0) x where invtran.batchid = x.LocBatchid", GlobalClassSqlSev.Sqlcon);
                 cmd.CommandTimeout = 6000;
                 cmd.ExecuteNonQuery();
             }
