@@ -327,6 +327,13 @@ namespace Fenlevio.Tests
             Session.Ui(() => accounts.CurrentCell = accounts.Rows[bank].Cells["Name"]);
             Session.Call(ledger, "DGV_PtyLed_CellDoubleClick", accounts, new DataGridViewCellEventArgs(0, bank));
             Assert.Equal(new[] { "0 | 300 | 700.00 DB", "150 | 0 | 850.00 DB", "0 | 100 | 750.00 DB" }, Rows(ledger, "dgvXFind", "Debit", "Credit", "ClmBalance"));
+            // Back to the list, Details ticked: Print Preview shows the bank's entries (it showed none).
+            Session.Call(ledger, "btnBack_Click");
+            Session.Ui(() => ((CheckBox)Session.Field(ledger, "chkDtlsLedger")).Checked = true);
+            Session.Reports();
+            Session.Call(ledger, "btn_PrPreview_Click");
+            List<DataTable> shown = Session.Reports();
+            Assert.Equal(3, shown[shown.Count - 1].Rows.Count);
         }
 
         [Fact]

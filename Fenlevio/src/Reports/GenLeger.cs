@@ -792,6 +792,7 @@ namespace Fenlevio.Reports
                 else if(chkDtlsLedger.Checked)
                 {
             
+                    DefaultReportData();
                     for (int i = 0; i < DGV_PtyLed.Rows.Count; i++)
                     {
 
@@ -806,6 +807,7 @@ namespace Fenlevio.Reports
                             da.SelectCommand.Parameters.AddWithValue("@BrnId", Convert.ToString(GlobalClass.GlobalBrID) ?? "");
                             da.SelectCommand.Parameters.AddWithValue("@FnSysId", SelSysId);
                             da.Fill(QblDs.Tables["CbookDt"]);
+                            da.Fill(QblDs.Tables["PtyLegerDtls"]);
                         }
                     }
                 }
@@ -826,8 +828,8 @@ namespace Fenlevio.Reports
                 }
                 else
                     MessageBox.Show("Data not found", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // In detailed mode the print view DvPtyLed is rebuilt here, so the detailed report
-                // prints whatever this call last loaded.
+                // In detailed mode the print view DvPtyLed is rebuilt here over PtyLegerDtls, which
+                // the loop above filled with the ticked parties' rows.
                 if(chkDtlsLedger.Checked)
                 {
                     DefaultReportData();
