@@ -345,6 +345,12 @@ namespace Fenlevio.Tests
             // Profit on the sale less its tax, against the batches' purchase rates (4 x 10 + 2 x 30; 3 x 10).
             Control profit = Screen("Sales", "Profit And Loss", "MskTDt_ButtonCustomClick", "btnPrint_Click");
             Assert.Equal(new[] { bills[0] + "|160.7|100|60.7", bills[1] + "|53.58|30|23.58" }.OrderBy(x => x), Rows(Session.Reports().Single(), "invno", new[] { "invno", "TotSale", "TotPur", "pfamt" }, bills));
+            // Month wise, Details View (its layout from Update Reports) shows the month's totals; it threw, sorting on a bill date.
+            Session.Answer(DialogResult.Yes);
+            Session.Call(Session.Menu, "downloadFormatsToolStripMenuItem_Click");
+            Session.Ui(() => ((ComboBox)Session.Field(profit, "comSelectOptions")).SelectedIndex = 2);
+            Session.Call(profit, "detailsToolStripMenuItem_Click");
+            Assert.Single(Session.Reports());
             Session.Close(profit);
             Control gst = Screen("Statutory Reports", "GST Sales ( GSTR-1 )", "btnShow_Click", "btn_Print_Click");
             Assert.Equal(new[] { bills[0] + "|12|160.7|9.65|9.65|180", bills[1] + "|12|53.58|3.21|3.21|60" }.OrderBy(x => x), Rows(Session.Reports().Single(), "InvNo", new[] { "InvNo", "Rate", "Taxable", "CGST", "SGST", "InvAmt" }, bills));

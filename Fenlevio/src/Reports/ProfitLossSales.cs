@@ -388,8 +388,8 @@ namespace Fenlevio.Reports
         }
 
         /// <summary>
-        /// Loads a Crystal report file by name and binds it to dtInv sorted by its Date column.
-        /// dtInv must have a Date column, as DataFromLocal builds it, or the sort throws. If the
+        /// Loads a Crystal report file by name and binds it to dtInv, sorted by its BillDtMDY column
+        /// where it has one (DataFromLocal and the bill-wise and date-wise Display add it). If the
         /// file is missing, a message is shown and nothing else happens.
         /// </summary>
         private void BillWiseSale(string ReportName)
@@ -406,7 +406,8 @@ namespace Fenlevio.Reports
                 ReportForm crvreportviwer = new ReportForm();
                 cryRpt.Load(Check_Report_Exist);
                 DataView DvAcl = new DataView(dtInv);
-                DvAcl.Sort = "BillDtMDY desc";
+                if (dtInv.Columns.Contains("BillDtMDY"))
+                    DvAcl.Sort = "BillDtMDY desc";
                 cryRpt.SetDataSource(DvAcl);
                 crvreportviwer.crystalReportViewer1.ReportSource = cryRpt;
                 crvreportviwer.crystalReportViewer1.Refresh();
