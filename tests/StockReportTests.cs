@@ -195,6 +195,11 @@ namespace Fenlevio.Tests
             DataTable sums = Session.Ui(() => ((CrystalDecisions.ReportSource.IReportSource)((CrystalDecisions.Windows.Forms.CrystalReportViewer)Session.Field(chart, "crystalReportViewer1")).ReportSource).GetData());
             Session.Close(chart);
             Assert.Equal(313.6m, Convert.ToDecimal(sums.Select().Single(r => (string)r["Type"] == "3.Purchase")["Amount"]));
+            // Stock Summary Report's list stands between its date bar and its button bar (they covered its head and last rows).
+            Control summary = Session.OpenTab("Stock Summary Report");
+            Func<string, Control> part = n => (Control)Session.Field(summary, n);
+            Assert.True(Session.Ui(() => part("PanelMiddile").Top == part("Panel_Top").Bottom && part("PanelMiddile").Bottom == part("panelEnd").Top));
+            Session.Close(summary);
         }
 
         [Fact]

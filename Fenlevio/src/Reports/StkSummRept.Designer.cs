@@ -366,9 +366,9 @@ namespace Fenlevio.Reports
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(745, 349);
+            this.Controls.Add(this.PanelMiddile);
             this.Controls.Add(this.Panel_Top);
             this.Controls.Add(this.panelEnd);
-            this.Controls.Add(this.PanelMiddile);
             this.Name = "StkSummRept";
             this.Text = "Stock summary Report";
             this.Load += new System.EventHandler(this.StkSummRept_Load);
