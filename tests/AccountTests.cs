@@ -384,6 +384,16 @@ namespace Fenlevio.Tests
                 Session.Call(ledger, "DGV_PtyLed_CellDoubleClick", parties, new DataGridViewCellEventArgs(0, customer));
                 string[] cells = screen.Key == "Ledger" ? new[] { "Debit", "Credit", "ClmBalance" } : new[] { "Debit", "Credit", "ClmBalance", "PrdName" };
                 Assert.Equal(screen.Value, Rows(ledger, "dgvXFind", cells));
+                if (screen.Key == "Ledger")
+                {
+                    // Back to the list, Details ticked: Print Preview shows the customer's bill lines and vouchers (it showed none).
+                    Session.Call(ledger, "btnDtlClose_Click");
+                    Session.Ui(() => ((CheckBox)Session.Field(ledger, "chkDtlsLedger")).Checked = true);
+                    Session.Reports();
+                    Session.Call(ledger, "btn_PrPreview_Click");
+                    List<DataTable> shown = Session.Reports();
+                    Assert.Equal(4, shown[shown.Count - 1].Rows.Count);
+                }
             }
         }
 

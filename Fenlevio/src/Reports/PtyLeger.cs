@@ -487,6 +487,7 @@ namespace Fenlevio.Reports
                         sqlD.SelectCommand.Parameters.AddWithValue("@BrID", SqlText(GlobalClass.GlobalBrID));
                         sqlD.SelectCommand.Parameters.AddWithValue("@FnSysId", flsyid);
                         sqlD.Fill(QblDs.Tables["CbookDt"]);
+                        sqlD.Fill(QblDs.Tables["PtyLegerDtls"]);
                     }
                 }
             }
@@ -510,8 +511,9 @@ namespace Fenlevio.Reports
                 txtFind.Visible = true;
                 MessageBox.Show("Data not found", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // In the details mode, the print data comes from FindDataServerF and DvPtyLed is
-            // replaced by a view over its result. The preview button then prints that view.
+            // In the details mode, the print data is PtyLegerDtls, which the loop above filled, as
+            // FindDataServerF hands it back, and DvPtyLed is replaced by a view over it. The preview
+            // button then prints that view.
             if (chkDtlsLedger.Checked)
             {
                 DefaultReportData();
