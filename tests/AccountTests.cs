@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -259,6 +260,20 @@ namespace Fenlevio.Tests
             int before = Count(7);
             Assert.Contains("message: Amount Should Not Be Zero", Save(journal, "btnsave_Click"));
             Assert.Equal(before, Count(7));
+            // The books' journal opened from Find and dated a day off today: the save moves both its lines to that date (they
+            // kept the old one), and back to today.
+            var found = (DataGridView)Session.Field(journal, "dgvX1");
+            var date = (DevComponents.Editors.DateTimeAdv.DateTimeInput)Session.Field(journal, "MskDate1");
+            string sys = Convert.ToString(Session.Scalar("select compstate from fintran where vctype = 7 and fn_sysid = @p0", AccountBooks.Id(AccountBooks.Bank)));
+            foreach (DateTime day in new[] { Session.Ui(() => DateTime.Today.AddDays(DateTime.Today.AddDays(-1) < date.MinDate ? 1 : -1)), DateTime.Today })
+            {
+                Session.Call(journal, "btnFind_Click");
+                int row = Session.Ui(() => found.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["SystemNo"].Value) == sys).Index);
+                Session.Call(journal, "dgvX1_CellDoubleClick", found, new DataGridViewCellEventArgs(0, row));
+                Session.Ui(() => date.Value = day);
+                Session.Call(journal, "btnsave_Click");
+                Assert.Equal(new[] { day, day }, Session.Query("select fdate from fintran where vctype = 7 and compstate = @p0", sys).Select().Select(r => Convert.ToDateTime(r[0]).Date));
+            }
         }
 
         [Fact]

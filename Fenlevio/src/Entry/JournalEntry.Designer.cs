@@ -1770,6 +1770,7 @@ namespace Fenlevio.Entry
                     else if (IDE != "")
                     {
                         fintran_ins_com.CommandText = ("Update fintran set " +
+                                              "fdate=@fdate,bildt=@fdate,duedt=@fdate," +
                                               "fn_sysid=@fn_sysid," +
                                               " remarks=@remarks" +
                                               ",VoucherNo=@voucherno" +                                              
@@ -1785,6 +1786,7 @@ namespace Fenlevio.Entry
                         fintran_ins_com.Parameters.AddWithValue("@voucherno", sChekNo);
                         fintran_ins_com.Parameters.AddWithValue("@dramt", DebitAmt);
                         fintran_ins_com.Parameters.AddWithValue("@cramt", CreditAmt);
+                        fintran_ins_com.Parameters.AddWithValue("@fdate", GlobalClass.YYYY_MM_DD(MskDate1));
                         fintran_ins_com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                         fintran_ins_com.Parameters.AddWithValue("@ide", IDE);
                         fintran_ins_com.ExecuteNonQuery();               
@@ -2184,6 +2186,7 @@ namespace Fenlevio.Entry
                         else
                         {
                             System.Data.SqlClient.SqlCommand ChepDgvUpd_com = new System.Data.SqlClient.SqlCommand("Update Fintran set fn_sysid=@fn_sysid" +"," +
+                                                    "fdate=@fdate,bildt=@fdate,duedt=@fdate" + "," +
                                                     "voucherno=@voucherno" + ","+ 
                                                     "remarks=@remarks" +","+
                                                     "dramt=@dramt" +"," +
@@ -2196,6 +2199,7 @@ namespace Fenlevio.Entry
                             ChepDgvUpd_com.Parameters.AddWithValue("@remarks", narct);
                             ChepDgvUpd_com.Parameters.AddWithValue("@dramt", DebitAmt);
                             ChepDgvUpd_com.Parameters.AddWithValue("@cramt", CreditAmt);
+                            ChepDgvUpd_com.Parameters.AddWithValue("@fdate", fdate);
                             ChepDgvUpd_com.Parameters.AddWithValue("@compstate", SystemNoGlobal);
                             ChepDgvUpd_com.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID);
                             ChepDgvUpd_com.Parameters.AddWithValue("@ide", IDE);
