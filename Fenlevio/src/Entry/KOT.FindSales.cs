@@ -276,7 +276,7 @@ namespace Fenlevio.Entry
             GlobalClass.Decompress(fii1);
             GlobalClass.Decompress(fii2);
 
-            string mFields = "invno" + "|" + "name" + "|" + "town" + "|" + "invamt" + "|" + "cacr" + "|" + "invdt" + "|" + "invform" + "|" + "ltincl" + "|" + "discper" + "|" + "tin" + "|" + "licno" + "|" + "transamt" + "|" + "tranname" + "|" + "fn_sysid" + "|" + "slm_id" + "|" + "mfrid" + "|" + "crid" + "|" + "cramt" + "|" + "drid" + "|" + "dramt" + "|" + "rem" + "|" + "Sys" + "|" + "invtype";
+            string mFields = "invno" + "|" + "name" + "|" + "town" + "|" + "invamt" + "|" + "cacr" + "|" + "invdt" + "|" + "invform" + "|" + "ltincl" + "|" + "discper" + "|" + "tin" + "|" + "licno" + "|" + "transamt" + "|" + "tranname" + "|" + "fn_sysid" + "|" + "slm_id" + "|" + "mfrid" + "|" + "crid" + "|" + "cramt" + "|" + "drid" + "|" + "dramt" + "|" + "rem" + "|" + "Sys" + "|" + "invtype" + "|" + "Lrno";
             string[] strLines1 = mFields.Split('|');
             dtInvMast = GlobalClass.ReadFile(trns1.Substring(0, trns1.Length - 4), "~", strLines1);
             if (GlobalClass.SendVcType == 0)
@@ -287,7 +287,7 @@ namespace Fenlevio.Entry
             {
                 DispInvMastData();
             }
-            string tFields = "slno" + "|" + "sysno" + "|" + "Size" + "|" + "batchno" + "|" + "batchid" + "|" + "rq" + "|" + "qty" + "|" + "free" + "|" + "retrate" + "|" + "mrp" + "|" + "disper" + "|" + "disamnt" + "|" + "amt" + "|" + "taxid" + "|" + "prdname" + "|" + "sysrec" + "|" + "PrdPack" + "|" + "ProdCode" + "|" + "sysprd" + "|" + "fn_sysid" + "|" + "stype" + "|" + "othtax" + "|" + "remarks" + "|" + "RateVar" + "|" + "ActualRt" + "|" + "stkgrpName" + "|" + "sqper" + "|" + "sqamt" + "|" + "spldisamt" + "|" + "unitid" + "|" + "box" + "|" + "LocRec" + "|" + "LocSysPrd" + "|" + "LocBatchid";
+            string tFields = "slno" + "|" + "sysno" + "|" + "Size" + "|" + "batchno" + "|" + "batchid" + "|" + "rq" + "|" + "qty" + "|" + "free" + "|" + "retrate" + "|" + "mrp" + "|" + "disper" + "|" + "disamnt" + "|" + "amt" + "|" + "taxid" + "|" + "prdname" + "|" + "sysrec" + "|" + "PrdPack" + "|" + "ProdCode" + "|" + "sysprd" + "|" + "fn_sysid" + "|" + "stype" + "|" + "othtax" + "|" + "remarks" + "|" + "RateVar" + "|" + "ActualRt" + "|" + "stkgrpName" + "|" + "sqper" + "|" + "sqamt" + "|" + "spldisamt" + "|" + "unitid" + "|" + "box" + "|" + "LocRec" + "|" + "LocSysPrd" + "|" + "LocBatchid" + "|" + "slmid" + "|" + "brnid";
             string[] strLines2 = tFields.Split('|');
             dtInvTran = GlobalClass.ReadFile(trns2.Substring(0, trns2.Length - 4), "~", strLines2);
             if (GlobalClass.SendVcType == 0)
