@@ -187,9 +187,9 @@ namespace Fenlevio.Entry
             if (GlobalClass.GlobalSrvSaleInv == false)
             {
                 if (SaleTypeV == 2)
-                    queryS = "select challan as invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,Lrno from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
+                    queryS = "select challan as invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,Lrno from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
                 else
-                    queryS = "select invno,name,town,round(invamt,2) as invamt,cacr,strftime('%d/%m/%Y', invdt) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,Lrno from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
+                    queryS = "select invno,name,town,round(invamt,2) as invamt,cacr,Convert(nvarchar(10),invdt,103) as invdt,invform,ltincl,discper,tin,licno,transamt,tranname,fn_sysid,slm_id,mfrid,crid,cramt,drid,dramt,rem,Sys,invtype,Lrno from invmaster where vctype=" + SaleTypeV + " and brnid=@brnid and locIde=@locIde order by sysno desc";
                 SqlDataAdapter da4 = new SqlDataAdapter(queryS, GlobalClassSqlSev.Sqlcon);
                 da4.SelectCommand.Parameters.AddWithValue("@brnid", GlobalClass.GlobalBrID.ToString());
                 da4.SelectCommand.Parameters.AddWithValue("@locIde", locIdeGlobal ?? "");

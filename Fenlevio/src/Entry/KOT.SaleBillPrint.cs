@@ -109,13 +109,13 @@ namespace Fenlevio.Entry
                     {
                         if (!this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, " +
-                            "strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 " +
-                            "else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) " +
-                            "as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname" +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, " +
+                            "convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 " +
+                            "else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) " +
+                            "as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname" +
                             ",drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, " +
                             "invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper," +
-                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, " +
+                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, " +
                             "brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as  compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist" +
                             ",compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1" +
                             ",comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem," +
@@ -128,13 +128,13 @@ namespace Fenlevio.Entry
                         }
                         else if (this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, " +
-                            "strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 " +
-                            "else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) " +
-                            "as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname" +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, " +
+                            "convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 " +
+                            "else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) " +
+                            "as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname" +
                             ",drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, " +
                             "invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper," +
-                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, " +
+                            "disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, " +
                             "brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName)+"' as company ,'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as  compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist" +
                             ",compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1" +
                             ",comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd," +
@@ -150,11 +150,11 @@ namespace Fenlevio.Entry
                     {
                         if (!this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2," +
-                                " town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) as orderdt, " +
-                                "freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis," +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2," +
+                                " town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, " +
+                                "freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis," +
                                 " prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty," +
-                                "free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode," +
+                                "free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode," +
                                 "batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 ,'"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown," +
                                 " comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob," +
                                 "compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran," +
@@ -164,12 +164,12 @@ namespace Fenlevio.Entry
                         }
                         else if (this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) " +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) " +
                                 "as chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt," +
-                                " drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt," +
+                                " drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt," +
                 " taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno," +
                 " invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt," +
-                " spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , " +
+                " spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , " +
                 "'"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 ,'"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin," +
                 "comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate," +
                 "invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo,stockinfo," +
@@ -183,12 +183,12 @@ namespace Fenlevio.Entry
                     {
                         if (!this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt," +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt," +
                                 "name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, " +
-                                "orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate," +
+                                "orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate," +
                                 " vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, " +
                                 "invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, " +
-                                "strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' " +
+                                "convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' " +
                                 "as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4," +
                                 "complicno5,comptin,comppan,comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin," +
                                 " stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt from invmaster,invtran,batchinfo" +
@@ -199,12 +199,12 @@ namespace Fenlevio.Entry
                         }
                         else if (this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as " +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as " +
                                 "chdt,name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase, crnote,cramt, drnote,dramt, "+ 
-                                "orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,"+
-                                "strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname," +
+                                "orderno,convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,"+
+                                "convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname," +
                                 "prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,"+ 
-                                "invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as "+ 
+                                "invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as "+ 
                                 "chldt, invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname,'"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,' ' as compadd1 ,' ' as compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as "+ 
                                 "comptown, sktyp.stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,"+
                                 "invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,"+
@@ -218,11 +218,11 @@ namespace Fenlevio.Entry
                     {
                         if (!this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt" +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt" +
                                 ",name,addr1,addr2, town, tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase,'" + SqlQuote(prnCrnote) + "' as crnote,cramt, drnote,dramt, orderno" +
-                                ",strftime('%d/%m/%Y', orderdt) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno," +
+                                ",convert(varchar(10), orderdt, 103) as orderdt, freight, transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno," +
                                 "discper,site,document,pydis, prdname,prdpack,prdremark,mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth," +
-                                "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt," +
+                                "invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt, spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt," +
                                 " invtran.remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1 ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown"+
                                 ", comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan" +
                                 ",comptds,comptelno,comptelno1,comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode, unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,"+
@@ -233,11 +233,11 @@ namespace Fenlevio.Entry
                         }
                         else if (this.chkMergeInv.Checked)
                         {
-                            str = "select invmaster.invno, strftime('%d/%m/%Y', invmaster.invdt) as date, invform, invtype, cacr, challan, strftime('%d/%m/%Y',chdt) as chdt,name,addr1,addr2, town," +
-                                " tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase,'" + SqlQuote(prnCrnote) + "' as crnote,cramt, drnote,dramt, orderno,strftime('%d/%m/%Y', orderdt) as orderdt, freight," +
-                                " transamt, transadv,waybilno, tranname,lrno,strftime('%d/%m/%Y', lrdt) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark," +
+                            str = "select invmaster.invno, convert(varchar(10), invmaster.invdt, 103) as date, invform, invtype, cacr, challan, convert(varchar(10), chdt, 103) as chdt,name,addr1,addr2, town," +
+                                " tin, licno, case when invamt is null then 0 else invamt end as invamt, rndof,nocase,'" + SqlQuote(prnCrnote) + "' as crnote,cramt, drnote,dramt, orderno,convert(varchar(10), orderdt, 103) as orderdt, freight," +
+                                " transamt, transadv,waybilno, tranname,lrno,convert(varchar(10), lrdt, 103) as lrdt, taxhdr,taxrate, vehno, drvname,drvlicno,discper,site,document,pydis, prdname,prdpack,prdremark," +
                                 "mfgname,box as Box, srack, slno, invtran.batchno, invtran.expmnth,invtran.mrp, invtran.prate,invtran.retrate,invtran.unitid,qty,free,saltax,taxsuf,othtax,rq,invtran.disper,disamnt,sqper,sqamt," +
-                                " spldisamt, amt, chlno, strftime('%d/%m/%Y', chldt) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1" +
+                                " spldisamt, amt, chlno, convert(varchar(10), chldt, 103) as chldt, remarks, batchinfo.barcode,batchinfo.size, brack, stkgrpname, '"+ SqlQuote(GlobalClass.CompanyName) + "' as company , '"+ SqlQuote(GlobalClass.CompPrintAddr)+"' as compadd ,compadd1" +
                                 " ,compadd2 , '"+ SqlQuote(GlobalClass.CompanyTown)+"' as comptown, comppin ,compstate ,compdist,compemail ,complicno,complicno1 ,complicno2 ,complicno3,complicno4,complicno5,comptin,comppan,comptds,comptelno,comptelno1,"+
                                 "comptelno2,compmob,compmob1,compmob2,compfax, stkrem,stype,ltincl,'' as srin, stockinfo.barcode as prdcode," +
                 " unqbarcd, sys,invtran.stkrate,invtran.trnrate,invtran.rate1,invtran.rate2,invmaster.tendcash,invmaster.rem,invmaster.sysno as Id,invtran.rate3,stockinfo.SlRtOn,stockinfo.SlRt " +
