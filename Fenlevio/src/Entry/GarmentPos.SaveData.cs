@@ -73,20 +73,22 @@ private void SaveData()
     SqlParameter oCmdParameter = new SqlParameter();
     SqlCommand oCmd = new SqlCommand();
     oCmd.Connection = GlobalClassSqlSev.Sqlcon;
+    oCmd.Transaction = sqlTrans;
     DataSet dsIden = new DataSet();
     if (this.SaleTypeV == 2)
     {
-        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "','" + dat + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "','" + dat + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity() as LastId";
     }
     else if (this.SaleTypeV == 15)
     {
-        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + this.mfridGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,invdt,addr1,addr2,mobile,tin,licno,duedt,challan,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,chdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + this.mfridGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity() as LastId";
     }
     else
     {
-        sqlrr = "insert into invmaster (orderno,sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity()";
+        sqlrr = "insert into invmaster (orderno,sys,addr1,addr2,mobile,tin,licno,duedt,invno,invdt,invform,ltincl,cacr,invamt,Usrid,vctype,tranname,rem,name,town,invtype,discper,acyear,brnid,transamt,rcvdt,usrdt,fn_sysid,slm_id,crid,cramt,drid,dramt,saletax,MacAbr) values (@orderno,'" + this.sysG + "',@addr1,@addr2,@mobile,'" + dlno + "','" + tin + "','" + date3 + "','" + vch + "','" + dat + "','" + inclusive + "','" + this.ltinclGobal + "','" + this.cacr + "','" + invamt + "'," + GlobalClass.GlobalUserID + "," + this.SaleTypeV + ",@tranname,@rem,@name,@town," + invTyp + ",'" + disper + "','" + acyear + "'," + GlobalClass.GlobalBrID + ",'" + loosecharge + "','" + dat + "','" + dat2 + "','" + this.Fn_sysid + "','" + this.slmidGlobal + "','" + pCrNoteid + "','0','" + pDrNoteid + "','0','" + total_vat + "','" + GlobalClass.GlobalMacAbr + "');select scope_identity() as LastId";
     }
     SqlDataAdapter iden = new SqlDataAdapter(sqlrr, GlobalClassSqlSev.Sqlcon);
+    iden.SelectCommand.Transaction = sqlTrans;
     iden.SelectCommand.Parameters.AddWithValue("@orderno", OrderNo);
     iden.SelectCommand.Parameters.AddWithValue("@addr1", name_pat);
     iden.SelectCommand.Parameters.AddWithValue("@addr2", town_pat);
@@ -158,6 +160,7 @@ private void SaveData()
     if (sqlrr != "")
     {
         oCmd.CommandText = sqlrr;
+        oCmd.Parameters.Clear();
         oCmdParameter = oCmd.CreateParameter();
         oCmd.Parameters.Add(oCmdParameter);
         oCmd.ExecuteNonQuery();
@@ -397,6 +400,7 @@ private void SaveData()
                 sqlrr = "insert into invtran (batchno,qty,retrate,Usrid,mrp,disamnt,amt,sysno,stype,taxid,slno,batchid,disper,free,rq,fn_sysid,brnid,sqper,sqamt,spldisamt,usrdt,updt,othtax,remarks,RateVar,ActualRt,slmid,unitid,expmnth) values (@batchno,'" + pqty + "','" + basePrice + "'," + GlobalClass.GlobalUserID + "," + ppack + "," + TradeDiscAmt + "," + wamt + ",'" + this.locIdeGlobal + "','" + pstypeid + "'," + taxid + "," + pSlNo + "," + pBatchId + "," + disprcnt + "," + free + ",'" + r2qty + "','" + psysid + "'," + GlobalClass.GlobalBrID + ",'" + SchDiscount + "','" + SDAmt + "','" + TDAmt + "','" + dat2 + "','" + dat2 + "','" + runtaxamt + "',@remarks,'" + rateVar + "','" + actrt + "','" + this.slmidGlobal + "','" + punitprt + "',@expmnth)";
             }
             oCmd.CommandText = sqlrr;
+            oCmd.Parameters.Clear();
             oCmdParameter = oCmd.CreateParameter();
             oCmd.Parameters.Add(oCmdParameter);
             oCmd.Parameters.AddWithValue("@batchno", batno);
@@ -411,6 +415,7 @@ private void SaveData()
             {
                 sqlrr = "update batchinfo set ClStk='" + FBatch[0]["ClStk"].ToString() + "',cldfstk='" + FBatch[0]["cldfstk"].ToString() + "' where batchid='" + pBatchId + "'";
                 oCmd.CommandText = sqlrr;
+                oCmd.Parameters.Clear();
                 oCmdParameter = oCmd.CreateParameter();
                 oCmd.Parameters.Add(oCmdParameter);
                 oCmd.ExecuteNonQuery();
