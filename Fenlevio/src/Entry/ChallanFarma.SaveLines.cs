@@ -26,6 +26,7 @@ namespace Fenlevio.Entry
             {
 
                 cmd.CommandText = "update invtran set slno='" + (i + 1) + "' where LocRec='" + dt.Rows[i].ItemArray[dt.Columns.IndexOf("LocRec")] + "'";
+                cmd.Parameters.Clear();
                 p = cmd.CreateParameter();
                 cmd.Parameters.Add(p);
                 int sve1 = cmd.ExecuteNonQuery();
