@@ -440,6 +440,12 @@ namespace Fenlevio.Tests
             Session.Close(pur);
 
             Control bp = Session.Open("Entry", "Barcode Print");
+            // Enter on the receive date and the line's product cell left: the list's header row is written with no party's
+            // address or TIN (no '/' in them: it was never written).
+            var pg = (DataGridView)Session.Field(bp, "DGV_Purchase");
+            Session.Call(bp, "txtReceDt_KeyPress", Session.Field(bp, "txtReceDt"), new KeyPressEventArgs('\r'));
+            Session.Call(bp, "DGV_Purchase_CellLeave", pg, Session.Ui(() => new DataGridViewCellEventArgs(pg.CurrentCell.ColumnIndex, pg.CurrentCell.RowIndex)));
+            Assert.Single(((DataTable)Session.Field(bp, "dtBarcode")).Select("M = 'M'"));
             Session.Call(bp, "cmb_PurSys_Enter");
             Session.Ui(() => ((ComboBox)Session.Field(bp, "cmb_PurSys")).SelectedValue = Session.Scalar("select sysno from invmaster where invno = 'BP-1'"));
             Session.Call(bp, "cmb_PurSys_SelectionChangeCommitted");

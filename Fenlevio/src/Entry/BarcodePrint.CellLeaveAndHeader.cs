@@ -200,9 +200,8 @@ namespace Fenlevio.Entry {
 
         /// <summary>
         /// Writes the invoice header into dtBarcode as one summary row, marked "MU" when
-        /// sysnoGlobal is non-zero and "M" otherwise. Any exception raised inside, including one
-        /// from splitting the address, town or TIN text, is swallowed by the outer empty catch, so
-        /// the header row is then left unchanged without notice.
+        /// sysnoGlobal is non-zero and "M" otherwise. Any exception raised inside is swallowed by
+        /// the outer empty catch, so the header row is then left unchanged without notice.
         /// </summary>
         private void CheckInvMast() {
             try {
@@ -233,21 +232,21 @@ namespace Fenlevio.Entry {
                     int fn_sysid = Fn_sysid;
 
                     string mob = mobile;
-                    // The address is expected as two parts joined by '/'. Without a '/', adrs[1]
-                    // throws and the whole header update is skipped by the outer catch.
+                    // The address is expected as two parts joined by '/'. Without a '/', addr2
+                    // is empty.
                     string[] adrs = txtAddress.Text.Split('/');
                     string addr1 = adrs[0];
-                    string addr2 = adrs[1];
+                    string addr2 = adrs.Length > 1 ? adrs[1] : "";
 
                     string[] twn = txtTownCity.Text.Split('/');
                     string town1 = twn[0];
 
-                    // The TIN field must hold at least three '/'-separated parts, because licno is
-                    // taken from index 2 and index 1 is not used. With "T/P/L", tin1 is "T" and
-                    // licno is "L". With fewer parts the header update is skipped.
+                    // The TIN field holds '/'-separated parts: licno is taken from index 2 and
+                    // index 1 is not used. With "T/P/L", tin1 is "T" and licno is "L". With fewer
+                    // parts licno is empty.
                     string[] tin = txtTinPanLi.Text.Split('/');
                     string tin1 = tin[0];
-                    string licno = tin[2];
+                    string licno = tin.Length > 2 ? tin[2] : "";
                     int crid = 0;
                     int drid = 0;
 
