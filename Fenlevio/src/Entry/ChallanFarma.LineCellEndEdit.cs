@@ -21,7 +21,7 @@ namespace Fenlevio.Entry
         /// <summary>
         /// Runs after each invoice cell edit. It handles the stock check and batch split for
         /// quantity, free and product cells, rate colouring, discount reset and cursor movement.
-        /// Any exception is swallowed by the empty catch.
+        /// Any exception ends the handler with its message shown.
         /// </summary>
         private void DGVSaleInv_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -177,8 +177,8 @@ namespace Fenlevio.Entry
                                 batchidGlobal = DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString();
                             }
                             // A null ColBatchid makes ToString throw here, and the catch ends the
-                            // handler. An empty or "0" batch id paints the row red and forces the
-                            // quantity to 0.
+                            // handler with its message. An empty or "0" batch id paints the row red
+                            // and forces the quantity to 0.
                             if (DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "" || DGVSaleInv.Rows[e.RowIndex].Cells["ColBatchid"].Value.ToString() == "0")
                             {
                                 DGVSaleInv.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.Red;
@@ -186,8 +186,8 @@ namespace Fenlevio.Entry
                             }
 
                             // BatchInfo[0] is used below without a length check. If no batch row
-                            // matches batchidGlobal, the index throws and the empty catch ends the
-                            // handler silently.
+                            // matches batchidGlobal, the index throws and the catch ends the
+                            // handler with its message.
                             DataRow[] BatchInfo = GlobalDataTable.BatchInfoDt.Select("batchid = '" + batchidGlobal + "'");
                             if (DGVSaleInv.Rows[e.RowIndex].Cells["ColClStk"].Value != null)
                             {
@@ -483,8 +483,9 @@ namespace Fenlevio.Entry
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -11,8 +11,8 @@ namespace Fenlevio.Entry
     {
         /// <summary>
         /// Runs after any invoice cell leaves edit mode: recomputes quantity, colours the rate,
-        /// checks stock against the batch, then picks the next cell. Any exception is swallowed by
-        /// the empty catch, so a failure leaves the grid where it stopped with no message.
+        /// checks stock against the batch, then picks the next cell. Any exception ends the handler
+        /// with its message shown, and the grid is left where it stopped.
         /// </summary>
         private void DGVSaleInv_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -404,8 +404,9 @@ namespace Fenlevio.Entry
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
