@@ -271,8 +271,9 @@ namespace Fenlevio.Entry
                     i += 1;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
