@@ -11,18 +11,16 @@ namespace Fenlevio.Entry
         /// position. Lines carrying a sysno are kept under M = 'MBIU' and lines without one under M
         /// = 'MBI', so existing and new entries stay apart. A row already in the table is
         /// overwritten in place; if no row matches, a new one is appended. Nothing happens unless
-        /// the current grid row has a product name and flag is not 1. Any exception, including one
-        /// from a missing CurrentRow, is swallowed by the outer catch, so the table may be left
-        /// partly updated with no signal to the caller.
+        /// the current grid row has a product name and flag is not 1. Any exception ends the method
+        /// in the outer catch with its message shown, so the table may be left partly updated.
         /// </summary>
         private void CheckInvTran(DataTable dtSaleU)
         {
             try
             {
-                // CurrentRow is read before anything else, so this needs a current row. Without
-                // one the access throws and the outer catch ends the method with no change to the
-                // table.
-                if (DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
+                // CurrentRow is read before anything else. Without one the method ends with no
+                // change to the table.
+                if (DGVSaleInv.CurrentRow != null && DGVSaleInv.CurrentRow.Cells["ColPrdName"].Value != null)
                 {
                     if (!(flag == 1))
                     {
@@ -473,7 +471,7 @@ namespace Fenlevio.Entry
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
     }
 }
