@@ -356,6 +356,19 @@ namespace Fenlevio.Tests
             Session.Call(sa, "btnSavePrd_Click");
             Assert.Equal("", Errors());
             Assert.Equal(120m, Convert.ToDecimal(Session.Scalar("select retrate from stockinfo where prdname = 'ZINCOVIT'")));
+
+            // Its edit (Ctrl+E) with a new MRP makes a batch of the new rates; the edit saved again as it stands makes none.
+            Action<string> type = text => { Session.Call(sa, "btncancel_Click"); foreach (char c in text) Session.Call(sa, "txtProduct_KeyPress", Session.Field(sa, "txtProduct"), new KeyPressEventArgs(c)); };
+            type("ZINCO");
+            Session.Call(sa, "PrdInfoShortcut", Session.Field(sa, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.E));
+            Put(sa, "numMrp", 160.0); Put(sa, "txtHSNCode", "3004");
+            Session.Call(sa, "btnSavePrd_Click");
+            Session.Call(sa, "PrdInfoShortcut", Session.Field(sa, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.E));
+            Put(sa, "txtHSNCode", "3004");
+            Session.Call(sa, "btnSavePrd_Click");
+            Assert.Equal(new[] { 150m, 160m }, Session.Query("select mrp from batchinfo where sysprd = (select sysprd from stockinfo where prdname = 'ZINCOVIT') order by mrp").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
+
+            Assert.Equal("", Errors());
             Session.Close(sa);
         }
 

@@ -282,11 +282,11 @@ namespace Fenlevio.Admin
             DataTable dtab = new DataTable();
 
             // This choice sets which batch check is used. Without AlowFarma, the batch is matched
-            // on purchase, sale, MRP and stock rates plus Size. With it, the batch is matched on
-            // MRP and stock group only.
+            // on purchase, sale, MRP and stock rates and the empty size the insert below leaves.
+            // With it, the batch is matched on MRP and stock group only.
             if (!GlobalClass.AlowFarma)
             {
-                sql = "exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID + ",''," + Convert.ToInt32(batchidGlobal) + ",'" + Convert.ToDecimal(PRate) + "','" + Convert.ToDecimal(RetRate) + "','" + Convert.ToDecimal(MRP) + "','" + Convert.ToDecimal(StkRate) + "','" + sysprd + "','" + Size + "','" + GlobalClass.GlobalAcYear + "'";
+                sql = "exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID + ",''," + Convert.ToInt32(batchidGlobal) + ",'" + Convert.ToDecimal(PRate) + "','" + Convert.ToDecimal(RetRate) + "','" + Convert.ToDecimal(MRP) + "','" + Convert.ToDecimal(StkRate) + "','" + sysprd + "','','" + GlobalClass.GlobalAcYear + "'";
                 da = new SqlDataAdapter(sql, GlobalClassSqlSev.Sqlcon);
                 da.Fill(dtab);
             }
@@ -298,8 +298,8 @@ namespace Fenlevio.Admin
             }
 
             // A batchinfo row with an empty batch number and the final derived rates is inserted
-            // only when the check procedure returns rows.
-            if (dtab.Rows.Count != 0)
+            // only when the check procedure finds no such batch.
+            if (dtab.Rows.Count == 0)
             {
                 cmd.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values ('" +
                     sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','',"+PRate+"," + StkRate + "," + MRP + "," + RetRate + ")";
