@@ -368,6 +368,13 @@ namespace Fenlevio.Tests
             Session.Call(sa, "btnSavePrd_Click");
             Assert.Equal(new[] { 150m, 160m }, Session.Query("select mrp from batchinfo where sysprd = (select sysprd from stockinfo where prdname = 'ZINCOVIT') order by mrp").Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r[0])));
 
+            // A comma starts the pack part of the search: "ZINC 2,15" lists ZINC 20 by its name and ZINCOVIT by its pack, 15 TAB.
+            Session.Call(sa, "PrdInfoShortcut", Session.Field(sa, "txtProduct"), new KeyEventArgs(Keys.Control | Keys.N));
+            Session.Call(sa, "btnNewMfg_Click"); Put(sa, "txtMfgName1", "ABBOTT"); Session.Call(sa, "btnNewMfg_Click");
+            Put(sa, "txtPrd", "ZINC 20"); Put(sa, "txtPack", "60 ML"); Put(sa, "txtHSNCode", "3004"); Put(sa, "CmbGrpName", "MEDICINE"); Put(sa, "numPRate", 50.0); Put(sa, "numMrp", 80.0);
+            Session.Call(sa, "btnSavePrd_Click");
+            type("ZINC 2,15");
+            Assert.Contains("ZINCOVIT", Session.Ui(() => prd.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["prdname"].Value)).ToList()));
             Assert.Equal("", Errors());
             Session.Close(sa);
         }

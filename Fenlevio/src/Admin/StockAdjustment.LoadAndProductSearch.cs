@@ -346,8 +346,9 @@ namespace Fenlevio.Admin
             if (e.KeyChar != 13)
             {
                 string s = "";
-                // These characters are dropped before they reach gbstr or the LIKE patterns.
-                if (e.KeyChar == 35 || e.KeyChar == 37 || e.KeyChar == 44 || e.KeyChar == 59 || e.KeyChar == 91 || e.KeyChar == 93 || e.KeyChar == 126)
+                // These characters are dropped before they reach gbstr or the LIKE patterns; a
+                // comma goes through, as it starts the pack part of the search.
+                if (e.KeyChar == 35 || e.KeyChar == 37 || e.KeyChar == 59 || e.KeyChar == 91 || e.KeyChar == 93 || e.KeyChar == 126)
                 {
                     e.Handled = true;
                     return;
@@ -382,7 +383,7 @@ namespace Fenlevio.Admin
                         // The comma search runs only when the name part has a space. The text
                         // before the space must start the name, and the text from the space up to
                         // the comma must appear anywhere in it, or the pack must start with the text after the comma. Only the unfiltered case is
-                        // queried here.
+                        // queried here, and a search that finds products lists them as the one without a comma does.
                         if (srchstr.IndexOf(" ") != -1)
                         {
                             FirstPos1 = 0;
@@ -397,6 +398,13 @@ namespace Fenlevio.Admin
                                 dadebit.SelectCommand.Parameters.AddWithValue("@prdpack", srchstr1.Trim() + "%");
                                 dadebit.SelectCommand.Parameters.AddWithValue("@brnid", ParamValue(GlobalClass.GlobalBrID));
                                 dadebit.Fill(dtStkPrd);
+                                if (dtStkPrd.Rows.Count > 0)
+                                {
+                                    DgvPrd.DataSource = dtStkPrd;
+                                    ShowPrd();
+                                    PrdInfo();
+                                    GlobalClass.SetRowIndex = 0;
+                                }
                             }
                         }
                     }
