@@ -270,12 +270,18 @@ namespace Fenlevio.Admin
         private void ColumnsSetting()
         {
             string Qry = "";
-            int z = 0, pos = 0;
+            int z = 0, pos = -1;
             string colNm = "";
             int clmsize = 0;
             for (int i = 0; i < dgvClmSetting.Rows.Count; i++)
             {
-
+                // A ticked row is shown: pos is set to it and colNm to its column name; pos starts
+                // at -1, so an unticked first row is hidden.
+                if ((dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value != null) && (dgvClmSetting.Rows[i].Cells["ClmCheckRow"].Value.ToString() == "1"))
+                {
+                    pos = i;
+                    colNm = dgvClmSetting.Rows[i].Cells["ColName"].Value.ToString();
+                }
                 if (i == pos)
                 {
                     switch (colNm.ToString())
