@@ -199,6 +199,8 @@ namespace Fenlevio.Tests
             Session.Call(ed, "btnSavePrd_Click");
             Assert.Equal("", Errors());
             Assert.Equal(new[] { "12|18" }, Rows(Session.Query("select retrate, stkrate from stockinfo where prdname = 'IBUPROFEN'"), "{0:0.##}|{1:0.##}"));
+            // The new rates get a batch of their own.
+            Assert.Equal(1, Convert.ToInt32(Session.Scalar("select count(*) from batchinfo where retrate = 12 and stkrate = 18 and sysprd = (select sysprd from stockinfo where prdname = 'IBUPROFEN')")));
             Session.Close(ed);
         }
 

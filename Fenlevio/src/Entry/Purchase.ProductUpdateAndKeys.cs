@@ -320,7 +320,7 @@ namespace Fenlevio.Entry
                                 ",'" + Convert.ToDecimal(prate) +
                                 "','" + Convert.ToDecimal(saleretrate) + "','" + Convert.ToDecimal(mrp) + "','" +
                                 Convert.ToDecimal(stkrate) +
-                                "','" + sysprd + "','" + Size + "','" + GlobalClass.GlobalAcYear + "','0','0','0'",GlobalClassSqlSev.Sqlcon);
+                                "','" + sysprd + "','','" + GlobalClass.GlobalAcYear + "','0','0','0'",GlobalClassSqlSev.Sqlcon);
                             daBatch.Fill(dtb);
                         }
                         else
@@ -333,7 +333,7 @@ namespace Fenlevio.Entry
                                     ",'" + Convert.ToDecimal(prate) + "','" + Convert.ToDecimal(saleretrate) + "','" +
                                     Convert.ToDecimal(mrp) +
                                     "','" + Convert.ToDecimal(stkrate)
-                                    + "','" + sysprd + "','" + Size + "','" +
+                                    + "','" + sysprd + "','','" +
                                     GlobalClass.GlobalAcYear + "','0','0','0'", GlobalClassSqlSev.Sqlcon);
                                 daBatch.Fill(dtb);
                             }
@@ -350,7 +350,7 @@ namespace Fenlevio.Entry
                         }
 
 
-                        if (dtb.Rows.Count != 0)
+                        if (dtb.Rows.Count == 0)
                         {
                             sqlComm.CommandText =
                                 "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) " +
