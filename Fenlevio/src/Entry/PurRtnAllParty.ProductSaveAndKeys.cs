@@ -252,8 +252,8 @@ namespace Fenlevio.Entry
                     "','" + sysprd + "','" + GlobalClass.GlobalAcYear + "'",
                     GlobalClassSqlSev.Sqlcon);
             sda.Fill(dtb);
-            // A batchinfo row is inserted only when the procedure returns rows.
-            if (dtb.Rows.Count != 0)
+            // A batchinfo row is inserted only when the procedure finds no such batch.
+            if (dtb.Rows.Count == 0)
             {
                 cmd.CommandText =
                     "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate,size) values ('" + sysprd +

@@ -309,7 +309,7 @@ namespace Fenlevio.Entry
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrpValue));
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(stkRate));
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
-                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@size", this.Size.ToString());
+                            sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@size", "");
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@barcode", this.txtUBarcode.Text.Trim());
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@fnsysid", this.Fn_sysid);
@@ -325,9 +325,9 @@ namespace Fenlevio.Entry
                             sqlDataAdapter3.SelectCommand.Parameters.AddWithValue("@acyear", Convert.ToString(GlobalClass.GlobalAcYear));
                             sqlDataAdapter3.Fill(dataTable3);
                         }
-                        // A batch row is inserted only when the check procedure returns rows. An
-                        // empty result adds nothing.
-                        bool flag25 = dataTable3.Rows.Count != 0;
+                        // A batch row is inserted only when the check procedure finds no such batch.
+                        // A batch found adds nothing.
+                        bool flag25 = dataTable3.Rows.Count == 0;
                         if (flag25)
                         {
                             sqlCommand.Parameters.Clear();

@@ -283,7 +283,7 @@ namespace Fenlevio.Entry
                 sa.SelectCommand.Parameters.AddWithValue("@mrp", Convert.ToDecimal(mrp));
                 sa.SelectCommand.Parameters.AddWithValue("@stkrate", Convert.ToDecimal(strate));
                 sa.SelectCommand.Parameters.AddWithValue("@sysprd", sysprd);
-                sa.SelectCommand.Parameters.AddWithValue("@size", Convert.ToString(Size));
+                sa.SelectCommand.Parameters.AddWithValue("@size", "");
                 sa.SelectCommand.Parameters.AddWithValue("@acyear", GlobalClass.GlobalAcYear);
                 sa.Fill(dtb);
             }
@@ -299,8 +299,8 @@ namespace Fenlevio.Entry
                 sa.Fill(dtb);
             }
             // A batch row with a blank batch number and the saved rates is inserted only when the
-            // check returned rows. It goes into the current branch and accounting year.
-            if (dtb.Rows.Count != 0)
+            // check found no such batch. It goes into the current branch and accounting year.
+            if (dtb.Rows.Count == 0)
             {
                 cmd = new SqlCommand("insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values (@sysprd,@brnid,@acyear,'',@prate,@stkrate,@mrp,@retrate)", GlobalClassSqlSev.Sqlcon);
                 cmd.Parameters.AddWithValue("@sysprd", sysprd);

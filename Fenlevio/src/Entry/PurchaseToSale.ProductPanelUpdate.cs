@@ -214,14 +214,14 @@ namespace Fenlevio.Entry
             DataTable duplBat = new DataTable();
             if (GlobalClass.UniquePurchaseBatch)
             {
-                Aa = new SqlDataAdapter("exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID+ ",'',"+System.Convert .ToInt32(batchidGlobal)+",'"+ System.Convert.ToDecimal(prdPRate) + "','" + System.Convert.ToDecimal(prdRetrate) + "','" + System.Convert.ToDecimal(prdMrp) + "','" + System.Convert.ToDecimal(prdSKRate) + "','"+sysprd+"','" + Size + "','" + GlobalClass.GlobalAcYear + "'", GlobalClassSqlSev.Sqlcon);
+                Aa = new SqlDataAdapter("exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID+ ",'',"+System.Convert .ToInt32(batchidGlobal)+",'"+ System.Convert.ToDecimal(prdPRate) + "','" + System.Convert.ToDecimal(prdRetrate) + "','" + System.Convert.ToDecimal(prdMrp) + "','" + System.Convert.ToDecimal(prdSKRate) + "','"+sysprd+"','','" + GlobalClass.GlobalAcYear + "'", GlobalClassSqlSev.Sqlcon);
                 Aa.Fill(duplBat);
             }
             else
             {
                 if (!GlobalClass.AlowFarma)
                 {
-                    Aa = new SqlDataAdapter("exec ChkDuplBatchNoU " + GlobalClass .GlobalBrID+",'',"+System.Convert .ToInt32(batchidGlobal)+",'"+ System.Convert.ToDecimal(prdPRate) + "','" + System.Convert.ToDecimal(prdRetrate) + "','" + System.Convert.ToDecimal(prdMrp) + "','" + System.Convert.ToDecimal(prdSKRate) + "','"+sysprd+"','" + Size + "','" + GlobalClass.GlobalAcYear + "'", GlobalClassSqlSev.Sqlcon);
+                    Aa = new SqlDataAdapter("exec ChkDuplBatchNoU " + GlobalClass .GlobalBrID+",'',"+System.Convert .ToInt32(batchidGlobal)+",'"+ System.Convert.ToDecimal(prdPRate) + "','" + System.Convert.ToDecimal(prdRetrate) + "','" + System.Convert.ToDecimal(prdMrp) + "','" + System.Convert.ToDecimal(prdSKRate) + "','"+sysprd+"','','" + GlobalClass.GlobalAcYear + "'", GlobalClassSqlSev.Sqlcon);
                     Aa.Fill(duplBat);
                 }
                 else
@@ -230,7 +230,7 @@ namespace Fenlevio.Entry
                     Aa.Fill(duplBat);
                 }
             }
-            if (duplBat.Rows.Count != 0)
+            if (duplBat.Rows.Count == 0)
             {
                 scom.CommandText = "insert into batchinfo(sysprd,brnid,acyear,batchno,prate,stkrate,mrp,retrate) values ('" + sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear  + "',''," + prdPRate + "," + prdSKRate + "," + prdMrp + "," + prdRetrate + ")";
                 scom.ExecuteNonQuery();

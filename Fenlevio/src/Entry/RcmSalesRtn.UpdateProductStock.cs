@@ -265,7 +265,7 @@ namespace Fenlevio.Entry
                         // stock rate. With it, the check matches on MRP and stock group only.
                         if (GlobalClass.AlowFarma == false)
                         {
-                            String Sq4 = "exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID + ",''," + Convert.ToInt32(batchidGlobal) + ",'" + Convert.ToDecimal(prate) + "','" + Convert.ToDecimal(saleRate) + "','" + Convert.ToDecimal(rate) + "','" + Convert.ToDecimal(stkrate) + "','" + sysprd + "','" + Size + "','" + GlobalClass.GlobalAcYear + "'";
+                            String Sq4 = "exec ChkDuplBatchNoU " + GlobalClass.GlobalBrID + ",''," + Convert.ToInt32(batchidGlobal) + ",'" + Convert.ToDecimal(prate) + "','" + Convert.ToDecimal(saleRate) + "','" + Convert.ToDecimal(rate) + "','" + Convert.ToDecimal(stkrate) + "','" + sysprd + "','','" + GlobalClass.GlobalAcYear + "'";
                             var da2 = new System.Data.SqlClient.SqlDataAdapter(Sq4, GlobalClassSqlSev.Sqlcon);
                             da2.Fill(dt11);
                         }
@@ -276,9 +276,9 @@ namespace Fenlevio.Entry
                             da2.Fill(dt11);
                         }
 
-                        // When the check procedure returns rows, a batch with an empty batch
+                        // When the check procedure finds no such batch, a batch with an empty batch
                         // number is added for the current rates, branch and accounting year.
-                        if (dt11.Rows.Count != 0)
+                        if (dt11.Rows.Count == 0)
                         {
                             String valuesbatch = "'" + sysprd + "','" + GlobalClass.GlobalBrID + "','" + GlobalClass.GlobalAcYear + "','',"
                                                                 + prate + "," + stkrate + "," + rate + "," + saleRate;
