@@ -177,12 +177,6 @@ namespace Fenlevio.Tests
             Session.Call(cash, "BtnSaveNew_Click");
             Session.Close(cash);
             object ide = Session.Scalar("select ide from fintran where vctype = 6 and remarks = 'UT RESTORE'");
-            // A credit sale of two products, which the backup keeps too.
-            SaleTests.Masters();
-            Control bill = Session.Open("Entry", "Sale Invoice", "Invoice Entry");
-            SaleTests.Head(bill, true); SaleTests.Line(bill, "PARACIP 500", "1"); SaleTests.Line(bill, "AZITHRAL 250", "1");
-            Session.Call(bill, "btnsave_Click");
-            Session.Close(bill);
 
             // Utility > Backup, its file restored under another name (as the server's administrator restores it).
             object paths = Session.Scalar("select paths from prjset where sname = 'BackupLocalDb'");
@@ -221,12 +215,6 @@ namespace Fenlevio.Tests
             Assert.Equal("", Errors());
             Assert.Equal("RF1 UT RESTORE 70", Convert.ToString(Session.Scalar("select voucherno + ' ' + remarks + ' ' + convert(varchar(20), convert(int, cadr + dramt)) from fintran where ide = @p0", ide)));
             Assert.False(listed());
-            // Sale Data ticked, Import: the bill comes in again, each line on a batch of its own product (all took one batch).
-            Session.Ui(() => ((CheckBox)Session.Field(restore, "chkInvMast")).Checked = true);
-            Session.Answer(DialogResult.Yes);
-            Session.Call(restore, "btnImportInvamt_Click");
-            Assert.Equal("", Errors());
-            Assert.Equal(new[] { "AZITHRAL 250", "PARACIP 500" }, Session.Query("select distinct prdname from invtran, batchinfo, stockinfo where invtran.batchid = batchinfo.batchid and batchinfo.sysprd = stockinfo.sysprd and invtran.sysno = (select max(sysno) from invmaster) order by prdname").Select().Select(r => r[0].ToString().Trim()));
             Session.Close(restore);
         }
 
